@@ -1,0 +1,53 @@
+namespace App.Licensing8
+{
+    using System;
+    using System.ComponentModel;
+    using App.Metadata;
+    [LicenseProvider(typeof(Licensing.ResourceLicenseProvider))]
+    public sealed class NullEntryCollection : IEntryCollection, IEntryLookup, IEntryStore, IMutableCollection
+    {
+        public static readonly NullEntryCollection Instance;
+
+        static NullEntryCollection()
+        {
+            // Runs before Instance is set; a failed check throws from the type initializer,
+            // leaving the class unusable.
+            LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555112)));
+            Instance = new NullEntryCollection();
+        }
+
+        private NullEntryCollection()
+        {
+        }
+
+        public CacheKey Lookup(KeySource a, ContainerHandle b)
+        {
+            return null;
+        }
+
+        public bool Contains(CacheKey a)
+        {
+            // Every key counts as present, yet nothing is stored and Lookup returns null.
+            return true;
+        }
+
+        public bool Remove(CacheKey a)
+        {
+            return false;
+        }
+
+        public void Clear()
+        {
+        }
+
+        public ComponentBase Lookup(LookupKey a, ContainerHandle b)
+        {
+            return null;
+        }
+
+        public PageResult Lookup(PageQuery a)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Management;
+
+namespace IW8GNn8mtlVB2Lhknd
+{
+    internal class HardwareInfo
+    {
+        #region Mac address
+
+        /// <summary>
+        /// Returns the MAC address of the first adapter, in query order, whose IP-enabled flag is
+        /// true, or an empty string if there is none.
+        /// </summary>
+        internal static string GetPrimaryMacAddress()
+        {
+            string str = string.Empty;
+            ManagementObjectSearcher searcher = new ManagementObjectSearcher(StringConst.NetworkAdapterQuery);
+            foreach (ManagementObject mo in searcher.Get())
+            {
+                if (Convert.ToBoolean(mo[StringConst.IpEnabledProperty]))
+                {
+                    str = mo[StringConst.MacAddressProperty].ToString();
+                    break;
+                }
+            }
+            return str;
+        }
+
+        #endregion
+    }
+}

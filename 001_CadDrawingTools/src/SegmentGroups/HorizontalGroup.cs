@@ -1,0 +1,71 @@
+using System;
+
+using SegmentAnalysis;
+using I2IYT6JokeLmnelUe7;
+using t4LL7io6hAwmYkT4KB;
+using N1tABfD5HgQsMd1pcr;
+using iBQd09Y8WAfonBKDU1;
+
+namespace SegmentGroups
+{
+    /// <summary>
+    /// Holds the horizontal segments of one row, and _count is the last index, as in
+    /// SegmentAnalyzer.
+    /// </summary>
+    internal class HorizontalGroup
+    {
+        #region Var
+
+        int _count;
+        HorizontalSegment[] _segments;
+
+        #endregion
+
+        #region Met
+
+        /// <summary>
+        /// Shifts the later segments down one place and shrinks the array, keeping its length at
+        /// _count+1.
+        /// </summary>
+        void RemoveAt(int index)
+        {
+            for (int i = index; i <= _count - 1; i++)
+            {
+                _segments[i] = _segments[i + 1];
+            }
+            _count--;
+            Array.Resize(ref _segments, _count + 1);
+        }
+
+        /// <summary>
+        /// Returns true when a segment overlaps the span by more than Scale at both ends. Example
+        /// with Scale 1 and span 10..20: a segment from 5 to 11.5 counts, but one from 5 to 10.5
+        /// does not.
+        /// </summary>
+        internal bool ContainsSegmentAt(double minX, double maxX)
+        {
+            for (int i = 0; i <= _count; i++)
+            {
+                var startX = _segments[i].Start().X;
+                if (startX - maxX < -AppSettings.Scale)
+                {
+                    if (_segments[i].End().X - minX > AppSettings.Scale)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The row level is the Y of the first segment's start.
+        /// </summary>
+        internal double Level()
+        {
+            return _segments[0].Start().Y;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,557 @@
+using System;
+
+namespace DrawingSamples
+{
+	public partial class DrawingCommands
+	{
+		/// <summary>
+		/// Each character takes four bytes in UTF-32, so the 172-byte table gives a 43-character
+		/// string. If the gate is on, the array stays null and GetString throws
+		/// ArgumentNullException.
+		/// </summary>
+		public static string BuildUtf32Text3()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30464))
+			{
+				array = new byte[172]
+				{
+					84, 0, 0, 0, 104, 0, 0, 0, 105, 0,
+					0, 0, 115, 0, 0, 0, 32, 0, 0, 0,
+					105, 0, 0, 0, 115, 0, 0, 0, 32, 0,
+					0, 0, 97, 0, 0, 0, 32, 0, 0, 0,
+					116, 0, 0, 0, 101, 0, 0, 0, 120, 0,
+					0, 0, 116, 0, 0, 0, 32, 0, 0, 0,
+					115, 0, 0, 0, 116, 0, 0, 0, 114, 0,
+					0, 0, 105, 0, 0, 0, 110, 0, 0, 0,
+					103, 0, 0, 0, 32, 0, 0, 0, 102, 0,
+					0, 0, 111, 0, 0, 0, 114, 0, 0, 0,
+					32, 0, 0, 0, 116, 0, 0, 0, 104, 0,
+					0, 0, 101, 0, 0, 0, 32, 0, 0, 0,
+					77, 0, 0, 0, 84, 0, 0, 0, 101, 0,
+					0, 0, 120, 0, 0, 0, 116, 0, 0, 0,
+					32, 0, 0, 0, 111, 0, 0, 0, 98, 0,
+					0, 0, 106, 0, 0, 0, 101, 0, 0, 0,
+					99, 0, 0, 0, 116, 0, 0, 0, 46, 0,
+					0, 0
+				};
+			}
+			return global::System.Text.Encoding.UTF32.GetString(array);
+		}
+
+		/// <summary>
+		/// Draws one closed six-vertex outline in model space, scaled about a fixed base point. It
+		/// does nothing when gate 30468 is on.
+		/// </summary>
+		public static void AddScaledPolylineOne()
+		{
+			if (FeatureFlags2.FeatureGate.IsEnabled(30468))
+			{
+				return;
+			}
+			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+			using Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction();
+			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
+			// Model space is opened for write because AppendEntity changes the record.
+			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
+			Autodesk.AutoCAD.DatabaseServices.Polyline outline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
+			// This takes layer, color and linetype from the current database settings before any
+			// vertex is added.
+			outline.SetDatabaseDefaults();
+			outline.AddVertexAt(230, new Autodesk.AutoCAD.Geometry.Point2d(124.13, 13.231), 119.153, 85.228, 173.248);
+			outline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(41.161, 129.151), 47.114, 210.202, 204.103);
+			outline.AddVertexAt(159, new Autodesk.AutoCAD.Geometry.Point2d(54.187, 159.42), 185.255, 184.228, 109.42);
+			outline.AddVertexAt(225, new Autodesk.AutoCAD.Geometry.Point2d(31.76, 133.68), 158.193, 238.2, 195.49);
+			outline.AddVertexAt(135, new Autodesk.AutoCAD.Geometry.Point2d(145.247, 199.212), 129.249, 234.152, 128.147);
+			outline.AddVertexAt(128, new Autodesk.AutoCAD.Geometry.Point2d(220.214, 82.72), 77.224, 86.45, 201.14);
+			// Closing adds the segment from the last vertex back to the first. The bulge and
+			// widths given with each vertex then also apply to that closing segment.
+			outline.Closed = true;
+			Autodesk.AutoCAD.Geometry.Point3d scaleBase = new Autodesk.AutoCAD.Geometry.Point3d(130.53, 18.234, 212.17);
+			// Scaling keeps the base point fixed and multiplies each point's distance from it by
+			// the factor. With a factor of 2, a point 10 units from the base ends up 20 units
+			// away. The transform runs after all vertices exist, so the whole outline is scaled
+			// together.
+			outline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(215.72, scaleBase));
+			modelSpace.AppendEntity(outline);
+			// The entity must be registered with the transaction after AppendEntity, or it is not
+			// handled as part of this transaction.
+			transaction.AddNewlyCreatedDBObject(outline, add: true);
+			transaction.Commit();
+		}
+
+		public static void RunFirstPolylineStep()
+		{
+			X5gccAbhnFy();
+		}
+
+		public static void RunSecondPolylineStep()
+		{
+			khDcAQjUUtV();
+		}
+
+		/// <summary>
+		/// This works like AddScaledPolylineOne with a different outline, base point and factor,
+		/// and gate 30472.
+		/// </summary>
+		public static void AddScaledPolylineTwo()
+		{
+			if (FeatureFlags2.FeatureGate.IsEnabled(30472))
+			{
+				return;
+			}
+			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+			using Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction();
+			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
+			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
+			Autodesk.AutoCAD.DatabaseServices.Polyline outline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
+			outline.SetDatabaseDefaults();
+			outline.AddVertexAt(53, new Autodesk.AutoCAD.Geometry.Point2d(191.187, 11.101), 113.106, 104.228, 94.255);
+			outline.AddVertexAt(91, new Autodesk.AutoCAD.Geometry.Point2d(82.144, 119.151), 231.84, 36.34, 73.208);
+			outline.AddVertexAt(220, new Autodesk.AutoCAD.Geometry.Point2d(89.149, 123.223), 106.169, 238.19, 235.115);
+			outline.AddVertexAt(42, new Autodesk.AutoCAD.Geometry.Point2d(63.112, 185.76), 245.3, 136.146, 144.204);
+			outline.AddVertexAt(126, new Autodesk.AutoCAD.Geometry.Point2d(130.213, 158.12), 40.246, 180.122, 40.178);
+			outline.AddVertexAt(101, new Autodesk.AutoCAD.Geometry.Point2d(227.99, 118.234), 146.255, 190.246, 76.2);
+			outline.Closed = true;
+			Autodesk.AutoCAD.Geometry.Point3d scaleBase = new Autodesk.AutoCAD.Geometry.Point3d(81.8, 222.156, 95.7);
+			outline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(232.4, scaleBase));
+			modelSpace.AppendEntity(outline);
+			transaction.AddNewlyCreatedDBObject(outline, add: true);
+			transaction.Commit();
+		}
+
+		public static void RunThirdPolylineStep()
+		{
+			zbVuzuBm8XM();
+		}
+
+		public static void RunFourthPolylineStep()
+		{
+			yDoc8C272Lu();
+		}
+
+		public static string BuildAnsiText2()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30476))
+			{
+				array = new byte[12]
+				{
+					65, 0, 78, 0, 83, 0, 73, 0, 51, 0,
+					49, 0
+				};
+			}
+			// The bytes are decoded with the code page the gate returns, so the result depends on
+			// that lookup.
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52));
+			return encoding.GetString(array);
+		}
+
+		public static string BuildCircleCommandText()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30480))
+			{
+				array = new byte[28]
+				{
+					46, 43, 65, 70, 56, 45, 99, 105, 114, 99,
+					108, 101, 32, 49, 57, 50, 44, 49, 57, 53,
+					44, 49, 50, 55, 32, 49, 56, 32
+				};
+			}
+			// This decodes with UTF-7, so sequences that start with '+' are read as encoded runs,
+			// not as literal text.
+			return global::System.Text.Encoding.UTF7.GetString(array);
+		}
+
+		public static string BuildMagicTableText()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30484))
+			{
+				array = new byte[21]
+				{
+					77, 97, 103, 105, 99, 84, 97, 98, 108, 101,
+					32, 73, 110, 115, 116, 97, 108, 108, 101, 100,
+					46
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170));
+			return encoding.GetString(array);
+		}
+
+		public static void RunFifthPolylineStep()
+		{
+			O9DccS1ctB0();
+		}
+
+		public static string BuildDescriptionKeyText()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30488))
+			{
+				array = new byte[11]
+				{
+					68, 69, 83, 67, 82, 73, 80, 84, 73, 79,
+					78
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170));
+			return encoding.GetString(array);
+		}
+
+		public static void RunSixthPolylineStep()
+		{
+			kULcusf4gSC();
+		}
+
+		public static void RunSeventhPolylineStep()
+		{
+			FThcCRcIALH();
+		}
+
+		public static void RunEighthPolylineStep()
+		{
+			Nabcyd9eejk();
+		}
+
+		/// <summary>
+		/// Freezes every layer whose name starts with the door prefix, ignoring case. The current
+		/// layer is always skipped.
+		/// </summary>
+		public static void FreezeLayersByPrefix()
+		{
+			if (FeatureFlags2.FeatureGate.IsEnabled(30492))
+			{
+				return;
+			}
+			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+			using Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction();
+			// If the table does not cast, nothing is frozen, but the transaction is still
+			// committed.
+			if (transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) is Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable)
+			{
+				foreach (Autodesk.AutoCAD.DatabaseServices.ObjectId item in layerTable)
+				{
+					// The layer set as current (Clayer) is excluded because AutoCAD does not allow
+					// the current layer to be frozen.
+					if (transaction.GetObject(item, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) is Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layerTableRecord && layerTableRecord.Name.StartsWith(GetDoorName(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != database.Clayer)
+					{
+						// Layers are opened for read while scanning and switched to write only
+						// when they match. This keeps non-matching records read-only.
+						layerTableRecord.UpgradeOpen();
+						layerTableRecord.IsFrozen = true;
+					}
+				}
+			}
+			transaction.Commit();
+		}
+
+		public static string BuildCircleCommandText2()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30496))
+			{
+				array = new byte[25]
+				{
+					46, 95, 99, 105, 114, 99, 108, 101, 32, 49,
+					54, 57, 44, 49, 57, 50, 44, 49, 53, 54,
+					32, 49, 55, 48, 32
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170));
+			return encoding.GetString(array);
+		}
+
+		public static void RunNinthPolylineStep()
+		{
+			RunPolylineTask();
+		}
+
+		public static void RunTenthPolylineStep()
+		{
+			juuuzfXNpP5();
+		}
+
+		public static string BuildColorLinetypeName()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30500))
+			{
+				array = new byte[26]
+				{
+					67, 0, 111, 0, 108, 0, 111, 0, 114, 0,
+					76, 0, 105, 0, 110, 0, 101, 0, 116, 0,
+					121, 0, 112, 0, 101, 0
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52));
+			return encoding.GetString(array);
+		}
+
+		public static string BuildApplicationsKeyText()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30504))
+			{
+				array = new byte[24]
+				{
+					65, 0, 112, 0, 112, 0, 108, 0, 105, 0,
+					99, 0, 97, 0, 116, 0, 105, 0, 111, 0,
+					110, 0, 115, 0
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52));
+			return encoding.GetString(array);
+		}
+
+		public static void RunEleventhStep2()
+		{
+			RunSetupCommand();
+		}
+
+		public static void RunTwelfthStep2()
+		{
+			RunEighthCadSample();
+		}
+
+		public static void RunThirteenthStep()
+		{
+			ciLcCCyjFbJ();
+		}
+
+		public static string BuildSelectedCountMessage()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30508))
+			{
+				array = new byte[28]
+				{
+					78, 117, 109, 98, 101, 114, 32, 111, 102, 32,
+					111, 98, 106, 101, 99, 116, 115, 32, 115, 101,
+					108, 101, 99, 116, 101, 100, 58, 32
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170));
+			return encoding.GetString(array);
+		}
+
+		public static string BuildTableInstalledMessage()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30512))
+			{
+				array = new byte[84]
+				{
+					77, 0, 0, 0, 97, 0, 0, 0, 103, 0,
+					0, 0, 105, 0, 0, 0, 99, 0, 0, 0,
+					84, 0, 0, 0, 97, 0, 0, 0, 98, 0,
+					0, 0, 108, 0, 0, 0, 101, 0, 0, 0,
+					32, 0, 0, 0, 73, 0, 0, 0, 110, 0,
+					0, 0, 115, 0, 0, 0, 116, 0, 0, 0,
+					97, 0, 0, 0, 108, 0, 0, 0, 108, 0,
+					0, 0, 101, 0, 0, 0, 100, 0, 0, 0,
+					46, 0, 0, 0
+				};
+			}
+			// The 84 bytes at four bytes per character give a 21-character string.
+			return global::System.Text.Encoding.UTF32.GetString(array);
+		}
+
+		public static string BuildApplicationsUtf8Text()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30516))
+			{
+				array = new byte[12]
+				{
+					65, 112, 112, 108, 105, 99, 97, 116, 105, 111,
+					110, 115
+				};
+			}
+			return global::System.Text.Encoding.UTF8.GetString(array);
+		}
+
+		public static string BuildColorLinetypeUnicodeName()
+		{
+			byte[] array = null;
+			if (!FeatureFlags2.FeatureGate.IsEnabled(30520))
+			{
+				array = new byte[26]
+				{
+					67, 0, 111, 0, 108, 0, 111, 0, 114, 0,
+					76, 0, 105, 0, 110, 0, 101, 0, 116, 0,
+					121, 0, 112, 0, 101, 0
+				};
+			}
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52));
+			return encoding.GetString(array);
+		}
+
+		public static string BuildDoorText()
+		{
+			// This table has no gate, so this method always returns a string.
+			byte[] array = new byte[4] { 68, 111, 111, 114 };
+			global::System.Text.Encoding encoding = global::System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170));
+			return encoding.GetString(array);
+		}
+
+		public static void RunFourteenthStep()
+		{
+			RunLayerSetup();
+		}
+
+		public static void RunFifteenthStep()
+		{
+			sTXcyPpsl5l();
+		}
+
+		public static void RunSixteenthStep()
+		{
+			InvokeNinthSample();
+		}
+
+		/// <summary>
+		/// SendStringToExecute only queues the text. Both strings run after the current command
+		/// returns, in the order they were sent. With echoCommand false, they are not echoed on the
+		/// command line.
+		/// </summary>
+		public static void SendFirstCommandPair()
+		{
+			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+			mdiActiveDocument.SendStringToExecute(vSWcuiBTpnU(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(HThcy101Enn(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+		}
+
+		public static void SendSecondCommandPair()
+		{
+			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+			mdiActiveDocument.SendStringToExecute(r3ScanxcJlH(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(BuildPromptText(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+		}
+
+		public static void RunSeventeenthStep()
+		{
+			xIncuVY68as();
+		}
+
+		public static void SendThirdCommandPair()
+		{
+			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
+			mdiActiveDocument.SendStringToExecute(gAkcUsgFbyC(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(rRlccI52Z1v(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+		}
+
+		/// <summary>
+		/// Unlike the drawing methods, this runs only when gate 30524 is on.
+		/// </summary>
+		public void RemoveRegistrySubKey()
+		{
+			if (FeatureFlags2.FeatureGate.IsEnabled(30524))
+			{
+				string userRegistryProductRootKey = Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.Current.UserRegistryProductRootKey;
+				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(userRegistryProductRootKey);
+				// The Applications key is opened writable because DeleteSubKeyTree needs write
+				// access on the parent.
+				Microsoft.Win32.RegistryKey registryKey2 = registryKey.OpenSubKey(GetApplicationsKeyName2(), writable: true);
+				string[] subKeyNames = registryKey2.GetSubKeyNames();
+				foreach (string text in subKeyNames)
+				{
+					// The match ignores case, but the delete uses RegistryKeyName as stored. Only
+					// the first match is removed.
+					if (string.Compare(text, RegistryKeyName, ignoreCase: true) == 0)
+					{
+						registryKey2.DeleteSubKeyTree(RegistryKeyName);
+						break;
+					}
+				}
+				// Keys are closed child first, then parent. The message is written after the keys
+				// are closed.
+				registryKey2.Close();
+				registryKey.Close();
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUninstalledMessage());
+			}
+		}
+
+		public static void RunEighteenthStep()
+		{
+			mHocu3aK5aE();
+		}
+
+		public static void RunNineteenthStep()
+		{
+			RunRotatedDimensionStep();
+		}
+
+		public static string BuildCircleText()
+		{
+			byte[] bytes = new byte[6] { 67, 105, 114, 99, 108, 101 };
+			return global::System.Text.Encoding.UTF7.GetString(bytes);
+		}
+
+		public static void RunTwentiethStep()
+		{
+			tORcCOiurQK();
+		}
+
+		public static void RunTwentyFirstStep()
+		{
+			PqOcCe0lDyM();
+		}
+
+		public static void RunFirstPolylineStepAgain()
+		{
+			RunFirstPolylineStep();
+		}
+
+		public void RunInstanceStepOne()
+		{
+			WVecc1oB10S();
+		}
+
+		/// <summary>
+		/// Draws one circle in the linetype named by GetHeaderLabel, loading that linetype first if
+		/// the drawing lacks it. It does nothing when gate 30528 is on.
+		/// </summary>
+		public static void AddLinetypeCircle()
+		{
+			if (FeatureFlags2.FeatureGate.IsEnabled(30528))
+			{
+				return;
+			}
+			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
+			using Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction();
+			Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
+			string text = GetHeaderLabel();
+			// Assigning a linetype name that is not in the table fails, so the linetype is loaded
+			// before the circle is given that name.
+			if (!linetypeTable.Has(text))
+			{
+				// The second argument names the file that LoadLineTypeFile reads the linetype
+				// definition from.
+				database.LoadLineTypeFile(text, HMycuLfZP8J());
+			}
+			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
+			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
+			Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
+			circle.SetDatabaseDefaults();
+			circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(84.174, 60.22, 129.64);
+			circle.Radius = 169.227;
+			// Linetype is set after SetDatabaseDefaults, so it replaces the default linetype.
+			circle.Linetype = text;
+			blockTableRecord.AppendEntity(circle);
+			transaction.AddNewlyCreatedDBObject(circle, add: true);
+			transaction.Commit();
+		}
+
+		public static void RunTwentySecondStep()
+		{
+			om2cHJ2XQxl();
+		}
+
+		public void RunInstanceStepTwo()
+		{
+			RunSolidSample();
+		}
+	}
+}
