@@ -1,4 +1,5 @@
 using System;
+using FeatureFlags2;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -36,7 +36,7 @@ namespace CadDrawingSamples
     /// fails with TypeInitializationException.
     /// </summary>
     static DrawingSamples()
-    { LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554460)));
+    { LicenseManager.Validate(typeof(DrawingSamples));
     }
   }
 }

@@ -45,7 +45,7 @@ namespace CadDrawingTools {
         static CadSampleCommands() {
             // Runs once before any member of this class is used. If the licence check throws,
             // every later use of the class fails with a TypeInitializationException.
-            System.ComponentModel.LicenseManager.Validate(Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33554456)));
+            System.ComponentModel.LicenseManager.Validate(typeof(CadSampleCommands));
         }
     }
 }

@@ -13,7 +13,7 @@ namespace CadDrawingTools3
         public static string GetUtf7Text()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19040))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19040))
             {
             a = new byte[13];
             a[0] = 43;
@@ -38,7 +38,7 @@ namespace CadDrawingTools3
             a[0] = 65;
             a[1] = 66;
             a[2] = 67;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(0)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(0)).GetString(a);
         }
         public static string GetMTextTypeName2()
         {
@@ -56,7 +56,7 @@ namespace CadDrawingTools3
         }
         public static void ShowSelectionCount()
         {
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19044))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19044))
             {
             appdebug d=Application.DocumentManager.MdiActiveDocument.Editor;
             // The first pick starts the running set. If it is cancelled or empty, the set stays
@@ -127,7 +127,7 @@ namespace CadDrawingTools3
         public static string GetErrorPrefixUtf16()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19048))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19048))
             {
             a = new byte[14];
             a[0] = 69;
@@ -145,7 +145,7 @@ namespace CadDrawingTools3
             a[11] = 0;
             a[12] = 10;
             a[13] = 0;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(84)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(84)).GetString(a);
         }
         public static void RunStep05()
         {
@@ -177,7 +177,7 @@ namespace CadDrawingTools3
         public static string GetSelectedCountPrefix2()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19052))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19052))
             {
             a = new byte[28];
             a[0] = 78;
@@ -209,11 +209,11 @@ namespace CadDrawingTools3
             a[25] = 100;
             a[26] = 58;
             a[27] = 32;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(0)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(0)).GetString(a);
         }
         public static void ShowLayerNames2()
         {
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19056))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19056))
             {
             Database db=Application.DocumentManager.MdiActiveDocument.Database;
             using(Transaction myT=db.TransactionManager.StartTransaction())
@@ -227,7 +227,7 @@ namespace CadDrawingTools3
             LayerTableRecord layR=myT.GetObject(id, OpenMode.ForRead) as LayerTableRecord;
             // The separator comes before every name, including the first one, so the list starts
             // with it.
-            text=text+Features.FeatureSwitch.awcVUJRWe60(35108)+layR.Name;
+            text=text+FeatureFlags.FeatureGate.awcVUJRWe60(35108)+layR.Name;
             }
             Application.ShowAlertDialog(a2WqdDUCerD()+text);
             }
@@ -239,7 +239,7 @@ namespace CadDrawingTools3
         }
         public static void DrawOffsetPolyline()
         {
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19060))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19060))
             {
             Database acCurDb;
             acCurDb=Application.DocumentManager.MdiActiveDocument.Database;
@@ -314,7 +314,7 @@ namespace CadDrawingTools3
         }
         public static void CreateCircleOnNewLayer()
         {
-            if(Features.FeatureSwitch.TyKVU0Dokl2(19064))
+            if(FeatureFlags.FeatureGate.TyKVU0Dokl2(19064))
             {
             Database db=Application.DocumentManager.MdiActiveDocument.Database;
             using(Transaction myT=db.TransactionManager.StartTransaction())
@@ -358,7 +358,7 @@ namespace CadDrawingTools3
         }
         public static void DrawDisplacedCircle()
         {
-            if(Features.FeatureSwitch.TyKVU0Dokl2(19068))
+            if(FeatureFlags.FeatureGate.TyKVU0Dokl2(19068))
             {
             Database db=Application.DocumentManager.MdiActiveDocument.Database;
             using(Transaction myT=db.TransactionManager.StartTransaction())
@@ -398,7 +398,7 @@ namespace CadDrawingTools3
         public static string GetLayerPrefixMessage()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19072))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19072))
             {
             a = new byte[32];
             a[0] = 84;
@@ -460,7 +460,7 @@ namespace CadDrawingTools3
         public static string GetSelectedObjectsMessage2()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19076))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19076))
             {
             a = new byte[31];
             a[0] = 78;
@@ -506,7 +506,7 @@ namespace CadDrawingTools3
             a[3] = 116;
             a[4] = 101;
             a[5] = 114;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(0)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(0)).GetString(a);
         }
         public static void RunStep21()
         {
@@ -529,7 +529,7 @@ namespace CadDrawingTools3
         public static string GetMTextUtf32Name()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19080))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19080))
             {
             a = new byte[20];
             a[0] = 77;
@@ -593,7 +593,7 @@ namespace CadDrawingTools3
         }
         public static void DrawOffsetPolylineBatch()
         {
-            if(Features.FeatureSwitch.TyKVU0Dokl2(19084))
+            if(FeatureFlags.FeatureGate.TyKVU0Dokl2(19084))
             {
             Database db=Application.DocumentManager.MdiActiveDocument.Database;
             using(Transaction myT=db.TransactionManager.StartTransaction())
@@ -660,7 +660,7 @@ namespace CadDrawingTools3
         public static string GetCenterKeywordUtf16()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19088))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19088))
             {
             a = new byte[12];
             a[0] = 67;
@@ -676,7 +676,7 @@ namespace CadDrawingTools3
             a[9] = 0;
             a[10] = 114;
             a[11] = 0;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(84)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(84)).GetString(a);
         }
         public static void RunStep34()
         {
@@ -730,7 +730,7 @@ namespace CadDrawingTools3
         public static string GetCenterKeywordEncoded()
         {
             byte[] a = null;
-            if(!Features.FeatureSwitch.TyKVU0Dokl2(19092))
+            if(!FeatureFlags.FeatureGate.TyKVU0Dokl2(19092))
             {
             a = new byte[12];
             a[0] = 67;
@@ -746,7 +746,7 @@ namespace CadDrawingTools3
             a[9] = 0;
             a[10] = 114;
             a[11] = 0;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.awcVUJRWe60(84)).GetString(a);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(84)).GetString(a);
         }
     }
 }

@@ -14,7 +14,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         // The whole step runs only when this switch is not blocked; otherwise the method returns
         // without touching the drawing.
-        if (!Features.FeatureSwitch.IsBlocked(19144)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19144)){
             Database database = Application.DocumentManager.MdiActiveDocument.Database;
             using Transaction tr = database.TransactionManager.StartTransaction();
             BlockTable bt  = tr.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
@@ -38,7 +38,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         byte[] array = default;
         // UTF-32 uses four bytes per character, so 32 bytes decode to 8 characters.
-        if (!Features.FeatureSwitch.IsBlocked(19148)){array = new byte[32];
+        if (!FeatureFlags.FeatureGate.IsBlocked(19148)){array = new byte[32];
         array[0] = 97;
         array[1] = 0;
         array[2] = 0;
@@ -102,7 +102,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void PurgeLayerIfUnused2()
     {
-        if (!Features.FeatureSwitch.IsBlocked(19152)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19152)){
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -139,7 +139,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         // This step runs only while the switch reports blocked, which is the reverse of most steps
         // in this class.
-        if (Features.FeatureSwitch.IsBlocked(19156)){
+        if (FeatureFlags.FeatureGate.IsBlocked(19156)){
             Database database = Application.DocumentManager.MdiActiveDocument.Database;
             using Transaction tr = database.TransactionManager.StartTransaction();
             BlockTable bt  = tr.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
@@ -234,7 +234,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         byte[] array = default;
         // UTF-7 takes plain ASCII letters one byte each, so 13 bytes decode to 13 characters.
-        if (!Features.FeatureSwitch.IsBlocked(19160)){array = new byte[13];
+        if (!FeatureFlags.FeatureGate.IsBlocked(19160)){array = new byte[13];
         array[0] = 67;
         array[1] = 111;
         array[2] = 108;
@@ -254,7 +254,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void AddOrdinateDimension()
     {
-        if (!Features.FeatureSwitch.IsBlocked(19164)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19164)){
             Database database = Application.DocumentManager.MdiActiveDocument.Database;
             using Transaction tr = database.TransactionManager.StartTransaction();
             BlockTable bt  = tr.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
@@ -286,7 +286,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void AddLinetypedCircle()
     {
-        if (!Features.FeatureSwitch.IsBlocked(19168)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19168)){
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -321,7 +321,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void ShowSelectionCount3()
     {
-        if (Features.FeatureSwitch.IsBlocked(19172)){
+        if (FeatureFlags.FeatureGate.IsBlocked(19172)){
             Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
             PromptSelectionResult psr = ed.GetSelection();
             ObjectIdCollection ssIds = new ObjectIdCollection();
@@ -363,7 +363,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         byte[] array = default;
         // Two bytes per character with the low byte first, so 56 bytes decode to 28 characters.
-        if (!Features.FeatureSwitch.IsBlocked(19176)){array = new byte[56];
+        if (!FeatureFlags.FeatureGate.IsBlocked(19176)){array = new byte[56];
         array[0] = 78;
         array[1] = 0;
         array[2] = 117;
@@ -423,14 +423,14 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
         array[55] = 0;
         // The encoding name comes from the switch text, so the decoded result depends on that
         // value matching the byte layout.
-        return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(array);
+        return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(array);
     }
 
     public static void AddLayerAndCircle()
     {
         // This step runs only while the switch reports blocked, which is the reverse of most steps
         // in this class.
-        if (Features.FeatureSwitch.IsBlocked(19180)){
+        if (FeatureFlags.FeatureGate.IsBlocked(19180)){
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -476,7 +476,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void PurgeLayerIfExists()
     {
-        if (Features.FeatureSwitch.IsBlocked(19184)){
+        if (FeatureFlags.FeatureGate.IsBlocked(19184)){
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -523,7 +523,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
         array[6] = 10;
         // The encoding name comes from the switch text; these bytes are single-byte values, so any
         // ASCII-compatible encoding gives 7 characters.
-        return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(array);
+        return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(array);
     }
 
     public static void ShowCrossingWindowCount2()
@@ -545,7 +545,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void ListAllLayerNames()
     {
-        if (!Features.FeatureSwitch.IsBlocked(19188)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19188)){
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -557,7 +557,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                 foreach (ObjectId id in lt)
                 {
                     ltr = tr.GetObject(id, OpenMode.ForRead) as LayerTableRecord;
-                    layers = layers + Features.FeatureSwitch.GetText(35108) + ltr.Name;
+                    layers = layers + FeatureFlags.FeatureGate.GetText(35108) + ltr.Name;
                 }
                 // Nothing is written here, so the transaction is disposed without a commit and
                 // simply ends.
@@ -580,7 +580,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     {
         byte[] array = default;
         // Two bytes per character with the low byte first, so 64 bytes decode to 32 characters.
-        if (!Features.FeatureSwitch.IsBlocked(19192)){array = new byte[64];
+        if (!FeatureFlags.FeatureGate.IsBlocked(19192)){array = new byte[64];
         array[0] = 84;
         array[1] = 0;
         array[2] = 104;
@@ -648,12 +648,12 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
         array[63] = 0;
         // The encoding name comes from the switch text, so the decoded result depends on that
         // value matching the byte layout.
-        return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(array);
+        return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(array);
     }
 
     public static void AddOrdinateDimension2()
     {
-        if (!Features.FeatureSwitch.IsBlocked(19196)){
+        if (!FeatureFlags.FeatureGate.IsBlocked(19196)){
             Database database = Application.DocumentManager.MdiActiveDocument.Database;
             using Transaction tr = database.TransactionManager.StartTransaction();
             BlockTable bt  = tr.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;

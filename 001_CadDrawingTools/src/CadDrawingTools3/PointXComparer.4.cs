@@ -10,7 +10,7 @@ namespace CadDrawingTools3
         public static string GetEncodedLabel()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19484))
+            if (FeatureFlags.FeatureGate.IsEnabled(19484))
             {
             }
             else
@@ -52,7 +52,7 @@ namespace CadDrawingTools3
 
         public static void AddAngularDimension2()
         {
-            if (Features.FeatureSwitch.IsEnabled(19488))
+            if (FeatureFlags.FeatureGate.IsEnabled(19488))
             {
             }
             else
@@ -122,7 +122,7 @@ namespace CadDrawingTools3
         public static string GetObjectsSelectedMessage()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19492))
+            if (FeatureFlags.FeatureGate.IsEnabled(19492))
             {
             }
             else
@@ -170,7 +170,7 @@ namespace CadDrawingTools3
         public static string GetSelectedCountPrefix()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19496))
+            if (FeatureFlags.FeatureGate.IsEnabled(19496))
             {
             }
             else
@@ -211,7 +211,7 @@ namespace CadDrawingTools3
 
         public static void AddCircleOnNewLayer2()
         {
-            if (Features.FeatureSwitch.IsEnabled(19500))
+            if (FeatureFlags.FeatureGate.IsEnabled(19500))
             {
             }
             else
@@ -279,7 +279,7 @@ namespace CadDrawingTools3
         public static string GetCenterLabel()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19504))
+            if (FeatureFlags.FeatureGate.IsEnabled(19504))
             {
             }
             else
@@ -316,7 +316,7 @@ namespace CadDrawingTools3
 
         public static void AddPolylineWithOffset()
         {
-            if (Features.FeatureSwitch.IsEnabled(19508))
+            if (FeatureFlags.FeatureGate.IsEnabled(19508))
             {
             }
             else
@@ -359,7 +359,7 @@ namespace CadDrawingTools3
         {
             // Unlike the neighbouring methods, this one draws only when the switch is enabled and
             // does nothing when it is off.
-            if (Features.FeatureSwitch.IsEnabled(19512))
+            if (FeatureFlags.FeatureGate.IsEnabled(19512))
             {
                 Autodesk.AutoCAD.DatabaseServices.Database db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
@@ -382,7 +382,7 @@ namespace CadDrawingTools3
         public static string GetEncodedFormatString()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19516))
+            if (FeatureFlags.FeatureGate.IsEnabled(19516))
             {
             }
             else
@@ -432,7 +432,7 @@ namespace CadDrawingTools3
             // The encoding is chosen at run time by name from FeatureSwitch, so the decoded text
             // depends on which encoding that name resolves to. An unknown name makes GetEncoding
             // throw.
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.GetString(0)).GetString(bytes);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(0)).GetString(bytes);
         }
 
         public static void RunDemoStep03()
@@ -447,7 +447,7 @@ namespace CadDrawingTools3
         public static string GetWideCountMessage()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19520))
+            if (FeatureFlags.FeatureGate.IsEnabled(19520))
             {
             }
             else
@@ -587,7 +587,7 @@ namespace CadDrawingTools3
 
         public static void AddCircleWithLinetype2()
         {
-            if (Features.FeatureSwitch.IsEnabled(19524))
+            if (FeatureFlags.FeatureGate.IsEnabled(19524))
             {
             }
             else
@@ -661,7 +661,7 @@ namespace CadDrawingTools3
 
         public static void ShowAllLayerNames()
         {
-            if (Features.FeatureSwitch.IsEnabled(19528))
+            if (FeatureFlags.FeatureGate.IsEnabled(19528))
             {
             }
             else
@@ -680,7 +680,7 @@ namespace CadDrawingTools3
                         // Every record is opened ForRead only; nothing here modifies the table,
                         // and the transaction is never committed.
                         layer = (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)tr.GetObject(layerId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false);
-                        layerNames += Features.FeatureSwitch.GetString(35108) + layer.Name;
+                        layerNames += FeatureFlags.FeatureGate.GetString(35108) + layer.Name;
                     }
 
                     Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetLayerWarningText() + layerNames);
@@ -700,7 +700,7 @@ namespace CadDrawingTools3
         public static string GetSelectedCountMessage()
         {
             byte[] bytes = default(byte[]);
-            if (Features.FeatureSwitch.IsEnabled(19532))
+            if (FeatureFlags.FeatureGate.IsEnabled(19532))
             {
             }
             else
@@ -737,7 +737,7 @@ namespace CadDrawingTools3
             bytes[26] = 58;
             bytes[27] = 32;
             bytes[28] = 56;
-            return System.Text.Encoding.GetEncoding(Features.FeatureSwitch.GetString(0)).GetString(bytes);
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(0)).GetString(bytes);
         }
 
         public static void RunDemoStep07()
@@ -757,7 +757,7 @@ namespace CadDrawingTools3
 
         public static void PurgeAndEraseLayer2()
         {
-            if (Features.FeatureSwitch.IsEnabled(19536))
+            if (FeatureFlags.FeatureGate.IsEnabled(19536))
             {
             }
             else

@@ -21,7 +21,7 @@ namespace CadDrawingTools3
 		/// </summary>
 		public static void AddCircleToModelSpace2()
 		{
-			if (!Features.FeatureSwitch.IsSet(19652))
+			if (!FeatureFlags.FeatureGate.IsSet(19652))
 			{
 				return;
 			}
@@ -61,7 +61,7 @@ namespace CadDrawingTools3
 		{
 			// Each message getter returns null when its switch is set. Callers concatenate the
 			// result, and C# treats a null operand in string concatenation as empty.
-			if (!Features.FeatureSwitch.IsSet(19656))
+			if (!FeatureFlags.FeatureGate.IsSet(19656))
 			{
 				var buff = new byte[]
 				{
@@ -72,7 +72,7 @@ return Encoding.UTF7.GetString(buff);
 
 		public static string GetObjectSelectedCountMessage()
 		{
-			if (!Features.FeatureSwitch.IsSet(19660))
+			if (!FeatureFlags.FeatureGate.IsSet(19660))
 			{
 				var buff = new byte[]
 				{
@@ -108,26 +108,26 @@ return Encoding.UTF8.GetString(buff);
 
 		public static string GetSelectedCountText()
 		{
-			if (!Features.FeatureSwitch.IsSet(19664))
+			if (!FeatureFlags.FeatureGate.IsSet(19664))
 			{
 				var buff = new byte[]
 				{
 					78, 0, 117, 0, 109, 0, 98, 0, 101, 0, 114, 0, 32, 0, 111, 0, 102, 0, 32, 0, 111, 0, 98, 0, 106, 0, 101, 0, 99, 0, 116, 0, 115, 0, 32, 0, 115, 0, 101, 0, 108, 0, 101, 0, 99, 0, 116, 0, 101, 0, 100, 0, 58, 0, 32, 0, 52, 0, 54, 0};
 // The encoding name comes from text entry 84. The bytes are two per character, so they must be
 // read with a matching two-byte encoding.
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff);
 			}		return null;
 		}
 
 		public static string GetRtfTemplateText()
 		{
-			if (!Features.FeatureSwitch.IsSet(19668))
+			if (!FeatureFlags.FeatureGate.IsSet(19668))
 			{
 				var buff = new byte[]
 				{
 					123, 92, 70, 103, 100, 116, 59, 106, 125, 37, 37, 118, 123, 92, 70, 103, 100, 116, 59, 110, 125, 49, 46, 50, 48, 52, 37, 37, 118, 37, 37, 118, 37, 37, 118, 37, 37, 118};
 // The encoding name is read from text entry 0 on every call.
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff);
 			}		return null;
 		}
 
@@ -154,12 +154,12 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 
 		public static string GetUnicodeSelectionMessage()
 		{
-			if (!Features.FeatureSwitch.IsSet(19672))
+			if (!FeatureFlags.FeatureGate.IsSet(19672))
 			{
 				var buff = new byte[]
 				{
 					78, 0, 117, 0, 109, 0, 98, 0, 101, 0, 114, 0, 32, 0, 111, 0, 102, 0, 32, 0, 111, 0, 98, 0, 106, 0, 101, 0, 99, 0, 116, 0, 115, 0, 32, 0, 115, 0, 101, 0, 108, 0, 101, 0, 99, 0, 116, 0, 101, 0, 100, 0, 58, 0, 32, 0};
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff);
 			}		return null;
 		}
 
@@ -171,7 +171,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
 		public static void AddOrdinateDimensionToModelSpace()
 		{
 			// Returns when switch 19676 is set, so the dimension is added only while it is clear.
-			if (Features.FeatureSwitch.IsSet(19676))
+			if (FeatureFlags.FeatureGate.IsSet(19676))
 			{
 				return;
 			}
@@ -197,7 +197,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
 
 		public static void ShowLayerNamesAlert()
 		{
-			if (Features.FeatureSwitch.IsSet(19680))
+			if (FeatureFlags.FeatureGate.IsSet(19680))
 			{
 				return;
 			}
@@ -214,7 +214,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
 					var ltr = tr.GetObject(obj, OpenMode.ForRead) as LayerTableRecord;
 					// Text entry 35108 is placed before every name, including the first, so the
 					// list starts with that separator.
-					ls = ls + Features.FeatureSwitch.GetText(35108) + ltr.Name;
+					ls = ls + FeatureFlags.FeatureGate.GetText(35108) + ltr.Name;
 				}
 
 				Application.ShowAlertDialog(GetLayerListHeader() + ls);
@@ -256,12 +256,12 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
 
 		public static string GetUnicodeLayerTypeText()
 		{
-			if (!Features.FeatureSwitch.IsSet(19684))
+			if (!FeatureFlags.FeatureGate.IsSet(19684))
 			{
 				var buff = new byte[]
 				{
 					67, 0, 111, 0, 108, 0, 111, 0, 114, 0, 76, 0, 105, 0, 110, 0, 101, 0, 116, 0, 121, 0, 112, 0, 101, 0};
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff);
 			}		return null;
 		}
 
@@ -278,12 +278,12 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(84)).GetString(buff);
 
 		public static string GetLayerWarningText()
 		{
-			if (!Features.FeatureSwitch.IsSet(19688))
+			if (!FeatureFlags.FeatureGate.IsSet(19688))
 			{
 				var buff = new byte[]
 				{
 					84, 104, 101, 32, 108, 97, 121, 101, 114, 115, 32, 105, 110, 32, 116, 104, 105, 115, 32, 100, 114, 97, 119, 105, 110, 103, 32, 97, 114, 101, 58, 32};
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff);
 			}		return null;
 		}
 
@@ -299,7 +299,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 
 		public static string GetUtf32TextName()
 		{
-			if (!Features.FeatureSwitch.IsSet(19692))
+			if (!FeatureFlags.FeatureGate.IsSet(19692))
 			{
 				var buff = new byte[]
 				{
@@ -326,7 +326,7 @@ return Encoding.UTF32.GetString(buff);
 
 		public static void PurgeLayerIfUnused()
 		{
-			if (Features.FeatureSwitch.IsSet(19696))
+			if (FeatureFlags.FeatureGate.IsSet(19696))
 			{
 				return;
 			}
@@ -371,12 +371,12 @@ return Encoding.UTF32.GetString(buff);
 
 		public static string GetObjectsSelectedText()
 		{
-			if (!Features.FeatureSwitch.IsSet(19700))
+			if (!FeatureFlags.FeatureGate.IsSet(19700))
 			{
 				var buff = new byte[]
 				{
 					78, 117, 109, 98, 101, 114, 32, 111, 102, 32, 111, 98, 106, 101, 99, 116, 115, 32, 115, 101, 108, 101, 99, 116, 101, 100, 58, 32};
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff);
 			}		return null;
 		}
 
@@ -396,7 +396,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 		public static void ShowLayerListAlert()
 		{
 			// Unlike ShowLayerNamesAlert, this runs only when its switch is set.
-			if (!Features.FeatureSwitch.IsSet(19704))
+			if (!FeatureFlags.FeatureGate.IsSet(19704))
 			{
 				return;
 			}
@@ -409,7 +409,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 				foreach (ObjectId obj in lt)
 				{
 					var ltr = tr.GetObject(obj, OpenMode.ForRead) as LayerTableRecord;
-					ls = ls + Features.FeatureSwitch.GetText(35108) + ltr.Name;
+					ls = ls + FeatureFlags.FeatureGate.GetText(35108) + ltr.Name;
 				}
 
 				Application.ShowAlertDialog(GetLayerListTitle() + ls);
@@ -418,7 +418,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 
 		public static void CountSelectedObjects2()
 		{
-			if (Features.FeatureSwitch.IsSet(19708))
+			if (FeatureFlags.FeatureGate.IsSet(19708))
 			{
 				return;
 			}
@@ -464,12 +464,12 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 
 		public static string GetObjectCountMessage()
 		{
-			if (!Features.FeatureSwitch.IsSet(19712))
+			if (!FeatureFlags.FeatureGate.IsSet(19712))
 			{
 				var buff = new byte[]
 				{
 					78, 117, 109, 98, 101, 114, 32, 111, 102, 32, 111, 98, 106, 101, 99, 116, 115, 32, 115, 101, 108, 101, 99, 116, 101, 100, 58, 32, 50, 51, 51};
-return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
+return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff);
 			}		return null;
 		}
 
@@ -486,7 +486,7 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
 		public static void AddSplineToModelSpace()
 		{
 			// Runs only when switch 19716 is set.
-			if (!Features.FeatureSwitch.IsSet(19716))
+			if (!FeatureFlags.FeatureGate.IsSet(19716))
 			{
 				return;
 			}
@@ -525,12 +525,12 @@ return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
             var buff = new byte[] { 0x45, 0x72, 0x72, 0x6F, 0x72, 0x3A, 0x0A };
             // The bytes here match those of GetErrorHeaderText, but the encoding is taken from
             // text entry 0 instead of UTF-7.
-            return Encoding.GetEncoding(Features.FeatureSwitch.GetText(0)).GetString(buff);
+            return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff);
 		}
 
 		public static string GetUtf7SelectionMessage()
 		{
-			if (!Features.FeatureSwitch.IsSet(19720))
+			if (!FeatureFlags.FeatureGate.IsSet(19720))
 			{
 				var buff = new byte[]
 				{

@@ -18,7 +18,7 @@ namespace CadDrawingTools3
         /// </summary>
         static PointXComparer()
         {
-            System.ComponentModel.LicenseManager.Validate(Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33554452)));
+            System.ComponentModel.LicenseManager.Validate(typeof(PointXComparer));
         }
 
         /// <summary>

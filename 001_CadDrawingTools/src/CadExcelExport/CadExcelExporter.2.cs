@@ -326,7 +326,7 @@ namespace CadExcelExport
 		{
 			// Runs once before any member of this type is used; if validation throws, the type
 			// fails to initialise and every later use fails too.
-			LicenseManager.Validate(Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33554450)));
+			LicenseManager.Validate(typeof(CadExcelExporter));
 			RandomMask = null;
 			ScanStep = 1;
 			ScanStride = 1;

@@ -36,7 +36,7 @@ namespace LicensedControls {
         static LicensedComponent() {
             // Runs once per type load; if LicenseManager.Validate throws, type initialization
             // fails and every later use of this class throws TypeInitializationException.
-            System.ComponentModel.LicenseManager.Validate(System.Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33554818)));
+            System.ComponentModel.LicenseManager.Validate(typeof(LicensedComponent));
         }
     }
 }

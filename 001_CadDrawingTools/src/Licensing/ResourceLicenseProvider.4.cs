@@ -221,7 +221,7 @@ namespace Licensing
         {
             private void ValidateLicense()
             {
-                LicenseManager.Validate(Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33555150)));
+                LicenseManager.Validate(typeof(LicenseValidator));
             }
         }
         class ProvidedLicense : License

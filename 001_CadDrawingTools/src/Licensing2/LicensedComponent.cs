@@ -80,7 +80,7 @@ namespace Licensing2
 		{
 			// Runs once, before first use of the type; if validation throws, the type cannot be
 			// initialised and every later use fails.
-			LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554848)));
+			LicenseManager.Validate(typeof(LicensedComponent));
 		}
 		private ItemRecord primaryItem;
 		private ItemDescriptor secondaryItem;

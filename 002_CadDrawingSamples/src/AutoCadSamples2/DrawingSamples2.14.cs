@@ -72,7 +72,7 @@ namespace AutoCadSamples2 {
         /// initialization fails and the class cannot be used.
         /// </summary>
         static DrawingSamples2() {
-            LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554466)));
+            LicenseManager.Validate(typeof(DrawingSamples2));
         }
     }
 }

@@ -312,7 +312,7 @@ namespace CadDrawingSamples {
         /// throws, the class fails to initialize and every helper here becomes unusable.
         /// </summary>
         static DrawingHelpers() {
-            LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554454)));
+            LicenseManager.Validate(typeof(DrawingHelpers));
         }
     }
 

@@ -43,7 +43,7 @@ namespace ComponentLicensing
 		{
 			// Runs once per AppDomain, before first use. If validation throws, every later use of
 			// this type fails with TypeInitializationException.
-			System.ComponentModel.LicenseManager.Validate(Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33554990)));
+			System.ComponentModel.LicenseManager.Validate(typeof(LicensedComponent));
 		}
 	}
 }

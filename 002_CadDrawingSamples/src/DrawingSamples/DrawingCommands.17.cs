@@ -108,7 +108,7 @@ namespace DrawingSamples
 		{
 			// Validate throws when no valid licence exists, so any use of this class then fails
 			// with TypeInitializationException.
-			LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554465)));
+			LicenseManager.Validate(typeof(DrawingCommands));
 		}
 
 		public DrawingCommands()

@@ -54,7 +54,7 @@ namespace LicensedComponents
 			// Runs once, before first use of the type; LicenseManager.Validate throws
 			// LicenseException when no valid licence is granted, so no instance can be created
 			// without one.
-			LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554818)));
+			LicenseManager.Validate(typeof(LicensedComponent));
 		}
 		
 		#endregion

@@ -17,7 +17,7 @@ namespace Licensing3
 		{
 			// Validate throws when no valid licence is granted, so type initialization fails and
 			// Instance is never assigned.
-			global::System.ComponentModel.LicenseManager.Validate(global::System.Type.GetTypeFromHandle(global::Support.MetadataHandles.GetTypeHandle(33554706)));
+			global::System.ComponentModel.LicenseManager.Validate(typeof(LicensedComponent));
 			Instance = new global::Licensing3.LicensedComponent();
 		}
 	}

@@ -58,7 +58,7 @@ namespace UIntCollections
 		/// </summary>
 		static UIntList()
 		{
-			LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33555030)));
+			LicenseManager.Validate(typeof(UIntList));
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace App.Licensing8
         {
             // Runs before Instance is set; a failed check throws from the type initializer,
             // leaving the class unusable.
-            LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555112)));
+            LicenseManager.Validate(typeof(NullEntryCollection));
             Instance = new NullEntryCollection();
         }
 

@@ -71,7 +71,7 @@ namespace App.Time
 		{
 			// Runs once, before first use of the type; if validation throws, the type initializer
 			// fails and every later access to UnixClock throws TypeInitializationException.
-			LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555040)));
+			LicenseManager.Validate(typeof(UnixClock));
 			UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 		}
 

@@ -9,7 +9,7 @@ namespace Configuration.Forms
             {
                 global::System.ComponentModel.ComponentResourceManager resources =
                     new global::System.ComponentModel.ComponentResourceManager(
-                        global::System.Type.GetTypeFromHandle(global::App.Metadata.MetadataResolver.GetTypeHandle(33554434)));
+                        typeof(ConfigurationForm));
                 this.mainTabControl = new global::System.Windows.Forms.TabControl();
                 this.generalTabPage = new global::System.Windows.Forms.TabPage();
                 this.identityGroupBox = new global::System.Windows.Forms.GroupBox();

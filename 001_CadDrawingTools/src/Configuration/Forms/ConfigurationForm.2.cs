@@ -23,7 +23,7 @@ namespace Configuration.Forms
 				// Every ApplyResources and GetString call below reads from the resources of the
 				// type this handle resolves to. A key that is absent from those resources leaves
 				// the matching property at whatever value code assigned.
-				global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(global::System.Type.GetTypeFromHandle(global::App.Metadata.MetadataResolver.GetTypeHandle(33554434)));
+				global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(ConfigurationForm));
 				mainTabControl = new global::System.Windows.Forms.TabControl();
 				generalTabPage = new global::System.Windows.Forms.TabPage();
 				identityGroupBox = new global::System.Windows.Forms.GroupBox();

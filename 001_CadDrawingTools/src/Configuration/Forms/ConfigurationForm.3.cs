@@ -27,7 +27,7 @@ namespace Configuration.Forms
 					// ApplyResources reads each control's localized properties, such as Text,
 					// Location and Size, from this manager under the key prefix passed to it. The
 					// culture used is CurrentUICulture at the time of each call.
-					ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554434)));
+					ComponentResourceManager resources = new ComponentResourceManager(typeof(ConfigurationForm));
 					mainTabControl = new TabControl();
 					generalTabPage = new TabPage();
 					identityGroupBox = new GroupBox();

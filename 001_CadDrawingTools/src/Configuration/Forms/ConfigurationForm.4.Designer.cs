@@ -19,7 +19,7 @@ namespace Configuration.Forms
             }
             else
             {
-                ComponentResourceManager manager = new ComponentResourceManager(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554434)));
+                ComponentResourceManager manager = new ComponentResourceManager(typeof(ConfigurationForm));
                 this.mainTabControl = new TabControl();
                 this.generalTabPage = new TabPage();
                 this.identityGroupBox = new GroupBox();

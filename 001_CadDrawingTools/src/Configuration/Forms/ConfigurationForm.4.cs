@@ -15,7 +15,7 @@ namespace Configuration.Forms {
         // The resource manager reads from the resources tied to the type resolved here. Every
         // ApplyResources and GetString call below depends on it, so the type must match the one
         // whose resources hold these control entries.
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(App.Metadata.MetadataResolver.GetTypeHandle(33554434)));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigurationForm));
         this.mainTabControl = new System.Windows.Forms.TabControl();
         this.generalTabPage = new System.Windows.Forms.TabPage();
         this.identityGroupBox = new System.Windows.Forms.GroupBox();

@@ -17,7 +17,7 @@ namespace Configuration.Forms
 			{
 				return;
 			}
-			ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(global::App.Metadata.MetadataResolver.GetTypeHandle(33554434)));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof(ConfigurationForm));
 			tabControl = new TabControl();
 			basicTabPage = new TabPage();
 			connectionGroupBox = new GroupBox();

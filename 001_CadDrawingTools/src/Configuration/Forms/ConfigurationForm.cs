@@ -31,7 +31,7 @@ namespace Configuration.Forms
                 // type resolved here. Keys missing from those resources leave the matching control
                 // properties at their defaults.
                 ComponentResourceManager componentResourceManager = new ComponentResourceManager
-                (Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(0x2000002)));
+                (typeof(ConfigurationForm));
                 // All controls are created before any of them is configured, because the
                 // containers below add children that must already exist.
                 this.mainTabControl = new TabControl();

@@ -19,7 +19,7 @@ namespace Equality.Multi
 		{
 			// Validation runs before the shared instances are built, so neither exists unless the
 			// licence check passes.
-			LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554664)));
+			LicenseManager.Validate(typeof(MultiTypeComparer));
 			Raw = new MultiTypeComparer((ComparisonMode)0u);
 			// Raw and Legacy use the same mode values as the single-entry comparer, so both
 			// comparers treat records alike.

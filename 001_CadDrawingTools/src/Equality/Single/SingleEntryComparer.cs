@@ -25,7 +25,7 @@ namespace Equality.Single
 
 		static SingleEntryComparer()
 		{
-			LicenseManager.Validate(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33554663)));
+			LicenseManager.Validate(typeof(SingleEntryComparer));
 			// Extended's value is Legacy's plus Canonical's: 63488 + 8 = 63496.
 			Canonical = new SingleEntryComparer((ComparisonMode)8u);
 			Raw = new SingleEntryComparer((ComparisonMode)0u);

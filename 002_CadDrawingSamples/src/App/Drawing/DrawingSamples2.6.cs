@@ -19,7 +19,7 @@ namespace App.Drawing
     /// </summary>
     static DrawingSamples2()
     {
-      LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554469)));
+      LicenseManager.Validate(typeof(DrawingSamples2));
     }
 
     public static void CreateCircleAndLines()

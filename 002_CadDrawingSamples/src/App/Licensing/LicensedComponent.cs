@@ -90,7 +90,7 @@ namespace App.Licensing
             // Runs once, before the type is first used. If LicenseManager.Validate finds no valid
             // license it throws, and every later use of the type fails with
             // TypeInitializationException.
-            LicenseManager.Validate(Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33554848)));
+            LicenseManager.Validate(typeof(LicensedComponent));
         }
     }
 }

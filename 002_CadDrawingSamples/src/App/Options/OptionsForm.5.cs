@@ -22,7 +22,7 @@ namespace App.Options
                 // Localized properties such as text, size and location come from this manager.
                 // ApplyResources looks each control up by the key passed to it, so a key that
                 // doesn't match the resource file leaves that control with its default values.
-                ComponentResourceManager resources = new ComponentResourceManager(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554434)));
+                ComponentResourceManager resources = new ComponentResourceManager(typeof(OptionsForm));
                 // All controls are created before any is configured, so the Controls.Add calls
                 // below never meet a null child.
                 mainTabs = new TabControl();

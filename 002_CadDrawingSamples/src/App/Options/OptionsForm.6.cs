@@ -12,7 +12,7 @@ namespace App.Options {
         /// </summary>
         public void InitializeComponent() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(2884)) {
-                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33554434)));
+                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionsForm));
                 this.mainTabs = new System.Windows.Forms.TabControl();
                 this.generalTab = new System.Windows.Forms.TabPage();
                 this.hostGroup = new System.Windows.Forms.GroupBox();

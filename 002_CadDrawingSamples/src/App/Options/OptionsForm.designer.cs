@@ -15,7 +15,7 @@ namespace App.Options
             {
                 return;
             }
-            Type type = Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(0x2000002));
+            Type type = typeof(OptionsForm);
             ComponentResourceManager manager = new ComponentResourceManager(type);
             this.mainTabs = new TabControl();
             this.generalTab = new TabPage();

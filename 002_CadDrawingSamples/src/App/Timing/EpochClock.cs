@@ -21,7 +21,7 @@ namespace App.Timing
 		{
 			// The licence check runs before Epoch is assigned, so if validation throws, the type
 			// fails to initialise and SecondsSinceEpoch cannot be called.
-			LicenseManager.Validate(Type.GetTypeFromHandle(ProtectionRuntime.MetadataHandles.GetTypeHandle(33555040)));
+			LicenseManager.Validate(typeof(EpochClock));
 			// Kind is Utc so the subtraction from DateTime.UtcNow compares like with like.
 			EpochClock.Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 		}

@@ -45,7 +45,7 @@ namespace Licensing.Members
             // Runs once, before the first constructor call or static member access. If validation
             // throws, every later use of the struct fails. A default(MemberReference) needs no
             // constructor and may not trigger this check.
-            LicenseManager.Validate(System.Type.GetTypeFromHandle(Support.MetadataHandles.GetTypeHandle(33554625)));
+            LicenseManager.Validate(typeof(MemberReference));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Licensing.Providers
         {
             // Runs once before the first instance is created. A failed validation leaves the type
             // unusable.
-            LicenseManager.Validate(Type.GetTypeFromHandle(Support.MetadataHandles.GetTypeHandle(33554628)));
+            LicenseManager.Validate(typeof(LicensedComponent));
         }
     }
 }
