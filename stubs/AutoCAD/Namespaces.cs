@@ -57,7 +57,7 @@ namespace Autodesk.AutoCAD.ApplicationServices.PreferencesTypes
     internal static class NamespacePlaceholder { }
 }
 
-namespace Autodesk.AutoCAD.LayerManager.LayerFilters
+namespace Autodesk.AutoCAD.LayerFilters
 {
     internal static class NamespacePlaceholder { }
 }
