@@ -37,12 +37,12 @@ namespace AcadHost
         private readonly List<IExtensionApplication> applications = new List<IExtensionApplication>();
         private readonly Dictionary<string, Command> commands = new Dictionary<string, Command>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, object> commandObjects = new Dictionary<string, object>();
-        private readonly TextWriter output;
+        /// <summary>Where the host prints: the current standard output (tests may redirect it).</summary>
+        private static TextWriter output => Console.Out;
 
         /// <summary>A host with a fresh stand-in: one new empty drawing, nothing loaded.</summary>
         public Host()
         {
-            output = Console.Out;
             StandInHost.Reset();
             AppDomain.CurrentDomain.AssemblyResolve += ResolveFromPluginFolders;
         }
