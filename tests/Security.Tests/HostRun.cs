@@ -1,0 +1,57 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Starts the host stand-in on the built plug-ins as a user would, feeds it input lines and
+    /// returns what it printed.
+    /// </summary>
+    internal static class HostRun
+    {
+        internal static readonly string Root = FindRoot();
+
+        internal static string Plugin001 => Built("001_CadDrawingTools", "CadDrawingTools.dll");
+        internal static string Plugin002 => Built("002_CadDrawingSamples", "CadDrawingSamples.dll");
+
+        internal static string Built(string folder, string file) =>
+            Path.Combine(Root, folder, "bin", "Debug", "net48", file);
+
+        /// <summary>Runs the host with the given arguments (drawing, plug-ins) and input lines.</summary>
+        internal static string Run(string input, params string[] args)
+        {
+            string host = Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe");
+            var info = new ProcessStartInfo("mono", "\"" + host + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetTempPath(),
+            };
+            using (var process = Process.Start(info))
+            {
+                process.StandardInput.Write(input);
+                process.StandardInput.Close();
+                string error = process.StandardError.ReadToEndAsync().Result;
+                string output = process.StandardOutput.ReadToEnd();
+                if (!process.WaitForExit(120000))
+                {
+                    process.Kill();
+                }
+                return output + error;
+            }
+        }
+
+        private static string FindRoot()
+        {
+            string dir = Path.GetDirectoryName(typeof(HostRun).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+    }
+}
