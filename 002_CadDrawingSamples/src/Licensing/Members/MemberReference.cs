@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Components;
 
 namespace Licensing.Members
 {
