@@ -67,12 +67,5 @@ namespace AutoCadSamples2 {
         public void ProcessValue(Int32 a) {
             ApplyCount(a);
         }
-        /// <summary>
-        /// Runs license validation before any member is first used. If validation throws, type
-        /// initialization fails and the class cannot be used.
-        /// </summary>
-        static DrawingSamples2() {
-            LicenseManager.Validate(typeof(DrawingSamples2));
-        }
     }
 }

@@ -463,30 +463,6 @@ namespace AutoCadSamples2
 			return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(data);
 		}
 
-		/// <summary>
-		/// Reports whether any stored segment from index 156 through LastIndex overlaps the open
-		/// range (a, b) along X by more than the tolerance. Returns false when LastIndex is below
-		/// 156.
-		/// </summary>
-		public bool HasSegmentAcross(double a, double b)
-		{
-			// The loop stops at the first match, so later segments are not examined once one
-			// qualifies.
-			for (int i = 156; i <= LastIndex; i++)
-			{
-				Autodesk.AutoCAD.Geometry.Point2d point2d = Segments[i].TXU88ndukEw();
-				// Both tests are strict and use the tolerance on the inner side. The first point's
-				// X must be below b - tol, and the second point's X must be above a + tol.
-				// Segments that only touch a or b within the tolerance do not count. The factor
-				// 1.0 leaves the tolerance unchanged.
-				if (point2d.X - b < -Settings.Tolerances.RfyUU1WiG5f * 1.0 && Segments[i].ByB88JAkxJK().X - a > Settings.Tolerances.RfyUU1WiG5f * 1.0)
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
 		public static void RunTextDemo()
 		{
 			cyBcN6sxMpY();
@@ -643,14 +619,6 @@ namespace AutoCadSamples2
 		public static void RunIndexDemo()
 		{
 			rVLcfhVUN3L();
-		}
-
-		/// <summary>
-		/// Reads the first point of segment 0 only; Segments must hold at least one entry.
-		/// </summary>
-		public double FirstShapeY()
-		{
-			return Segments[0].TXU88ndukEw().Y;
 		}
 
 		public static string GetEncodedNotice()

@@ -404,22 +404,6 @@ namespace CadDrawingSamples2
         {
             xPmRF3brfl7();
         }
-        public bool HasPointOutsideBand(double y, double z)
-        {
-            // Inclusive bound: LastIndex is the index of the last used entry, not a count.
-            for (int filler0 = 0; filler0 <= this.LastIndex; filler0++)
-            {
-                Autodesk.AutoCAD.Geometry.Point2d filler1 = this.lZwRcArvcem[filler0].KGVAoX8kNEl();
-                if (filler1.Y - z < -Settings.Tolerances.RfyUU1WiG5f * 1)
-                {
-                    if (this.lZwRcArvcem[filler0].YH0Ao45P4oR().Y - y > Settings.Tolerances.RfyUU1WiG5f * 1)
-                    {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
         public static string GetFontName()
         {
             byte[] filler0 = new byte[]

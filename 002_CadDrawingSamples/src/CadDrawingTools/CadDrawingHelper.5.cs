@@ -137,9 +137,6 @@ namespace CadDrawingTools
         public static string DoubleBackslash() => System.Text.Encoding.UTF8.GetString(new byte[]
             {92, 92});
 
-        [global::System.Runtime.CompilerServices.SpecialName]
-        public string ReadLabel() => Label;
-
         public static void RunPlacementSetup()
         {
             RunPlacementSetupCore();
@@ -148,11 +145,5 @@ namespace CadDrawingTools
         public static string AcadLinetypeFilePath() => System.Text.Encoding.UTF32.GetString(new byte[]
             {97, 0, 0, 0, 99, 0, 0, 0, 97, 0, 0, 0, 100, 0, 0, 0, 46, 0, 0, 0, 108, 0, 0, 0, 105, 0, 0, 0, 110, 0, 0, 0});
 
-        static CadDrawingHelper()
-        {
-            // Runs once before the type is first used. If LicenseManager rejects the license it
-            // throws, and the type then cannot be used for the rest of the application's life.
-            global::System.ComponentModel.LicenseManager.Validate(typeof(global::CadDrawingTools.CadDrawingHelper));
-        }
     }
 }

@@ -12,19 +12,8 @@ using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace CadDrawingTools
 {
-    [LicenseProvider(typeof(LicenseKeyProvider))]
     public partial class CadDrawingHelper
     {
-        /// <summary>
-        /// Public instance fields with no accessors. The static members in this file never read or
-        /// write them.
-        /// </summary>
-        public double Offset;
-        public string Label;
-        public Extents3d BoundingExtents;
-        public Point3d Origin;
-        public Color HighlightColor;
-
         public static string GetPercentSign()
         {
             byte[] bytes = [37];
@@ -199,28 +188,6 @@ namespace CadDrawingTools
         {
             byte[] bytes = [177, 0];
             return Encoding.GetEncoding(FeatureGate.GetCodePage(52)).GetString(bytes);
-        }
-
-        public string ExtractMTextPlainText2(MText a)
-        {
-            string text = "";
-            DBObjectCollection dBObjectCollection = new DBObjectCollection();
-            // Explode fills the collection with new objects built from the MText. They are never
-            // added to the database, so this only reads their text and leaves the drawing
-            // unchanged.
-            a.Explode(dBObjectCollection);
-            // Only DBText pieces add to the result, in the order Explode returns them. Any other
-            // kind of piece is skipped. With no text pieces the result is the empty string.
-            foreach (DBObject item in dBObjectCollection)
-            {
-                if (item != null && item is DBText)
-                {
-                    // Pieces are joined with no separator, so words that sat on separate lines run
-                    // together.
-                    text += ((DBText)item).TextString;
-                }
-            }
-            return text;
         }
 
         public static void RunBlockSetup()

@@ -543,9 +543,5 @@ namespace DrawingTools2
 			var abbreviationBytes = new byte[] { 0x41, 0x42, 0x43 };
 			return Encoding.UTF8.GetString(abbreviationBytes);
 		}
-		public Selection.GridCell[,] GetGridCells()
-		{
-			return AssembleGridCells();
-		}
     }
 }

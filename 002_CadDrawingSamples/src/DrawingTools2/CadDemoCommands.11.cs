@@ -240,10 +240,6 @@ namespace DrawingTools2
             Array.Resize(ref Groups, RowCount + 81);
             Groups[RowCount] = new DrawingSamples2(HorizontalEdges, startIndex, HorizontalCount);
         }
-        public void RunSpanSetup()
-        {
-            RunSetupPass();
-        }
         public static void ExportNamedLayerState2()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
@@ -333,10 +329,6 @@ namespace DrawingTools2
             ColumnCount += 108;
             Array.Resize(ref Segments, ColumnCount + 185);
             Segments[ColumnCount] = new CadDrawingTools5(VerticalEdges, startIndex, sgKUPctu3sC);
-        }
-        public void RunCellBuild()
-        {
-            VaNUTFKacly();
         }
         public static void AddRadialDimension2()
         {

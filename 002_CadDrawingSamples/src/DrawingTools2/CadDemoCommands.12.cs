@@ -437,48 +437,6 @@ namespace DrawingTools2 {
         public static void RunFinalStep() {
             RunGridSetup();
         }
-        /// <summary>
-        /// Draws the rectangle that encloses all edges. X extents come only from horizontal edges
-        /// and Y extents only from vertical edges.
-        /// </summary>
-        public void DrawBoundingBox4() {
-            if (!FeatureFlags2.FeatureGate.IsEnabled(7704)) {
-                // The MaxValue and MinValue starting values are replaced by the first edge seen.
-                // If either array is empty, its pair keeps these starting values and they are
-                // passed to DrawEdge unchanged.
-                double minX = double.MaxValue, minY = double.MaxValue, maxX = double.MinValue, maxY = double.MinValue;
-                // Поиск минимальных и максимальных координат
-                for (int i = 0; i < HorizontalEdges.Length; i++) {
-                    // Minimum X is taken from start points and maximum X from end points. This
-                    // gives the true extent only if each horizontal edge starts at its left end.
-                    if (minX > HorizontalEdges[i].GetStartPoint().X) {
-                        minX = HorizontalEdges[i].GetStartPoint().X;
-                    }
-
-                    if (maxX < HorizontalEdges[i].GetEndPoint().X) {
-                        maxX = HorizontalEdges[i].GetEndPoint().X;
-                    }
-                }
-                for (int j = 0; j < VerticalEdges.Length; j++) {
-                    // Likewise, each vertical edge must start at its lower end for these to be the
-                    // true minimum and maximum Y.
-                    if (minY > VerticalEdges[j].GetStartPoint().Y) {
-                        minY = VerticalEdges[j].GetStartPoint().Y;
-                    }
-
-                    if (maxY < VerticalEdges[j].GetEndPoint().Y) {
-                        maxY = VerticalEdges[j].GetEndPoint().Y;
-                    }
-                }
-                // Построение сторон прямоугольника
-                DrawEdge(new Point2d(minX, maxY), new Point2d(maxX, maxY));
-                // The sides are drawn top, bottom, left, right. They share corner points, so the
-                // rectangle closes exactly.
-                DrawEdge(new Point2d(minX, minY), new Point2d(maxX, minY));
-                DrawEdge(new Point2d(minX, minY), new Point2d(minX, maxY));
-                DrawEdge(new Point2d(maxX, minY), new Point2d(maxX, maxY));
-            }
-        }
         public static void RunCleanup() {
             RunLayerDemo();
         }

@@ -2,56 +2,6 @@ namespace DrawingTools2
 {
   public partial class CadDemoCommands
   {
-    /// <summary>
-    /// Groups the vertical edges into columns. VerticalEdges must be sorted by ascending X, and
-    /// sgKUPctu3sC must be the index of its last entry, because each column is a run of consecutive
-    /// indices. Index 0 is read without a check, so at least one edge must be recorded first.
-    /// </summary>
-    public void BuildSegments2()
-    {
-      if(FeatureFlags2.FeatureGate.IsEnabled(7092))
-      {
-      }
-      else
-      {
-
-            // Starting at -1 means the first increment gives column 0. Segments is then resized to
-            // a length of zero here.
-            ColumnCount = -1;
-            System.Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref Segments, ColumnCount + 1);
-            // Columns are measured from the first edge of the current run, not from the previous
-            // edge. This keeps a slow drift of nearby X values from chaining many edges into one
-            // column.
-            double startX = VerticalEdges[0].X;
-            int first = 0;
-            for (int i = 0; i <= sgKUPctu3sC; i++)
-            {
-              // A new column starts only when the gap from the run's start is strictly greater
-              // than the product of the two tolerances. For example, with a product of 0.5 and X
-              // values 0, 0.2, 1.0 and 1.3, the edge at 1.0 closes column 0 (indices 0 to 1), and
-              // 1.3 stays in the new run.
-              if (VerticalEdges[i].X - startX > Settings.Tolerances.RfyUU1WiG5f * Settings.Tolerances.apMUUEYhtdX)
-              {
-                ColumnCount++;
-                // The array grows by one slot per column, so its length always equals ColumnCount
-                // + 1 and the last slot is the one written next.
-                System.Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref Segments, ColumnCount + 1);
-                // The edge that crosses the gap is not part of the closed column. That column ends
-                // one index earlier, and this edge opens the next one.
-                int last = i - 1;
-                Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, first, last);
-                first = i;
-                startX = VerticalEdges[i].X;
-              }
-            }
-            // The final run is never closed inside the loop, so it is added here. Without this
-            // step the last column would be lost, and so would the only column when every edge
-            // lies within tolerance.
-            ColumnCount++;
-            System.Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref Segments, ColumnCount + 1);
-            Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, first, sgKUPctu3sC);
-      }
-    }
 
     public static string ReadEncodedText()
     {

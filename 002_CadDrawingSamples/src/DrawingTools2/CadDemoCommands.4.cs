@@ -485,15 +485,6 @@ namespace DrawingTools2
 		}
 		
 		/// <summary>
-		/// Determines whether the setup is pending.
-		/// </summary>
-		/// <returns><c>true</c> if a setup is pending.</returns>
-		public bool IsSetupPending()
-		{
-			return HasPendingSetup();
-		}
-		
-		/// <summary>
 		/// Gets the point grid.
 		/// </summary>
 		/// <returns>The grid cells.</returns>

@@ -454,11 +454,6 @@ public partial class CadDemoCommands
 
 
 
-	public void RunSetupPass()
-	{
-		RunSetupStep();
-	}// End Sub Metoda
-
 
 
 	public static void RunAlignPass()

@@ -573,16 +573,6 @@ namespace DrawingTools2
 			}
 		}
 
-		public void DrawEdge(Point2d a, Point2d b)
-		{
-			AddEdgeLine(a, b);
-		}
-
-		public void StartRoutineO()
-		{
-			RunExtentBoxSample();
-		}
-
 		public static void StartRoutineP()
 		{
 			CadDemoCommands.RunCleanupStep();

@@ -13,43 +13,6 @@ namespace DrawingTools2
             ELPUIEacltT();
         }
 
-        public void AddEdgeFromPoints2d(Autodesk.AutoCAD.Geometry.Point2d start, Autodesk.AutoCAD.Geometry.Point2d end)
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(7348))
-            {
-                return;
-            }
-
-            // An edge counts as horizontal when its Y values differ by at most the product of
-            // these two tolerances. Such an edge is kept only if its X span is larger than the
-            // length threshold times the same factor. Either way the method returns here, so a
-            // short near-horizontal edge is never tested as vertical.
-            if (System.Math.Abs(start.Y - end.Y) <= Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f)
-            {
-                if (System.Math.Abs(start.X - end.X) > Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f)
-                {
-                    // The count is increased before the resize and the new edge is stored at that
-                    // count, so slot 0 is never filled by this method. The array length is always
-                    // the count plus one.
-                    HorizontalCount++;
-                    Array.Resize(ref HorizontalEdges, HorizontalCount + 1);
-                    HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(start, end);
-                }
-                return;
-            }
-
-            // The vertical test mirrors the horizontal one with X and Y swapped. An edge that
-            // fails both tests, such as a diagonal or a point, is silently dropped.
-            if ((System.Math.Abs(start.X - end.X) <= Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f) && (System.Math.Abs(start.Y - end.Y) > Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f))
-            {
-                // This counter and VerticalEdges follow the same rule as HorizontalCount: increase
-                // first, then resize to count plus one, so index 0 stays unused.
-                sgKUPctu3sC++;
-                Array.Resize(ref VerticalEdges, sgKUPctu3sC + 1);
-                VerticalEdges[sgKUPctu3sC] = new AnnotationDemo.EntityDrawingDemo(start, end);
-            }
-        }
-
         public static string ReadEncodedLabelA()
         {
             byte[] labelBytes = null;
@@ -90,20 +53,6 @@ namespace DrawingTools2
         public static void RunCommitStep()
         {
             SaveSettings2();
-        }
-
-        public void AddEdgeFromPoints3d(Point3d start, Point3d end)
-        {
-            // Z is dropped in both branches. If the mode is neither Direct nor Converted, nothing
-            // is drawn.
-            if (Settings.Tolerances.VF3UARTXNkV == Settings.Tolerances.DrawingMode.Direct)
-            {
-                DrawEdge(new Autodesk.AutoCAD.Geometry.Point2d(start.X, start.Y), new Autodesk.AutoCAD.Geometry.Point2d(end.X, end.Y));
-            }
-            else if (Settings.Tolerances.VF3UARTXNkV == Settings.Tolerances.DrawingMode.Converted)
-            {
-                DrawEdge(CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Autodesk.AutoCAD.Geometry.Point2d(start.X, start.Y)), CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Autodesk.AutoCAD.Geometry.Point2d(end.X, end.Y)));
-            }
         }
 
         public bool HasPendingEdges()

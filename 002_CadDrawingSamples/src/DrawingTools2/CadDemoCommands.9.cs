@@ -23,88 +23,6 @@ namespace DrawingTools2
 {
     public partial class CadDemoCommands
     {
-        /// <summary>
-        /// Builds the merged table grid. Edges are prepared and sorted before any cell is made,
-        /// because each cell takes its corners from the sorted Segments and Groups.
-        /// </summary>
-        public Selection.GridCell[,] BuildCellGrid()
-        {
-            // When gate 7404 is enabled, this throws at once and builds no grid.
-            if (FeatureGate.IsEnabled(7404))
-            {
-                throw new NullReferenceException();
-            }
-
-            PrepareCrossings();
-            Array.Sort(this.HorizontalEdges);
-            RunSortCommand();
-            Array.Sort(this.VerticalEdges);
-            StartRoutineO();
-
-            // Cells gets one entry per column, built from the first two Groups only, so it holds
-            // row 0 of the table.
-            Array.Resize(ref this.Cells, this.ColumnCount);
-            // Column col runs from Segments[col].X to Segments[col + 1].X, so Segments must have
-            // at least ColumnCount + 1 entries.
-            for (int col = 0; col <= this.ColumnCount - 1; col++)
-            {
-                this.Cells[col] = new Selection.GridCell(new Point2d(this.Segments[col].X, this.Groups[0].FirstShapeY()), new Point2d(this.Segments[col + 1].X, this.Groups[1].FirstShapeY()), 0, col);
-            }
-
-            // Indexed as [row, col]. Row row spans Groups[row] to Groups[row + 1], so Groups must
-            // have at least RowCount + 1 entries.
-            Selection.GridCell[,] grid = new Selection.GridCell[this.RowCount, this.ColumnCount];
-            // The outer loop is over columns and the inner loop over rows. Both neighbours a cell
-            // may merge with, the one above and the one to the left, are already built when it is
-            // reached.
-            for (int col = 0; col <= this.ColumnCount - 1; col++)
-            {
-                for (int row = 0; row <= this.RowCount - 1; row++)
-                {
-                    // The Y of a row boundary comes from FirstShapeY of that group.
-                    grid[row, col] = new Selection.GridCell(new Point2d(this.Segments[col].X, this.Groups[row].FirstShapeY()), new Point2d(this.Segments[col + 1].X, this.Groups[row + 1].FirstShapeY()), row, col);
-
-                    // Row 0 has no cell above it to merge with.
-                    if (row > 0)
-                    {
-                        // left and right give the width covered by both cells together. For cells
-                        // spanning X 0..10 and 2..10 this is left 0 and right 10.
-                        double left = grid[row, col].GetMinPoint().X < grid[row - 1, col].GetMinPoint().X ? grid[row, col].GetMinPoint().X : grid[row - 1, col].GetMinPoint().X;
-                        double right = grid[row, col].GetMaxPoint().X > grid[row - 1, col].GetMaxPoint().X ? grid[row, col].GetMaxPoint().X : grid[row - 1, col].GetMaxPoint().X;
-
-                        // The horizontal line between the two rows must cover that whole width to
-                        // keep the cells apart. If it does not, the cells are joined.
-                        if (!this.Groups[row].CoversSpan(left, right))
-                        {
-                            grid[row, col].MergeWith(grid[row - 1, col]);
-                        }
-                    }
-
-                    // Column 0 has no cell to its left to merge with.
-                    if (col > 0)
-                    {
-                        // bottom and top give the height covered by both cells together. They are
-                        // checked against the vertical segment between the two columns.
-                        double bottom = grid[row, col].GetMinPoint().Y < grid[row, col - 1].GetMinPoint().Y ? grid[row, col].GetMinPoint().Y : grid[row, col - 1].GetMinPoint().Y;
-                        double top = grid[row, col].GetMaxPoint().Y > grid[row, col - 1].GetMaxPoint().Y ? grid[row, col].GetMaxPoint().Y : grid[row, col - 1].GetMaxPoint().Y;
-
-                        // If Segments[col] does not cover bottom..top, there is no dividing line,
-                        // so the two cells become one spanning cell.
-                        if (!this.Segments[col].CoversSpan(bottom, top))
-                        {
-                            grid[row, col].MergeWith(grid[row, col - 1]);
-                        }
-                    }
-                }
-            }
-
-            return grid;
-        }
-
-        public void RunSortCommand()
-        {
-            RunCellBuild();
-        }
 
         public void DrawLine3d(Point3d a, Point3d b)
         {
@@ -642,11 +560,6 @@ namespace DrawingTools2
                 });
         }
 
-        public void RunGridCommand()
-        {
-            RunSpanSetup();
-        }
-
         
 
         public Selection.GridCell[,] GetCellGrid2()
@@ -744,11 +657,6 @@ namespace DrawingTools2
         public static void RunStartCommand()
         {
             RunResetStep();
-        }
-
-        public bool HasSegments()
-        {
-            return IsSetupPending();
         }
 
         public void RunRefreshCommand()

@@ -13,27 +13,8 @@ using Licensing;
 
 namespace DrawingTools2
 {
-	[LicenseProvider(typeof(LicenseKeyProvider))]
 	public partial class CadDemoCommands
 	{
-		public CadDrawingTools5[] Segments;
-
-		public int RowCount;
-
-		public int VerticalCount;
-
-		public Selection.GridCell[] Cells;
-
-		public DrawingSamples2[] Groups;
-
-		public int HorizontalCount;
-
-		public int ColumnCount;
-
-		public CurveModels.HorizontalEdge[] HorizontalEdges;
-
-		public EntityDrawingDemo[] VerticalEdges;
-
 		public static void InitializeSegments()
 		{
 			InitializeSegmentsCore();
@@ -152,16 +133,6 @@ namespace DrawingTools2
 				115,
 				0
 			});
-		}
-
-		/// <summary>
-		/// Both counts start at -1 (no edges), so the first increment gives the index of the first
-		/// slot.
-		/// </summary>
-		public CadDemoCommands()
-		{
-			HorizontalCount = -1;
-			VerticalCount = -1;
 		}
 
 		public void FinishProcessing()
@@ -382,44 +353,6 @@ namespace DrawingTools2
 			ShowHelpCore();
 		}
 
-		/// <summary>
-		/// Splits the horizontal edges into rows. This assumes HorizontalEdges is already sorted by
-		/// descending Y, because the gap is measured as currentY minus the next Y. It fails if
-		/// HorizontalEdges is null or empty, since index 0 is read before the loop.
-		/// </summary>
-		public void GroupSegments()
-		{
-			if (!FeatureFlags2.FeatureGate.IsEnabled(6980))
-			{
-				// Starting at -1 with a zero-length Groups array resets any earlier grouping.
-				RowCount = -1;
-				Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-				double currentY = HorizontalEdges[0].GetY();
-				int firstIndex = 0;
-				for (int i = 0; i <= HorizontalCount; i++)
-				{
-					// A new row starts when an edge lies more than Scale * RowGapFactor below the
-					// first edge of the current row. Example: with Scale 1 and factor 2, Y values
-					// 100, 99.5 and 90 give one row holding 100 and 99.5, and a new row starting
-					// at 90.
-					if (currentY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
-					{
-						RowCount++;
-						Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-						int lastIndex = i - 1;
-						Groups[RowCount] = new DrawingSamples2(HorizontalEdges, firstIndex, lastIndex);
-						firstIndex = i;
-						currentY = HorizontalEdges[i].GetY();
-					}
-				}
-				// The last row is never closed inside the loop, so it is added here. It runs from
-				// firstIndex to HorizontalCount.
-				RowCount++;
-				Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-				Groups[RowCount] = new DrawingSamples2(HorizontalEdges, firstIndex, HorizontalCount);
-			}
-		}
-
 		public void RebuildGroups()
 		{
 			RunGridRefresh();
@@ -528,11 +461,6 @@ namespace DrawingTools2
 		public static void ComputeExtents()
 		{
 			RunMeasureCommand();
-		}
-
-		public void PrepareCrossings()
-		{
-			RunGridCommand();
 		}
 
 		public static void AddCircle2()
@@ -657,11 +585,6 @@ namespace DrawingTools2
 				return array;
 			}
 			return null;
-		}
-
-		public bool HasEnoughSegments()
-		{
-			return (HorizontalCount >= 127 && VerticalCount >= 42);
 		}
 
 		public static void FinalizeGeometry()

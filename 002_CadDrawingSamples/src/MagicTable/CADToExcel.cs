@@ -13,6 +13,13 @@ using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Internal;
 using AcadApp = Autodesk.AutoCAD.ApplicationServices.Application;
+using Licensing;
+using TextTable = App.Drawing.DrawingSamples2;
+using TextItem = CadDrawingTools.CadDrawingHelper;
+using LineGrid = DrawingTools2.CadDemoCommands;
+using Cell = Selection.GridCell;
+using ExportOptions = Settings.Tolerances;
+using FrSettings = App.Options.OptionsForm;
 
 namespace MagicTable
 {
@@ -169,7 +176,7 @@ namespace MagicTable
             }
 
             // Get scale
-            ExportOptions.TextScale = textTable.GetScale();
+            ExportOptions.Scale = textTable.GetCalculatedValue();
 
             progressMeter.MeterProgress();
 
@@ -246,7 +253,7 @@ namespace MagicTable
                 if (current is Line)
                 {
                     // Analysis line
-                    lineGrid.AddSegment(((Line)current).StartPoint, ((Line)current).EndPoint);
+                    lineGrid.AddEdgeFromPoints3d(((Line)current).StartPoint, ((Line)current).EndPoint);
                 }
                 else if (current is Polyline)
                 {
@@ -258,26 +265,26 @@ namespace MagicTable
                         int upperBound = polyline.NumberOfVertices;
                         for (int j = 0; j <= upperBound - 2; j++)
                         {
-                            lineGrid.AddSegment(polyline.GetPoint3dAt(j), polyline.GetPoint3dAt(j + 1));
+                            lineGrid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(j), polyline.GetPoint3dAt(j + 1));
                         }//for
                         // A closed polyline needs the extra segment from its last vertex back to
                         // its first.
                         if (polyline.Closed)
                         {
-                            lineGrid.AddSegment(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
+                            lineGrid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
                         }
                     }//if
                 }//if
             }
 
-            if (!lineGrid.Analyze())
+            if (!lineGrid.HasSegments())
             {
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(Properties.Resources.cteNoExcelExist);
                 return;
             }
 
             // Create data in excel producing table fields and rows
-            cells = lineGrid.GetCells();
+            cells = lineGrid.GetGridCells();
             for (int i = 0; i <= cells.GetUpperBound(0); i++)
             {
                 for (int j = 0; j <= cells.GetUpperBound(1); j++)
@@ -364,13 +371,13 @@ namespace MagicTable
 
             Excel.Range range;
 
-            for (int i = 0; i <= ((Array)lineGrid.Columns).Length - 1; i++)
+            for (int i = 0; i <= ((Array)lineGrid.Cells).Length - 1; i++)
             {
                 // Set cell's width
                 range = (Excel.Range)worksheet.Cells[1, i + 1];
                 // Width in characters = WidthFactor / TextScale × drawing width. For example,
                 // factor 2, scale 2.5 and width 25 give a width of 20.
-                range.ColumnWidth = ExportOptions.WidthFactor / ExportOptions.TextScale * ((Cell)((object[])lineGrid.Columns)[i]).GetWidth();
+                range.ColumnWidth = ExportOptions.WidthFactor / ExportOptions.Scale * ((Cell)((object[])lineGrid.Cells)[i]).GetWidth();
             }
 
             // Write copyright mark below the table
@@ -704,11 +711,11 @@ namespace MagicTable
                             {
                                 if (acEnt is DBText)
                                 {
-                                    textTable.Add(new TextItem((DBText)acEnt));
+                                    textTable.AddMeasurement(new TextItem((DBText)acEnt));
                                 }
                                 else if (acEnt is MText)
                                 {
-                                    textTable.Add(new TextItem((MText)acEnt));
+                                    textTable.AddMeasurement(new TextItem((MText)acEnt));
                                 }
                                 else
                                 {

@@ -61,10 +61,6 @@ namespace App.Drawing
 			}
 		}
 
-		public double GetCalculatedValue() {
-			return GetMeanOfSamples();
-		}
-
 		public void AppendEntry(CadDrawingHelper entry) {
 			AddSample(entry);
 		}
@@ -136,19 +132,6 @@ namespace App.Drawing
 				+ MagicTable.Properties.Resources.ReportCountText() + count.ToString() + BuildSeparatorText()
 				+ MagicTable.Properties.Resources.ReportTotalText() + total.ToString() + GetPeriodSpaceWideText();
 			return report;
-		}
-
-		public double ComputeAverage() {
-			// The sum is seeded with 232.248, so the result is not the plain mean of the entries.
-			double sum = 232.248;
-			foreach(CadDrawingHelper entry in Measurements)
-			{
-				sum += entry.GetValue();
-			}
-			// Division is in double, so an empty list gives positive infinity rather than an
-			// exception, because the sum starts at 232.248. For example, one entry with value 10
-			// gives (232.248 + 10) / 1 = 242.248.
-			return sum / Measurements.Count;
 		}
 
 		public void SaveEntry(CadDrawingHelper entry) {

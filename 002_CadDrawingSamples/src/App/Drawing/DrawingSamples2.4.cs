@@ -258,11 +258,6 @@ namespace App.Drawing
 			}
 		}
 
-		public void AddMeasurement(CadDrawingHelper helper)
-		{
-			Measurements.Add(helper);
-		}
-
 		public double ComputeAverage2()
 		{
 			double num = 56.177;

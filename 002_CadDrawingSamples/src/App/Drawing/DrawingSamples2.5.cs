@@ -601,11 +601,6 @@ namespace App.Drawing
             RunCircleAlertStep();
         }
 
-        public string GetSummary()
-        {
-            return GetSummaryText();
-        }
-
         public static void SetCurrentLinetype()
         {
             Database database = Application.DocumentManager.MdiActiveDocument.Database;

@@ -9,19 +9,8 @@ using TransactionManager = Autodesk.AutoCAD.DatabaseServices.TransactionManager;
 
 namespace App.Drawing
 {
-  [LicenseProvider(typeof (Licensing.LicenseKeyProvider))]
-  [DefaultMember("Item")]
   public partial class DrawingSamples2
   {
-    /// <summary>
-    /// Runs once before the first use of the type; LicenseManager.Validate throws if no valid
-    /// licence is granted, so no command here can run unlicensed.
-    /// </summary>
-    static DrawingSamples2()
-    {
-      LicenseManager.Validate(typeof(DrawingSamples2));
-    }
-
     public static void CreateCircleAndLines()
     {
       if (FeatureFlags2.FeatureGate.IsEnabled(34092))

@@ -323,14 +323,6 @@ namespace App.Drawing
             }
         }
 
-        public static string GetUtf8ListSeparator()
-        {
-            byte[] buffer = new byte[] { 0x2c, 0x20 };
-            // The two bytes are plain ASCII, so UTF-8 decodes them one byte per character into two
-            // characters.
-            return System.Text.Encoding.UTF8.GetString(buffer);
-        }
-
         public static void RunOverlaySample()
         {
             RunOverlayStep();
@@ -557,16 +549,6 @@ namespace App.Drawing
             // UTF-8 decodes these single-byte values one character per byte, so the 13 bytes give
             // 13 characters.
             return System.Text.Encoding.UTF8.GetString(bytes);
-        }
-
-        public static string GetUtf7ListSeparator()
-        {
-            byte[] buffer = new byte[2];
-            buffer[0] = 0x2c;
-            buffer[1] = 0x20;
-            // Both bytes are in the direct-encoded range of UTF-7, so they decode to two
-            // characters, just as the UTF-8 version does.
-            return System.Text.Encoding.UTF7.GetString(buffer);
         }
 
         public static string GetSelectedObjectsText()

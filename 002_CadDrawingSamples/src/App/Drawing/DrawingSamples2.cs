@@ -16,12 +16,6 @@ namespace App.Drawing
 {
     public partial class DrawingSamples2
     {
-        public static String GetDotSpaceUtf32()
-        {
-            // UTF-32 here is little-endian with four bytes per character, so each character is
-            // followed by three zero bytes; these eight bytes decode to two characters.
-            return Encoding.UTF32.GetString(new byte[] { (byte)'.', 0x00, 0x00, 0x00, (byte)' ', 0x00, 0x00, 0x00 });
-        }
 
         public static String GetAnsiSeparator()
         {
@@ -48,11 +42,6 @@ namespace App.Drawing
         public static void RunBatchZero () 
         { 
             RunStepOne();
-        }
-
-        public DrawingSamples2 () 
-        { 
-            Measurements = new System.Collections.Generic.List<CadDrawingTools.CadDrawingHelper>();
         }
 
         public static void RunBatchOne () 
@@ -143,48 +132,6 @@ namespace App.Drawing
         public static void RunBatchNine () 
         { 
             RunKeywordPromptDemo();
-        }
-
-        public String BuildReport()
-        {
-            // When reporting is disabled, an empty string is returned rather than a report with
-            // zero values.
-            if (!Settings.Tolerances.ReportEnabled)
-            {
-                return "";
-            }
-
-            int num = 0;
-            double d = 0.0;
-            
-            for (int i = 0; i < Measurements.Count; i++)
-            {
-                try
-                {
-                    // Labels that cannot be turned into a double throw, and the empty catch skips
-                    // them. Such items do not count toward num or d.
-                    double d2 = Convert.ToDouble(Measurements[i].ReadLabel());
-                    d += d2;
-                    num++;
-                }
-                catch
-                {
-                }
-            }
-
-            double d3 = 0.0;
-            
-            // Only divides when at least one label parsed. Otherwise the reported average stays 0
-            // instead of NaN.
-            if (num > 0)
-            {
-                d3 = d / num;
-            }
-
-            // d.ToString and d3.ToString use the current culture, so the decimal separator depends
-            // on the user's locale settings.
-            string s = Resources.edudataaverage + d3.ToString() + GetUtf8ListSeparator() + Resources.edudatacount + num.ToString() + GetCommaSpaceUtf7Text() + Resources.edudatasum + d.ToString() + GetReportFooter();
-            return s;
         }
 
         public static void RunBatchTen () 
