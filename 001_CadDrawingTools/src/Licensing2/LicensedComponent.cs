@@ -1,12 +1,8 @@
 using App.Metadata;
-using gq8uBytz9XYKpgXjD2D;
-using htJ9S19cuZTCS4Ky21K;
 using Licensing;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Uuk7BjE1VJHNhx1q6y3;
-using ys2ggewiAUCahmQKEdu;
 
 namespace Licensing2
 {

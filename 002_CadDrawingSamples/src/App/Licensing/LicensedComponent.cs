@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
-using FnQTrkEm1XdM81HAAo9;
-using IAIubYszenNgpDTZVjX;
-using PrNp1lv2gKZXmqfuG4Q;
-using TD9wBKAammk7Y89gxx8;
 using Licensing;
 using ProtectionRuntime;
 

@@ -1,13 +1,9 @@
 using System;
 using System.ComponentModel;
-using K8wgYqwcqQ3XlakeAQ1;
-using XEaDZ1vwj1CfmpaOmCp;
-using eV86Ile1Hr9G0hnje2g;
-using gWdyNUJCIjrdCon9VZh;
 
 namespace App.Timing
 {
-	[LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
+	[LicenseProvider(typeof(global::Licensing.LicenseKeyProvider))]
 	public sealed class EpochClock
 	{
 		public static uint SecondsSinceEpoch()
