@@ -1,6 +1,8 @@
 namespace FeatureFlags2
 {
     using System.Collections.Generic;
+    using System.Reflection;
+    using System.Security.Cryptography;
 
     /// <summary>
     /// The protection tool's runtime for this assembly: the gate predicates and the string keys
@@ -69,6 +71,52 @@ namespace FeatureFlags2
         internal static string GetCodePage(int key)
         {
             return Lookup(key);
+        }
+
+        /// <summary>
+        /// The 16-byte digest the licence engine cuts its machine-key groups from.
+        /// </summary>
+        internal static byte[] TransformBytes(byte[] data)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                return md5.ComputeHash(data);
+            }
+        }
+
+        /// <summary>
+        /// The digest the licence engine hashes its texts with and signs its licences over.
+        /// </summary>
+        internal static byte[] ComputeHash(byte[] data)
+        {
+            using (SHA1 sha1 = SHA1.Create())
+            {
+                return sha1.ComputeHash(data);
+            }
+        }
+
+        /// <summary>
+        /// The cipher of the licence records and server replies (32-byte key, 16-byte IV).
+        /// </summary>
+        internal static SymmetricAlgorithm CreateCipher()
+        {
+            return Aes.Create();
+        }
+
+        /// <summary>
+        /// The cipher of the engine's embedded key resource: the same cipher as CreateCipher.
+        /// </summary>
+        internal static SymmetricAlgorithm CreateSymmetricAlgorithm()
+        {
+            return CreateCipher();
+        }
+
+        /// <summary>
+        /// The file an assembly was loaded from, or "" for one loaded from bytes.
+        /// </summary>
+        internal static string GetAssemblyPath(Assembly assembly)
+        {
+            return assembly.Location;
         }
 
         /// <summary>

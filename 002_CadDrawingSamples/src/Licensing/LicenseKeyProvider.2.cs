@@ -1,6 +1,5 @@
 namespace Licensing
 {
-    using ProtectionRuntime;
     using System;
     using System.ComponentModel;
     using System.ComponentModel.Design;
@@ -381,7 +380,7 @@ namespace Licensing
                 Array.Copy(bytes, 0, destinationArray, 14, bytes.Length);
                 Array.Copy(payload, 0, destinationArray, 0x0e + bytes.Length, payload.Length);
                 ActivationClientAdapter client = new ActivationClientAdapter(serverChecker.ServerUrl);
-                byte[] response = client.SendRequest(destinationArray);
+                byte[] response = client.Activate(destinationArray);
                 if ((response != null) && (response.Length > 0))
                 {
                     // A first byte of 1 means the service rejected the licence. A null or empty
@@ -412,7 +411,7 @@ namespace Licensing
                 buffer5 = stream.ToArray();
                 stream.Close();
                 stream2.Close();
-                if (resultChecker.VerifySignature(buffer5))
+                if (resultChecker.VerifySignedBlob(buffer5))
                 {
                     MemoryStream input = new MemoryStream(buffer5);
                     BinaryReader reader = new BinaryReader(input);
@@ -616,7 +615,7 @@ namespace Licensing
                     // Each loader receives data by ref, in this order: registry, assembly folder,
                     // common data.
                     LoadFromRegistry(ref data, null, licenseKey);
-                    LoadFromAssemblyFolder(ref data, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555150)), licenseKey);
+                    LoadFromAssemblyFolder(ref data, typeof(LicenseKeyProvider), licenseKey);
                     LoadFromCommonData(ref data, null, licenseKey);
                     // A forced call never takes the stored values and always rebuilds them from
                     // this machine.
@@ -668,7 +667,7 @@ namespace Licensing
                     data.Company = (LicenseType + FeatureFlags2.FeatureGate.GetCodePage(0xc00a) + LicenseeEmail) + FeatureFlags2.FeatureGate.GetCodePage(0xc00a) + LicenseeCompany;
                     data.Email = Convert.ToBase64String(Encoding.Unicode.GetBytes(LicenseeAddress));
                     // Written back so the next unforced run can read it.
-                    StoreLicense(ref data, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555150)), false, licenseKey);
+                    StoreLicense(ref data, typeof(LicenseKeyProvider), false, licenseKey);
                 }
                 lockTaken = false;
                 try

@@ -21,7 +21,7 @@ namespace Licensing
             static ConfigKeys()
             {
                 ConfigKey01 = FeatureFlags2.FeatureGate.GetCodePage(51788);
-                ConfigKey02 = FeatureFlags2.FeatureGate.GetCodePage(51834);
+                FallbackRegistryPath = FeatureFlags2.FeatureGate.GetCodePage(51834);
                 ConfigKey03 = FeatureFlags2.FeatureGate.GetCodePage(51850);
                 ConfigKey04 = FeatureFlags2.FeatureGate.GetCodePage(51900);
                 ConfigKey05 = FeatureFlags2.FeatureGate.GetCodePage(51940);

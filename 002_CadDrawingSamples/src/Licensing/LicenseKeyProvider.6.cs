@@ -39,16 +39,16 @@ namespace Licensing
 
                             LicenseInstance = new LicenseBlob(1024);
                             int index = 0;
-                            LicenseInstance.Modulus = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                            LicenseInstance.Exponent = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
+                            LicenseInstance.Modulus = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                            LicenseInstance.Exponent = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
                             if (index < decryptedBytes.Length - 1)
                             {
-                                LicenseInstance.PrivateExponent = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                                LicenseInstance.PrimeP = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                                LicenseInstance.PrimeQ = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                                LicenseInstance.ExponentP = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                                LicenseInstance.ExponentQ = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
-                                LicenseInstance.Coefficient = new BigNumber(DeserializeRSAKey(ref index, decryptedBytes));
+                                LicenseInstance.PrivateExponent = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                                LicenseInstance.PrimeP = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                                LicenseInstance.PrimeQ = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                                LicenseInstance.ExponentP = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                                LicenseInstance.ExponentQ = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
+                                LicenseInstance.Coefficient = new BigNumber(ReadLengthPrefixedBytes(ref index, decryptedBytes));
                             }
                         }
                     }

@@ -1,5 +1,4 @@
 #pragma warning disable
-using ProtectionRuntime;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -339,7 +338,7 @@ namespace Licensing
 				Monitor.Enter(SyncLock, ref lockTaken);
 				// The instance argument here is the boxed value true, not a component, so
 				// ValidateLicense must accept a non-component instance.
-				new LicenseKeyProvider().ValidateLicense(null, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555150)), true, true, false, false, false, "", "", null, false, false, false);
+				new LicenseKeyProvider().ValidateLicense(null, typeof(LicenseKeyProvider), true, true, false, false, false, "", "", null, false, false, false);
 				LicenseRegistry.Tracker.NotifyCompleted();
 			}
 			finally
@@ -356,8 +355,8 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatContextMessage(string fileName)
 		{
-			string licenseDir = GetLicenseFolder(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), licenseDir, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			string licenseDir = GetLicenseDirectory(LicenseManager.CurrentContext);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), licenseDir, typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 
 		/// <summary>
@@ -366,8 +365,8 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatContextDetails(string fileName)
 		{
-			string licenseDir = GetLicenseFolder(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48964), licenseDir, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			string licenseDir = GetLicenseDirectory(LicenseManager.CurrentContext);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48964), licenseDir, typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 
 		/// <summary>
@@ -376,7 +375,7 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatTempPathMessage(string fileName)
 		{
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), Path.GetTempPath(), Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), Path.GetTempPath(), typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 	}
 }
