@@ -1,6 +1,8 @@
 namespace FeatureFlags
 {
     using System.Collections.Generic;
+    using System.Reflection;
+    using System.Security.Cryptography;
 
     /// <summary>
     /// The protection tool's runtime for this assembly: the gate predicates and the string keys
@@ -121,6 +123,36 @@ namespace FeatureFlags
         internal static string DecodeString(int key)
         {
             return Lookup(key);
+        }
+
+        /// <summary>
+        /// The file an assembly was loaded from; the licence engine reads and writes its licence
+        /// copy in that folder.
+        /// </summary>
+        internal static string GetLocation(Assembly assembly)
+        {
+            return assembly.Location;
+        }
+
+        /// <summary>
+        /// The MD5 digest of the data: 16 bytes, the hash that the licence signature's DigestInfo
+        /// names.
+        /// </summary>
+        internal static byte[] HashData(byte[] data)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                return md5.ComputeHash(data);
+            }
+        }
+
+        /// <summary>
+        /// The block cipher of the licence records: AES, keyed with the engine's 32-byte key and
+        /// 16-byte IV.
+        /// </summary>
+        internal static SymmetricAlgorithm CreateCipher()
+        {
+            return Aes.Create();
         }
 
         /// <summary>

@@ -312,7 +312,7 @@ namespace Licensing
                             // The fallback key allows no partial match. Only an exact whole-key
                             // match that also differs from that fixed string resets the count to
                             // zero. Otherwise the tertiary count stands.
-                            result = ComputeFallbackKey();
+                            result = ComputeFingerprint();
                             if (verifier.DefaultSkuKey == result && result !=
 						FeatureFlags.FeatureGate.GetString(49276))
                                 localEvidence = 0;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Text;
-using App.Metadata;
 
 namespace Licensing
 {
@@ -100,9 +99,9 @@ namespace Licensing
 		{
 			MachineId = "";
 			// A stored value of 29 characters or more is used as is, and no hardware is queried.
-			if (wIIVidxF8xI != null && wIIVidxF8xI.Length >= 29)
+			if (cachedMachineInfo != null && cachedMachineInfo.Length >= 29)
 			{
-				MachineId = wIIVidxF8xI;
+				MachineId = cachedMachineInfo;
 			}
 			else
 			{
@@ -143,7 +142,7 @@ namespace Licensing
 			}
 			// The loop below reads the first 16 bytes, and Encoding.Unicode gives two bytes per
 			// character, so this result must be at least 8 characters long or indexing throws.
-			MachineId = oufVIRkj62G(MachineId);
+			MachineId = ToHexString(MachineId);
 			byte[] bytes = Encoding.Unicode.GetBytes(MachineId);
 			MachineId = "";
 			for (int num = 0; 16 > num; num++)
@@ -246,7 +245,7 @@ namespace Licensing
 
 		private static string ReadFileText(string directory, string fileName)
 		{
-			uint num = ResourceLicenseProvider.CreateFile(directory + FeatureFlags.FeatureGate.awcVUJRWe60(50920) + fileName, ResourceLicenseProvider.SignBit, 1u, IntPtr.Zero, 3u, 0u, IntPtr.Zero);
+			uint num = ResourceLicenseProvider.CreateFile(directory + FeatureFlags.FeatureGate.awcVUJRWe60(50920) + fileName, ResourceLicenseProvider.GenericRead, 1u, IntPtr.Zero, 3u, 0u, IntPtr.Zero);
 			// uint.MaxValue is the invalid-handle result of CreateFile. In that case the method
 			// throws with only the directory as its message.
 			if (uint.MaxValue != num)
@@ -268,7 +267,7 @@ namespace Licensing
 			// a write and read back.
 			byte[] bytes = Encoding.ASCII.GetBytes(content);
 			uint num = default(uint);
-			uint num2 = ResourceLicenseProvider.CreateFile(directory + FeatureFlags.FeatureGate.awcVUJRWe60(50920) + fileName, ResourceLicenseProvider.BitFlagHigh, 2u, IntPtr.Zero, 2u, 0u, IntPtr.Zero);
+			uint num2 = ResourceLicenseProvider.CreateFile(directory + FeatureFlags.FeatureGate.awcVUJRWe60(50920) + fileName, ResourceLicenseProvider.GenericWrite, 2u, IntPtr.Zero, 2u, 0u, IntPtr.Zero);
 			bool flag = ResourceLicenseProvider.WriteFile(num2, bytes, (uint)bytes.Length, ref num, IntPtr.Zero);
 			ResourceLicenseProvider.CloseHandle(num2);
 			if (!flag)
@@ -282,7 +281,7 @@ namespace Licensing
 		{
 			// The result is cached for the life of the process, even when it is empty. The flag is
 			// set after the attempt, so an exception still counts as done and is never retried.
-			if (!isActivated)
+			if (!hasCachedValue1)
 			{
 				try
 				{
@@ -308,48 +307,48 @@ namespace Licensing
 							}
 						}
 					}
-					ResourceLicenseProvider.userToken = text;
+					ResourceLicenseProvider.cachedValue1 = text;
 				}
 				catch
 				{
 				}
-				ResourceLicenseProvider.isActivated = true;
+				ResourceLicenseProvider.hasCachedValue1 = true;
 			}
-			if (ResourceLicenseProvider.userToken == string.Empty)
+			if (ResourceLicenseProvider.cachedValue1 == string.Empty)
 			{
-				ResourceLicenseProvider.userToken = "";
+				ResourceLicenseProvider.cachedValue1 = "";
 			}
-			return ResourceLicenseProvider.userToken;
+			return ResourceLicenseProvider.cachedValue1;
 		}
 
 		private static string GetProcessorId()
 		{
 			// The flag is set before the query, so a failing query is not retried later in the
 			// same process.
-			if (!ResourceLicenseProvider.isOffline)
+			if (!ResourceLicenseProvider.hasCachedValue2)
 			{
-				ResourceLicenseProvider.isOffline = true;
+				ResourceLicenseProvider.hasCachedValue2 = true;
 				try
 				{
 					System.Management.ManagementObjectCollection instances = ResourceLicenseProvider.QueryWmiClass(FeatureFlags.FeatureGate.awcVUJRWe60(15136));
 					// This is three properties of the same collection joined together. A property
 					// that is missing adds "" instead of failing the whole value.
-					ResourceLicenseProvider.serverUrl = ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(50986)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51004)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(15170));
+					ResourceLicenseProvider.cachedValue2 = ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(50986)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51004)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(15170));
 				}
 				catch
 				{
 				}
-				if (ResourceLicenseProvider.serverUrl == string.Empty)
+				if (ResourceLicenseProvider.cachedValue2 == string.Empty)
 				{
-					ResourceLicenseProvider.serverUrl = "";
+					ResourceLicenseProvider.cachedValue2 = "";
 				}
 			}
-			return ResourceLicenseProvider.serverUrl;
+			return ResourceLicenseProvider.cachedValue2;
 		}
 
 		private static string GetMacAddress()
 		{
-			if (!ResourceLicenseProvider.isTrusted)
+			if (!ResourceLicenseProvider.hasCachedValue3)
 			{
 				try
 				{
@@ -380,23 +379,23 @@ namespace Licensing
 							}
 						}
 					}
-					ResourceLicenseProvider.deviceName = text;
+					ResourceLicenseProvider.cachedValue3 = text;
 				}
 				catch
 				{
 				}
-				ResourceLicenseProvider.isTrusted = true;
+				ResourceLicenseProvider.hasCachedValue3 = true;
 			}
-			if (ResourceLicenseProvider.deviceName == string.Empty)
+			if (ResourceLicenseProvider.cachedValue3 == string.Empty)
 			{
-				ResourceLicenseProvider.deviceName = "";
+				ResourceLicenseProvider.cachedValue3 = "";
 			}
-			return ResourceLicenseProvider.deviceName;
+			return ResourceLicenseProvider.cachedValue3;
 		}
 
 		private static string GetNetworkId()
 		{
-			if (!ResourceLicenseProvider.cacheValid)
+			if (!ResourceLicenseProvider.hasCachedValue4)
 			{
 				try
 				{
@@ -449,25 +448,25 @@ namespace Licensing
 							}
 							text4 += text2.Substring(j * 2, 2);
 						}
-						ResourceLicenseProvider.cachePath = text4;
+						ResourceLicenseProvider.cachedValue4 = text4;
 					}
 					else
 					{
-						ResourceLicenseProvider.cachePath = ResourceLicenseProvider.GetMacAddress();
+						ResourceLicenseProvider.cachedValue4 = ResourceLicenseProvider.GetMacAddress();
 					}
 				}
 				catch
 				{
 					// Any failure here falls back to the adapter-table and WMI path.
-					ResourceLicenseProvider.cachePath = ResourceLicenseProvider.GetMacAddress();
+					ResourceLicenseProvider.cachedValue4 = ResourceLicenseProvider.GetMacAddress();
 				}
-				ResourceLicenseProvider.cacheValid = true;
-				if (ResourceLicenseProvider.cachePath == string.Empty)
+				ResourceLicenseProvider.hasCachedValue4 = true;
+				if (ResourceLicenseProvider.cachedValue4 == string.Empty)
 				{
-					ResourceLicenseProvider.cachePath = "";
+					ResourceLicenseProvider.cachedValue4 = "";
 				}
 			}
-			return ResourceLicenseProvider.cachePath;
+			return ResourceLicenseProvider.cachedValue4;
 		}
 
 		internal static string QueryWmiProperty(string className, string propertyName)
@@ -538,49 +537,49 @@ namespace Licensing
 
 		private static string GetSystemInfo()
 		{
-			if (!ResourceLicenseProvider.sessionActive)
+			if (!ResourceLicenseProvider.hasCachedValue5)
 			{
 				try
 				{
-					ResourceLicenseProvider.sessionActive = true;
+					ResourceLicenseProvider.hasCachedValue5 = true;
 					System.Management.ManagementObjectCollection instances = ResourceLicenseProvider.QueryWmiClass(FeatureFlags.FeatureGate.awcVUJRWe60(16162));
 					// Four properties are joined in this order. Changing the order changes the
 					// resulting string.
-					ResourceLicenseProvider.sessionId = ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51004)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51438)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51476)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51502));
+					ResourceLicenseProvider.cachedValue5 = ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51004)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51438)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51476)) + ResourceLicenseProvider.GetPropertyValue(instances, FeatureFlags.FeatureGate.awcVUJRWe60(51502));
 				}
 				catch
 				{
-					ResourceLicenseProvider.sessionId = "";
+					ResourceLicenseProvider.cachedValue5 = "";
 				}
 			}
-			return ResourceLicenseProvider.sessionId;
+			return ResourceLicenseProvider.cachedValue5;
 		}
 
 		private static string GetUuid()
 		{
-			if (!ResourceLicenseProvider.regionSet)
+			if (!ResourceLicenseProvider.hasCachedValue6)
 			{
 				try
 				{
-					ResourceLicenseProvider.regionSet = true;
-					ResourceLicenseProvider.regionCode = ResourceLicenseProvider.QueryWmiProperty(FeatureFlags.FeatureGate.awcVUJRWe60(51520), FeatureFlags.FeatureGate.awcVUJRWe60(15170));
+					ResourceLicenseProvider.hasCachedValue6 = true;
+					ResourceLicenseProvider.cachedValue6 = ResourceLicenseProvider.QueryWmiProperty(FeatureFlags.FeatureGate.awcVUJRWe60(51520), FeatureFlags.FeatureGate.awcVUJRWe60(15170));
 				}
 				catch
 				{
-					ResourceLicenseProvider.regionCode = "";
+					ResourceLicenseProvider.cachedValue6 = "";
 				}
 			}
-			return ResourceLicenseProvider.regionCode;
+			return ResourceLicenseProvider.cachedValue6;
 		}
 
 		private static string GetSerial()
 		{
-			if (ResourceLicenseProvider.vendorVerified)
+			if (ResourceLicenseProvider.hasCachedValue7)
 			{
-				return ResourceLicenseProvider.vendorName;
+				return ResourceLicenseProvider.cachedValue7;
 			}
-			ResourceLicenseProvider.vendorVerified = true;
-			ResourceLicenseProvider.vendorName = "";
+			ResourceLicenseProvider.hasCachedValue7 = true;
+			ResourceLicenseProvider.cachedValue7 = "";
 			try
 			{
 				// Two passes: first collect identifiers from instances not excluded by status,
@@ -613,8 +612,8 @@ namespace Licensing
 								{
 									break;
 								}
-								ResourceLicenseProvider.vendorName = obj.ToString().Trim();
-								return ResourceLicenseProvider.vendorName;
+								ResourceLicenseProvider.cachedValue7 = obj.ToString().Trim();
+								return ResourceLicenseProvider.cachedValue7;
 							}
 						}
 					}
@@ -622,7 +621,7 @@ namespace Licensing
 			}
 			catch
 			{
-				ResourceLicenseProvider.vendorName = "";
+				ResourceLicenseProvider.cachedValue7 = "";
 			}
 			// Nothing was found. The cached value stays "", so later calls return "" without
 			// querying again.
@@ -631,12 +630,12 @@ namespace Licensing
 
 		private static string GetMappedSerial()
 		{
-			if (ResourceLicenseProvider.channelEnabled)
+			if (ResourceLicenseProvider.hasCachedValue8)
 			{
-				return ResourceLicenseProvider.channelName;
+				return ResourceLicenseProvider.cachedValue8;
 			}
-			ResourceLicenseProvider.channelEnabled = true;
-			ResourceLicenseProvider.channelName = "";
+			ResourceLicenseProvider.hasCachedValue8 = true;
+			ResourceLicenseProvider.cachedValue8 = "";
 			try
 			{
 				System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
@@ -668,8 +667,8 @@ namespace Licensing
 							// and has a stored value is returned.
 							if (text2 == text && dictionary.ContainsKey(text2))
 							{
-								ResourceLicenseProvider.channelName = dictionary[text2];
-								return ResourceLicenseProvider.channelName;
+								ResourceLicenseProvider.cachedValue8 = dictionary[text2];
+								return ResourceLicenseProvider.cachedValue8;
 							}
 						}
 					}
@@ -683,9 +682,9 @@ namespace Licensing
 
 		private static string GetDiskId()
 		{
-			if (!ResourceLicenseProvider.iqGVibs1R3l)
+			if (!ResourceLicenseProvider.hasCachedValue9)
 			{
-				ResourceLicenseProvider.iqGVibs1R3l = true;
+				ResourceLicenseProvider.hasCachedValue9 = true;
 				try
 				{
 					string text = string.Empty;
@@ -732,21 +731,21 @@ namespace Licensing
 					{
 						text = "";
 					}
-					ResourceLicenseProvider.buildTag = text;
-					if (ResourceLicenseProvider.buildTag.Length > 0)
+					ResourceLicenseProvider.cachedValue9 = text;
+					if (ResourceLicenseProvider.cachedValue9.Length > 0)
 					{
 						// Only the part after the last backslash is kept, for example "A\B\C"
 						// gives "C".
-						string[] array = ResourceLicenseProvider.buildTag.Split('\\');
-						ResourceLicenseProvider.buildTag = array[array.Length - 1];
+						string[] array = ResourceLicenseProvider.cachedValue9.Split('\\');
+						ResourceLicenseProvider.cachedValue9 = array[array.Length - 1];
 					}
 				}
 				catch
 				{
-					ResourceLicenseProvider.buildTag = "";
+					ResourceLicenseProvider.cachedValue9 = "";
 				}
 			}
-			return ResourceLicenseProvider.buildTag;
+			return ResourceLicenseProvider.cachedValue9;
 		}
 
 		internal static string GetFirmwareHex()
@@ -756,7 +755,7 @@ namespace Licensing
 			{
 				// The buffer starts at the size of one structure. GetAdaptersInfo writes the size
 				// it needs back into num.
-				long num = Marshal.SizeOf(Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555169)));
+				long num = Marshal.SizeOf(typeof(ResourceLicenseProvider.FirmwareTableHeader));
 				IntPtr intPtr = Marshal.AllocHGlobal(new IntPtr(num));
 				int num2 = ResourceLicenseProvider.GetAdaptersInfo(intPtr, ref num);
 				// 111 means the buffer was too small. The buffer is grown to the reported size and
@@ -769,12 +768,12 @@ namespace Licensing
 				if (num2 == 0)
 				{
 					IntPtr intPtr2 = intPtr;
-					ResourceLicenseProvider.FirmwareTableHeader header = (ResourceLicenseProvider.FirmwareTableHeader)Marshal.PtrToStructure(intPtr2, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555169)));
+					ResourceLicenseProvider.FirmwareTableHeader header = (ResourceLicenseProvider.FirmwareTableHeader)Marshal.PtrToStructure(intPtr2, typeof(ResourceLicenseProvider.FirmwareTableHeader));
 					// Only the first entry is read. Each of its first N bytes becomes a formatted
 					// pair, where N is the entry's own length field.
-					for (int num3 = 0; num3 < (long)header.MxnVcLVUkSU; num3++)
+					for (int num3 = 0; num3 < (long)header.AddressLength; num3++)
 					{
-						text += header.avmVcMJvtE5[num3].ToString(FeatureFlags.FeatureGate.awcVUJRWe60(50702));
+						text += header.Address[num3].ToString(FeatureFlags.FeatureGate.awcVUJRWe60(50702));
 					}
 					Marshal.FreeHGlobal(intPtr);
 				}

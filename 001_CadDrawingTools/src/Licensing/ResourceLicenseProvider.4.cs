@@ -114,7 +114,7 @@ namespace Licensing
             internal static ResourceLicenseProvider.ReminderState Current;
             internal Timer ReminderTimer;
             private ResourceLicenseProvider.LicenseVerifier settings;
-            private ResourceLicenseProvider.LicenseUsage usage;
+            private ResourceLicenseProvider.LicenseRecord usage;
             internal ResourceLicenseProvider.NagCounter Counter;
             private bool nagShown;
             private Type licensedType;
@@ -129,7 +129,7 @@ namespace Licensing
             private byte[] keyData = new byte[0];
             private byte[] checkData = new byte[0];
 
-            public ReminderState(ResourceLicenseProvider.LicenseVerifier verifier, ResourceLicenseProvider.LicenseUsage usageData, Type type, byte[] keyBytes, byte[] checkBytes)
+            public ReminderState(ResourceLicenseProvider.LicenseVerifier verifier, ResourceLicenseProvider.LicenseRecord usageData, Type type, byte[] keyBytes, byte[] checkBytes)
             {
                 settings = verifier;
                 usage = usageData;

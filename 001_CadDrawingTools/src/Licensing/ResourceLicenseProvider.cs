@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
-using App.Metadata;
 
 namespace Licensing
 {
@@ -283,9 +282,16 @@ namespace Licensing
 				// background.
 				return new ProvidedLicense(this, "");
 			}
-			License result = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
-			// Cleared only after validation returns, so later requests run a fresh check.
-			requestInProgress = false;
+			License result;
+			try
+			{
+				result = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
+			}
+			finally
+			{
+				// Cleared once validation returns or throws, so later requests run a fresh check.
+				requestInProgress = false;
+			}
 			// Commit runs once the result is known and the guard is cleared.
 			LicenseState.Commit();
 			return result;
@@ -301,7 +307,7 @@ namespace Licensing
 				lock (SyncRoot)
 				{
 					// No context is passed, and the instance argument is the boxed value true.
-					new ResourceLicenseProvider().ValidateLicense(null, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555150)), true, true, false, false, false, "", "", null, false, false, false);
+					new ResourceLicenseProvider().ValidateLicense(null, typeof(LicenseValidator), true, true, false, false, false, "", "", null, false, false, false);
 					LicenseState.Commit();
 				}
 			}
@@ -314,7 +320,7 @@ namespace Licensing
 		internal static string FormatLicenseError(string detail)
 		{
 			string s = GetContextName(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags.FeatureGate.ConvertBackString(49040), s, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags.FeatureGate.ConvertBackString(49066) + detail);
+			return string.Format(FeatureFlags.FeatureGate.ConvertBackString(49040), s, typeof(ResourceLicenseProvider).Assembly.GetName().Name + FeatureFlags.FeatureGate.ConvertBackString(49066) + detail);
 		}
 
 		/// <summary>
@@ -323,7 +329,7 @@ namespace Licensing
 		internal static string FormatLicenseMessage(string detail)
 		{
 			string s = GetContextName(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags.FeatureGate.ConvertBackString(49072), s, Type.GetTypeFromHandle(MetadataResolver.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags.FeatureGate.ConvertBackString(49066) + detail);
+			return string.Format(FeatureFlags.FeatureGate.ConvertBackString(49072), s, typeof(ResourceLicenseProvider).Assembly.GetName().Name + FeatureFlags.FeatureGate.ConvertBackString(49066) + detail);
 		}
 	}
 }
