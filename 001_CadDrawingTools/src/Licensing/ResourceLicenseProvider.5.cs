@@ -11,18 +11,21 @@ namespace Licensing
 	{
 		/// <summary>
 		/// The check behind every licence request. A type granted before in this process is
-		/// answered from licenseCache unless skipCache. Otherwise the usage record is read from its
-		/// registry, assembly-folder and common-data copies, and the licence settings from the
-		/// signed block (verifier, else the assembly's licence resource). The licence is granted
-		/// only when both are there, the settings' key matches this machine, the record is within
-		/// the days and minutes allowed and the store has not marked the licence expired; the
-		/// expiry and reminder checks then run on that record. Otherwise the request is refused,
-		/// each of showMessage, disableWindow and terminate adding its step, and then a
-		/// LicenseException when allowExceptions, else null.
+		/// answered from licenseCache, unless skipCache or the licence has expired since.
+		/// Otherwise the usage record is read from its registry, assembly-folder and common-data
+		/// copies, and the licence settings from the signed block (verifier, else the assembly's
+		/// licence resource). The licence is granted only when both are there, the settings' key
+		/// matches this machine, the record is within the days and minutes allowed and the store
+		/// has not marked the licence expired; the expiry and reminder checks then run on that
+		/// record. Otherwise the request is refused, each of showMessage, disableWindow and
+		/// terminate adding its step, and then a LicenseException when allowExceptions, else null.
 		/// </summary>
 		internal License ValidateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool includeMachineId, bool regDisabled, bool skipCache, string version, string productKey, LicenseVerifier verifier, bool showMessage, bool disableWindow, bool terminate)
 		{
-			if (!skipCache)
+			LicenseTypes.LicenseStatus status = LicenseRegistry.Store.GetInstance().GetLicenseState();
+			// Once the expiry checks have ended the licence, earlier grants are not handed out
+			// again.
+			if (!skipCache && status == LicenseTypes.LicenseStatus.None)
 			{
 				lock (CacheLock)
 				{
@@ -45,7 +48,6 @@ namespace Licensing
 			{
 				verifier = LicenseVerifier.FromSignedData(ReadLicenseResource());
 			}
-			LicenseTypes.LicenseStatus status = LicenseRegistry.Store.GetInstance().GetLicenseState();
 			if (record != null && verifier != null && status == LicenseTypes.LicenseStatus.None && IsLicenseValid(verifier.RetryCount, verifier) && record.Quantity <= verifier.MaxActivations && record.MaxUsers < verifier.CacheMinutes)
 			{
 				// Every copy gets the record that won, so the next read finds the same one.
