@@ -31,12 +31,5 @@ namespace CadDrawingSamples
             row++; }
           column++;
         } return grid; }
-    /// <summary>
-    /// Runs once, before the type is first used. If validation throws, every later use of the type
-    /// fails with TypeInitializationException.
-    /// </summary>
-    static DrawingSamples()
-    { LicenseManager.Validate(typeof(DrawingSamples));
-    }
   }
 }

@@ -3,27 +3,8 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 namespace CadDrawingSamples
 {
-    [System.ComponentModel.LicenseProvider(typeof(Licensing.ResourceLicenseProvider))]
     public partial class DrawingSamples
     {
-        public GridCell[] Records;
-
-        public int FirstIndex;
-
-        public int ColumnCount;
-
-        public CadUtilities.DrawingCommands[] HorizontalEdges;
-
-        public int HorizontalCount;
-
-        public CadDrawingTools4.CadEntityBuilder[] LayerItems;
-
-        public ColumnPoint[] ColumnPoints;
-
-        public CadDrawingTools.CadSampleCommands[] Edges;
-
-        public int RowCount;
-
         public static void RunCircleSample() 
         {
             uBwqCMDHwYB();
@@ -341,11 +322,6 @@ namespace CadDrawingSamples
         public static void RunOffsetSample()
         {
             rvbqXpjisnD();
-        }
-
-        public void DrawSegment(Point3d startPoint, Point3d endPoint)
-        {
-            hI2q7JK1pAu(startPoint, endPoint);
         }
 
         /// <summary>

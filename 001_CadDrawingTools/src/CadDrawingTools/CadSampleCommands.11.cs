@@ -352,11 +352,6 @@ namespace CadDrawingTools
         {
             aydq62Sfuxe();
         }
-        public Point2d GetLocation()
-        {
-            // This returns the instance's Location as it stands, with no copy or check.
-            return Location;
-        }
         public static void RestoreLayerStateOne()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;

@@ -41,11 +41,5 @@ namespace CadDrawingTools {
         public static void RunCommand() {
             RunStepFifteen();
         }
-
-        static CadSampleCommands() {
-            // Runs once before any member of this class is used. If the licence check throws,
-            // every later use of the class fails with a TypeInitializationException.
-            System.ComponentModel.LicenseManager.Validate(typeof(CadSampleCommands));
-        }
     }
 }

@@ -345,14 +345,6 @@ namespace CadDrawingTools
         {
             RelaySecondaryCall();
         }
-        public double OriginX
-        {
-            get
-            {
-                // X coordinate of Location.
-                return Location.X;
-            }
-        }
         public static void RunStepFifteen()
         {
             RunStepNine();

@@ -155,14 +155,6 @@ namespace CadDrawingTools
             RunStepThirteen();
         }
 
-        /// <summary>
-        /// Returns the point picked as the upper one by the constructor's Y comparison.
-        /// </summary>
-        public global::Autodesk.AutoCAD.Geometry.Point2d GetUpperPoint()
-        {
-            return Maximum;
-        }
-
         public static void RunStepEight3()
         {
             RunCleanupStep();
@@ -258,26 +250,6 @@ namespace CadDrawingTools
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     transaction.Commit();
                 }
-            }
-        }
-
-        /// <summary>
-        /// Orders the two points by Y only. The one with the smaller Y becomes Location and the
-        /// other becomes Maximum, so GetUpperPoint returns the higher point whichever order the
-        /// caller passes them in. If the Y values are equal, the else branch runs and b becomes
-        /// Location. X plays no part, so Location's X can be larger than Maximum's X.
-        /// </summary>
-        public CadSampleCommands(global::Autodesk.AutoCAD.Geometry.Point2d a, global::Autodesk.AutoCAD.Geometry.Point2d b)
-        {
-            if (a.Y < b.Y)
-            {
-                Location = a;
-                Maximum = b;
-            }
-            else
-            {
-                Location = b;
-                Maximum = a;
             }
         }
 

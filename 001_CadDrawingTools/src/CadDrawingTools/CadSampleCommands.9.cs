@@ -167,12 +167,6 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
         RunOtherSample();
     }
 
-    int System.IComparable<CadSampleCommands>.CompareTo(CadSampleCommands other)
-    {
-        // Ordering uses OriginX alone, so two instances with equal OriginX compare as equal.
-        return OriginX.CompareTo(other.OriginX);
-    }
-
     public static void RelaySecondaryCall()
     {
         RunNumbering();

@@ -3,12 +3,8 @@ using System.Text;
 
 namespace CadDrawingTools
 {
-    [System.ComponentModel.LicenseProvider(typeof(Licensing.ResourceLicenseProvider))]
     public partial class CadSampleCommands : IComparable<CadSampleCommands>
     {
-        public Autodesk.AutoCAD.Geometry.Point2d Location;
-        public Autodesk.AutoCAD.Geometry.Point2d Maximum;
-
         public static string GetLinetypeKeyName()
         {
             return Encoding.UTF32.GetString(new byte[] { 67, 0, 0, 0, 111, 0, 0, 0, 108, 0, 0, 0, 111, 0, 0, 0, 114, 0, 0, 0, 76, 0, 0, 0, 105, 0, 0, 0, 110, 0, 0, 0, 101, 0, 0, 0, 116, 0, 0, 0, 121, 0, 0, 0, 112, 0, 0, 0, 101, 0, 0, 0 });

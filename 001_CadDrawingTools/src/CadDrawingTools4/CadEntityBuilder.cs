@@ -912,35 +912,6 @@ namespace CadDrawingTools4
     }
 
     /// <summary>
-    /// The method returns true if some entry from index 4 on starts left of yv and ends right of
-    /// xv, each beyond the shared tolerance. Otherwise it returns false, which includes the case
-    /// where no entries are in range.
-    /// </summary>
-    public bool HasCrossingSegment(double xv,double
-         yv)
-    {
-      // The loop starts at index 4 and runs up to and including EntryCount, so Entries must hold
-      // at least EntryCount + 1 items.
-      for (int i2 = 4; i2 <= EntryCount; i2++)
-      {
-        Point2d pt = Entries[i2].GetOrigin();
-        // The test is true when the origin's X minus yv is below the negated tolerance, that is,
-        // strictly less than yv by more than the tolerance. Values within the tolerance count as
-        // not crossing.
-        if (pt.X - yv < -GeometryConstants.ExportOptions.Tolerance * 1)
-        {
-          // This returns on the first entry whose end X exceeds xv by more than the tolerance.
-          // Later entries are not checked.
-          if (Entries[i2].GetEndPoint().X - xv > GeometryConstants.ExportOptions.Tolerance * 1)
-          {
-            return true;
-          }
-        }
-      }
-      return false;
-    }
-
-    /// <summary>
     /// This draws a circle under an outer transaction. It then adds a line and recolours the circle
     /// in two nested transactions. The user chooses whether the innermost change is kept.
     /// </summary>

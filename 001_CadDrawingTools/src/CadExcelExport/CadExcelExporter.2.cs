@@ -1,6 +1,4 @@
 using Autodesk.AutoCAD.ApplicationServices;
-using MagicTable;
-using MagicTable.Properties;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -33,7 +31,7 @@ namespace CadExcelExport
 			return Encoding.UTF32.GetString(bytes);
 		}
 
-		public void Initialize2()
+		public void Initialize()
 		{
 			InitializeCore();
 		}

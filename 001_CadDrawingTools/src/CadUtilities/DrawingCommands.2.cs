@@ -103,11 +103,6 @@ public static void RunPointMarkerTask()
 {
 AddPointMarkerSample();
 }
-int IComparable<DrawingCommands>.CompareTo(DrawingCommands other)
-{
-// Negating the comparison sorts instances by descending Y, so the highest anchor comes first.
-return -this.GetYCoordinate().CompareTo(other.GetYCoordinate());
-}
 public static void RunFormattedTextTask()
 {
 AddFormattedText();
@@ -508,13 +503,6 @@ LoadLinetype();
 public static void RunLeaderTask()
 {
 CreateLeader();
-}
-/// <summary>
-/// The Y of Anchor is the sort key used by CompareTo.
-/// </summary>
-public double GetYCoordinate()
-{
-return this.Anchor.Y;
 }
 public static string GetAppName()
 {

@@ -130,11 +130,6 @@ namespace CadUtilities
             return Encoding.UTF8.GetString(new byte[] { 65, 78, 83, 73, 51, 49 });
         }
 
-        public Point2d GetOrigin()
-        {
-            return Anchor;
-        }
-
         public static string GetHatchPatternNameBackup()
         {
             return Encoding.UTF8.GetString(new byte[] { 65, 78, 83, 73, 51, 49 });

@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 
 using HostUtilities;
-using iBQd09Y8WAfonBKDU1;
+using AppSettings = GeometryConstants.ExportOptions;
 
 namespace ConfigStore
 {

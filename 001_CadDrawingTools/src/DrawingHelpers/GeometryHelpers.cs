@@ -27,9 +27,12 @@ namespace DrawingHelpers
             return new Point2d(result.X, result.Y);
         }
 
+        /// <summary>
+        /// Expresses a world point in the current UCS of the active drawing.
+        /// </summary>
         internal static Point3d TransformPoint(Point3d point)
         {
-            Point3d result = Point3d.Origin;
+            Point3d result = point.TransformBy(Application.DocumentManager.MdiActiveDocument.Editor.CurrentUserCoordinateSystem.Inverse());
 
             return result;
         }

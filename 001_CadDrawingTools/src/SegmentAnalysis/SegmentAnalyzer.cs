@@ -5,14 +5,14 @@ using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.ApplicationServices;
 
 using HostUtilities;
-using I2IYT6JokeLmnelUe7;
-using t4LL7io6hAwmYkT4KB;
-using N1tABfD5HgQsMd1pcr;
 using SegmentGroups;
 using ConfigStore;
-using MnRBwISZst6FN2VPJC;
-using iBQd09Y8WAfonBKDU1;
 using DrawingHelpers;
+using HorizontalSegment = CadUtilities.DrawingCommands;
+using VerticalSegment = CadDrawingTools.CadSampleCommands;
+using VerticalGroup = CadDrawingGrid.ColumnPoint;
+using ScanRegion = CadDrawingGrid.GridCell;
+using AppSettings = GeometryConstants.ExportOptions;
 
 namespace SegmentAnalysis
 {
@@ -120,11 +120,11 @@ namespace SegmentAnalysis
         {
             _horizontalGroupCount = -1;
             Array.Resize(ref _horizontalGroups, _horizontalGroupCount + 1);
-            double y = _horizontalSegments[0].Level();
+            double y = _horizontalSegments[0].GetYCoordinate();
             int j = 0;
             for (int i = 0; i <= _horizontalCount; i++)
             {
-                if (y - _horizontalSegments[i].Level() > AppSettings.Scale * AppSettings.GroupTolerance)
+                if (y - _horizontalSegments[i].GetYCoordinate() > AppSettings.Scale * AppSettings.GroupTolerance)
                 {
                     _horizontalGroupCount += 1;
                     Array.Resize(ref _horizontalGroups, _horizontalGroupCount + 1);
@@ -133,7 +133,7 @@ namespace SegmentAnalysis
                     int II = i - 1;
                     _horizontalGroups[_horizontalGroupCount] = new HorizontalGroup(_horizontalSegments, j, II);
                     j = i;
-                    y = _horizontalSegments[i].Level();
+                    y = _horizontalSegments[i].GetYCoordinate();
                 }
             }
             // The last open group is never closed inside the loop, so it is added here and runs to
@@ -152,18 +152,18 @@ namespace SegmentAnalysis
         {
             _verticalGroupCount = -1;
             Array.Resize(ref _verticalGroups, _verticalGroupCount + 1);
-            double x = _verticalSegments[0].X;
+            double x = _verticalSegments[0].OriginX;
             int j = 0;
             for (int i = 0; i <= _verticalCount; i++)
             {
-                if (_verticalSegments[i].X - x > AppSettings.Scale * AppSettings.GroupTolerance)
+                if (_verticalSegments[i].OriginX - x > AppSettings.Scale * AppSettings.GroupTolerance)
                 {
                     _verticalGroupCount += 1;
                     Array.Resize(ref _verticalGroups, _verticalGroupCount + 1);
                     int II = i - 1;
                     _verticalGroups[_verticalGroupCount] = new VerticalGroup(_verticalSegments, j, II);
                     j = i;
-                    x = _verticalSegments[i].X;
+                    x = _verticalSegments[i].OriginX;
                 }
             }
             _verticalGroupCount += 1;
@@ -185,28 +185,28 @@ namespace SegmentAnalysis
 
             for (int i = 0; i <= _horizontalSegments.Length - 1; i++)
             {
-                if (xmin > _horizontalSegments[i].Start().X)
+                if (xmin > _horizontalSegments[i].GetOrigin().X)
                 {
-                    Point2d p = _horizontalSegments[i].Start();
+                    Point2d p = _horizontalSegments[i].GetOrigin();
                     xmin = p.X;
                 }
-                if (xmax < _horizontalSegments[i].End().X)
+                if (xmax < _horizontalSegments[i].GetEnd().X)
                 {
-                    Point2d p = _horizontalSegments[i].End();
+                    Point2d p = _horizontalSegments[i].GetEnd();
                     xmax = p.X;
                 }
             }
 
             for (int i = 0; i <= _verticalSegments.Length - 1; i++)
             {
-                if (ymin > _verticalSegments[i].Start().Y)
+                if (ymin > _verticalSegments[i].GetLocation().Y)
                 {
-                    Point2d p = _verticalSegments[i].Start();
+                    Point2d p = _verticalSegments[i].GetLocation();
                     ymin = p.Y;
                 }
-                if (ymax < _verticalSegments[i].End().Y)
+                if (ymax < _verticalSegments[i].GetUpperPoint().Y)
                 {
-                    ymax = _verticalSegments[i].End().Y;
+                    ymax = _verticalSegments[i].GetUpperPoint().Y;
                 }
             }
 

@@ -1,10 +1,8 @@
 using System;
 
 using SegmentAnalysis;
-using I2IYT6JokeLmnelUe7;
-using t4LL7io6hAwmYkT4KB;
-using N1tABfD5HgQsMd1pcr;
-using iBQd09Y8WAfonBKDU1;
+using HorizontalSegment = CadUtilities.DrawingCommands;
+using AppSettings = GeometryConstants.ExportOptions;
 
 namespace SegmentGroups
 {
@@ -18,6 +16,20 @@ namespace SegmentGroups
 
         int _count;
         HorizontalSegment[] _segments;
+
+        #endregion
+
+        #region Cons
+
+        /// <summary>
+        /// Takes segments[first] to segments[last], so _count is last - first.
+        /// </summary>
+        internal HorizontalGroup(HorizontalSegment[] segments, int first, int last)
+        {
+            _count = last - first;
+            _segments = new HorizontalSegment[_count + 1];
+            Array.Copy(segments, first, _segments, 0, _count + 1);
+        }
 
         #endregion
 
@@ -46,10 +58,10 @@ namespace SegmentGroups
         {
             for (int i = 0; i <= _count; i++)
             {
-                var startX = _segments[i].Start().X;
+                var startX = _segments[i].GetOrigin().X;
                 if (startX - maxX < -AppSettings.Scale)
                 {
-                    if (_segments[i].End().X - minX > AppSettings.Scale)
+                    if (_segments[i].GetEnd().X - minX > AppSettings.Scale)
                     {
                         return true;
                     }
@@ -63,7 +75,7 @@ namespace SegmentGroups
         /// </summary>
         internal double Level()
         {
-            return _segments[0].Start().Y;
+            return _segments[0].GetOrigin().Y;
         }
 
         #endregion
