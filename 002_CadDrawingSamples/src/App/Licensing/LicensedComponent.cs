@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using Licensing;
-using ProtectionRuntime;
 
 namespace App.Licensing
 {
