@@ -615,7 +615,7 @@ namespace Licensing
                     // Each loader receives data by ref, in this order: registry, assembly folder,
                     // common data.
                     LoadFromRegistry(ref data, null, licenseKey);
-                    LoadFromAssemblyFolder(ref data, typeof(LicenseKeyProvider), licenseKey);
+                    LoadFromAssemblyFolder(ref data, typeof(LicenseValidator), licenseKey);
                     LoadFromCommonData(ref data, null, licenseKey);
                     // A forced call never takes the stored values and always rebuilds them from
                     // this machine.
@@ -667,7 +667,7 @@ namespace Licensing
                     data.Company = (LicenseType + FeatureFlags2.FeatureGate.GetCodePage(0xc00a) + LicenseeEmail) + FeatureFlags2.FeatureGate.GetCodePage(0xc00a) + LicenseeCompany;
                     data.Email = Convert.ToBase64String(Encoding.Unicode.GetBytes(LicenseeAddress));
                     // Written back so the next unforced run can read it.
-                    StoreLicense(ref data, typeof(LicenseKeyProvider), false, licenseKey);
+                    StoreLicense(ref data, typeof(LicenseValidator), false, licenseKey);
                 }
                 lockTaken = false;
                 try

@@ -30,22 +30,26 @@ namespace Licensing
         /// The engine's check. A licence is granted only when a licence file verifies against the
         /// engine's key, fits this machine and is within its dates (and, where it asks for one,
         /// gets a session from its licence server), or when the licence server named by the
-        /// settings grants a session. Every other case returns null, which LicenseManager turns
-        /// into a LicenseException for the type.
+        /// settings grants a session. Every other case is refused: a LicenseException with the
+        /// engine's message where exceptions are allowed, else null.
         /// </summary>
-        internal License ValidateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool forceCheck, bool allUsers, bool skipServer, string licenseName, string licenseKey, object state, bool reserved1, bool reserved2, bool reserved3)
+        internal License ValidateLicense(LicenseContext context, Type type, object instance, bool allowExceptions, bool forceCheck, bool skipCache, bool skipServer, string licenseName, string productKey, object state, bool reserved1, bool reserved2, bool reserved3)
         {
             string cacheKey = type.AssemblyQualifiedName;
-            if (LicenseCache.ContainsKey(cacheKey))
+            if (!skipCache && LicenseCache.ContainsKey(cacheKey))
                 return (License)LicenseCache[cacheKey];
+            if (productKey != null && productKey.Length > 0)
+                KeyPrefix = productKey;
             License license = null;
+            string name = licenseName != null ? licenseName : "";
             LicenseAction.LicenseStatus status = LicenseAction.LicenseStatus.Valid;
             try
             {
                 Validate(forceCheck);
                 if (LicenseType != GetKeyFromCacheA(true, true, true, true, true, true, false))
                     IsValidationPending = true;
-                string name = (licenseName != null && licenseName.Length > 0) ? licenseName : GeneratedKey;
+                if (name.Length == 0)
+                    name = GeneratedKey;
                 byte[] licence = Convert.FromBase64String(ReadLicenseText(context, type, name).Trim());
                 LicenseChecker checker = new LicenseChecker();
                 if (licence.Length > 0)
@@ -73,6 +77,8 @@ namespace Licensing
             {
                 license = null;
             }
+            if (license == null && allowExceptions)
+                throw new LicenseException(type, instance, FormatContextDetails(name));
             if (license != null)
                 LicenseCache[cacheKey] = license;
             return license;
@@ -344,6 +350,19 @@ namespace Licensing
             internal string BackupServerUrl = "";
 
             internal string ProxyAddress = "";
+        }
+
+        /// <summary>
+        /// The engine's own guarded class: the type its start-up check and its machine record
+        /// are taken for.
+        /// </summary>
+        [LicenseProvider(typeof(LicenseKeyProvider))]
+        internal class LicenseValidator
+        {
+            private void ValidateLicense()
+            {
+                LicenseManager.Validate(typeof(LicenseValidator));
+            }
         }
 
         /// <summary>

@@ -314,11 +314,18 @@ namespace Licensing
 				// licences.
 				return new PendingLicense(this, "");
 			}
-			License license = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
-			// This is cleared only on the synchronous path. Clearing it before NotifyCompleted
-			// means a listener that asks again will start a new validation rather than get a
-			// pending licence.
-			licensingInProgress = false;
+			License license;
+			try
+			{
+				license = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
+			}
+			finally
+			{
+				// This is cleared only on the synchronous path, once the check returns or throws.
+				// Clearing it before NotifyCompleted means a listener that asks again will start a
+				// new validation rather than get a pending licence.
+				licensingInProgress = false;
+			}
 			LicenseRegistry.Tracker.NotifyCompleted();
 			return license;
 		}
@@ -338,7 +345,7 @@ namespace Licensing
 				Monitor.Enter(SyncLock, ref lockTaken);
 				// The instance argument here is the boxed value true, not a component, so
 				// ValidateLicense must accept a non-component instance.
-				new LicenseKeyProvider().ValidateLicense(null, typeof(LicenseKeyProvider), true, true, false, false, false, "", "", null, false, false, false);
+				new LicenseKeyProvider().ValidateLicense(null, typeof(LicenseValidator), true, true, false, false, false, "", "", null, false, false, false);
 				LicenseRegistry.Tracker.NotifyCompleted();
 			}
 			finally
