@@ -1,7 +1,7 @@
 // Stand-in for the licence server of the 002 licence engine. Usage:
-//   mono LicenseServer.exe PORT
+//   mono LicenseServer.exe URL          (for example http://127.0.0.1:PORT/)
 // Serves the SOAP ActivationService (operation Activate, namespace http://tempuri.org/) over HTTP
-// at http://127.0.0.1:PORT/ and answers every request with the refusal reply: one byte, 1. It
+// at URL and answers every request with the refusal reply: one byte, 1. It
 // prints "Listening on URL" once it accepts requests, and "Refused N bytes" for each request it
 // answered, then runs until its standard input ends.
 using System;
@@ -22,7 +22,7 @@ namespace LicenseServer
 
         private static int Main(string[] args)
         {
-            string url = "http://127.0.0.1:" + int.Parse(args[0]) + "/";
+            string url = args[0];
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(url);
             listener.Start();

@@ -69,7 +69,8 @@ namespace Security.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + HostRun.Built(Path.Combine("stubs", "LicenseServer"), "LicenseServer.exe") + "\" " + port)
+            string url = "http://127.0.0.1:" + port + "/";
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + HostRun.Built(Path.Combine("stubs", "LicenseServer"), "LicenseServer.exe") + "\" " + url)
             {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
@@ -81,7 +82,7 @@ namespace Security.Tests
                 // The licence server setting: the engine's registry root (key 51788), value 52288.
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey("k51788"))
                 {
-                    key.SetValue("k52288", "http://127.0.0.1:" + port + "/");
+                    key.SetValue("k52288", url);
                 }
                 try
                 {
