@@ -282,7 +282,7 @@ namespace AutoCadTools2
 
 		public static void RunSequenceDemo()
 		{
-        	SequenceDemoCore();
+        	AddMTextEntity();
         }
 
 		public static string DecodeCodePageBytes()
@@ -299,7 +299,7 @@ namespace AutoCadTools2
 
 		public static void RunHelperTwo()
         {
-        	HelperTwoCore();
+        	AddMTextEntity();
         }
 
 		/// <summary>
@@ -368,12 +368,12 @@ namespace AutoCadTools2
 
 		public static void RunCommandStub()
         {
-        	CommandStubCore();
+        	CreatePolylineExplodedIntoBlock();
         }
 
 		public static void RunInitDemo()
         {
-        	InitDemoCore();
+        	AddMTextEntity();
         }
 
 		public static string DecodeCodePageSample()
@@ -566,7 +566,14 @@ namespace AutoCadTools2
 
 		public static void RunFinalStep()
         {
-			FinalStepCore();
+			AddLinetypeCircles();
         }
+
+        private static string GetFirstKeyword() { return FeatureFlags.FeatureGate.GetString(92000); }
+        private static string GetSecondKeyword() { return FeatureFlags.FeatureGate.GetString(92004); }
+        private static string GetDefaultKeyword() { return FeatureFlags.FeatureGate.GetString(92008); }
+        private static string GetAbortKeyword() { return FeatureFlags.FeatureGate.GetString(92012); }
+        private static string GetMTextContents() { return FeatureFlags.FeatureGate.GetString(92016); }
+        private static string GetLinetypeName() { return FeatureFlags.FeatureGate.GetString(92020); }
 	}
 }

@@ -40,7 +40,7 @@ namespace AutoCadTools2
 				this.DescriptionLabel = new global::System.Windows.Forms.Label();
 				this.DetailLabel = new global::System.Windows.Forms.Label();
 				this.NameTextBox = new global::System.Windows.Forms.TextBox();
-				this.ExtraTextBox = new global::System.Windows.Forms.TextBox();
+				this.DetailTextBox = new global::System.Windows.Forms.TextBox();
 				this.DescriptionTextBox = new global::System.Windows.Forms.TextBox();
 				this.ExportButton = new global::System.Windows.Forms.Button();
 				this.DeleteViewButton = new global::System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace AutoCadTools2
 				this.SaveDialog = new global::System.Windows.Forms.SaveFileDialog();
 				this.FormatGroup = new global::System.Windows.Forms.GroupBox();
 				this.FormatLabel = new global::System.Windows.Forms.Label();
-				this.FormatCombo = new global::System.Windows.Forms.ComboBox();
+				this.FormatComboBox = new global::System.Windows.Forms.ComboBox();
 				this.ComboLabel = new global::System.Windows.Forms.Label();
 				// Layout is suspended on each group and on the form before children and bounds are
 				// set. Without this, each Add and each Size change would trigger its own layout
@@ -76,19 +76,19 @@ namespace AutoCadTools2
 				this.PrimaryGroup.TabStop = false;
 				// Captions come from methods rather than literals, so each one is computed when
 				// this method runs.
-				this.PrimaryGroup.Text = this.GetEncodedTag();
+				this.PrimaryGroup.Text = GetEncodedTag();
 				this.BrowseSourceButton.Location = new global::System.Drawing.Point(118, 211);
 				this.BrowseSourceButton.Name = global::FeatureFlags.FeatureGate.LookupString(1336);
 				this.BrowseSourceButton.Size = new global::System.Drawing.Size(79, 29);
 				this.BrowseSourceButton.TabIndex = 222;
-				this.BrowseSourceButton.Text = this.GetRunButtonText();
+				this.BrowseSourceButton.Text = GetRunButtonText();
 				this.BrowseSourceButton.UseVisualStyleBackColor = true;
 				this.BrowseSourceButton.Click += new global::System.EventHandler(this.BrowseSourceButton_Click);
 				this.AmountTextBox.Location = new global::System.Drawing.Point(6, 147);
 				this.AmountTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(1352);
 				this.AmountTextBox.Size = new global::System.Drawing.Size(216, 244);
 				this.AmountTextBox.TabIndex = 151;
-				this.AmountTextBox.Text = this.GetAmountText();
+				this.AmountTextBox.Text = GetAmountText();
 				this.AmountTextBox.TextChanged += new global::System.EventHandler(this.AmountTextBox_TextChanged);
 				// Validating runs when focus leaves the box. If the handler sets Cancel, focus
 				// stays in the box until the text passes.
@@ -98,7 +98,7 @@ namespace AutoCadTools2
 				this.AltRadio.Name = global::FeatureFlags.FeatureGate.LookupString(1436);
 				this.AltRadio.Size = new global::System.Drawing.Size(201, 82);
 				this.AltRadio.TabIndex = 92;
-				this.AltRadio.Text = this.GetAltRadioText();
+				this.AltRadio.Text = GetAltRadioText();
 				this.AltRadio.UseVisualStyleBackColor = true;
 				this.DefaultRadio.AutoSize = true;
 				// DefaultRadio starts checked, so PrimaryGroup always opens with one selection.
@@ -110,7 +110,7 @@ namespace AutoCadTools2
 				this.DefaultRadio.Size = new global::System.Drawing.Size(52, 158);
 				this.DefaultRadio.TabIndex = 210;
 				this.DefaultRadio.TabStop = true;
-				this.DefaultRadio.Text = this.GetDefaultRadioText();
+				this.DefaultRadio.Text = GetDefaultRadioText();
 				this.DefaultRadio.UseVisualStyleBackColor = true;
 				this.DefaultRadio.CheckedChanged += new global::System.EventHandler(this.DefaultRadio_CheckedChanged);
 				this.ChoicesGroup.Controls.Add(this.IncludeSettingsCheck);
@@ -127,7 +127,7 @@ namespace AutoCadTools2
 				this.ChoicesGroup.Size = new global::System.Drawing.Size(404, 41);
 				this.ChoicesGroup.TabIndex = 166;
 				this.ChoicesGroup.TabStop = false;
-				this.ChoicesGroup.Text = this.GetChoicesGroupText();
+				this.ChoicesGroup.Text = GetChoicesGroupText();
 				this.IncludeSettingsCheck.AutoSize = true;
 				// Checked and CheckState are both set to Checked so the two properties agree. For
 				// a two-state box, either one alone would be enough.
@@ -137,7 +137,7 @@ namespace AutoCadTools2
 				this.IncludeSettingsCheck.Name = global::FeatureFlags.FeatureGate.LookupString(1620);
 				this.IncludeSettingsCheck.Size = new global::System.Drawing.Size(250, 76);
 				this.IncludeSettingsCheck.TabIndex = 27;
-				this.IncludeSettingsCheck.Text = this.GetIncludeSettingsText();
+				this.IncludeSettingsCheck.Text = GetIncludeSettingsText();
 				this.IncludeSettingsCheck.UseVisualStyleBackColor = true;
 				this.IncludeSettingsCheck.CheckedChanged += new global::System.EventHandler(this.IncludeSettingsCheck_CheckedChanged);
 				this.IncludeLayersCheck.AutoSize = true;
@@ -147,7 +147,7 @@ namespace AutoCadTools2
 				this.IncludeLayersCheck.Name = global::FeatureFlags.FeatureGate.LookupString(1704);
 				this.IncludeLayersCheck.Size = new global::System.Drawing.Size(32, 248);
 				this.IncludeLayersCheck.TabIndex = 255;
-				this.IncludeLayersCheck.Text = this.DecodeCodePageShort();
+				this.IncludeLayersCheck.Text = DecodeCodePageShort();
 				this.IncludeLayersCheck.UseVisualStyleBackColor = true;
 				this.IncludeLayersCheck.CheckedChanged += new global::System.EventHandler(this.IncludeLayersCheck_CheckedChanged);
 				this.EnableLoggingCheckBox.AutoSize = true;
@@ -155,33 +155,33 @@ namespace AutoCadTools2
 				this.EnableLoggingCheckBox.Name = global::FeatureFlags.FeatureGate.LookupString(1720);
 				this.EnableLoggingCheckBox.Size = new global::System.Drawing.Size(106, 142);
 				this.EnableLoggingCheckBox.TabIndex = 45;
-				this.EnableLoggingCheckBox.Text = this.GetEnableLoggingText();
+				this.EnableLoggingCheckBox.Text = GetEnableLoggingText();
 				this.EnableLoggingCheckBox.UseVisualStyleBackColor = true;
 				this.NoteLabel.AutoSize = true;
 				this.NoteLabel.Location = new global::System.Drawing.Point(28, 29);
 				this.NoteLabel.Name = global::FeatureFlags.FeatureGate.LookupString(1788);
 				this.NoteLabel.Size = new global::System.Drawing.Size(143, 107);
 				this.NoteLabel.TabIndex = 110;
-				this.NoteLabel.Text = this.GetNoteLabelText();
+				this.NoteLabel.Text = GetNoteLabelText();
 				this.FilterTextBox.Location = new global::System.Drawing.Point(192, 189);
 				this.FilterTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(1806);
 				this.FilterTextBox.Size = new global::System.Drawing.Size(196, 236);
 				this.FilterTextBox.TabIndex = 31;
-				this.FilterTextBox.Text = this.DecodeUtf7Text3();
+				this.FilterTextBox.Text = DecodeUtf7Text3();
 				this.FilterTextBox.TextChanged += new global::System.EventHandler(this.FilterTextBox_TextChanged);
 				this.FilterTextBox.Validating += new global::System.ComponentModel.CancelEventHandler(this.FilterTextBox_Validating);
 				this.BrowseButton.Location = new global::System.Drawing.Point(118, 66);
 				this.BrowseButton.Name = global::FeatureFlags.FeatureGate.LookupString(1824);
 				this.BrowseButton.Size = new global::System.Drawing.Size(54, 124);
 				this.BrowseButton.TabIndex = 1;
-				this.BrowseButton.Text = this.GetBrowseButtonText();
+				this.BrowseButton.Text = GetBrowseButtonText();
 				this.BrowseButton.UseVisualStyleBackColor = true;
 				this.BrowseButton.Click += new global::System.EventHandler(this.BrowseButton_Click);
 				this.BrowseFolderButton.Location = new global::System.Drawing.Point(232, 30);
 				this.BrowseFolderButton.Name = global::FeatureFlags.FeatureGate.LookupString(1842);
 				this.BrowseFolderButton.Size = new global::System.Drawing.Size(106, 50);
 				this.BrowseFolderButton.TabIndex = 47;
-				this.BrowseFolderButton.Text = this.DecodeUtf7Text2();
+				this.BrowseFolderButton.Text = DecodeUtf7Text2();
 				this.BrowseFolderButton.UseVisualStyleBackColor = true;
 				this.BrowseFolderButton.Click += new global::System.EventHandler(this.BrowseFolderButton_Click);
 				this.FirstChoiceRadio.AutoSize = true;
@@ -190,7 +190,7 @@ namespace AutoCadTools2
 				this.FirstChoiceRadio.Size = new global::System.Drawing.Size(216, 171);
 				this.FirstChoiceRadio.TabIndex = 157;
 				this.FirstChoiceRadio.TabStop = true;
-				this.FirstChoiceRadio.Text = this.GetFirstChoiceText();
+				this.FirstChoiceRadio.Text = GetFirstChoiceText();
 				this.FirstChoiceRadio.UseVisualStyleBackColor = true;
 				this.ExportModeRadio.AutoSize = true;
 				// ExportModeRadio starts checked, so FirstChoiceRadio starts unchecked within
@@ -201,7 +201,7 @@ namespace AutoCadTools2
 				this.ExportModeRadio.Size = new global::System.Drawing.Size(208, 82);
 				this.ExportModeRadio.TabIndex = 112;
 				this.ExportModeRadio.TabStop = true;
-				this.ExportModeRadio.Text = this.GetExportModeText();
+				this.ExportModeRadio.Text = GetExportModeText();
 				this.ExportModeRadio.UseVisualStyleBackColor = true;
 				// This handler is attached after Checked is set, so the initial value does not
 				// raise the event.
@@ -210,65 +210,65 @@ namespace AutoCadTools2
 				this.DetailsGroup.Controls.Add(this.DescriptionLabel);
 				this.DetailsGroup.Controls.Add(this.DetailLabel);
 				this.DetailsGroup.Controls.Add(this.NameTextBox);
-				this.DetailsGroup.Controls.Add(this.ExtraTextBox);
+				this.DetailsGroup.Controls.Add(this.DetailTextBox);
 				this.DetailsGroup.Controls.Add(this.DescriptionTextBox);
 				this.DetailsGroup.Location = new global::System.Drawing.Point(188, 263);
 				this.DetailsGroup.Name = global::FeatureFlags.FeatureGate.LookupString(2016);
 				this.DetailsGroup.Size = new global::System.Drawing.Size(403, 114);
 				this.DetailsGroup.TabIndex = 183;
 				this.DetailsGroup.TabStop = false;
-				this.DetailsGroup.Text = this.LoadUtf8LabelB();
+				this.DetailsGroup.Text = LoadUtf8LabelB();
 				this.OutputPathLabel.AutoSize = true;
 				this.OutputPathLabel.Location = new global::System.Drawing.Point(255, 102);
 				this.OutputPathLabel.Name = global::FeatureFlags.FeatureGate.LookupString(2062);
 				this.OutputPathLabel.Size = new global::System.Drawing.Size(125, 187);
 				this.OutputPathLabel.TabIndex = 230;
-				this.OutputPathLabel.Text = this.GetOutputPathText();
+				this.OutputPathLabel.Text = GetOutputPathText();
 				this.DescriptionLabel.AutoSize = true;
 				this.DescriptionLabel.Location = new global::System.Drawing.Point(9, 204);
 				this.DescriptionLabel.Name = global::FeatureFlags.FeatureGate.LookupString(2132);
 				this.DescriptionLabel.Size = new global::System.Drawing.Size(14, 45);
 				this.DescriptionLabel.TabIndex = 165;
-				this.DescriptionLabel.Text = this.GetDescriptionLabelText();
+				this.DescriptionLabel.Text = GetDescriptionLabelText();
 				this.DetailLabel.AutoSize = true;
 				this.DetailLabel.Location = new global::System.Drawing.Point(206, 77);
 				this.DetailLabel.Name = global::FeatureFlags.FeatureGate.LookupString(2334);
 				this.DetailLabel.Size = new global::System.Drawing.Size(164, 248);
 				this.DetailLabel.TabIndex = 23;
-				this.DetailLabel.Text = this.GetDetailLabelText();
+				this.DetailLabel.Text = GetDetailLabelText();
 				this.NameTextBox.Location = new global::System.Drawing.Point(206, 130);
 				this.NameTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(2352);
 				this.NameTextBox.Size = new global::System.Drawing.Size(56, 96);
 				this.NameTextBox.TabIndex = 38;
-				this.NameTextBox.Text = this.GetNameText();
+				this.NameTextBox.Text = GetNameText();
 				this.NameTextBox.TextChanged += new global::System.EventHandler(this.NameTextBox_TextChanged);
 				this.NameTextBox.Validating += new global::System.ComponentModel.CancelEventHandler(this.NameTextBox_Validating);
-				this.ExtraTextBox.Location = new global::System.Drawing.Point(69, 228);
-				this.ExtraTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(2422);
-				this.ExtraTextBox.Size = new global::System.Drawing.Size(205, 54);
-				this.ExtraTextBox.TabIndex = 1;
-				this.ExtraTextBox.Text = this.GetExtraText();
-				this.ExtraTextBox.TextChanged += new global::System.EventHandler(this.ExtraTextBox_TextChanged);
-				this.ExtraTextBox.Validating += new global::System.ComponentModel.CancelEventHandler(this.ExtraTextBox_Validating);
+				this.DetailTextBox.Location = new global::System.Drawing.Point(69, 228);
+				this.DetailTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(2422);
+				this.DetailTextBox.Size = new global::System.Drawing.Size(205, 54);
+				this.DetailTextBox.TabIndex = 1;
+				this.DetailTextBox.Text = GetExtraText();
+				this.DetailTextBox.TextChanged += new global::System.EventHandler(this.DetailTextBox_TextChanged);
+				this.DetailTextBox.Validating += new global::System.ComponentModel.CancelEventHandler(this.DetailTextBox_Validating);
 				this.DescriptionTextBox.Location = new global::System.Drawing.Point(115, 125);
 				this.DescriptionTextBox.Name = global::FeatureFlags.FeatureGate.LookupString(2440);
 				this.DescriptionTextBox.Size = new global::System.Drawing.Size(98, 33);
 				this.DescriptionTextBox.TabIndex = 157;
-				this.DescriptionTextBox.Text = this.GetDescriptionText();
+				this.DescriptionTextBox.Text = GetDescriptionText();
 				this.DescriptionTextBox.TextChanged += new global::System.EventHandler(this.DescriptionTextBox_TextChanged);
 				this.DescriptionTextBox.Validating += new global::System.ComponentModel.CancelEventHandler(this.DescriptionTextBox_Validating);
 				this.ExportButton.Location = new global::System.Drawing.Point(340, 458);
 				this.ExportButton.Name = global::FeatureFlags.FeatureGate.LookupString(2526);
 				this.ExportButton.Size = new global::System.Drawing.Size(130, 161);
 				this.ExportButton.TabIndex = 175;
-				this.ExportButton.Text = this.LoadUtf7Text();
+				this.ExportButton.Text = LoadUtf7Text();
 				this.ExportButton.UseVisualStyleBackColor = true;
 				this.ExportButton.Click += new global::System.EventHandler(this.ExportButton_Click);
 				this.DeleteViewButton.Location = new global::System.Drawing.Point(257, 458);
 				this.DeleteViewButton.Name = global::FeatureFlags.FeatureGate.LookupString(2596);
 				this.DeleteViewButton.Size = new global::System.Drawing.Size(59, 183);
 				this.DeleteViewButton.TabIndex = 171;
-				this.DeleteViewButton.Text = this.GetDeleteViewText();
+				this.DeleteViewButton.Text = GetDeleteViewText();
 				this.DeleteViewButton.UseVisualStyleBackColor = true;
 				this.DeleteViewButton.Click += new global::System.EventHandler(this.DeleteViewButton_Click);
 				this.HelpLink.AutoSize = true;
@@ -277,52 +277,52 @@ namespace AutoCadTools2
 				this.HelpLink.Size = new global::System.Drawing.Size(234, 28);
 				this.HelpLink.TabIndex = 216;
 				this.HelpLink.TabStop = true;
-				this.HelpLink.Text = this.GetHelpLinkText();
+				this.HelpLink.Text = GetHelpLinkText();
 				this.HelpLink.LinkClicked += new global::System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HelpLink_LinkClicked);
-				this.OpenDialog.FileName = this.GetOpenFileDialogName();
+				this.OpenDialog.FileName = GetOpenFileDialogName();
 				// The ErrorProvider needs a container control to place its error icons next to the
 				// controls that fail validation.
 				this.ValidationErrors.ContainerControl = this;
 				this.FormatGroup.Controls.Add(this.FormatLabel);
-				this.FormatGroup.Controls.Add(this.FormatCombo);
+				this.FormatGroup.Controls.Add(this.FormatComboBox);
 				this.FormatGroup.Controls.Add(this.ComboLabel);
 				this.FormatGroup.Location = new global::System.Drawing.Point(59, 376);
 				this.FormatGroup.Name = global::FeatureFlags.FeatureGate.LookupString(2660);
 				this.FormatGroup.Size = new global::System.Drawing.Size(401, 30);
 				this.FormatGroup.TabIndex = 70;
 				this.FormatGroup.TabStop = false;
-				this.FormatGroup.Text = this.GetFormatGroupText();
+				this.FormatGroup.Text = GetFormatGroupText();
 				this.FormatLabel.AutoSize = true;
 				this.FormatLabel.Location = new global::System.Drawing.Point(76, 96);
 				this.FormatLabel.Name = global::FeatureFlags.FeatureGate.LookupString(2706);
 				this.FormatLabel.Size = new global::System.Drawing.Size(187, 130);
 				this.FormatLabel.TabIndex = 176;
-				this.FormatLabel.Text = this.GetFormatLabelText();
+				this.FormatLabel.Text = GetFormatLabelText();
 				// DropDownList lets the user pick only one of the five items added below; no free
 				// text can be entered.
-				this.FormatCombo.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
-				this.FormatCombo.FormattingEnabled = true;
-				this.FormatCombo.Items.AddRange(new object[]
+				this.FormatComboBox.DropDownStyle = global::System.Windows.Forms.ComboBoxStyle.DropDownList;
+				this.FormatComboBox.FormattingEnabled = true;
+				this.FormatComboBox.Items.AddRange(new object[]
 				{
-					this.GetFormatItem1(),
-					this.GetFormatItem2(),
-					this.GetFormatItem3(),
-					this.GetFormatItem4(),
-					this.GetFormatItem5()
+					GetFormatItem1(),
+					GetFormatItem2(),
+					GetFormatItem3(),
+					GetFormatItem4(),
+					GetFormatItem5()
 				});
-				this.FormatCombo.Location = new global::System.Drawing.Point(133, 229);
-				this.FormatCombo.Name = global::FeatureFlags.FeatureGate.LookupString(2724);
-				this.FormatCombo.Size = new global::System.Drawing.Size(28, 90);
-				this.FormatCombo.TabIndex = 145;
+				this.FormatComboBox.Location = new global::System.Drawing.Point(133, 229);
+				this.FormatComboBox.Name = global::FeatureFlags.FeatureGate.LookupString(2724);
+				this.FormatComboBox.Size = new global::System.Drawing.Size(28, 90);
+				this.FormatComboBox.TabIndex = 145;
 				// SelectionChangeCommitted is raised only by a user choice. Setting SelectedIndex
 				// in code does not raise it, so programmatic changes bypass this handler.
-				this.FormatCombo.SelectionChangeCommitted += new global::System.EventHandler(this.FormatCombo_SelectionChangeCommitted);
+				this.FormatComboBox.SelectionChangeCommitted += new global::System.EventHandler(this.FormatComboBox_SelectionChangeCommitted);
 				this.ComboLabel.AutoSize = true;
 				this.ComboLabel.Location = new global::System.Drawing.Point(202, 132);
 				this.ComboLabel.Name = global::FeatureFlags.FeatureGate.LookupString(2742);
 				this.ComboLabel.Size = new global::System.Drawing.Size(50, 138);
 				this.ComboLabel.TabIndex = 222;
-				this.ComboLabel.Text = this.GetComboLabelText();
+				this.ComboLabel.Text = GetComboLabelText();
 				// Scaling is based on a 6×12 font cell. At run time, WinForms scales every
 				// location and size by the ratio of the actual font cell to this one. For example,
 				// a 7×14 cell scales widths by 7/6 and heights by 14/12.
@@ -345,7 +345,7 @@ namespace AutoCadTools2
 				base.MinimizeBox = false;
 				base.Name = global::FeatureFlags.FeatureGate.LookupString(3036);
 				base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
-				this.Text = this.GetFormTitle();
+				this.Text = GetFormTitle();
 				base.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.OptionsForm_FormClosing);
 				base.Load += new global::System.EventHandler(this.OptionsForm_Load);
 				base.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.OptionsForm_KeyDown);
@@ -371,7 +371,7 @@ namespace AutoCadTools2
 		/// </summary>
 		public static void ForwardToLoader()
 		{
-			RunLoader();
+			DrawLinetypeCircles();
 		}
 		
 		/// <summary>
@@ -386,7 +386,7 @@ namespace AutoCadTools2
 		
 		public static void ForwardToSetup()
 		{
-			RunSetup();
+			DrawMirroredPolyline();
 		}
 		
 		/// <summary>
@@ -431,7 +431,7 @@ namespace AutoCadTools2
 		
 		public static void ForwardToRefresh()
 		{
-			RunRefresh();
+			CreateHiddenLayerCircle2();
 		}
 		
 		/// <summary>
@@ -455,12 +455,12 @@ namespace AutoCadTools2
 		
 		public static void ForwardToRelease()
 		{
-			RunRelease();
+			AddMTextNote();
 		}
 		
 		public static void ForwardToFlush()
 		{
-			RunFlush();
+			DrawLinetypeCircles();
 		}
 		
 		/// <summary>
@@ -503,17 +503,17 @@ namespace AutoCadTools2
 		
 		public static void ForwardToReset()
 		{
-			RunReset();
+			DrawScaledLinetypeCircles();
 		}
 		
 		public static void ForwardToClose()
 		{
-			RunClose();
+			CountSelectedEntities();
 		}
 		
 		public static void ForwardToCleanup()
 		{
-			RunCleanup();
+			DrawOffsetPolyline();
 		}
 		
 		/// <summary>
@@ -534,5 +534,35 @@ namespace AutoCadTools2
 			}
 			return global::System.Text.Encoding.UTF7.GetString(array);
 		}
+
+		private static string GetAltRadioText() { return FeatureFlags.FeatureGate.GetString(92024); }
+		private static string GetDefaultRadioText() { return FeatureFlags.FeatureGate.GetString(92028); }
+		private static string GetChoicesGroupText() { return FeatureFlags.FeatureGate.GetString(92032); }
+		private static string GetIncludeSettingsText() { return FeatureFlags.FeatureGate.GetString(92036); }
+		private static string GetEnableLoggingText() { return FeatureFlags.FeatureGate.GetString(92040); }
+		private static string GetNoteLabelText() { return FeatureFlags.FeatureGate.GetString(92044); }
+		private static string GetBrowseButtonText() { return FeatureFlags.FeatureGate.GetString(92048); }
+		private static string DecodeUtf7Text2() { return FeatureFlags.FeatureGate.GetString(92052); }
+		private static string GetFirstChoiceText() { return FeatureFlags.FeatureGate.GetString(92056); }
+		private static string GetExportModeText() { return FeatureFlags.FeatureGate.GetString(92060); }
+		private static string GetOutputPathText() { return FeatureFlags.FeatureGate.GetString(92064); }
+		private static string GetDescriptionLabelText() { return FeatureFlags.FeatureGate.GetString(92068); }
+		private static string GetDetailLabelText() { return FeatureFlags.FeatureGate.GetString(92072); }
+		private static string GetNameText() { return FeatureFlags.FeatureGate.GetString(92076); }
+		private static string GetExtraText() { return FeatureFlags.FeatureGate.GetString(92080); }
+		private static string GetDescriptionText() { return FeatureFlags.FeatureGate.GetString(92084); }
+		private static string GetDeleteViewText() { return FeatureFlags.FeatureGate.GetString(92088); }
+		private static string GetHelpLinkText() { return FeatureFlags.FeatureGate.GetString(92092); }
+		private static string GetFormatGroupText() { return FeatureFlags.FeatureGate.GetString(92096); }
+		private static string GetFormatLabelText() { return FeatureFlags.FeatureGate.GetString(92100); }
+		private static string GetFormatItem1() { return FeatureFlags.FeatureGate.GetString(92104); }
+		private static string GetFormatItem2() { return FeatureFlags.FeatureGate.GetString(92108); }
+		private static string GetFormatItem3() { return FeatureFlags.FeatureGate.GetString(92112); }
+		private static string GetFormatItem4() { return FeatureFlags.FeatureGate.GetString(92116); }
+		private static string GetFormatItem5() { return FeatureFlags.FeatureGate.GetString(92120); }
+		private static string GetComboLabelText() { return FeatureFlags.FeatureGate.GetString(92124); }
+		private static string GetFormTitle() { return FeatureFlags.FeatureGate.GetString(92128); }
+		private static string GetRunButtonText() { return FeatureFlags.FeatureGate.GetString(92132); }
+		private static string GetAmountText() { return FeatureFlags.FeatureGate.GetString(92136); }
 	}
 }

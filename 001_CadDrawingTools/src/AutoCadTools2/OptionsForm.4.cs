@@ -14,7 +14,7 @@ using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 
 namespace AutoCadTools2
 {
-    [System.ComponentModel.LicenseProviderAttribute(typeof(Licensing.OptionsLicenseProvider))]
+    [System.ComponentModel.LicenseProviderAttribute(typeof(Licensing.ResourceLicenseProvider))]
 
     public partial class OptionsForm : System.Windows.Forms.Form
     {
@@ -72,12 +72,12 @@ namespace AutoCadTools2
 
         public static void RunDrawingSetupStep()
         {
-            BD0geBSTl8K();
+            DrawCircleAndLineWithKeywords();
         }
 
         public static void RunSecondStep()
         {
-            u9MgQh22Vv1();
+            DrawCircleAndLineWithKeywords();
         }
 
         public static void DrawCircleAndLineWithKeywords()
@@ -199,7 +199,7 @@ namespace AutoCadTools2
 
         public static void RunThirdStep()
         {
-            RD5g6tFfknN();
+            CreatePolylineExplodedIntoBlock();
         }
 
         public static string LoadUtf8LabelA()
@@ -259,7 +259,7 @@ namespace AutoCadTools2
 
         public static void RunFourthStep()
         {
-            SBBg5s7jtnn();
+            CreatePolylineExplodedIntoBlock();
         }
 
         public static string LoadUtf32MessageText()
@@ -396,12 +396,12 @@ namespace AutoCadTools2
 
         public static void RunSixthStep()
         {
-            JMWgvVY1i4B();
+            CreatePolylineExplodedIntoBlock();
         }
 
         public static void RunSeventhStep()
         {
-            l1NgAkqVVC1();
+            CreatePolylineExplodedIntoBlock();
         }
 
         public static string LoadUtf7PromptText()
@@ -428,7 +428,7 @@ namespace AutoCadTools2
 
         public static void RunEighthStep()
         {
-            TpTgkTRRkaU();
+            CreatePolylineExplodedIntoBlock();
         }
 
         public static void CreatePolylineExplodedIntoBlock()
@@ -478,7 +478,7 @@ namespace AutoCadTools2
 
         public static void RunNinthStep()
         {
-            O1cgFY5lunb();
+            SelectEntitiesAndReport();
         }
 
         public static void SelectEntitiesAndReport()
@@ -528,7 +528,18 @@ namespace AutoCadTools2
 
         public static void RunTenthStep()
         {
-            PDWg8XPSEhq();
+            SelectEntitiesAndReport();
         }
+
+        private static string ch2gQA8HAFn() { return FeatureFlags.FeatureGate.awcVUJRWe60(92140); }
+        private static string gv2g6wHQAej() { return FeatureFlags.FeatureGate.awcVUJRWe60(92144); }
+        private static string G7HgmoDAdEx() { return FeatureFlags.FeatureGate.awcVUJRWe60(92148); }
+        private static string aSCgeDe4XdX() { return FeatureFlags.FeatureGate.awcVUJRWe60(92152); }
+        private static string PaBgm8rEjhk() { return FeatureFlags.FeatureGate.awcVUJRWe60(92156); }
+        private static string atDgmymUqcx() { return FeatureFlags.FeatureGate.awcVUJRWe60(92160); }
+        private static string QJTgjvfjRiS() { return FeatureFlags.FeatureGate.awcVUJRWe60(92164); }
+        private static string xiQgFZmUteS() { return FeatureFlags.FeatureGate.awcVUJRWe60(92168); }
+        private static string oCBgHjodjlB() { return FeatureFlags.FeatureGate.awcVUJRWe60(92172); }
+        private static string B7fgJmT7IXG() { return FeatureFlags.FeatureGate.awcVUJRWe60(92176); }
     }
 }

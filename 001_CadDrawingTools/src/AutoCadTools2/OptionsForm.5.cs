@@ -41,7 +41,7 @@ namespace AutoCadTools2
             this.DescriptionLabel = new Label();
             this.DetailLabel = new Label();
             this.NameTextBox = new TextBox();
-            this.ValueTextBox = new TextBox();
+            this.DetailTextBox = new TextBox();
             this.DescriptionTextBox = new TextBox();
             this.ExportButton = new Button();
             this.DeleteViewButton = new Button();
@@ -206,7 +206,7 @@ namespace AutoCadTools2
             this.DetailsGroup.Controls.Add(this.DescriptionLabel);
             this.DetailsGroup.Controls.Add(this.DetailLabel);
             this.DetailsGroup.Controls.Add(this.NameTextBox);
-            this.DetailsGroup.Controls.Add(this.ValueTextBox);
+            this.DetailsGroup.Controls.Add(this.DetailTextBox);
             this.DetailsGroup.Controls.Add(this.DescriptionTextBox);
             this.DetailsGroup.Location = new Point(0xec, 0x10a);
             this.DetailsGroup.Name = FeatureFlags.FeatureGate.GetString(0x7e0);
@@ -239,13 +239,13 @@ namespace AutoCadTools2
             this.NameTextBox.Text = GetNameText();
             this.NameTextBox.TextChanged += new EventHandler(this.NameTextBox_TextChanged);
             this.NameTextBox.Validating += new CancelEventHandler(this.NameTextBox_Validating);
-            this.ValueTextBox.Location = new Point(0x36, 0xfb);
-            this.ValueTextBox.Name = FeatureFlags.FeatureGate.GetString(0x976);
-            this.ValueTextBox.Size = new Size(0x7a, 0x29);
-            this.ValueTextBox.TabIndex = 7;
-            this.ValueTextBox.Text = GetValueText();
-            this.ValueTextBox.TextChanged += new EventHandler(this.ValueTextBox_TextChanged);
-            this.ValueTextBox.Validating += new CancelEventHandler(this.ValueTextBox_Validating);
+            this.DetailTextBox.Location = new Point(0x36, 0xfb);
+            this.DetailTextBox.Name = FeatureFlags.FeatureGate.GetString(0x976);
+            this.DetailTextBox.Size = new Size(0x7a, 0x29);
+            this.DetailTextBox.TabIndex = 7;
+            this.DetailTextBox.Text = GetValueText();
+            this.DetailTextBox.TextChanged += new EventHandler(this.DetailTextBox_TextChanged);
+            this.DetailTextBox.Validating += new CancelEventHandler(this.DetailTextBox_Validating);
             this.DescriptionTextBox.Location = new Point(30, 0x41);
             this.DescriptionTextBox.Name = FeatureFlags.FeatureGate.GetString(0x988);
             this.DescriptionTextBox.Size = new Size(0x3f, 3);
@@ -395,7 +395,7 @@ namespace AutoCadTools2
         /// </summary>
         public static void RunInitialization()
         {
-            InitializeCore();
+            ApplyDefaultFont();
         }
 
         public static string DecodeUtf7Label()
@@ -444,5 +444,22 @@ namespace AutoCadTools2
             // character.
             return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(0x54)).GetString(new byte[] { 0xcf, 0x6b, 0x4c, 0x88, 0x70, 0x65, 0xee, 0x76, 0x3a, 0 });
         }
+
+        private static string GetIncludeLayersText() { return FeatureFlags.FeatureGate.GetString(92180); }
+        private static string GetNoteText() { return FeatureFlags.FeatureGate.GetString(92184); }
+        private static string GetFilterText() { return FeatureFlags.FeatureGate.GetString(92188); }
+        private static string GetBrowseText() { return FeatureFlags.FeatureGate.GetString(92192); }
+        private static string GetBrowseFolderText() { return FeatureFlags.FeatureGate.GetString(92196); }
+        private static string GetDetailsGroupText() { return FeatureFlags.FeatureGate.GetString(92200); }
+        private static string DecodeBytesA() { return FeatureFlags.FeatureGate.GetString(92204); }
+        private static string GetValueText() { return FeatureFlags.FeatureGate.GetString(92208); }
+        private static string GetExportText() { return FeatureFlags.FeatureGate.GetString(92212); }
+        private static string GetOpenFileName() { return FeatureFlags.FeatureGate.GetString(92216); }
+        private static string GetFormatOption3() { return FeatureFlags.FeatureGate.GetString(92220); }
+        private static string GetFormatOption5() { return FeatureFlags.FeatureGate.GetString(92224); }
+        private static string GetFormatOption1() { return FeatureFlags.FeatureGate.GetString(92228); }
+        private static string GetFormatOption2() { return FeatureFlags.FeatureGate.GetString(92232); }
+        private static string GetDefaultFontName() { return FeatureFlags.FeatureGate.GetString(92236); }
+        private static string GetBrowseSourceText() { return FeatureFlags.FeatureGate.GetString(92240); }
     }
 }

@@ -425,6 +425,220 @@ namespace AutoCadTools2
             }
         }
 
+        private IContainer Components;
+        private GroupBox PrimaryGroup;
+        private Button BrowseSourceButton;
+        private TextBox AmountTextBox;
+        private RadioButton AltRadio;
+        private RadioButton DefaultRadio;
+        private GroupBox ChoicesGroup;
+        private CheckBox IncludeSettingsCheck;
+        private CheckBox IncludeLayersCheck;
+        private CheckBox EnableLoggingCheckBox;
+        private Label NoteLabel;
+        private TextBox FilterTextBox;
+        private Button BrowseButton;
+        private Button BrowseFolderButton;
+        private RadioButton FirstChoiceRadio;
+        private RadioButton ExportModeRadio;
+        private GroupBox DetailsGroup;
+        private Label OutputPathLabel;
+        private Label DescriptionLabel;
+        private Label DetailLabel;
+        private TextBox NameTextBox;
+        private TextBox DetailTextBox;
+        private TextBox DescriptionTextBox;
+        private Button ExportButton;
+        private Button DeleteViewButton;
+        private LinkLabel HelpLink;
+        private OpenFileDialog OpenDialog;
+        private ErrorProvider ValidationErrors;
+        private FolderBrowserDialog FolderDialog;
+        private SaveFileDialog SaveDialog;
+        private GroupBox FormatGroup;
+        private Label FormatLabel;
+        private ComboBox FormatComboBox;
+        private Label ComboLabel;
+
+        public OptionsForm()
+        {
+            InitializeComponent4();
+        }
+
+        private void OptionsForm_Load(object sender, System.EventArgs e)
+        {
+            DefaultRadio_CheckedChanged(sender, e);
+            ExportModeRadio_CheckedChanged(sender, e);
+        }
+
+        /// <summary>
+        /// The window box and its pick button count only when the default choice is off.
+        /// </summary>
+        private void DefaultRadio_CheckedChanged(object sender, System.EventArgs e)
+        {
+            AmountTextBox.Enabled = !DefaultRadio.Checked;
+            BrowseSourceButton.Enabled = !DefaultRadio.Checked;
+        }
+
+        /// <summary>
+        /// Files are picked one by one in export mode, a whole folder otherwise.
+        /// </summary>
+        private void ExportModeRadio_CheckedChanged(object sender, System.EventArgs e)
+        {
+            BrowseButton.Enabled = ExportModeRadio.Checked;
+            BrowseFolderButton.Enabled = !ExportModeRadio.Checked;
+        }
+
+        private void IncludeSettingsCheck_CheckedChanged(object sender, System.EventArgs e)
+        {
+            EnableLoggingCheckBox.Enabled = IncludeSettingsCheck.Checked;
+        }
+
+        private void IncludeLayersCheck_CheckedChanged(object sender, System.EventArgs e)
+        {
+            NoteLabel.Enabled = IncludeLayersCheck.Checked;
+        }
+
+        /// <summary>
+        /// Picks the two corners of the window in the drawing and writes them as x,y;x,y.
+        /// </summary>
+        private void BrowseSourceButton_Click(object sender, System.EventArgs e)
+        {
+            Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
+            Autodesk.AutoCAD.EditorInput.PromptPointResult first = editor.GetPoint("\n" + PrimaryGroup.Text);
+            if (first.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+            {
+                return;
+            }
+            Autodesk.AutoCAD.EditorInput.PromptPointResult second = editor.GetCorner("\n" + PrimaryGroup.Text, first.Value);
+            if (second.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+            {
+                AmountTextBox.Text = first.Value.X + "," + first.Value.Y + ";" + second.Value.X + "," + second.Value.Y;
+            }
+        }
+
+        private void BrowseButton_Click(object sender, System.EventArgs e)
+        {
+            OpenDialog.Multiselect = true;
+            if (OpenDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                FilterTextBox.Text = string.Join(";", OpenDialog.FileNames);
+            }
+        }
+
+        private void BrowseFolderButton_Click(object sender, System.EventArgs e)
+        {
+            if (FolderDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                FilterTextBox.Text = FolderDialog.SelectedPath;
+            }
+        }
+
+        private void AmountTextBox_TextChanged(object sender, System.EventArgs e) { ValidationErrors.SetError(AmountTextBox, string.Empty); }
+        private void FilterTextBox_TextChanged(object sender, System.EventArgs e) { ValidationErrors.SetError(FilterTextBox, string.Empty); }
+        private void NameTextBox_TextChanged(object sender, System.EventArgs e) { ValidationErrors.SetError(NameTextBox, string.Empty); }
+        private void DetailTextBox_TextChanged(object sender, System.EventArgs e) { ValidationErrors.SetError(DetailTextBox, string.Empty); }
+        private void DescriptionTextBox_TextChanged(object sender, System.EventArgs e) { ValidationErrors.SetError(DescriptionTextBox, string.Empty); }
+
+        /// <summary>
+        /// Refuses the edit and marks the box when the check fails; focus stays in the box.
+        /// </summary>
+        private void Refuse(Control box, bool valid, string label, System.ComponentModel.CancelEventArgs e)
+        {
+            if (!valid)
+            {
+                ValidationErrors.SetError(box, label);
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// The window is two corners x,y;x,y of numbers.
+        /// </summary>
+        private void AmountTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            string[] corners = AmountTextBox.Text.Split(';');
+            bool valid = !AmountTextBox.Enabled || corners.Length == 2;
+            double number;
+            for (int i = 0; valid && AmountTextBox.Enabled && i < corners.Length; i++)
+            {
+                string[] values = corners[i].Split(',');
+                valid = values.Length == 2 && double.TryParse(values[0], out number) && double.TryParse(values[1], out number);
+            }
+            Refuse(AmountTextBox, valid, PrimaryGroup.Text, e);
+        }
+
+        /// <summary>
+        /// Each picked file, or the picked folder, must exist.
+        /// </summary>
+        private void FilterTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            bool valid = FilterTextBox.Text.Length > 0;
+            foreach (string path in FilterTextBox.Text.Split(';'))
+            {
+                valid = valid && (System.IO.File.Exists(path) || System.IO.Directory.Exists(path));
+            }
+            Refuse(FilterTextBox, valid, ChoicesGroup.Text, e);
+        }
+
+        private void NameTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            Refuse(NameTextBox, NameTextBox.Text.Trim().Length > 0 && NameTextBox.Text.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0, OutputPathLabel.Text, e);
+        }
+
+        private void DetailTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            double number;
+            Refuse(DetailTextBox, double.TryParse(DetailTextBox.Text, out number) && number >= 0.0, DetailLabel.Text, e);
+        }
+
+        private void DescriptionTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            double number;
+            Refuse(DescriptionTextBox, double.TryParse(DescriptionTextBox.Text, out number) && number >= 0.0, DescriptionLabel.Text, e);
+        }
+
+        private void FormatComboBox_SelectionChangeCommitted(object sender, System.EventArgs e)
+        {
+            ComboLabel.Text = FormatComboBox.Text;
+        }
+
+        private void ExportButton_Click(object sender, System.EventArgs e)
+        {
+            if (ValidateChildren(ValidationConstraints.Enabled))
+            {
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+        }
+
+        private void DeleteViewButton_Click(object sender, System.EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        private void HelpLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start(HelpLink.Text);
+        }
+
+        /// <summary>
+        /// Closing without OK keeps nothing, so a refused edit does not hold the dialog open.
+        /// </summary>
+        private void OptionsForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
+        private void OptionsForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                DeleteViewButton.PerformClick();
+            }
+        }
+
         /// <summary>
         /// Adds one circle to model space on the layer named by LayerNameText, creating that layer
         /// first if it does not exist. Runs only when the gate check is false.
@@ -532,5 +746,40 @@ namespace AutoCadTools2
                 }
             }
         }
+
+        private static string AltRadioText() { return FeatureFlags.FeatureGate.GetText(92244); }
+        private static string DefaultRadioText() { return FeatureFlags.FeatureGate.GetText(92248); }
+        private static string ChoicesGroupText() { return FeatureFlags.FeatureGate.GetText(92252); }
+        private static string IncludeSettingsText() { return FeatureFlags.FeatureGate.GetText(92256); }
+        private static string EnableLoggingText() { return FeatureFlags.FeatureGate.GetText(92260); }
+        private static string NoteText() { return FeatureFlags.FeatureGate.GetText(92264); }
+        private static string FilterText() { return FeatureFlags.FeatureGate.GetText(92268); }
+        private static string BrowseButtonText() { return FeatureFlags.FeatureGate.GetText(92272); }
+        private static string BrowseFolderButtonText() { return FeatureFlags.FeatureGate.GetText(92276); }
+        private static string ExportModeText() { return FeatureFlags.FeatureGate.GetText(92280); }
+        private static string DetailsGroupText() { return FeatureFlags.FeatureGate.GetText(92284); }
+        private static string OutputPathText() { return FeatureFlags.FeatureGate.GetText(92288); }
+        private static string DescriptionLabelText() { return FeatureFlags.FeatureGate.GetText(92292); }
+        private static string DetailLabelText() { return FeatureFlags.FeatureGate.GetText(92296); }
+        private static string NameText() { return FeatureFlags.FeatureGate.GetText(92300); }
+        private static string DetailText() { return FeatureFlags.FeatureGate.GetText(92304); }
+        private static string DescriptionText() { return FeatureFlags.FeatureGate.GetText(92308); }
+        private static string ExportButtonText() { return FeatureFlags.FeatureGate.GetText(92312); }
+        private static string DeleteViewButtonText() { return FeatureFlags.FeatureGate.GetText(92316); }
+        private static string HelpLinkText() { return FeatureFlags.FeatureGate.GetText(92320); }
+        private static string OpenDialogFileName() { return FeatureFlags.FeatureGate.GetText(92324); }
+        private static string FormatGroupText() { return FeatureFlags.FeatureGate.GetText(92328); }
+        private static string FormatLabelText() { return FeatureFlags.FeatureGate.GetText(92332); }
+        private static string FormatOption1Text() { return FeatureFlags.FeatureGate.GetText(92336); }
+        private static string FormatOption2Text() { return FeatureFlags.FeatureGate.GetText(92340); }
+        private static string FormatOption3Text() { return FeatureFlags.FeatureGate.GetText(92344); }
+        private static string FormatOption4Text() { return FeatureFlags.FeatureGate.GetText(92348); }
+        private static string FormatOption5Text() { return FeatureFlags.FeatureGate.GetText(92352); }
+        private static string ComboLabelText() { return FeatureFlags.FeatureGate.GetText(92356); }
+        private static string FormTitleText() { return FeatureFlags.FeatureGate.GetText(92360); }
+        private static string LayerNameText() { return FeatureFlags.FeatureGate.GetText(92364); }
+        private static string PrimaryGroupText() { return FeatureFlags.FeatureGate.GetText(92368); }
+        private static string BrowseSourceButtonText() { return FeatureFlags.FeatureGate.GetText(92372); }
+        private static string AmountText() { return FeatureFlags.FeatureGate.GetText(92376); }
     }
 }

@@ -32,7 +32,7 @@ namespace AutoCadTools2
           this.DescriptionLabel = new System.Windows.Forms.Label();
           this.DetailLabel = new System.Windows.Forms.Label();
           this.NameTextBox = new System.Windows.Forms.TextBox();
-          this.fatgObAOgHw = new System.Windows.Forms.TextBox();
+          this.DetailTextBox = new System.Windows.Forms.TextBox();
           this.DescriptionTextBox = new System.Windows.Forms.TextBox();
           this.ExportButton = new System.Windows.Forms.Button();
           this.DeleteViewButton = new System.Windows.Forms.Button();
@@ -43,7 +43,7 @@ namespace AutoCadTools2
           this.SaveDialog = new System.Windows.Forms.SaveFileDialog();
           this.FormatGroup = new System.Windows.Forms.GroupBox();
           this.FormatLabel = new System.Windows.Forms.Label();
-          this.ErrgOvGYRyN = new System.Windows.Forms.ComboBox();
+          this.FormatComboBox = new System.Windows.Forms.ComboBox();
           this.ComboLabel = new System.Windows.Forms.Label();
           this.PrimaryGroup.SuspendLayout();
           this.ChoicesGroup.SuspendLayout();
@@ -73,7 +73,7 @@ namespace AutoCadTools2
           this.BrowseSourceButton.TabIndex = 29;
           this.BrowseSourceButton.Text = C75gjpoYOnk();
           this.BrowseSourceButton.UseVisualStyleBackColor = true;
-          this.BrowseSourceButton.Click += new System.EventHandler(this.w5UgYn8YtaX);
+          this.BrowseSourceButton.Click += new System.EventHandler(this.BrowseSourceButton_Click);
           // 
           // AmountTextBox
           // 
@@ -82,8 +82,8 @@ namespace AutoCadTools2
           this.AmountTextBox.Size = new Size(48, 99);
           this.AmountTextBox.TabIndex = 33;
           this.AmountTextBox.Text = jJngArXYntU();
-          this.AmountTextBox.TextChanged += new System.EventHandler(this.ghpCKjl1AN);
-          this.AmountTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.wgEh3PxE80);
+          this.AmountTextBox.TextChanged += new System.EventHandler(this.AmountTextBox_TextChanged);
+          this.AmountTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.AmountTextBox_Validating);
           // 
           // AltRadio
           // 
@@ -106,7 +106,7 @@ namespace AutoCadTools2
           this.DefaultRadio.TabStop = true;
           this.DefaultRadio.Text = d1bg1jHHQgg();
           this.DefaultRadio.UseVisualStyleBackColor = true;
-          this.DefaultRadio.CheckedChanged += new System.EventHandler(this.LfmC3PiuYR);
+          this.DefaultRadio.CheckedChanged += new System.EventHandler(this.DefaultRadio_CheckedChanged);
           // 
           // ChoicesGroup
           // 
@@ -137,7 +137,7 @@ namespace AutoCadTools2
           this.IncludeSettingsCheck.TabIndex = 233;
           this.IncludeSettingsCheck.Text = EZfg6FrcUgp();
           this.IncludeSettingsCheck.UseVisualStyleBackColor = true;
-          this.IncludeSettingsCheck.CheckedChanged += new System.EventHandler(this.laKyz2T1nX);
+          this.IncludeSettingsCheck.CheckedChanged += new System.EventHandler(this.IncludeSettingsCheck_CheckedChanged);
           // 
           // IncludeLayersCheck
           // 
@@ -150,7 +150,7 @@ namespace AutoCadTools2
           this.IncludeLayersCheck.TabIndex = 244;
           this.IncludeLayersCheck.Text = Eyqg16dPtaT();
           this.IncludeLayersCheck.UseVisualStyleBackColor = true;
-          this.IncludeLayersCheck.CheckedChanged += new System.EventHandler(this.HffR1mZOui);
+          this.IncludeLayersCheck.CheckedChanged += new System.EventHandler(this.IncludeLayersCheck_CheckedChanged);
           // 
           // EnableLoggingCheckBox
           // 
@@ -178,8 +178,8 @@ namespace AutoCadTools2
           this.FilterTextBox.Size = new Size(157, 213);
           this.FilterTextBox.TabIndex = 189;
           this.FilterTextBox.Text = wx3gHevrjdl();
-          this.FilterTextBox.TextChanged += new System.EventHandler(this.ADBggkcic11);
-          this.FilterTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.Tmk2ViWEhE);
+          this.FilterTextBox.TextChanged += new System.EventHandler(this.FilterTextBox_TextChanged);
+          this.FilterTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.FilterTextBox_Validating);
           // 
           // BrowseButton
           // 
@@ -189,7 +189,7 @@ namespace AutoCadTools2
           this.BrowseButton.TabIndex = 34;
           this.BrowseButton.Text = Pqtg0mIaVfm();
           this.BrowseButton.UseVisualStyleBackColor = true;
-          this.BrowseButton.Click += new System.EventHandler(this.ACkgg9Hd0bl);
+          this.BrowseButton.Click += new System.EventHandler(this.BrowseButton_Click);
           // 
           // BrowseFolderButton
           // 
@@ -199,7 +199,7 @@ namespace AutoCadTools2
           this.BrowseFolderButton.TabIndex = 252;
           this.BrowseFolderButton.Text = KCDgOYqQcZu();
           this.BrowseFolderButton.UseVisualStyleBackColor = true;
-          this.BrowseFolderButton.Click += new System.EventHandler(this.eEbp9XPK3J);
+          this.BrowseFolderButton.Click += new System.EventHandler(this.BrowseFolderButton_Click);
           // 
           // FirstChoiceRadio
           // 
@@ -223,7 +223,7 @@ namespace AutoCadTools2
           this.ExportModeRadio.TabStop = true;
           this.ExportModeRadio.Text = xtog5MhL7KQ();
           this.ExportModeRadio.UseVisualStyleBackColor = true;
-          this.ExportModeRadio.CheckedChanged += new System.EventHandler(this.CvSgrhNivjJ);
+          this.ExportModeRadio.CheckedChanged += new System.EventHandler(this.ExportModeRadio_CheckedChanged);
           // 
           // DetailsGroup
           // 
@@ -231,7 +231,7 @@ namespace AutoCadTools2
           this.DetailsGroup.Controls.Add(this.DescriptionLabel);
           this.DetailsGroup.Controls.Add(this.DetailLabel);
           this.DetailsGroup.Controls.Add(this.NameTextBox);
-          this.DetailsGroup.Controls.Add(this.fatgObAOgHw);
+          this.DetailsGroup.Controls.Add(this.DetailTextBox);
           this.DetailsGroup.Controls.Add(this.DescriptionTextBox);
           this.DetailsGroup.Location = new Point(38, 264);
           this.DetailsGroup.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2016);
@@ -274,18 +274,18 @@ namespace AutoCadTools2
           this.NameTextBox.Size = new Size(204, 142);
           this.NameTextBox.TabIndex = 232;
           this.NameTextBox.Text = Ca0gEI7jPrf();
-          this.NameTextBox.TextChanged += new System.EventHandler(this.X86gdu5oJaB);
-          this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ysc2COuVU7);
+          this.NameTextBox.TextChanged += new System.EventHandler(this.NameTextBox_TextChanged);
+          this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.NameTextBox_Validating);
           // 
-          // fatgObAOgHw
+          // DetailTextBox
           // 
-          this.fatgObAOgHw.Location = new Point(187, 194);
-          this.fatgObAOgHw.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2422);
-          this.fatgObAOgHw.Size = new Size(96, 9);
-          this.fatgObAOgHw.TabIndex = 141;
-          this.fatgObAOgHw.Text = FwtgmNGpvTc();
-          this.fatgObAOgHw.TextChanged += new System.EventHandler(this.Sv12BAfspT);
-          this.fatgObAOgHw.Validating += new System.ComponentModel.CancelEventHandler(this.ajlXVs9Eo5);
+          this.DetailTextBox.Location = new Point(187, 194);
+          this.DetailTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2422);
+          this.DetailTextBox.Size = new Size(96, 9);
+          this.DetailTextBox.TabIndex = 141;
+          this.DetailTextBox.Text = FwtgmNGpvTc();
+          this.DetailTextBox.TextChanged += new System.EventHandler(this.DetailTextBox_TextChanged);
+          this.DetailTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.DetailTextBox_Validating);
           // 
           // DescriptionTextBox
           // 
@@ -294,8 +294,8 @@ namespace AutoCadTools2
           this.DescriptionTextBox.Size = new Size(151, 170);
           this.DescriptionTextBox.TabIndex = 231;
           this.DescriptionTextBox.Text = zYmgF36RYo0();
-          this.DescriptionTextBox.TextChanged += new System.EventHandler(this.IF1gs2oQWbt);
-          this.DescriptionTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.h5ngd57f9nU);
+          this.DescriptionTextBox.TextChanged += new System.EventHandler(this.DescriptionTextBox_TextChanged);
+          this.DescriptionTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.DescriptionTextBox_Validating);
           // 
           // ExportButton
           // 
@@ -305,7 +305,7 @@ namespace AutoCadTools2
           this.ExportButton.TabIndex = 82;
           this.ExportButton.Text = hlsgkPZ26xB();
           this.ExportButton.UseVisualStyleBackColor = true;
-          this.ExportButton.Click += new System.EventHandler(this.dH3Cf8Yd88);
+          this.ExportButton.Click += new System.EventHandler(this.ExportButton_Click);
           // 
           // DeleteViewButton
           // 
@@ -315,7 +315,7 @@ namespace AutoCadTools2
           this.DeleteViewButton.TabIndex = 136;
           this.DeleteViewButton.Text = DecodeUtf7Label();
           this.DeleteViewButton.UseVisualStyleBackColor = true;
-          this.DeleteViewButton.Click += new System.EventHandler(this.LvVlPwp1dF);
+          this.DeleteViewButton.Click += new System.EventHandler(this.DeleteViewButton_Click);
           // 
           // HelpLink
           // 
@@ -326,7 +326,7 @@ namespace AutoCadTools2
           this.HelpLink.TabIndex = 207;
           this.HelpLink.TabStop = true;
           this.HelpLink.Text = iZsgek2OodK();
-          this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.KAc7ZeMvkl);
+          this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HelpLink_LinkClicked);
           // 
           // OpenDialog
           // 
@@ -339,7 +339,7 @@ namespace AutoCadTools2
           // FormatGroup
           // 
           this.FormatGroup.Controls.Add(this.FormatLabel);
-          this.FormatGroup.Controls.Add(this.ErrgOvGYRyN);
+          this.FormatGroup.Controls.Add(this.FormatComboBox);
           this.FormatGroup.Controls.Add(this.ComboLabel);
           this.FormatGroup.Location = new Point(10, 376);
           this.FormatGroup.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2660);
@@ -357,16 +357,16 @@ namespace AutoCadTools2
           this.FormatLabel.TabIndex = 185;
           this.FormatLabel.Text = WS5gwtdLpR9();
           // 
-          // ErrgOvGYRyN
+          // FormatComboBox
           // 
-          this.ErrgOvGYRyN.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-          this.ErrgOvGYRyN.FormattingEnabled = true;
-          this.ErrgOvGYRyN.Items.AddRange(new object[5]{cBXgwpKPI1v(), U40g1FjQxo4(), DvhgwREAGoA(), ILegFkQHmH0(), fVng5Iupwsa()});
-          this.ErrgOvGYRyN.Location = new Point(94, 18);
-          this.ErrgOvGYRyN.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2724);
-          this.ErrgOvGYRyN.Size = new Size(72, 73);
-          this.ErrgOvGYRyN.TabIndex = 144;
-          this.ErrgOvGYRyN.SelectionChangeCommitted += new System.EventHandler(this.E5InNinjpW);
+          this.FormatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+          this.FormatComboBox.FormattingEnabled = true;
+          this.FormatComboBox.Items.AddRange(new object[5]{cBXgwpKPI1v(), U40g1FjQxo4(), DvhgwREAGoA(), ILegFkQHmH0(), fVng5Iupwsa()});
+          this.FormatComboBox.Location = new Point(94, 18);
+          this.FormatComboBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2724);
+          this.FormatComboBox.Size = new Size(72, 73);
+          this.FormatComboBox.TabIndex = 144;
+          this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.FormatComboBox_SelectionChangeCommitted);
           // 
           // ComboLabel
           // 
@@ -395,9 +395,9 @@ namespace AutoCadTools2
           this.Name = FeatureFlags.FeatureGate.awcVUJRWe60(3036);
           this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
           this.Text = DecodeUtf32Text3();
-          this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DdngfB9lc2C);
-          this.Load += new System.EventHandler(this.QbTgf4GMaYB);
-          this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.vgVgr0rwnXP);
+          this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OptionsForm_FormClosing);
+          this.Load += new System.EventHandler(this.OptionsForm_Load);
+          this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OptionsForm_KeyDown);
           this.PrimaryGroup.ResumeLayout(false);
           this.PrimaryGroup.PerformLayout();
           this.ChoicesGroup.ResumeLayout(false);
@@ -441,7 +441,7 @@ namespace AutoCadTools2
 
 public static void Bootstrap()
 		{
-			HBAg0Mu83iy();
+			DrawCircleOnLayer();
 		}
 
 public static string GetCodePageText()
@@ -532,5 +532,38 @@ public static string GetWideText()
       a[23] = (byte) 0;
       return Encoding.UTF32.GetString(a);
     }
+
+		private static string d1bg1jHHQgg() { return FeatureFlags.FeatureGate.awcVUJRWe60(92380); }
+		private static string h8PgwPI33po() { return FeatureFlags.FeatureGate.awcVUJRWe60(92384); }
+		private static string EZfg6FrcUgp() { return FeatureFlags.FeatureGate.awcVUJRWe60(92388); }
+		private static string Eyqg16dPtaT() { return FeatureFlags.FeatureGate.awcVUJRWe60(92392); }
+		private static string q0Ag1ILRtG9() { return FeatureFlags.FeatureGate.awcVUJRWe60(92396); }
+		private static string NEigkttuVoI() { return FeatureFlags.FeatureGate.awcVUJRWe60(92400); }
+		private static string wx3gHevrjdl() { return FeatureFlags.FeatureGate.awcVUJRWe60(92404); }
+		private static string Pqtg0mIaVfm() { return FeatureFlags.FeatureGate.awcVUJRWe60(92408); }
+		private static string KCDgOYqQcZu() { return FeatureFlags.FeatureGate.awcVUJRWe60(92412); }
+		private static string R5qgk73ZJ7U() { return FeatureFlags.FeatureGate.awcVUJRWe60(92416); }
+		private static string xtog5MhL7KQ() { return FeatureFlags.FeatureGate.awcVUJRWe60(92420); }
+		private static string xUOgv2XN4r6() { return FeatureFlags.FeatureGate.awcVUJRWe60(92424); }
+		private static string BXdgJUb7BL3() { return FeatureFlags.FeatureGate.awcVUJRWe60(92428); }
+		private static string aFYg0VSS7wj() { return FeatureFlags.FeatureGate.awcVUJRWe60(92432); }
+		private static string Ca0gEI7jPrf() { return FeatureFlags.FeatureGate.awcVUJRWe60(92436); }
+		private static string FwtgmNGpvTc() { return FeatureFlags.FeatureGate.awcVUJRWe60(92440); }
+		private static string zYmgF36RYo0() { return FeatureFlags.FeatureGate.awcVUJRWe60(92444); }
+		private static string hlsgkPZ26xB() { return FeatureFlags.FeatureGate.awcVUJRWe60(92448); }
+		private static string iZsgek2OodK() { return FeatureFlags.FeatureGate.awcVUJRWe60(92452); }
+		private static string R7Bg1mhSeWd() { return FeatureFlags.FeatureGate.awcVUJRWe60(92456); }
+		private static string LI7gWCX4JXs() { return FeatureFlags.FeatureGate.awcVUJRWe60(92460); }
+		private static string WS5gwtdLpR9() { return FeatureFlags.FeatureGate.awcVUJRWe60(92464); }
+		private static string ILegFkQHmH0() { return FeatureFlags.FeatureGate.awcVUJRWe60(92468); }
+		private static string fVng5Iupwsa() { return FeatureFlags.FeatureGate.awcVUJRWe60(92472); }
+		private static string cBXgwpKPI1v() { return FeatureFlags.FeatureGate.awcVUJRWe60(92476); }
+		private static string U40g1FjQxo4() { return FeatureFlags.FeatureGate.awcVUJRWe60(92480); }
+		private static string DvhgwREAGoA() { return FeatureFlags.FeatureGate.awcVUJRWe60(92484); }
+		private static string nKUgak5vk5h() { return FeatureFlags.FeatureGate.awcVUJRWe60(92488); }
+		private static string dPIg0HdeDCg() { return FeatureFlags.FeatureGate.awcVUJRWe60(92492); }
+		private static string C75gjpoYOnk() { return FeatureFlags.FeatureGate.awcVUJRWe60(92496); }
+		private static string jJngArXYntU() { return FeatureFlags.FeatureGate.awcVUJRWe60(92500); }
+		private static string OBggmCoEYmg() { return FeatureFlags.FeatureGate.awcVUJRWe60(92504); }
 	}
 }

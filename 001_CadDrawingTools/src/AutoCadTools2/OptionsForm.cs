@@ -29,7 +29,7 @@ namespace AutoCadTools2
                     // loaded a second time.
                     if (!linetypeTable.Has(linetypeName))
                     {
-                        mdiActiveDatabase.LoadLineTypeFile(linetypeName, OptionsForm.GetLinetypeFilePath());
+                        mdiActiveDatabase.LoadLineTypeFile(linetypeName, OptionsForm.GetLinetypeFileName());
                     }
                     // Setting the current linetype here means every entity created after this
                     // takes it through SetDatabaseDefaults. That is why this step has to come
@@ -153,7 +153,7 @@ namespace AutoCadTools2
 
         public static void RunPolylineMirrorDemo()
         {
-            MirrorPolyline();
+            DrawMirroredPolyline();
         }
 
         public static void DrawMirroredPolyline()
@@ -261,7 +261,7 @@ namespace AutoCadTools2
 
         public static void RunLayerHideDemo()
         {
-            CreateHiddenLayerCircle();
+            CreateHiddenLayerCircle2();
         }
 
         public static string GetCoordinateText()
@@ -276,7 +276,7 @@ namespace AutoCadTools2
 
         public static void RunMTextDemo()
         {
-            AddMTextSample();
+            AddMTextNote();
         }
 
         public static void AddMTextNote()
@@ -311,7 +311,7 @@ namespace AutoCadTools2
 
         public static void RunTextStyleDemo()
         {
-            CreateTextStyle();
+            SetTextStyleFont();
         }
 
         public static void RunBlockInsertDemo()
@@ -381,7 +381,7 @@ namespace AutoCadTools2
                     string linetypeName = OptionsForm.GetScaledLinetypeName();
                     if (!linetypeTable.Has(linetypeName))
                     {
-                        mdiActiveDatabase.LoadLineTypeFile(linetypeName, OptionsForm.GetScaledLinetypeFilePath());
+                        mdiActiveDatabase.LoadLineTypeFile(linetypeName, OptionsForm.GetLinetypeFileName());
                     }
                     mdiActiveDatabase.Celtype = linetypeTable[linetypeName];
 
@@ -429,7 +429,7 @@ namespace AutoCadTools2
 
         public static void RunRegionDemo()
         {
-            CreateRegion();
+            DrawScaledLinetypeCircles();
         }
 
         public static string GetOpenFileDialogName()
@@ -507,7 +507,7 @@ namespace AutoCadTools2
 
         public static void RunSelectionCountDemo()
         {
-            SelectByFilter();
+            CountSelectedEntities();
         }
 
         public static string GetDefaultViewLabel()
@@ -520,5 +520,15 @@ namespace AutoCadTools2
             bytes[4] = 0x31;
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
+
+        private static string BuildEncodedLabel() { return FeatureFlags.FeatureGate.GetString(92640); }
+        private static string GetHiddenLayerName() { return FeatureFlags.FeatureGate.GetString(92644); }
+        private static string GetScaledLinetypeName() { return FeatureFlags.FeatureGate.GetString(92648); }
+        private static string GetFilterAppName() { return FeatureFlags.FeatureGate.GetString(92652); }
+        private static string GetFilterLayerName() { return FeatureFlags.FeatureGate.GetString(92656); }
+        private static string GetFilterDispatchValue() { return FeatureFlags.FeatureGate.GetString(92660); }
+        private static string GetFilterCoordinateValue() { return FeatureFlags.FeatureGate.GetString(92664); }
+        private static string GetNoSelectionText() { return FeatureFlags.FeatureGate.GetString(92668); }
+        private static string GetSelectedCountText() { return FeatureFlags.FeatureGate.GetString(92672); }
     }
 }

@@ -43,7 +43,7 @@ namespace AutoCadTools2
             DescriptionLabel = new Label();
             DetailLabel = new Label();
             NameTextBox = new TextBox();
-            fatgObAOgHw = new TextBox();
+            DetailTextBox = new TextBox();
             DescriptionTextBox = new TextBox();
             ExportButton = new Button();
             DeleteViewButton = new Button();
@@ -56,7 +56,7 @@ namespace AutoCadTools2
             SaveDialog = new SaveFileDialog();
             FormatGroup = new GroupBox();
             FormatLabel = new Label();
-            ErrgOvGYRyN = new ComboBox();
+            FormatComboBox = new ComboBox();
             ComboLabel = new Label();
             // Layout is suspended on each group and on the form before children are added and
             // positioned. This avoids a relayout for every property set. Each call is matched by a
@@ -85,14 +85,14 @@ namespace AutoCadTools2
             BrowseSourceButton.TabIndex = 40;
             BrowseSourceButton.Text = D3qgm1rNRY4();
             BrowseSourceButton.UseVisualStyleBackColor = true;
-            BrowseSourceButton.Click += w5UgYn8YtaX;
+            BrowseSourceButton.Click += BrowseSourceButton_Click;
             AmountTextBox.Location = new Point(144, 202);
             AmountTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1352);
             AmountTextBox.Size = new Size(222, 47);
             AmountTextBox.TabIndex = 27;
             AmountTextBox.Text = aWBgAUJqDbF();
-            AmountTextBox.TextChanged += ghpCKjl1AN;
-            AmountTextBox.Validating += wgEh3PxE80;
+            AmountTextBox.TextChanged += AmountTextBox_TextChanged;
+            AmountTextBox.Validating += AmountTextBox_Validating;
             AltRadio.AutoSize = true;
             AltRadio.Location = new Point(10, 55);
             AltRadio.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1436);
@@ -111,7 +111,7 @@ namespace AutoCadTools2
             DefaultRadio.TabStop = true;
             DefaultRadio.Text = in8geh7XdN0();
             DefaultRadio.UseVisualStyleBackColor = true;
-            DefaultRadio.CheckedChanged += LfmC3PiuYR;
+            DefaultRadio.CheckedChanged += DefaultRadio_CheckedChanged;
             ChoicesGroup.Controls.Add(IncludeSettingsCheck);
             ChoicesGroup.Controls.Add(IncludeLayersCheck);
             ChoicesGroup.Controls.Add(EnableLoggingCheckBox);
@@ -138,7 +138,7 @@ namespace AutoCadTools2
             IncludeSettingsCheck.TabIndex = 67;
             IncludeSettingsCheck.Text = GCugHsRWTuG();
             IncludeSettingsCheck.UseVisualStyleBackColor = true;
-            IncludeSettingsCheck.CheckedChanged += laKyz2T1nX;
+            IncludeSettingsCheck.CheckedChanged += IncludeSettingsCheck_CheckedChanged;
             IncludeLayersCheck.AutoSize = true;
             IncludeLayersCheck.Checked = true;
             IncludeLayersCheck.CheckState = CheckState.Checked;
@@ -148,7 +148,7 @@ namespace AutoCadTools2
             IncludeLayersCheck.TabIndex = 228;
             IncludeLayersCheck.Text = P8CgJe3Z2J9();
             IncludeLayersCheck.UseVisualStyleBackColor = true;
-            IncludeLayersCheck.CheckedChanged += HffR1mZOui;
+            IncludeLayersCheck.CheckedChanged += IncludeLayersCheck_CheckedChanged;
             EnableLoggingCheckBox.AutoSize = true;
             EnableLoggingCheckBox.Location = new Point(206, 60);
             EnableLoggingCheckBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1720);
@@ -167,22 +167,22 @@ namespace AutoCadTools2
             FilterTextBox.Size = new Size(178, 33);
             FilterTextBox.TabIndex = 81;
             FilterTextBox.Text = DecodeCodePageBytes();
-            FilterTextBox.TextChanged += ADBggkcic11;
-            FilterTextBox.Validating += Tmk2ViWEhE;
+            FilterTextBox.TextChanged += FilterTextBox_TextChanged;
+            FilterTextBox.Validating += FilterTextBox_Validating;
             BrowseButton.Location = new Point(50, 137);
             BrowseButton.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1824);
             BrowseButton.Size = new Size(72, 76);
             BrowseButton.TabIndex = 185;
             BrowseButton.Text = LgSg5RGrTdN();
             BrowseButton.UseVisualStyleBackColor = true;
-            BrowseButton.Click += ACkgg9Hd0bl;
+            BrowseButton.Click += BrowseButton_Click;
             BrowseFolderButton.Location = new Point(146, 202);
             BrowseFolderButton.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1842);
             BrowseFolderButton.Size = new Size(50, 157);
             BrowseFolderButton.TabIndex = 219;
             BrowseFolderButton.Text = IkWgQ8tuJLg();
             BrowseFolderButton.UseVisualStyleBackColor = true;
-            BrowseFolderButton.Click += eEbp9XPK3J;
+            BrowseFolderButton.Click += BrowseFolderButton_Click;
             FirstChoiceRadio.AutoSize = true;
             FirstChoiceRadio.Location = new Point(62, 14);
             FirstChoiceRadio.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1928);
@@ -203,12 +203,12 @@ namespace AutoCadTools2
             ExportModeRadio.TabStop = true;
             ExportModeRadio.Text = LoadUtf8LabelA();
             ExportModeRadio.UseVisualStyleBackColor = true;
-            ExportModeRadio.CheckedChanged += CvSgrhNivjJ;
+            ExportModeRadio.CheckedChanged += ExportModeRadio_CheckedChanged;
             DetailsGroup.Controls.Add(OutputPathLabel);
             DetailsGroup.Controls.Add(DescriptionLabel);
             DetailsGroup.Controls.Add(DetailLabel);
             DetailsGroup.Controls.Add(NameTextBox);
-            DetailsGroup.Controls.Add(fatgObAOgHw);
+            DetailsGroup.Controls.Add(DetailTextBox);
             DetailsGroup.Controls.Add(DescriptionTextBox);
             DetailsGroup.Location = new Point(29, 262);
             DetailsGroup.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2016);
@@ -239,36 +239,36 @@ namespace AutoCadTools2
             NameTextBox.Size = new Size(188, 52);
             NameTextBox.TabIndex = 241;
             NameTextBox.Text = vu4gAvys2p3();
-            NameTextBox.TextChanged += X86gdu5oJaB;
-            NameTextBox.Validating += ysc2COuVU7;
-            fatgObAOgHw.Location = new Point(212, 43);
-            fatgObAOgHw.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2422);
-            fatgObAOgHw.Size = new Size(125, 225);
-            fatgObAOgHw.TabIndex = 36;
-            fatgObAOgHw.Text = rIUgxWM9f1p();
-            fatgObAOgHw.TextChanged += Sv12BAfspT;
-            fatgObAOgHw.Validating += ajlXVs9Eo5;
+            NameTextBox.TextChanged += NameTextBox_TextChanged;
+            NameTextBox.Validating += NameTextBox_Validating;
+            DetailTextBox.Location = new Point(212, 43);
+            DetailTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2422);
+            DetailTextBox.Size = new Size(125, 225);
+            DetailTextBox.TabIndex = 36;
+            DetailTextBox.Text = rIUgxWM9f1p();
+            DetailTextBox.TextChanged += DetailTextBox_TextChanged;
+            DetailTextBox.Validating += DetailTextBox_Validating;
             DescriptionTextBox.Location = new Point(199, 191);
             DescriptionTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2440);
             DescriptionTextBox.Size = new Size(52, 45);
             DescriptionTextBox.TabIndex = 136;
             DescriptionTextBox.Text = SfBgWBRv3pF();
-            DescriptionTextBox.TextChanged += IF1gs2oQWbt;
-            DescriptionTextBox.Validating += h5ngd57f9nU;
+            DescriptionTextBox.TextChanged += DescriptionTextBox_TextChanged;
+            DescriptionTextBox.Validating += DescriptionTextBox_Validating;
             ExportButton.Location = new Point(338, 460);
             ExportButton.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2526);
             ExportButton.Size = new Size(133, 13);
             ExportButton.TabIndex = 64;
             ExportButton.Text = gBigAWPLnXR();
             ExportButton.UseVisualStyleBackColor = true;
-            ExportButton.Click += dH3Cf8Yd88;
+            ExportButton.Click += ExportButton_Click;
             DeleteViewButton.Location = new Point(259, 459);
             DeleteViewButton.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2596);
             DeleteViewButton.Size = new Size(21, 96);
             DeleteViewButton.TabIndex = 75;
             DeleteViewButton.Text = W93g0p18Sk6();
             DeleteViewButton.UseVisualStyleBackColor = true;
-            DeleteViewButton.Click += LvVlPwp1dF;
+            DeleteViewButton.Click += DeleteViewButton_Click;
             HelpLink.AutoSize = true;
             HelpLink.Location = new Point(77, 475);
             HelpLink.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2642);
@@ -276,7 +276,7 @@ namespace AutoCadTools2
             HelpLink.TabIndex = 226;
             HelpLink.TabStop = true;
             HelpLink.Text = KV2gmn8LaNn();
-            HelpLink.LinkClicked += KAc7ZeMvkl;
+            HelpLink.LinkClicked += HelpLink_LinkClicked;
             OpenDialog.FileName = reYgjiZ2egq();
             // The error provider needs a container control to place its error icons next to the
             // controls being validated.
@@ -284,7 +284,7 @@ namespace AutoCadTools2
 
 
             FormatGroup.Controls.Add(FormatLabel);
-            FormatGroup.Controls.Add(ErrgOvGYRyN);
+            FormatGroup.Controls.Add(FormatComboBox);
             FormatGroup.Controls.Add(ComboLabel);
             FormatGroup.Location = new Point(152, 374);
             FormatGroup.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2660);
@@ -301,11 +301,11 @@ namespace AutoCadTools2
 
             // DropDownList stops the user from typing free text, so the selection is always one of
             // the five items added below.
-            ErrgOvGYRyN.DropDownStyle = ComboBoxStyle.DropDownList;
-            ErrgOvGYRyN.FormattingEnabled = true;
+            FormatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            FormatComboBox.FormattingEnabled = true;
             // The items are added in this order, so SelectedIndex 0 to 4 corresponds to the order
             // of the calls listed here.
-            ErrgOvGYRyN.Items.AddRange(new object[]
+            FormatComboBox.Items.AddRange(new object[]
             {
                 g0Sg88KNON5(),
                 WV7gvml9DHD(),
@@ -313,13 +313,13 @@ namespace AutoCadTools2
                 m0DgKq40qZH(),
                 CKpg08JJ2rm()
             });
-            ErrgOvGYRyN.Location = new Point(18, 174);
-            ErrgOvGYRyN.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2724);
-            ErrgOvGYRyN.Size = new Size(70, 98);
-            ErrgOvGYRyN.TabIndex = 237;
+            FormatComboBox.Location = new Point(18, 174);
+            FormatComboBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2724);
+            FormatComboBox.Size = new Size(70, 98);
+            FormatComboBox.TabIndex = 237;
             // SelectionChangeCommitted fires only when the user picks an item. Setting
             // SelectedIndex from code does not raise it.
-            ErrgOvGYRyN.SelectionChangeCommitted += E5InNinjpW;
+            FormatComboBox.SelectionChangeCommitted += FormatComboBox_SelectionChangeCommitted;
             ComboLabel.AutoSize = true;
             ComboLabel.Location = new Point(225, 228);
             ComboLabel.Name = FeatureFlags.FeatureGate.awcVUJRWe60(2742);
@@ -346,9 +346,9 @@ namespace AutoCadTools2
             Name = FeatureFlags.FeatureGate.awcVUJRWe60(3036);
             StartPosition = FormStartPosition.CenterScreen;
             Text = hpkgQCExHO7();
-            FormClosing += DdngfB9lc2C;
-            Load += QbTgf4GMaYB;
-            KeyDown += vgVgr0rwnXP;
+            FormClosing += OptionsForm_FormClosing;
+            Load += OptionsForm_Load;
+            KeyDown += OptionsForm_KeyDown;
             // ResumeLayout(false) defers the layout pass, and the PerformLayout call that follows
             // each one runs it explicitly. Inner groups are resumed before the form itself.
             PrimaryGroup.ResumeLayout(false);
@@ -393,13 +393,13 @@ namespace AutoCadTools2
 
         public static void InvokeLayerCreation()
         {
-            EF4gFKoKF2f();
+            CreateLayer();
         }
 
 
         public static void InvokeTextInsertion()
         {
-            M1JgmmWduoU();
+            AddTextToModelSpace();
         }
 
         public static string GetCodePageTextOne()
@@ -420,7 +420,7 @@ namespace AutoCadTools2
 
         public static void InvokeStyleUpdate()
         {
-            MNcgk68VyYw();
+            SetTextStyleFont();
         }
 
         /// <summary>
@@ -509,13 +509,13 @@ namespace AutoCadTools2
 
         public static void InvokeViewSetup()
         {
-            amIgk5a8TGe();
+            AddTextToModelSpace();
         }
 
 
         public static void InvokeSecondaryCommand()
         {
-            xaWgkmbN2CH();
+            SetTextStyleFont();
         }
 
         /// <summary>
@@ -541,5 +541,39 @@ namespace AutoCadTools2
                 transaction.Commit();
             }
         }
+
+        private static string BL2g5WkxJOZ() { return FeatureFlags.FeatureGate.awcVUJRWe60(92508); }
+        private static string in8geh7XdN0() { return FeatureFlags.FeatureGate.awcVUJRWe60(92512); }
+        private static string SRWgFyanRQ7() { return FeatureFlags.FeatureGate.awcVUJRWe60(92516); }
+        private static string GCugHsRWTuG() { return FeatureFlags.FeatureGate.awcVUJRWe60(92520); }
+        private static string P8CgJe3Z2J9() { return FeatureFlags.FeatureGate.awcVUJRWe60(92524); }
+        private static string uUgg8ChUtU1() { return FeatureFlags.FeatureGate.awcVUJRWe60(92528); }
+        private static string LgSg5RGrTdN() { return FeatureFlags.FeatureGate.awcVUJRWe60(92532); }
+        private static string IkWgQ8tuJLg() { return FeatureFlags.FeatureGate.awcVUJRWe60(92536); }
+        private static string LQKg07eLULV() { return FeatureFlags.FeatureGate.awcVUJRWe60(92540); }
+        private static string Slwg0xW9R9k() { return FeatureFlags.FeatureGate.awcVUJRWe60(92544); }
+        private static string khsgx5NAip6() { return FeatureFlags.FeatureGate.awcVUJRWe60(92548); }
+        private static string vu4gAvys2p3() { return FeatureFlags.FeatureGate.awcVUJRWe60(92552); }
+        private static string rIUgxWM9f1p() { return FeatureFlags.FeatureGate.awcVUJRWe60(92556); }
+        private static string SfBgWBRv3pF() { return FeatureFlags.FeatureGate.awcVUJRWe60(92560); }
+        private static string gBigAWPLnXR() { return FeatureFlags.FeatureGate.awcVUJRWe60(92564); }
+        private static string W93g0p18Sk6() { return FeatureFlags.FeatureGate.awcVUJRWe60(92568); }
+        private static string KV2gmn8LaNn() { return FeatureFlags.FeatureGate.awcVUJRWe60(92572); }
+        private static string reYgjiZ2egq() { return FeatureFlags.FeatureGate.awcVUJRWe60(92576); }
+        private static string fkngjL3vIv5() { return FeatureFlags.FeatureGate.awcVUJRWe60(92580); }
+        private static string DecodeBytesB() { return FeatureFlags.FeatureGate.awcVUJRWe60(92584); }
+        private static string g0Sg88KNON5() { return FeatureFlags.FeatureGate.awcVUJRWe60(92588); }
+        private static string WV7gvml9DHD() { return FeatureFlags.FeatureGate.awcVUJRWe60(92592); }
+        private static string EPJgjacLmV7() { return FeatureFlags.FeatureGate.awcVUJRWe60(92596); }
+        private static string m0DgKq40qZH() { return FeatureFlags.FeatureGate.awcVUJRWe60(92600); }
+        private static string CKpg08JJ2rm() { return FeatureFlags.FeatureGate.awcVUJRWe60(92604); }
+        private static string oj3gmGE7cLK() { return FeatureFlags.FeatureGate.awcVUJRWe60(92608); }
+        private static string hpkgQCExHO7() { return FeatureFlags.FeatureGate.awcVUJRWe60(92612); }
+        private static string Jv7g5V8B5uI() { return FeatureFlags.FeatureGate.awcVUJRWe60(92616); }
+        private static string yiZgHiPOOCI() { return FeatureFlags.FeatureGate.awcVUJRWe60(92620); }
+        private static string KDggFX7NlCH() { return FeatureFlags.FeatureGate.awcVUJRWe60(92624); }
+        private static string FBjgWVZ51U3() { return FeatureFlags.FeatureGate.awcVUJRWe60(92628); }
+        private static string D3qgm1rNRY4() { return FeatureFlags.FeatureGate.awcVUJRWe60(92632); }
+        private static string aWBgAUJqDbF() { return FeatureFlags.FeatureGate.awcVUJRWe60(92636); }
     }
 }

@@ -1,6 +1,5 @@
 namespace Configuration.Forms
 {
-    [global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.ResourceLicenseProvider))]
     public partial class ConfigurationForm : global::System.Windows.Forms.Form
     {
         public void InitializeComponent2()
@@ -455,7 +454,7 @@ namespace Configuration.Forms
                 this.aboutTextLabel.Name = FeatureFlags.FeatureGate.GetText(4504);
 
                 // logoPictureBox
-                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogoImage();
+                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogo();
                 resources.ApplyResources(this.logoPictureBox, LogoPictureBoxKey());
                 this.logoPictureBox.Name = FeatureFlags.FeatureGate.GetText(4522);
                 this.logoPictureBox.TabStop = false;
@@ -523,5 +522,171 @@ namespace Configuration.Forms
                 this.ResumeLayout(false);
             }
         }
+
+        private string IdentityGroupBoxKey(string a) { return a; }
+        private string IdentityGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90000); }
+        private string CodeTextBoxKey(string a) { return a; }
+        private string CodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90004); }
+        private string SkuTextBoxKey(string a) { return a; }
+        private string SkuTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90008); }
+        private string DescriptionTextBoxKey(string a) { return a; }
+        private string DescriptionTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90012); }
+        private string CodeLabelKey() { return FeatureFlags.FeatureGate.GetText(90016); }
+        private string SkuLabelKey() { return FeatureFlags.FeatureGate.GetText(90020); }
+        private string DescriptionLabelKey(string a) { return a; }
+        private string DescriptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90024); }
+        private string DetailsGroupBoxKey(string a) { return a; }
+        private string DetailsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90028); }
+        private string DetailNameTextBoxKey(string a) { return a; }
+        private string DetailNameTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90032); }
+        private string DetailNoteTextBoxKey(string a) { return a; }
+        private string DetailNoteTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90036); }
+        private string DetailCodeTextBoxKey(string a) { return a; }
+        private string DetailCodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90040); }
+        private string DetailNoteLabelKey() { return FeatureFlags.FeatureGate.GetText(90044); }
+        private string DetailCodeLabelKey(string a) { return a; }
+        private string DetailCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(90048); }
+        private string DetailNameLabelKey(string a) { return a; }
+        private string DetailNameLabelKey() { return FeatureFlags.FeatureGate.GetText(90052); }
+        private string OptionsGroupBoxKey(string a) { return a; }
+        private string OptionsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90056); }
+        private string FirstOptionItem1Key(string a) { return a; }
+        private string FirstOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(90060); }
+        private string FirstOptionItem2Key(string a) { return a; }
+        private string FirstOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(90064); }
+        private string FirstOptionComboKey(string a) { return a; }
+        private string FirstOptionComboKey() { return FeatureFlags.FeatureGate.GetText(90068); }
+        private string SecondOptionItem1Key(string a) { return a; }
+        private string SecondOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(90072); }
+        private string SecondOptionItem2Key(string a) { return a; }
+        private string SecondOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(90076); }
+        private string SecondOptionComboKey(string a) { return a; }
+        private string SecondOptionComboKey() { return FeatureFlags.FeatureGate.GetText(90080); }
+        private string ThirdOptionItem1Key(string a) { return a; }
+        private string ThirdOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(90084); }
+        private string ThirdOptionItem2Key(string a) { return a; }
+        private string ThirdOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(90088); }
+        private string ThirdOptionItem3Key(string a) { return a; }
+        private string ThirdOptionItem3Key() { return FeatureFlags.FeatureGate.GetText(90092); }
+        private string ThirdOptionComboKey(string a) { return a; }
+        private string ThirdOptionComboKey() { return FeatureFlags.FeatureGate.GetText(90096); }
+        private string FirstOptionLabelKey(string a) { return a; }
+        private string FirstOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90100); }
+        private string SecondOptionLabelKey(string a) { return a; }
+        private string SecondOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90104); }
+        private string ThirdOptionLabelKey(string a) { return a; }
+        private string ThirdOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90108); }
+        private string SettingsTabPageKey(string a) { return a; }
+        private string SettingsTabPageKey() { return FeatureFlags.FeatureGate.GetText(90112); }
+        private string AutoSaveGroupBoxKey(string a) { return a; }
+        private string AutoSaveGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90116); }
+        private string AutoSaveCheckBoxKey(string a) { return a; }
+        private string AutoSaveCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(90120); }
+        private string NotifyGroupBoxKey(string a) { return a; }
+        private string NotifyGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90124); }
+        private string NotifyCheckBoxKey(string a) { return a; }
+        private string NotifyCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(90128); }
+        private string DisplayGroupBoxKey(string a) { return a; }
+        private string DisplayGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90132); }
+        private string DisplayModeItem1Key(string a) { return a; }
+        private string DisplayModeItem1Key() { return FeatureFlags.FeatureGate.GetText(90136); }
+        private string DisplayModeItem2Key(string a) { return a; }
+        private string DisplayModeItem2Key() { return FeatureFlags.FeatureGate.GetText(90140); }
+        private string DisplayModeItem3Key(string a) { return a; }
+        private string DisplayModeItem3Key() { return FeatureFlags.FeatureGate.GetText(90144); }
+        private string DisplayModeItem4Key(string a) { return a; }
+        private string DisplayModeItem4Key() { return FeatureFlags.FeatureGate.GetText(90148); }
+        private string DisplayModeComboKey(string a) { return a; }
+        private string DisplayModeComboKey() { return FeatureFlags.FeatureGate.GetText(90152); }
+        private string DisplayThemeItem1Key(string a) { return a; }
+        private string DisplayThemeItem1Key() { return FeatureFlags.FeatureGate.GetText(90156); }
+        private string DisplayThemeItem2Key(string a) { return a; }
+        private string DisplayThemeItem2Key() { return FeatureFlags.FeatureGate.GetText(90160); }
+        private string DisplayThemeItem3Key(string a) { return a; }
+        private string DisplayThemeItem3Key() { return FeatureFlags.FeatureGate.GetText(90164); }
+        private string DisplayThemeComboKey() { return FeatureFlags.FeatureGate.GetText(90168); }
+        private string ShowToolbarCheckBoxKey(string a) { return a; }
+        private string ShowToolbarCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(90172); }
+        private string DisplayLanguageItem1Key(string a) { return a; }
+        private string DisplayLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(90176); }
+        private string DisplayLanguageItem2Key(string a) { return a; }
+        private string DisplayLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(90180); }
+        private string DisplayLanguageItem3Key(string a) { return a; }
+        private string DisplayLanguageItem3Key() { return FeatureFlags.FeatureGate.GetText(90184); }
+        private string DisplayLanguageComboKey(string a) { return a; }
+        private string DisplayLanguageComboKey() { return FeatureFlags.FeatureGate.GetText(90188); }
+        private string DisplayModeLabelKey(string a) { return a; }
+        private string DisplayModeLabelKey() { return FeatureFlags.FeatureGate.GetText(90192); }
+        private string DisplayThemeLabelKey(string a) { return a; }
+        private string DisplayThemeLabelKey() { return FeatureFlags.FeatureGate.GetText(90196); }
+        private string DisplayLanguageLabelKey(string a) { return a; }
+        private string DisplayLanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(90200); }
+        private string DisplayScaleTextBoxKey(string a) { return a; }
+        private string DisplayScaleTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90204); }
+        private string DisplayScaleLabelKey(string a) { return a; }
+        private string DisplayScaleLabelKey() { return FeatureFlags.FeatureGate.GetText(90208); }
+        private string FontGroupBoxKey(string a) { return a; }
+        private string FontGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90212); }
+        private string FontSizeLabelKey(string a) { return a; }
+        private string FontSizeLabelKey() { return FeatureFlags.FeatureGate.GetText(90216); }
+        private string FontFamilyItem1Key(string a) { return a; }
+        private string FontFamilyItem1Key() { return FeatureFlags.FeatureGate.GetText(90220); }
+        private string FontFamilyItem2Key(string a) { return a; }
+        private string FontFamilyItem2Key() { return FeatureFlags.FeatureGate.GetText(90224); }
+        private string FontFamilyItem3Key(string a) { return a; }
+        private string FontFamilyItem3Key() { return FeatureFlags.FeatureGate.GetText(90228); }
+        private string FontFamilyComboKey(string a) { return a; }
+        private string FontFamilyComboKey() { return FeatureFlags.FeatureGate.GetText(90232); }
+        private string FontStyleItem1Key(string a) { return a; }
+        private string FontStyleItem1Key() { return FeatureFlags.FeatureGate.GetText(90236); }
+        private string FontStyleItem2Key(string a) { return a; }
+        private string FontStyleItem2Key() { return FeatureFlags.FeatureGate.GetText(90240); }
+        private string FontStyleItem3Key(string a) { return a; }
+        private string FontStyleItem3Key() { return FeatureFlags.FeatureGate.GetText(90244); }
+        private string FontStyleComboKey(string a) { return a; }
+        private string FontStyleComboKey() { return FeatureFlags.FeatureGate.GetText(90248); }
+        private string FontStyleLabelKey(string a) { return a; }
+        private string FontStyleLabelKey() { return FeatureFlags.FeatureGate.GetText(90252); }
+        private string AboutTabPageKey(string a) { return a; }
+        private string AboutTabPageKey() { return FeatureFlags.FeatureGate.GetText(90256); }
+        private string AboutTitleLabelKey(string a) { return a; }
+        private string AboutTitleLabelKey() { return FeatureFlags.FeatureGate.GetText(90260); }
+        private string HomepageLinkKey(string a) { return a; }
+        private string HomepageLinkKey() { return FeatureFlags.FeatureGate.GetText(90264); }
+        private string SupportLinkKey(string a) { return a; }
+        private string SupportLinkKey() { return FeatureFlags.FeatureGate.GetText(90268); }
+        private string LanguageItem1Key(string a) { return a; }
+        private string LanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(90272); }
+        private string LanguageItem2Key(string a) { return a; }
+        private string LanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(90276); }
+        private string LanguageComboKey() { return FeatureFlags.FeatureGate.GetText(90280); }
+        private string LanguageLabelKey(string a) { return a; }
+        private string LanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(90284); }
+        private string VersionLabelKey(string a) { return a; }
+        private string VersionLabelKey() { return FeatureFlags.FeatureGate.GetText(90288); }
+        private string LicenseLinkKey(string a) { return a; }
+        private string LicenseLinkKey() { return FeatureFlags.FeatureGate.GetText(90292); }
+        private string CopyrightLabelKey(string a) { return a; }
+        private string CopyrightLabelKey() { return FeatureFlags.FeatureGate.GetText(90296); }
+        private string CreditsLabelKey(string a) { return a; }
+        private string CreditsLabelKey() { return FeatureFlags.FeatureGate.GetText(90300); }
+        private string AboutTextLabelKey(string a) { return a; }
+        private string AboutTextLabelKey() { return FeatureFlags.FeatureGate.GetText(90304); }
+        private string LogoPictureBoxKey(string a) { return a; }
+        private string LogoPictureBoxKey() { return FeatureFlags.FeatureGate.GetText(90308); }
+        private string OkButtonKey(string a) { return a; }
+        private string OkButtonKey() { return FeatureFlags.FeatureGate.GetText(90312); }
+        private string CancelButtonKey(string a) { return a; }
+        private string CancelButtonKey() { return FeatureFlags.FeatureGate.GetText(90316); }
+        private string ApplyButtonKey(string a) { return a; }
+        private string ApplyButtonKey() { return FeatureFlags.FeatureGate.GetText(90320); }
+        private string HelpButtonKey(string a) { return a; }
+        private string HelpButtonKey() { return FeatureFlags.FeatureGate.GetText(90324); }
+        private string FormKey(string a) { return a; }
+        private string FormKey() { return FeatureFlags.FeatureGate.GetText(90328); }
+        private string MainTabControlKey(string a) { return a; }
+        private string MainTabControlKey() { return FeatureFlags.FeatureGate.GetText(90332); }
+        private string GeneralTabPageKey(string a) { return a; }
+        private string GeneralTabPageKey() { return FeatureFlags.FeatureGate.GetText(90336); }
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 namespace Configuration.Forms
 {
-	[global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.ResourceLicenseProvider))]
 	public partial class ConfigurationForm : global::System.Windows.Forms.Form
 	{
 		/// <summary>

@@ -479,7 +479,7 @@ namespace Configuration.Forms
             // 
             // logoPictureBox
             // 
-            this.logoPictureBox.Image = global::MagicTable.Properties.Resources.VqkSGbu1V4i;
+            this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogo();
             resources.ApplyResources(this.logoPictureBox, "yGK3iOefGj");
             this.logoPictureBox.Name = "yGK3iOefGj";
             this.logoPictureBox.TabStop = false;

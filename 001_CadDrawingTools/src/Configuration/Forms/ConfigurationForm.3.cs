@@ -137,18 +137,18 @@ namespace Configuration.Forms
 					codeTextBox.Name = FeatureFlags.FeatureGate.GetString(1436);
 					// TextChanged fires on every keystroke and on programmatic Text changes.
 					// Validating fires only when focus leaves the box.
-					codeTextBox.TextChanged += new EventHandler(CodeTextBoxTextChanged);
+					codeTextBox.TextChanged += new EventHandler(codeTextBox_TextChanged);
 					// If the Validating handler sets Cancel, focus stays in this box until the
 					// input passes.
-					codeTextBox.Validating += new CancelEventHandler(CodeTextBoxValidating);
+					codeTextBox.Validating += new CancelEventHandler(codeTextBox_Validating);
 					resources.ApplyResources(skuTextBox, SkuTextBoxKey(FeatureFlags.FeatureGate.GetString(8722)));
 					skuTextBox.Name = FeatureFlags.FeatureGate.GetString(1452);
-					skuTextBox.TextChanged += new EventHandler(SkuTextBoxTextChanged);
-					skuTextBox.Validating += new CancelEventHandler(SkuTextBoxValidating);
+					skuTextBox.TextChanged += new EventHandler(skuTextBox_TextChanged);
+					skuTextBox.Validating += new CancelEventHandler(skuTextBox_Validating);
 					resources.ApplyResources(descriptionTextBox, DescriptionTextBoxKey(FeatureFlags.FeatureGate.GetString(8814)));
 					descriptionTextBox.Name = FeatureFlags.FeatureGate.GetString(1536);
-					descriptionTextBox.TextChanged += new EventHandler(DescriptionTextBoxTextChanged);
-					descriptionTextBox.Validating += new CancelEventHandler(DescriptionTextBoxValidating);
+					descriptionTextBox.TextChanged += new EventHandler(descriptionTextBox_TextChanged);
+					descriptionTextBox.Validating += new CancelEventHandler(descriptionTextBox_Validating);
 					resources.ApplyResources(codeLabel, CodeLabelKey());
 					codeLabel.Name = FeatureFlags.FeatureGate.GetString(1620);
 					resources.ApplyResources(skuLabel, SkuLabelKey());
@@ -171,8 +171,8 @@ namespace Configuration.Forms
 					detailNameTextBox.Name = FeatureFlags.FeatureGate.GetString(1806);
 					resources.ApplyResources(detailNoteTextBox, DetailNoteTextBoxKey());
 					detailNoteTextBox.Name = FeatureFlags.FeatureGate.GetString(1824);
-					detailNoteTextBox.TextChanged += new EventHandler(DetailNoteTextBoxTextChanged);
-					detailNoteTextBox.Validating += new CancelEventHandler(DetailNoteTextBoxValidating);
+					detailNoteTextBox.TextChanged += new EventHandler(detailNoteTextBox_TextChanged);
+					detailNoteTextBox.Validating += new CancelEventHandler(detailNoteTextBox_Validating);
 					resources.ApplyResources(detailCodeTextBox, DetailCodeTextBoxKey());
 					detailCodeTextBox.Name = FeatureFlags.FeatureGate.GetString(1842);
 					resources.ApplyResources(detailNoteLabel, DetailNoteLabelKey());
@@ -323,11 +323,11 @@ namespace Configuration.Forms
 					// Link labels are made tab stops so they can be reached and activated from the
 					// keyboard.
 					homepageLink.TabStop = true;
-					homepageLink.LinkClicked += new LinkLabelLinkClickedEventHandler(HomepageLinkClicked);
+					homepageLink.LinkClicked += new LinkLabelLinkClickedEventHandler(homepageLink_LinkClicked);
 					resources.ApplyResources(supportLink, SupportLinkKey(FeatureFlags.FeatureGate.GetString(10586)));
 					supportLink.Name = FeatureFlags.FeatureGate.GetString(4178);
 					supportLink.TabStop = true;
-					supportLink.LinkClicked += new LinkLabelLinkClickedEventHandler(SupportLinkClicked);
+					supportLink.LinkClicked += new LinkLabelLinkClickedEventHandler(supportLink_LinkClicked);
 					languageCombo.DropDownStyle = ComboBoxStyle.DropDownList;
 					languageCombo.FormattingEnabled = true;
 					languageCombo.Items.AddRange(new object[] {resources.GetString(LanguageItem1Key(FeatureFlags.FeatureGate.GetString(10614))), resources.GetString(LanguageItem2Key())});
@@ -335,7 +335,7 @@ namespace Configuration.Forms
 					languageCombo.Name = FeatureFlags.FeatureGate.GetString(4288);
 					// SelectedIndexChanged fires for code-driven selection changes as well as user
 					// picks. Setting a default index later will run this handler too.
-					languageCombo.SelectedIndexChanged += new EventHandler(LanguageComboSelectedIndexChanged);
+					languageCombo.SelectedIndexChanged += new EventHandler(languageCombo_SelectedIndexChanged);
 					resources.ApplyResources(languageLabel, LanguageLabelKey());
 					languageLabel.Name = FeatureFlags.FeatureGate.GetString(4306);
 					resources.ApplyResources(versionLabel, VersionLabelKey());
@@ -343,7 +343,7 @@ namespace Configuration.Forms
 					resources.ApplyResources(licenseLink, LicenseLinkKey());
 					licenseLink.Name = FeatureFlags.FeatureGate.GetString(4398);
 					licenseLink.TabStop = true;
-					licenseLink.LinkClicked += new LinkLabelLinkClickedEventHandler(LicenseLinkClicked);
+					licenseLink.LinkClicked += new LinkLabelLinkClickedEventHandler(licenseLink_LinkClicked);
 					resources.ApplyResources(copyrightLabel, CopyrightLabelKey());
 					copyrightLabel.Name = FeatureFlags.FeatureGate.GetString(4416);
 					resources.ApplyResources(creditsLabel, CreditsLabelKey());
@@ -359,19 +359,19 @@ namespace Configuration.Forms
 					resources.ApplyResources(okButton, OkButtonKey());
 					okButton.Name = FeatureFlags.FeatureGate.GetString(4592);
 					okButton.UseVisualStyleBackColor = true;
-					okButton.Click += new EventHandler(OkButtonClick);
+					okButton.Click += new EventHandler(okButton_Click);
 					resources.ApplyResources(cancelButton, CancelButtonKey());
 					cancelButton.Name = FeatureFlags.FeatureGate.GetString(4638);
 					cancelButton.UseVisualStyleBackColor = true;
-					cancelButton.Click += new EventHandler(CancelButtonClick);
+					cancelButton.Click += new EventHandler(cancelButton_Click);
 					resources.ApplyResources(applyButton, ApplyButtonKey(FeatureFlags.FeatureGate.GetString(10710)));
 					applyButton.Name = FeatureFlags.FeatureGate.GetString(4708);
 					applyButton.UseVisualStyleBackColor = true;
-					applyButton.Click += new EventHandler(ApplyButtonClick);
+					applyButton.Click += new EventHandler(applyButton_Click);
 					resources.ApplyResources(helpButton, HelpButtonKey());
 					helpButton.Name = FeatureFlags.FeatureGate.GetString(4726);
 					helpButton.UseVisualStyleBackColor = true;
-					helpButton.Click += new EventHandler(HelpButtonClick);
+					helpButton.Click += new EventHandler(helpButton_Click);
 					// The form's own resources are applied after all children exist, so form-level
 					// size and scaling values see the finished tree.
 					resources.ApplyResources(this, FormKey());
@@ -391,11 +391,11 @@ namespace Configuration.Forms
 					MaximizeBox = false;
 					MinimizeBox = false;
 					Name = FeatureFlags.FeatureGate.GetString(4744);
-					FormClosing += new FormClosingEventHandler(ConfigurationFormClosing);
-					Load += new EventHandler(ConfigurationFormLoad);
+					FormClosing += new FormClosingEventHandler(ConfigurationForm_FormClosing);
+					Load += new EventHandler(ConfigurationForm_Load);
 					// KeyPreview is not set here. Unless the resources set it, keys pressed while
 					// a child control has focus don't reach this handler.
-					KeyDown += new KeyEventHandler(ConfigurationFormKeyDown);
+					KeyDown += new KeyEventHandler(ConfigurationForm_KeyDown);
 					// ResumeLayout(false) re-enables layout without forcing an immediate pass.
 					// Group boxes and the about page then get an explicit PerformLayout so their
 					// children are positioned once, now that all resource sizes are in. The

@@ -9,7 +9,6 @@ namespace Configuration.Forms
     using System.Drawing;
     using System.Windows.Forms;
 
-    [LicenseProvider(typeof(ResourceLicenseProvider))]
     public partial class ConfigurationForm : Form
     {
         public void InitializeComponent8()
@@ -90,7 +89,7 @@ namespace Configuration.Forms
                 this.displayGroupBox.SuspendLayout();
                 this.fontGroupBox.SuspendLayout();
                 this.aboutTabPage.SuspendLayout();
-                this.logoPictureBox.BeginInit();
+                ((ISupportInitialize)this.logoPictureBox).BeginInit();
                 base.SuspendLayout();
                 this.mainTabControl.Controls.Add(this.generalTabPage);
                 this.mainTabControl.Controls.Add(this.settingsTabPage);
@@ -365,9 +364,95 @@ namespace Configuration.Forms
                 this.fontGroupBox.PerformLayout();
                 this.aboutTabPage.ResumeLayout(false);
                 this.aboutTabPage.PerformLayout();
-                this.logoPictureBox.EndInit();
+                ((ISupportInitialize)this.logoPictureBox).EndInit();
                 base.ResumeLayout(false);
             }
         }
+
+        private string GetGeneralTabPageKey() { return FeatureFlags.FeatureGate.GetText(90340); }
+        private string GetIdentityGroupBoxKey(string a) { return a; }
+        private string GetCodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90344); }
+        private string GetSkuTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90348); }
+        private string GetDescriptionTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90352); }
+        private string GetCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(90356); }
+        private string GetSkuLabelKey() { return FeatureFlags.FeatureGate.GetText(90360); }
+        private string GetDescriptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90364); }
+        private string GetDetailsGroupBoxKey(string a) { return a; }
+        private string GetDetailNameTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90368); }
+        private string GetDetailNoteTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90372); }
+        private string GetDetailCodeTextBoxKey(string a) { return a; }
+        private string GetDetailNoteLabelKey(string a) { return a; }
+        private string GetDetailCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(90376); }
+        private string GetDetailNameLabelKey() { return FeatureFlags.FeatureGate.GetText(90380); }
+        private string GetOptionsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90384); }
+        private string GetFirstOptionItem2Key(string a) { return a; }
+        private string GetFirstOptionItem1Key(string a) { return a; }
+        private string GetFirstOptionComboKey(string a) { return a; }
+        private string GetSecondOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(90388); }
+        private string GetSecondOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(90392); }
+        private string GetSecondOptionComboKey() { return FeatureFlags.FeatureGate.GetText(90396); }
+        private string GetThirdOptionItem2Key(string a) { return a; }
+        private string GetThirdOptionItem3Key() { return FeatureFlags.FeatureGate.GetText(90400); }
+        private string GetThirdOptionItem1Key(string a) { return a; }
+        private string GetThirdOptionComboKey(string a) { return a; }
+        private string GetFirstOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90404); }
+        private string GetSecondOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(90408); }
+        private string GetThirdOptionLabelKey(string a) { return a; }
+        private string GetSettingsTabPageKey() { return FeatureFlags.FeatureGate.GetText(90412); }
+        private string GetAutoSaveGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90416); }
+        private string GetAutoSaveCheckBoxKey(string a) { return a; }
+        private string GetNotifyGroupBoxKey(string a) { return a; }
+        private string GetNotifyCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(90420); }
+        private string GetDisplayGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90424); }
+        private string GetDisplayModeItem2Key() { return FeatureFlags.FeatureGate.GetText(90428); }
+        private string GetDisplayModeItem3Key() { return FeatureFlags.FeatureGate.GetText(90432); }
+        private string GetDisplayModeItem4Key() { return FeatureFlags.FeatureGate.GetText(90436); }
+        private string GetDisplayModeItem1Key() { return FeatureFlags.FeatureGate.GetText(90440); }
+        private string GetDisplayModeComboKey() { return FeatureFlags.FeatureGate.GetText(90444); }
+        private string GetDisplayThemeItem2Key() { return FeatureFlags.FeatureGate.GetText(90448); }
+        private string GetDisplayThemeItem3Key(string a) { return a; }
+        private string GetDisplayThemeItem1Key() { return FeatureFlags.FeatureGate.GetText(90452); }
+        private string GetDisplayThemeComboKey(string a) { return a; }
+        private string GetShowToolbarCheckBoxKey(string a) { return a; }
+        private string GetDisplayLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(90456); }
+        private string GetDisplayLanguageItem3Key() { return FeatureFlags.FeatureGate.GetText(90460); }
+        private string GetDisplayLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(90464); }
+        private string GetDisplayLanguageComboKey(string a) { return a; }
+        private string GetDisplayModeLabelKey() { return FeatureFlags.FeatureGate.GetText(90468); }
+        private string GetDisplayThemeLabelKey(string a) { return a; }
+        private string GetDisplayLanguageLabelKey(string a) { return a; }
+        private string GetDisplayScaleTextBoxKey() { return FeatureFlags.FeatureGate.GetText(90472); }
+        private string GetDisplayScaleLabelKey(string a) { return a; }
+        private string GetFontGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(90476); }
+        private string GetFontSizeLabelKey(string a) { return a; }
+        private string GetFontFamilyItem2Key(string a) { return a; }
+        private string GetFontFamilyItem3Key() { return FeatureFlags.FeatureGate.GetText(90480); }
+        private string GetFontFamilyItem1Key() { return FeatureFlags.FeatureGate.GetText(90484); }
+        private string GetFontFamilyComboKey() { return FeatureFlags.FeatureGate.GetText(90488); }
+        private string GetFontStyleItem2Key(string a) { return a; }
+        private string GetFontStyleItem3Key() { return FeatureFlags.FeatureGate.GetText(90492); }
+        private string GetFontStyleItem1Key(string a) { return a; }
+        private string GetFontStyleComboKey(string a) { return a; }
+        private string GetFontStyleLabelKey() { return FeatureFlags.FeatureGate.GetText(90496); }
+        private string GetAboutTabPageKey() { return FeatureFlags.FeatureGate.GetText(90500); }
+        private string GetAboutTitleLabelKey() { return FeatureFlags.FeatureGate.GetText(90504); }
+        private string GetHomepageLinkKey() { return FeatureFlags.FeatureGate.GetText(90508); }
+        private string GetSupportLinkKey(string a) { return a; }
+        private string GetLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(90512); }
+        private string GetLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(90516); }
+        private string GetLanguageComboKey() { return FeatureFlags.FeatureGate.GetText(90520); }
+        private string GetLanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(90524); }
+        private string GetVersionLabelKey(string a) { return a; }
+        private string GetLicenseLinkKey(string a) { return a; }
+        private string GetCopyrightLabelKey() { return FeatureFlags.FeatureGate.GetText(90528); }
+        private string GetCreditsLabelKey(string a) { return a; }
+        private string GetAboutTextLabelKey() { return FeatureFlags.FeatureGate.GetText(90532); }
+        private string GetLogoPictureBoxKey(string a) { return a; }
+        private string GetOkButtonKey() { return FeatureFlags.FeatureGate.GetText(90536); }
+        private string GetCancelButtonKey() { return FeatureFlags.FeatureGate.GetText(90540); }
+        private string GetApplyButtonKey() { return FeatureFlags.FeatureGate.GetText(90544); }
+        private string GetHelpButtonKey() { return FeatureFlags.FeatureGate.GetText(90548); }
+        private string GetFormKey() { return FeatureFlags.FeatureGate.GetText(90552); }
+        private string GetMainTabControlKey() { return FeatureFlags.FeatureGate.GetText(90556); }
     }
 }

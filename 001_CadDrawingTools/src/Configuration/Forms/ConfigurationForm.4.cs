@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace Configuration.Forms {
 
-  [LicenseProvider(typeof(Licensing.ResourceLicenseProvider))]
   public partial class ConfigurationForm: Form {
     public void InitializeComponent7()
     {
@@ -514,7 +513,7 @@ namespace Configuration.Forms {
         //
         // logoPictureBox
         //
-        this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogoImage();
+        this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogo();
         resources.ApplyResources(this.logoPictureBox, LogoPictureBoxKey(FeatureFlags.FeatureGate.GetString(25668)));
         this.logoPictureBox.Name = FeatureFlags.FeatureGate.GetString(4522);
         this.logoPictureBox.TabStop = false;

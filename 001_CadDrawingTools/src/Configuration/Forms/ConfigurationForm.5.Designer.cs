@@ -476,7 +476,7 @@ namespace Configuration.Forms
             resources.ApplyResources(this.licenseLink, "labelSq");
             this.licenseLink.Name = "labelSq";
             this.licenseLink.TabStop = true;
-            this.licenseLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.licenseLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.licenseLink_LinkClicked);
             // 
             // copyrightLabel
             // 
@@ -495,7 +495,7 @@ namespace Configuration.Forms
             // 
             // logoPictureBox
             // 
-            this.logoPictureBox.Image = global::MagicTable.Properties.Resources.MTC1;
+            this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogo();
             resources.ApplyResources(this.logoPictureBox, "pictureMV");
             this.logoPictureBox.Name = "pictureMV";
             this.logoPictureBox.TabStop = false;
@@ -512,21 +512,21 @@ namespace Configuration.Forms
             resources.ApplyResources(this.cancelButton, "button10");
             this.cancelButton.Name = "button10";
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.Click += new System.EventHandler(this.btnExit_Click);
+            this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
             // 
             // applyButton
             // 
             resources.ApplyResources(this.applyButton, "buttonRG");
             this.applyButton.Name = "buttonRG";
             this.applyButton.UseVisualStyleBackColor = true;
-            this.applyButton.Click += new System.EventHandler(this.btnSave_Click);
+            this.applyButton.Click += new System.EventHandler(this.applyButton_Click);
             // 
             // helpButton
             // 
             resources.ApplyResources(this.helpButton, "buttonZN");
             this.helpButton.Name = "buttonZN";
             this.helpButton.UseVisualStyleBackColor = true;
-            this.helpButton.Click += new System.EventHandler(this.btnCancel_Click);
+            this.helpButton.Click += new System.EventHandler(this.helpButton_Click);
             // 
             // ConfigurationForm
             // 

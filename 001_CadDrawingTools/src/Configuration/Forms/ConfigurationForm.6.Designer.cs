@@ -91,7 +91,7 @@ namespace Configuration.Forms
             this.mainTabControl.Controls.Add(this.aboutTabPage);
             resources.ApplyResources(this.mainTabControl, "GkycnXSByM");
             this.mainTabControl.Name = "PM03O7edpM";
-            this.mainTabControl.SelectedIndex = 4;
+            this.mainTabControl.SelectedIndex = 0;
             // 
             // generalTabPage
             // 
@@ -564,5 +564,65 @@ namespace Configuration.Forms
             ((ISupportInitialize)(this.logoPictureBox)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private TabControl mainTabControl;
+        private TabPage generalTabPage;
+        private GroupBox identityGroupBox;
+        private TextBox codeTextBox;
+        private TextBox skuTextBox;
+        private TextBox descriptionTextBox;
+        private Label codeLabel;
+        private Label skuLabel;
+        private Label descriptionLabel;
+        private GroupBox detailsGroupBox;
+        private TextBox detailNameTextBox;
+        private TextBox detailNoteTextBox;
+        private TextBox detailCodeTextBox;
+        private Label detailNoteLabel;
+        private Label detailCodeLabel;
+        private Label detailNameLabel;
+        private GroupBox optionsGroupBox;
+        private ComboBox firstOptionCombo;
+        private ComboBox secondOptionCombo;
+        private ComboBox thirdOptionCombo;
+        private Label firstOptionLabel;
+        private Label secondOptionLabel;
+        private Label thirdOptionLabel;
+        private TabPage settingsTabPage;
+        private GroupBox autoSaveGroupBox;
+        private CheckBox autoSaveCheckBox;
+        private GroupBox notifyGroupBox;
+        private CheckBox notifyCheckBox;
+        private GroupBox displayGroupBox;
+        private ComboBox displayModeCombo;
+        private ComboBox displayThemeCombo;
+        private CheckBox showToolbarCheckBox;
+        private ComboBox displayLanguageCombo;
+        private Label displayModeLabel;
+        private Label displayThemeLabel;
+        private Label displayLanguageLabel;
+        private TextBox displayScaleTextBox;
+        private Label displayScaleLabel;
+        private GroupBox fontGroupBox;
+        private Label fontSizeLabel;
+        private ComboBox fontFamilyCombo;
+        private ComboBox fontStyleCombo;
+        private Label fontStyleLabel;
+        private TabPage aboutTabPage;
+        private Label aboutTitleLabel;
+        private LinkLabel homepageLink;
+        private LinkLabel supportLink;
+        private ComboBox languageCombo;
+        private Label languageLabel;
+        private Label versionLabel;
+        private LinkLabel licenseLink;
+        private Label copyrightLabel;
+        private Label creditsLabel;
+        private Label aboutTextLabel;
+        private PictureBox logoPictureBox;
+        private Button okButton;
+        private Button cancelButton;
+        private Button applyButton;
+        private Button helpButton;
     }
 }

@@ -1,10 +1,13 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using Licensing;
 using FeatureFlags;
 using App.Metadata;
+using ConfigStore;
+using iBQd09Y8WAfonBKDU1;
 
 namespace Configuration.Forms
 {
@@ -148,18 +151,18 @@ namespace Configuration.Forms
                 componentResourceManager.ApplyResources(this.codeTextBox, cwt6OugI7y(FeatureGate.awcVUJRWe60(1368)));
                 this.codeTextBox.Name = FeatureGate.awcVUJRWe60(1436);
                 // TextChanged fires on every edit, including text set from code after this point.
-                this.codeTextBox.TextChanged += new EventHandler(this.T4fZT535R0);
+                this.codeTextBox.TextChanged += new EventHandler(this.codeTextBox_TextChanged);
                 // Validating runs when focus leaves the box. If the handler sets Cancel, focus
                 // stays in the box and OK, Apply or a tab switch cannot move it away.
-                this.codeTextBox.Validating += new CancelEventHandler(this.PVn8LI28KH);
+                this.codeTextBox.Validating += new CancelEventHandler(this.codeTextBox_Validating);
                 componentResourceManager.ApplyResources(this.skuTextBox, AlCqFl0uW5());
                 this.skuTextBox.Name = FeatureGate.awcVUJRWe60(1452);
-                this.skuTextBox.TextChanged += new EventHandler(this.ma2tGAW08p);
-                this.skuTextBox.Validating += new CancelEventHandler(this.iopIEp0VR4);
+                this.skuTextBox.TextChanged += new EventHandler(this.skuTextBox_TextChanged);
+                this.skuTextBox.Validating += new CancelEventHandler(this.skuTextBox_Validating);
                 componentResourceManager.ApplyResources(this.descriptionTextBox, nSieHFdsHo(FeatureGate.awcVUJRWe60(1468)));
                 this.descriptionTextBox.Name = FeatureGate.awcVUJRWe60(1536);
-                this.descriptionTextBox.TextChanged += new EventHandler(this.qrvUHVLRmy);
-                this.descriptionTextBox.Validating += new CancelEventHandler(this.EIrDWdRtN0);
+                this.descriptionTextBox.TextChanged += new EventHandler(this.descriptionTextBox_TextChanged);
+                this.descriptionTextBox.Validating += new CancelEventHandler(this.descriptionTextBox_Validating);
                 componentResourceManager.ApplyResources(this.codeLabel, Kn0W5XcN4I(FeatureGate.awcVUJRWe60(1552)));
                 this.codeLabel.Name = FeatureGate.awcVUJRWe60(1620);
                 componentResourceManager.ApplyResources(this.skuLabel, Ron0IRHj1O(FeatureGate.awcVUJRWe60(1636)));
@@ -181,8 +184,8 @@ namespace Configuration.Forms
                 this.detailNoteTextBox.Name = FeatureGate.awcVUJRWe60(1824);
                 // Same pattern as the identity boxes: resources first, then the change and
                 // validation handlers. The other two detail boxes get no handlers here.
-                this.detailNoteTextBox.TextChanged += new EventHandler(this.x66bTXnWbK);
-                this.detailNoteTextBox.Validating += new CancelEventHandler(this.WrQteflAja);
+                this.detailNoteTextBox.TextChanged += new EventHandler(this.detailNoteTextBox_TextChanged);
+                this.detailNoteTextBox.Validating += new CancelEventHandler(this.detailNoteTextBox_Validating);
                 componentResourceManager.ApplyResources(this.detailCodeTextBox, OUAvZtccJI());
                 this.detailCodeTextBox.Name = FeatureGate.awcVUJRWe60(1842);
                 componentResourceManager.ApplyResources(this.detailNoteLabel, H0ZeGyVf0s(FeatureGate.awcVUJRWe60(1860)));
@@ -392,11 +395,11 @@ namespace Configuration.Forms
                 this.homepageLink.TabStop = true;
                 // Each link has its own LinkClicked handler. Opening the target is left to that
                 // handler; the label alone does nothing.
-                this.homepageLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.uBcUZEdV9w);
+                this.homepageLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.homepageLink_LinkClicked);
                 componentResourceManager.ApplyResources(this.supportLink, mE6ggpjCug());
                 this.supportLink.Name = FeatureGate.awcVUJRWe60(4178);
                 this.supportLink.TabStop = true;
-                this.supportLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.DFwtHaXMme);
+                this.supportLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.supportLink_LinkClicked);
                 this.languageCombo.DropDownStyle = ComboBoxStyle.DropDownList;
                 this.languageCombo.FormattingEnabled = true;
                 this.languageCombo.Items.AddRange
@@ -409,7 +412,7 @@ namespace Configuration.Forms
                 this.languageCombo.Name = FeatureGate.awcVUJRWe60(4288);
                 // The handler is attached after items and resources are in place, so setting up
                 // the list does not raise SelectedIndexChanged.
-                this.languageCombo.SelectedIndexChanged += new EventHandler(this.FYK4yIkJDM);
+                this.languageCombo.SelectedIndexChanged += new EventHandler(this.languageCombo_SelectedIndexChanged);
                 componentResourceManager.ApplyResources(this.languageLabel, thTkolPKPj());
                 this.languageLabel.Name = FeatureGate.awcVUJRWe60(4306);
                 componentResourceManager.ApplyResources(this.versionLabel, UNSmMfHC6F(FeatureGate.awcVUJRWe60(4324)));
@@ -417,7 +420,7 @@ namespace Configuration.Forms
                 componentResourceManager.ApplyResources(this.licenseLink, L0rFdWRO4r(FeatureGate.awcVUJRWe60(4370)));
                 this.licenseLink.Name = FeatureGate.awcVUJRWe60(4398);
                 this.licenseLink.TabStop = true;
-                this.licenseLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.TLUi7f1sXh);
+                this.licenseLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.licenseLink_LinkClicked);
                 componentResourceManager.ApplyResources(this.copyrightLabel, xHZw0X9ycA());
                 this.copyrightLabel.Name = FeatureGate.awcVUJRWe60(4416);
                 componentResourceManager.ApplyResources(this.creditsLabel, VSVvl4FuDs(FeatureGate.awcVUJRWe60(4434)));
@@ -426,7 +429,7 @@ namespace Configuration.Forms
                 this.aboutTextLabel.Name = FeatureGate.awcVUJRWe60(4504);
                 // The image is set before the resources are applied. A resource entry carrying an
                 // image for this control would replace it.
-                this.logoPictureBox.Image = (Image)MagicTable.Properties.Resources.VqkSGbu1V4i();
+                this.logoPictureBox.Image = (Image)MagicTable.Properties.Resources.GetLogo();
                 componentResourceManager.ApplyResources(this.logoPictureBox, Q4cPLgnMAX());
                 this.logoPictureBox.Name = FeatureGate.awcVUJRWe60(4522);
                 this.logoPictureBox.TabStop = false;
@@ -438,19 +441,19 @@ namespace Configuration.Forms
                 // OK, Cancel, Apply and Help each route through their own Click handler. No
                 // DialogResult is assigned here, so closing and result codes depend on those
                 // handlers.
-                this.okButton.Click += new EventHandler(this.NhgcgKFg0Y);
+                this.okButton.Click += new EventHandler(this.okButton_Click);
                 componentResourceManager.ApplyResources(this.cancelButton, hJ7KnZI3FJ(FeatureGate.awcVUJRWe60(4610)));
                 this.cancelButton.Name = FeatureGate.awcVUJRWe60(4638);
                 this.cancelButton.UseVisualStyleBackColor = true;
-                this.cancelButton.Click += new EventHandler(this.W36L6xdE0n);
+                this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
                 componentResourceManager.ApplyResources(this.applyButton, n8wSaTbD37(FeatureGate.awcVUJRWe60(4656)));
                 this.applyButton.Name = FeatureGate.awcVUJRWe60(4708);
                 this.applyButton.UseVisualStyleBackColor = true;
-                this.applyButton.Click += new EventHandler(this.QYTI1ISSbp);
+                this.applyButton.Click += new EventHandler(this.applyButton_Click);
                 componentResourceManager.ApplyResources(this.helpButton, n9Vvvb6GCD());
                 this.helpButton.Name = FeatureGate.awcVUJRWe60(4726);
                 this.helpButton.UseVisualStyleBackColor = true;
-                this.helpButton.Click += new EventHandler(this.MHHIZmLPHK);
+                this.helpButton.Click += new EventHandler(this.helpButton_Click);
                 // The form's own entries (size, caption and similar) are applied after all
                 // children exist, so anchored children are laid out against the final size.
                 componentResourceManager.ApplyResources(this, YglW1JCKFq());
@@ -472,9 +475,9 @@ namespace Configuration.Forms
                 this.Name = FeatureGate.awcVUJRWe60(4744);
                 // Form-level handlers are attached last, after every control they might touch
                 // already exists.
-                this.FormClosing += new FormClosingEventHandler(this.vpu9miAbvR);
-                this.Load += new EventHandler(this.qKtiQuq39Y);
-                this.KeyDown += new KeyEventHandler(this.aK9UI3XM58);
+                this.FormClosing += new FormClosingEventHandler(this.ConfigurationForm_FormClosing);
+                this.Load += new EventHandler(this.ConfigurationForm_Load);
+                this.KeyDown += new KeyEventHandler(this.ConfigurationForm_KeyDown);
                 // Layout is resumed without an immediate pass. Group boxes then get one explicit
                 // PerformLayout each, so their children are placed once, after everything is set.
                 this.mainTabControl.ResumeLayout(false);
@@ -502,5 +505,222 @@ namespace Configuration.Forms
                 this.ResumeLayout(false);
             }
         }
+
+        public ConfigurationForm()
+        {
+            InitializeComponent9();
+        }
+
+        /// <summary>
+        /// Shows the values the settings file holds; every edit of the dialog reads and writes one
+        /// setting of ConfigFile, the same values LoadSettings hands to the exporter.
+        /// </summary>
+        private void ConfigurationForm_Load(object sender, EventArgs e)
+        {
+            this.codeTextBox.Text = ConfigFile.GetValue(StringConst.GroupToleranceKey);
+            this.skuTextBox.Text = ConfigFile.GetValue(StringConst.AlignmentToleranceKey);
+            this.descriptionTextBox.Text = ConfigFile.GetValue(StringConst.MinSegmentLengthKey);
+            this.detailNameTextBox.Text = ConfigFile.GetValue(StringConst.TextStyleKey);
+            this.detailNoteTextBox.Text = ConfigFile.GetValue(StringConst.TextHeightKey);
+            this.detailCodeTextBox.Text = ConfigFile.GetValue(StringConst.NumberFormatKey);
+            this.firstOptionCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.SegmentModeKey));
+            this.secondOptionCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.ProcessingModeKey));
+            this.thirdOptionCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.OutputModeKey));
+            this.autoSaveCheckBox.Checked = Convert.ToBoolean(ConfigFile.GetValue(StringConst.AddFrameKey));
+            this.notifyCheckBox.Checked = Convert.ToBoolean(ConfigFile.GetValue(StringConst.MergeCellsKey));
+            this.showToolbarCheckBox.Checked = Convert.ToBoolean(ConfigFile.GetValue(StringConst.KeepSourceKey));
+            this.displayModeCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.HatchStyleKey));
+            this.displayThemeCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.LayerKindKey));
+            this.displayLanguageCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.ColorModeKey));
+            this.displayScaleTextBox.Text = ConfigFile.GetValue(StringConst.HatchScaleKey);
+            this.fontFamilyCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.PatternKindKey));
+            this.fontStyleCombo.SelectedIndex = Convert.ToInt32(ConfigFile.GetValue(StringConst.LayerColorKey));
+            this.applyButton.Enabled = false;
+        }
+
+        /// <summary>
+        /// Writes every edit back to the settings file and reloads the settings from it.
+        /// </summary>
+        private void SaveSettings()
+        {
+            ConfigFile.SetValue(StringConst.GroupToleranceKey, this.codeTextBox.Text);
+            ConfigFile.SetValue(StringConst.AlignmentToleranceKey, this.skuTextBox.Text);
+            ConfigFile.SetValue(StringConst.MinSegmentLengthKey, this.descriptionTextBox.Text);
+            ConfigFile.SetValue(StringConst.TextStyleKey, this.detailNameTextBox.Text);
+            ConfigFile.SetValue(StringConst.TextHeightKey, this.detailNoteTextBox.Text);
+            ConfigFile.SetValue(StringConst.NumberFormatKey, this.detailCodeTextBox.Text);
+            ConfigFile.SetValue(StringConst.SegmentModeKey, this.firstOptionCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.ProcessingModeKey, this.secondOptionCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.OutputModeKey, this.thirdOptionCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.AddFrameKey, this.autoSaveCheckBox.Checked.ToString());
+            ConfigFile.SetValue(StringConst.MergeCellsKey, this.notifyCheckBox.Checked.ToString());
+            ConfigFile.SetValue(StringConst.KeepSourceKey, this.showToolbarCheckBox.Checked.ToString());
+            ConfigFile.SetValue(StringConst.HatchStyleKey, this.displayModeCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.LayerKindKey, this.displayThemeCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.ColorModeKey, this.displayLanguageCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.HatchScaleKey, this.displayScaleTextBox.Text);
+            ConfigFile.SetValue(StringConst.PatternKindKey, this.fontFamilyCombo.SelectedIndex.ToString());
+            ConfigFile.SetValue(StringConst.LayerColorKey, this.fontStyleCombo.SelectedIndex.ToString());
+            ConfigFile.LoadSettings();
+            this.applyButton.Enabled = false;
+        }
+
+        /// <summary>
+        /// A distance or size is a number not below zero; the text height must be above zero.
+        /// </summary>
+        private static bool IsDistance(string text, double minimum)
+        {
+            double value;
+            return double.TryParse(text, out value) && value >= minimum;
+        }
+
+        private void codeTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
+        private void skuTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
+        private void descriptionTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
+        private void detailNoteTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
+        private void languageCombo_SelectedIndexChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
+
+        private void codeTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.codeTextBox.Text, 0.0); }
+        private void skuTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.skuTextBox.Text, 0.0); }
+        private void descriptionTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.descriptionTextBox.Text, 0.0); }
+        private void detailNoteTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.detailNoteTextBox.Text, double.Epsilon); }
+
+        private void homepageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Process.Start(this.homepageLink.Text); }
+        private void supportLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Process.Start(this.supportLink.Text); }
+        private void licenseLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Process.Start(this.licenseLink.Text); }
+
+        /// <summary>
+        /// OK and Apply save only when every edit, on every tab, passes its check.
+        /// </summary>
+        private void okButton_Click(object sender, EventArgs e)
+        {
+            if (this.ValidateChildren(ValidationConstraints.None))
+            {
+                this.SaveSettings();
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            if (this.ValidateChildren(ValidationConstraints.None))
+            {
+                this.SaveSettings();
+            }
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        private void helpButton_Click(object sender, EventArgs e)
+        {
+            this.mainTabControl.SelectedTab = this.aboutTabPage;
+        }
+
+        /// <summary>
+        /// Closing without OK keeps the file as it is, so a refused edit does not hold the dialog open.
+        /// </summary>
+        private void ConfigurationForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
+        private void ConfigurationForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.cancelButton.PerformClick();
+            }
+        }
+
+        private string KStjC2OdQA() { return FeatureGate.awcVUJRWe60(90760); }
+        private string vqPSnrW95k(string a) { return a; }
+        private string C8isGVZC3j() { return FeatureGate.awcVUJRWe60(90764); }
+        private string cwt6OugI7y(string a) { return a; }
+        private string AlCqFl0uW5() { return FeatureGate.awcVUJRWe60(90768); }
+        private string nSieHFdsHo(string a) { return a; }
+        private string Kn0W5XcN4I(string a) { return a; }
+        private string Ron0IRHj1O(string a) { return a; }
+        private string JDfBqUjNWm() { return FeatureGate.awcVUJRWe60(90772); }
+        private string wBoexCrV09(string a) { return a; }
+        private string aUq0QNwFu() { return FeatureGate.awcVUJRWe60(90776); }
+        private string usQFFSE7W6() { return FeatureGate.awcVUJRWe60(90780); }
+        private string OUAvZtccJI() { return FeatureGate.awcVUJRWe60(90784); }
+        private string H0ZeGyVf0s(string a) { return a; }
+        private string MpEJwpmTuh() { return FeatureGate.awcVUJRWe60(90788); }
+        private string iWOx8dKiT9(string a) { return a; }
+        private string iFa5LaZ3m1(string a) { return a; }
+        private string xZQQRrYjol() { return FeatureGate.awcVUJRWe60(90792); }
+        private string w4qW6B0Av1() { return FeatureGate.awcVUJRWe60(90796); }
+        private string IyBqqcvwWK(string a) { return a; }
+        private string AaVjSKMcf4(string a) { return a; }
+        private string DKAegjfXe4(string a) { return a; }
+        private string OMRJOJadCQ() { return FeatureGate.awcVUJRWe60(90800); }
+        private string ARVHw8xle3() { return FeatureGate.awcVUJRWe60(90804); }
+        private string DIGQYvpwEu() { return FeatureGate.awcVUJRWe60(90808); }
+        private string VydVX2vqIC() { return FeatureGate.awcVUJRWe60(90812); }
+        private string cMgwxsn9wt() { return FeatureGate.awcVUJRWe60(90816); }
+        private string t5NWlDrT2J(string a) { return a; }
+        private string JYqs9UjKAT() { return FeatureGate.awcVUJRWe60(90820); }
+        private string WtXwVcJRtL(string a) { return a; }
+        private string nM6BeYq8Lr(string a) { return a; }
+        private string vWHsF0JFBJ(string a) { return a; }
+        private string TkqTsv8EPc() { return FeatureGate.awcVUJRWe60(90824); }
+        private string dCLFicyjGi(string a) { return a; }
+        private string TPHYR3i817() { return FeatureGate.awcVUJRWe60(90828); }
+        private string EDK0eHjcqm() { return FeatureGate.awcVUJRWe60(90832); }
+        private string kIaY5tfVTT() { return FeatureGate.awcVUJRWe60(90836); }
+        private string J4dmBmqobu(string a) { return a; }
+        private string jZ0QWu5oie() { return FeatureGate.awcVUJRWe60(90840); }
+        private string T4REe9W2rC(string a) { return a; }
+        private string yoWQ3sLcTf(string a) { return a; }
+        private string EDT1gNgYMf() { return FeatureGate.awcVUJRWe60(90844); }
+        private string t1GWyDUWSs(string a) { return a; }
+        private string P59SGWGRsc() { return FeatureGate.awcVUJRWe60(90848); }
+        private string SctVYMUVfy(string a) { return a; }
+        private string gPhPjRRC3Z(string a) { return a; }
+        private string llGYf6V25i() { return FeatureGate.awcVUJRWe60(90852); }
+        private string D59g5l5nQr() { return FeatureGate.awcVUJRWe60(90856); }
+        private string gBweoJFVJd() { return FeatureGate.awcVUJRWe60(90860); }
+        private string lmMkm9EqZq(string a) { return a; }
+        private string VsvH0Xl9LY() { return FeatureGate.awcVUJRWe60(90864); }
+        private string RfyWtm9hqi() { return FeatureGate.awcVUJRWe60(90868); }
+        private string ymcPpID4cf() { return FeatureGate.awcVUJRWe60(90872); }
+        private string EuNPbwAaRc(string a) { return a; }
+        private string AcZYjXmWle() { return FeatureGate.awcVUJRWe60(90876); }
+        private string CBXPonliJr(string a) { return a; }
+        private string JfCTRONglN() { return FeatureGate.awcVUJRWe60(90880); }
+        private string aW7BCnSerD() { return FeatureGate.awcVUJRWe60(90884); }
+        private string KLHYChrbmK(string a) { return a; }
+        private string gecJmCjMn2() { return FeatureGate.awcVUJRWe60(90888); }
+        private string dnvHvIGl1K(string a) { return a; }
+        private string GQujdRHv3A() { return FeatureGate.awcVUJRWe60(90892); }
+        private string LOiKcaXiCq() { return FeatureGate.awcVUJRWe60(90896); }
+        private string G7VE8uofbl(string a) { return a; }
+        private string H0Dx52AOpB(string a) { return a; }
+        private string gvyadxEucK(string a) { return a; }
+        private string MuddcYNyhu(string a) { return a; }
+        private string tlQgV95wJE() { return FeatureGate.awcVUJRWe60(90900); }
+        private string eIsFtdBxLS(string a) { return a; }
+        private string mE6ggpjCug() { return FeatureGate.awcVUJRWe60(90904); }
+        private string HnU1efy7GL() { return FeatureGate.awcVUJRWe60(90908); }
+        private string eZ9YZwgZN7(string a) { return a; }
+        private string M9qbaUtAy() { return FeatureGate.awcVUJRWe60(90912); }
+        private string thTkolPKPj() { return FeatureGate.awcVUJRWe60(90916); }
+        private string UNSmMfHC6F(string a) { return a; }
+        private string L0rFdWRO4r(string a) { return a; }
+        private string xHZw0X9ycA() { return FeatureGate.awcVUJRWe60(90920); }
+        private string VSVvl4FuDs(string a) { return a; }
+        private string oJVvngaOnk() { return FeatureGate.awcVUJRWe60(90924); }
+        private string Q4cPLgnMAX() { return FeatureGate.awcVUJRWe60(90928); }
+        private string vvcSOKxq9t(string a) { return a; }
+        private string hJ7KnZI3FJ(string a) { return a; }
+        private string n8wSaTbD37(string a) { return a; }
+        private string n9Vvvb6GCD() { return FeatureGate.awcVUJRWe60(90932); }
+        private string YglW1JCKFq() { return FeatureGate.awcVUJRWe60(90936); }
     }
 }
