@@ -627,7 +627,7 @@ namespace App.Options
 			// 
 			// logoPictureBox
 			// 
-			this.logoPictureBox.Image = MagicTable.Properties.Resources.GetLogo();
+			this.logoPictureBox.Image = MagicTable.Properties.Resources.GetBitmapResource();
 			resources.ApplyResources(this.logoPictureBox, this.LogoPictureBoxResourceKey(FeatureFlags2.FeatureGate.GetCodePage(7852)));
 			this.logoPictureBox.Name = FeatureFlags2.FeatureGate.GetCodePage(4414);
 			this.logoPictureBox.TabStop = false;
@@ -717,5 +717,101 @@ namespace App.Options
 			// layout sees every control fully set up.
 			this.ResumeLayout(false);
         }
+
+        private string MainTabsResourceKey(string a) { return a; }
+        private string GeneralTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90000); }
+        private string HostGroupResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90004); }
+        private string HostTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90008); }
+        private string IdentityBox2ResourceKey(string a) { return a; }
+        private string IdentityBox3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90012); }
+        private string HostLabelResourceKey(string a) { return a; }
+        private string IdentityLabel2ResourceKey(string a) { return a; }
+        private string IdentityLabel3ResourceKey(string a) { return a; }
+        private string AuthGroupResourceKey(string a) { return a; }
+        private string ClientNameTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90016); }
+        private string ClientPortTextBoxResourceKey(string a) { return a; }
+        private string ClientPasswordTextBoxResourceKey(string a) { return a; }
+        private string ClientNameLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90020); }
+        private string ClientPortLabelResourceKey(string a) { return a; }
+        private string ClientPasswordLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90024); }
+        private string ModeGroupResourceKey(string a) { return a; }
+        private string ModeComboItem1Key(string a) { return a; }
+        private string ModeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90028); }
+        private string ModeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90032); }
+        private string ModeComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90036); }
+        private string FormatComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90040); }
+        private string FormatComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90044); }
+        private string FormatComboResourceKey(string a) { return a; }
+        private string LevelComboItem1Key(string a) { return a; }
+        private string LevelComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90048); }
+        private string LevelComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90052); }
+        private string LevelComboItem3Key(string a) { return a; }
+        private string LevelComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90056); }
+        private string LevelComboResourceKey(string a) { return a; }
+        private string ModeLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90060); }
+        private string FormatLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90064); }
+        private string LevelLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90068); }
+        private string AdvancedTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90072); }
+        private string LoggingGroupResourceKey(string a) { return a; }
+        private string EnableLoggingCheckResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90076); }
+        private string AutoUpdateGroupResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90080); }
+        private string AutoUpdateCheckBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90084); }
+        private string CacheGroup2ResourceKey(string a) { return a; }
+        private string CacheModeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90088); }
+        private string CacheModeItem2Key(string a) { return a; }
+        private string CacheModeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90092); }
+        private string CacheModeItem4Key() { return FeatureFlags2.FeatureGate.GetCodePage(90096); }
+        private string CacheModeComboBoxResourceKey(string a) { return a; }
+        private string CacheSizeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90100); }
+        private string CacheSizeItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90104); }
+        private string CacheSizeItem3Key(string a) { return a; }
+        private string CacheSizeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90108); }
+        private string CacheSizeComboBoxResourceKey(string a) { return a; }
+        private string CacheEnabledCheckBoxResourceKey(string a) { return a; }
+        private string CacheTypeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90112); }
+        private string CacheTypeItem2Key(string a) { return a; }
+        private string CacheTypeItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90116); }
+        private string CacheTypeItem3Key(string a) { return a; }
+        private string CacheTypeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90120); }
+        private string CacheTypeComboBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90124); }
+        private string CacheModeLabelResourceKey(string a) { return a; }
+        private string CacheSizeLabel2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90128); }
+        private string CacheTypeLabelResourceKey(string a) { return a; }
+        private string CacheTimeoutTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90132); }
+        private string CacheTimeoutLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90136); }
+        private string CacheGroupResourceKey(string a) { return a; }
+        private string CacheSizeLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90140); }
+        private string CacheSizeComboItem1Key(string a) { return a; }
+        private string CacheSizeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90144); }
+        private string CacheSizeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90148); }
+        private string CacheSizeComboItem3Key(string a) { return a; }
+        private string CacheSizeComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90152); }
+        private string CacheSizeComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90156); }
+        private string CacheRetentionItem1Key(string a) { return a; }
+        private string CacheRetentionItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90160); }
+        private string CacheRetentionItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90164); }
+        private string CacheRetentionItem3Key(string a) { return a; }
+        private string CacheRetentionComboResourceKey(string a) { return a; }
+        private string CacheRetentionLabelResourceKey(string a) { return a; }
+        private string AboutTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90168); }
+        private string AboutLabelResourceKey(string a) { return a; }
+        private string AboutLink1ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90172); }
+        private string AboutLink2ResourceKey(string a) { return a; }
+        private string AboutComboItem1Key(string a) { return a; }
+        private string AboutComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90176); }
+        private string AboutComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90180); }
+        private string AboutComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90184); }
+        private string AboutLabel2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90188); }
+        private string AboutLabel3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90192); }
+        private string AboutLink3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90196); }
+        private string CopyrightLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90200); }
+        private string AboutLabel5ResourceKey(string a) { return a; }
+        private string AboutLabel6ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90204); }
+        private string LogoPictureBoxResourceKey(string a) { return a; }
+        private string ApplyButtonResourceKey(string a) { return a; }
+        private string ApplyButton2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90208); }
+        private string CommandButton3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(90212); }
+        private string CancelButtonResourceKey(string a) { return a; }
+        private string FormResourceKey(string a) { return a; }
     }
 }

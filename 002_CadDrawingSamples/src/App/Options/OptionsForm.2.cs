@@ -509,7 +509,7 @@ namespace App.Options
                 // 
                 // logoPictureBox
                 // 
-                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogoImage();
+                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetBitmapResource();
                 resources.ApplyResources(this.logoPictureBox, "fo5vFaNPT0");
                 this.logoPictureBox.Name = "fo5vFaNPT0";
                 this.logoPictureBox.TabStop = false;

@@ -11,10 +11,9 @@ namespace App.Options
     {
         public void BuildControls()
         {
-            // The resource manager reads from the resources of MagicTable.Setting, not from this
-            // form's type, so every key used below must exist in that resource set, or
-            // ApplyResources and GetString find nothing for it.
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(MagicTable.Setting));
+            // The resource manager reads from this form's resources, so every key used below must
+            // exist in that resource set, or ApplyResources and GetString find nothing for it.
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(OptionsForm));
             mainTabs = new TabControl();
             generalTab = new TabPage();
             hostGroup = new GroupBox();
@@ -499,7 +498,7 @@ namespace App.Options
             // 
             // logoPictureBox
             // 
-            logoPictureBox.Image = Resources.MagicTable;
+            logoPictureBox.Image = Resources.GetBitmapResource();
             resources.ApplyResources(logoPictureBox, "fo5vFaNPT0");
             logoPictureBox.Name = "fo5vFaNPT0";
             logoPictureBox.TabStop = false;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace App.Options
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public partial class OptionsForm : Form
     {
         /// <summary>
@@ -150,8 +149,8 @@ namespace App.Options
                 // TextChanged fires on every edit. Validating fires when focus leaves the box and
                 // may cancel the move, keeping focus in the box until its handler accepts the
                 // value.
-                hostTextBox.TextChanged += HostTextBox_TextChanged;
-                hostTextBox.Validating += HostTextBox_Validating;
+                hostTextBox.TextChanged += hostTextBox_TextChanged;
+                hostTextBox.Validating += hostTextBox_Validating;
                 // 
                 // identityBox2
                 // 
@@ -159,16 +158,16 @@ namespace App.Options
                 identityBox2.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
                 // Same TextChanged and Validating pair as the host box, so this field is also
                 // checked when focus leaves it.
-                identityBox2.TextChanged += IdentityBox2_TextChanged;
-                identityBox2.Validating += IdentityBox2_Validating;
+                identityBox2.TextChanged += identityBox2_TextChanged;
+                identityBox2.Validating += identityBox2_Validating;
                 // 
                 // identityBox3
                 // 
                 resources.ApplyResources(identityBox3, IdentityBox3Key(FeatureFlags2.FeatureGate.GetCodePage(32804)));
                 identityBox3.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
                 // Same TextChanged and Validating pair, with the same focus-leave check.
-                identityBox3.TextChanged += IdentityBox3_TextChanged;
-                identityBox3.Validating += IdentityBox3_Validating;
+                identityBox3.TextChanged += identityBox3_TextChanged;
+                identityBox3.Validating += identityBox3_Validating;
                 // 
                 // hostLabel
                 // 
@@ -208,8 +207,8 @@ namespace App.Options
                 clientPortTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
                 // The port box gets the same TextChanged and Validating pair as the host box, so
                 // its value is checked when focus leaves it.
-                clientPortTextBox.TextChanged += ClientPortTextBox_TextChanged;
-                clientPortTextBox.Validating += ClientPortTextBox_Validating;
+                clientPortTextBox.TextChanged += clientPortTextBox_TextChanged;
+                clientPortTextBox.Validating += clientPortTextBox_Validating;
                 // 
                 // clientPasswordTextBox
                 // 
@@ -468,14 +467,14 @@ namespace App.Options
                 aboutLink1.TabStop = true;
                 // The link targets live in the handlers, not in the resource text, so changing a
                 // label's text does not change where it leads.
-                aboutLink1.LinkClicked += AboutLink1_LinkClicked;
+                aboutLink1.LinkClicked += aboutLink1_LinkClicked;
                 // 
                 // aboutLink2
                 // 
                 resources.ApplyResources(aboutLink2, AboutLink2Key());
                 aboutLink2.Name = FeatureFlags2.FeatureGate.GetCodePage(4010);
                 aboutLink2.TabStop = true;
-                aboutLink2.LinkClicked += AboutLink2_LinkClicked;
+                aboutLink2.LinkClicked += aboutLink2_LinkClicked;
                 // 
                 // aboutCombo
                 // 
@@ -486,7 +485,7 @@ namespace App.Options
                 aboutCombo.Name = FeatureFlags2.FeatureGate.GetCodePage(4164);
                 // The only combo on the form with a selection handler attached here, so changing
                 // its entry has an immediate effect rather than waiting for apply.
-                aboutCombo.SelectedIndexChanged += AboutCombo_SelectedIndexChanged;
+                aboutCombo.SelectedIndexChanged += aboutCombo_SelectedIndexChanged;
                 // 
                 // aboutLabel2
                 // 
@@ -503,7 +502,7 @@ namespace App.Options
                 resources.ApplyResources(aboutLink3, AboutLink3Key(FeatureFlags2.FeatureGate.GetCodePage(34236)));
                 aboutLink3.Name = FeatureFlags2.FeatureGate.GetCodePage(4314);
                 aboutLink3.TabStop = true;
-                aboutLink3.LinkClicked += AboutLink3_LinkClicked;
+                aboutLink3.LinkClicked += aboutLink3_LinkClicked;
                 // 
                 // copyrightLabel
                 // 
@@ -522,7 +521,7 @@ namespace App.Options
                 // 
                 // logoPictureBox
                 // 
-                logoPictureBox.Image = MagicTable.Properties.Resources.GetLogoImage();
+                logoPictureBox.Image = MagicTable.Properties.Resources.GetBitmapResource();
                 resources.ApplyResources(logoPictureBox, LogoPictureBoxKey());
                 logoPictureBox.Name = FeatureFlags2.FeatureGate.GetCodePage(4414);
                 logoPictureBox.TabStop = false;
@@ -535,28 +534,28 @@ namespace App.Options
                 // Apply, the second apply button, the command button and cancel each have their
                 // own click handler. The form does not set AcceptButton or CancelButton here, so
                 // Enter and Escape are not bound to them by this code.
-                applyButton.Click += ApplyButton_Click;
+                applyButton.Click += applyButton_Click;
                 // 
                 // applyButton2
                 // 
                 resources.ApplyResources(applyButton2, ApplyButton2Key());
                 applyButton2.Name = FeatureFlags2.FeatureGate.GetCodePage(4450);
                 applyButton2.UseVisualStyleBackColor = true;
-                applyButton2.Click += ApplyButton2_Click;
+                applyButton2.Click += applyButton2_Click;
                 // 
                 // commandButton3
                 // 
                 resources.ApplyResources(commandButton3, CommandButton3Key(FeatureFlags2.FeatureGate.GetCodePage(34344)));
                 commandButton3.Name = FeatureFlags2.FeatureGate.GetCodePage(4468);
                 commandButton3.UseVisualStyleBackColor = true;
-                commandButton3.Click += CommandButton3_Click;
+                commandButton3.Click += commandButton3_Click;
                 // 
                 // cancelButton
                 // 
                 resources.ApplyResources(cancelButton, CancelButtonKey());
                 cancelButton.Name = FeatureFlags2.FeatureGate.GetCodePage(4486);
                 cancelButton.UseVisualStyleBackColor = true;
-                cancelButton.Click += CancelButton_Click;
+                cancelButton.Click += cancelButton_Click;
                 // 
                 // OptionsForm
                 // 
@@ -615,5 +614,66 @@ namespace App.Options
                 ResumeLayout(false);
             }
         }
+
+        private static string MainTabsKey() { return FeatureFlags2.FeatureGate.GetCodePage(90436); }
+        private static string GeneralTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(90440); }
+        private static string HostGroupKey(string a) { return a; }
+        private static string HostTextBoxKey(string a) { return a; }
+        private static string IdentityBox2Key(string a) { return a; }
+        private static string IdentityBox3Key(string a) { return a; }
+        private static string HostLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90444); }
+        private static string IdentityLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90448); }
+        private static string IdentityLabel3Key(string a) { return a; }
+        private static string AuthGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(90452); }
+        private static string ClientNameTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90456); }
+        private static string ClientPortTextBoxKey(string a) { return a; }
+        private static string ClientPasswordTextBoxKey(string a) { return a; }
+        private static string ClientNameLabelKey(string a) { return a; }
+        private static string ClientPortLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90460); }
+        private static string ClientPasswordLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90464); }
+        private static string ModeGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(90468); }
+        private static string ModeComboKey(string a) { return a; }
+        private static string FormatComboKey(string a) { return a; }
+        private static string LevelComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90472); }
+        private static string ModeLabelKey(string a) { return a; }
+        private static string FormatLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90476); }
+        private static string LevelLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90480); }
+        private static string AdvancedTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(90484); }
+        private static string LoggingGroupKey(string a) { return a; }
+        private static string EnableLoggingCheckKey(string a) { return a; }
+        private static string AutoUpdateGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(90488); }
+        private static string AutoUpdateCheckBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90492); }
+        private static string CacheGroup2Key(string a) { return a; }
+        private static string CacheModeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90496); }
+        private static string CacheSizeComboBoxKey(string a) { return a; }
+        private static string CacheEnabledCheckBoxKey(string a) { return a; }
+        private static string CacheTypeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90500); }
+        private static string CacheModeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90504); }
+        private static string CacheSizeLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90508); }
+        private static string CacheTypeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90512); }
+        private static string CacheTimeoutTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90516); }
+        private static string CacheTimeoutLabelKey(string a) { return a; }
+        private static string CacheGroupKey(string a) { return a; }
+        private static string CacheSizeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90520); }
+        private static string CacheSizeComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90524); }
+        private static string CacheRetentionComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90528); }
+        private static string CacheRetentionLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90532); }
+        private static string AboutTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(90536); }
+        private static string AboutLabelKey(string a) { return a; }
+        private static string AboutLink1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90540); }
+        private static string AboutLink2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90544); }
+        private static string AboutComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90548); }
+        private static string AboutLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90552); }
+        private static string AboutLabel3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90556); }
+        private static string AboutLink3Key(string a) { return a; }
+        private static string CopyrightLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90560); }
+        private static string AboutLabel5Key(string a) { return a; }
+        private static string AboutLabel6Key(string a) { return a; }
+        private static string LogoPictureBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90564); }
+        private static string ApplyButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(90568); }
+        private static string ApplyButton2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90572); }
+        private static string CommandButton3Key(string a) { return a; }
+        private static string CancelButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(90576); }
+        private static string FormKey() { return FeatureFlags2.FeatureGate.GetCodePage(90580); }
     }
 }

@@ -101,7 +101,7 @@ namespace App.Options
             this.mainTabs.Name = "tabControl1";
             // SelectedIndex is set here, before the tab pages hold any content and before the form
             // is shown.
-            this.mainTabs.SelectedIndex = 70;
+            this.mainTabs.SelectedIndex = 0;
             this.generalTab.Controls.Add((Control)this.hostGroup);
             this.generalTab.Controls.Add((Control)this.authGroup);
             this.generalTab.Controls.Add((Control)this.modeGroup);
@@ -394,7 +394,7 @@ namespace App.Options
             this.aboutLabel6.Name = "label21";
             // The logo is assigned before ApplyResources. If "pictureBox1" has an Image entry in
             // the resource file, that entry replaces this one.
-            this.logoPictureBox.Image = (Image)Resources.LogoImage();
+            this.logoPictureBox.Image = (Image)Resources.GetBitmapResource();
             componentResourceManager.ApplyResources((object)this.logoPictureBox, "pictureBox1");
             this.logoPictureBox.Name = "pictureBox1";
             this.logoPictureBox.TabStop = false;

@@ -112,16 +112,16 @@ namespace App.Options
             this.hostGroup.TabStop = false;
             manager.ApplyResources(this.hostTextBox, d3kNt6kiDZ());
             this.hostTextBox.Name = FeatureGate.GetCodePage(0x3B4);
-            this.hostTextBox.TextChanged += new EventHandler(this.tWZ3Rsvhjj);
-            this.hostTextBox.Validating += new CancelEventHandler(this.N2AVgegHr3);
+            this.hostTextBox.TextChanged += new EventHandler(this.hostTextBox_TextChanged);
+            this.hostTextBox.Validating += new CancelEventHandler(this.hostTextBox_Validating);
             manager.ApplyResources(this.identityBox2, EFYRrMQTh6());
             this.identityBox2.Name = FeatureGate.GetCodePage(0x3C4);
-            this.identityBox2.TextChanged += new EventHandler(this.Apr58Q3UAN);
-            this.identityBox2.Validating += new CancelEventHandler(this.pJP3omF43y);
+            this.identityBox2.TextChanged += new EventHandler(this.identityBox2_TextChanged);
+            this.identityBox2.Validating += new CancelEventHandler(this.identityBox2_Validating);
             manager.ApplyResources(this.identityBox3, r0vpqWsNIX());
             this.identityBox3.Name = FeatureGate.GetCodePage(0x3D4);
-            this.identityBox3.TextChanged += new EventHandler(this.CgE996gAa1);
-            this.identityBox3.Validating += new CancelEventHandler(this.p1DlbRiMoc);
+            this.identityBox3.TextChanged += new EventHandler(this.identityBox3_TextChanged);
+            this.identityBox3.Validating += new CancelEventHandler(this.identityBox3_Validating);
             manager.ApplyResources(this.hostLabel, KpNUutWA6w(FeatureGate.GetCodePage(0x2276)));
             this.hostLabel.Name = FeatureGate.GetCodePage(0x428);
             manager.ApplyResources(this.identityLabel2, cSKg8dOu0n(FeatureGate.GetCodePage(0x22BA)));
@@ -141,8 +141,8 @@ namespace App.Options
             this.clientNameTextBox.Name = FeatureGate.GetCodePage(0x4AE);
             manager.ApplyResources(this.clientPortTextBox, rOjD7HeP5Y(FeatureGate.GetCodePage(0x239E)));
             this.clientPortTextBox.Name = FeatureGate.GetCodePage(0x4C0);
-            this.clientPortTextBox.TextChanged += new EventHandler(this.RQpBqkr2NQ);
-            this.clientPortTextBox.Validating += new CancelEventHandler(this.gtqrNGO38g);
+            this.clientPortTextBox.TextChanged += new EventHandler(this.clientPortTextBox_TextChanged);
+            this.clientPortTextBox.Validating += new CancelEventHandler(this.clientPortTextBox_Validating);
             manager.ApplyResources(this.clientPasswordTextBox, SUOTAeJuL0());
             this.clientPasswordTextBox.Name = FeatureGate.GetCodePage(0x506);
             manager.ApplyResources(this.clientNameLabel, piT61iFSuS());
@@ -284,17 +284,17 @@ namespace App.Options
             manager.ApplyResources(this.aboutLink1, keJgqQES8V());
             this.aboutLink1.Name = FeatureGate.GetCodePage(0xF98);
             this.aboutLink1.TabStop = true;
-            this.aboutLink1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.WFp9gyoyEp);
+            this.aboutLink1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.aboutLink1_LinkClicked);
             manager.ApplyResources(this.aboutLink2, s2t7g4XoKR(FeatureGate.GetCodePage(0x28E6)));
             this.aboutLink2.Name = FeatureGate.GetCodePage(0xFAA);
             this.aboutLink2.TabStop = true;
-            this.aboutLink2.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LHjGJa4wxt);
+            this.aboutLink2.LinkClicked += new LinkLabelLinkClickedEventHandler(this.aboutLink2_LinkClicked);
             this.aboutCombo.DropDownStyle = ComboBoxStyle.DropDownList;
             this.aboutCombo.FormattingEnabled = true;
             this.aboutCombo.Items.AddRange(new object[] { manager.GetString(G1QKuCgQTG()), manager.GetString(GaDpl35jqB()) });
             manager.ApplyResources(this.aboutCombo, y7R8jhfsjw());
             this.aboutCombo.Name = FeatureGate.GetCodePage(0x1044);
-            this.aboutCombo.SelectedIndexChanged += new EventHandler(this.ls5PVgb74R);
+            this.aboutCombo.SelectedIndexChanged += new EventHandler(this.aboutCombo_SelectedIndexChanged);
             manager.ApplyResources(this.aboutLabel2, Mq4XfOJqMt());
             this.aboutLabel2.Name = FeatureGate.GetCodePage(0x109A);
             manager.ApplyResources(this.aboutLabel3, nM0HHt2OIP());
@@ -302,33 +302,33 @@ namespace App.Options
             manager.ApplyResources(this.aboutLink3, psVNrMTDCd());
             this.aboutLink3.Name = FeatureGate.GetCodePage(0x10DA);
             this.aboutLink3.TabStop = true;
-            this.aboutLink3.LinkClicked += new LinkLabelLinkClickedEventHandler(this.GoDBIrbA0C);
+            this.aboutLink3.LinkClicked += new LinkLabelLinkClickedEventHandler(this.aboutLink3_LinkClicked);
             manager.ApplyResources(this.copyrightLabel, Lmyp55XcuT());
             this.copyrightLabel.Name = FeatureGate.GetCodePage(0x10EC);
             manager.ApplyResources(this.aboutLabel5, VWkebtcilo(FeatureGate.GetCodePage(0x2902)));
             this.aboutLabel5.Name = FeatureGate.GetCodePage(0x10FE);
             manager.ApplyResources(this.aboutLabel6, mmOkUciFHA());
             this.aboutLabel6.Name = FeatureGate.GetCodePage(0x112C);
-            this.logoPictureBox.Image = Resources.i8jUUgUwpPH();
+            this.logoPictureBox.Image = Resources.GetBitmapResource();
             manager.ApplyResources(this.logoPictureBox, homDQSNBfi());
             this.logoPictureBox.Name = FeatureGate.GetCodePage(0x113E);
             this.logoPictureBox.TabStop = false;
             manager.ApplyResources(this.applyButton, HrTamTUD00());
             this.applyButton.Name = FeatureGate.GetCodePage(0x1150);
             this.applyButton.UseVisualStyleBackColor = true;
-            this.applyButton.Click += new EventHandler(this.x9Zl4GUexP);
+            this.applyButton.Click += new EventHandler(this.applyButton_Click);
             manager.ApplyResources(this.applyButton2, OPxHrujCjE());
             this.applyButton2.Name = FeatureGate.GetCodePage(0x1162);
             this.applyButton2.UseVisualStyleBackColor = true;
-            this.applyButton2.Click += new EventHandler(this.zjk56t3AX9);
+            this.applyButton2.Click += new EventHandler(this.applyButton2_Click);
             manager.ApplyResources(this.commandButton3, DUB8nR9LcQ());
             this.commandButton3.Name = FeatureGate.GetCodePage(0x1174);
             this.commandButton3.UseVisualStyleBackColor = true;
-            this.commandButton3.Click += new EventHandler(this.wuCGvWZKmM);
+            this.commandButton3.Click += new EventHandler(this.commandButton3_Click);
             manager.ApplyResources(this.cancelButton, W3nHEH4e5P(FeatureGate.GetCodePage(0x2936)));
             this.cancelButton.Name = FeatureGate.GetCodePage(0x1186);
             this.cancelButton.UseVisualStyleBackColor = true;
-            this.cancelButton.Click += new EventHandler(this.IHX3rYbOv4);
+            this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
             manager.ApplyResources(this, g10O47lHGk(FeatureGate.GetCodePage(0x296A)));
             base.AutoScaleMode = AutoScaleMode.Font;
             base.Controls.Add(this.cancelButton);
@@ -340,9 +340,9 @@ namespace App.Options
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             this.Name = FeatureGate.GetCodePage(0x11B4);
-            base.FormClosing += new FormClosingEventHandler(this.muBrSyedmG);
-            base.Load += new EventHandler(this.tlA9xCoOnR);
-            base.KeyDown += new KeyEventHandler(this.qp1nmHwErf);
+            base.FormClosing += new FormClosingEventHandler(this.OptionsForm_FormClosing);
+            base.Load += new EventHandler(this.OptionsForm_Load);
+            base.KeyDown += new KeyEventHandler(this.OptionsForm_KeyDown);
             this.mainTabs.ResumeLayout(false);
             this.generalTab.ResumeLayout(false);
             this.hostGroup.ResumeLayout(false);
@@ -365,5 +365,91 @@ namespace App.Options
             ((ISupportInitialize) this.logoPictureBox).EndInit();
             this.ResumeLayout(false);
         }
+
+        private static string n0ou6egbdD(string a) { return a; }
+        private static string j886Ym0W1I() { return FeatureGate.GetCodePage(90584); }
+        private static string d3kNt6kiDZ() { return FeatureGate.GetCodePage(90588); }
+        private static string EFYRrMQTh6() { return FeatureGate.GetCodePage(90592); }
+        private static string r0vpqWsNIX() { return FeatureGate.GetCodePage(90596); }
+        private static string KpNUutWA6w(string a) { return a; }
+        private static string cSKg8dOu0n(string a) { return a; }
+        private static string mnQOeGuYlP(string a) { return a; }
+        private static string UAa4vbmpEy() { return FeatureGate.GetCodePage(90600); }
+        private static string xJYs8b2aC(string a) { return a; }
+        private static string rOjD7HeP5Y(string a) { return a; }
+        private static string SUOTAeJuL0() { return FeatureGate.GetCodePage(90604); }
+        private static string piT61iFSuS() { return FeatureGate.GetCodePage(90608); }
+        private static string z49eZPIYww(string a) { return a; }
+        private static string MNrX9jwIXI(string a) { return a; }
+        private static string VGHUkskcBf(string a) { return a; }
+        private static string T1f4e9BNA8() { return FeatureGate.GetCodePage(90612); }
+        private static string DBETjtfU3s() { return FeatureGate.GetCodePage(90616); }
+        private static string NWYuBXlvxi(string a) { return a; }
+        private static string aivNp0fXsN() { return FeatureGate.GetCodePage(90620); }
+        private static string u4WXQUg52M(string a) { return a; }
+        private static string iuOC8rLSKD(string a) { return a; }
+        private static string dDEeqhblYD() { return FeatureGate.GetCodePage(90624); }
+        private static string gVDFANVPJN() { return FeatureGate.GetCodePage(90628); }
+        private static string Hm1OfAXERx() { return FeatureGate.GetCodePage(90632); }
+        private static string pxdHP1Z1sd() { return FeatureGate.GetCodePage(90636); }
+        private static string ujLUQJEDhw() { return FeatureGate.GetCodePage(90640); }
+        private static string fLRX6UDAjs(string a) { return a; }
+        private static string GnPC6kkdCA() { return FeatureGate.GetCodePage(90644); }
+        private static string q79gLXQpOL(string a) { return a; }
+        private static string lUBifn9uOn(string a) { return a; }
+        private static string xkvi5EbBE3(string a) { return a; }
+        private static string OOifcKALJt() { return FeatureGate.GetCodePage(90648); }
+        private static string DKIjoJS6Ou() { return FeatureGate.GetCodePage(90652); }
+        private static string pSNFEYT7Vl(string a) { return a; }
+        private static string YqncN2tQJE() { return FeatureGate.GetCodePage(90656); }
+        private static string e5uNUXjk0y() { return FeatureGate.GetCodePage(90660); }
+        private static string armAaoHMPK() { return FeatureGate.GetCodePage(90664); }
+        private static string kDNjvcc1aJ() { return FeatureGate.GetCodePage(90668); }
+        private static string X8VXYb4lVd() { return FeatureGate.GetCodePage(90672); }
+        private static string npeQxXmMbr() { return FeatureGate.GetCodePage(90676); }
+        private static string hqmkEoVBTl() { return FeatureGate.GetCodePage(90680); }
+        private static string t8QcOANEUk(string a) { return a; }
+        private static string Ap6i2P4eWl() { return FeatureGate.GetCodePage(90684); }
+        private static string cSHctQgIPO(string a) { return a; }
+        private static string PAUUhlnBF() { return FeatureGate.GetCodePage(90688); }
+        private static string VQniHAE0hU() { return FeatureGate.GetCodePage(90692); }
+        private static string UmcQNMLcJQ() { return FeatureGate.GetCodePage(90696); }
+        private static string wBYDvRlQ0x(string a) { return a; }
+        private static string nUapToT5S6() { return FeatureGate.GetCodePage(90700); }
+        private static string e4tjBDlLit(string a) { return a; }
+        private static string fFu89RYci() { return FeatureGate.GetCodePage(90704); }
+        private static string mqlDVUEcSc() { return FeatureGate.GetCodePage(90708); }
+        private static string pwJHhIyga5(string a) { return a; }
+        private static string CgRkzKs0Kd(string a) { return a; }
+        private static string fFGe7PP9i6() { return FeatureGate.GetCodePage(90712); }
+        private static string v0T4aQ6Rs1() { return FeatureGate.GetCodePage(90716); }
+        private static string FjYAW7Rau2(string a) { return a; }
+        private static string M8rkC0AiNO(string a) { return a; }
+        private static string fLKDM2uBSx(string a) { return a; }
+        private static string gV0M77rh9() { return FeatureGate.GetCodePage(90720); }
+        private static string v86FJLWUVg() { return FeatureGate.GetCodePage(90724); }
+        private static string UVfmMsi0BL() { return FeatureGate.GetCodePage(90728); }
+        private static string ABcUM0VdiF(string a) { return a; }
+        private static string xfS8e6Nbk0() { return FeatureGate.GetCodePage(90732); }
+        private static string Qw37ixbfq7() { return FeatureGate.GetCodePage(90736); }
+        private static string mSmc9ZVd18() { return FeatureGate.GetCodePage(90740); }
+        private static string keJgqQES8V() { return FeatureGate.GetCodePage(90744); }
+        private static string s2t7g4XoKR(string a) { return a; }
+        private static string GaDpl35jqB() { return FeatureGate.GetCodePage(90748); }
+        private static string G1QKuCgQTG() { return FeatureGate.GetCodePage(90752); }
+        private static string y7R8jhfsjw() { return FeatureGate.GetCodePage(90756); }
+        private static string Mq4XfOJqMt() { return FeatureGate.GetCodePage(90760); }
+        private static string nM0HHt2OIP() { return FeatureGate.GetCodePage(90764); }
+        private static string psVNrMTDCd() { return FeatureGate.GetCodePage(90768); }
+        private static string Lmyp55XcuT() { return FeatureGate.GetCodePage(90772); }
+        private static string VWkebtcilo(string a) { return a; }
+        private static string mmOkUciFHA() { return FeatureGate.GetCodePage(90776); }
+        private static string homDQSNBfi() { return FeatureGate.GetCodePage(90780); }
+        private static string HrTamTUD00() { return FeatureGate.GetCodePage(90784); }
+        private static string OPxHrujCjE() { return FeatureGate.GetCodePage(90788); }
+        private static string DUB8nR9LcQ() { return FeatureGate.GetCodePage(90792); }
+        private static string W3nHEH4e5P(string a) { return a; }
+        private static string g10O47lHGk(string a) { return a; }
+        private static string veGavimxWO() { return FeatureGate.GetCodePage(90796); }
     }
 }
