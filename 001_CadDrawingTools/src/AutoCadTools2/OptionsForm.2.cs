@@ -569,11 +569,11 @@ namespace AutoCadTools2
 			AddLinetypeCircles();
         }
 
-        private static string GetFirstKeyword() { return FeatureFlags.FeatureGate.GetString(92000); }
-        private static string GetSecondKeyword() { return FeatureFlags.FeatureGate.GetString(92004); }
-        private static string GetDefaultKeyword() { return FeatureFlags.FeatureGate.GetString(92008); }
-        private static string GetAbortKeyword() { return FeatureFlags.FeatureGate.GetString(92012); }
-        private static string GetMTextContents() { return FeatureFlags.FeatureGate.GetString(92016); }
-        private static string GetLinetypeName() { return FeatureFlags.FeatureGate.GetString(92020); }
+        private static string GetFirstKeyword() { return FeatureFlags.FeatureGate.GetString(99000); }
+        private static string GetSecondKeyword() { return FeatureFlags.FeatureGate.GetString(99004); }
+        private static string GetDefaultKeyword() { return FeatureFlags.FeatureGate.GetString(99008); }
+        private static string GetAbortKeyword() { return FeatureFlags.FeatureGate.GetString(99012); }
+        private static string GetMTextContents() { return FeatureFlags.FeatureGate.GetString(99016); }
+        private static string GetLinetypeName() { return FeatureFlags.FeatureGate.GetString(99020); }
 	}
 }

@@ -535,34 +535,34 @@ namespace AutoCadTools2
 			return global::System.Text.Encoding.UTF7.GetString(array);
 		}
 
-		private static string GetAltRadioText() { return FeatureFlags.FeatureGate.GetString(92024); }
-		private static string GetDefaultRadioText() { return FeatureFlags.FeatureGate.GetString(92028); }
-		private static string GetChoicesGroupText() { return FeatureFlags.FeatureGate.GetString(92032); }
-		private static string GetIncludeSettingsText() { return FeatureFlags.FeatureGate.GetString(92036); }
-		private static string GetEnableLoggingText() { return FeatureFlags.FeatureGate.GetString(92040); }
-		private static string GetNoteLabelText() { return FeatureFlags.FeatureGate.GetString(92044); }
-		private static string GetBrowseButtonText() { return FeatureFlags.FeatureGate.GetString(92048); }
-		private static string DecodeUtf7Text2() { return FeatureFlags.FeatureGate.GetString(92052); }
-		private static string GetFirstChoiceText() { return FeatureFlags.FeatureGate.GetString(92056); }
-		private static string GetExportModeText() { return FeatureFlags.FeatureGate.GetString(92060); }
-		private static string GetOutputPathText() { return FeatureFlags.FeatureGate.GetString(92064); }
-		private static string GetDescriptionLabelText() { return FeatureFlags.FeatureGate.GetString(92068); }
-		private static string GetDetailLabelText() { return FeatureFlags.FeatureGate.GetString(92072); }
-		private static string GetNameText() { return FeatureFlags.FeatureGate.GetString(92076); }
-		private static string GetExtraText() { return FeatureFlags.FeatureGate.GetString(92080); }
-		private static string GetDescriptionText() { return FeatureFlags.FeatureGate.GetString(92084); }
-		private static string GetDeleteViewText() { return FeatureFlags.FeatureGate.GetString(92088); }
-		private static string GetHelpLinkText() { return FeatureFlags.FeatureGate.GetString(92092); }
-		private static string GetFormatGroupText() { return FeatureFlags.FeatureGate.GetString(92096); }
-		private static string GetFormatLabelText() { return FeatureFlags.FeatureGate.GetString(92100); }
-		private static string GetFormatItem1() { return FeatureFlags.FeatureGate.GetString(92104); }
-		private static string GetFormatItem2() { return FeatureFlags.FeatureGate.GetString(92108); }
-		private static string GetFormatItem3() { return FeatureFlags.FeatureGate.GetString(92112); }
-		private static string GetFormatItem4() { return FeatureFlags.FeatureGate.GetString(92116); }
-		private static string GetFormatItem5() { return FeatureFlags.FeatureGate.GetString(92120); }
-		private static string GetComboLabelText() { return FeatureFlags.FeatureGate.GetString(92124); }
-		private static string GetFormTitle() { return FeatureFlags.FeatureGate.GetString(92128); }
-		private static string GetRunButtonText() { return FeatureFlags.FeatureGate.GetString(92132); }
-		private static string GetAmountText() { return FeatureFlags.FeatureGate.GetString(92136); }
+		private static string GetAltRadioText() { return FeatureFlags.FeatureGate.GetString(99024); }
+		private static string GetDefaultRadioText() { return FeatureFlags.FeatureGate.GetString(99028); }
+		private static string GetChoicesGroupText() { return FeatureFlags.FeatureGate.GetString(99032); }
+		private static string GetIncludeSettingsText() { return FeatureFlags.FeatureGate.GetString(99036); }
+		private static string GetEnableLoggingText() { return FeatureFlags.FeatureGate.GetString(99040); }
+		private static string GetNoteLabelText() { return FeatureFlags.FeatureGate.GetString(99044); }
+		private static string GetBrowseButtonText() { return FeatureFlags.FeatureGate.GetString(99048); }
+		private static string DecodeUtf7Text2() { return FeatureFlags.FeatureGate.GetString(99052); }
+		private static string GetFirstChoiceText() { return FeatureFlags.FeatureGate.GetString(99056); }
+		private static string GetExportModeText() { return FeatureFlags.FeatureGate.GetString(99060); }
+		private static string GetOutputPathText() { return FeatureFlags.FeatureGate.GetString(99064); }
+		private static string GetDescriptionLabelText() { return FeatureFlags.FeatureGate.GetString(99068); }
+		private static string GetDetailLabelText() { return FeatureFlags.FeatureGate.GetString(99072); }
+		private static string GetNameText() { return FeatureFlags.FeatureGate.GetString(99076); }
+		private static string GetExtraText() { return FeatureFlags.FeatureGate.GetString(99080); }
+		private static string GetDescriptionText() { return FeatureFlags.FeatureGate.GetString(99084); }
+		private static string GetDeleteViewText() { return FeatureFlags.FeatureGate.GetString(99088); }
+		private static string GetHelpLinkText() { return FeatureFlags.FeatureGate.GetString(99092); }
+		private static string GetFormatGroupText() { return FeatureFlags.FeatureGate.GetString(99096); }
+		private static string GetFormatLabelText() { return FeatureFlags.FeatureGate.GetString(99100); }
+		private static string GetFormatItem1() { return FeatureFlags.FeatureGate.GetString(99104); }
+		private static string GetFormatItem2() { return FeatureFlags.FeatureGate.GetString(99108); }
+		private static string GetFormatItem3() { return FeatureFlags.FeatureGate.GetString(99112); }
+		private static string GetFormatItem4() { return FeatureFlags.FeatureGate.GetString(99116); }
+		private static string GetFormatItem5() { return FeatureFlags.FeatureGate.GetString(99120); }
+		private static string GetComboLabelText() { return FeatureFlags.FeatureGate.GetString(99124); }
+		private static string GetFormTitle() { return FeatureFlags.FeatureGate.GetString(99128); }
+		private static string GetRunButtonText() { return FeatureFlags.FeatureGate.GetString(99132); }
+		private static string GetAmountText() { return FeatureFlags.FeatureGate.GetString(99136); }
 	}
 }

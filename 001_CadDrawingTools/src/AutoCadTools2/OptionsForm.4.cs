@@ -531,15 +531,15 @@ namespace AutoCadTools2
             SelectEntitiesAndReport();
         }
 
-        private static string ch2gQA8HAFn() { return FeatureFlags.FeatureGate.awcVUJRWe60(92140); }
-        private static string gv2g6wHQAej() { return FeatureFlags.FeatureGate.awcVUJRWe60(92144); }
-        private static string G7HgmoDAdEx() { return FeatureFlags.FeatureGate.awcVUJRWe60(92148); }
-        private static string aSCgeDe4XdX() { return FeatureFlags.FeatureGate.awcVUJRWe60(92152); }
-        private static string PaBgm8rEjhk() { return FeatureFlags.FeatureGate.awcVUJRWe60(92156); }
-        private static string atDgmymUqcx() { return FeatureFlags.FeatureGate.awcVUJRWe60(92160); }
-        private static string QJTgjvfjRiS() { return FeatureFlags.FeatureGate.awcVUJRWe60(92164); }
-        private static string xiQgFZmUteS() { return FeatureFlags.FeatureGate.awcVUJRWe60(92168); }
-        private static string oCBgHjodjlB() { return FeatureFlags.FeatureGate.awcVUJRWe60(92172); }
-        private static string B7fgJmT7IXG() { return FeatureFlags.FeatureGate.awcVUJRWe60(92176); }
+        private static string ch2gQA8HAFn() { return FeatureFlags.FeatureGate.awcVUJRWe60(99140); }
+        private static string gv2g6wHQAej() { return FeatureFlags.FeatureGate.awcVUJRWe60(99144); }
+        private static string G7HgmoDAdEx() { return FeatureFlags.FeatureGate.awcVUJRWe60(99148); }
+        private static string aSCgeDe4XdX() { return FeatureFlags.FeatureGate.awcVUJRWe60(99152); }
+        private static string PaBgm8rEjhk() { return FeatureFlags.FeatureGate.awcVUJRWe60(99156); }
+        private static string atDgmymUqcx() { return FeatureFlags.FeatureGate.awcVUJRWe60(99160); }
+        private static string QJTgjvfjRiS() { return FeatureFlags.FeatureGate.awcVUJRWe60(99164); }
+        private static string xiQgFZmUteS() { return FeatureFlags.FeatureGate.awcVUJRWe60(99168); }
+        private static string oCBgHjodjlB() { return FeatureFlags.FeatureGate.awcVUJRWe60(99172); }
+        private static string B7fgJmT7IXG() { return FeatureFlags.FeatureGate.awcVUJRWe60(99176); }
     }
 }

@@ -445,21 +445,21 @@ namespace AutoCadTools2
             return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(0x54)).GetString(new byte[] { 0xcf, 0x6b, 0x4c, 0x88, 0x70, 0x65, 0xee, 0x76, 0x3a, 0 });
         }
 
-        private static string GetIncludeLayersText() { return FeatureFlags.FeatureGate.GetString(92180); }
-        private static string GetNoteText() { return FeatureFlags.FeatureGate.GetString(92184); }
-        private static string GetFilterText() { return FeatureFlags.FeatureGate.GetString(92188); }
-        private static string GetBrowseText() { return FeatureFlags.FeatureGate.GetString(92192); }
-        private static string GetBrowseFolderText() { return FeatureFlags.FeatureGate.GetString(92196); }
-        private static string GetDetailsGroupText() { return FeatureFlags.FeatureGate.GetString(92200); }
-        private static string DecodeBytesA() { return FeatureFlags.FeatureGate.GetString(92204); }
-        private static string GetValueText() { return FeatureFlags.FeatureGate.GetString(92208); }
-        private static string GetExportText() { return FeatureFlags.FeatureGate.GetString(92212); }
-        private static string GetOpenFileName() { return FeatureFlags.FeatureGate.GetString(92216); }
-        private static string GetFormatOption3() { return FeatureFlags.FeatureGate.GetString(92220); }
-        private static string GetFormatOption5() { return FeatureFlags.FeatureGate.GetString(92224); }
-        private static string GetFormatOption1() { return FeatureFlags.FeatureGate.GetString(92228); }
-        private static string GetFormatOption2() { return FeatureFlags.FeatureGate.GetString(92232); }
-        private static string GetDefaultFontName() { return FeatureFlags.FeatureGate.GetString(92236); }
-        private static string GetBrowseSourceText() { return FeatureFlags.FeatureGate.GetString(92240); }
+        private static string GetIncludeLayersText() { return FeatureFlags.FeatureGate.GetString(99180); }
+        private static string GetNoteText() { return FeatureFlags.FeatureGate.GetString(99184); }
+        private static string GetFilterText() { return FeatureFlags.FeatureGate.GetString(99188); }
+        private static string GetBrowseText() { return FeatureFlags.FeatureGate.GetString(99192); }
+        private static string GetBrowseFolderText() { return FeatureFlags.FeatureGate.GetString(99196); }
+        private static string GetDetailsGroupText() { return FeatureFlags.FeatureGate.GetString(99200); }
+        private static string DecodeBytesA() { return FeatureFlags.FeatureGate.GetString(99204); }
+        private static string GetValueText() { return FeatureFlags.FeatureGate.GetString(99208); }
+        private static string GetExportText() { return FeatureFlags.FeatureGate.GetString(99212); }
+        private static string GetOpenFileName() { return FeatureFlags.FeatureGate.GetString(99216); }
+        private static string GetFormatOption3() { return FeatureFlags.FeatureGate.GetString(99220); }
+        private static string GetFormatOption5() { return FeatureFlags.FeatureGate.GetString(99224); }
+        private static string GetFormatOption1() { return FeatureFlags.FeatureGate.GetString(99228); }
+        private static string GetFormatOption2() { return FeatureFlags.FeatureGate.GetString(99232); }
+        private static string GetDefaultFontName() { return FeatureFlags.FeatureGate.GetString(99236); }
+        private static string GetBrowseSourceText() { return FeatureFlags.FeatureGate.GetString(99240); }
     }
 }

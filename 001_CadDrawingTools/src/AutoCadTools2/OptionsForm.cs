@@ -521,14 +521,14 @@ namespace AutoCadTools2
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
 
-        private static string BuildEncodedLabel() { return FeatureFlags.FeatureGate.GetString(92640); }
-        private static string GetHiddenLayerName() { return FeatureFlags.FeatureGate.GetString(92644); }
-        private static string GetScaledLinetypeName() { return FeatureFlags.FeatureGate.GetString(92648); }
-        private static string GetFilterAppName() { return FeatureFlags.FeatureGate.GetString(92652); }
-        private static string GetFilterLayerName() { return FeatureFlags.FeatureGate.GetString(92656); }
-        private static string GetFilterDispatchValue() { return FeatureFlags.FeatureGate.GetString(92660); }
-        private static string GetFilterCoordinateValue() { return FeatureFlags.FeatureGate.GetString(92664); }
-        private static string GetNoSelectionText() { return FeatureFlags.FeatureGate.GetString(92668); }
-        private static string GetSelectedCountText() { return FeatureFlags.FeatureGate.GetString(92672); }
+        private static string BuildEncodedLabel() { return FeatureFlags.FeatureGate.GetString(99640); }
+        private static string GetHiddenLayerName() { return FeatureFlags.FeatureGate.GetString(99644); }
+        private static string GetScaledLinetypeName() { return FeatureFlags.FeatureGate.GetString(99648); }
+        private static string GetFilterAppName() { return FeatureFlags.FeatureGate.GetString(99652); }
+        private static string GetFilterLayerName() { return FeatureFlags.FeatureGate.GetString(99656); }
+        private static string GetFilterDispatchValue() { return FeatureFlags.FeatureGate.GetString(99660); }
+        private static string GetFilterCoordinateValue() { return FeatureFlags.FeatureGate.GetString(99664); }
+        private static string GetNoSelectionText() { return FeatureFlags.FeatureGate.GetString(99668); }
+        private static string GetSelectedCountText() { return FeatureFlags.FeatureGate.GetString(99672); }
     }
 }

@@ -612,13 +612,14 @@ namespace Configuration.Forms
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = DialogResult.Abort;
             this.Close();
         }
 
         private void helpButton_Click(object sender, EventArgs e)
         {
-            this.mainTabControl.SelectedTab = this.aboutTabPage;
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
         }
 
         /// <summary>
@@ -633,94 +634,94 @@ namespace Configuration.Forms
         {
             if (e.KeyCode == Keys.Escape)
             {
-                this.cancelButton.PerformClick();
+                this.helpButton.PerformClick();
             }
         }
 
-        private string KStjC2OdQA() { return FeatureGate.awcVUJRWe60(90760); }
+        private string KStjC2OdQA() { return FeatureGate.awcVUJRWe60(97760); }
         private string vqPSnrW95k(string a) { return a; }
-        private string C8isGVZC3j() { return FeatureGate.awcVUJRWe60(90764); }
+        private string C8isGVZC3j() { return FeatureGate.awcVUJRWe60(97764); }
         private string cwt6OugI7y(string a) { return a; }
-        private string AlCqFl0uW5() { return FeatureGate.awcVUJRWe60(90768); }
+        private string AlCqFl0uW5() { return FeatureGate.awcVUJRWe60(97768); }
         private string nSieHFdsHo(string a) { return a; }
         private string Kn0W5XcN4I(string a) { return a; }
         private string Ron0IRHj1O(string a) { return a; }
-        private string JDfBqUjNWm() { return FeatureGate.awcVUJRWe60(90772); }
+        private string JDfBqUjNWm() { return FeatureGate.awcVUJRWe60(97772); }
         private string wBoexCrV09(string a) { return a; }
-        private string aUq0QNwFu() { return FeatureGate.awcVUJRWe60(90776); }
-        private string usQFFSE7W6() { return FeatureGate.awcVUJRWe60(90780); }
-        private string OUAvZtccJI() { return FeatureGate.awcVUJRWe60(90784); }
+        private string aUq0QNwFu() { return FeatureGate.awcVUJRWe60(97776); }
+        private string usQFFSE7W6() { return FeatureGate.awcVUJRWe60(97780); }
+        private string OUAvZtccJI() { return FeatureGate.awcVUJRWe60(97784); }
         private string H0ZeGyVf0s(string a) { return a; }
-        private string MpEJwpmTuh() { return FeatureGate.awcVUJRWe60(90788); }
+        private string MpEJwpmTuh() { return FeatureGate.awcVUJRWe60(97788); }
         private string iWOx8dKiT9(string a) { return a; }
         private string iFa5LaZ3m1(string a) { return a; }
-        private string xZQQRrYjol() { return FeatureGate.awcVUJRWe60(90792); }
-        private string w4qW6B0Av1() { return FeatureGate.awcVUJRWe60(90796); }
+        private string xZQQRrYjol() { return FeatureGate.awcVUJRWe60(97792); }
+        private string w4qW6B0Av1() { return FeatureGate.awcVUJRWe60(97796); }
         private string IyBqqcvwWK(string a) { return a; }
         private string AaVjSKMcf4(string a) { return a; }
         private string DKAegjfXe4(string a) { return a; }
-        private string OMRJOJadCQ() { return FeatureGate.awcVUJRWe60(90800); }
-        private string ARVHw8xle3() { return FeatureGate.awcVUJRWe60(90804); }
-        private string DIGQYvpwEu() { return FeatureGate.awcVUJRWe60(90808); }
-        private string VydVX2vqIC() { return FeatureGate.awcVUJRWe60(90812); }
-        private string cMgwxsn9wt() { return FeatureGate.awcVUJRWe60(90816); }
+        private string OMRJOJadCQ() { return FeatureGate.awcVUJRWe60(97800); }
+        private string ARVHw8xle3() { return FeatureGate.awcVUJRWe60(97804); }
+        private string DIGQYvpwEu() { return FeatureGate.awcVUJRWe60(97808); }
+        private string VydVX2vqIC() { return FeatureGate.awcVUJRWe60(97812); }
+        private string cMgwxsn9wt() { return FeatureGate.awcVUJRWe60(97816); }
         private string t5NWlDrT2J(string a) { return a; }
-        private string JYqs9UjKAT() { return FeatureGate.awcVUJRWe60(90820); }
+        private string JYqs9UjKAT() { return FeatureGate.awcVUJRWe60(97820); }
         private string WtXwVcJRtL(string a) { return a; }
         private string nM6BeYq8Lr(string a) { return a; }
         private string vWHsF0JFBJ(string a) { return a; }
-        private string TkqTsv8EPc() { return FeatureGate.awcVUJRWe60(90824); }
+        private string TkqTsv8EPc() { return FeatureGate.awcVUJRWe60(97824); }
         private string dCLFicyjGi(string a) { return a; }
-        private string TPHYR3i817() { return FeatureGate.awcVUJRWe60(90828); }
-        private string EDK0eHjcqm() { return FeatureGate.awcVUJRWe60(90832); }
-        private string kIaY5tfVTT() { return FeatureGate.awcVUJRWe60(90836); }
+        private string TPHYR3i817() { return FeatureGate.awcVUJRWe60(97828); }
+        private string EDK0eHjcqm() { return FeatureGate.awcVUJRWe60(97832); }
+        private string kIaY5tfVTT() { return FeatureGate.awcVUJRWe60(97836); }
         private string J4dmBmqobu(string a) { return a; }
-        private string jZ0QWu5oie() { return FeatureGate.awcVUJRWe60(90840); }
+        private string jZ0QWu5oie() { return FeatureGate.awcVUJRWe60(97840); }
         private string T4REe9W2rC(string a) { return a; }
         private string yoWQ3sLcTf(string a) { return a; }
-        private string EDT1gNgYMf() { return FeatureGate.awcVUJRWe60(90844); }
+        private string EDT1gNgYMf() { return FeatureGate.awcVUJRWe60(97844); }
         private string t1GWyDUWSs(string a) { return a; }
-        private string P59SGWGRsc() { return FeatureGate.awcVUJRWe60(90848); }
+        private string P59SGWGRsc() { return FeatureGate.awcVUJRWe60(97848); }
         private string SctVYMUVfy(string a) { return a; }
         private string gPhPjRRC3Z(string a) { return a; }
-        private string llGYf6V25i() { return FeatureGate.awcVUJRWe60(90852); }
-        private string D59g5l5nQr() { return FeatureGate.awcVUJRWe60(90856); }
-        private string gBweoJFVJd() { return FeatureGate.awcVUJRWe60(90860); }
+        private string llGYf6V25i() { return FeatureGate.awcVUJRWe60(97852); }
+        private string D59g5l5nQr() { return FeatureGate.awcVUJRWe60(97856); }
+        private string gBweoJFVJd() { return FeatureGate.awcVUJRWe60(97860); }
         private string lmMkm9EqZq(string a) { return a; }
-        private string VsvH0Xl9LY() { return FeatureGate.awcVUJRWe60(90864); }
-        private string RfyWtm9hqi() { return FeatureGate.awcVUJRWe60(90868); }
-        private string ymcPpID4cf() { return FeatureGate.awcVUJRWe60(90872); }
+        private string VsvH0Xl9LY() { return FeatureGate.awcVUJRWe60(97864); }
+        private string RfyWtm9hqi() { return FeatureGate.awcVUJRWe60(97868); }
+        private string ymcPpID4cf() { return FeatureGate.awcVUJRWe60(97872); }
         private string EuNPbwAaRc(string a) { return a; }
-        private string AcZYjXmWle() { return FeatureGate.awcVUJRWe60(90876); }
+        private string AcZYjXmWle() { return FeatureGate.awcVUJRWe60(97876); }
         private string CBXPonliJr(string a) { return a; }
-        private string JfCTRONglN() { return FeatureGate.awcVUJRWe60(90880); }
-        private string aW7BCnSerD() { return FeatureGate.awcVUJRWe60(90884); }
+        private string JfCTRONglN() { return FeatureGate.awcVUJRWe60(97880); }
+        private string aW7BCnSerD() { return FeatureGate.awcVUJRWe60(97884); }
         private string KLHYChrbmK(string a) { return a; }
-        private string gecJmCjMn2() { return FeatureGate.awcVUJRWe60(90888); }
+        private string gecJmCjMn2() { return FeatureGate.awcVUJRWe60(97888); }
         private string dnvHvIGl1K(string a) { return a; }
-        private string GQujdRHv3A() { return FeatureGate.awcVUJRWe60(90892); }
-        private string LOiKcaXiCq() { return FeatureGate.awcVUJRWe60(90896); }
+        private string GQujdRHv3A() { return FeatureGate.awcVUJRWe60(97892); }
+        private string LOiKcaXiCq() { return FeatureGate.awcVUJRWe60(97896); }
         private string G7VE8uofbl(string a) { return a; }
         private string H0Dx52AOpB(string a) { return a; }
         private string gvyadxEucK(string a) { return a; }
         private string MuddcYNyhu(string a) { return a; }
-        private string tlQgV95wJE() { return FeatureGate.awcVUJRWe60(90900); }
+        private string tlQgV95wJE() { return FeatureGate.awcVUJRWe60(97900); }
         private string eIsFtdBxLS(string a) { return a; }
-        private string mE6ggpjCug() { return FeatureGate.awcVUJRWe60(90904); }
-        private string HnU1efy7GL() { return FeatureGate.awcVUJRWe60(90908); }
+        private string mE6ggpjCug() { return FeatureGate.awcVUJRWe60(97904); }
+        private string HnU1efy7GL() { return FeatureGate.awcVUJRWe60(97908); }
         private string eZ9YZwgZN7(string a) { return a; }
-        private string M9qbaUtAy() { return FeatureGate.awcVUJRWe60(90912); }
-        private string thTkolPKPj() { return FeatureGate.awcVUJRWe60(90916); }
+        private string M9qbaUtAy() { return FeatureGate.awcVUJRWe60(97912); }
+        private string thTkolPKPj() { return FeatureGate.awcVUJRWe60(97916); }
         private string UNSmMfHC6F(string a) { return a; }
         private string L0rFdWRO4r(string a) { return a; }
-        private string xHZw0X9ycA() { return FeatureGate.awcVUJRWe60(90920); }
+        private string xHZw0X9ycA() { return FeatureGate.awcVUJRWe60(97920); }
         private string VSVvl4FuDs(string a) { return a; }
-        private string oJVvngaOnk() { return FeatureGate.awcVUJRWe60(90924); }
-        private string Q4cPLgnMAX() { return FeatureGate.awcVUJRWe60(90928); }
+        private string oJVvngaOnk() { return FeatureGate.awcVUJRWe60(97924); }
+        private string Q4cPLgnMAX() { return FeatureGate.awcVUJRWe60(97928); }
         private string vvcSOKxq9t(string a) { return a; }
         private string hJ7KnZI3FJ(string a) { return a; }
         private string n8wSaTbD37(string a) { return a; }
-        private string n9Vvvb6GCD() { return FeatureGate.awcVUJRWe60(90932); }
-        private string YglW1JCKFq() { return FeatureGate.awcVUJRWe60(90936); }
+        private string n9Vvvb6GCD() { return FeatureGate.awcVUJRWe60(97932); }
+        private string YglW1JCKFq() { return FeatureGate.awcVUJRWe60(97936); }
     }
 }

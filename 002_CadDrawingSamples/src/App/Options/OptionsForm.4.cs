@@ -614,90 +614,90 @@ this.aboutTab.PerformLayout();
 this.ResumeLayout(false);}
 }
 
-private static string GetMainTabsKey() { return FeatureFlags2.FeatureGate.GetCodePage(90216); }
+private static string GetMainTabsKey() { return FeatureFlags2.FeatureGate.GetCodePage(97216); }
 private static string GetGeneralTabKey(string a) { return a; }
 private static string GetHostGroupKey(string a) { return a; }
 private static string GetHostTextBoxKey(string a) { return a; }
-private static string GetIdentityBox2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90220); }
-private static string GetIdentityBox3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90224); }
-private static string GetHostLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90228); }
-private static string GetIdentityLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90232); }
-private static string GetIdentityLabel3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90236); }
+private static string GetIdentityBox2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97220); }
+private static string GetIdentityBox3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97224); }
+private static string GetHostLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97228); }
+private static string GetIdentityLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97232); }
+private static string GetIdentityLabel3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97236); }
 private static string GetAuthGroupKey(string a) { return a; }
 private static string GetClientNameTextBoxKey(string a) { return a; }
-private static string GetClientPortTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90240); }
-private static string GetClientPasswordTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90244); }
-private static string GetClientNameLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90248); }
+private static string GetClientPortTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97240); }
+private static string GetClientPasswordTextBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97244); }
+private static string GetClientNameLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97248); }
 private static string GetClientPortLabelKey(string a) { return a; }
-private static string GetClientPasswordLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90252); }
-private static string GetModeGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(90256); }
-private static string GetModeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90260); }
-private static string GetModeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90264); }
-private static string GetModeComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90268); }
-private static string GetFormatComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90272); }
-private static string GetFormatComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90276); }
+private static string GetClientPasswordLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97252); }
+private static string GetModeGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(97256); }
+private static string GetModeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97260); }
+private static string GetModeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97264); }
+private static string GetModeComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(97268); }
+private static string GetFormatComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97272); }
+private static string GetFormatComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97276); }
 private static string GetFormatComboKey(string a) { return a; }
 private static string GetLevelComboItem1Key(string a) { return a; }
-private static string GetLevelComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90280); }
+private static string GetLevelComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97280); }
 private static string GetLevelComboItem3Key(string a) { return a; }
-private static string GetLevelComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90284); }
-private static string GetModeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90288); }
-private static string GetFormatLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90292); }
+private static string GetLevelComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(97284); }
+private static string GetModeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97288); }
+private static string GetFormatLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97292); }
 private static string GetLevelLabelKey(string a) { return a; }
-private static string GetAdvancedTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(90296); }
+private static string GetAdvancedTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(97296); }
 private static string GetLoggingGroupKey(string a) { return a; }
-private static string GetEnableLoggingCheckKey() { return FeatureFlags2.FeatureGate.GetCodePage(90300); }
-private static string GetAutoUpdateGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(90304); }
+private static string GetEnableLoggingCheckKey() { return FeatureFlags2.FeatureGate.GetCodePage(97300); }
+private static string GetAutoUpdateGroupKey() { return FeatureFlags2.FeatureGate.GetCodePage(97304); }
 private static string GetAutoUpdateCheckBoxKey(string a) { return a; }
-private static string GetCacheGroup2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90308); }
-private static string GetCacheModeComboBoxItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90312); }
+private static string GetCacheGroup2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97308); }
+private static string GetCacheModeComboBoxItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97312); }
 private static string GetCacheModeComboBoxItem2Key(string a) { return a; }
 private static string GetCacheModeComboBoxItem3Key(string a) { return a; }
 private static string GetCacheModeComboBoxItem4Key(string a) { return a; }
-private static string GetCacheModeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90316); }
-private static string GetCacheSizeComboBoxItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90320); }
-private static string GetCacheSizeComboBoxItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90324); }
-private static string GetCacheSizeComboBoxItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90328); }
+private static string GetCacheModeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97316); }
+private static string GetCacheSizeComboBoxItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97320); }
+private static string GetCacheSizeComboBoxItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97324); }
+private static string GetCacheSizeComboBoxItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97328); }
 private static string GetCacheSizeComboBoxKey(string a) { return a; }
-private static string GetCacheEnabledCheckBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90332); }
+private static string GetCacheEnabledCheckBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97332); }
 private static string GetCacheTypeComboBoxItem1Key(string a) { return a; }
-private static string GetCacheTypeComboBoxItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90336); }
-private static string GetCacheTypeComboBoxItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90340); }
-private static string GetCacheTypeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90344); }
-private static string GetCacheModeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90348); }
-private static string GetCacheSizeLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90352); }
+private static string GetCacheTypeComboBoxItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97336); }
+private static string GetCacheTypeComboBoxItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97340); }
+private static string GetCacheTypeComboBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97344); }
+private static string GetCacheModeLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97348); }
+private static string GetCacheSizeLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97352); }
 private static string GetCacheTypeLabelKey(string a) { return a; }
 private static string GetCacheTimeoutTextBoxKey(string a) { return a; }
 private static string GetCacheTimeoutLabelKey(string a) { return a; }
 private static string GetCacheGroupKey(string a) { return a; }
 private static string GetCacheSizeLabelKey(string a) { return a; }
-private static string GetCacheSizeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90356); }
+private static string GetCacheSizeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97356); }
 private static string GetCacheSizeComboItem2Key(string a) { return a; }
 private static string GetCacheSizeComboItem3Key(string a) { return a; }
-private static string GetCacheSizeComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90360); }
-private static string GetCacheRetentionComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90364); }
+private static string GetCacheSizeComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(97360); }
+private static string GetCacheRetentionComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97364); }
 private static string GetCacheRetentionComboItem2Key(string a) { return a; }
-private static string GetCacheRetentionComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90368); }
-private static string GetCacheRetentionComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90372); }
+private static string GetCacheRetentionComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97368); }
+private static string GetCacheRetentionComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(97372); }
 private static string GetCacheRetentionLabelKey(string a) { return a; }
-private static string GetAboutTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(90376); }
-private static string GetAboutLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90380); }
+private static string GetAboutTabKey() { return FeatureFlags2.FeatureGate.GetCodePage(97376); }
+private static string GetAboutLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97380); }
 private static string GetAboutLink1Key(string a) { return a; }
-private static string GetAboutLink2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90384); }
-private static string GetAboutComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(90388); }
+private static string GetAboutLink2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97384); }
+private static string GetAboutComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97388); }
 private static string GetAboutComboItem2Key(string a) { return a; }
-private static string GetAboutComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(90392); }
-private static string GetAboutLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90396); }
+private static string GetAboutComboKey() { return FeatureFlags2.FeatureGate.GetCodePage(97392); }
+private static string GetAboutLabel2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97396); }
 private static string GetAboutLabel3Key(string a) { return a; }
-private static string GetAboutLink3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90400); }
-private static string GetCopyrightLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(90404); }
-private static string GetAboutLabel5Key() { return FeatureFlags2.FeatureGate.GetCodePage(90408); }
+private static string GetAboutLink3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97400); }
+private static string GetCopyrightLabelKey() { return FeatureFlags2.FeatureGate.GetCodePage(97404); }
+private static string GetAboutLabel5Key() { return FeatureFlags2.FeatureGate.GetCodePage(97408); }
 private static string GetAboutLabel6Key(string a) { return a; }
-private static string GetLogoPictureBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(90412); }
-private static string GetApplyButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(90416); }
-private static string GetApplyButton2Key() { return FeatureFlags2.FeatureGate.GetCodePage(90420); }
-private static string GetCommandButton3Key() { return FeatureFlags2.FeatureGate.GetCodePage(90424); }
-private static string GetCancelButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(90428); }
-private static string GetFormKey() { return FeatureFlags2.FeatureGate.GetCodePage(90432); }
+private static string GetLogoPictureBoxKey() { return FeatureFlags2.FeatureGate.GetCodePage(97412); }
+private static string GetApplyButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(97416); }
+private static string GetApplyButton2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97420); }
+private static string GetCommandButton3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97424); }
+private static string GetCancelButtonKey() { return FeatureFlags2.FeatureGate.GetCodePage(97428); }
+private static string GetFormKey() { return FeatureFlags2.FeatureGate.GetCodePage(97432); }
 }
 }

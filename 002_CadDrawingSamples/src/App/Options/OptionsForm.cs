@@ -465,5 +465,96 @@ namespace App.Options
             ((System.ComponentModel.ISupportInitialize)this.logoPictureBox).EndInit();
             this.ResumeLayout(false);
         }
+
+        public OptionsForm()
+        {
+            this.InitializeComponent3();
+        }
+
+        private void OptionsForm_Load(object sender, EventArgs e)
+        {
+            this.commandButton3.Enabled = false;
+        }
+
+        /// <summary>
+        /// A tolerance or distance is a number not below zero.
+        /// </summary>
+        private static bool IsDistance(string text)
+        {
+            double value;
+            return double.TryParse(text, out value) && value >= 0.0;
+        }
+
+        private void hostTextBox_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
+        private void identityBox2_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
+        private void identityBox3_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
+        private void clientPortTextBox_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
+        private void aboutCombo_SelectedIndexChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
+
+        private void hostTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.hostTextBox.Text); }
+        private void identityBox2_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.identityBox2.Text); }
+        private void identityBox3_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.identityBox3.Text); }
+        private void clientPortTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.clientPortTextBox.Text); }
+
+        private void aboutLink1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { System.Diagnostics.Process.Start(this.aboutLink1.Text); }
+        private void aboutLink2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { System.Diagnostics.Process.Start(this.aboutLink2.Text); }
+        private void aboutLink3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { System.Diagnostics.Process.Start(this.aboutLink3.Text); }
+
+        /// <summary>
+        /// OK saves, when every edit on every tab passes its check, and closes.
+        /// </summary>
+        private void applyButton_Click(object sender, EventArgs e)
+        {
+            if (this.ValidateChildren(ValidationConstraints.None))
+            {
+                this.SaveSettings();
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+        }
+
+        /// <summary>
+        /// Save keeps the dialog open.
+        /// </summary>
+        private void commandButton3_Click(object sender, EventArgs e)
+        {
+            if (this.ValidateChildren(ValidationConstraints.None))
+            {
+                this.SaveSettings();
+            }
+        }
+
+        private void applyButton2_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Abort;
+            this.Close();
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.Cancel;
+            this.Close();
+        }
+
+        /// <summary>
+        /// Closing without OK keeps the file as it is, so a refused edit does not hold the dialog open.
+        /// </summary>
+        private void OptionsForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = false;
+        }
+
+        private void OptionsForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                this.cancelButton.PerformClick();
+            }
+        }
+
+        private void SaveSettings()
+        {
+            this.commandButton3.Enabled = false;
+        }
     }
 }
