@@ -1,6 +1,5 @@
 namespace Configuration.Forms
 {
-    [global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.ResourceLicenseProvider))]
     public partial class ConfigurationForm : global::System.Windows.Forms.Form
     {
         public void InitializeComponent2()
@@ -455,7 +454,7 @@ namespace Configuration.Forms
                 this.aboutTextLabel.Name = FeatureFlags.FeatureGate.GetText(4504);
 
                 // logoPictureBox
-                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogoImage();
+                this.logoPictureBox.Image = global::MagicTable.Properties.Resources.GetLogo();
                 resources.ApplyResources(this.logoPictureBox, LogoPictureBoxKey());
                 this.logoPictureBox.Name = FeatureFlags.FeatureGate.GetText(4522);
                 this.logoPictureBox.TabStop = false;
@@ -523,5 +522,171 @@ namespace Configuration.Forms
                 this.ResumeLayout(false);
             }
         }
+
+        private string IdentityGroupBoxKey(string a) { return a; }
+        private string IdentityGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97000); }
+        private string CodeTextBoxKey(string a) { return a; }
+        private string CodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97004); }
+        private string SkuTextBoxKey(string a) { return a; }
+        private string SkuTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97008); }
+        private string DescriptionTextBoxKey(string a) { return a; }
+        private string DescriptionTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97012); }
+        private string CodeLabelKey() { return FeatureFlags.FeatureGate.GetText(97016); }
+        private string SkuLabelKey() { return FeatureFlags.FeatureGate.GetText(97020); }
+        private string DescriptionLabelKey(string a) { return a; }
+        private string DescriptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97024); }
+        private string DetailsGroupBoxKey(string a) { return a; }
+        private string DetailsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97028); }
+        private string DetailNameTextBoxKey(string a) { return a; }
+        private string DetailNameTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97032); }
+        private string DetailNoteTextBoxKey(string a) { return a; }
+        private string DetailNoteTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97036); }
+        private string DetailCodeTextBoxKey(string a) { return a; }
+        private string DetailCodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97040); }
+        private string DetailNoteLabelKey() { return FeatureFlags.FeatureGate.GetText(97044); }
+        private string DetailCodeLabelKey(string a) { return a; }
+        private string DetailCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(97048); }
+        private string DetailNameLabelKey(string a) { return a; }
+        private string DetailNameLabelKey() { return FeatureFlags.FeatureGate.GetText(97052); }
+        private string OptionsGroupBoxKey(string a) { return a; }
+        private string OptionsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97056); }
+        private string FirstOptionItem1Key(string a) { return a; }
+        private string FirstOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(97060); }
+        private string FirstOptionItem2Key(string a) { return a; }
+        private string FirstOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(97064); }
+        private string FirstOptionComboKey(string a) { return a; }
+        private string FirstOptionComboKey() { return FeatureFlags.FeatureGate.GetText(97068); }
+        private string SecondOptionItem1Key(string a) { return a; }
+        private string SecondOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(97072); }
+        private string SecondOptionItem2Key(string a) { return a; }
+        private string SecondOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(97076); }
+        private string SecondOptionComboKey(string a) { return a; }
+        private string SecondOptionComboKey() { return FeatureFlags.FeatureGate.GetText(97080); }
+        private string ThirdOptionItem1Key(string a) { return a; }
+        private string ThirdOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(97084); }
+        private string ThirdOptionItem2Key(string a) { return a; }
+        private string ThirdOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(97088); }
+        private string ThirdOptionItem3Key(string a) { return a; }
+        private string ThirdOptionItem3Key() { return FeatureFlags.FeatureGate.GetText(97092); }
+        private string ThirdOptionComboKey(string a) { return a; }
+        private string ThirdOptionComboKey() { return FeatureFlags.FeatureGate.GetText(97096); }
+        private string FirstOptionLabelKey(string a) { return a; }
+        private string FirstOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97100); }
+        private string SecondOptionLabelKey(string a) { return a; }
+        private string SecondOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97104); }
+        private string ThirdOptionLabelKey(string a) { return a; }
+        private string ThirdOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97108); }
+        private string SettingsTabPageKey(string a) { return a; }
+        private string SettingsTabPageKey() { return FeatureFlags.FeatureGate.GetText(97112); }
+        private string AutoSaveGroupBoxKey(string a) { return a; }
+        private string AutoSaveGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97116); }
+        private string AutoSaveCheckBoxKey(string a) { return a; }
+        private string AutoSaveCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(97120); }
+        private string NotifyGroupBoxKey(string a) { return a; }
+        private string NotifyGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97124); }
+        private string NotifyCheckBoxKey(string a) { return a; }
+        private string NotifyCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(97128); }
+        private string DisplayGroupBoxKey(string a) { return a; }
+        private string DisplayGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97132); }
+        private string DisplayModeItem1Key(string a) { return a; }
+        private string DisplayModeItem1Key() { return FeatureFlags.FeatureGate.GetText(97136); }
+        private string DisplayModeItem2Key(string a) { return a; }
+        private string DisplayModeItem2Key() { return FeatureFlags.FeatureGate.GetText(97140); }
+        private string DisplayModeItem3Key(string a) { return a; }
+        private string DisplayModeItem3Key() { return FeatureFlags.FeatureGate.GetText(97144); }
+        private string DisplayModeItem4Key(string a) { return a; }
+        private string DisplayModeItem4Key() { return FeatureFlags.FeatureGate.GetText(97148); }
+        private string DisplayModeComboKey(string a) { return a; }
+        private string DisplayModeComboKey() { return FeatureFlags.FeatureGate.GetText(97152); }
+        private string DisplayThemeItem1Key(string a) { return a; }
+        private string DisplayThemeItem1Key() { return FeatureFlags.FeatureGate.GetText(97156); }
+        private string DisplayThemeItem2Key(string a) { return a; }
+        private string DisplayThemeItem2Key() { return FeatureFlags.FeatureGate.GetText(97160); }
+        private string DisplayThemeItem3Key(string a) { return a; }
+        private string DisplayThemeItem3Key() { return FeatureFlags.FeatureGate.GetText(97164); }
+        private string DisplayThemeComboKey() { return FeatureFlags.FeatureGate.GetText(97168); }
+        private string ShowToolbarCheckBoxKey(string a) { return a; }
+        private string ShowToolbarCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(97172); }
+        private string DisplayLanguageItem1Key(string a) { return a; }
+        private string DisplayLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(97176); }
+        private string DisplayLanguageItem2Key(string a) { return a; }
+        private string DisplayLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(97180); }
+        private string DisplayLanguageItem3Key(string a) { return a; }
+        private string DisplayLanguageItem3Key() { return FeatureFlags.FeatureGate.GetText(97184); }
+        private string DisplayLanguageComboKey(string a) { return a; }
+        private string DisplayLanguageComboKey() { return FeatureFlags.FeatureGate.GetText(97188); }
+        private string DisplayModeLabelKey(string a) { return a; }
+        private string DisplayModeLabelKey() { return FeatureFlags.FeatureGate.GetText(97192); }
+        private string DisplayThemeLabelKey(string a) { return a; }
+        private string DisplayThemeLabelKey() { return FeatureFlags.FeatureGate.GetText(97196); }
+        private string DisplayLanguageLabelKey(string a) { return a; }
+        private string DisplayLanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(97200); }
+        private string DisplayScaleTextBoxKey(string a) { return a; }
+        private string DisplayScaleTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97204); }
+        private string DisplayScaleLabelKey(string a) { return a; }
+        private string DisplayScaleLabelKey() { return FeatureFlags.FeatureGate.GetText(97208); }
+        private string FontGroupBoxKey(string a) { return a; }
+        private string FontGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97212); }
+        private string FontSizeLabelKey(string a) { return a; }
+        private string FontSizeLabelKey() { return FeatureFlags.FeatureGate.GetText(97216); }
+        private string FontFamilyItem1Key(string a) { return a; }
+        private string FontFamilyItem1Key() { return FeatureFlags.FeatureGate.GetText(97220); }
+        private string FontFamilyItem2Key(string a) { return a; }
+        private string FontFamilyItem2Key() { return FeatureFlags.FeatureGate.GetText(97224); }
+        private string FontFamilyItem3Key(string a) { return a; }
+        private string FontFamilyItem3Key() { return FeatureFlags.FeatureGate.GetText(97228); }
+        private string FontFamilyComboKey(string a) { return a; }
+        private string FontFamilyComboKey() { return FeatureFlags.FeatureGate.GetText(97232); }
+        private string FontStyleItem1Key(string a) { return a; }
+        private string FontStyleItem1Key() { return FeatureFlags.FeatureGate.GetText(97236); }
+        private string FontStyleItem2Key(string a) { return a; }
+        private string FontStyleItem2Key() { return FeatureFlags.FeatureGate.GetText(97240); }
+        private string FontStyleItem3Key(string a) { return a; }
+        private string FontStyleItem3Key() { return FeatureFlags.FeatureGate.GetText(97244); }
+        private string FontStyleComboKey(string a) { return a; }
+        private string FontStyleComboKey() { return FeatureFlags.FeatureGate.GetText(97248); }
+        private string FontStyleLabelKey(string a) { return a; }
+        private string FontStyleLabelKey() { return FeatureFlags.FeatureGate.GetText(97252); }
+        private string AboutTabPageKey(string a) { return a; }
+        private string AboutTabPageKey() { return FeatureFlags.FeatureGate.GetText(97256); }
+        private string AboutTitleLabelKey(string a) { return a; }
+        private string AboutTitleLabelKey() { return FeatureFlags.FeatureGate.GetText(97260); }
+        private string HomepageLinkKey(string a) { return a; }
+        private string HomepageLinkKey() { return FeatureFlags.FeatureGate.GetText(97264); }
+        private string SupportLinkKey(string a) { return a; }
+        private string SupportLinkKey() { return FeatureFlags.FeatureGate.GetText(97268); }
+        private string LanguageItem1Key(string a) { return a; }
+        private string LanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(97272); }
+        private string LanguageItem2Key(string a) { return a; }
+        private string LanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(97276); }
+        private string LanguageComboKey() { return FeatureFlags.FeatureGate.GetText(97280); }
+        private string LanguageLabelKey(string a) { return a; }
+        private string LanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(97284); }
+        private string VersionLabelKey(string a) { return a; }
+        private string VersionLabelKey() { return FeatureFlags.FeatureGate.GetText(97288); }
+        private string LicenseLinkKey(string a) { return a; }
+        private string LicenseLinkKey() { return FeatureFlags.FeatureGate.GetText(97292); }
+        private string CopyrightLabelKey(string a) { return a; }
+        private string CopyrightLabelKey() { return FeatureFlags.FeatureGate.GetText(97296); }
+        private string CreditsLabelKey(string a) { return a; }
+        private string CreditsLabelKey() { return FeatureFlags.FeatureGate.GetText(97300); }
+        private string AboutTextLabelKey(string a) { return a; }
+        private string AboutTextLabelKey() { return FeatureFlags.FeatureGate.GetText(97304); }
+        private string LogoPictureBoxKey(string a) { return a; }
+        private string LogoPictureBoxKey() { return FeatureFlags.FeatureGate.GetText(97308); }
+        private string OkButtonKey(string a) { return a; }
+        private string OkButtonKey() { return FeatureFlags.FeatureGate.GetText(97312); }
+        private string CancelButtonKey(string a) { return a; }
+        private string CancelButtonKey() { return FeatureFlags.FeatureGate.GetText(97316); }
+        private string ApplyButtonKey(string a) { return a; }
+        private string ApplyButtonKey() { return FeatureFlags.FeatureGate.GetText(97320); }
+        private string HelpButtonKey(string a) { return a; }
+        private string HelpButtonKey() { return FeatureFlags.FeatureGate.GetText(97324); }
+        private string FormKey(string a) { return a; }
+        private string FormKey() { return FeatureFlags.FeatureGate.GetText(97328); }
+        private string MainTabControlKey(string a) { return a; }
+        private string MainTabControlKey() { return FeatureFlags.FeatureGate.GetText(97332); }
+        private string GeneralTabPageKey(string a) { return a; }
+        private string GeneralTabPageKey() { return FeatureFlags.FeatureGate.GetText(97336); }
     }
 }

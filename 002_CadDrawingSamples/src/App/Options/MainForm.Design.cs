@@ -627,7 +627,7 @@ namespace App.Options
 			// 
 			// logoPictureBox
 			// 
-			this.logoPictureBox.Image = MagicTable.Properties.Resources.GetLogo();
+			this.logoPictureBox.Image = MagicTable.Properties.Resources.GetBitmapResource();
 			resources.ApplyResources(this.logoPictureBox, this.LogoPictureBoxResourceKey(FeatureFlags2.FeatureGate.GetCodePage(7852)));
 			this.logoPictureBox.Name = FeatureFlags2.FeatureGate.GetCodePage(4414);
 			this.logoPictureBox.TabStop = false;
@@ -717,5 +717,101 @@ namespace App.Options
 			// layout sees every control fully set up.
 			this.ResumeLayout(false);
         }
+
+        private string MainTabsResourceKey(string a) { return a; }
+        private string GeneralTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97000); }
+        private string HostGroupResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97004); }
+        private string HostTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97008); }
+        private string IdentityBox2ResourceKey(string a) { return a; }
+        private string IdentityBox3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97012); }
+        private string HostLabelResourceKey(string a) { return a; }
+        private string IdentityLabel2ResourceKey(string a) { return a; }
+        private string IdentityLabel3ResourceKey(string a) { return a; }
+        private string AuthGroupResourceKey(string a) { return a; }
+        private string ClientNameTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97016); }
+        private string ClientPortTextBoxResourceKey(string a) { return a; }
+        private string ClientPasswordTextBoxResourceKey(string a) { return a; }
+        private string ClientNameLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97020); }
+        private string ClientPortLabelResourceKey(string a) { return a; }
+        private string ClientPasswordLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97024); }
+        private string ModeGroupResourceKey(string a) { return a; }
+        private string ModeComboItem1Key(string a) { return a; }
+        private string ModeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97028); }
+        private string ModeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97032); }
+        private string ModeComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97036); }
+        private string FormatComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97040); }
+        private string FormatComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97044); }
+        private string FormatComboResourceKey(string a) { return a; }
+        private string LevelComboItem1Key(string a) { return a; }
+        private string LevelComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97048); }
+        private string LevelComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97052); }
+        private string LevelComboItem3Key(string a) { return a; }
+        private string LevelComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97056); }
+        private string LevelComboResourceKey(string a) { return a; }
+        private string ModeLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97060); }
+        private string FormatLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97064); }
+        private string LevelLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97068); }
+        private string AdvancedTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97072); }
+        private string LoggingGroupResourceKey(string a) { return a; }
+        private string EnableLoggingCheckResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97076); }
+        private string AutoUpdateGroupResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97080); }
+        private string AutoUpdateCheckBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97084); }
+        private string CacheGroup2ResourceKey(string a) { return a; }
+        private string CacheModeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97088); }
+        private string CacheModeItem2Key(string a) { return a; }
+        private string CacheModeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97092); }
+        private string CacheModeItem4Key() { return FeatureFlags2.FeatureGate.GetCodePage(97096); }
+        private string CacheModeComboBoxResourceKey(string a) { return a; }
+        private string CacheSizeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97100); }
+        private string CacheSizeItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97104); }
+        private string CacheSizeItem3Key(string a) { return a; }
+        private string CacheSizeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97108); }
+        private string CacheSizeComboBoxResourceKey(string a) { return a; }
+        private string CacheEnabledCheckBoxResourceKey(string a) { return a; }
+        private string CacheTypeItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97112); }
+        private string CacheTypeItem2Key(string a) { return a; }
+        private string CacheTypeItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97116); }
+        private string CacheTypeItem3Key(string a) { return a; }
+        private string CacheTypeItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97120); }
+        private string CacheTypeComboBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97124); }
+        private string CacheModeLabelResourceKey(string a) { return a; }
+        private string CacheSizeLabel2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97128); }
+        private string CacheTypeLabelResourceKey(string a) { return a; }
+        private string CacheTimeoutTextBoxResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97132); }
+        private string CacheTimeoutLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97136); }
+        private string CacheGroupResourceKey(string a) { return a; }
+        private string CacheSizeLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97140); }
+        private string CacheSizeComboItem1Key(string a) { return a; }
+        private string CacheSizeComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97144); }
+        private string CacheSizeComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97148); }
+        private string CacheSizeComboItem3Key(string a) { return a; }
+        private string CacheSizeComboItem3Key() { return FeatureFlags2.FeatureGate.GetCodePage(97152); }
+        private string CacheSizeComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97156); }
+        private string CacheRetentionItem1Key(string a) { return a; }
+        private string CacheRetentionItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97160); }
+        private string CacheRetentionItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97164); }
+        private string CacheRetentionItem3Key(string a) { return a; }
+        private string CacheRetentionComboResourceKey(string a) { return a; }
+        private string CacheRetentionLabelResourceKey(string a) { return a; }
+        private string AboutTabResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97168); }
+        private string AboutLabelResourceKey(string a) { return a; }
+        private string AboutLink1ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97172); }
+        private string AboutLink2ResourceKey(string a) { return a; }
+        private string AboutComboItem1Key(string a) { return a; }
+        private string AboutComboItem1Key() { return FeatureFlags2.FeatureGate.GetCodePage(97176); }
+        private string AboutComboItem2Key() { return FeatureFlags2.FeatureGate.GetCodePage(97180); }
+        private string AboutComboResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97184); }
+        private string AboutLabel2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97188); }
+        private string AboutLabel3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97192); }
+        private string AboutLink3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97196); }
+        private string CopyrightLabelResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97200); }
+        private string AboutLabel5ResourceKey(string a) { return a; }
+        private string AboutLabel6ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97204); }
+        private string LogoPictureBoxResourceKey(string a) { return a; }
+        private string ApplyButtonResourceKey(string a) { return a; }
+        private string ApplyButton2ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97208); }
+        private string CommandButton3ResourceKey() { return FeatureFlags2.FeatureGate.GetCodePage(97212); }
+        private string CancelButtonResourceKey(string a) { return a; }
+        private string FormResourceKey(string a) { return a; }
     }
 }
