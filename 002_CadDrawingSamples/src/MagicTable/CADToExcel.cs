@@ -354,8 +354,16 @@ namespace MagicTable
         /// </summary>
         private void WriteToExcel()
         {
-            // Determine if the Excel exists? 
-            Type typeFromProgID = Type.GetTypeFromProgID("Excel.Application");
+            // Determine if the Excel exists? Without COM (Mono) no Excel is registered.
+            Type typeFromProgID;
+            try
+            {
+                typeFromProgID = Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                typeFromProgID = null;
+            }
             if (typeFromProgID == null)
             {
                 MessageBox.Show(Properties.Resources.cteNeedExcel2003);

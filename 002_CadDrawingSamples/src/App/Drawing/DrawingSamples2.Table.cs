@@ -12,7 +12,7 @@ namespace App.Drawing
     /// The text table of the table exporter (CADToExcel calls it TextTable): the selected texts,
     /// their scale and their report.
     /// </summary>
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
+    [LicenseProvider(typeof(global::Licensing.LicenseKeyProvider))]
     [DefaultMember("Item")]
     public partial class DrawingSamples2
     {

@@ -181,20 +181,6 @@ namespace MagicTable.Properties {
             RunStepSix();
         }
         
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Resources.ResourceManager ResourceManagerInstance {
-            get {
-                if (object.ReferenceEquals(CachedResourceManager, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(GetResourceBaseName(), typeof(Resources).Assembly);
-                    CachedResourceManager = temp;
-                }
-                return CachedResourceManager;
-            }
-        }
-        
         public static string GetUtf16Code() {
             byte[] data = new byte[] {
                 65,

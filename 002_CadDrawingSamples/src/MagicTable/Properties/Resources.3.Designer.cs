@@ -648,12 +648,6 @@ namespace MagicTable.Properties
 			ygEWKkJjqw();
 		}
 
-		public static System.Drawing.Bitmap GetBitmapResource()
-		{
-			object obj = ResourceManagerInstance.GetObject(QNKzZFGwas(), Culture);
-			return (System.Drawing.Bitmap)(obj);
-		}
-
 		/// <summary>
 		///   Returns the command text "._zoom _all ".
 		/// </summary>

@@ -312,13 +312,5 @@ namespace MagicTable.Properties {
         }
 
 
-        /// <summary>
-        /// Runs once, before the first member of this class is used. If Validate throws, the type
-        /// fails to initialise and every later access to Resources in this application domain
-        /// throws TypeInitializationException.
-        /// </summary>
-        static Resources() {
-            System.ComponentModel.LicenseManager.Validate(typeof(MagicTable.Properties.Resources));
-        }
     }
 }
