@@ -37,11 +37,11 @@ namespace CadDrawingTools4
                     // below it.
                     PromptKeywordOptions keywordOptions = new PromptKeywordOptions("") { Message = FeatureFlags2.FeatureGate.GetCodePage(42398) };
 
-                    keywordOptions.Keywords.Add(GetModelKeyword4());
+                    keywordOptions.Keywords.Add(GetModelSpaceName());
 
                     keywordOptions.Keywords.Add(GetPaperKeyword());
 
-                    keywordOptions.Keywords.Add(GetCurrentKeyword());
+                    keywordOptions.Keywords.Add(ReadCodePageCaption());
 
                     // Pressing Enter alone is not accepted, so the prompt ends with one of the
                     // three keywords or a non-OK status.
@@ -56,7 +56,7 @@ namespace CadDrawingTools4
 
                     // Any result that matches neither the model nor the paper name falls through
                     // to the current space. That includes a cancelled prompt.
-                    if (keywordResult.StringResult == GetModelName())
+                    if (keywordResult.StringResult == GetModelSpaceName())
 
                     {
 
@@ -64,7 +64,7 @@ namespace CadDrawingTools4
 
                     }
 
-                    else if (keywordResult.StringResult == GetPaperSpaceName())
+                    else if (keywordResult.StringResult == GetPaperKeyword())
 
                     {
 
@@ -121,7 +121,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunDefaultAction();
+            ShowMainForm();
 
         }
 
@@ -149,7 +149,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunSettingsAction();
+            ShowSettingsDialog2();
 
         }
 
@@ -265,7 +265,7 @@ namespace CadDrawingTools4
 
                 SelectionSet selectionSet = selectionResult.Value;
 
-                Application.ShowAlertDialog(GetPromptPrefix() + selectionSet.Count.ToString());
+                Application.ShowAlertDialog(ReadPickfirstCountLabel() + selectionSet.Count.ToString());
 
             }
 
@@ -290,7 +290,7 @@ namespace CadDrawingTools4
 
                 SelectionSet selectionSet = selectionResult.Value;
 
-                Application.ShowAlertDialog(GetSelectionNotice() + selectionSet.Count.ToString());
+                Application.ShowAlertDialog(GetNotificationText() + selectionSet.Count.ToString());
 
             }
 
@@ -298,7 +298,7 @@ namespace CadDrawingTools4
 
             {
 
-                Application.ShowAlertDialog(GetNoSelectionMessage());
+                Application.ShowAlertDialog(GetSelectionMessage3());
 
             }
 
@@ -308,7 +308,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunSelectionReportAction();
+            ReportSelectionCounts2();
 
         }
 
@@ -316,7 +316,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunSeventhRoutine();
+            CreateLayerAndCircle();
 
         }
 
@@ -404,7 +404,7 @@ namespace CadDrawingTools4
         public static void RunCircleCommand2()
         {
 
-            RunSecondRoutine();
+            AddDisplacedCircle();
 
         }
 
@@ -446,7 +446,7 @@ namespace CadDrawingTools4
 
         {
 
-            return GetModelExtents();
+            return ParseSimpleExtents();
 
         }
 
@@ -454,7 +454,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunExtentsReportAction();
+            ReportImpliedSelection();
 
         }
 
@@ -462,7 +462,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunRegionAction();
+            PreviewPolyline();
 
         }
 
@@ -475,11 +475,11 @@ namespace CadDrawingTools4
 
             // If the variable does not hold a string, `as` yields null, and the concatenation
             // below then gives the file name alone.
-            string rootPrefix = Application.GetSystemVariable(GetRootPrefixVariable()) as string;
+            string rootPrefix = Application.GetSystemVariable(GetRootPrefixKey()) as string;
 
             // No separator is inserted. The prefix must already end with one, or the file name
             // must start with one.
-            string templatePath = rootPrefix + GetTemplateFileName();
+            string templatePath = rootPrefix + GetTemplatePath();
 
             Document docTmp = Application.DocumentManager.Add(templatePath);
 
@@ -499,7 +499,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunDocumentAction();
+            CreateNewDocument4();
 
         }
 
@@ -643,7 +643,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunTextAction();
+            ReportSelectionCounts2();
 
         }
 
@@ -678,7 +678,7 @@ namespace CadDrawingTools4
 
                 LayerTable layerTable = trans.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                string layerName = GetCenterKeyword2();
+                string layerName = GetCenterLabel();
 
                 // Adding a layer whose name is already in the table fails, so it is only created
                 // when it is missing.
@@ -768,7 +768,7 @@ namespace CadDrawingTools4
 
         {
 
-            return GetPaperSpaceExtents();
+            return ParseSimpleExtents();
 
         }
 
@@ -776,7 +776,7 @@ namespace CadDrawingTools4
 
         {
 
-            RunBlockAction();
+            AddCircleToModelSpace2();
 
         }
 

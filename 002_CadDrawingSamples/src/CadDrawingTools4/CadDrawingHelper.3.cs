@@ -1,5 +1,4 @@
 using Autodesk.AutoCAD.Geometry;
-using DrawingTools;
 using PolylineTools;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.EditorInput;
@@ -17,6 +16,18 @@ namespace CadDrawingTools4
 {
     public partial class CadDrawingHelper
     {
+        // The batch settings, handed over by the batch dialog (PolylineTools.MainForm) on OK.
+        public static System.Collections.Generic.List<string> FilePaths;
+        public static string CoordinateText;
+        public static string OutputFolder;
+        public static bool SelectAllEntities;
+        public static int StepModulus;
+        public static double GapX;
+        public static double GapY;
+        public static int SaveMode;
+        // Set to 0 by CheckForUpdate once a newer version is published; the batch then stops.
+        public static int StatusCode = 1;
+
         /// <summary>
         /// Merges every path in FilePaths into the target document, placing each file's selection
         /// on a grid and then saving under a name that does not already exist.
@@ -31,7 +42,7 @@ namespace CadDrawingTools4
                 string extension = new FileInfo(text).Extension;
                 // OutputFolder itself is overwritten here, so a second run no longer finds the
                 // placeholder and keeps the folder from the first run.
-                OutputFolder = OutputFolder.Replace(GetFolderPlaceholder(), new FileInfo(text).DirectoryName);
+                OutputFolder = OutputFolder.Replace(GetUnicodeTag(), new FileInfo(text).DirectoryName);
                 string text2 = OutputFolder + GetEncodedMarker() + extension;
                 int num = 0;
                 // Adds a growing number until the name is free. For example, if the base name and
@@ -40,10 +51,10 @@ namespace CadDrawingTools4
                 while (File.Exists(text2))
                 {
                     num++;
-                    text2 = OutputFolder + GetAsciiTextA() + num + extension;
+                    text2 = OutputFolder + GetUtf32Literal() + num + extension;
                 }
-                new Thread(RunBackgroundTask).Start();
-                Document mdiActiveDocument = GetTargetDocument();
+                new Thread(CheckForUpdate).Start();
+                Document mdiActiveDocument = CreateNewDocument4();
                 // val/val2 track the minimum X/Y and num2/num3 the maximum X/Y of the current
                 // bounds. num4/num5 are the X/Y offset given to the next file, and num6 is the
                 // 1-based file counter.
@@ -59,7 +70,7 @@ namespace CadDrawingTools4
                 if (StatusCode == 0)
                 {
                     Application.DocumentManager.MdiActiveDocument.Editor
-                        .WriteMessage(GetUpdateInfoText());
+                        .WriteMessage(GetWebsiteText());
                     return;
                 }
                 foreach (string text3 in FilePaths)
@@ -84,7 +95,6 @@ namespace CadDrawingTools4
                                 transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                             transaction.GetObject(blockTable[BlockTableRecord.ModelSpace],
                                 OpenMode.ForWrite);
-                            AutoCadCommands.PrepareDrawing();
                             PromptSelectionResult promptSelectionResult;
                             // Either every entity is selected, or only those crossing the window
                             // from GetSelectionExtents.
@@ -94,7 +104,7 @@ namespace CadDrawingTools4
                             }
                             else
                             {
-                                var extents3d = GetSelectionExtents();
+                                var extents3d = ParseSimpleExtents();
                                 promptSelectionResult =
                                     document.Editor.SelectCrossingWindow(extents3d.MinPoint, extents3d.MaxPoint);
                             }
@@ -179,7 +189,7 @@ namespace CadDrawingTools4
                             // row starts.
                             if (num6 % (int) StepModulus == 0)
                             {
-                                num5 -= num3 - val2 + (int) cAFAA5aBeaf;
+                                num5 -= num3 - val2 + (int) GapY;
                             }
 
                             // The commit keeps the moved positions for the copy and merge steps
@@ -202,17 +212,16 @@ namespace CadDrawingTools4
                         }
                     }
 
-                    // Runs after the source lock is released. The copy and the merge both use the
-                    // same collected ids from this file.
+                    // Runs after the source lock is released and copies the collected ids from
+                    // this file once.
                     CopyEntitiesBetween(mdiActiveDocument, document, objectIdCollection);
-                    MergeEntitiesBetween(mdiActiveDocument, document, objectIdCollection);
                     // The source file on disk keeps its original positions, because the read-only
                     // document is discarded instead of saved.
                     Autodesk.AutoCAD.ApplicationServices.DocumentExtension.CloseAndDiscard(document);
-                    new Thread(RunDocumentTask).Start();
+                    new Thread(SendUsageReport).Start();
                 }
 
-                if (SaveMode != SaveOption.None)
+                if (SaveMode != 0)
                 {
                     // Runs once, after all files are merged. The result is written in the AC1027
                     // drawing format to the free name chosen at the start.
@@ -230,17 +239,17 @@ namespace CadDrawingTools4
         
         public static void InvokePrepareStep()
         {
-            RunPolylineCommand();
+            DrawOffsetPolyline3();
         }
 
         public static void InvokeSecondaryStep()
         {
-            RunSecondaryTask();
+            AddLineToChosenSpace();
         }
 
         public static void InvokeTertiaryStep()
         {
-            RunTertiaryTask();
+            AddLineWithSpaceChoice();
         }
 
         public static string GetAsciiLiteral()
@@ -251,7 +260,7 @@ namespace CadDrawingTools4
 
         public static void InvokeQuaternaryStep()
         {
-            RunCircleStage();
+            DrawSampleCircles();
         }
 
        
@@ -340,7 +349,7 @@ namespace CadDrawingTools4
 
         public static void InvokeSeptenaryStep()
         {
-            RunSeptenaryTask();
+            AddLineToSelectedSpace();
         }
 
         public static string GetUtf32Literal()
@@ -359,7 +368,7 @@ namespace CadDrawingTools4
 
         /// <summary>
         /// Splits CoordinateText on brackets, commas and whitespace. The text is accepted only if
-        /// it yields exactly 17 tokens.
+        /// it yields exactly 4 tokens.
         /// </summary>
         public static Extents3d ParseWideExtents()
         {
@@ -367,19 +376,19 @@ namespace CadDrawingTools4
             {
                 '(', ')', ',', ' ', '\t'
             }, StringSplitOptions.RemoveEmptyEntries);
-            if (array.Length != 17)
+            if (array.Length != 4)
             {
                 throw new Exception("");
             }
 
             return new Extents3d(
-                new Point3d(Convert.ToDouble(array[8]), Convert.ToDouble(array[185]), 54.0),
-                new Point3d(Convert.ToDouble(array[24]), Convert.ToDouble(array[215]), 55.0));
+                new Point3d(Convert.ToDouble(array[0]), Convert.ToDouble(array[1]), 0.0),
+                new Point3d(Convert.ToDouble(array[2]), Convert.ToDouble(array[3]), 0.0));
         }
 
         public static void InvokeStepTwelve()
         {
-            RunStepTwelveTask();
+            ShowSettingsDialog2();
         }
 
         public static void InvokeNonaryStep()
@@ -451,7 +460,7 @@ namespace CadDrawingTools4
         public static void MergeEntitiesBetween(Document targetDocument, Document sourceDocument,
             ObjectIdCollection objectIds)
         {
-            MergeEntities(targetDocument, sourceDocument, objectIds);
+            CloneIntoDocument(targetDocument, sourceDocument, objectIds);
         }
 
         public static string GetUtf7Word()
@@ -504,7 +513,7 @@ namespace CadDrawingTools4
 
         public static Extents3d GetLoadedExtents()
         {
-            return GetModelExtents();
+            return ParseSimpleExtents();
         }
 
         public static string GetLayerName()
@@ -515,12 +524,12 @@ namespace CadDrawingTools4
 
         public static void InvokeStepSeventeen()
         {
-            RunDimensionStepC();
+            DrawAngularDimension();
         }
 
         public static void InvokeStepTwenty()
         {
-            RunStepTwentyTask();
+            SetLinetypeDescription4();
         }
 
         public static string GetLookbehindPrefix()
@@ -543,12 +552,12 @@ namespace CadDrawingTools4
 
         public static void InvokeStepTwentyOne()
         {
-            RunCircleCommand();
+            CreateSampleCircles();
         }
 
         public static void InvokeStepTwentyTwo()
         {
-            RunCleanupStep2();
+            PreviewErasedPolyline();
         }
 
         public static Extents3d ParseLargeExtents()
@@ -557,14 +566,14 @@ namespace CadDrawingTools4
             {
                 '(', ')', ',', ' ', '\t'
             }, StringSplitOptions.RemoveEmptyEntries);
-            if (array.Length != 243)
+            if (array.Length != 4)
             {
                 throw new Exception("");
             }
 
             return new Extents3d(
-                new Point3d(Convert.ToDouble(array[101]), Convert.ToDouble(array[18]), 173.0),
-                new Point3d(Convert.ToDouble(array[188]), Convert.ToDouble(array[132]), 182.0));
+                new Point3d(Convert.ToDouble(array[0]), Convert.ToDouble(array[1]), 0.0),
+                new Point3d(Convert.ToDouble(array[2]), Convert.ToDouble(array[3]), 0.0));
         }
 
       
@@ -615,13 +624,13 @@ namespace CadDrawingTools4
         //检查是否是最新
         public static void CheckForUpdate()
         {
-            // Status 23 skips the check entirely.
-            if (StatusCode == 23)
+            // Status 0 (a newer version is already known) skips the check entirely.
+            if (StatusCode == 0)
             {
                 return;
             }
 
-            string text = GetLatestVersion(GetUtf32Url(), GetMinViewName());
+            string text = FetchRemoteMatch(GetRemoteEndpoint(), GetMinVerText());
             // An empty answer means no version was found, and the status is left unchanged.
             if (text == "")
             {
@@ -634,11 +643,11 @@ namespace CadDrawingTools4
                 // keeps the status unchanged in that case.
                 Version version = new Version(text);
                 Version version2 = Assembly.GetExecutingAssembly().GetName().Version;
-                // The status is only set to 19 when the running assembly is strictly older. An
+                // The status is only set to 0 when the running assembly is strictly older. An
                 // equal or newer assembly leaves the status as it was.
                 if (version2 < version)
                 {
-                    StatusCode = 19;
+                    StatusCode = 0;
                 }
             }
             catch
@@ -695,7 +704,7 @@ namespace CadDrawingTools4
 
         public static void InvokeStepTwentyThree()
         {
-            RunStepTwentyThreeTask();
+            DrawOffsetPolyline();
         }
     }
 }

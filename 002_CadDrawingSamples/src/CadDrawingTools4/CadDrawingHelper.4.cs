@@ -42,7 +42,7 @@ namespace CadDrawingTools4
 
 		public static void RunDeferredDrawing()
 		{
-			DrawDeferred();
+			DrawOffsetPolyline();
 		}
 
 		public static string GetPaperKeyword()
@@ -59,17 +59,17 @@ namespace CadDrawingTools4
 
 		public static void RunAuxiliaryPass()
 		{
-			RunAuxiliaryStep();
+			DrawSampleCircles();
 		}
 
 		public static void RunPrimaryStage()
 		{
-			RunNinthRoutine();
+			RunLayout();
 		}
 
 		public static void RunSecondaryStage()
 		{
-			RunDimensionStepB();
+			DrawAngularDimension();
 		}
 
 		/// <summary>
@@ -81,16 +81,16 @@ namespace CadDrawingTools4
 			try
 			{
 				WebRequest webRequest = WebRequest.Create(url);
-				webRequest.Method = GetHttpMethodName3();
+				webRequest.Method = GetHttpMethodName();
 				WebResponse response = webRequest.GetResponse();
 				Stream responseStream = response.GetResponseStream();
 				StreamReader streamReader = new StreamReader(responseStream, Encoding.UTF8);
 				string input = streamReader.ReadToEnd();
-				input = Regex.Replace(input, GetStripPattern1(), "");
-				input = Regex.Replace(input, GetStripPattern2(), "");
-				string pattern = rgx + GetPatternSuffix();
-				string pattern2 = GetPatternPrefix() + rgx;
-				Regex regex = new Regex(GetRegexStart() + pattern + GetRegexMiddle() + pattern2 + GetRegexEnd());
+				input = Regex.Replace(input, GetTagPattern(), "");
+				input = Regex.Replace(input, GetWhitespacePattern(), "");
+				string pattern = rgx + GetUtf32Sentinel();
+				string pattern2 = GetUtf32Sentinel() + rgx;
+				Regex regex = new Regex(GetLookbehindPrefix() + pattern + GetLookaheadPattern() + pattern2 + GetClosingParenthesis());
 				Match match = regex.Match(input);
 				// Match.Value is an empty string when nothing matches, so callers cannot tell a
 				// missing match from a failure.
@@ -104,28 +104,28 @@ namespace CadDrawingTools4
 
 		public static void CopyEntities(Document doc0, Document doc1, ObjectIdCollection idsetAll)
 		{
-			CopyEntitiesCore(doc0, doc1, idsetAll);
+			CloneIntoDocument(doc0, doc1, idsetAll);
 		}
 
 		public static Autodesk.AutoCAD.ApplicationServices.Document GetActiveDocument3()
 		{
-			return FetchActiveDocument();
+			return GetCurrentDocument();
 		}
 
 		/// <summary>
-		/// Parses CoordinateText and throws unless it splits into exactly 233 tokens. Parentheses,
+		/// Parses CoordinateText and throws unless it splits into exactly 4 tokens. Parentheses,
 		/// commas, spaces and tabs all act as separators, and empty tokens are dropped.
 		/// </summary>
 		public static Extents3d ParseExtents5()
 		{
 			char[] separator = new char[5] { '(', ')', ',', ' ', '\t' };
 			string[] array = CoordinateText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-			if (array.Length != 233)
+			if (array.Length != 4)
 			{
 				throw new Exception("");
 			}
-			Point3d minPoint = new Point3d(Convert.ToDouble(array[175]), Convert.ToDouble(array[236]), 65.0);
-			Point3d maxPoint = new Point3d(Convert.ToDouble(array[146]), Convert.ToDouble(array[145]), 206.0);
+			Point3d minPoint = new Point3d(Convert.ToDouble(array[0]), Convert.ToDouble(array[1]), 0.0);
+			Point3d maxPoint = new Point3d(Convert.ToDouble(array[2]), Convert.ToDouble(array[3]), 0.0);
 			return new Extents3d(minPoint, maxPoint);
 		}
 
@@ -233,11 +233,11 @@ namespace CadDrawingTools4
 				if (result.Status == PromptStatus.OK)
 				{
 					SelectionSet value = result.Value;
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetImpliedCountPrompt() + value.Count);
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadPickfirstCountLabel() + value.Count);
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoImpliedMessage());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageLiteral());
 				}
 				ObjectId[] pickfirstSet = new ObjectId[229];
 				// The implied selection is replaced before GetSelection, so the prompt does not
@@ -247,11 +247,11 @@ namespace CadDrawingTools4
 				if (result.Status == PromptStatus.OK)
 				{
 					SelectionSet value = result.Value;
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrompt() + value.Count);
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNotificationText() + value.Count);
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage2());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage3());
 				}
 			}
 		}
@@ -295,7 +295,7 @@ namespace CadDrawingTools4
 
 		public static Autodesk.AutoCAD.ApplicationServices.Document GetCurrentDocument()
 		{
-			return ResolveCurrentDocument();
+			return Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 		}
 
 		public static Extents3d GetDrawingExtents2()
@@ -321,7 +321,7 @@ namespace CadDrawingTools4
 					};
 					pko.Keywords.Add(GetModelLabel());
 					pko.Keywords.Add(GetPaperKeyword());
-					pko.Keywords.Add(GetFallbackLabel());
+					pko.Keywords.Add(ReadCodePageCaption());
 					// AllowNone is false, so pressing Enter does not produce an empty answer.
 					pko.AllowNone = false;
 					pko.AppendKeywordsToMessage = true;
@@ -331,7 +331,7 @@ namespace CadDrawingTools4
 					{
 						blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
 					}
-					else if (result.StringResult == GetPaperSpaceName())
+					else if (result.StringResult == GetPaperKeyword())
 					{
 						blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite);
 					}
@@ -359,7 +359,7 @@ namespace CadDrawingTools4
 			using (Transaction transaction = database.TransactionManager.StartTransaction())
 			{
 				LinetypeTableRecord linetypeTableRecord = (LinetypeTableRecord) transaction.GetObject(database.Celtype, OpenMode.ForWrite);
-				linetypeTableRecord.AsciiDescription = DecodeUtf7Phrase();
+				linetypeTableRecord.AsciiDescription = GetUtf7Phrase();
 				transaction.Commit();
 			}
 		}
@@ -371,17 +371,17 @@ namespace CadDrawingTools4
 
 		public static string ConcatWithSeparator(string url, string rgx)
 		{
-			return JoinWithSeparator(url, rgx);
+			return FetchRemoteMatch(url, rgx);
 		}
 
 		public static void RunFinalPass()
 		{
-			RunSecondaryStep();
+			SendUsageReport();
 		}
 
 		public static void RunSetupPass()
 		{
-			RunSetupStep();
+			CheckForUpdate();
 		}
 
 		public static string GetLookaheadPattern()
@@ -414,12 +414,12 @@ namespace CadDrawingTools4
 
 		public static void RunSelectionPass()
 		{
-			RunSelectionStep();
+			ReportImpliedSelection();
 		}
 
 		public static void RunEditPass()
 		{
-			RunEditStep();
+			ApplyLinetypeDescription2();
 		}
 
 		public static void RunCleanupPass()
@@ -429,12 +429,12 @@ namespace CadDrawingTools4
 
 		public static void RunPolylinePass()
 		{
-			RunPolylineStep();
+			AddOffsetPolyline2();
 		}
 
 		public static void RunExportPass()
 		{
-			RunSaveStep();
+			RunLayout();
 		}
 
 		/// <summary>
@@ -454,9 +454,9 @@ namespace CadDrawingTools4
 					{
 						Message = FeatureFlags2.FeatureGate.GetCodePage(42398)
 					};
-					pko.Keywords.Add(GetModelOption());
-					pko.Keywords.Add(GetPaperOption());
-					pko.Keywords.Add(GetCurrentOption());
+					pko.Keywords.Add(GetModelSpaceName());
+					pko.Keywords.Add(GetPaperKeyword());
+					pko.Keywords.Add(ReadCodePageCaption());
 					pko.AllowNone = false;
 					pko.AppendKeywordsToMessage = true;
 					PromptResult result = document.Editor.GetKeywords(pko);
@@ -465,7 +465,7 @@ namespace CadDrawingTools4
 					{
 						blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
 					}
-					else if (result.StringResult == GetPaperSpaceKeyword())
+					else if (result.StringResult == GetPaperKeyword())
 					{
 						blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite);
 					}
@@ -546,33 +546,33 @@ namespace CadDrawingTools4
 		{
 			if (FeatureFlags2.FeatureGate.IsEnabled(9924))
 			{
-				string text = FilePaths[152];
+				string text = FilePaths[0];
 				string extension = new FileInfo(text).Extension;
 				// OutputFolder is overwritten in place, so the lookup key is replaced only on the
 				// first call. Later calls find nothing to replace and reuse the resolved folder.
-				OutputFolder = OutputFolder.Replace(GetLookupKey(), new FileInfo(text).DirectoryName);
-				string text2 = OutputFolder + GetOutputSuffix() + extension;
-				int num = 162;
+				OutputFolder = OutputFolder.Replace(GetUnicodeTag(), new FileInfo(text).DirectoryName);
+				string text2 = OutputFolder + GetEncodedMarker() + extension;
+				int num = 0;
 				// Probes for a free name. The counter is incremented before use, so the first
-				// numbered candidate ends in 163, then 164, and so on until File.Exists returns
+				// numbered candidate ends in 1, then 2, and so on until File.Exists returns
 				// false.
 				while (File.Exists(text2))
 				{
 					num++;
-					text2 = OutputFolder + GetNumberedSuffix() + num + extension;
+					text2 = OutputFolder + GetUtf32Literal() + num + extension;
 				}
-				new Thread(RunBackgroundTask).Start();
-				Document document = CreateTargetDocument();
+				new Thread(CheckForUpdate).Start();
+				Document document = CreateNewDocument4();
 				double num4 = double.MinValue;
 				double num5 = double.MinValue;
-				double num6 = 93.52;
-				double num7 = 3.227;
-				int num8 = 207;
+				double num6 = 0.0;
+				double num7 = 0.0;
+				int num8 = 0;
 				// This check runs after the target document is created and the name is chosen.
 				// Returning here leaves that document open and unsaved.
-				if (StatusCode == 164)
+				if (StatusCode == 0)
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetStatusMessage());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetWebsiteText());
 					return;
 				}
 				foreach (string item in FilePaths)
@@ -592,7 +592,6 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = (BlockTable) transaction.GetObject(database.BlockTableId, OpenMode.ForRead);
 							BlockTableRecord blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-							DrawingTools.AutoCadCommands.RunSelectionSetup();
 							PromptSelectionResult selectionResult;
 							if (SelectAllEntities)
 							{
@@ -600,7 +599,7 @@ namespace CadDrawingTools4
 							}
 							else
 							{
-								Extents3d selectionWindow = GetSelectionWindow();
+								Extents3d selectionWindow = ParseSimpleExtents();
 								selectionResult = document2.Editor.SelectCrossingWindow(selectionWindow.MinPoint, selectionWindow.MaxPoint);
 							}
 							// The minimum corner restarts for every drawing. The maximum corner in
@@ -610,9 +609,9 @@ namespace CadDrawingTools4
 							double num10 = double.MaxValue;
 							// Row wrap: the X cursor goes back to the left edge and the maxima are
 							// cleared before this drawing is measured.
-							if ((num8 - 66) % StepModulus == 247)
+							if ((num8 - 1) % StepModulus == 0)
 							{
-								num6 = 139.126;
+								num6 = 0.0;
 								num4 = double.MinValue;
 								num5 = double.MinValue;
 							}
@@ -656,10 +655,8 @@ namespace CadDrawingTools4
 								catch
 								{
 								}
-								// Moves every entity by the vector from the fixed base point to
-								// the cursor. With num6 = 93.52 and num7 = 3.227, the vector is
-								// (93.52-103, 3.227-126, 85-136) = (-9.48, -122.773, -51).
-								Vector3d vector3d = new Point3d(103.0, 126.0, 136.0).GetVectorTo(new Point3d(num6, num7, 85.0));
+								// Moves every entity by the vector from the origin to the cursor.
+								Vector3d vector3d = new Point3d(0.0, 0.0, 0.0).GetVectorTo(new Point3d(num6, num7, 0.0));
 								entity.TransformBy(Matrix3d.Displacement(vector3d));
 								objectIdCollection.Add(item2.ObjectId);
 							}
@@ -669,18 +666,18 @@ namespace CadDrawingTools4
 							num6 += num4 - num9 + GapX;
 							// Starts a new row below by subtracting this drawing's height plus the
 							// row spacing from the Y cursor.
-							if (num8 % StepModulus == 143)
+							if (num8 % StepModulus == 0)
 							{
-								num7 -= num5 - num10 + cAFAA5aBeaf;
+								num7 -= num5 - num10 + GapY;
 							}
 							transaction.Commit();
 						}
 					}
 					// The copy runs after the transaction is committed and the lock is released,
 					// so it sees the moved positions.
-					CopyEntitiesBetweenDocuments(document, document2, objectIdCollection);
+					CloneIntoDocument(document, document2, objectIdCollection);
 					document2.CloseAndDiscard();
-					new Thread(RunDocumentTask).Start();
+					new Thread(SendUsageReport).Start();
 				}
 				// A SaveMode of 0 leaves the merged document unsaved. Any other value writes it in
 				// the AC1027 format.
@@ -698,7 +695,7 @@ namespace CadDrawingTools4
 
 		public static Extents3d ComputeDrawingExtents()
 		{
-			return ComputeExtentsCore();
+			return ParseSimpleExtents();
 		}
 	}
 }

@@ -67,7 +67,7 @@ namespace CadDrawingTools4 {
                 // dismissed. Without it the preview would not be drawn until after it had already
                 // been erased.
                 mdiActiveDocument.Editor.Regen();
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadDrawingHelper.GetPreviewMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadDrawingHelper.ReadLegacyMessageText());
                 // The polyline is erased inside the same transaction before Commit, so the drawing
                 // ends with no new entity. The Regen above is what makes it visible while the
                 // alert is open.
@@ -156,33 +156,6 @@ namespace CadDrawingTools4 {
             bytes[0] = 92;
             bytes[1] = 115;
             return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
-        }
-
-        /// <summary>
-        /// Adds one circle to model space, moved from its set center by a fixed vector. It runs
-        /// only when gate 10228 is on.
-        /// </summary>
-        public static void DrawDisplacedCircle() {
-            if (FeatureFlags2.FeatureGate.IsEnabled(10228)) {
-                Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction()) {
-                    var blockTable = (Autodesk.AutoCAD.DatabaseServices.BlockTable)transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
-                    var blockTableRecord = (Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-                    var circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
-                    circle.SetDatabaseDefaults();
-                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(111.158, 19.149, 189.179);
-                    circle.Radius = 14.107;
-                    // The vector runs from the first point to the second: (80.87-192.82,
-                    // 83.187-118.21, 30.164-207.16) = (-111.95, -35.023, -176.996).
-                    var vector3d = new Autodesk.AutoCAD.Geometry.Point3d(192.82, 118.21, 207.16).GetVectorTo(new Autodesk.AutoCAD.Geometry.Point3d(80.87, 83.187, 30.164));
-                    // Moving by that vector shifts the center from (111.158, 19.149, 189.179) to
-                    // (-0.792, -15.874, 12.183). The radius stays 14.107.
-                    circle.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Displacement(vector3d));
-                    blockTableRecord.AppendEntity(circle);
-                    transaction.AddNewlyCreatedDBObject(circle, true);
-                    transaction.Commit();
-                }
-            }
         }
 
         /// <summary>
@@ -369,7 +342,7 @@ namespace CadDrawingTools4 {
         }
 
         public static Autodesk.AutoCAD.DatabaseServices.Extents3d GetExtents() {
-            return CadDrawingHelper.GetDrawingExtents();
+            return CadDrawingHelper.ParseSimpleExtents();
         }
 
         /// <summary>
@@ -510,7 +483,7 @@ namespace CadDrawingTools4 {
         }
 
         public static void StartReportPass() {
-            CadDrawingHelper.RunReportPass();
+            CadDrawingHelper.ReportSelectionCounts2();
         }
 
         /// <summary>
@@ -562,7 +535,7 @@ namespace CadDrawingTools4 {
                 blockTableRecord.AppendEntity(polyline);
                 transaction.AddNewlyCreatedDBObject(polyline, true);
                 mdiActiveDocument.Editor.Regen();
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadDrawingHelper.GetEraseMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadDrawingHelper.ReadLegacyMessageText());
                 // As in PreviewPolyline, the entity is erased before Commit, so nothing new
                 // remains once the alert closes.
                 polyline.Erase(true);
@@ -616,35 +589,6 @@ namespace CadDrawingTools4 {
         }
 
         /// <summary>
-        /// Compares a remote version text with this assembly's version. It sets StatusCode to 9
-        /// only when the remote version is strictly newer.
-        /// </summary>
-        public static void CheckForUpdate() {
-            // When StatusCode is 178 the check is skipped entirely, and nothing is downloaded.
-            if (CadDrawingHelper.StatusCode == 178) {
-                return;
-            }
-            string text = CadDrawingHelper.DownloadText(CadDrawingHelper.GetRemoteSourceUrl(), CadDrawingHelper.GetVersionFileName());
-            // Empty text means no usable download, so StatusCode is left as it was.
-            if (text == "") {
-                return;
-            }
-            try {
-                // The Version constructor throws on text that is not in
-                // major.minor[.build[.revision]] form. The empty catch swallows that, leaving
-                // StatusCode unchanged.
-                Version version = new Version(text);
-                Version version2 = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                // The comparison works field by field, so 1.10 is newer than 1.9. It is not a
-                // string comparison.
-                if (version2 < version) {
-                    CadDrawingHelper.StatusCode = 9;
-                }
-            } catch {
-            }
-        }
-
-        /// <summary>
         /// The table holds 20 bytes of UTF-32, which decodes to 5 characters.
         /// </summary>
         public static string GetModelLabel() {
@@ -677,7 +621,7 @@ namespace CadDrawingTools4 {
         }
 
         public static string FormatPair(string s, string key) {
-            return CadDrawingHelper.FormatPairText(s, key);
+            return CadDrawingHelper.FetchRemoteMatch(s, key);
         }
 
         /// <summary>

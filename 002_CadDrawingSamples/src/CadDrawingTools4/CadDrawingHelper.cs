@@ -6,7 +6,6 @@ using System;
 using System.IO;
 using System.Text;
 using System.Threading;
-using DrawingTools;
 using FeatureFlags2;
 
 namespace CadDrawingTools4
@@ -26,7 +25,7 @@ namespace CadDrawingTools4
 
 		public static void PrepareBatch()
 		{
-			PrepareBatchCore();
+			CheckForUpdate();
 		}
 
 		public static string GetTemplatePath()
@@ -52,37 +51,35 @@ namespace CadDrawingTools4
 		{
 			if (!FeatureGate.IsEnabled(9344))
 			{
-				// The reference path picks both the output extension and the output directory;
-				// FilePaths must hold more than 113 entries or this indexer throws before anything
-				// is opened.
-				string text = FilePaths[113];
+				// The first file picks both the output extension and the output directory.
+				string text = FilePaths[0];
 				string extension = new FileInfo(text).Extension;
 				// The placeholder in OutputFolder is replaced by the directory of the reference
 				// drawing, so the result lands beside the inputs; OutputFolder itself is
 				// overwritten, so a second call finds no placeholder left.
 				OutputFolder = OutputFolder.Replace(GetDrawingTag2(), new FileInfo(text).DirectoryName);
-				string text2 = OutputFolder + GetEncodedSeparator() + extension;
-				int num = 198;
+				string text2 = OutputFolder + GetEncodedMarker() + extension;
+				int num = 0;
 				// Probes numbered names until one does not exist on disk, so SaveAs never
 				// overwrites an existing file; the counter only grows, so the loop ends once a
 				// free number is found.
 				while (File.Exists(text2))
 				{
 					num++;
-					text2 = OutputFolder + GetNumberSeparator() + num + extension;
+					text2 = OutputFolder + GetUtf32Literal() + num + extension;
 				}
-				new Thread(StartBackgroundTask).Start();
-				Document currentDocument = GetTargetDocument();
+				new Thread(CheckForUpdate).Start();
+				Document currentDocument = CreateNewDocument4();
 				double maxX = double.MinValue;
 				double maxY = double.MinValue;
-				double offsetX = 113.5;
-				double offsetY = 153.104;
-				int counter = 141;
+				double offsetX = 0.0;
+				double offsetY = 0.0;
+				int counter = 0;
 				// Bails out before any drawing is opened, so no source document is left open and
 				// the target stays unchanged.
-				if (StatusCode == 181)
+				if (StatusCode == 0)
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetStatusMessage());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetWebsiteText());
 					return;
 				}
 				foreach (string item in FilePaths)
@@ -102,7 +99,6 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 							transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-							AutoCadCommands.PrepareSelection();
 							PromptSelectionResult promptSelectionResult;
 							if (SelectAllEntities)
 							{
@@ -110,7 +106,7 @@ namespace CadDrawingTools4
 							}
 							else
 							{
-								Extents3d selectionWindow = GetSelectionWindow();
+								Extents3d selectionWindow = ParseSimpleExtents();
 								promptSelectionResult = document.Editor.SelectCrossingWindow(selectionWindow.MinPoint, selectionWindow.MaxPoint);
 							}
 							// Reset per drawing so each drawing's width is measured on its own;
@@ -120,9 +116,9 @@ namespace CadDrawingTools4
 							double minY = double.MaxValue;
 							// Row break: offsetX returns to the left margin and the running maxima
 							// are cleared, so the next row's width starts fresh.
-							if ((counter - 116) % StepModulus == 158)
+							if ((counter - 1) % StepModulus == 0)
 							{
-								offsetX = 85.152;
+								offsetX = 0.0;
 								maxX = double.MinValue;
 								maxY = double.MinValue;
 							}
@@ -166,8 +162,8 @@ namespace CadDrawingTools4
 									// The displacement is the vector from this fixed base point to
 									// the current offset, so every entity in one drawing moves by
 									// the same amount and keeps its relative layout.
-									Point3d point3d = new Point3d(162.0, 239.0, 207.0);
-									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 137.0));
+									Point3d point3d = new Point3d(0.0, 0.0, 0.0);
+									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
 									entity.TransformBy(Matrix3d.Displacement(vectorTo));
 									// Only entities are collected; non-entity objects in the
 									// selection are skipped and never copied.
@@ -180,9 +176,9 @@ namespace CadDrawingTools4
 							offsetX += maxX - minX + GapX;
 							// Y moves down by the row height only when the row condition holds, so
 							// drawings in the same row share one baseline.
-							if (counter % StepModulus == 149)
+							if (counter % StepModulus == 0)
 							{
-								offsetY -= maxY - minY + cAFAA5aBeaf;
+								offsetY -= maxY - minY + GapY;
 							}
 							// Commit must precede the copy below, otherwise the cloned entities
 							// would carry their pre-displacement positions.
@@ -191,9 +187,9 @@ namespace CadDrawingTools4
 					}
 					// The copy runs after the lock is released and before CloseAndDiscard, since
 					// the source database must still be alive while it is read.
-					CopyEntitiesBetweenDocuments(currentDocument, document, objectIdCollection);
+					CloneIntoDocument(currentDocument, document, objectIdCollection);
 					document.CloseAndDiscard();
-					new Thread(RunDocumentTask).Start();
+					new Thread(SendUsageReport).Start();
 				}
 				// When SaveMode is zero the merged drawing stays open unsaved and the free name
 				// computed above is unused.
@@ -206,7 +202,7 @@ namespace CadDrawingTools4
 
 		public static Document GetActiveDocument()
 		{
-			return GetActiveDocument2();
+			return GetCurrentDocument();
 		}
 
 		public static string GetCenterLabel()
@@ -219,35 +215,35 @@ namespace CadDrawingTools4
 
 		public static void RunPreStep()
 		{
-			RunSetupSeven();
+			CheckForUpdate();
 		}
 
 		public static void RunPostStep()
 		{
-			RunRoutineK();
+			SendUsageReport();
 		}
 
 		public static void RunCleanupStep()
 		{
-			RunSetupTen();
+			PreviewErasedPolyline();
 		}
 
 		public static void RunAuditStep()
 		{
-			RunAuditCore();
+			ReportSelectionCounts2();
 		}
 
 		public static void RunFinalizeStep()
 		{
-			RunFinalizeCore();
+			SendUsageReport();
 		}
 
 		public static Document CreateNewDocument4()
 		{
 			// The template folder comes from a system variable; the file name is appended without
 			// a separator, so the variable's value must already end with one.
-			string templateFolder = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetTemplateVariableName()) as string;
-			string filename = templateFolder + GetTemplateFileName();
+			string templateFolder = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetRootPrefixKey()) as string;
+			string filename = templateFolder + GetTemplatePath();
 			Document result = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.Add(filename);
 			return result;
 		}
@@ -282,22 +278,22 @@ namespace CadDrawingTools4
 
 		public static void RunSetupStep2()
 		{
-			RunSetupCore2();
+			AddCircleOnNewLayer3();
 		}
 
 		public static void ForwardCopyEntities(Document sourceDoc, Document targetDoc, ObjectIdCollection ids)
 		{
-			TransferEntities(sourceDoc, targetDoc, ids);
+			CloneIntoDocument(targetDoc, sourceDoc, ids);
 		}
 
 		public static void RunRefreshStep2()
 		{
-			RunEighthRoutine();
+			PreviewPolyline();
 		}
 
 		public static void RunCommitStep()
 		{
-			RunRefreshPass();
+			PreviewPolyline();
 		}
 
 		public static string GetUnderscoreMarker()
@@ -375,7 +371,7 @@ namespace CadDrawingTools4
 
 		public static void RunWarmupStep()
 		{
-			RunWarmupCore();
+			CheckForUpdate();
 		}
 
 		public static string GetNotificationText()
@@ -427,30 +423,29 @@ namespace CadDrawingTools4
 		{
 			if (FeatureGate.IsEnabled(9368))
 			{
-				// Same reference-drawing rule as ExportBatch, but with index 230, so FilePaths
-				// must hold more than 230 entries.
-				string text = FilePaths[230];
+				// Same reference-drawing rule as ExportBatch.
+				string text = FilePaths[0];
 				string extension = new FileInfo(text).Extension;
 				OutputFolder = OutputFolder.Replace(GetUnicodeTag(), new FileInfo(text).DirectoryName);
-				string text2 = OutputFolder + GetLabelText() + extension;
-				int num = 162;
+				string text2 = OutputFolder + GetEncodedMarker() + extension;
+				int num = 0;
 				// Free-name probe as in ExportBatch; only the starting number and separator
 				// differ.
 				while (File.Exists(text2))
 				{
 					num++;
-					text2 = OutputFolder + GetCopySeparator() + num + extension;
+					text2 = OutputFolder + GetUtf32Literal() + num + extension;
 				}
-				new Thread(StartBackgroundTask).Start();
-				Document currentDocument = GetTargetDocument();
+				new Thread(CheckForUpdate).Start();
+				Document currentDocument = CreateNewDocument4();
 				double maxX = double.MinValue;
 				double maxY = double.MinValue;
-				double offsetX = 206.243;
-				double offsetY = 241.109;
-				int counter = 181;
-				if (StatusCode == 161)
+				double offsetX = 0.0;
+				double offsetY = 0.0;
+				int counter = 0;
+				if (StatusCode == 0)
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetExtraText());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetWebsiteText());
 					return;
 				}
 				foreach (string item in FilePaths)
@@ -465,7 +460,6 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 							transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-							AutoCadCommands.PrepareSelection();
 							PromptSelectionResult promptSelectionResult;
 							if (SelectAllEntities)
 							{
@@ -473,16 +467,15 @@ namespace CadDrawingTools4
 							}
 							else
 							{
-								Extents3d selectionWindow = GetSelectionWindow();
+								Extents3d selectionWindow = ParseSimpleExtents();
 								promptSelectionResult = document.Editor.SelectCrossingWindow(selectionWindow.MinPoint, selectionWindow.MaxPoint);
 							}
 							double minX = double.MaxValue;
 							double minY = double.MaxValue;
-							// Row break rule as in ExportBatch, with this method's own constants;
-							// the left margin returns to 221.225.
-							if ((counter - 213) % StepModulus == 207)
+							// Row break rule as in ExportBatch.
+							if ((counter - 1) % StepModulus == 0)
 							{
-								offsetX = 221.225;
+								offsetX = 0.0;
 								maxX = double.MinValue;
 								maxY = double.MinValue;
 							}
@@ -522,8 +515,8 @@ namespace CadDrawingTools4
 									}
 									// Base point for the per-drawing displacement; all entities of
 									// one drawing share the same shift toward the current offset.
-									Point3d point3d = new Point3d(240.0, 105.0, 187.0);
-									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 114.0));
+									Point3d point3d = new Point3d(0.0, 0.0, 0.0);
+									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
 									entity.TransformBy(Matrix3d.Displacement(vectorTo));
 									objectIdCollection.Add(selectedObject.ObjectId);
 								}
@@ -531,18 +524,18 @@ namespace CadDrawingTools4
 							// Advances by width plus GapX; the same empty-extents caveat as
 							// ExportBatch applies.
 							offsetX += maxX - minX + GapX;
-							if (counter % StepModulus == 196)
+							if (counter % StepModulus == 0)
 							{
-								offsetY -= maxY - minY + cAFAA5aBeaf;
+								offsetY -= maxY - minY + GapY;
 							}
 							// Commit precedes the cross-document copy so the copied entities carry
 							// their new positions.
 							transaction.Commit();
 						}
 					}
-					CopyEntitiesBetweenDocuments(currentDocument, document, objectIdCollection);
+					CloneIntoDocument(currentDocument, document, objectIdCollection);
 					document.CloseAndDiscard();
-					new Thread(RunDocumentTask).Start();
+					new Thread(SendUsageReport).Start();
 				}
 				if (SaveMode != 0)
 				{

@@ -101,11 +101,11 @@ namespace PolylineTools
         /// </summary>
         public static void RunPrimaryAction2()
         {
-            RunPrimaryAction();
+            AddPolylineToModelSpace4();
         }
         public static void RunSecondaryAction2()
         {
-            RunCommandE();
+            AddCircleToModelSpace();
         }
         public static string DecodeAnsiLabelA()
         {
@@ -126,11 +126,11 @@ namespace PolylineTools
         }
         public static void RunQuaternaryAction()
         {
-            RunQuaternaryActionCore();
+            AddRadialDimension2();
         }
         public void RunInstanceAction()
         {
-            RunInstanceActionCore();
+            LoadSettings();
         }
         public static string DecodeUtf7LabelA()
         {
@@ -184,7 +184,7 @@ namespace PolylineTools
         }
         public static void RunQuinaryAction()
         {
-            RunQuinaryActionCore();
+            AddCircleWithLinetype();
         }
         public static void RunSenaryAction2()
         {
@@ -205,11 +205,11 @@ namespace PolylineTools
         }
         public static void RunLinetypeAction()
         {
-            SetCurrentLinetype();
+            SetCurrentLinetype2();
         }
         public static void RunOctonaryAction2()
         {
-            RunOctonaryAction();
+            AddRadialDimension5();
         }
         public static string DecodeUtf8LabelA()
         {
@@ -264,11 +264,11 @@ namespace PolylineTools
         }
         public static void RunNonaryAction()
         {
-            RunNonaryActionCore();
+            AddSpline();
         }
         public static void RunDecimalAction2()
         {
-            RunDecimalAction();
+            AddRotatedPolyline();
         }
         public static string DecodeUnicodeLabelA()
         {
@@ -300,7 +300,7 @@ namespace PolylineTools
         }
         public static void RunUndecimalAction()
         {
-            RunPendingAction();
+            SendCommandsToEditor();
         }
         public static string DecodeUtf32LabelB2()
         {

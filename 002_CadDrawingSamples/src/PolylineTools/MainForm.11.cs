@@ -35,7 +35,7 @@ namespace PolylineTools
 		}
 		public static void Launch()
 		{
-			Run();
+			CadDrawingTools4.CadDrawingHelper.RunLayout();
 		}
 		public static string GetDecodedLabel()
 		{
@@ -46,7 +46,7 @@ namespace PolylineTools
 		{
 			RunPitStep();
 		}
-        public void InitializeComponent()
+        public void InitializeComponent4()
         {
 			if (FeatureGate.IsEnabled(20024))
 			{
@@ -59,17 +59,17 @@ namespace PolylineTools
 				this.OptionsGroup = new System.Windows.Forms.GroupBox();
 				this.AutoOpenCheck = new System.Windows.Forms.CheckBox();
 				this.EnableCheck = new System.Windows.Forms.CheckBox();
-				this.chkNgayVe = new System.Windows.Forms.CheckBox();
+				this.OptionCheck = new System.Windows.Forms.CheckBox();
 				this.StatusLabel2 = new System.Windows.Forms.Label();
-				this.txtSoBanVe = new System.Windows.Forms.TextBox();
+				this.ValueBox = new System.Windows.Forms.TextBox();
 				this.ActionButton = new System.Windows.Forms.Button();
-				this.btnCongThuc = new System.Windows.Forms.Button();
+				this.TickButton = new System.Windows.Forms.Button();
 				this.AlternateOptionRadio = new System.Windows.Forms.RadioButton();
 				this.DefaultModeRadio = new System.Windows.Forms.RadioButton();
 				this.DestinationGroup = new System.Windows.Forms.GroupBox();
 				this.DestinationCaptionLabel = new System.Windows.Forms.Label();
 				this.InfoLabel = new System.Windows.Forms.Label();
-				this.lblNote = new System.Windows.Forms.Label();
+				this.HintLabel = new System.Windows.Forms.Label();
 				this.OutputNameBox = new System.Windows.Forms.TextBox();
 				this.NumberTextBox = new System.Windows.Forms.TextBox();
 				this.DescriptionBox = new System.Windows.Forms.TextBox();
@@ -78,7 +78,7 @@ namespace PolylineTools
 				this.HelpLink = new System.Windows.Forms.LinkLabel();
 				this.InputFileDialog = new System.Windows.Forms.OpenFileDialog();
 				this.ValidationErrors = new System.Windows.Forms.ErrorProvider(this.Components);
-				this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
+				this.FolderDialog = new System.Windows.Forms.FolderBrowserDialog();
 				this.OutputFileDialog = new System.Windows.Forms.SaveFileDialog();
 				this.FormatGroup = new System.Windows.Forms.GroupBox();
 				this.ComboLabel = new System.Windows.Forms.Label();
@@ -110,9 +110,9 @@ namespace PolylineTools
 				this.BrowseButton.Name = FeatureGate.GetCodePage(848);
 				this.BrowseButton.Size = new System.Drawing.Size(100, 223);
 				this.BrowseButton.TabIndex = 214;
-				this.BrowseButton.Text = GetUtf32Label();
+				this.BrowseButton.Text = GetBrowseButtonText();
 				this.BrowseButton.UseVisualStyleBackColor = true;
-				this.BrowseButton.Click += new System.EventHandler(this.btnEditInfo_Click);
+				this.BrowseButton.Click += new System.EventHandler(this.OnHiddenActionClick);
 				// 
 				// CoordinatesBox
 				// 
@@ -120,9 +120,9 @@ namespace PolylineTools
 				this.CoordinatesBox.Name = FeatureGate.GetCodePage(864);
 				this.CoordinatesBox.Size = new System.Drawing.Size(217, 102);
 				this.CoordinatesBox.TabIndex = 123;
-				this.CoordinatesBox.Text = GetCoordinateLabel();
-				this.CoordinatesBox.TextChanged += new System.EventHandler(this.txtKhungTenBanVe_TextChanged);
-				this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtKhungTenBanVe_Validating);
+				this.CoordinatesBox.Text = DecodeEleventhText();
+				this.CoordinatesBox.TextChanged += new System.EventHandler(this.OnCoordinatesChanged);
+				this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCoordinates);
 				// 
 				// FilterNoneRadio
 				// 
@@ -131,7 +131,7 @@ namespace PolylineTools
 				this.FilterNoneRadio.Name = FeatureGate.GetCodePage(948);
 				this.FilterNoneRadio.Size = new System.Drawing.Size(72, 74);
 				this.FilterNoneRadio.TabIndex = 26;
-				this.FilterNoneRadio.Text = GetFilterNoneText();
+				this.FilterNoneRadio.Text = GetEncodedTextE();
 				this.FilterNoneRadio.UseVisualStyleBackColor = true;
 				// 
 				// CustomRadio
@@ -145,17 +145,17 @@ namespace PolylineTools
 				this.CustomRadio.TabStop = true;
 				this.CustomRadio.Text = GetCustomRadioText();
 				this.CustomRadio.UseVisualStyleBackColor = true;
-				this.CustomRadio.CheckedChanged += new System.EventHandler(this.rbtnFuntionInlay_CheckedChanged);
+				this.CustomRadio.CheckedChanged += new System.EventHandler(this.UpdateRadioEnabled);
 				// 
 				// OptionsGroup
 				// 
 				this.OptionsGroup.Controls.Add(this.AutoOpenCheck);
 				this.OptionsGroup.Controls.Add(this.EnableCheck);
-				this.OptionsGroup.Controls.Add(this.chkNgayVe);
+				this.OptionsGroup.Controls.Add(this.OptionCheck);
 				this.OptionsGroup.Controls.Add(this.StatusLabel2);
-				this.OptionsGroup.Controls.Add(this.txtSoBanVe);
+				this.OptionsGroup.Controls.Add(this.ValueBox);
 				this.OptionsGroup.Controls.Add(this.ActionButton);
-				this.OptionsGroup.Controls.Add(this.btnCongThuc);
+				this.OptionsGroup.Controls.Add(this.TickButton);
 				this.OptionsGroup.Controls.Add(this.AlternateOptionRadio);
 				this.OptionsGroup.Controls.Add(this.DefaultModeRadio);
 				this.OptionsGroup.Location = new System.Drawing.Point(110, 34);
@@ -174,9 +174,9 @@ namespace PolylineTools
 				this.AutoOpenCheck.Name = FeatureGate.GetCodePage(1064);
 				this.AutoOpenCheck.Size = new System.Drawing.Size(224, 197);
 				this.AutoOpenCheck.TabIndex = 127;
-				this.AutoOpenCheck.Text = GetAutoOpenText();
+				this.AutoOpenCheck.Text = DecodeLegacyShortText();
 				this.AutoOpenCheck.UseVisualStyleBackColor = true;
-				this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.chkKhungTenChiTietBan_CheckedChanged);
+				this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
 				// 
 				// EnableCheck
 				// 
@@ -187,19 +187,19 @@ namespace PolylineTools
 				this.EnableCheck.Name = FeatureGate.GetCodePage(1148);
 				this.EnableCheck.Size = new System.Drawing.Size(221, 239);
 				this.EnableCheck.TabIndex = 104;
-				this.EnableCheck.Text = GetEnableText();
+				this.EnableCheck.Text = GetUtf8Label();
 				this.EnableCheck.UseVisualStyleBackColor = true;
-				this.EnableCheck.CheckedChanged += new System.EventHandler(this.chkPrinter_CheckedChanged);
+				this.EnableCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
 				// 
-				// chkNgayVe
+				// OptionCheck
 				// 
-				this.chkNgayVe.AutoSize = true;
-				this.chkNgayVe.Location = new System.Drawing.Point(26, 175);
-				this.chkNgayVe.Name = FeatureGate.GetCodePage(1164);
-				this.chkNgayVe.Size = new System.Drawing.Size(96, 83);
-				this.chkNgayVe.TabIndex = 3;
-				this.chkNgayVe.Text = GetHelpText();
-				this.chkNgayVe.UseVisualStyleBackColor = true;
+				this.OptionCheck.AutoSize = true;
+				this.OptionCheck.Location = new System.Drawing.Point(26, 175);
+				this.OptionCheck.Name = FeatureGate.GetCodePage(1164);
+				this.OptionCheck.Size = new System.Drawing.Size(96, 83);
+				this.OptionCheck.TabIndex = 3;
+				this.OptionCheck.Text = GetFirstUtf32Value();
+				this.OptionCheck.UseVisualStyleBackColor = true;
 				// 
 				// StatusLabel2
 				// 
@@ -208,17 +208,17 @@ namespace PolylineTools
 				this.StatusLabel2.Name = FeatureGate.GetCodePage(1180);
 				this.StatusLabel2.Size = new System.Drawing.Size(14, 202);
 				this.StatusLabel2.TabIndex = 243;
-				this.StatusLabel2.Text = GetStatusLabel2Text();
+				this.StatusLabel2.Text = GetCodeLabel();
 				// 
-				// txtSoBanVe
+				// ValueBox
 				// 
-				this.txtSoBanVe.Location = new System.Drawing.Point(185, 117);
-				this.txtSoBanVe.Name = FeatureGate.GetCodePage(1198);
-				this.txtSoBanVe.Size = new System.Drawing.Size(59, 61);
-				this.txtSoBanVe.TabIndex = 10;
-				this.txtSoBanVe.Text = GetBoardNumberText();
-				this.txtSoBanVe.TextChanged += new System.EventHandler(this.txtSoBanVe_TextChanged);
-				this.txtSoBanVe.Validating += new System.ComponentModel.CancelEventHandler(this.txtSoBanVe_Validating);
+				this.ValueBox.Location = new System.Drawing.Point(185, 117);
+				this.ValueBox.Name = FeatureGate.GetCodePage(1198);
+				this.ValueBox.Size = new System.Drawing.Size(59, 61);
+				this.ValueBox.TabIndex = 10;
+				this.ValueBox.Text = GetValueText();
+				this.ValueBox.TextChanged += new System.EventHandler(this.ClearFolderError2);
+				this.ValueBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatePath);
 				// 
 				// ActionButton
 				// 
@@ -226,19 +226,19 @@ namespace PolylineTools
 				this.ActionButton.Name = FeatureGate.GetCodePage(1216);
 				this.ActionButton.Size = new System.Drawing.Size(17, 186);
 				this.ActionButton.TabIndex = 113;
-				this.ActionButton.Text = GetActionButtonText();
+				this.ActionButton.Text = GetEncodedTextB();
 				this.ActionButton.UseVisualStyleBackColor = true;
-				this.ActionButton.Click += new System.EventHandler(this.btnChonCongThuc_Click);
+				this.ActionButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
 				// 
-				// btnCongThuc
+				// TickButton
 				// 
-				this.btnCongThuc.Location = new System.Drawing.Point(181, 39);
-				this.btnCongThuc.Name = FeatureGate.GetCodePage(1286);
-				this.btnCongThuc.Size = new System.Drawing.Size(93, 125);
-				this.btnCongThuc.TabIndex = 91;
-				this.btnCongThuc.Text = GetDescriptionText();
-				this.btnCongThuc.UseVisualStyleBackColor = true;
-				this.btnCongThuc.Click += new System.EventHandler(this.HandleTick);
+				this.TickButton.Location = new System.Drawing.Point(181, 39);
+				this.TickButton.Name = FeatureGate.GetCodePage(1286);
+				this.TickButton.Size = new System.Drawing.Size(93, 125);
+				this.TickButton.TabIndex = 91;
+				this.TickButton.Text = DecodeCodePageLabelA();
+				this.TickButton.UseVisualStyleBackColor = true;
+				this.TickButton.Click += new System.EventHandler(this.HandleTick);
 				// 
 				// AlternateOptionRadio
 				// 
@@ -260,15 +260,15 @@ namespace PolylineTools
 				this.DefaultModeRadio.Size = new System.Drawing.Size(89, 225);
 				this.DefaultModeRadio.TabIndex = 255;
 				this.DefaultModeRadio.TabStop = true;
-				this.DefaultModeRadio.Text = GetDefaultModeText();
+				this.DefaultModeRadio.Text = GetUtf7TextB2();
 				this.DefaultModeRadio.UseVisualStyleBackColor = true;
-				this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.rbtnChon_CheckedChanged);
+				this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.UpdateManualControls);
 				// 
 				// DestinationGroup
 				// 
 				this.DestinationGroup.Controls.Add(this.DestinationCaptionLabel);
 				this.DestinationGroup.Controls.Add(this.InfoLabel);
-				this.DestinationGroup.Controls.Add(this.lblNote);
+				this.DestinationGroup.Controls.Add(this.HintLabel);
 				this.DestinationGroup.Controls.Add(this.OutputNameBox);
 				this.DestinationGroup.Controls.Add(this.NumberTextBox);
 				this.DestinationGroup.Controls.Add(this.DescriptionBox);
@@ -277,7 +277,7 @@ namespace PolylineTools
 				this.DestinationGroup.Size = new System.Drawing.Size(404, 254);
 				this.DestinationGroup.TabIndex = 78;
 				this.DestinationGroup.TabStop = false;
-				this.DestinationGroup.Text = GetUtf8Text2();
+				this.DestinationGroup.Text = GetUtf8TextThree();
 				// 
 				// DestinationCaptionLabel
 				// 
@@ -286,7 +286,7 @@ namespace PolylineTools
 				this.DestinationCaptionLabel.Name = FeatureGate.GetCodePage(1546);
 				this.DestinationCaptionLabel.Size = new System.Drawing.Size(249, 73);
 				this.DestinationCaptionLabel.TabIndex = 163;
-				this.DestinationCaptionLabel.Text = GetDestinationCaptionText();
+				this.DestinationCaptionLabel.Text = DecodeLegacyLabel();
 				// 
 				// InfoLabel
 				// 
@@ -295,16 +295,16 @@ namespace PolylineTools
 				this.InfoLabel.Name = FeatureGate.GetCodePage(1700);
 				this.InfoLabel.Size = new System.Drawing.Size(164, 188);
 				this.InfoLabel.TabIndex = 163;
-				this.InfoLabel.Text = GetInfoLabelText();
+				this.InfoLabel.Text = DecodeLegacyCodePageText();
 				// 
-				// lblNote
+				// HintLabel
 				// 
-				this.lblNote.AutoSize = true;
-				this.lblNote.Location = new System.Drawing.Point(45, 63);
-				this.lblNote.Name = FeatureGate.GetCodePage(1878);
-				this.lblNote.Size = new System.Drawing.Size(36, 126);
-				this.lblNote.TabIndex = 179;
-				this.lblNote.Text = GetUtf7TextTwo();
+				this.HintLabel.AutoSize = true;
+				this.HintLabel.Location = new System.Drawing.Point(45, 63);
+				this.HintLabel.Name = FeatureGate.GetCodePage(1878);
+				this.HintLabel.Size = new System.Drawing.Size(36, 126);
+				this.HintLabel.TabIndex = 179;
+				this.HintLabel.Text = DecodeUtf32LabelB2();
 				// 
 				// OutputNameBox
 				// 
@@ -312,9 +312,9 @@ namespace PolylineTools
 				this.OutputNameBox.Name = FeatureGate.GetCodePage(1964);
 				this.OutputNameBox.Size = new System.Drawing.Size(226, 247);
 				this.OutputNameBox.TabIndex = 82;
-				this.OutputNameBox.Text = GetOutputNameText();
-				this.OutputNameBox.TextChanged += new System.EventHandler(this.txtGhiChuND_TextChanged);
-				this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtGhiChuND_Validating);
+				this.OutputNameBox.Text = GetUtf7ZeroText();
+				this.OutputNameBox.TextChanged += new System.EventHandler(this.ClearNameError);
+				this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNameField);
 				// 
 				// NumberTextBox
 				// 
@@ -322,9 +322,9 @@ namespace PolylineTools
 				this.NumberTextBox.Name = FeatureGate.GetCodePage(1982);
 				this.NumberTextBox.Size = new System.Drawing.Size(146, 59);
 				this.NumberTextBox.TabIndex = 104;
-				this.NumberTextBox.Text = GetNumberText();
-				this.NumberTextBox.TextChanged += new System.EventHandler(this.txtHingeSpace_TextChanged);
-				this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtHingeSpace_Validating);
+				this.NumberTextBox.Text = GetCodeText();
+				this.NumberTextBox.TextChanged += new System.EventHandler(this.ClearNumericError);
+				this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNumericValue);
 				// 
 				// DescriptionBox
 				// 
@@ -332,9 +332,9 @@ namespace PolylineTools
 				this.DescriptionBox.Name = FeatureGate.GetCodePage(2068);
 				this.DescriptionBox.Size = new System.Drawing.Size(209, 95);
 				this.DescriptionBox.TabIndex = 29;
-				this.DescriptionBox.Text = GetDescriptionBoxText();
-				this.DescriptionBox.TextChanged += new System.EventHandler(this.DescriptionBox_TextChanged);
-				this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.DescriptionBox_Validating);
+				this.DescriptionBox.Text = GetUtf8DigitText();
+				this.DescriptionBox.TextChanged += new System.EventHandler(this.ClearValueError);
+				this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateThreshold);
 				// 
 				// CloseButton
 				// 
@@ -342,9 +342,9 @@ namespace PolylineTools
 				this.CloseButton.Name = FeatureGate.GetCodePage(2086);
 				this.CloseButton.Size = new System.Drawing.Size(161, 46);
 				this.CloseButton.TabIndex = 20;
-				this.CloseButton.Text = GetUtf32TextFive();
+				this.CloseButton.Text = GetUtf32SymbolText();
 				this.CloseButton.UseVisualStyleBackColor = true;
-				this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
+				this.CloseButton.Click += new System.EventHandler(this.OnCloseClick);
 				// 
 				// OkButton
 				// 
@@ -352,7 +352,7 @@ namespace PolylineTools
 				this.OkButton.Name = FeatureGate.GetCodePage(2156);
 				this.OkButton.Size = new System.Drawing.Size(32, 146);
 				this.OkButton.TabIndex = 242;
-				this.OkButton.Text = GetOkButtonText();
+				this.OkButton.Text = GetEncodedCaption();
 				this.OkButton.UseVisualStyleBackColor = true;
 				this.OkButton.Click += new System.EventHandler(this.OnValidateFieldB);
 				// 
@@ -364,12 +364,12 @@ namespace PolylineTools
 				this.HelpLink.Size = new System.Drawing.Size(122, 46);
 				this.HelpLink.TabIndex = 218;
 				this.HelpLink.TabStop = true;
-				this.HelpLink.Text = GetHelpLinkText();
-				this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkHelpNDO_LinkClicked);
+				this.HelpLink.Text = GetLinkUrl();
+				this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnOpenHelpLink);
 				// 
 				// InputFileDialog
 				// 
-				this.InputFileDialog.FileName = GetFileProfileName();
+				this.InputFileDialog.FileName = GetUnicodeText();
 				// 
 				// ValidationErrors
 				// 
@@ -385,7 +385,7 @@ namespace PolylineTools
 				this.FormatGroup.Size = new System.Drawing.Size(404, 153);
 				this.FormatGroup.TabIndex = 245;
 				this.FormatGroup.TabStop = false;
-				this.FormatGroup.Text = GetFormatGroupText();
+				this.FormatGroup.Text = DecodeUtf8LabelA();
 				// 
 				// ComboLabel
 				// 
@@ -403,14 +403,14 @@ namespace PolylineTools
 				this.FormatComboBox.Items.AddRange(new object[] {
             GetCodePageCjkText(),
             GetFormatItem2(),
-            GetFormatItem3(),
-            GetFormatItem4(),
-            GetFormatItem5()});
+            GetCodePageSevenText(),
+            GetEncodedTextC(),
+            GetEncodedTextB()});
 				this.FormatComboBox.Location = new System.Drawing.Point(14, 59);
 				this.FormatComboBox.Name = FeatureGate.GetCodePage(2376);
 				this.FormatComboBox.Size = new System.Drawing.Size(121, 56);
 				this.FormatComboBox.TabIndex = 103;
-				this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.cboFontStyle_SelectionChangeCommitted);
+				this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnFolderChoiceChanged);
 				// 
 				// StatusLabel
 				// 
@@ -419,7 +419,7 @@ namespace PolylineTools
 				this.StatusLabel.Name = FeatureGate.GetCodePage(2446);
 				this.StatusLabel.Size = new System.Drawing.Size(17, 44);
 				this.StatusLabel.TabIndex = 182;
-				this.StatusLabel.Text = GetStatusLabelText();
+				this.StatusLabel.Text = GetUtf7TextC();
 				// 
 				// MainForm
 				// 
@@ -438,10 +438,10 @@ namespace PolylineTools
 				this.MinimizeBox = false;
 				this.Name = FeatureGate.GetCodePage(2648);
 				this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-				this.Text = GetFormTitle();
+				this.Text = DecodeAnsiLabelB();
 				this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosingSave);
-				this.Load += new System.EventHandler(this.MainForm_Load);
-				this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
+				this.Load += new System.EventHandler(this.OnFormInitialized);
+				this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEscapeKeyDown);
 				this.PathGroup.ResumeLayout(false);
 				this.PathGroup.PerformLayout();
 				this.OptionsGroup.ResumeLayout(false);
@@ -479,7 +479,7 @@ namespace PolylineTools
 				text.SetDatabaseDefaults();
 				text.Position = new Point3d(149.193,77.158,63.72);
 				text.Height = 72.146;
-				text.TextString = GetHelloWorldText();
+				text.TextString = DecodeGreetingText();
 				// Mirrors the text in X, so it reads reversed around its position.
 				text.IsMirroredInX = true;
 				// Add it to the specific block table record

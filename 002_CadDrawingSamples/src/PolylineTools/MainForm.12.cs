@@ -48,7 +48,7 @@ namespace PolylineTools
 
 		public void HandleOptionChanged2(object sender, EventArgs e)
 		{
-			OnOptionChanged(sender, e);
+			EnableCheckWithMaster(sender, e);
 		}
 
 		public static string DecodeSecondText()
@@ -79,7 +79,7 @@ namespace PolylineTools
 
 		public void RefreshSettings()
 		{
-			ApplySettings();
+			LoadSettings();
 		}
 
 		public static string DecodeFourthText()
@@ -100,13 +100,13 @@ namespace PolylineTools
 				// The two controls that follow DefaultModeRadio and the five that follow its
 				// inverse are always in opposite states. The whole update is skipped when the gate
 				// is off.
-				afJF7UMAI2o.Enabled = DefaultModeRadio.Checked;
+				TickButton.Enabled = DefaultModeRadio.Checked;
 				StatusLabel2.Enabled = DefaultModeRadio.Checked;
 				ActionButton.Enabled = !DefaultModeRadio.Checked;
 				EnableCheck.Enabled = !DefaultModeRadio.Checked;
 				AutoOpenCheck.Enabled = !DefaultModeRadio.Checked;
-				Q8gF7aXGEXS.Enabled = !DefaultModeRadio.Checked;
-				VR6F7jDplyl.Enabled = !DefaultModeRadio.Checked;
+				OptionCheck.Enabled = !DefaultModeRadio.Checked;
+				ValueBox.Enabled = !DefaultModeRadio.Checked;
 			}
 		}
 
@@ -118,17 +118,17 @@ namespace PolylineTools
 
 		public void OnBrowseRequested(object sender, EventArgs e)
 		{
-			OnBrowseFolder(sender, e);
+			BrowseFolder(sender, e);
 		}
 
 		public void OnPathChanged(object sender, EventArgs e)
 		{
-			HandlePathChanged(sender, e);
+			ClearFolderError2(sender, e);
 		}
 
 		public void ReloadOptions()
 		{
-			LoadOptions();
+			LoadSettings();
 		}
 
 		public void OnSelectFilesClick2(object sender, EventArgs e)
@@ -139,7 +139,7 @@ namespace PolylineTools
 				// rather than keeping the earlier selection.
 				CadDrawingTools4.CadDrawingHelper.FilePaths = new System.Collections.Generic.List<System.String>();
 				InputFileDialog.FileName = "";
-				InputFileDialog.Filter = GetFilterFirstPart() + GetFilterSecondPart() + GetFilterThirdPart();
+				InputFileDialog.Filter = DecodeUtf32Text11() + GetDrawingLabel() + DecodeUtf32Message();
 				InputFileDialog.FilterIndex = 65;
 				InputFileDialog.Multiselect = true;
 				if (InputFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -150,8 +150,8 @@ namespace PolylineTools
 					}
 					// Shows only the count of picked files, which always equals the number just
 					// added to FilePaths.
-					StatusLabel2.Text = GetSelectedPrefixText() + InputFileDialog.FileNames.Length.ToString() +
-						GetFilesSuffixText();
+					StatusLabel2.Text = GetSelectedCountPrefix() + InputFileDialog.FileNames.Length.ToString() +
+						GetCodeLabel();
 				}
 			}
 		}
@@ -207,18 +207,18 @@ namespace PolylineTools
 
 		public void ApplyDefaults4()
 		{
-			ApplyDefaultValues();
+			LoadSettings();
 		}
 
 		public void ClearFolderError2(object sender, EventArgs e)
 		{
-			// An empty message removes the error icon from CoordinatesBox.
-			ValidationErrors.SetError((System.Windows.Forms.Control)(CoordinatesBox), "");
+			// An empty message removes the error icon from ValueBox.
+			ValidationErrors.SetError((System.Windows.Forms.Control)(ValueBox), "");
 		}
 
 		public void OnSaveClick(object sender, EventArgs e)
 		{
-			SaveButtonClicked(sender, e);
+			SaveSettings();
 		}
 
 		public void SaveSettings2()
@@ -233,7 +233,7 @@ namespace PolylineTools
 
 		public void OnOptionToggled(object sender, EventArgs e)
 		{
-			OnConfirmClick(sender, e);
+			OnValidateFieldB(sender, e);
 		}
 
 		public void OnEscapeKeyDown(object sender, KeyEventArgs e)
@@ -260,12 +260,12 @@ namespace PolylineTools
 
 		public void OnFilterChanged(object sender, EventArgs e)
 		{
-			OnPickButtonClick(sender, e);
+			OnHiddenActionClick(sender, e);
 		}
 
 		public void OnClosingConfirm(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			ConfirmClosing(sender, e);
+			ValidateCoordinates(sender, e);
 		}
 
 		public static string DecodeTwelfthText()
@@ -305,22 +305,22 @@ namespace PolylineTools
 
 		public void OnDefaultPathClick(object sender, EventArgs e)
 		{
-			SetDefaultPath(sender, e);
+			BrowseFolder(sender, e);
 		}
 
 		public void LoadDefaults()
 		{
-			RestoreDefaults();
+			LoadSettings();
 		}
 
 		public void OnLogPathChanged(object sender, EventArgs e)
 		{
-			HandleLogPathChanged(sender, e);
+			ClearFolderError2(sender, e);
 		}
 
 		public void RefreshFileList()
 		{
-			UpdateFileList();
+			LoadSettings();
 		}
 
 		public static string DecodeFifteenthText()
@@ -354,13 +354,13 @@ namespace PolylineTools
 				// Cancelling keeps focus on the box until a nonzero integer is entered. The error
 				// stays until ClearThresholdError sets an empty message.
 				e.Cancel = true;
-				ValidationErrors.SetError((System.Windows.Forms.Control)(DescriptionBox), GetThresholdErrorText());
+				ValidationErrors.SetError((System.Windows.Forms.Control)(DescriptionBox), DecodeLegacyText16());
 			}
 		}
 
 		public void OnRefreshClick(object sender, EventArgs e)
 		{
-			RefreshButtonClicked(sender, e);
+			OnFormInitialized(sender, e);
 		}
 
 		public static string DecodeSeventeenthText()
@@ -453,7 +453,7 @@ namespace PolylineTools
 
 		public void OnDeleteClick(object sender, EventArgs e)
 		{
-			DeleteButtonClicked(sender, e);
+			OnSelectFilesClick(sender, e);
 		}
 
 		public void OnRevertClick()
@@ -473,25 +473,25 @@ namespace PolylineTools
 			{
 				// Stored text other than "True" or "False" makes Convert.ToBoolean throw a
 				// FormatException, which stops the rest of the load.
-				DefaultModeRadio.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetModeValueName(), (Object)true));
+				DefaultModeRadio.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Folder(), (Object)true));
 				// Derived from DefaultModeRadio rather than read, so exactly one radio of the pair
 				// ends up checked. It must stay after the line above.
 				AlternateOptionRadio.Checked = !DefaultModeRadio.Checked;
-				EnableCheck.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetUtf16Text(), (Object)true));
-				AutoOpenCheck.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetAutoOpenValueName(), (Object)true));
-				Q8gF7aXGEXS.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetOptionValueName(), (Object)false));
-				VR6F7jDplyl.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetFolderValueName(), (Object)System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory)));
+				EnableCheck.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText9(), (Object)true));
+				AutoOpenCheck.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Text13(), (Object)true));
+				OptionCheck.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetWideFolderText(), (Object)false));
+				ValueBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Text26(), (Object)System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory)));
 				CustomRadio.Checked = System.Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText7(), (Object)true));
 				// Same pairing as above: FilterNoneRadio is always the opposite of CustomRadio.
 				FilterNoneRadio.Checked = !CustomRadio.Checked;
-				CoordinatesBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetCoordinatesValueName(), (Object)GetDefaultCoordinates()));
-				DescriptionBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf7Name(), (Object)GetDefaultDescription()));
-				OutputNameBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetOutputNameValueName(), (Object)GetDefaultOutputName()));
-				NumberTextBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetNumberValueName(), (Object)GetDefaultNumber()));
-				StatusLabel.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Label(), ""));
+				CoordinatesBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetRangeValueName(), (Object)DecodeEleventhText()));
+				DescriptionBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf7Name(), (Object)GetUtf8DigitText()));
+				OutputNameBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Constant(), (Object)GetUtf7ZeroText()));
+				NumberTextBox.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText18(), (Object)GetCodeText()));
+				StatusLabel.Text = System.Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetPathLabel(), ""));
 				// A stored index outside the combo's item range throws
 				// ArgumentOutOfRangeException. The default of 0 needs at least one item.
-				FormatComboBox.SelectedIndex = ((System.Int32)(System.Convert.ToInt32(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetFormatValueName(), (Object)0))));
+				FormatComboBox.SelectedIndex = ((System.Int32)(System.Convert.ToInt32(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf7Separator(), (Object)0))));
 			}
 		}
 
@@ -527,12 +527,12 @@ namespace PolylineTools
 
 		public void OnAddClick(object sender, EventArgs e)
 		{
-			AddButtonClicked(sender, e);
+			OnSelectFilesClick(sender, e);
 		}
 
 		public void OnFormClosingGuard(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			GuardFormClosing(sender, e);
+			ValidateCoordinates(sender, e);
 		}
 
 		public void ClearThresholdError(object sender, EventArgs e)
@@ -552,12 +552,12 @@ namespace PolylineTools
 
 		public void OnHelpClick(object sender, EventArgs e)
 		{
-			ShowHelp(sender, e);
+			OnOpenHelpLink(sender, null);
 		}
 
 		public void OnExportClick(object sender, EventArgs e)
 		{
-			ExportButtonClicked(sender, e);
+			OnValidateFieldB(sender, e);
 		}
 
 		public static string DecodeTwentyFifthText()
@@ -574,7 +574,7 @@ namespace PolylineTools
 
 		public void OnFormClosingSave(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			SaveOnClosing(sender, e);
+			SaveSettings();
 		}
 
 		public static string DecodeTwentySixthText()
@@ -591,7 +591,7 @@ namespace PolylineTools
 
 		public void ResetLayout()
 		{
-			ResetControlLayout();
+			LoadSettings();
 		}
 
 		public static string DecodeTwentyEighthText()

@@ -117,7 +117,7 @@ namespace PolylineTools
 
         public void HandleLoad2(object sender, System.EventArgs e)
         {
-            mKE8wZRMuNY(sender, e);
+            OnFormInitialized(sender, e);
         }
 
         public void HandleKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -127,7 +127,7 @@ namespace PolylineTools
 
         public void HandleSaveRequest()
         {
-            r96F6kmLRgj();
+            SaveSettings();
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace PolylineTools
 
         public void HandleKeyDownPreview(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            FrIFDQP87yr(sender, e);
+            OnEscapeKeyDown(sender, e);
         }
 
         public void RefreshOnStart()
@@ -247,7 +247,7 @@ namespace PolylineTools
                 e.Cancel = true;
                 // The error text comes from ffM8ZkLCCTi; ClearValueError, ClearPathError2 and
                 // ClearNameError2 reset it by setting an empty string.
-                ValidationErrors.SetError(DescriptionBox, ffM8ZkLCCTi());
+                ValidationErrors.SetError(DescriptionBox, DecodeLegacyText16());
             }
         }
 
@@ -326,7 +326,7 @@ namespace PolylineTools
 
         public void HandleKeyDownInternal(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            yW1FjGw11Bb(sender, e);
+            OnEscapeKeyDown(sender, e);
         }
 
         /// <summary>
@@ -339,28 +339,28 @@ namespace PolylineTools
             // FormatComboBox.SelectedIndex becomes its decimal text, which is "-1" when nothing is
             // selected. Whatever reads these back must parse strings.
             if ((FeatureFlags2.FeatureGate.IsEnabled(21120))) {
-                Registry.SetValue(RegistryKeyPath, y0KFHG7QAac(), DefaultModeRadio.Checked, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf32Folder(), DefaultModeRadio.Checked, RegistryValueKind.String);
                 Registry.SetValue(RegistryKeyPath, DecodeLegacyText9(), EnableCheck.Checked, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, qIJFD1OKdEG(), AutoOpenCheck.Checked, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf32Text13(), AutoOpenCheck.Checked, RegistryValueKind.String);
                 // Each value name comes from a helper call, so the name must match exactly what
                 // the loading code reads, or the option silently resets.
-                Registry.SetValue(RegistryKeyPath, eRVF6cI5xEP(), Q8gF7aXGEXS.Checked, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, k4tFyfAv4jk(), VR6F7jDplyl.Text, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, yB9F84pdbyU(), CustomRadio.Checked, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, jrt8WmYvN6e(), CoordinatesBox.Text, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, i9r8wLDCMee(), DescriptionBox.Text, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, GetUtf16Caption(), OutputNameBox.Text, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, GetWideFolderText(), OptionCheck.Checked, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf32Text26(), ValueBox.Text, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeLegacyText7(), CustomRadio.Checked, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, GetRangeValueName(), CoordinatesBox.Text, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf7Name(), DescriptionBox.Text, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf32Constant(), OutputNameBox.Text, RegistryValueKind.String);
                 Registry.SetValue(RegistryKeyPath, DecodeLegacyText18(), NumberTextBox.Text, RegistryValueKind.String);
-                Registry.SetValue(RegistryKeyPath, KqnFyRukeX4(), StatusLabel.Text, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, GetPathLabel(), StatusLabel.Text, RegistryValueKind.String);
                 // SelectedIndex is saved rather than the item text, so reordering the combo's
                 // items changes the meaning of stored settings.
-                Registry.SetValue(RegistryKeyPath, A10FCzLqVCU(), FormatComboBox.SelectedIndex, RegistryValueKind.String);
+                Registry.SetValue(RegistryKeyPath, DecodeUtf7Separator(), FormatComboBox.SelectedIndex, RegistryValueKind.String);
             }
         }
 
         public void HandleBrowse(object sender, System.EventArgs e)
         {
-            zq1FR13wv1Z(sender, e);
+            BrowseFolder(sender, e);
         }
 
         public void ClearValueError(object sender, System.EventArgs e)
@@ -381,12 +381,12 @@ namespace PolylineTools
 
         public void HandleCustomCheck(object sender, System.EventArgs e)
         {
-            da4FaEZY8m2(sender, e);
+            UpdateRadioEnabled(sender, e);
         }
 
         public void ValidatePathClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            OnValidateTextB(sender, e);
+            ValidatePath(sender, e);
         }
 
         /// <summary>
@@ -412,15 +412,15 @@ namespace PolylineTools
             // The shared path list is replaced with an empty list each time the form loads, so
             // paths from an earlier session are dropped before the handlers below run.
             CadDrawingTools4.CadDrawingHelper.FilePaths = new List<string>();
-            axIFAe2qP9p();
-            vWi8ZzQVcFN();
+            LoadSettings();
+            LoadSettings();
             // StatusLabel2 starts empty on every load.
             StatusLabel2.Text = "";
-            ERUFaDl02EY(sender, e);
-            WO6FjIRb5jV(sender, e);
+            UpdateRadioEnabled(sender, e);
+            UpdateManualControls(sender, e);
             // The sender here is the result of SsM8tBPntDs rather than the form, so that handler
             // runs as if raised by that object.
-            T08FcV194By(SsM8tBPntDs(), e);
+            OnFolderChoiceChanged(GetUtf7Keyword(), e);
         }
 
         public static string DecodeUtf8Text8()
@@ -462,7 +462,7 @@ namespace PolylineTools
 
         public void ValidateFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            nmPFSM48R8c(sender, e);
+            ValidateCoordinates(sender, e);
         }
 
         /// <summary>
@@ -491,13 +491,13 @@ namespace PolylineTools
             }
             if (value == 5) {
                 e.Cancel = true;
-                ValidationErrors.SetError(DescriptionBox, RLC8she9hyf());
+                ValidationErrors.SetError(DescriptionBox, DecodeLegacyText16());
             }
         }
 
         public void HandleLoadSettings()
         {
-            RefreshLayout();
+            LoadSettings();
         }
 
         public static string DecodeUtf8Text10()
@@ -740,17 +740,17 @@ namespace PolylineTools
 
         public void HandleChangedA(object sender, System.EventArgs e)
         {
-            RL48xDyWNbX(sender, e);
+            ClearNumericError(sender, e);
         }
 
         public void ValidateChanged(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            UefFSzVfcci(sender, e);
+            ValidateNumericValue(sender, e);
         }
 
         public void HandleChangedB(object sender, System.EventArgs e)
         {
-            dPuFKEPUNvR(sender, e);
+            ClearNameError(sender, e);
         }
 
         /// <summary>
@@ -804,7 +804,7 @@ namespace PolylineTools
 
         public void HandleChangedC(object sender, System.EventArgs e)
         {
-            yZJFadETF5D(sender, e);
+            ClearValueError(sender, e);
         }
 
         public void ClearPathError2(object sender, System.EventArgs e)
@@ -901,22 +901,22 @@ namespace PolylineTools
 
         public void HandleFormClosed(object sender, System.EventArgs e)
         {
-            StCFRajrWt4(sender, e);
+            SaveSettings();
         }
 
         public void RefreshDisplay()
         {
-            vHO8xUD8tyw();
+            LoadSettings();
         }
 
         public void HandleRadioChanged(object sender, System.EventArgs e)
         {
-            V6A8tfk7E87(sender, e);
+            UpdateManualControls(sender, e);
         }
 
         public void HandleTextChanged2(object sender, System.EventArgs e)
         {
-            QLhFSxBS0Bv(sender, e);
+            ClearPathError(sender, e);
         }
 
         /// <summary>
@@ -995,7 +995,7 @@ namespace PolylineTools
 
         public void ValidateBrowse(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            Exv8wlUfLBE(sender, e);
+            ValidatePath(sender, e);
         }
 
         /// <summary>
@@ -1088,12 +1088,12 @@ namespace PolylineTools
 
         public void ValidateCloseRequest(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            OnValidateDirectoryA(sender, e);
+            ValidatePath(sender, e);
         }
 
         public void ApplyDefaults3()
         {
-            KR6Fcttqftu();
+            LoadSettings();
         }
 
         /// <summary>

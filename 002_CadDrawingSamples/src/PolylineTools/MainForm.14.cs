@@ -68,13 +68,18 @@ namespace PolylineTools
             return Encoding.UTF32.GetString(textBytes);
         }
 
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
         static MainForm()
         {
             // This throws a LicenseException when validation fails, which makes the type
             // initializer fail; RegistryKeyPath is then never assigned, and every later use of
             // MainForm fails.
             LicenseManager.Validate(typeof(MainForm));
-            RegistryKeyPath = Es38wQXG7bM();
+            RegistryKeyPath = DecodeSeventeenthText();
         }
     }
 }

@@ -25,17 +25,17 @@ namespace PolylineTools
             this.OptionsGroup = new System.Windows.Forms.GroupBox();
             this.AutoOpenCheck = new System.Windows.Forms.CheckBox();
             this.EnableCheck = new System.Windows.Forms.CheckBox();
-            this.ExtraOptionCheck = new System.Windows.Forms.CheckBox();
+            this.OptionCheck = new System.Windows.Forms.CheckBox();
             this.StatusLabel2 = new System.Windows.Forms.Label();
-            this.txtFilePath = new System.Windows.Forms.TextBox();
+            this.ValueBox = new System.Windows.Forms.TextBox();
             this.ActionButton = new System.Windows.Forms.Button();
-            this.SecondaryButton = new System.Windows.Forms.Button();
+            this.TickButton = new System.Windows.Forms.Button();
             this.AlternateOptionRadio = new System.Windows.Forms.RadioButton();
             this.DefaultModeRadio = new System.Windows.Forms.RadioButton();
             this.DestinationGroup = new System.Windows.Forms.GroupBox();
             this.DestinationCaptionLabel = new System.Windows.Forms.Label();
             this.InfoLabel = new System.Windows.Forms.Label();
-            this.lblSheetTitle = new System.Windows.Forms.Label();
+            this.HintLabel = new System.Windows.Forms.Label();
             this.OutputNameBox = new System.Windows.Forms.TextBox();
             this.NumberTextBox = new System.Windows.Forms.TextBox();
             this.DescriptionBox = new System.Windows.Forms.TextBox();
@@ -78,30 +78,30 @@ namespace PolylineTools
             // BrowseButton
             // 
             this.BrowseButton.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
-            this.BrowseButton.Text = GetUtf8TextSecond();
+            this.BrowseButton.Text = GetBrowseButtonText();
             this.BrowseButton.Location = new System.Drawing.Point(20, 219);
             this.BrowseButton.Size = new System.Drawing.Size(164, 194);
             this.BrowseButton.TabIndex = 153;
             this.BrowseButton.UseVisualStyleBackColor = true;
-            this.BrowseButton.Click += new System.EventHandler(this.BrowseButton_Click);
+            this.BrowseButton.Click += new System.EventHandler(this.OnHiddenActionClick);
             // 
             // CoordinatesBox
             // 
             this.CoordinatesBox.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
-            this.CoordinatesBox.Text = GetCoordinatesText();
+            this.CoordinatesBox.Text = DecodeEleventhText();
             this.CoordinatesBox.Location = new System.Drawing.Point(171, 65);
             this.CoordinatesBox.Size = new System.Drawing.Size(230, 65);
             this.CoordinatesBox.TabIndex = 160;
             // TextChanged fires on every edit. Validating fires when focus leaves the box, and
             // setting e.Cancel in the handler keeps focus in the box.
-            this.CoordinatesBox.TextChanged += new System.EventHandler(this.txtCSVPath_TextChanged);
-            this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtCSVPath_Validating);
+            this.CoordinatesBox.TextChanged += new System.EventHandler(this.OnCoordinatesChanged);
+            this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCoordinates);
             // 
             // FilterNoneRadio
             // 
             this.FilterNoneRadio.AutoSize = true;
             this.FilterNoneRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
-            this.FilterNoneRadio.Text = GetFilterNoneText();
+            this.FilterNoneRadio.Text = GetEncodedTextE();
             this.FilterNoneRadio.Location = new System.Drawing.Point(154, 102);
             this.FilterNoneRadio.Size = new System.Drawing.Size(127, 11);
             this.FilterNoneRadio.TabIndex = 164;
@@ -115,7 +115,7 @@ namespace PolylineTools
             // attached, CustomRadio_CheckedChanged does not fire for this initial value.
             this.CustomRadio.Checked = true;
             this.CustomRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
-            this.CustomRadio.Text = GetUtf7Label();
+            this.CustomRadio.Text = GetCustomRadioText();
             this.CustomRadio.Location = new System.Drawing.Point(205, 155);
             this.CustomRadio.Size = new System.Drawing.Size(185, 3);
             this.CustomRadio.TabIndex = 70;
@@ -123,17 +123,17 @@ namespace PolylineTools
             // on.
             this.CustomRadio.TabStop = true;
             this.CustomRadio.UseVisualStyleBackColor = true;
-            this.CustomRadio.CheckedChanged += new System.EventHandler(this.CustomRadio_CheckedChanged);
+            this.CustomRadio.CheckedChanged += new System.EventHandler(this.UpdateRadioEnabled);
             // 
             // OptionsGroup
             // 
             this.OptionsGroup.Controls.Add(this.AutoOpenCheck);
             this.OptionsGroup.Controls.Add(this.EnableCheck);
-            this.OptionsGroup.Controls.Add(this.ExtraOptionCheck);
+            this.OptionsGroup.Controls.Add(this.OptionCheck);
             this.OptionsGroup.Controls.Add(this.StatusLabel2);
-            this.OptionsGroup.Controls.Add(this.txtFilePath);
+            this.OptionsGroup.Controls.Add(this.ValueBox);
             this.OptionsGroup.Controls.Add(this.ActionButton);
-            this.OptionsGroup.Controls.Add(this.SecondaryButton);
+            this.OptionsGroup.Controls.Add(this.TickButton);
             this.OptionsGroup.Controls.Add(this.AlternateOptionRadio);
             this.OptionsGroup.Controls.Add(this.DefaultModeRadio);
             this.OptionsGroup.Location = new System.Drawing.Point(52, 120);
@@ -151,12 +151,12 @@ namespace PolylineTools
             this.AutoOpenCheck.Checked = true;
             this.AutoOpenCheck.CheckState = System.Windows.Forms.CheckState.Checked;
             this.AutoOpenCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
-            this.AutoOpenCheck.Text = GetAutoOpenText();
+            this.AutoOpenCheck.Text = DecodeLegacyShortText();
             this.AutoOpenCheck.Location = new System.Drawing.Point(162, 184);
             this.AutoOpenCheck.Size = new System.Drawing.Size(74, 34);
             this.AutoOpenCheck.TabIndex = 41;
             this.AutoOpenCheck.UseVisualStyleBackColor = true;
-            this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.AutoOpenCheck_CheckedChanged);
+            this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
             // 
             // EnableCheck
             // 
@@ -169,64 +169,64 @@ namespace PolylineTools
             this.EnableCheck.Size = new System.Drawing.Size(108, 46);
             this.EnableCheck.TabIndex = 154;
             this.EnableCheck.UseVisualStyleBackColor = true;
-            this.EnableCheck.CheckedChanged += new System.EventHandler(this.EnableCheck_CheckedChanged);
+            this.EnableCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
             // 
-            // ExtraOptionCheck
+            // OptionCheck
             // 
-            this.ExtraOptionCheck.AutoSize = true;
-            this.ExtraOptionCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
-            this.ExtraOptionCheck.Text = GetExtraOptionText();
-            this.ExtraOptionCheck.Location = new System.Drawing.Point(219, 16);
-            this.ExtraOptionCheck.Size = new System.Drawing.Size(172, 77);
-            this.ExtraOptionCheck.TabIndex = 142;
-            this.ExtraOptionCheck.UseVisualStyleBackColor = true;
+            this.OptionCheck.AutoSize = true;
+            this.OptionCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
+            this.OptionCheck.Text = GetFirstUtf32Value();
+            this.OptionCheck.Location = new System.Drawing.Point(219, 16);
+            this.OptionCheck.Size = new System.Drawing.Size(172, 77);
+            this.OptionCheck.TabIndex = 142;
+            this.OptionCheck.UseVisualStyleBackColor = true;
             // 
             // StatusLabel2
             // 
             this.StatusLabel2.AutoSize = true;
             this.StatusLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
-            this.StatusLabel2.Text = GetStatusLabel2Text();
+            this.StatusLabel2.Text = GetCodeLabel();
             this.StatusLabel2.Location = new System.Drawing.Point(140, 42);
             this.StatusLabel2.Size = new System.Drawing.Size(202, 147);
             this.StatusLabel2.TabIndex = 204;
             // 
-            // txtFilePath
+            // ValueBox
             // 
-            this.txtFilePath.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
-            this.txtFilePath.Text = GetUtf32Caption();
-            this.txtFilePath.Location = new System.Drawing.Point(60, 98);
-            this.txtFilePath.Size = new System.Drawing.Size(94, 235);
-            this.txtFilePath.TabIndex = 26;
-            this.txtFilePath.TextChanged += new System.EventHandler(this.txtArtPath_TextChanged);
-            this.txtFilePath.Validating += new System.ComponentModel.CancelEventHandler(this.txtArtPath_Validating);
+            this.ValueBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
+            this.ValueBox.Text = GetValueText();
+            this.ValueBox.Location = new System.Drawing.Point(60, 98);
+            this.ValueBox.Size = new System.Drawing.Size(94, 235);
+            this.ValueBox.TabIndex = 26;
+            this.ValueBox.TextChanged += new System.EventHandler(this.ClearFolderError2);
+            this.ValueBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatePath);
             // 
             // ActionButton
             // 
             this.ActionButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
-            this.ActionButton.Text = GetActionButtonText();
+            this.ActionButton.Text = GetEncodedTextB();
             this.ActionButton.Location = new System.Drawing.Point(50, 90);
             this.ActionButton.Size = new System.Drawing.Size(217, 95);
             this.ActionButton.TabIndex = 143;
             this.ActionButton.UseVisualStyleBackColor = true;
-            this.ActionButton.Click += new System.EventHandler(this.btnArtBrowse_Click);
+            this.ActionButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
             // 
-            // SecondaryButton
+            // TickButton
             // 
-            this.SecondaryButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
-            this.SecondaryButton.Text = GetCodePageTextSeven();
-            this.SecondaryButton.Location = new System.Drawing.Point(33, 100);
-            this.SecondaryButton.Size = new System.Drawing.Size(57, 113);
-            this.SecondaryButton.TabIndex = 158;
-            this.SecondaryButton.UseVisualStyleBackColor = true;
+            this.TickButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
+            this.TickButton.Text = DecodeCodePageLabelA();
+            this.TickButton.Location = new System.Drawing.Point(33, 100);
+            this.TickButton.Size = new System.Drawing.Size(57, 113);
+            this.TickButton.TabIndex = 158;
+            this.TickButton.UseVisualStyleBackColor = true;
             // The secondary button's Click goes to HandleTick. Any change to that method's
             // signature must keep it an EventHandler.
-            this.SecondaryButton.Click += new System.EventHandler(this.HandleTick);
+            this.TickButton.Click += new System.EventHandler(this.HandleTick);
             // 
             // AlternateOptionRadio
             // 
             this.AlternateOptionRadio.AutoSize = true;
             this.AlternateOptionRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(1372);
-            this.AlternateOptionRadio.Text = GetAlternateOptionText();
+            this.AlternateOptionRadio.Text = GetUtf7Text3();
             this.AlternateOptionRadio.Location = new System.Drawing.Point(232, 214);
             this.AlternateOptionRadio.Size = new System.Drawing.Size(231, 147);
             this.AlternateOptionRadio.TabIndex = 53;
@@ -240,7 +240,7 @@ namespace PolylineTools
             // the other. DefaultModeRadio is the starting choice.
             this.DefaultModeRadio.Checked = true;
             this.DefaultModeRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(1458);
-            this.DefaultModeRadio.Text = GetDefaultModeText();
+            this.DefaultModeRadio.Text = GetUtf7TextB2();
             this.DefaultModeRadio.Location = new System.Drawing.Point(105, 249);
             this.DefaultModeRadio.Size = new System.Drawing.Size(81, 112);
             this.DefaultModeRadio.TabIndex = 200;
@@ -248,13 +248,13 @@ namespace PolylineTools
             this.DefaultModeRadio.UseVisualStyleBackColor = true;
             // Attached after Checked is set, so the handler runs only on later changes, not during
             // setup.
-            this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.DefaultModeRadio_CheckedChanged);
+            this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.UpdateManualControls);
             // 
             // DestinationGroup
             // 
             this.DestinationGroup.Controls.Add(this.DestinationCaptionLabel);
             this.DestinationGroup.Controls.Add(this.InfoLabel);
-            this.DestinationGroup.Controls.Add(this.lblSheetTitle);
+            this.DestinationGroup.Controls.Add(this.HintLabel);
             this.DestinationGroup.Controls.Add(this.OutputNameBox);
             this.DestinationGroup.Controls.Add(this.NumberTextBox);
             this.DestinationGroup.Controls.Add(this.DescriptionBox);
@@ -263,13 +263,13 @@ namespace PolylineTools
             this.DestinationGroup.Size = new System.Drawing.Size(402, 117);
             this.DestinationGroup.TabIndex = 185;
             this.DestinationGroup.TabStop = false;
-            this.DestinationGroup.Text = GetDestinationGroupText();
+            this.DestinationGroup.Text = GetUtf8TextThree();
             // 
             // DestinationCaptionLabel
             // 
             this.DestinationCaptionLabel.AutoSize = true;
             this.DestinationCaptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1546);
-            this.DestinationCaptionLabel.Text = GetUtf7Token();
+            this.DestinationCaptionLabel.Text = DecodeLegacyLabel();
             this.DestinationCaptionLabel.Location = new System.Drawing.Point(10, 173);
             this.DestinationCaptionLabel.Size = new System.Drawing.Size(180, 60);
             this.DestinationCaptionLabel.TabIndex = 59;
@@ -278,29 +278,29 @@ namespace PolylineTools
             // 
             this.InfoLabel.AutoSize = true;
             this.InfoLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1700);
-            this.InfoLabel.Text = GetInfoLabelText();
+            this.InfoLabel.Text = DecodeLegacyCodePageText();
             this.InfoLabel.Location = new System.Drawing.Point(65, 91);
             this.InfoLabel.Size = new System.Drawing.Size(94, 8);
             this.InfoLabel.TabIndex = 247;
             // 
-            // lblSheetTitle
+            // HintLabel
             // 
-            this.lblSheetTitle.AutoSize = true;
-            this.lblSheetTitle.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
-            this.lblSheetTitle.Text = GetCodePageName();
-            this.lblSheetTitle.Location = new System.Drawing.Point(112, 87);
-            this.lblSheetTitle.Size = new System.Drawing.Size(14, 159);
-            this.lblSheetTitle.TabIndex = 121;
+            this.HintLabel.AutoSize = true;
+            this.HintLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
+            this.HintLabel.Text = DecodeUtf32LabelB2();
+            this.HintLabel.Location = new System.Drawing.Point(112, 87);
+            this.HintLabel.Size = new System.Drawing.Size(14, 159);
+            this.HintLabel.TabIndex = 121;
             // 
             // OutputNameBox
             // 
             this.OutputNameBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1964);
-            this.OutputNameBox.Text = GetOutputNameText();
+            this.OutputNameBox.Text = GetUtf7ZeroText();
             this.OutputNameBox.Location = new System.Drawing.Point(120, 215);
             this.OutputNameBox.Size = new System.Drawing.Size(59, 175);
             this.OutputNameBox.TabIndex = 165;
-            this.OutputNameBox.TextChanged += new System.EventHandler(this.txtSheetRev_TextChanged);
-            this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtSheetRev_Validating);
+            this.OutputNameBox.TextChanged += new System.EventHandler(this.ClearNameError);
+            this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNameField);
             // 
             // NumberTextBox
             // 
@@ -309,35 +309,35 @@ namespace PolylineTools
             this.NumberTextBox.Location = new System.Drawing.Point(67, 56);
             this.NumberTextBox.Size = new System.Drawing.Size(94, 99);
             this.NumberTextBox.TabIndex = 66;
-            this.NumberTextBox.TextChanged += new System.EventHandler(this.txtSheetNo_TextChanged);
-            this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtSheetNo_Validating);
+            this.NumberTextBox.TextChanged += new System.EventHandler(this.ClearNumericError);
+            this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNumericValue);
             // 
             // DescriptionBox
             // 
             this.DescriptionBox.Name = FeatureFlags2.FeatureGate.GetCodePage(2068);
-            this.DescriptionBox.Text = GetCodePageTextSix();
+            this.DescriptionBox.Text = GetUtf8DigitText();
             this.DescriptionBox.Location = new System.Drawing.Point(237, 35);
             this.DescriptionBox.Size = new System.Drawing.Size(93, 67);
             this.DescriptionBox.TabIndex = 237;
-            this.DescriptionBox.TextChanged += new System.EventHandler(this.txtSheetTitle_TextChanged);
-            this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.txtSheetTitle_Validating);
+            this.DescriptionBox.TextChanged += new System.EventHandler(this.ClearValueError);
+            this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateThreshold);
             // 
             // CloseButton
             // 
             this.CloseButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2086);
-            this.CloseButton.Text = GetCloseButtonText();
+            this.CloseButton.Text = GetUtf32SymbolText();
             this.CloseButton.Location = new System.Drawing.Point(340, 460);
             this.CloseButton.Size = new System.Drawing.Size(115, 175);
             this.CloseButton.TabIndex = 252;
             this.CloseButton.UseVisualStyleBackColor = true;
             // CloseButton's Click is wired to btnSheetPreview_Click, and OkButton's Click below is
             // wired to OnValidateFieldB. The field names do not tell what these buttons do.
-            this.CloseButton.Click += new System.EventHandler(this.btnSheetPreview_Click);
+            this.CloseButton.Click += new System.EventHandler(this.OnCloseClick);
             // 
             // OkButton
             // 
             this.OkButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2156);
-            this.OkButton.Text = GetFooterText();
+            this.OkButton.Text = GetEncodedCaption();
             this.OkButton.Location = new System.Drawing.Point(257, 459);
             this.OkButton.Size = new System.Drawing.Size(142, 121);
             this.OkButton.TabIndex = 223;
@@ -353,11 +353,11 @@ namespace PolylineTools
             this.HelpLink.Size = new System.Drawing.Size(19, 236);
             this.HelpLink.TabIndex = 178;
             this.HelpLink.TabStop = true;
-            this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.HelpLink_LinkClicked);
+            this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnOpenHelpLink);
             // 
             // InputFileDialog
             // 
-            this.InputFileDialog.FileName = GetInputFileName();
+            this.InputFileDialog.FileName = GetUnicodeText();
             // 
             // ValidationErrors
             // 
@@ -373,13 +373,13 @@ namespace PolylineTools
             this.FormatGroup.Size = new System.Drawing.Size(404, 179);
             this.FormatGroup.TabIndex = 189;
             this.FormatGroup.TabStop = false;
-            this.FormatGroup.Text = GetFormatGroupText();
+            this.FormatGroup.Text = DecodeUtf8LabelA();
             // 
             // ComboLabel
             // 
             this.ComboLabel.AutoSize = true;
             this.ComboLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(2306);
-            this.ComboLabel.Text = GetComboLabelText();
+            this.ComboLabel.Text = ReadEncodedTextOne();
             this.ComboLabel.Location = new System.Drawing.Point(207, 5);
             this.ComboLabel.Size = new System.Drawing.Size(198, 118);
             this.ComboLabel.TabIndex = 86;
@@ -391,18 +391,18 @@ namespace PolylineTools
             // The order of these entries fixes SelectedIndex, from 0 for the first item to 4 for
             // the last. Any handler that reads the index depends on this order.
             this.FormatComboBox.Items.AddRange(new object[] {
-            GetFormatItemOne(),
-            GetFormatItemTwo(),
-            GetFormatItemThree(),
-            GetLegacyEncodedLabel(),
-            GetFormatItemFive()});
+            GetCodePageCjkText(),
+            GetFormatItem2(),
+            GetCodePageSevenText(),
+            GetEncodedTextC(),
+            GetEncodedTextB()});
             this.FormatComboBox.Location = new System.Drawing.Point(217, 249);
             this.FormatComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(2376);
             this.FormatComboBox.Size = new System.Drawing.Size(49, 109);
             this.FormatComboBox.TabIndex = 59;
             // SelectionChangeCommitted fires only when the user commits a choice, not when code
             // sets SelectedIndex, so setting the value in code does not re-enter the handler.
-            this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.FormatComboBox_SelectionChangeCommitted);
+            this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnFolderChoiceChanged);
             // 
             // StatusLabel
             // 
@@ -432,14 +432,14 @@ namespace PolylineTools
             this.MinimizeBox = false;
             this.Name = FeatureFlags2.FeatureGate.GetCodePage(2648);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = GetFormTitle();
+            this.Text = DecodeAnsiLabelB();
             // FormClosing runs before the form is torn down, so its handler can still read the
             // control values. Setting e.Cancel there keeps the dialog open.
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosingSave);
-            this.Load += new System.EventHandler(this.FormUtility_Load);
+            this.Load += new System.EventHandler(this.OnFormInitialized);
             // KeyDown on the form fires only for keys that reach the form itself, unless
             // KeyPreview is turned on elsewhere.
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormUtility_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEscapeKeyDown);
             // Resume with false and then PerformLayout gives one layout pass per group after all
             // its children are in place. The form itself is resumed last, after its groups.
             this.PathGroup.ResumeLayout(false);
@@ -457,7 +457,7 @@ namespace PolylineTools
 
         public void InitializeForm()
         {
-            InsertDTAttributeBlockDefinition();
+            InsertTextIntoModelSpace();
         }
         public static void RunSettingsSetup()
         {
@@ -554,7 +554,7 @@ namespace PolylineTools
         }
         public static void RunDrawingSetup()
         {
-            UnloadAutoCADArtBlock();
+            CreateLayer();
         }
         /// <summary>
         /// Both strings are queued and run after the current command returns, in the order sent.
@@ -565,8 +565,8 @@ namespace PolylineTools
             Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             // The arguments are activate true, wrap up the inactive document false, and echo
             // false, so the command line does not show the queued text.
-            doc.SendStringToExecute(GetFirstCommandText(), true, false, false);
-            doc.SendStringToExecute(GetUtf7TextOne(), true, false, false);
+            doc.SendStringToExecute(GetLoadCommandText(), true, false, false);
+            doc.SendStringToExecute(GetCommandTextOne(), true, false, false);
         }
         /// <summary>
         /// Adds one circle to model space, and only when gate 18628 is on. Otherwise this method
@@ -608,7 +608,7 @@ namespace PolylineTools
         }
         public static void ApplyTextStyles()
         {
-            SetAttributeValuesOfArtBlock();
+            ConfigureTextStyle();
         }
         public static void RunCircleCreation()
         {
@@ -616,7 +616,7 @@ namespace PolylineTools
         }
         public static void RunTextStyleUpdate()
         {
-            InsertSignatureBlock();
+            ConfigureTextStyle();
         }
         /// <summary>
         /// Changes the font files of the text style that is current in the active drawing, not of a
@@ -631,9 +631,9 @@ namespace PolylineTools
                 // font properties are set on it below.
                 Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord tstr = trans.GetObject(db.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
                 //Set the Bigfont
-                tstr.BigFontFileName = GetBigFontFileName();
+                tstr.BigFontFileName = ReadPathText();
                 //Set the font file
-                tstr.FileName = GetUtf32Path();
+                tstr.FileName = GetAutoCadFontPath();
                 // Both font changes are saved together here. If this line is not reached, neither
                 // change is kept.
                 trans.Commit();
@@ -641,7 +641,7 @@ namespace PolylineTools
         }
         public static void StartSettingsFlow()
         {
-            SetArtAttributeVisibility();
+            CadDrawingTools4.CadDrawingHelper.ShowSettingsDialog2();
         }
     }
 }

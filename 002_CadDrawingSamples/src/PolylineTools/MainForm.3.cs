@@ -12,7 +12,7 @@ namespace PolylineTools
             {
                 // The layer table is opened for write because the copy is added to it.
                 Autodesk.AutoCAD.DatabaseServices.LayerTable layers = trans.GetObject(workingDatabase.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layerTableRecord = ((Autodesk.AutoCAD.Runtime.RXObject) trans.GetObject(layers[GetSourceLayerName()], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false)).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layerTableRecord = ((Autodesk.AutoCAD.Runtime.RXObject) trans.GetObject(layers[CadDrawingTools4.CadDrawingHelper.GetLayerName()], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false)).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                 // Layer names are unique within the table, so the copy is renamed before Add. If a
                 // layer with the new name already exists, Add throws and nothing is committed.
                 layerTableRecord.Name = FeatureFlags2.FeatureGate.GetCodePage(0xa624);
@@ -26,7 +26,7 @@ namespace PolylineTools
 
         public static void InvokeLayerCommand()
         {
-            ExecuteLayerCommand();
+            CreateLayer();
         }
 
         public static void AddRadialDimension5()
@@ -90,7 +90,7 @@ namespace PolylineTools
 
         public static void LaunchPrimaryTask()
         {
-            StartPrimaryTask();
+            CadDrawingTools4.CadDrawingHelper.RunLayout();
         }
 
         public static string GetEncodedCaption()
@@ -107,7 +107,7 @@ namespace PolylineTools
 
         public static void InvokeBlockRefresh()
         {
-            RunBlockRefresh();
+            InsertTextIntoModelSpace();
         }
 
         public static string GetShortCode()
@@ -150,17 +150,17 @@ namespace PolylineTools
 
         public static void RunBackgroundTask()
         {
-            ExecuteBackgroundTask();
+            CadDrawingTools4.CadDrawingHelper.CheckForUpdate();
         }
 
         public static void RunCleanupTask()
         {
-            ExecuteCleanupTask();
+            CadDrawingTools4.CadDrawingHelper.SendUsageReport();
         }
 
         public static void RunSecondaryTask()
         {
-            ExecuteSecondaryTask();
+            AddSecondRadialDimension();
         }
 
         public static string GetFooterText2()
@@ -180,7 +180,7 @@ namespace PolylineTools
 
         public static void RunFinalTask()
         {
-            ExecuteFinalTask();
+            SendCommandsToEditor();
         }
     }
 }

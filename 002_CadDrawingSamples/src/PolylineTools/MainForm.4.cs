@@ -24,17 +24,17 @@ namespace PolylineTools
             this.OptionsGroup = new System.Windows.Forms.GroupBox();
             this.AutoOpenCheck = new System.Windows.Forms.CheckBox();
             this.EnableCheck = new System.Windows.Forms.CheckBox();
-            this.ExtraOptionCheck = new System.Windows.Forms.CheckBox();
+            this.OptionCheck = new System.Windows.Forms.CheckBox();
             this.StatusLabel2 = new System.Windows.Forms.Label();
-            this.ValueTextBox = new System.Windows.Forms.TextBox();
+            this.ValueBox = new System.Windows.Forms.TextBox();
             this.ActionButton = new System.Windows.Forms.Button();
-            this.ApplyButton = new System.Windows.Forms.Button();
+            this.TickButton = new System.Windows.Forms.Button();
             this.AlternateOptionRadio = new System.Windows.Forms.RadioButton();
             this.DefaultModeRadio = new System.Windows.Forms.RadioButton();
             this.DestinationGroup = new System.Windows.Forms.GroupBox();
             this.DestinationCaptionLabel = new System.Windows.Forms.Label();
             this.InfoLabel = new System.Windows.Forms.Label();
-            this.NoteLabel = new System.Windows.Forms.Label();
+            this.HintLabel = new System.Windows.Forms.Label();
             this.OutputNameBox = new System.Windows.Forms.TextBox();
             this.NumberTextBox = new System.Windows.Forms.TextBox();
             this.DescriptionBox = new System.Windows.Forms.TextBox();
@@ -84,7 +84,7 @@ namespace PolylineTools
             this.BrowseButton.TabIndex = 81;
             this.BrowseButton.Text = GetBrowseButtonText();
             this.BrowseButton.UseVisualStyleBackColor = true;
-            this.BrowseButton.Click += new System.EventHandler(this.OnBrowseClick);
+            this.BrowseButton.Click += new System.EventHandler(this.OnHiddenActionClick);
             // 
             // CoordinatesBox
             // 
@@ -92,9 +92,9 @@ namespace PolylineTools
             this.CoordinatesBox.Name = FeatureGate.GetCodePage(864);
             this.CoordinatesBox.Size = new System.Drawing.Size(246, 210);
             this.CoordinatesBox.TabIndex = 118;
-            this.CoordinatesBox.Text = GetCoordinatesText();
-            this.CoordinatesBox.TextChanged += new System.EventHandler(this.OnCoordinatesTextChanged);
-            this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnCoordinatesValidating);
+            this.CoordinatesBox.Text = DecodeEleventhText();
+            this.CoordinatesBox.TextChanged += new System.EventHandler(this.OnCoordinatesChanged);
+            this.CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCoordinates);
             // 
             // FilterNoneRadio
             // 
@@ -103,7 +103,7 @@ namespace PolylineTools
             this.FilterNoneRadio.Name = FeatureGate.GetCodePage(948);
             this.FilterNoneRadio.Size = new System.Drawing.Size(90, 36);
             this.FilterNoneRadio.TabIndex = 62;
-            this.FilterNoneRadio.Text = GetFilterNoneText();
+            this.FilterNoneRadio.Text = GetEncodedTextE();
             this.FilterNoneRadio.UseVisualStyleBackColor = true;
             // 
             // CustomRadio
@@ -117,19 +117,19 @@ namespace PolylineTools
             this.CustomRadio.Size = new System.Drawing.Size(62, 53);
             this.CustomRadio.TabIndex = 232;
             this.CustomRadio.TabStop = true;
-            this.CustomRadio.Text = GetUtf32TextEight();
+            this.CustomRadio.Text = GetCustomRadioText();
             this.CustomRadio.UseVisualStyleBackColor = true;
-            this.CustomRadio.CheckedChanged += new System.EventHandler(this.OnCustomRadioCheckedChanged);
+            this.CustomRadio.CheckedChanged += new System.EventHandler(this.UpdateRadioEnabled);
             // 
             // OptionsGroup
             // 
             this.OptionsGroup.Controls.Add(this.AutoOpenCheck);
             this.OptionsGroup.Controls.Add(this.EnableCheck);
-            this.OptionsGroup.Controls.Add(this.ExtraOptionCheck);
+            this.OptionsGroup.Controls.Add(this.OptionCheck);
             this.OptionsGroup.Controls.Add(this.StatusLabel2);
-            this.OptionsGroup.Controls.Add(this.ValueTextBox);
+            this.OptionsGroup.Controls.Add(this.ValueBox);
             this.OptionsGroup.Controls.Add(this.ActionButton);
-            this.OptionsGroup.Controls.Add(this.ApplyButton);
+            this.OptionsGroup.Controls.Add(this.TickButton);
             this.OptionsGroup.Controls.Add(this.AlternateOptionRadio);
             this.OptionsGroup.Controls.Add(this.DefaultModeRadio);
             this.OptionsGroup.Location = new System.Drawing.Point(66, 32);
@@ -137,7 +137,7 @@ namespace PolylineTools
             this.OptionsGroup.Size = new System.Drawing.Size(402, 152);
             this.OptionsGroup.TabIndex = 241;
             this.OptionsGroup.TabStop = false;
-            this.OptionsGroup.Text = GetOptionsGroupText();
+            this.OptionsGroup.Text = GetDecodedLabel();
             // 
             // AutoOpenCheck
             // 
@@ -150,9 +150,9 @@ namespace PolylineTools
             this.AutoOpenCheck.Name = FeatureGate.GetCodePage(1064);
             this.AutoOpenCheck.Size = new System.Drawing.Size(175, 108);
             this.AutoOpenCheck.TabIndex = 184;
-            this.AutoOpenCheck.Text = GetCodePageExtA();
+            this.AutoOpenCheck.Text = DecodeLegacyShortText();
             this.AutoOpenCheck.UseVisualStyleBackColor = true;
-            this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.OnAutoOpenCheckedChanged);
+            this.AutoOpenCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
             // 
             // EnableCheck
             // 
@@ -166,19 +166,19 @@ namespace PolylineTools
             this.EnableCheck.Name = FeatureGate.GetCodePage(1148);
             this.EnableCheck.Size = new System.Drawing.Size(218, 188);
             this.EnableCheck.TabIndex = 137;
-            this.EnableCheck.Text = GetEnableCheckText();
+            this.EnableCheck.Text = GetUtf8Label();
             this.EnableCheck.UseVisualStyleBackColor = true;
-            this.EnableCheck.CheckedChanged += new System.EventHandler(this.OnEnableCheckedChanged);
+            this.EnableCheck.CheckedChanged += new System.EventHandler(this.EnableCheckWithMaster);
             // 
-            // ExtraOptionCheck
+            // OptionCheck
             // 
-            this.ExtraOptionCheck.AutoSize = true;
-            this.ExtraOptionCheck.Location = new System.Drawing.Point(164, 210);
-            this.ExtraOptionCheck.Name = FeatureGate.GetCodePage(1164);
-            this.ExtraOptionCheck.Size = new System.Drawing.Size(119, 105);
-            this.ExtraOptionCheck.TabIndex = 53;
-            this.ExtraOptionCheck.Text = GetExtraOptionText();
-            this.ExtraOptionCheck.UseVisualStyleBackColor = true;
+            this.OptionCheck.AutoSize = true;
+            this.OptionCheck.Location = new System.Drawing.Point(164, 210);
+            this.OptionCheck.Name = FeatureGate.GetCodePage(1164);
+            this.OptionCheck.Size = new System.Drawing.Size(119, 105);
+            this.OptionCheck.TabIndex = 53;
+            this.OptionCheck.Text = GetFirstUtf32Value();
+            this.OptionCheck.UseVisualStyleBackColor = true;
             // 
             // StatusLabel2
             // 
@@ -187,17 +187,17 @@ namespace PolylineTools
             this.StatusLabel2.Name = FeatureGate.GetCodePage(1180);
             this.StatusLabel2.Size = new System.Drawing.Size(94, 199);
             this.StatusLabel2.TabIndex = 91;
-            this.StatusLabel2.Text = GetStatusLabel2Text();
+            this.StatusLabel2.Text = GetCodeLabel();
             // 
-            // ValueTextBox
+            // ValueBox
             // 
-            this.ValueTextBox.Location = new System.Drawing.Point(9, 111);
-            this.ValueTextBox.Name = FeatureGate.GetCodePage(1198);
-            this.ValueTextBox.Size = new System.Drawing.Size(183, 199);
-            this.ValueTextBox.TabIndex = 37;
-            this.ValueTextBox.Text = GetValueText();
-            this.ValueTextBox.TextChanged += new System.EventHandler(this.OnValueTextChanged);
-            this.ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
+            this.ValueBox.Location = new System.Drawing.Point(9, 111);
+            this.ValueBox.Name = FeatureGate.GetCodePage(1198);
+            this.ValueBox.Size = new System.Drawing.Size(183, 199);
+            this.ValueBox.TabIndex = 37;
+            this.ValueBox.Text = GetValueText();
+            this.ValueBox.TextChanged += new System.EventHandler(this.ClearFolderError2);
+            this.ValueBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidatePath);
             // 
             // ActionButton
             // 
@@ -205,21 +205,21 @@ namespace PolylineTools
             this.ActionButton.Name = FeatureGate.GetCodePage(1216);
             this.ActionButton.Size = new System.Drawing.Size(47, 179);
             this.ActionButton.TabIndex = 88;
-            this.ActionButton.Text = GetActionButtonText();
+            this.ActionButton.Text = GetEncodedTextB();
             this.ActionButton.UseVisualStyleBackColor = true;
-            this.ActionButton.Click += new System.EventHandler(this.OnActionButtonClick);
+            this.ActionButton.Click += new System.EventHandler(this.OnBrowseFolderClick);
             // 
-            // ApplyButton
+            // TickButton
             // 
-            this.ApplyButton.Location = new System.Drawing.Point(50, 209);
-            this.ApplyButton.Name = FeatureGate.GetCodePage(1286);
-            this.ApplyButton.Size = new System.Drawing.Size(198, 5);
-            this.ApplyButton.TabIndex = 73;
-            this.ApplyButton.Text = GetApplyButtonText();
-            this.ApplyButton.UseVisualStyleBackColor = true;
-            // ApplyButton's Click is routed to HandleTick, so that handler must accept a sender
+            this.TickButton.Location = new System.Drawing.Point(50, 209);
+            this.TickButton.Name = FeatureGate.GetCodePage(1286);
+            this.TickButton.Size = new System.Drawing.Size(198, 5);
+            this.TickButton.TabIndex = 73;
+            this.TickButton.Text = DecodeCodePageLabelA();
+            this.TickButton.UseVisualStyleBackColor = true;
+            // TickButton's Click is routed to HandleTick, so that handler must accept a sender
             // that is this button.
-            this.ApplyButton.Click += new System.EventHandler(this.HandleTick);
+            this.TickButton.Click += new System.EventHandler(this.HandleTick);
             // 
             // AlternateOptionRadio
             // 
@@ -229,7 +229,7 @@ namespace PolylineTools
             this.AlternateOptionRadio.Size = new System.Drawing.Size(196, 221);
             this.AlternateOptionRadio.TabIndex = 217;
             this.AlternateOptionRadio.TabStop = true;
-            this.AlternateOptionRadio.Text = GetAlternateOptionText();
+            this.AlternateOptionRadio.Text = GetUtf7Text3();
             this.AlternateOptionRadio.UseVisualStyleBackColor = true;
             // 
             // DefaultModeRadio
@@ -243,17 +243,17 @@ namespace PolylineTools
             this.DefaultModeRadio.Size = new System.Drawing.Size(157, 155);
             this.DefaultModeRadio.TabIndex = 153;
             this.DefaultModeRadio.TabStop = true;
-            this.DefaultModeRadio.Text = GetDefaultModeText();
+            this.DefaultModeRadio.Text = GetUtf7TextB2();
             this.DefaultModeRadio.UseVisualStyleBackColor = true;
             // The handler is attached after Checked is set, so it fires only on later changes, not
             // for the initial value.
-            this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.OnDefaultModeCheckedChanged);
+            this.DefaultModeRadio.CheckedChanged += new System.EventHandler(this.UpdateManualControls);
             // 
             // DestinationGroup
             // 
             this.DestinationGroup.Controls.Add(this.DestinationCaptionLabel);
             this.DestinationGroup.Controls.Add(this.InfoLabel);
-            this.DestinationGroup.Controls.Add(this.NoteLabel);
+            this.DestinationGroup.Controls.Add(this.HintLabel);
             this.DestinationGroup.Controls.Add(this.OutputNameBox);
             this.DestinationGroup.Controls.Add(this.NumberTextBox);
             this.DestinationGroup.Controls.Add(this.DescriptionBox);
@@ -262,7 +262,7 @@ namespace PolylineTools
             this.DestinationGroup.Size = new System.Drawing.Size(404, 1);
             this.DestinationGroup.TabIndex = 196;
             this.DestinationGroup.TabStop = false;
-            this.DestinationGroup.Text = GetDestinationGroupText();
+            this.DestinationGroup.Text = GetUtf8TextThree();
             // 
             // DestinationCaptionLabel
             // 
@@ -271,7 +271,7 @@ namespace PolylineTools
             this.DestinationCaptionLabel.Name = FeatureGate.GetCodePage(1546);
             this.DestinationCaptionLabel.Size = new System.Drawing.Size(188, 62);
             this.DestinationCaptionLabel.TabIndex = 232;
-            this.DestinationCaptionLabel.Text = GetDestinationCaptionText();
+            this.DestinationCaptionLabel.Text = DecodeLegacyLabel();
             // 
             // InfoLabel
             // 
@@ -280,16 +280,16 @@ namespace PolylineTools
             this.InfoLabel.Name = FeatureGate.GetCodePage(1700);
             this.InfoLabel.Size = new System.Drawing.Size(231, 71);
             this.InfoLabel.TabIndex = 193;
-            this.InfoLabel.Text = GetInfoLabelText();
+            this.InfoLabel.Text = DecodeLegacyCodePageText();
             // 
-            // NoteLabel
+            // HintLabel
             // 
-            this.NoteLabel.AutoSize = true;
-            this.NoteLabel.Location = new System.Drawing.Point(202, 53);
-            this.NoteLabel.Name = FeatureGate.GetCodePage(1878);
-            this.NoteLabel.Size = new System.Drawing.Size(40, 101);
-            this.NoteLabel.TabIndex = 87;
-            this.NoteLabel.Text = GetNoteLabelText();
+            this.HintLabel.AutoSize = true;
+            this.HintLabel.Location = new System.Drawing.Point(202, 53);
+            this.HintLabel.Name = FeatureGate.GetCodePage(1878);
+            this.HintLabel.Size = new System.Drawing.Size(40, 101);
+            this.HintLabel.TabIndex = 87;
+            this.HintLabel.Text = DecodeUtf32LabelB2();
             // 
             // OutputNameBox
             // 
@@ -297,9 +297,9 @@ namespace PolylineTools
             this.OutputNameBox.Name = FeatureGate.GetCodePage(1964);
             this.OutputNameBox.Size = new System.Drawing.Size(114, 32);
             this.OutputNameBox.TabIndex = 203;
-            this.OutputNameBox.Text = GetCodePageLabelOne();
-            this.OutputNameBox.TextChanged += new System.EventHandler(this.OnOutputNameTextChanged);
-            this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnOutputNameValidating);
+            this.OutputNameBox.Text = GetUtf7ZeroText();
+            this.OutputNameBox.TextChanged += new System.EventHandler(this.ClearNameError);
+            this.OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNameField);
             // 
             // NumberTextBox
             // 
@@ -307,9 +307,9 @@ namespace PolylineTools
             this.NumberTextBox.Name = FeatureGate.GetCodePage(1982);
             this.NumberTextBox.Size = new System.Drawing.Size(238, 254);
             this.NumberTextBox.TabIndex = 229;
-            this.NumberTextBox.Text = GetNumericCodeText();
-            this.NumberTextBox.TextChanged += new System.EventHandler(this.OnNumberTextChanged);
-            this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnNumberValidating);
+            this.NumberTextBox.Text = GetCodeText();
+            this.NumberTextBox.TextChanged += new System.EventHandler(this.ClearNumericError);
+            this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNumericValue);
             // 
             // DescriptionBox
             // 
@@ -317,9 +317,9 @@ namespace PolylineTools
             this.DescriptionBox.Name = FeatureGate.GetCodePage(2068);
             this.DescriptionBox.Size = new System.Drawing.Size(201, 78);
             this.DescriptionBox.TabIndex = 41;
-            this.DescriptionBox.Text = GetDescriptionText();
-            this.DescriptionBox.TextChanged += new System.EventHandler(this.OnDescriptionTextChanged);
-            this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnDescriptionValidating);
+            this.DescriptionBox.Text = DecodeCodePageLabelA();
+            this.DescriptionBox.TextChanged += new System.EventHandler(this.ClearValueError);
+            this.DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateThreshold);
             // 
             // CloseButton
             // 
@@ -337,7 +337,7 @@ namespace PolylineTools
             this.OkButton.Name = FeatureGate.GetCodePage(2156);
             this.OkButton.Size = new System.Drawing.Size(21, 249);
             this.OkButton.TabIndex = 125;
-            this.OkButton.Text = GetOkButtonText();
+            this.OkButton.Text = GetEncodedCaption();
             this.OkButton.UseVisualStyleBackColor = true;
             // The OK button has no DialogResult, so closing or accepting depends entirely on
             // OnValidateFieldB.
@@ -351,12 +351,12 @@ namespace PolylineTools
             this.HelpLink.Size = new System.Drawing.Size(40, 251);
             this.HelpLink.TabIndex = 57;
             this.HelpLink.TabStop = true;
-            this.HelpLink.Text = GetHelpLinkText();
+            this.HelpLink.Text = GetLinkUrl();
             this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnHelpLinkClicked);
             // 
             // InputFileDialog
             // 
-            this.InputFileDialog.FileName = GetDefaultFileName();
+            this.InputFileDialog.FileName = GetUnicodeText();
             // 
             // ValidationErrors
             // 
@@ -372,7 +372,7 @@ namespace PolylineTools
             this.FormatGroup.Size = new System.Drawing.Size(401, 55);
             this.FormatGroup.TabIndex = 181;
             this.FormatGroup.TabStop = false;
-            this.FormatGroup.Text = GetFormatGroupText();
+            this.FormatGroup.Text = DecodeUtf8LabelA();
             // 
             // ComboLabel
             // 
@@ -381,7 +381,7 @@ namespace PolylineTools
             this.ComboLabel.Name = FeatureGate.GetCodePage(2306);
             this.ComboLabel.Size = new System.Drawing.Size(97, 66);
             this.ComboLabel.TabIndex = 206;
-            this.ComboLabel.Text = GetUtf32Tag();
+            this.ComboLabel.Text = ReadEncodedTextOne();
             // 
             // FormatComboBox
             // 
@@ -390,11 +390,11 @@ namespace PolylineTools
             // The order of these items defines their indexes from 0 to 4. Code that maps
             // SelectedIndex to a format relies on this order.
             this.FormatComboBox.Items.AddRange(new object[] {
-            GetCodePageTextThree(),
-            GetFormatOptionB(),
-            GetFormatOptionC(),
+            GetCodePageCjkText(),
+            GetFormatItem2(),
+            GetCodePageSevenText(),
             GetEncodedTextC(),
-            GetFormatOptionE()});
+            GetEncodedTextB()});
             this.FormatComboBox.Location = new System.Drawing.Point(63, 4);
             this.FormatComboBox.Name = FeatureGate.GetCodePage(2376);
             this.FormatComboBox.Size = new System.Drawing.Size(72, 57);
@@ -402,7 +402,7 @@ namespace PolylineTools
             // SelectionChangeCommitted fires only when the user commits a choice, not when code
             // sets SelectedIndex. Programmatic selection in the load handler does not reach this
             // handler.
-            this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnFormatSelectionCommitted);
+            this.FormatComboBox.SelectionChangeCommitted += new System.EventHandler(this.OnFolderChoiceChanged);
             // 
             // StatusLabel
             // 
@@ -411,7 +411,7 @@ namespace PolylineTools
             this.StatusLabel.Name = FeatureGate.GetCodePage(2446);
             this.StatusLabel.Size = new System.Drawing.Size(161, 7);
             this.StatusLabel.TabIndex = 57;
-            this.StatusLabel.Text = GetWelcomeMessage();
+            this.StatusLabel.Text = GetUtf7TextC();
             // 
             // MainForm
             // 
@@ -432,7 +432,7 @@ namespace PolylineTools
             this.MinimizeBox = false;
             this.Name = FeatureGate.GetCodePage(2648);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = GetProgramIdentifier();
+            this.Text = DecodeAnsiLabelB();
             // FormClosing runs on every close path, including the title bar close box, not only
             // CloseButton.
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosingSave);
@@ -477,7 +477,7 @@ namespace PolylineTools
         /// </summary>
         public static void RunDeferredSetup()
         {
-            ApplyDeferredSetup();
+            AddRotatedPolyline();
         }
         /// <summary>
         /// Every second byte is zero, so the encoding from GetCodePage(52) must be a two-byte,
@@ -543,14 +543,14 @@ namespace PolylineTools
         /// </summary>
         public static void RunInitialization()
         {
-            ApplyInitialization();
+            EnsureLayerWithLinetype();
         }
         /// <summary>
         /// Forwards to ApplyShutdown. It is static, so it needs no open dialog.
         /// </summary>
         public static void RunShutdown()
         {
-            ApplyShutdown();
+            CloneLayerRecord();
         }
         /// <summary>
         /// All 12 bytes are below 128. Under an ASCII-compatible code page from GetCodePage(170),
@@ -585,7 +585,7 @@ namespace PolylineTools
         /// </summary>
         public static void RunCleanup()
         {
-            RunAttributeCommand();
+            InsertTextIntoModelSpace();
         }
     }
 }

@@ -5,7 +5,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 
 namespace PolylineTools
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public partial class MainForm : System.Windows.Forms.Form
     {
         public static void AddRadialDimension2()
@@ -58,19 +57,19 @@ namespace PolylineTools
         }
         public static void InvokeFirstSetupStep()
         {
-            RunCommandF();
+            AddPolylineToModelSpace4();
         }
         public static void InvokeSecondSetupStep()
         {
-            PerformSecondSetup();
+            AddSecondPolylineToModelSpace();
         }
         public void RunFormSetupStep()
         {
-            PerformFormSetup();
+            LoadSettings();
         }
         public static void InvokeThirdSetupStep()
         {
-            PerformThirdSetup();
+            AddPolylineToModelSpace6();
         }
         public static string DecodeGreetingText()
         {
@@ -94,7 +93,7 @@ namespace PolylineTools
         }
         public static void InvokeFourthSetupStep()
         {
-            RunPolylineSetup();
+            AddPolylineToModelSpace();
         }
         public static string DecodeUtf32LabelA()
         {
@@ -157,11 +156,11 @@ namespace PolylineTools
                 Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction()) {
                     Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                    string linetype = GetUtf32TextFour();
+                    string linetype = BuildUtf7String();
                     // The linetype file is loaded only when the name is missing from the table, so
                     // a definition already in the drawing is kept.
                     if (!linetypeTable.Has(linetype)) {
-                        database.LoadLineTypeFile(linetype, GetUtf32TextThree());
+                        database.LoadLineTypeFile(linetype, GetLinetypeFileName());
                     }
                     Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;

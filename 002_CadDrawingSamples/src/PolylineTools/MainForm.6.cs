@@ -30,17 +30,17 @@ namespace PolylineTools
                 OptionsGroup = new System.Windows.Forms.GroupBox();
                 AutoOpenCheck = new System.Windows.Forms.CheckBox();
                 EnableCheck = new System.Windows.Forms.CheckBox();
-                Q8gF7aXGEXS = new System.Windows.Forms.CheckBox();
+                OptionCheck = new System.Windows.Forms.CheckBox();
                 StatusLabel2 = new System.Windows.Forms.Label();
-                VR6F7jDplyl = new System.Windows.Forms.TextBox();
+                ValueBox = new System.Windows.Forms.TextBox();
                 ActionButton = new System.Windows.Forms.Button();
-                afJF7UMAI2o = new System.Windows.Forms.Button();
+                TickButton = new System.Windows.Forms.Button();
                 AlternateOptionRadio = new System.Windows.Forms.RadioButton();
                 DefaultModeRadio = new System.Windows.Forms.RadioButton();
                 DestinationGroup = new System.Windows.Forms.GroupBox();
                 DestinationCaptionLabel = new System.Windows.Forms.Label();
                 InfoLabel = new System.Windows.Forms.Label();
-                H1nF7FwabJy = new System.Windows.Forms.Label();
+                HintLabel = new System.Windows.Forms.Label();
                 OutputNameBox = new System.Windows.Forms.TextBox();
                 NumberTextBox = new System.Windows.Forms.TextBox();
                 DescriptionBox = new System.Windows.Forms.TextBox();
@@ -51,7 +51,7 @@ namespace PolylineTools
                 // The ErrorProvider is handed the container so that disposing the form also
                 // disposes it.
                 ValidationErrors = new System.Windows.Forms.ErrorProvider(Components);
-                rCtF7uprpTG = new System.Windows.Forms.FolderBrowserDialog();
+                FolderDialog = new System.Windows.Forms.FolderBrowserDialog();
                 OutputFileDialog = new System.Windows.Forms.SaveFileDialog();
                 FormatGroup = new System.Windows.Forms.GroupBox();
                 ComboLabel = new System.Windows.Forms.Label();
@@ -88,23 +88,23 @@ namespace PolylineTools
                 BrowseButton.UseVisualStyleBackColor = true;
                 // The browse handler is attached after the button's properties are set, so setting
                 // Text never raises a click-related event.
-                BrowseButton.Click += new System.EventHandler(OnBrowseClick);
+                BrowseButton.Click += new System.EventHandler(OnHiddenActionClick);
                 CoordinatesBox.Location = new System.Drawing.Point(29, 159);
                 CoordinatesBox.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
                 CoordinatesBox.Size = new System.Drawing.Size(65, 42);
                 CoordinatesBox.TabIndex = 68;
-                CoordinatesBox.Text = GetUtf7Text4();
+                CoordinatesBox.Text = DecodeEleventhText();
                 // TextChanged and Validating are wired separately. Validating runs when focus
                 // leaves the box and can cancel the focus change, which is how the ErrorProvider
                 // errors stop the user.
-                CoordinatesBox.TextChanged += new System.EventHandler(OnCoordinatesTextChanged);
-                CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(OnCoordinatesValidating);
+                CoordinatesBox.TextChanged += new System.EventHandler(OnCoordinatesChanged);
+                CoordinatesBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateCoordinates);
                 FilterNoneRadio.AutoSize = true;
                 FilterNoneRadio.Location = new System.Drawing.Point(100, 230);
                 FilterNoneRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
                 FilterNoneRadio.Size = new System.Drawing.Size(11, 199);
                 FilterNoneRadio.TabIndex = 33;
-                FilterNoneRadio.Text = GetFilterNoneText();
+                FilterNoneRadio.Text = GetEncodedTextE();
                 FilterNoneRadio.UseVisualStyleBackColor = true;
                 CustomRadio.AutoSize = true;
                 // CustomRadio starts checked, so FilterNoneRadio in the same group starts cleared.
@@ -115,18 +115,18 @@ namespace PolylineTools
                 CustomRadio.Size = new System.Drawing.Size(253, 18);
                 CustomRadio.TabIndex = 254;
                 CustomRadio.TabStop = true;
-                CustomRadio.Text = GetLocalizedLabelA();
+                CustomRadio.Text = GetCustomRadioText();
                 CustomRadio.UseVisualStyleBackColor = true;
                 // The CheckedChanged handler is attached after Checked is set to true above, so
                 // the initial state does not fire OnCustomRadioCheckedChanged during construction.
-                CustomRadio.CheckedChanged += new System.EventHandler(OnCustomRadioCheckedChanged);
+                CustomRadio.CheckedChanged += new System.EventHandler(UpdateRadioEnabled);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)AutoOpenCheck);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)EnableCheck);
-                OptionsGroup.Controls.Add((System.Windows.Forms.Control)Q8gF7aXGEXS);
+                OptionsGroup.Controls.Add((System.Windows.Forms.Control)OptionCheck);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)StatusLabel2);
-                OptionsGroup.Controls.Add((System.Windows.Forms.Control)VR6F7jDplyl);
+                OptionsGroup.Controls.Add((System.Windows.Forms.Control)ValueBox);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)ActionButton);
-                OptionsGroup.Controls.Add((System.Windows.Forms.Control)afJF7UMAI2o);
+                OptionsGroup.Controls.Add((System.Windows.Forms.Control)TickButton);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)AlternateOptionRadio);
                 OptionsGroup.Controls.Add((System.Windows.Forms.Control)DefaultModeRadio);
                 OptionsGroup.Location = new System.Drawing.Point(90, 19);
@@ -134,7 +134,7 @@ namespace PolylineTools
                 OptionsGroup.Size = new System.Drawing.Size(401, 66);
                 OptionsGroup.TabIndex = 226;
                 OptionsGroup.TabStop = false;
-                OptionsGroup.Text = GetOptionsGroupText();
+                OptionsGroup.Text = GetDecodedLabel();
                 AutoOpenCheck.AutoSize = true;
                 // Checked and CheckState are both set for the same default. A two-state box keeps
                 // them in step.
@@ -144,11 +144,11 @@ namespace PolylineTools
                 AutoOpenCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
                 AutoOpenCheck.Size = new System.Drawing.Size(240, 74);
                 AutoOpenCheck.TabIndex = 248;
-                AutoOpenCheck.Text = GetAutoOpenText();
+                AutoOpenCheck.Text = DecodeLegacyShortText();
                 AutoOpenCheck.UseVisualStyleBackColor = true;
                 // As with the radios, the handler is attached only after the initial checked
                 // state, so construction does not call it.
-                AutoOpenCheck.CheckedChanged += new System.EventHandler(OnAutoOpenCheckedChanged);
+                AutoOpenCheck.CheckedChanged += new System.EventHandler(EnableCheckWithMaster);
                 EnableCheck.AutoSize = true;
                 EnableCheck.Checked = true;
                 EnableCheck.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -156,47 +156,47 @@ namespace PolylineTools
                 EnableCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
                 EnableCheck.Size = new System.Drawing.Size(165, 134);
                 EnableCheck.TabIndex = 63;
-                EnableCheck.Text = GetEnableCheckText();
+                EnableCheck.Text = GetUtf8Label();
                 EnableCheck.UseVisualStyleBackColor = true;
-                EnableCheck.CheckedChanged += new System.EventHandler(OnEnableCheckedChanged);
-                Q8gF7aXGEXS.AutoSize = true;
-                Q8gF7aXGEXS.Location = new System.Drawing.Point(42, 120);
-                Q8gF7aXGEXS.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
-                Q8gF7aXGEXS.Size = new System.Drawing.Size(137, 221);
-                Q8gF7aXGEXS.TabIndex = 91;
-                Q8gF7aXGEXS.Text = GetSecondCheckText();
-                Q8gF7aXGEXS.UseVisualStyleBackColor = true;
+                EnableCheck.CheckedChanged += new System.EventHandler(EnableCheckWithMaster);
+                OptionCheck.AutoSize = true;
+                OptionCheck.Location = new System.Drawing.Point(42, 120);
+                OptionCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
+                OptionCheck.Size = new System.Drawing.Size(137, 221);
+                OptionCheck.TabIndex = 91;
+                OptionCheck.Text = GetFirstUtf32Value();
+                OptionCheck.UseVisualStyleBackColor = true;
                 StatusLabel2.AutoSize = true;
                 StatusLabel2.Location = new System.Drawing.Point(136, 18);
                 StatusLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
                 StatusLabel2.Size = new System.Drawing.Size(124, 163);
                 StatusLabel2.TabIndex = 108;
-                StatusLabel2.Text = GetNameText();
-                VR6F7jDplyl.Location = new System.Drawing.Point(112, 156);
-                VR6F7jDplyl.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
-                VR6F7jDplyl.Size = new System.Drawing.Size(252, 196);
-                VR6F7jDplyl.TabIndex = 64;
-                VR6F7jDplyl.Text = GetSecondTextBoxText();
-                VR6F7jDplyl.TextChanged += new System.EventHandler(OnSecondTextBoxTextChanged);
+                StatusLabel2.Text = GetCodeLabel();
+                ValueBox.Location = new System.Drawing.Point(112, 156);
+                ValueBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
+                ValueBox.Size = new System.Drawing.Size(252, 196);
+                ValueBox.TabIndex = 64;
+                ValueBox.Text = GetValueText();
+                ValueBox.TextChanged += new System.EventHandler(ClearFolderError2);
                 // This box follows the same TextChanged plus Validating pattern as the other entry
                 // fields, so its value is checked when focus leaves it.
-                VR6F7jDplyl.Validating += new System.ComponentModel.CancelEventHandler(OnSecondTextBoxValidating);
+                ValueBox.Validating += new System.ComponentModel.CancelEventHandler(ValidatePath);
                 ActionButton.Location = new System.Drawing.Point(234, 25);
                 ActionButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
                 ActionButton.Size = new System.Drawing.Size(183, 35);
                 ActionButton.TabIndex = 121;
-                ActionButton.Text = GetCodePageTextOne();
+                ActionButton.Text = GetEncodedTextB();
                 ActionButton.UseVisualStyleBackColor = true;
-                ActionButton.Click += new System.EventHandler(OnActionButtonClick);
-                afJF7UMAI2o.Location = new System.Drawing.Point(32, 191);
-                afJF7UMAI2o.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
-                afJF7UMAI2o.Size = new System.Drawing.Size(93, 95);
-                afJF7UMAI2o.TabIndex = 39;
-                afJF7UMAI2o.Text = GetUtf32SpacerText();
-                afJF7UMAI2o.UseVisualStyleBackColor = true;
+                ActionButton.Click += new System.EventHandler(OnBrowseFolderClick);
+                TickButton.Location = new System.Drawing.Point(32, 191);
+                TickButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
+                TickButton.Size = new System.Drawing.Size(93, 95);
+                TickButton.TabIndex = 39;
+                TickButton.Text = GetUtf32SpacerText();
+                TickButton.UseVisualStyleBackColor = true;
                 // This button's Click goes to HandleTick and not to a handler named after the
                 // button.
-                afJF7UMAI2o.Click += new System.EventHandler(HandleTick);
+                TickButton.Click += new System.EventHandler(HandleTick);
                 AlternateOptionRadio.AutoSize = true;
                 AlternateOptionRadio.Location = new System.Drawing.Point(221, 182);
                 AlternateOptionRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(1372);
@@ -218,10 +218,10 @@ namespace PolylineTools
                 DefaultModeRadio.UseVisualStyleBackColor = true;
                 // Attached after Checked = true, so OnDefaultModeCheckedChanged does not run for
                 // the initial state.
-                DefaultModeRadio.CheckedChanged += new System.EventHandler(OnDefaultModeCheckedChanged);
+                DefaultModeRadio.CheckedChanged += new System.EventHandler(UpdateManualControls);
                 DestinationGroup.Controls.Add((System.Windows.Forms.Control)DestinationCaptionLabel);
                 DestinationGroup.Controls.Add((System.Windows.Forms.Control)InfoLabel);
-                DestinationGroup.Controls.Add((System.Windows.Forms.Control)H1nF7FwabJy);
+                DestinationGroup.Controls.Add((System.Windows.Forms.Control)HintLabel);
                 DestinationGroup.Controls.Add((System.Windows.Forms.Control)OutputNameBox);
                 DestinationGroup.Controls.Add((System.Windows.Forms.Control)NumberTextBox);
                 DestinationGroup.Controls.Add((System.Windows.Forms.Control)DescriptionBox);
@@ -230,60 +230,60 @@ namespace PolylineTools
                 DestinationGroup.Size = new System.Drawing.Size(400, 183);
                 DestinationGroup.TabIndex = 118;
                 DestinationGroup.TabStop = false;
-                DestinationGroup.Text = GetDestinationGroupText();
+                DestinationGroup.Text = GetUtf8TextThree();
                 DestinationCaptionLabel.AutoSize = true;
                 DestinationCaptionLabel.Location = new System.Drawing.Point(73, 150);
                 DestinationCaptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1546);
                 DestinationCaptionLabel.Size = new System.Drawing.Size(187, 214);
                 DestinationCaptionLabel.TabIndex = 114;
-                DestinationCaptionLabel.Text = GetCodePageTitle();
+                DestinationCaptionLabel.Text = DecodeLegacyLabel();
                 InfoLabel.AutoSize = true;
                 InfoLabel.Location = new System.Drawing.Point(103, 105);
                 InfoLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1700);
                 InfoLabel.Size = new System.Drawing.Size(45, 10);
                 InfoLabel.TabIndex = 14;
                 InfoLabel.Text = DecodeLegacyCodePageText();
-                H1nF7FwabJy.AutoSize = true;
-                H1nF7FwabJy.Location = new System.Drawing.Point(178, 243);
-                H1nF7FwabJy.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
-                H1nF7FwabJy.Size = new System.Drawing.Size(131, 14);
-                H1nF7FwabJy.TabIndex = 31;
-                H1nF7FwabJy.Text = GetThirdLabelText();
+                HintLabel.AutoSize = true;
+                HintLabel.Location = new System.Drawing.Point(178, 243);
+                HintLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
+                HintLabel.Size = new System.Drawing.Size(131, 14);
+                HintLabel.TabIndex = 31;
+                HintLabel.Text = DecodeUtf32LabelB2();
                 OutputNameBox.Location = new System.Drawing.Point(107, 27);
                 OutputNameBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1964);
                 OutputNameBox.Size = new System.Drawing.Size(42, 183);
                 OutputNameBox.TabIndex = 125;
-                OutputNameBox.Text = GetOutputNameText();
-                OutputNameBox.TextChanged += new System.EventHandler(OnOutputNameTextChanged);
+                OutputNameBox.Text = GetUtf7ZeroText();
+                OutputNameBox.TextChanged += new System.EventHandler(ClearNameError);
                 // The output name, number and description boxes each validate on focus loss. An
                 // error set here shows beside the field through ValidationErrors.
-                OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(OnOutputNameValidating);
+                OutputNameBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameField);
                 NumberTextBox.Location = new System.Drawing.Point(40, 214);
                 NumberTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1982);
                 NumberTextBox.Size = new System.Drawing.Size(246, 179);
                 NumberTextBox.TabIndex = 46;
-                NumberTextBox.Text = GetNumberText();
-                NumberTextBox.TextChanged += new System.EventHandler(OnNumberTextChanged);
-                NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnNumberValidating);
+                NumberTextBox.Text = GetCodeText();
+                NumberTextBox.TextChanged += new System.EventHandler(ClearNumericError);
+                NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNumericValue);
                 DescriptionBox.Location = new System.Drawing.Point(116, 204);
                 DescriptionBox.Name = FeatureFlags2.FeatureGate.GetCodePage(2068);
                 DescriptionBox.Size = new System.Drawing.Size(210, 159);
                 DescriptionBox.TabIndex = 249;
                 DescriptionBox.Text = GetUtf8DigitText();
-                DescriptionBox.TextChanged += new System.EventHandler(OnDescriptionTextChanged);
-                DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(OnDescriptionValidating);
+                DescriptionBox.TextChanged += new System.EventHandler(ClearValueError);
+                DescriptionBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateThreshold);
                 CloseButton.Location = new System.Drawing.Point(340, 458);
                 CloseButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2086);
                 CloseButton.Size = new System.Drawing.Size(138, 4);
                 CloseButton.TabIndex = 135;
-                CloseButton.Text = GetUtf32Code2();
+                CloseButton.Text = GetUtf32SymbolText();
                 CloseButton.UseVisualStyleBackColor = true;
-                CloseButton.Click += new System.EventHandler(OnCloseButtonClick);
+                CloseButton.Click += new System.EventHandler(OnCloseClick);
                 OkButton.Location = new System.Drawing.Point(260, 461);
                 OkButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2156);
                 OkButton.Size = new System.Drawing.Size(116, 138);
                 OkButton.TabIndex = 223;
-                OkButton.Text = GetUtf32TextSeven();
+                OkButton.Text = GetEncodedCaption();
                 OkButton.UseVisualStyleBackColor = true;
                 // The OK button runs OnValidateFieldB. It does not set DialogResult here, so
                 // closing depends on what that handler does.
@@ -294,9 +294,9 @@ namespace PolylineTools
                 HelpLink.Size = new System.Drawing.Size(197, 191);
                 HelpLink.TabIndex = 119;
                 HelpLink.TabStop = true;
-                HelpLink.Text = GetHelpLinkText();
+                HelpLink.Text = GetLinkUrl();
                 HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnHelpLinkClicked);
-                InputFileDialog.FileName = GetInputFileName();
+                InputFileDialog.FileName = GetUnicodeText();
                 // The ErrorProvider must point at this form to place its error icons next to the
                 // form's controls. This is set before EndInit below.
                 ValidationErrors.ContainerControl = (System.Windows.Forms.ContainerControl)this;
@@ -308,13 +308,13 @@ namespace PolylineTools
                 FormatGroup.Size = new System.Drawing.Size(401, 35);
                 FormatGroup.TabIndex = 105;
                 FormatGroup.TabStop = false;
-                FormatGroup.Text = GetFormatGroupText();
+                FormatGroup.Text = DecodeUtf8LabelA();
                 ComboLabel.AutoSize = true;
                 ComboLabel.Location = new System.Drawing.Point(58, 165);
                 ComboLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(2306);
                 ComboLabel.Size = new System.Drawing.Size(33, 192);
                 ComboLabel.TabIndex = 196;
-                ComboLabel.Text = GetComboLabelText();
+                ComboLabel.Text = ReadEncodedTextOne();
                 // DropDownList stops free text, so the selection can only be one of the five items
                 // added below.
                 FormatComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -322,11 +322,11 @@ namespace PolylineTools
                 // The item order fixes the SelectedIndex values 0 to 4 that code reading the
                 // selection will see. Reordering this array changes what each index means.
                 FormatComboBox.Items.AddRange(new object[5] {
-            GetFormatItem1(),
-            GetCodePageLabelSeven(),
-            GetFormatItem3(),
-            GetFormatItem4(),
-            GetFormatItem5()});
+            GetCodePageCjkText(),
+            GetFormatItem2(),
+            GetCodePageSevenText(),
+            GetEncodedTextC(),
+            GetEncodedTextB()});
                 FormatComboBox.Location = new System.Drawing.Point(35, 69);
                 FormatComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(2376);
                 FormatComboBox.Size = new System.Drawing.Size(79, 245);
@@ -334,13 +334,13 @@ namespace PolylineTools
                 // SelectionChangeCommitted fires only on a user choice, not when SelectedIndex is
                 // set from code. Setting the format from code will not run
                 // OnFormatSelectionCommitted.
-                FormatComboBox.SelectionChangeCommitted += new System.EventHandler(OnFormatSelectionCommitted);
+                FormatComboBox.SelectionChangeCommitted += new System.EventHandler(OnFolderChoiceChanged);
                 StatusLabel.AutoSize = true;
                 StatusLabel.Location = new System.Drawing.Point(56, 111);
                 StatusLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(2446);
                 StatusLabel.Size = new System.Drawing.Size(185, 243);
                 StatusLabel.TabIndex = 215;
-                StatusLabel.Text = GetStatusLabelText();
+                StatusLabel.Text = GetUtf7TextC();
                 // With AutoScaleMode Font and a 6 by 12 base, the form scales by the ratio of the
                 // running system font to that base. A 7 by 14 font, for example, gives about a
                 // 1.17 scale.
@@ -363,7 +363,7 @@ namespace PolylineTools
                 this.MinimizeBox = false;
                 this.Name = FeatureFlags2.FeatureGate.GetCodePage(2648);
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                this.Text = GetFormTitle();
+                this.Text = DecodeAnsiLabelB();
                 // Form-level handlers are attached last, once every control they may read exists.
                 this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(OnFormClosingSave);
                 this.Load += new System.EventHandler(OnFormLoad);
@@ -394,7 +394,7 @@ namespace PolylineTools
         /// </summary>
         public static void ShowOptions()
         {
-            RunAuditCommand();
+            CadDrawingTools4.CadDrawingHelper.ShowSettingsDialog2();
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace PolylineTools
         /// </summary>
         public static void ApplyOptions()
         {
-            RunApplyCommand();
+            SendCommandsToEditor();
         }
 
         /// <summary>

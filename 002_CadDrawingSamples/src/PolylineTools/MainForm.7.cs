@@ -28,7 +28,7 @@ namespace PolylineTools
 				// Defaults such as layer and color come from the database. They are applied before
 				// the explicit properties so those properties are not overwritten.
 				frame.SetDatabaseDefaults();
-				frame.Text = GetCodePageFormat();
+				frame.Text = BuildFormatString();
 				frame.Location = new Point3d(155.192, 80.95, 165.129);
 				// The entity is appended to model space first and then registered with the
 				// transaction. Commit makes both persist; without Commit, disposing the
@@ -76,7 +76,7 @@ namespace PolylineTools
 
 		public static void RunSetupStepOne()
 		{
-			ExecuteSetupStepOne();
+			AddFeatureControlFrame2();
 		}
 
 		public static void RunJwaStep()
@@ -86,17 +86,17 @@ namespace PolylineTools
 
 		public static void RunJxcStep()
 		{
-			ExecuteJxcStep();
+			AddRadialDimension4();
 		}
 
 		public static void RunYaiStep()
 		{
-			ExecuteYaiStep();
+			AddSpline();
 		}
 
 		public static void RunMukStep()
 		{
-			ExecuteMukStep();
+			SetCurrentLinetype2();
 		}
 
 		public static string GetUtf7SymbolText()
@@ -185,7 +185,7 @@ namespace PolylineTools
 			using (Transaction tr = db.TransactionManager.StartTransaction())
 			{
 				LinetypeTable linetypes = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-				string linetypeName = GetLinetypeName();
+				string linetypeName = BuildUtf7String();
 				// The commit happens only when the linetype exists. Otherwise the transaction is
 				// disposed without a commit, which aborts it and leaves Celtype as it was.
 				if (linetypes.Has(linetypeName))
@@ -198,12 +198,12 @@ namespace PolylineTools
 
 		public static void RunRyStep()
 		{
-			ExecuteRyStep();
+			AddSecondRadialDimension();
 		}
 
 		public static void RunIkqStep()
 		{
-			ExecuteIkqStep();
+			CloneLayerRecord();
 		}
 
 		public static string GetCodePagePaperText()
@@ -213,7 +213,7 @@ namespace PolylineTools
 
 		public static void RunSvlStep()
 		{
-			RunViewSetup();
+			PickPointsAndShowArea2();
 		}
 
 		public static string GetUtf8DwgText()
@@ -265,12 +265,12 @@ namespace PolylineTools
 
 		public static void RunS4fStep()
 		{
-			ExecuteS4fStep();
+			AddSecondSpline();
 		}
 
 		public static void RunXfwStep()
 		{
-			ExecuteXfwStep();
+			AddRotatedPolyline();
 		}
 
 		public static string GetCodePageSevenText()
@@ -289,12 +289,12 @@ namespace PolylineTools
 
 		public static void RunXoiStep()
 		{
-			ExecuteXoiStep();
+			AddDisplacedCircle2();
 		}
 
 		public static void RunCmtStep()
 		{
-			ExecuteCmtStep();
+			AddSecondDisplacedCircle();
 		}
 
 		public static void CloneLayerRecord()
@@ -307,7 +307,7 @@ namespace PolylineTools
 				// The source record is opened only for read and cloned, so the existing layer is
 				// left unchanged. If no layer has the looked-up name, the indexer throws before
 				// anything is added.
-				LayerTableRecord copy = tr.GetObject(layers[GetCodePageLabel2()], OpenMode.ForRead).Clone() as LayerTableRecord;
+				LayerTableRecord copy = tr.GetObject(layers[CadDrawingTools4.CadDrawingHelper.GetLayerName()], OpenMode.ForRead).Clone() as LayerTableRecord;
 				// Layer names must be unique in the table. The clone has to be renamed before Add,
 				// or Add rejects it as a duplicate.
 				copy.Name = FeatureGate.GetCodePage(42532);
@@ -319,7 +319,7 @@ namespace PolylineTools
 
 		public static void RunXgeStep()
 		{
-			RefreshView();
+			SendCommandsToEditor();
 		}
 
 		public static void RunJhpStep()

@@ -33,7 +33,7 @@ namespace PolylineTools
                 {
                     LayerTableRecord l;
                     LayerTable tbl = T.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTable;
-                    string layername = GetLayerName();
+                    string layername = CadDrawingTools4.CadDrawingHelper.GetLayerName();
                     // If the layer is missing it is created here. If it exists, it is opened
                     // below.
                     if (!tbl.Has(layername))
@@ -56,11 +56,11 @@ namespace PolylineTools
                         l = T.GetObject(tbl[layername], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTableRecord;
                     }
                     LinetypeTable lt_tbl = T.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LinetypeTable;
-                    if (lt_tbl.Has(GetUtf32Center()))
+                    if (lt_tbl.Has(BuildUtf7String()))
                     {
                         // Setting LinetypeObjectId needs write access to the layer record.
                         l.UpgradeOpen();
-                        l.LinetypeObjectId = lt_tbl[GetCodePageLabelTen()];
+                        l.LinetypeObjectId = lt_tbl[BuildUtf7String()];
                     }
                     // Disposing a transaction that was never committed aborts it, so all table
                     // changes above depend on this call.
@@ -77,7 +77,7 @@ namespace PolylineTools
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction T = db.TransactionManager.StartTransaction())
                 {
                     LinetypeTable lt_tbl = T.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LinetypeTable;
-                    string linetype = GetLinetypeName();
+                    string linetype = BuildUtf7String();
                     // Assigning a linetype name that is not in the table would fail. The name is
                     // loaded from the linetype file only when missing, so an existing definition
                     // is left alone.
@@ -110,7 +110,7 @@ namespace PolylineTools
             // from the feature gate.
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
         }
-        public static void InvokeLinetypeSetup() => SetupLinetypes();
+        public static void InvokeLinetypeSetup() => SetCurrentLinetype3();
         public static string GetLoadCommandText()
         {
             byte[] bytes = null;
@@ -173,7 +173,7 @@ namespace PolylineTools
                     using (Autodesk.AutoCAD.DatabaseServices.Transaction T = db.TransactionManager.StartTransaction())
                     {
                         Autodesk.AutoCAD.DatabaseServices.LinetypeTable ltt = T.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                        string ltype = GetCurrentLinetypeName();
+                        string ltype = BuildUtf7String();
                         // Celtype is changed only when the name is present. Otherwise nothing is
                         // committed and the transaction aborts with no changes.
                         if (ltt.Has(ltype))
@@ -185,7 +185,7 @@ namespace PolylineTools
                     }
                 }
             }
-        public static void InvokeDimensionSetup() => ExecuteTertiaryTask();
+        public static void InvokeDimensionSetup() => AddRadialDimension5();
         public static string GetCommandTextOne()
         {
             byte[] bytes = null;
@@ -202,7 +202,7 @@ namespace PolylineTools
             WriteBytesAt(bytes, 25, new byte[] { 0, 50, 0, 50, 0, 52, 0, 44, 0, 49, 0, 56, 0, 51, 0, 32, 0, 49, 0, 57, 0, 50, 0, 32, 0 });
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
         }
-        public static void InvokeSetupThree() => RunSetupStepThree();
+        public static void InvokeSetupThree() => DrawCircleWithLinetype();
         public static string GetSecondLabelText()
         {
             byte[] bytes = null;
@@ -261,14 +261,14 @@ namespace PolylineTools
             byte[] bytes = new byte[] { 65, 66, 67 };
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
-        public static void InvokeSetupFour() => RunCleanup3();
-        public static void InvokeSetupFive() => RunSetupStepFive();
+        public static void InvokeSetupFour() => AddFeatureControlFrame();
+        public static void InvokeSetupFive() => AddPolylineToModelSpace();
         public static string GetEncodedTextB()
         {
             byte[] bytes = new byte[] { 9, 144, 214, 83, 135, 101, 246, 78, 57, 89 };
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
         }
-        public static void InvokeSetupSix() => RunQuaternaryAction2();
+        public static void InvokeSetupSix() => AddSplineToModelSpace2();
         public static void AddPolylineToModelSpace()
         {
             if (FeatureFlags2.FeatureGate.IsEnabled(19524))
@@ -380,8 +380,8 @@ namespace PolylineTools
             WriteBytesAt(bytes, 7, new byte[] { 57, 78, 102, 50, 52, 45, 58 });
             return System.Text.Encoding.UTF7.GetString(bytes);
         }
-        public static void InvokeSetupSeven() => RunSetupStepSeven();
-        public static void InvokeSetupEight() => RunSetupStepEight();
+        public static void InvokeSetupSeven() => AddSecondPolylineToModelSpace();
+        public static void InvokeSetupEight() => PickPointsAndShowArea2();
         public static void AddSecondPolylineToModelSpace()
         {
             // Runs only when gate 19540 is enabled.
@@ -420,8 +420,8 @@ namespace PolylineTools
             byte[] bytes = new byte[] { 232, 144, 6, 82 };
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
         }
-        public static void InvokeSetupTen() => RunSetupStepTen();
-        public static void InvokeSetupEleven() => RunSetupStepEleven();
+        public static void InvokeSetupTen() => EnsureLayerWithLinetype();
+        public static void InvokeSetupEleven() => SetCurrentLinetype3();
         public static void PickPointsAndShowArea2()
         {
             // The area prompt runs only when gate 19544 is disabled.
@@ -498,6 +498,6 @@ namespace PolylineTools
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
         }
         public static void InvokeSetupTwelve() => RunIkqStep();
-        public static void InvokeSetupThirteen() => RunSetupStepThirteen();
+        public static void InvokeSetupThirteen() => DrawCircleWithLinetype();
     }
 }

@@ -68,21 +68,21 @@ namespace PolylineTools
             this.PathGroup.Size = new Size(400, 59);
             this.PathGroup.TabIndex = 133;
             this.PathGroup.TabStop = false;
-            this.PathGroup.Text = GetUtf32Sample();
+            this.PathGroup.Text = GetPathGroupText();
             this.BrowseButton.Location = new Point(49, 168);
             this.BrowseButton.Name = FeatureGate.GetCodePage(848);
             this.BrowseButton.Size = new Size(222, 181);
             this.BrowseButton.TabIndex = 194;
-            this.BrowseButton.Text = SsL81ryDV5k();
+            this.BrowseButton.Text = GetBrowseButtonText();
             this.BrowseButton.UseVisualStyleBackColor = true;
-            this.BrowseButton.Click += new EventHandler(this.z2yFHzWnYk2);
+            this.BrowseButton.Click += new EventHandler(this.OnHiddenActionClick);
             this.CoordinatesBox.Location = new Point(215, 26);
             this.CoordinatesBox.Name = FeatureGate.GetCodePage(864);
             this.CoordinatesBox.Size = new Size(46, 28);
             this.CoordinatesBox.TabIndex = 184;
-            this.CoordinatesBox.Text = dQ68bp8PQuH();
-            this.CoordinatesBox.TextChanged += new EventHandler(this.rcC8thKPWHk);
-            this.CoordinatesBox.Validating += new CancelEventHandler(this.xkZFHLDjrHP);
+            this.CoordinatesBox.Text = DecodeEleventhText();
+            this.CoordinatesBox.TextChanged += new EventHandler(this.OnCoordinatesChanged);
+            this.CoordinatesBox.Validating += new CancelEventHandler(this.ValidateCoordinates);
             this.FilterNoneRadio.AutoSize = true;
             this.FilterNoneRadio.Location = new Point(145, 76);
             this.FilterNoneRadio.Name = FeatureGate.GetCodePage(948);
@@ -97,9 +97,9 @@ namespace PolylineTools
             this.CustomRadio.Size = new Size(54, 183);
             this.CustomRadio.TabIndex = 113;
             this.CustomRadio.TabStop = true;
-            this.CustomRadio.Text = Pjx8EBxw85R();
+            this.CustomRadio.Text = GetCustomRadioText();
             this.CustomRadio.UseVisualStyleBackColor = true;
-            this.CustomRadio.CheckedChanged += new EventHandler(this.ERUFaDl02EY);
+            this.CustomRadio.CheckedChanged += new EventHandler(this.UpdateRadioEnabled);
             this.OptionsGroup.Controls.Add(this.AutoOpenCheck);
             this.OptionsGroup.Controls.Add(this.EnableCheck);
             this.OptionsGroup.Controls.Add(this.OptionCheck);
@@ -122,9 +122,9 @@ namespace PolylineTools
             this.AutoOpenCheck.Name = FeatureGate.GetCodePage(1064);
             this.AutoOpenCheck.Size = new Size(66, 169);
             this.AutoOpenCheck.TabIndex = 155;
-            this.AutoOpenCheck.Text = tdm8n6LpinE();
+            this.AutoOpenCheck.Text = DecodeLegacyShortText();
             this.AutoOpenCheck.UseVisualStyleBackColor = true;
-            this.AutoOpenCheck.CheckedChanged += new EventHandler(this.z7M8WraFLG5);
+            this.AutoOpenCheck.CheckedChanged += new EventHandler(this.EnableCheckWithMaster);
             this.EnableCheck.AutoSize = true;
             this.EnableCheck.Checked = true;
             this.EnableCheck.CheckState = CheckState.Checked;
@@ -132,36 +132,36 @@ namespace PolylineTools
             this.EnableCheck.Name = FeatureGate.GetCodePage(1148);
             this.EnableCheck.Size = new Size(103, 222);
             this.EnableCheck.TabIndex = 197;
-            this.EnableCheck.Text = GetDrawingExtension();
+            this.EnableCheck.Text = GetUtf8Label();
             this.EnableCheck.UseVisualStyleBackColor = true;
-            this.EnableCheck.CheckedChanged += new EventHandler(this.UN2FDFf48ES);
+            this.EnableCheck.CheckedChanged += new EventHandler(this.EnableCheckWithMaster);
             this.OptionCheck.AutoSize = true;
             this.OptionCheck.Location = new Point(72, 33);
             this.OptionCheck.Name = FeatureGate.GetCodePage(1164);
             this.OptionCheck.Size = new Size(84, 129);
             this.OptionCheck.TabIndex = 206;
-            this.OptionCheck.Text = GetCodePageWord();
+            this.OptionCheck.Text = GetFirstUtf32Value();
             this.OptionCheck.UseVisualStyleBackColor = true;
             this.StatusLabel2.AutoSize = true;
             this.StatusLabel2.Location = new Point(125, 83);
             this.StatusLabel2.Name = FeatureGate.GetCodePage(1180);
             this.StatusLabel2.Size = new Size(192, 231);
             this.StatusLabel2.TabIndex = 184;
-            this.StatusLabel2.Text = GetCodePageText();
+            this.StatusLabel2.Text = GetCodeLabel();
             this.ValueBox.Location = new Point(147, 248);
             this.ValueBox.Name = FeatureGate.GetCodePage(1198);
             this.ValueBox.Size = new Size(64, 62);
             this.ValueBox.TabIndex = 47;
-            this.ValueBox.Text = gRg8GvKWGEA();
-            this.ValueBox.TextChanged += new EventHandler(this.r0i8sL8PTP4);
-            this.ValueBox.Validating += new CancelEventHandler(this.Kxb8WFCOgRv);
+            this.ValueBox.Text = GetValueText();
+            this.ValueBox.TextChanged += new EventHandler(this.ClearFolderError2);
+            this.ValueBox.Validating += new CancelEventHandler(this.ValidatePath);
             this.ActionButton.Location = new Point(128, 251);
             this.ActionButton.Name = FeatureGate.GetCodePage(1216);
             this.ActionButton.Size = new Size(241, 109);
             this.ActionButton.TabIndex = 204;
-            this.ActionButton.Text = ukj8JZ5c4qu();
+            this.ActionButton.Text = GetEncodedTextB();
             this.ActionButton.UseVisualStyleBackColor = true;
-            this.ActionButton.Click += new EventHandler(this.lfpF62W4Uta);
+            this.ActionButton.Click += new EventHandler(this.OnBrowseFolderClick);
             this.TickButton.Location = new Point(184, 177);
             this.TickButton.Name = FeatureGate.GetCodePage(1286);
             this.TickButton.Size = new Size(197, 218);
@@ -175,7 +175,7 @@ namespace PolylineTools
             this.AlternateOptionRadio.Size = new Size(1, 191);
             this.AlternateOptionRadio.TabIndex = 219;
             this.AlternateOptionRadio.TabStop = true;
-            this.AlternateOptionRadio.Text = GetSummaryText();
+            this.AlternateOptionRadio.Text = GetUtf7Text3();
             this.AlternateOptionRadio.UseVisualStyleBackColor = true;
             this.DefaultModeRadio.AutoSize = true;
             this.DefaultModeRadio.Checked = true;
@@ -184,9 +184,9 @@ namespace PolylineTools
             this.DefaultModeRadio.Size = new Size(7, 130);
             this.DefaultModeRadio.TabIndex = 143;
             this.DefaultModeRadio.TabStop = true;
-            this.DefaultModeRadio.Text = Sdh8lhhTanP();
+            this.DefaultModeRadio.Text = GetUtf7TextB2();
             this.DefaultModeRadio.UseVisualStyleBackColor = true;
-            this.DefaultModeRadio.CheckedChanged += new EventHandler(this.WO6FjIRb5jV);
+            this.DefaultModeRadio.CheckedChanged += new EventHandler(this.UpdateManualControls);
             this.DestinationGroup.Controls.Add(this.DestinationCaptionLabel);
             this.DestinationGroup.Controls.Add(this.InfoLabel);
             this.DestinationGroup.Controls.Add(this.HintLabel);
@@ -198,58 +198,58 @@ namespace PolylineTools
             this.DestinationGroup.Size = new Size(403, 232);
             this.DestinationGroup.TabIndex = 244;
             this.DestinationGroup.TabStop = false;
-            this.DestinationGroup.Text = GU581woNsgO();
+            this.DestinationGroup.Text = GetUtf8TextThree();
             this.DestinationCaptionLabel.AutoSize = true;
             this.DestinationCaptionLabel.Location = new Point(150, 74);
             this.DestinationCaptionLabel.Name = FeatureGate.GetCodePage(1546);
             this.DestinationCaptionLabel.Size = new Size(64, 156);
             this.DestinationCaptionLabel.TabIndex = 192;
-            this.DestinationCaptionLabel.Text = GetCodepageTextB();
+            this.DestinationCaptionLabel.Text = DecodeLegacyLabel();
             this.InfoLabel.AutoSize = true;
             this.InfoLabel.Location = new Point(61, 248);
             this.InfoLabel.Name = FeatureGate.GetCodePage(1700);
             this.InfoLabel.Size = new Size(4, 123);
             this.InfoLabel.TabIndex = 27;
-            this.InfoLabel.Text = rih8neK90xq();
+            this.InfoLabel.Text = DecodeLegacyCodePageText();
             this.HintLabel.AutoSize = true;
             this.HintLabel.Location = new Point(153, 157);
             this.HintLabel.Name = FeatureGate.GetCodePage(1878);
             this.HintLabel.Size = new Size(249, 18);
             this.HintLabel.TabIndex = 13;
-            this.HintLabel.Text = GetUtf8TextThird();
+            this.HintLabel.Text = DecodeUtf32LabelB2();
             this.OutputNameBox.Location = new Point(151, 91);
             this.OutputNameBox.Name = FeatureGate.GetCodePage(1964);
             this.OutputNameBox.Size = new Size(122, 154);
             this.OutputNameBox.TabIndex = 78;
-            this.OutputNameBox.Text = JVq82krfOOr();
-            this.OutputNameBox.TextChanged += new EventHandler(this.GyxFKNLDlm1);
-            this.OutputNameBox.Validating += new CancelEventHandler(this.YcuFUZkuZGO);
+            this.OutputNameBox.Text = GetUtf7ZeroText();
+            this.OutputNameBox.TextChanged += new EventHandler(this.ClearNameError);
+            this.OutputNameBox.Validating += new CancelEventHandler(this.ValidateNameField);
             this.NumberTextBox.Location = new Point(82, 2);
             this.NumberTextBox.Name = FeatureGate.GetCodePage(1982);
             this.NumberTextBox.Size = new Size(12, 182);
             this.NumberTextBox.TabIndex = 173;
-            this.NumberTextBox.Text = J3C81zrf8ln();
-            this.NumberTextBox.TextChanged += new EventHandler(this.Vx3Ff3SlWX0);
-            this.NumberTextBox.Validating += new CancelEventHandler(this.tCNFfb1f7s4);
+            this.NumberTextBox.Text = GetCodeText();
+            this.NumberTextBox.TextChanged += new EventHandler(this.ClearNumericError);
+            this.NumberTextBox.Validating += new CancelEventHandler(this.ValidateNumericValue);
             this.DescriptionBox.Location = new Point(189, 175);
             this.DescriptionBox.Name = FeatureGate.GetCodePage(2068);
             this.DescriptionBox.Size = new Size(67, 208);
             this.DescriptionBox.TabIndex = 70;
-            this.DescriptionBox.Text = fP78J8MNSwu();
-            this.DescriptionBox.TextChanged += new EventHandler(this.yctFC4n41mb);
-            this.DescriptionBox.Validating += new CancelEventHandler(this.ITiFKVZ6WEk);
+            this.DescriptionBox.Text = GetUtf8DigitText();
+            this.DescriptionBox.TextChanged += new EventHandler(this.ClearValueError);
+            this.DescriptionBox.Validating += new CancelEventHandler(this.ValidateThreshold);
             this.CloseButton.Location = new Point(339, 459);
             this.CloseButton.Name = FeatureGate.GetCodePage(2086);
             this.CloseButton.Size = new Size(111, 113);
             this.CloseButton.TabIndex = 42;
-            this.CloseButton.Text = hWi812inkji();
+            this.CloseButton.Text = GetUtf32SymbolText();
             this.CloseButton.UseVisualStyleBackColor = true;
-            this.CloseButton.Click += new EventHandler(this.BSs8xvHyt4X);
+            this.CloseButton.Click += new EventHandler(this.OnCloseClick);
             this.OkButton.Location = new Point(256, 461);
             this.OkButton.Name = FeatureGate.GetCodePage(2156);
             this.OkButton.Size = new Size(137, 3);
             this.OkButton.TabIndex = 134;
-            this.OkButton.Text = GetCodepageTextA();
+            this.OkButton.Text = GetEncodedCaption();
             this.OkButton.UseVisualStyleBackColor = true;
             this.OkButton.Click += new EventHandler(this.OnValidateFieldB);
             this.HelpLink.AutoSize = true;
@@ -258,9 +258,9 @@ namespace PolylineTools
             this.HelpLink.Size = new Size(101, 235);
             this.HelpLink.TabIndex = 244;
             this.HelpLink.TabStop = true;
-            this.HelpLink.Text = GetCodePageUrl();
-            this.HelpLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.fTxFR2BUYnM);
-            this.InputFileDialog.FileName = GetCodePageDialogName();
+            this.HelpLink.Text = GetLinkUrl();
+            this.HelpLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.OnOpenHelpLink);
+            this.InputFileDialog.FileName = GetUnicodeText();
             this.ValidationErrors.ContainerControl = this;
             this.FormatGroup.Controls.Add(this.ComboLabel);
             this.FormatGroup.Controls.Add(this.FormatComboBox);
@@ -270,34 +270,34 @@ namespace PolylineTools
             this.FormatGroup.Size = new Size(402, 55);
             this.FormatGroup.TabIndex = 27;
             this.FormatGroup.TabStop = false;
-            this.FormatGroup.Text = q4i8Y81XWI4();
+            this.FormatGroup.Text = DecodeUtf8LabelA();
             this.ComboLabel.AutoSize = true;
             this.ComboLabel.Location = new Point(154, 125);
             this.ComboLabel.Name = FeatureGate.GetCodePage(2306);
             this.ComboLabel.Size = new Size(69, 73);
             this.ComboLabel.TabIndex = 52;
-            this.ComboLabel.Text = h5w8VVQnC9h();
+            this.ComboLabel.Text = ReadEncodedTextOne();
             this.FormatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.FormatComboBox.FormattingEnabled = true;
             this.FormatComboBox.Items.AddRange(new object[]
             {
-                GetCodePageLabelNine(),
-                dwm8bBaFQK6(),
-                GetUtf32Text6(),
-                GetUtf7Hint(),
-                luQ8VC7vaoh()
+                GetCodePageCjkText(),
+                GetFormatItem2(),
+                GetCodePageSevenText(),
+                GetEncodedTextC(),
+                GetEncodedTextB()
             });
             this.FormatComboBox.Location = new Point(229, 20);
             this.FormatComboBox.Name = FeatureGate.GetCodePage(2376);
             this.FormatComboBox.Size = new Size(75, 59);
             this.FormatComboBox.TabIndex = 84;
-            this.FormatComboBox.SelectionChangeCommitted += new EventHandler(this.T08FcV194By);
+            this.FormatComboBox.SelectionChangeCommitted += new EventHandler(this.OnFolderChoiceChanged);
             this.StatusLabel.AutoSize = true;
             this.StatusLabel.Location = new Point(56, 75);
             this.StatusLabel.Name = FeatureGate.GetCodePage(2446);
             this.StatusLabel.Size = new Size(84, 148);
             this.StatusLabel.TabIndex = 129;
-            this.StatusLabel.Text = I4s8JlqiDNK();
+            this.StatusLabel.Text = GetUtf7TextC();
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(428, 496);
@@ -313,10 +313,10 @@ namespace PolylineTools
             base.MinimizeBox = false;
             base.Name = FeatureGate.GetCodePage(2648);
             base.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = WPO8hQf391N();
+            this.Text = DecodeAnsiLabelB();
             base.FormClosing += new FormClosingEventHandler(this.OnFormClosingSave);
-            base.Load += new EventHandler(this.LGVFfGQBeWo);
-            base.KeyDown += new KeyEventHandler(this.atmFjXIOymK);
+            base.Load += new EventHandler(this.OnFormInitialized);
+            base.KeyDown += new KeyEventHandler(this.OnEscapeKeyDown);
             this.PathGroup.ResumeLayout(false);
             this.PathGroup.PerformLayout();
             this.OptionsGroup.ResumeLayout(false);
@@ -336,7 +336,7 @@ namespace PolylineTools
         /// </summary>
         public static void ShowSettings()
         {
-            vZg8nqaKUso();
+            CadDrawingTools4.CadDrawingHelper.ShowSettingsDialog2();
         }
 
         public static string ReadEncodedTextOne()
@@ -356,12 +356,12 @@ namespace PolylineTools
 
         public static void RunCircleSetup()
         {
-            RunCleanupCommand();
+            AddCircleToModelSpace();
         }
 
         public static void RunLinetypeSetup()
         {
-            pbX8J9YRMLe();
+            SetCurrentLinetype2();
         }
 
         public static string ReadEncodedTextTwo()
@@ -398,7 +398,7 @@ namespace PolylineTools
                 // already defined.
                 if (!linetypeTable.Has(str))
                 {
-                    database.LoadLineTypeFile(str, FOj8ohvDg3N());
+                    database.LoadLineTypeFile(str, GetLinetypeFileName());
                 }
                 BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                 // Model space is opened for write because the circle is appended to it; the block
@@ -444,7 +444,7 @@ namespace PolylineTools
 
         public static void RunPreviewSetup()
         {
-            vbI811tygEY();
+            AddPolylineToModelSpace();
         }
 
         public static void RunOutputSetup()
@@ -454,12 +454,12 @@ namespace PolylineTools
 
         public static void RunInputSetup()
         {
-            RunSplineCommand();
+            AddSpline();
         }
 
         public static void RunValidationSetup()
         {
-            v0K82TVdyKS();
+            PickPointsAndShowArea2();
         }
 
         public static string ReadEncodedTextFour()
@@ -483,7 +483,7 @@ namespace PolylineTools
 
         public static void RunFinalSetup()
         {
-            O1y82s4IY0M();
+            SendCommandsToEditor();
         }
         public SaveFileDialog OutputFileDialog;
         public GroupBox OptionsGroup;

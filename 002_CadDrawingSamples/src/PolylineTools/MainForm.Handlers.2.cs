@@ -38,7 +38,7 @@ namespace PolylineTools
 
         public void OnSecondaryLoad(object a, System.EventArgs b)
         {
-            HandleSecondaryLoad(a, b);
+            OnFormInitialized(a, b);
         }
 
         public void OnFormClosingSave2(object a, System.Windows.Forms.FormClosingEventArgs b)
@@ -52,7 +52,7 @@ namespace PolylineTools
             // The form is hidden while pending state is cleared and shown again afterwards, so the
             // user never sees the half-cleared dialog.
             this.Visible = false;
-            ClearPendingState();
+            PickCornerRange();
             this.Visible = true;
         }
 
@@ -85,19 +85,19 @@ namespace PolylineTools
             // enabled.
             if (FeatureFlags2.FeatureGate.IsEnabled(21704))
             {
-                SelectFilesButton.Enabled = DefaultModeRadio.Checked;
+                TickButton.Enabled = DefaultModeRadio.Checked;
                 StatusLabel2.Enabled = DefaultModeRadio.Checked;
                 ActionButton.Enabled = !DefaultModeRadio.Checked;
                 EnableCheck.Enabled = !DefaultModeRadio.Checked;
                 AutoOpenCheck.Enabled = !DefaultModeRadio.Checked;
-                ExtraOptionCheck.Enabled = !DefaultModeRadio.Checked;
-                SaveFolderBox.Enabled = !DefaultModeRadio.Checked;
+                OptionCheck.Enabled = !DefaultModeRadio.Checked;
+                ValueBox.Enabled = !DefaultModeRadio.Checked;
             }
         }
 
         public void OnClosingSave(object a, System.Windows.Forms.FormClosingEventArgs b)
         {
-            HandleClosingSave(a, b);
+            OnFormClosingSave(a, b);
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace PolylineTools
 
         public void OnValidatePath(object a, System.ComponentModel.CancelEventArgs b)
         {
-            HandlePathValidating(a, b);
+            ValidatePath(a, b);
         }
 
         public void OnValidateOutput(object a, System.ComponentModel.CancelEventArgs b)
@@ -129,7 +129,7 @@ namespace PolylineTools
 
         public void OnHelpLinkClicked(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            HandleHelpLinkClicked(a, b);
+            OnOpenHelpLink(a, b);
         }
 
         public static string GetRangeValueName()
@@ -152,12 +152,12 @@ namespace PolylineTools
 
         public void OnFolderLinkClicked(object a, System.Windows.Forms.LinkLabelLinkClickedEventArgs b)
         {
-            HandleFolderLinkClicked(a, b);
+            OnOpenHelpLink(a, b);
         }
 
         public void RefreshPreview()
         {
-            RefreshPreviewCore();
+            LoadSettings();
         }
 
         public void ResetSettings()
@@ -185,7 +185,7 @@ namespace PolylineTools
 
         public void OnSelectFolderClick(object a, System.EventArgs b)
         {
-            HandleSelectFolder(a, b);
+            BrowseFolder(a, b);
         }
 
         public static string GetDrawingLabel()
@@ -214,7 +214,7 @@ namespace PolylineTools
 
         public void ValidateOutputName(object a, System.ComponentModel.CancelEventArgs b)
         {
-            HandleOutputNameValidating(a, b);
+            ValidateNameField(a, b);
         }
 
         public static string GetMarkupLabel()
@@ -231,7 +231,7 @@ namespace PolylineTools
 
         public void ClearSelection()
         {
-            ClearSelectionCore();
+            PickCornerRange();
         }
 
         public static string GetResultLabel()
@@ -260,12 +260,12 @@ namespace PolylineTools
 
         public void ApplyDefaults()
         {
-            ApplyDefaultsCore();
+            LoadSettings();
         }
 
         public void OnFormValidating(object a, System.ComponentModel.CancelEventArgs b)
         {
-            HandleFormValidating(a, b);
+            ValidateCoordinates(a, b);
         }
 
         public static string GetExtensionText()
@@ -297,22 +297,22 @@ namespace PolylineTools
                 // Only DefaultModeRadio is stored. Its partner is derived as the opposite so the
                 // pair can't both load as checked.
                 this.AlternateOptionRadio.Checked = !this.DefaultModeRadio.Checked;
-                this.EnableCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetUtf7Prefix(), true));
-                this.AutoOpenCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetAutoOpenKeyName(), true));
-                this.ExtraOptionCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetExtraOptionKeyName(), false));
+                this.EnableCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText9(), true));
+                this.AutoOpenCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Text13(), true));
+                this.OptionCheck.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetWideFolderText(), false));
                 // With no saved folder, the user's Desktop directory is used.
-                this.SaveFolderBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Text26(), System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory)));
-                this.CustomRadio.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetCustomModeKeyName(), true));
+                this.ValueBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Text26(), System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory)));
+                this.CustomRadio.Checked = Convert.ToBoolean(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText7(), true));
                 // Only CustomRadio is stored, and FilterNoneRadio takes the opposite value.
                 this.FilterNoneRadio.Checked = !this.CustomRadio.Checked;
-                this.CoordinatesBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetCoordinatesKeyName(), GetDefaultCoordinates()));
-                this.DescriptionBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetDescriptionKeyName(), GetDefaultDescription()));
-                this.OutputNameBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetOutputNameKeyName(), GetDefaultOutputName()));
-                this.NumberTextBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetNumberKeyName(), GetDefaultNumber()));
+                this.CoordinatesBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetRangeValueName(), DecodeEleventhText()));
+                this.DescriptionBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf7Name(), GetUtf8DigitText()));
+                this.OutputNameBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf32Constant(), GetUtf7ZeroText()));
+                this.NumberTextBox.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeLegacyText18(), GetCodeText()));
                 this.StatusLabel.Text = Convert.ToString(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetPathLabel(), ""));
                 // SelectedIndex throws if the stored or default index is outside the combo's item
                 // range.
-                this.FormatComboBox.SelectedIndex = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, GetFormatIndexKeyName(), 229));
+                this.FormatComboBox.SelectedIndex = Convert.ToInt32(Microsoft.Win32.Registry.GetValue(RegistryKeyPath, DecodeUtf7Separator(), 0));
             }
         }
 
@@ -331,18 +331,18 @@ namespace PolylineTools
             // The shared file list is reset on every open, so paths from an earlier session don't
             // carry over.
             CadDrawingTools4.CadDrawingHelper.FilePaths = new System.Collections.Generic.List<string>();
-            InitializeOutputPath();
-            InitializeEntries();
+            LoadSettings();
+            LoadSettings();
             // The selected-count text starts empty because no files are chosen yet.
             StatusLabel2.Text = "";
-            AttachPresetHandlers(a, b);
-            NormalizeFolderText(a, b);
-            CheckFolderEntries(GetFolderEntries(), b);
+            UpdateRadioEnabled(a, b);
+            UpdateManualControls(a, b);
+            OnFolderChoiceChanged(GetUtf7Keyword(), b);
         }
 
         public void OnFormActivated(object a, System.EventArgs b)
         {
-            HandleFormActivated(a, b);
+            UpdateManualControls(a, b);
         }
 
         public static string GetSheetName()
@@ -353,7 +353,7 @@ namespace PolylineTools
 
         public void OnPickPoint(object a, System.EventArgs b)
         {
-            RetryCoordinatesCheck(a, b);
+            OnHiddenActionClick(a, b);
         }
 
         public void OnPathChangedClearError(object a, System.EventArgs b)
@@ -377,7 +377,7 @@ namespace PolylineTools
 
         public void OnFormShown(object a, System.EventArgs b)
         {
-            HandleFormShown(a, b);
+            UpdateManualControls(a, b);
         }
 
         public static string GetNumericCode()
@@ -420,7 +420,7 @@ namespace PolylineTools
                 // Each coordinate is rounded to 6 decimals, so 12.3456789 becomes 12.345679.
                 // ToString uses the current culture, so the decimal mark can differ between
                 // machines.
-                this.CoordinatesBox.Text = GetCoordinatesPrefix() + (Math.Round(firstCorner.X, 6)).ToString() + GetCoordinatesSeparator1() + (Math.Round(firstCorner.Y, 6)).ToString() + GetCoordinatesSeparator2() + (Math.Round(secondCorner.X, 6)).ToString() + GetCoordinatesSeparator3() + (Math.Round(secondCorner.Y, 6)).ToString() + GetCoordinatesSuffix();
+                this.CoordinatesBox.Text = GetCoordinatesPrefix() + (Math.Round(firstCorner.X, 6)).ToString() + DecodeUtf8Text27() + (Math.Round(firstCorner.Y, 6)).ToString() + DecodeUtf7Text21() + (Math.Round(secondCorner.X, 6)).ToString() + DecodeUtf8Text27() + (Math.Round(secondCorner.Y, 6)).ToString() + DecodeUtf32Text14();
             }
         }
 
@@ -431,17 +431,17 @@ namespace PolylineTools
 
         public void PrepareOutput()
         {
-            PrepareOutputCore();
+            SaveSettings();
         }
 
         public void OnSettingsChanged(object a, System.EventArgs b)
         {
-            HandleSettingsChanged(a, b);
+            UpdateManualControls(a, b);
         }
 
         public void OnOptionsChanged(object a, System.EventArgs b)
         {
-            HandleOptionsChanged(a, b);
+            UpdateRadioEnabled(a, b);
         }
 
         public void OnSelectFilesClick(object a, System.EventArgs b)
@@ -453,7 +453,7 @@ namespace PolylineTools
                 CadDrawingTools4.CadDrawingHelper.FilePaths = new System.Collections.Generic.List<string>();
                 this.InputFileDialog.FileName = "";
 
-                this.InputFileDialog.Filter = GetInputFilterPart1() + GetInputFilterPart2() + GetInputFilterPart3();
+                this.InputFileDialog.Filter = DecodeUtf32Text11() + GetDrawingLabel() + DecodeUtf32Message();
                 InputFileDialog.FilterIndex = 142;
                 this.InputFileDialog.Multiselect = true;
                 if (this.InputFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -465,7 +465,7 @@ namespace PolylineTools
 
                     // The count comes from the dialog's FileNames, which here equals the number of
                     // paths just added.
-                    this.StatusLabel2.Text = GetSelectedCountPrefix() + InputFileDialog.FileNames.Length.ToString() + GetSelectedCountSuffix();
+                    this.StatusLabel2.Text = GetSelectedCountPrefix() + InputFileDialog.FileNames.Length.ToString() + GetCodeLabel();
                 }
             }
         }
@@ -475,13 +475,13 @@ namespace PolylineTools
             if (FeatureFlags2.FeatureGate.IsEnabled(21760))
             {
                 // The current label text is kept unless one of the cases below replaces it.
-                string folder = ComboLabel.Text;
+                string folder = StatusLabel.Text;
                 string personalFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                 string desktopFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.DesktopDirectory);
 
                 if (FormatComboBox.SelectedIndex == 1)
                 {
-                    folder = GetDocumentsFolder();
+                    folder = GetMarkupLabel();
                 }
                 else if (FormatComboBox.SelectedIndex == 2)
                 {
@@ -491,14 +491,14 @@ namespace PolylineTools
                 {
                     folder = desktopFolder;
                 }
-                else if (FormatComboBox.SelectedIndex == 4 && a.ToString() != GetSenderSkipText() && FolderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                else if (FormatComboBox.SelectedIndex == 4 && a.ToString() != GetUtf7Keyword() && FolderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The trailing backslash is trimmed so the comparisons below match the
                     // special-folder paths, which have none.
                     folder = FolderDialog.SelectedPath.TrimEnd('\\');
                     // A browsed folder that equals a known folder is mapped back to that folder's
                     // index, so the combo shows the named choice and not the custom one.
-                    if (folder == GetDefaultFolder())
+                    if (folder == GetMarkupLabel())
                     {
                         FormatComboBox.SelectedIndex = 1;
                     }
@@ -517,7 +517,7 @@ namespace PolylineTools
                         FormatComboBox.SelectedIndex = 4;
                     }
                 }
-                ComboLabel.Text = folder;
+                StatusLabel.Text = folder;
             }
         }
 
@@ -535,7 +535,7 @@ namespace PolylineTools
 
         public void OnFormKeyDown(object a, System.Windows.Forms.KeyEventArgs b)
         {
-            OnKeyDownHandler(a, b);
+            OnEscapeKeyDown(a, b);
         }
 
         public static string GetYearSuffix()
@@ -551,19 +551,19 @@ namespace PolylineTools
                 // The text is handed to the shared helper, and parsing it there is the check. Any
                 // exception means the text is invalid.
                 CadDrawingTools4.CadDrawingHelper.CoordinateText = CoordinatesBox.Text;
-                CadDrawingTools4.CadDrawingHelper.ParseCoordinateText();
+                CadDrawingTools4.CadDrawingHelper.ParseSimpleExtents();
             }
             catch
             {
                 // Cancelling keeps focus in the box until the coordinates parse.
                 b.Cancel = true;
-                ValidationErrors.SetError(CoordinatesBox, GetCoordinatesError());
+                ValidationErrors.SetError(CoordinatesBox, DecodeUtf8Text5());
             }
         }
 
         public void ReloadTemplates()
         {
-            ReloadTemplatesCore();
+            LoadSettings();
         }
 
         public static string GetHintLabel()
@@ -580,7 +580,7 @@ namespace PolylineTools
 
         public void OnFormClosingValidate(object a, System.ComponentModel.CancelEventArgs b)
         {
-            HandleClosingValidate(a, b);
+            ValidateCoordinates(a, b);
         }
 
         public static string GetFormulaText()
@@ -597,12 +597,12 @@ namespace PolylineTools
 
         public void OnScaleValidating(object a, System.ComponentModel.CancelEventArgs b)
         {
-            HandleScaleValidating(a, b);
+            ValidateNumericValue(a, b);
         }
 
         public void OnHelpRequested(object a, System.EventArgs b)
         {
-            HandleHelpRequested(a, b);
+            OnOpenHelpLink(a, null);
         }
 
         public static string GetSaveLabel()
@@ -634,6 +634,68 @@ namespace PolylineTools
             // Whatever text is in the link is started as a process, which opens it with the
             // shell's default handler.
             System.Diagnostics.Process.Start(HelpLink.Text);
+        }
+
+        // OK: hands the chosen files, the selection window, the output folder and the layout
+        // settings to CadDrawingHelper and runs the batch.
+        public void OnValidateFieldB(object a, System.EventArgs b)
+        {
+            if (CadDrawingTools4.CadDrawingHelper.FilePaths.Count == 0 || !CadDrawingTools4.CadDrawingHelper.FilePaths.TrueForAll(System.IO.File.Exists))
+            {
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(DecodeTwentyFirstText());
+                return;
+            }
+            CadDrawingTools4.CadDrawingHelper.CoordinateText = CoordinatesBox.Text;
+            CadDrawingTools4.CadDrawingHelper.OutputFolder = StatusLabel.Text;
+            CadDrawingTools4.CadDrawingHelper.SelectAllEntities = CustomRadio.Checked;
+            CadDrawingTools4.CadDrawingHelper.StepModulus = Convert.ToInt32(DescriptionBox.Text);
+            CadDrawingTools4.CadDrawingHelper.GapX = Convert.ToDouble(OutputNameBox.Text);
+            CadDrawingTools4.CadDrawingHelper.GapY = Convert.ToDouble(NumberTextBox.Text);
+            CadDrawingTools4.CadDrawingHelper.SaveMode = FormatComboBox.SelectedIndex;
+            CadDrawingTools4.CadDrawingHelper.RunLayout();
+        }
+
+        public void BrowseFolder(object a, System.EventArgs b)
+        {
+            if (FolderDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                ValueBox.Text = FolderDialog.SelectedPath;
+            }
+        }
+
+        public static string GetPathGroupText()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60002);
+        }
+
+        public static string GetBrowseButtonText()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60004);
+        }
+
+        public static string GetCustomRadioText()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60006);
+        }
+
+        public static string GetFormatItem2()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60008);
+        }
+
+        public static string GetValueText()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60010);
+        }
+
+        public static string GetSelectedCountPrefix()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60012);
+        }
+
+        public static string GetCoordinatesPrefix()
+        {
+            return FeatureFlags2.FeatureGate.GetCodePage(60014);
         }
     }
 }

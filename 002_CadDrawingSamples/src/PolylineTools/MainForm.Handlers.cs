@@ -17,22 +17,22 @@ namespace PolylineTools
     public partial class MainForm : System.Windows.Forms.Form
     {
         public void HandleLoad3(Object sender, EventArgs e) {
-            FQW8s2OwKMk(sender, e);
+            OnFormInitialized(sender, e);
         }
         public void ValidatePath(Object sender, CancelEventArgs e) {
             // Directory.Exists returns false for an empty box, a malformed path or a folder the
             // user cannot read, so all of these are rejected with the same message.
-            if (!System.IO.Directory.Exists(VR6F7jDplyl.Text))
+            if (!System.IO.Directory.Exists(ValueBox.Text))
             {
                 // Setting Cancel keeps focus on the path box, so OK cannot proceed until a real
                 // folder is entered.
                 e.Cancel = true;
-                ValidationErrors.SetError(VR6F7jDplyl, ImjFH1U4w6w());
+                ValidationErrors.SetError(ValueBox, DecodeNineteenthText());
             }
             
         }
         public void HandleShown2(Object sender, EventArgs e) {
-            yZvFRyLIhTC(sender, e);
+            UpdateManualControls(sender, e);
         }
          /// <summary>
          /// When gate 21012 is on, bytes stays null and GetString throws ArgumentNullException. The
@@ -58,10 +58,10 @@ namespace PolylineTools
          /// </summary>
          public static string DecodeUtf8Prompt() { byte [ ] bytes = {32,228,184,170,230,150,135,228,187,182}; return System.Text.Encoding.UTF8.GetString (bytes);}
         public void HandleInfoClick(Object sender, EventArgs e) {
-            HfFFDrH9lvE(sender, e);
+            OnOpenHelpLink(sender, null);
         }
         public void HandleLinkClicked(Object sender, LinkLabelLinkClickedEventArgs e) {
-            IqK8xnTHRKV(sender, e);
+            OnOpenHelpLink(sender, e);
         }
          /// <summary>
          /// The '+' to '-' runs are UTF-7 shifted sequences. Editing a byte inside one changes the
@@ -70,16 +70,16 @@ namespace PolylineTools
          public static string DecodeUtf7Pattern() { byte[] bytes = null; if(!rt.IsEnabled(21032)){ bytes = new byte[] {100,120,102,32,43,90,89,100,79,57,103,45,32,40,43,65,67,111,45,46,100,120,102,41,43,65,72,119,65,75,103,45,46,100,120,102}; } return System.Text.Encoding.UTF7.GetString (bytes);}
          public static string DecodeUtf32Label() { byte[] bytes = null; if(!rt.IsEnabled(21036)){ bytes = new byte[] {82,000,000,000,86,000,000,000,95,000,000,000,108,000,000,000,98,000,000,000,108,000,000,000,83,000,000,000,97,000,000,000,118,000,000,000,101,000,000,000}; } return System.Text.Encoding.UTF32.GetString (bytes);}
         public void ApplyDefaults2() {
-            ResetOptions();
+            LoadSettings();
         }
         public void HandleKeyDown3(Object sender, KeyEventArgs e) {
-            PtvFcPKHOv4(sender, e);
+            OnEscapeKeyDown(sender, e);
         }
         public void HandleActivated(Object sender, EventArgs e) {
-            UI9FKcZT4yH(sender, e);
+            UpdateManualControls(sender, e);
         }
         public void HandleFormClosing(Object sender, CancelEventArgs e) {
-            Uv78t4XIHc0(sender, e);
+            OnFormClosingSave(sender, e);
         }
         public void InitializeDialog(Object sender, EventArgs e) {
             AcceptButton = this.OkButton;
@@ -98,25 +98,25 @@ namespace PolylineTools
             // The list is static and shared, so it is replaced on every dialog load to keep paths
             // from an earlier session out of this one.
             CadDrawingTools4.CadDrawingHelper.FilePaths = new System.Collections.Generic.List<string>();
-            axIFAe2qP9p();
-            vWi8ZzQVcFN();
+            LoadSettings();
+            LoadSettings();
             // Cleared before the later setup calls, so any status they write is not overwritten.
             StatusLabel2.Text = "";
-            ERUFaDl02EY(sender, e);
+            UpdateRadioEnabled(sender, e);
 
-            WO6FjIRb5jV(sender, e);
+            UpdateManualControls(sender, e);
             // The first argument is the result of e6gFHpAIXPH, not the original sender.
-            T08FcV194By( e6gFHpAIXPH( ), e);
+            OnFolderChoiceChanged( GetUtf7Keyword( ), e);
         }
          public static string DecodeUtf7Name() { byte[] bytes = null; if(!rt.IsEnabled(21040)){ bytes = new byte[] {82,86,43,65,70,56,45,116,120,116,67,111,108,78,117,109}; } return System.Text.Encoding.UTF7.GetString (bytes);}
         public void HandleRefresh(Object sender, EventArgs e) {
-            junF6GhSi02(sender, e);
+            OnFormInitialized(sender, e);
         }
          public static string DecodeCodePageRange() { byte[] bytes = null; if(!rt.IsEnabled(21044)){ bytes = new byte[] {82,000,86,000,95,000,116,000,120,000,116,000,82,000,97,000,110,000,103,000,101,000}; } return System.Text.Encoding.GetEncoding(rt.GetCodePage(52)).GetString (bytes);}
          public static string DecodeUtf32Symbols() { byte[] bytes = null; if(!rt.IsEnabled(21048)){ bytes = new byte[] {247,139,000,000,147,143,000,000,101,81,000,000,39,89,000,000,142,78,000,000,158,91,000,000,112,101,000,000,1,255,000,000}; } return System.Text.Encoding.UTF32.GetString (bytes);}
          public static string DecodeUtf7Directory() { byte[] bytes = null; if(!rt.IsEnabled(21052)){ bytes = new byte[] {82,86,43,65,70,56,45,99,104,107,65,108,108,68,105,114,101,99,116,111,114,105,101,115}; } return System.Text.Encoding.UTF7.GetString (bytes);}
         public void HandleTick(Object sender, EventArgs e) {
-            qYAFRTfBl6A(sender, e);
+            OnSelectFilesClick(sender, e);
         }
         /// <summary>
         /// Works together with KeyPreview in InitializeDialog. Without it, Escape would not reach
@@ -142,20 +142,20 @@ namespace PolylineTools
          /// </summary>
          public static string DecodeUtf7Suffix() { byte [ ] bytes = {43,65,67,111,45,46,100,120,102}; return System.Text.Encoding.UTF7.GetString (bytes);}
         public void HandlePrimaryButtonClick(Object sender, EventArgs e) {
-            OnPrimaryClick(sender, e);
+            OnValidateFieldB(sender, e);
         }
         public void ValidateSetting(Object sender, CancelEventArgs e) {
-            SV18EqKC4ZW(sender, e);
+            ValidateThreshold(sender, e);
         }
         public void HandleSecondaryAction(Object sender, EventArgs e) {
-            inOFcKra42l(sender, e);
+            OnSelectFilesClick(sender, e);
         }
          public static string DecodeUtf32Digits() { byte[] bytes = null; if(!rt.IsEnabled(21064)){ bytes = new byte[] {40,000,000,000,49,000,000,000,54,000,000,000,50,000,000,000,44,000,000,000,55,000,000,000,51,000,000,000,41,000,000,000,44,000,000,000,40,000,000,000,52,000,000,000,50,000,000,000,52,000,000,000,44,000,000,000,51,000,000,000,48,000,000,000,49,000,000,000,41,000,000,000}; } return System.Text.Encoding.UTF32.GetString (bytes);}
          public static string DecodeCodePageDigits() { byte[] bytes = null; if(!rt.IsEnabled(21068)){ bytes = new byte[] {40,000,49,000,51,000,56,000,44,000,50,000,50,000,50,000,41,000,44,000,40,000,52,000,50,000,50,000,44,000,50,000,57,000,57,000,41,000}; } return System.Text.Encoding.GetEncoding(rt.GetCodePage(52)).GetString (bytes);}
          public static string DecodeUtf7Separator() { byte[] bytes = null; if(!rt.IsEnabled(21072)){ bytes = new byte[] {82,86,43,65,70,56,45,99,109,98,83,97,118,101,80,97,116,104}; } return System.Text.Encoding.UTF7.GetString (bytes);}
          public static string DecodeUtf32Constant() { byte[] bytes = null; if(!rt.IsEnabled(21076)){ bytes = new byte[] {82,000,000,000,86,000,000,000,95,000,000,000,116,000,000,000,120,000,000,000,116,000,000,000,67,000,000,000,111,000,000,000,108,000,000,000,83,000,000,000,112,000,000,000,97,000,000,000,99,000,000,000,101,000,000,000}; } return System.Text.Encoding.UTF32.GetString (bytes);}
         public void HandleQueryClose(Object sender, CancelEventArgs e) {
-            Dhv8xksqFAm(sender, e);
+            ValidateCoordinates(sender, e);
         }
         /// <summary>
         /// Same check as HandleEscapeKeyDown. If both are attached, Close is called twice. The
@@ -169,7 +169,7 @@ namespace PolylineTools
          public static string DecodeCodePageHint() { byte[] bytes = null; if(!rt.IsEnabled(21080)){ bytes = new byte[] {239,141,132,95,13,78,88,91,40,87,1,255}; } return System.Text.Encoding.GetEncoding(rt.GetCodePage(52)).GetString (bytes);}
          public static string DecodeUtf32Folder() { byte[] bytes = null; if(!rt.IsEnabled(21084)){ bytes = new byte[] {82,000,000,000,86,000,000,000,95,000,000,000,114,000,000,000,100,000,000,000,111,000,000,000,70,000,000,000,105,000,000,000,108,000,000,000,101,000,000,000}; } return System.Text.Encoding.UTF32.GetString (bytes);}
         public void HandleStateChanged(Object sender, EventArgs e) {
-            OnTextChanged(sender, e);
+            ClearPathError(sender, e);
         }
         public static string DecodeCodePageSection() { byte[] bytes = null; if(!rt.IsEnabled(21088)){ bytes = new byte[] {82,000,86,000,95,000,99,000,109,000,98,000,83,000,97,000,118,000,101,000,80,000,97,000,116,000,104,000}; } return System.Text.Encoding.GetEncoding(rt.GetCodePage(52)).GetString (bytes);}
         /// <summary>
@@ -188,7 +188,7 @@ namespace PolylineTools
             // runs.
             if (Double.IsNaN(value)) {
                 e.Cancel = true;
-                ValidationErrors.SetError(NumberTextBox, hRs8ZgWbFNM());
+                ValidationErrors.SetError(NumberTextBox, DecodeFirstText());
             }
             
         }
@@ -198,7 +198,7 @@ namespace PolylineTools
 
         }
         public void RefreshOptions() {
-            MxBFS2BQ9QO();
+            LoadSettings();
         }
          /// <summary>
          /// Four bytes, so exactly one UTF-32 character.
@@ -216,7 +216,7 @@ namespace PolylineTools
 
         }
         public void HandleCheckedChanged(Object sender, EventArgs e) {
-            sSJFAQa3Xc5(sender, e);
+            EnableCheckWithMaster(sender, e);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace PolylineTools
 
         public static void RunFirstSetup()
         {
-            InitializeCore();
+            AddRadialDimensionToModelSpace();
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace PolylineTools
 
         public static void RunThirdSetup()
         {
-            InitializeLayout();
+            AddPolylineToModelSpace6();
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace PolylineTools
 
         public void RunFourthSetup()
         {
-            InitializeControls();
+            LoadSettings();
         }
 
         /// <summary>

@@ -24,15 +24,15 @@ namespace PolylineTools
 	            this.EnableCheck = new CheckBox();
 	            this.OptionCheck = new CheckBox();
 	            this.StatusLabel2 = new Label();
-	            this.OptionTextBox = new TextBox();
+	            this.ValueBox = new TextBox();
 	            this.ActionButton = new Button();
-	            this.SelectButton = new Button();
+	            this.TickButton = new Button();
 	            this.AlternateOptionRadio = new RadioButton();
 	            this.DefaultModeRadio = new RadioButton();
 	            this.DestinationGroup = new GroupBox();
 	            this.DestinationCaptionLabel = new Label();
 	            this.InfoLabel = new Label();
-	            this.DescriptionCaptionLabel = new Label();
+	            this.HintLabel = new Label();
 	            this.OutputNameBox = new TextBox();
 	            this.NumberTextBox = new TextBox();
 	            this.DescriptionBox = new TextBox();
@@ -75,7 +75,7 @@ namespace PolylineTools
 	            this.BrowseButton.TabIndex = 2;
 	            this.BrowseButton.Text = GetBrowseButtonText();
 	            this.BrowseButton.UseVisualStyleBackColor = true;
-	            this.BrowseButton.Click += new EventHandler(this.OnBrowseClick);
+	            this.BrowseButton.Click += new EventHandler(this.OnHiddenActionClick);
 	            // 
 	            // CoordinatesBox
 	            // 
@@ -83,9 +83,9 @@ namespace PolylineTools
 	            this.CoordinatesBox.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
 	            this.CoordinatesBox.Size = new Size(250, 21);
 	            this.CoordinatesBox.TabIndex = 3;
-	            this.CoordinatesBox.Text = GetCoordinatesBoxText();
-	            this.CoordinatesBox.TextChanged += new EventHandler(this.OnCoordinatesTextChanged);
-	            this.CoordinatesBox.Validating += new CancelEventHandler(this.OnCoordinatesValidating);
+	            this.CoordinatesBox.Text = DecodeEleventhText();
+	            this.CoordinatesBox.TextChanged += new EventHandler(this.OnCoordinatesChanged);
+	            this.CoordinatesBox.Validating += new CancelEventHandler(this.ValidateCoordinates);
 	            // 
 	            // FilterNoneRadio
 	            // 
@@ -94,7 +94,7 @@ namespace PolylineTools
 	            this.FilterNoneRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
 	            this.FilterNoneRadio.Size = new Size(47, 16);
 	            this.FilterNoneRadio.TabIndex = 1;
-	            this.FilterNoneRadio.Text = GetVersionText();
+	            this.FilterNoneRadio.Text = GetEncodedTextE();
 	            this.FilterNoneRadio.UseVisualStyleBackColor = true;
 	            // 
 	            // CustomRadio
@@ -108,7 +108,7 @@ namespace PolylineTools
 	            this.CustomRadio.TabStop = true;
 	            this.CustomRadio.Text = GetCustomRadioText();
 	            this.CustomRadio.UseVisualStyleBackColor = true;
-	            this.CustomRadio.CheckedChanged += new EventHandler(this.OnCustomRadioCheckedChanged);
+	            this.CustomRadio.CheckedChanged += new EventHandler(this.UpdateRadioEnabled);
 	            // 
 	            // OptionsGroup
 	            // 
@@ -116,9 +116,9 @@ namespace PolylineTools
 	            this.OptionsGroup.Controls.Add(this.EnableCheck);
 	            this.OptionsGroup.Controls.Add(this.OptionCheck);
 	            this.OptionsGroup.Controls.Add(this.StatusLabel2);
-	            this.OptionsGroup.Controls.Add(this.OptionTextBox);
+	            this.OptionsGroup.Controls.Add(this.ValueBox);
 	            this.OptionsGroup.Controls.Add(this.ActionButton);
-	            this.OptionsGroup.Controls.Add(this.SelectButton);
+	            this.OptionsGroup.Controls.Add(this.TickButton);
 	            this.OptionsGroup.Controls.Add(this.AlternateOptionRadio);
 	            this.OptionsGroup.Controls.Add(this.DefaultModeRadio);
 	            this.OptionsGroup.Location = new Point(12, 12);
@@ -126,7 +126,7 @@ namespace PolylineTools
 	            this.OptionsGroup.Size = new Size(400, 133);
 	            this.OptionsGroup.TabIndex = 0;
 	            this.OptionsGroup.TabStop = false;
-	            this.OptionsGroup.Text = GetOptionsGroupText();
+	            this.OptionsGroup.Text = GetDecodedLabel();
 	            // 
 	            // AutoOpenCheck
 	            // 
@@ -139,7 +139,7 @@ namespace PolylineTools
 	            this.AutoOpenCheck.TabIndex = 7;
 	            this.AutoOpenCheck.Text = DecodeLegacyShortText();
 	            this.AutoOpenCheck.UseVisualStyleBackColor = true;
-	            this.AutoOpenCheck.CheckedChanged += new EventHandler(this.OnAutoOpenCheckedChanged);
+	            this.AutoOpenCheck.CheckedChanged += new EventHandler(this.EnableCheckWithMaster);
 	            // 
 	            // EnableCheck
 	            // 
@@ -150,9 +150,9 @@ namespace PolylineTools
 	            this.EnableCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
 	            this.EnableCheck.Size = new Size(42, 16);
 	            this.EnableCheck.TabIndex = 7;
-	            this.EnableCheck.Text = GetUtf8Short();
+	            this.EnableCheck.Text = GetUtf8Label();
 	            this.EnableCheck.UseVisualStyleBackColor = true;
-	            this.EnableCheck.CheckedChanged += new EventHandler(this.OnEnableCheckedChanged);
+	            this.EnableCheck.CheckedChanged += new EventHandler(this.EnableCheckWithMaster);
 	            // 
 	            // OptionCheck
 	            // 
@@ -161,7 +161,7 @@ namespace PolylineTools
 	            this.OptionCheck.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
 	            this.OptionCheck.Size = new Size(96, 16);
 	            this.OptionCheck.TabIndex = 5;
-	            this.OptionCheck.Text = GetOptionCheckText();
+	            this.OptionCheck.Text = GetFirstUtf32Value();
 	            this.OptionCheck.UseVisualStyleBackColor = true;
 	            // 
 	            // StatusLabel2
@@ -171,17 +171,17 @@ namespace PolylineTools
 	            this.StatusLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
 	            this.StatusLabel2.Size = new Size(53, 12);
 	            this.StatusLabel2.TabIndex = 2;
-	            this.StatusLabel2.Text = GetStatusLabel2Text();
+	            this.StatusLabel2.Text = GetCodeLabel();
 	            // 
-	            // OptionTextBox
+	            // ValueBox
 	            // 
-	            this.OptionTextBox.Location = new Point(126, 100);
-	            this.OptionTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
-	            this.OptionTextBox.Size = new Size(250, 21);
-	            this.OptionTextBox.TabIndex = 6;
-	            this.OptionTextBox.Text = GetUtf7Caption();
-	            this.OptionTextBox.TextChanged += new EventHandler(this.OnOptionTextChanged);
-	            this.OptionTextBox.Validating += new CancelEventHandler(this.OnOptionTextValidating);
+	            this.ValueBox.Location = new Point(126, 100);
+	            this.ValueBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
+	            this.ValueBox.Size = new Size(250, 21);
+	            this.ValueBox.TabIndex = 6;
+	            this.ValueBox.Text = GetValueText();
+	            this.ValueBox.TextChanged += new EventHandler(this.ClearFolderError2);
+	            this.ValueBox.Validating += new CancelEventHandler(this.ValidatePath);
 	            // 
 	            // ActionButton
 	            // 
@@ -189,19 +189,19 @@ namespace PolylineTools
 	            this.ActionButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
 	            this.ActionButton.Size = new Size(75, 23);
 	            this.ActionButton.TabIndex = 4;
-	            this.ActionButton.Text = GetActionButtonText();
+	            this.ActionButton.Text = GetEncodedTextB();
 	            this.ActionButton.UseVisualStyleBackColor = true;
-	            this.ActionButton.Click += new EventHandler(this.OnActionButtonClick);
+	            this.ActionButton.Click += new EventHandler(this.OnBrowseFolderClick);
 	            // 
-	            // SelectButton
+	            // TickButton
 	            // 
-	            this.SelectButton.Location = new Point(126, 20);
-	            this.SelectButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
-	            this.SelectButton.Size = new Size(75, 23);
-	            this.SelectButton.TabIndex = 1;
-	            this.SelectButton.Text = GetSelectButtonText();
-	            this.SelectButton.UseVisualStyleBackColor = true;
-	            this.SelectButton.Click += new EventHandler(this.HandleTick);
+	            this.TickButton.Location = new Point(126, 20);
+	            this.TickButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
+	            this.TickButton.Size = new Size(75, 23);
+	            this.TickButton.TabIndex = 1;
+	            this.TickButton.Text = DecodeCodePageLabelA();
+	            this.TickButton.UseVisualStyleBackColor = true;
+	            this.TickButton.Click += new EventHandler(this.HandleTick);
 	            // 
 	            // AlternateOptionRadio
 	            // 
@@ -211,7 +211,7 @@ namespace PolylineTools
 	            this.AlternateOptionRadio.Size = new Size(59, 16);
 	            this.AlternateOptionRadio.TabIndex = 3;
 	            this.AlternateOptionRadio.TabStop = true;
-	            this.AlternateOptionRadio.Text = GetAlternateOptionText();
+	            this.AlternateOptionRadio.Text = GetUtf7Text3();
 	            this.AlternateOptionRadio.UseVisualStyleBackColor = true;
 	            // 
 	            // DefaultModeRadio
@@ -223,15 +223,15 @@ namespace PolylineTools
 	            this.DefaultModeRadio.Size = new Size(47, 16);
 	            this.DefaultModeRadio.TabIndex = 0;
 	            this.DefaultModeRadio.TabStop = true;
-	            this.DefaultModeRadio.Text = GetDefaultModeText();
+	            this.DefaultModeRadio.Text = GetUtf7TextB2();
 	            this.DefaultModeRadio.UseVisualStyleBackColor = true;
-	            this.DefaultModeRadio.CheckedChanged += new EventHandler(this.OnDefaultModeCheckedChanged);
+	            this.DefaultModeRadio.CheckedChanged += new EventHandler(this.UpdateManualControls);
 	            // 
 	            // DestinationGroup
 	            // 
 	            this.DestinationGroup.Controls.Add(this.DestinationCaptionLabel);
 	            this.DestinationGroup.Controls.Add(this.InfoLabel);
-	            this.DestinationGroup.Controls.Add(this.DescriptionCaptionLabel);
+	            this.DestinationGroup.Controls.Add(this.HintLabel);
 	            this.DestinationGroup.Controls.Add(this.OutputNameBox);
 	            this.DestinationGroup.Controls.Add(this.NumberTextBox);
 	            this.DestinationGroup.Controls.Add(this.DescriptionBox);
@@ -240,7 +240,7 @@ namespace PolylineTools
 	            this.DestinationGroup.Size = new Size(400, 105);
 	            this.DestinationGroup.TabIndex = 2;
 	            this.DestinationGroup.TabStop = false;
-	            this.DestinationGroup.Text = GetCodePageLabelTwo();
+	            this.DestinationGroup.Text = GetUtf8TextThree();
 	            // 
 	            // DestinationCaptionLabel
 	            // 
@@ -249,7 +249,7 @@ namespace PolylineTools
 	            this.DestinationCaptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1546);
 	            this.DestinationCaptionLabel.Size = new Size(47, 12);
 	            this.DestinationCaptionLabel.TabIndex = 4;
-	            this.DestinationCaptionLabel.Text = GetDestinationCaptionText();
+	            this.DestinationCaptionLabel.Text = DecodeLegacyLabel();
 	            // 
 	            // InfoLabel
 	            // 
@@ -260,14 +260,14 @@ namespace PolylineTools
 	            this.InfoLabel.TabIndex = 2;
 	            this.InfoLabel.Text = DecodeUtf7LabelC();
 	            // 
-	            // DescriptionCaptionLabel
+	            // HintLabel
 	            // 
-	            this.DescriptionCaptionLabel.AutoSize = true;
-	            this.DescriptionCaptionLabel.Location = new Point(59, 20);
-	            this.DescriptionCaptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
-	            this.DescriptionCaptionLabel.Size = new Size(59, 12);
-	            this.DescriptionCaptionLabel.TabIndex = 0;
-	            this.DescriptionCaptionLabel.Text = GetUtf7Text2();
+	            this.HintLabel.AutoSize = true;
+	            this.HintLabel.Location = new Point(59, 20);
+	            this.HintLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
+	            this.HintLabel.Size = new Size(59, 12);
+	            this.HintLabel.TabIndex = 0;
+	            this.HintLabel.Text = DecodeUtf32LabelB2();
 	            // 
 	            // OutputNameBox
 	            // 
@@ -275,9 +275,9 @@ namespace PolylineTools
 	            this.OutputNameBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1964);
 	            this.OutputNameBox.Size = new Size(75, 21);
 	            this.OutputNameBox.TabIndex = 5;
-	            this.OutputNameBox.Text = GetOutputNameText();
-	            this.OutputNameBox.TextChanged += new EventHandler(this.OnOutputNameTextChanged);
-	            this.OutputNameBox.Validating += new CancelEventHandler(this.OnOutputNameValidating);
+	            this.OutputNameBox.Text = GetUtf7ZeroText();
+	            this.OutputNameBox.TextChanged += new EventHandler(this.ClearNameError);
+	            this.OutputNameBox.Validating += new CancelEventHandler(this.ValidateNameField);
 	            // 
 	            // NumberTextBox
 	            // 
@@ -285,9 +285,9 @@ namespace PolylineTools
 	            this.NumberTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1982);
 	            this.NumberTextBox.Size = new Size(75, 21);
 	            this.NumberTextBox.TabIndex = 3;
-	            this.NumberTextBox.Text = GetUtf8Digits();
-	            this.NumberTextBox.TextChanged += new EventHandler(this.OnNumberTextChanged);
-	            this.NumberTextBox.Validating += new CancelEventHandler(this.OnNumberValidating);
+	            this.NumberTextBox.Text = GetCodeText();
+	            this.NumberTextBox.TextChanged += new EventHandler(this.ClearNumericError);
+	            this.NumberTextBox.Validating += new CancelEventHandler(this.ValidateNumericValue);
 	            // 
 	            // DescriptionBox
 	            // 
@@ -296,8 +296,8 @@ namespace PolylineTools
 	            this.DescriptionBox.Size = new Size(75, 21);
 	            this.DescriptionBox.TabIndex = 1;
 	            this.DescriptionBox.Text = GetUtf7ZeroText();
-	            this.DescriptionBox.TextChanged += new EventHandler(this.OnDescriptionTextChanged);
-	            this.DescriptionBox.Validating += new CancelEventHandler(this.OnDescriptionValidating);
+	            this.DescriptionBox.TextChanged += new EventHandler(this.ClearValueError);
+	            this.DescriptionBox.Validating += new CancelEventHandler(this.ValidateThreshold);
 	            // 
 	            // CloseButton
 	            // 
@@ -305,9 +305,9 @@ namespace PolylineTools
 	            this.CloseButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2086);
 	            this.CloseButton.Size = new Size(75, 23);
 	            this.CloseButton.TabIndex = 6;
-	            this.CloseButton.Text = GetCloseButtonText();
+	            this.CloseButton.Text = GetUtf32SymbolText();
 	            this.CloseButton.UseVisualStyleBackColor = true;
-	            this.CloseButton.Click += new EventHandler(this.OnCloseButtonClick);
+	            this.CloseButton.Click += new EventHandler(this.OnCloseClick);
 	            // 
 	            // OkButton
 	            // 
@@ -315,7 +315,7 @@ namespace PolylineTools
 	            this.OkButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2156);
 	            this.OkButton.Size = new Size(75, 23);
 	            this.OkButton.TabIndex = 5;
-	            this.OkButton.Text = GetOkButtonText();
+	            this.OkButton.Text = GetEncodedCaption();
 	            this.OkButton.UseVisualStyleBackColor = true;
 	            this.OkButton.Click += new EventHandler(this.OnValidateFieldB);
 	            // 
@@ -332,7 +332,7 @@ namespace PolylineTools
 	            // 
 	            // InputFileDialog
 	            // 
-	            this.InputFileDialog.FileName = GetInputFileName();
+	            this.InputFileDialog.FileName = GetUnicodeText();
 	            // 
 	            // ValidationErrors
 	            // 
@@ -348,7 +348,7 @@ namespace PolylineTools
 	            this.FormatGroup.Size = new Size(400, 70);
 	            this.FormatGroup.TabIndex = 3;
 	            this.FormatGroup.TabStop = false;
-	            this.FormatGroup.Text = GetFormatGroupText();
+	            this.FormatGroup.Text = DecodeUtf8LabelA();
 	            // 
 	            // ComboLabel
 	            // 
@@ -357,18 +357,18 @@ namespace PolylineTools
 	            this.ComboLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(2306);
 	            this.ComboLabel.Size = new Size(29, 12);
 	            this.ComboLabel.TabIndex = 2;
-	            this.ComboLabel.Text = GetComboLabelText();
+	            this.ComboLabel.Text = ReadEncodedTextOne();
 	            // 
 	            // FormatComboBox
 	            // 
 	            this.FormatComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 	            this.FormatComboBox.FormattingEnabled = true;
-	            this.FormatComboBox.Items.AddRange(new object[] { GetFormatItem1(), GetFormatItem2(), GetFormatItem3(), GetFormatItem4(), GetFormatItem5() });
+	            this.FormatComboBox.Items.AddRange(new object[] { GetCodePageCjkText(), GetFormatItem2(), GetCodePageSevenText(), GetEncodedTextC(), GetEncodedTextB() });
 	            this.FormatComboBox.Location = new Point(126, 24);
 	            this.FormatComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(2376);
 	            this.FormatComboBox.Size = new Size(121, 20);
 	            this.FormatComboBox.TabIndex = 1;
-	            this.FormatComboBox.SelectionChangeCommitted += new EventHandler(this.OnFormatSelectionCommitted);
+	            this.FormatComboBox.SelectionChangeCommitted += new EventHandler(this.OnFolderChoiceChanged);
 	            // 
 	            // StatusLabel
 	            // 
@@ -377,7 +377,7 @@ namespace PolylineTools
 	            this.StatusLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(2446);
 	            this.StatusLabel.Size = new Size(59, 12);
 	            this.StatusLabel.TabIndex = 0;
-	            this.StatusLabel.Text = GetStatusLabelText();
+	            this.StatusLabel.Text = GetUtf7TextC();
 	            // 
 	            // MainForm
 	            // 
@@ -396,7 +396,7 @@ namespace PolylineTools
 	            this.MinimizeBox = false;
 	            this.Name = FeatureFlags2.FeatureGate.GetCodePage(2648);
 	            this.StartPosition = FormStartPosition.CenterScreen;
-	            this.Text = GetCodePageTextTwo();
+	            this.Text = DecodeAnsiLabelB();
 	            this.FormClosing += new FormClosingEventHandler(this.OnFormClosingSave);
 	            this.Load += new EventHandler(this.OnFormLoad);
 	            this.KeyDown += new KeyEventHandler(this.OnFormKeyDown);
