@@ -1,5 +1,4 @@
 #pragma warning disable
-using ProtectionRuntime;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -315,11 +314,18 @@ namespace Licensing
 				// licences.
 				return new PendingLicense(this, "");
 			}
-			License license = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
-			// This is cleared only on the synchronous path. Clearing it before NotifyCompleted
-			// means a listener that asks again will start a new validation rather than get a
-			// pending licence.
-			licensingInProgress = false;
+			License license;
+			try
+			{
+				license = ValidateLicense(context, type, instance, allowExceptions, false, false, false, "", "", null, false, false, false);
+			}
+			finally
+			{
+				// This is cleared only on the synchronous path, once the check returns or throws.
+				// Clearing it before NotifyCompleted means a listener that asks again will start a
+				// new validation rather than get a pending licence.
+				licensingInProgress = false;
+			}
 			LicenseRegistry.Tracker.NotifyCompleted();
 			return license;
 		}
@@ -339,7 +345,7 @@ namespace Licensing
 				Monitor.Enter(SyncLock, ref lockTaken);
 				// The instance argument here is the boxed value true, not a component, so
 				// ValidateLicense must accept a non-component instance.
-				new LicenseKeyProvider().ValidateLicense(null, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555150)), true, true, false, false, false, "", "", null, false, false, false);
+				new LicenseKeyProvider().ValidateLicense(null, typeof(LicenseValidator), true, true, false, false, false, "", "", null, false, false, false);
 				LicenseRegistry.Tracker.NotifyCompleted();
 			}
 			finally
@@ -356,8 +362,8 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatContextMessage(string fileName)
 		{
-			string licenseDir = GetLicenseFolder(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), licenseDir, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			string licenseDir = GetLicenseDirectory(LicenseManager.CurrentContext);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), licenseDir, typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 
 		/// <summary>
@@ -366,8 +372,8 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatContextDetails(string fileName)
 		{
-			string licenseDir = GetLicenseFolder(LicenseManager.CurrentContext);
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48964), licenseDir, Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			string licenseDir = GetLicenseDirectory(LicenseManager.CurrentContext);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48964), licenseDir, typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 
 		/// <summary>
@@ -376,7 +382,7 @@ namespace Licensing
 		/// </summary>
 		internal static string FormatTempPathMessage(string fileName)
 		{
-			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), Path.GetTempPath(), Type.GetTypeFromHandle(MetadataHandles.GetTypeHandle(33555143)).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
+			return string.Format(FeatureFlags2.FeatureGate.GetCodePage(48932), Path.GetTempPath(), typeof(LicenseKeyProvider).Assembly.GetName().Name + FeatureFlags2.FeatureGate.GetCodePage(48958) + fileName);
 		}
 	}
 }
