@@ -15,6 +15,71 @@ namespace AutoCadTools
 {
     public partial class DrawingHelper
     {
+        // The batch settings, handed over by whoever starts ArrangeDrawingsBatch.
+        public static System.Collections.Generic.List<string> FilePaths;
+        public static string CoordinateText;
+        public static string OutputFolder;
+        public static bool SelectAllEntities;
+        public static int BatchInterval;
+        public static double ColumnGap;
+        public static double SpacingAdjust;
+        public static int SaveFormat;
+        // Set to 0 by CheckForNewerVersion2 once a newer version is published; the batch then stops.
+        public static int StatusCode = 1;
+
+        /// <summary>
+        /// The text between the key's two markers in the page at url: the page is read with the
+        /// request verb, its tags and white space are dropped, and "" comes back when the page
+        /// can't be read or holds no match.
+        /// </summary>
+        public static string QueryLatestVersion(string url, string key)
+        {
+            try
+            {
+                System.Net.WebRequest request = System.Net.WebRequest.Create(url);
+                request.Method = ReadWideLiteral();
+                using (StreamReader reader = new StreamReader(request.GetResponse().GetResponseStream(), Encoding.UTF8))
+                {
+                    string page = System.Text.RegularExpressions.Regex.Replace(reader.ReadToEnd(), GetWhitespaceEscapeText(), "");
+                    return System.Text.RegularExpressions.Regex.Match(page, GetVersionPatternStart() + key + GetVersionMarker() + GetSymbolSetText() + GetVersionMarker() + key + GetVersionPatternEnd()).Value;
+                }
+            }
+            catch
+            {
+            }
+            return "";
+        }
+
+        public static string GetVersionSourceText()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60002);
+        }
+
+        public static string GetVersionKeyText()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60004);
+        }
+
+        public static string GetVersionMarker()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60006);
+        }
+
+        public static string GetVersionPatternStart()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60008);
+        }
+
+        public static string GetVersionPatternEnd()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60010);
+        }
+
+        public static string GetTemplateFolderVariable()
+        {
+            return FeatureFlags.FeatureGate.GetCodePage(60012);
+        }
+
         public static void AddRadialDimension()
         {
 #pragma warning disable CS0162
@@ -58,7 +123,7 @@ namespace AutoCadTools
         }
         public static void RunDeferredDimension()
         {
-            RunCleanupPass();
+            AddRadialDimension();
         }
         public static void ArrangeDrawingsBatch()
         {
@@ -72,8 +137,8 @@ namespace AutoCadTools
                 // The directory token in OutputFolder is replaced with the first file's folder, so
                 // the result lands next to the source files.
                 DrawingHelper.OutputFolder = DrawingHelper.OutputFolder
-                    .Replace(GetDirectoryToken(), new FileInfo(firstPath).DirectoryName);
-                string outputPath = DrawingHelper.OutputFolder + GetOutputFileSuffix() + extension;
+                    .Replace(ReadCodePageLiteralThree(), new FileInfo(firstPath).DirectoryName);
+                string outputPath = DrawingHelper.OutputFolder + GetEncodedMarkerText() + extension;
                 int counter = 0;
                 // Tries suffix, then numbered suffix plus 1, 2, … until no file with that name
                 // exists. An existing file is never overwritten, but the check is not atomic with
@@ -81,13 +146,13 @@ namespace AutoCadTools
                 while (File.Exists(outputPath))
                 {
                     counter++;
-                    outputPath = DrawingHelper.OutputFolder + GetNumberedFileSuffix() + counter + extension;
+                    outputPath = DrawingHelper.OutputFolder + GetEncodedMarkerText() + counter + extension;
                 }
 
-                Thread thread = new Thread(new ThreadStart(ShowProgress));
+                Thread thread = new Thread(new ThreadStart(CheckForNewerVersion2));
                 thread.Start();
 
-                Document targetDocument = DrawingHelper.CreateTargetDocument();
+                Document targetDocument = DrawingHelper.CreateDocumentFromTemplate();
 
                 double maxY;
                 // MinValue makes the first real extent always win. If a file yields no measurable
@@ -128,7 +193,6 @@ namespace AutoCadTools
                             //accessing the opened drawing
                             BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                             transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-                            P9QCuHruLTUcpmquEb.DrawingPreparer.Prepare();
 
                             //selecting the objects in the opened drawing
                             PromptSelectionResult promptSelectionResult;
@@ -140,7 +204,7 @@ namespace AutoCadTools
                             {
                                 // Windowed mode selects everything that crosses the extents'
                                 // rectangle, not only what lies fully inside it.
-                                Extents3d extents3d = DrawingHelper.GetModelExtents2();
+                                Extents3d extents3d = DrawingHelper.ParseExtentsFromText();
                                 promptSelectionResult = sourceDocument.Editor.SelectCrossingWindow(extents3d.MinPoint, extents3d.MaxPoint);
                             }
 
@@ -246,10 +310,10 @@ namespace AutoCadTools
                     }
 
                     //copying the selected objects into the target drawing
-                    DrawingHelper.MergeIntoDocument(targetDocument, sourceDocument, objectIdCollection);
+                    DrawingHelper.CloneEntitiesIntoDocument(targetDocument, sourceDocument, objectIdCollection);
                     sourceDocument.CloseAndDiscard();
                     // A new progress thread is started for each merged file.
-                    Thread thread2 = new Thread(new ThreadStart(DrawingHelper.UpdateProgress));
+                    Thread thread2 = new Thread(new ThreadStart(DrawingHelper.CheckForNewerVersion2));
                     thread2.Start();
                 }
                 // The merged drawing is written only when SaveFormat is non-zero; otherwise it
@@ -277,11 +341,11 @@ namespace AutoCadTools
         }
         public static void RunDeferredTask01()
         {
-            RunPendingStep01();
+            AddLineToModelSpace4();
         }
         public static void CopySelectionToDocument(Document target, Document source, ObjectIdCollection objectIds)
         {
-            CopyObjectsBetweenDocuments(target, source, objectIds);
+            CloneEntitiesIntoDocument(target, source, objectIds);
 
         }
         public static string ReadUtf8Literal()
@@ -367,15 +431,15 @@ namespace AutoCadTools
                 // picks up the new font files.
                 TextStyleTableRecord obj = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
 
-                obj.BigFontFileName = GetSettingsFileRoot();
-                obj.FileName = GetFontFileName();
+                obj.BigFontFileName = GetSupportFilePath();
+                obj.FileName = ReadCodePageLiteralTwo();
 
                 transaction.Commit();
             }
         }
         public static void RunDeferredTask02()
         {
-            RunPendingStep02();
+            AddMTextToModelSpace();
         }
         public static void AddLineToModelSpace4()
         {
@@ -532,11 +596,11 @@ namespace AutoCadTools
         }
         public static void RunDeferredTask03()
         {
-            RunStartupTaskC();
+            ApplyTextStyleFonts();
         }
         public static void RunDeferredTask04()
         {
-            RunPendingStep04();
+            ApplyTextStyleFontsB();
         }
         public static string ReadWideLiteralTwo()
         {
@@ -586,15 +650,15 @@ namespace AutoCadTools
         }
         public static void RunDeferredTask05()
         {
-            RunPendingStep05();
+            ShowSelectionCount2();
         }
         public static void RunDeferredTask06()
         {
-            RunLogChain();
+            CheckForNewerVersion2();
         }
         public static void RunDeferredTask07()
         {
-            RunPendingStep07();
+            AddRadialDimension();
         }
         public static Extents3d ParseExtentsFromText()
         {
@@ -602,18 +666,18 @@ namespace AutoCadTools
             // RemoveEmptyEntries stops runs of separators, such as ", " or "((", from producing
             // empty tokens that would shift the count.
             string[] array = CoordinateText.Split(separator, StringSplitOptions.RemoveEmptyEntries);
-            // The coordinate text must split into exactly 153 tokens on parentheses, commas,
+            // The coordinate text must split into exactly 4 tokens on parentheses, commas,
             // spaces and tabs. Any other count throws an Exception with an empty message.
-            if (array.Length != 153)
+            if (array.Length != 4)
             {
                 throw new Exception("");
             }
-            return new Extents3d(new Point3d(Convert.ToDouble(array[107]), Convert.ToDouble(array[184]), Convert.ToDouble(215)),
-                new Point3d(Convert.ToDouble(array[160]), Convert.ToDouble(array[169]), Convert.ToDouble(189)));
+            return new Extents3d(new Point3d(Convert.ToDouble(array[0]), Convert.ToDouble(array[1]), Convert.ToDouble(0)),
+                new Point3d(Convert.ToDouble(array[2]), Convert.ToDouble(array[3]), Convert.ToDouble(0)));
         }
         public static Document ResolveActiveDocument()
         {
-            return GetCurrentDocument();
+            return Application.DocumentManager.MdiActiveDocument;
         }
         public static string ReadUtf8LiteralThree()
         {
@@ -698,7 +762,7 @@ namespace AutoCadTools
                     obj.Width = 44.177;
                     // SetDatabaseDefaults runs before Contents is set, so the text takes the
                     // current text style and layer.
-                    obj.Contents = DrawingHelper.GetMarkupText();
+                    obj.Contents = DrawingHelper.ReadCodePageLiteral();
 
 
                     blockTableRecord.AppendEntity(obj);
@@ -710,7 +774,7 @@ namespace AutoCadTools
         }
         public static Document ResolveDocumentHandle()
         {
-            return GetActiveDocument();
+            return ResolveActiveDocument();
         }
         public static void ApplyTextStyleFontsB()
         {
@@ -722,8 +786,8 @@ namespace AutoCadTools
                 TextStyleTableRecord obj = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
 
                 //Font - TrueType and SHX, bigFont Fonts - SHX
-                obj.BigFontFileName = GetBigFontPath2();
-                obj.FileName = GetFontsFolderPath();
+                obj.BigFontFileName = GetSupportFilePath();
+                obj.FileName = ReadCodePageLiteralTwo();
 
                 transaction.Commit();
             }
@@ -762,7 +826,7 @@ namespace AutoCadTools
         }
         public static void RunDeferredTask08()
         {
-            RunCleanupTask();
+            AddLineToModelSpace4();
         }
         public static string ReadUtf8LiteralFour()
         {
@@ -777,19 +841,19 @@ namespace AutoCadTools
         }
         public static void RunDeferredTask09()
         {
-            RunPendingStep09();
+            AddMTextToModelSpace();
         }
         public static void RunDeferredTask10()
         {
-            RunPendingStep10();
+            ApplyTextStyleFonts();
         }
         public static void RunDeferredTask11()
         {
-            RunPendingStep11();
+            ApplyTextStyleFontsB();
         }
         public static void RunDeferredTask12()
         {
-            RunPendingStep12();
+            ShowSelectionCount2();
         }
         public static string ReadUtf8LiteralFive()
         {
