@@ -49,5 +49,42 @@ namespace Security.Tests
                 form.Dispose();
             }
         }
+
+        private static object Setting(Assembly plugin, string typeName, string name)
+        {
+            return plugin.GetType(typeName, true).GetField(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+        }
+
+        [Fact]
+        public void ConfigurationFormAppliesToTheSettingsFileAndRefusesANegativeTolerance()
+        {
+            Form form = Show(HostRun.Plugin001, "Configuration.Forms.ConfigurationForm");
+            Assembly plugin = form.GetType().Assembly;
+            string path = (string)Setting(plugin, "ConfigStore.ConfigFile", "DocumentPath");
+            TextBox tolerance = Field<TextBox>(form, "codeTextBox");
+            string before = tolerance.Text;
+            try
+            {
+                tolerance.Text = "0.75";
+                Field<Button>(form, "applyButton").PerformClick();
+                Assert.Equal(0.75, (double)Setting(plugin, "GeometryConstants.ExportOptions", "GroupTolerance"));
+                var file = new System.Xml.XmlDocument();
+                file.Load(path);
+                Assert.Equal("0.75", file.DocumentElement.SelectSingleNode("GroupTolerance").InnerText);
+
+                tolerance.Text = "-1";
+                Assert.False(form.ValidateChildren(ValidationConstraints.None));
+                Field<Button>(form, "okButton").PerformClick();
+                Assert.True(form.Visible);
+                file.Load(path);
+                Assert.Equal("0.75", file.DocumentElement.SelectSingleNode("GroupTolerance").InnerText);
+            }
+            finally
+            {
+                tolerance.Text = before;
+                Field<Button>(form, "applyButton").PerformClick();
+                form.Dispose();
+            }
+        }
     }
 }

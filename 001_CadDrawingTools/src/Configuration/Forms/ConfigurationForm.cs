@@ -7,7 +7,7 @@ using Licensing;
 using FeatureFlags;
 using App.Metadata;
 using ConfigStore;
-using iBQd09Y8WAfonBKDU1;
+using HostUtilities;
 
 namespace Configuration.Forms
 {
@@ -566,12 +566,12 @@ namespace Configuration.Forms
         }
 
         /// <summary>
-        /// A distance or size is a number not below zero; the text height must be above zero.
+        /// A tolerance, length or height is a number not below zero.
         /// </summary>
-        private static bool IsDistance(string text, double minimum)
+        private static bool IsDistance(string text)
         {
             double value;
-            return double.TryParse(text, out value) && value >= minimum;
+            return double.TryParse(text, out value) && value >= 0.0;
         }
 
         private void codeTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
@@ -580,10 +580,10 @@ namespace Configuration.Forms
         private void detailNoteTextBox_TextChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
         private void languageCombo_SelectedIndexChanged(object sender, EventArgs e) { this.applyButton.Enabled = true; }
 
-        private void codeTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.codeTextBox.Text, 0.0); }
-        private void skuTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.skuTextBox.Text, 0.0); }
-        private void descriptionTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.descriptionTextBox.Text, 0.0); }
-        private void detailNoteTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.detailNoteTextBox.Text, double.Epsilon); }
+        private void codeTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.codeTextBox.Text); }
+        private void skuTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.skuTextBox.Text); }
+        private void descriptionTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.descriptionTextBox.Text); }
+        private void detailNoteTextBox_Validating(object sender, CancelEventArgs e) { e.Cancel = !IsDistance(this.detailNoteTextBox.Text); }
 
         private void homepageLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Process.Start(this.homepageLink.Text); }
         private void supportLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Process.Start(this.supportLink.Text); }
