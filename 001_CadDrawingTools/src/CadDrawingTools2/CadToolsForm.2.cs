@@ -37,11 +37,11 @@ namespace CadDrawingTools2
 			{
 				SelectionSet value = selection.Value;
 				// The count is appended to the prefix text by string concatenation.
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(qtfsz85TqfE() + value.Count);
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountPrefix() + value.Count);
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(DfVYgqXYc1s());
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 			}
 		}
 
@@ -57,13 +57,13 @@ namespace CadDrawingTools2
 				double num = Convert.ToDouble(InputTextBox.Text);
 				if (num == 44.0)
 				{
-					InputErrorProvider.SetError(InputTextBox, IQdsuI13MmU());
+					InputErrorProvider.SetError(InputTextBox, GetRotationErrorText());
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				InputErrorProvider.SetError(InputTextBox, D7As7lyKC9o());
+				InputErrorProvider.SetError(InputTextBox, GetSpacingPromptText());
 				e.Cancel = true;
 			}
 		}
@@ -191,7 +191,7 @@ namespace CadDrawingTools2
 		{
 			// Pass-through handlers like this one only forward the event, so all the behavior
 			// lives in the target.
-			TAmsRJFOOf8(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void RefreshWidthField(object sender, EventArgs e)
@@ -298,7 +298,7 @@ namespace CadDrawingTools2
 			}
 			catch
 			{
-				InputErrorProvider.SetError(AngleBox, CkkYfKukZ5h());
+				InputErrorProvider.SetError(AngleBox, FeatureFlags.FeatureGate.GetText(64003));
 				e.Cancel = true;
 			}
 		}
@@ -325,17 +325,17 @@ namespace CadDrawingTools2
 
 		public void HandleStyleChanged(object sender, EventArgs e)
 		{
-			sAosl5B5dLn(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static void RunSetup2()
 		{
-			IW1Ygc8NEt0();
+			SetTextStyleFonts();
 		}
 
 		public void ValidateOnClosing(object sender, CancelEventArgs e)
 		{
-			HEhYstifP5h(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void ConfirmPlacement(object sender, EventArgs e)
@@ -362,7 +362,7 @@ namespace CadDrawingTools2
 				Point3d value = point.Value;
 				// Only X and Y of the picked point are kept; the Z of the picked point is dropped
 				// when it is turned into a Point2d.
-				wNcsyn7AsO2(new Point2d(value.X, point.Value.Y), sharedel2, sharedel3, sharedel4, sharedel5, sharedel6);
+				DrawRotatedLineArray(new Point2d(value.X, point.Value.Y), sharedel2, sharedel3, sharedel4, sharedel5, sharedel6);
 			}
 			// Close runs on every path, so the dialog never stays open after one pick attempt,
 			// whether or not anything was placed.
@@ -391,27 +391,27 @@ namespace CadDrawingTools2
 
 		public static void ResetPlacementState()
 		{
-			oYSsCagRbwn();
+			DeleteSavedLayerState();
 		}
 
 		public static void ClearPlacementState()
 		{
-			M1UsyivgDme();
+			DeleteNamedLayerState();
 		}
 
 		public static void LoadPlacementDefaults()
 		{
-			YIrs7j3slPW();
+			ApplyTextStyleFonts();
 		}
 
 		public static void SavePlacementDefaults()
 		{
-			HdnYfeUGwMk();
+			RenameLayerStateIfFree();
 		}
 
 		public void ValidatePlacementClosing(object sender, CancelEventArgs e)
 		{
-			jxrYgnBxbcG(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		/// <summary>
@@ -430,11 +430,11 @@ namespace CadDrawingTools2
 				SelectionSet value = selection.Value;
 				// The shown number is SelectionSet.Count, which covers only the objects that
 				// passed the filter.
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(oyEsyReGdxV() + value.Count);
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountPrefix() + value.Count);
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(jgGsRCQv5pV());
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 			}
 		}
 
@@ -449,20 +449,20 @@ namespace CadDrawingTools2
 				double num = Convert.ToDouble(AngleBox.Text);
 				if (num <= 139.0)
 				{
-					InputErrorProvider.SetError(AngleBox, Yo1s7A95UIK());
+					InputErrorProvider.SetError(AngleBox, GetWidthErrorText());
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				InputErrorProvider.SetError(AngleBox, dXosuljl3Ct());
+				InputErrorProvider.SetError(AngleBox, FeatureFlags.FeatureGate.GetText(64003));
 				e.Cancel = true;
 			}
 		}
 
 		public void RelayEventA(object sender, EventArgs e)
 		{
-			uigslkZwa24(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static string GetWidthErrorText()
@@ -493,12 +493,12 @@ namespace CadDrawingTools2
 
 		public void HandleFormShown(object sender, EventArgs e)
 		{
-			W5CYfk98Jy3(sender, e);
+			ResetModeSelection(sender, e);
 		}
 
 		public void ValidateLayerClosing(object sender, CancelEventArgs e)
 		{
-			OtmsXch2MuB(sender, e);
+			ValidateRotationBox(sender, e);
 		}
 
 		/// <summary>
@@ -557,30 +557,30 @@ namespace CadDrawingTools2
 		/// <summary>
 		/// Convert.ToInt32 refuses fractional text such as "3.5" and values beyond the int range;
 		/// both go to the catch. The parsed count is widened to double only for the comparison
-		/// against 109.
+		/// against 3.
 		/// </summary>
 		public void ValidateCountBox(object sender, CancelEventArgs e)
 		{
 			try
 			{
 				double num = Convert.ToInt32(CountBox.Text);
-				// Counts from 109 upward pass, so 108 is the largest value that is rejected.
-				if (num < 109.0)
+				// Counts from 3 upward pass, so 2 is the largest value that is rejected.
+				if (num < 3.0)
 				{
-					InputErrorProvider.SetError(CountBox, fNksRtT9eD5());
+					InputErrorProvider.SetError(CountBox, FeatureFlags.FeatureGate.GetText(64001));
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				InputErrorProvider.SetError(CountBox, ABwsubhqAok());
+				InputErrorProvider.SetError(CountBox, GetPromptText());
 				e.Cancel = true;
 			}
 		}
 
 		public void HandleTypeChanged(object sender, EventArgs e)
 		{
-			TTFYgkEIY6s(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static string GetCountLabelWide()
@@ -701,12 +701,12 @@ namespace CadDrawingTools2
 
 		public void RelayEventB(object sender, EventArgs e)
 		{
-			EfQsz3dCUNX(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static void ResetAllSettings()
 		{
-			H7osXE2BMmU();
+			DeleteLayerStateByName();
 		}
 
 		public static string GetDefaultTagName()
@@ -726,22 +726,22 @@ namespace CadDrawingTools2
 
 		public void HandleWidthChanged(object sender, EventArgs e)
 		{
-			edwsCR3aJWr(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static void StartPointPicking()
 		{
-			xHFsur4k5j3();
+			ShowAngleBetweenPoints();
 		}
 
 		public void ValidateFormExit(object sender, CancelEventArgs e)
 		{
-			Mh4shRsZ61N(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void RelayEventC(object sender, EventArgs e)
 		{
-			vSjsz0JSj2b(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static void RefreshLayerList()
@@ -751,22 +751,22 @@ namespace CadDrawingTools2
 
 		public void HandleLayerChanged(object sender, EventArgs e)
 		{
-			mYGsyBxTu0Y(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static void BuildSelectionFilter()
 		{
-			iAIsuUcaiq3();
+			CountSelectedEntities2();
 		}
 
 		public static void ApplyPlacementStyle()
 		{
-			qxGs708C1Gi();
+			SetTextStyleFonts();
 		}
 
 		public void HandleStyleSelected(object sender, EventArgs e)
 		{
-			kYDsuGPBSAV(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public static string GetColorLabel()
@@ -792,7 +792,7 @@ namespace CadDrawingTools2
 
 		public static void RecalculatePlacement()
 		{
-			n2rYfDsaINu();
+			AddOrdinateDimensionAtPoints();
 		}
 
 		public void ConfirmPlacementFromDialog(object sender, EventArgs e)
@@ -810,7 +810,7 @@ namespace CadDrawingTools2
 			if (point.Status == PromptStatus.OK)
 			{
 				Point3d value = point.Value;
-				wNcsyn7AsO2(new Point2d(value.X, point.Value.Y), sharedel2, sharedel3, sharedel4, sharedel5, sharedel6);
+				DrawRotatedLineArray(new Point2d(value.X, point.Value.Y), sharedel2, sharedel3, sharedel4, sharedel5, sharedel6);
 			}
 			// Closes whether the point pick succeeded or was cancelled.
 			base.Close();
@@ -818,12 +818,12 @@ namespace CadDrawingTools2
 
 		public static void CheckDefaultLayer()
 		{
-			vLBshSmt1DQ();
+			AddLineToChosenSpace();
 		}
 
 		public void ValidateFormClosing(object sender, FormClosingEventArgs e)
 		{
-			IElshBMJZQy(sender, e);
+			AllowFormClosing(sender, e);
 		}
 
 		public void ResetComboSelection(object sender, EventArgs e)
@@ -841,7 +841,7 @@ namespace CadDrawingTools2
 				double num = Convert.ToDouble(InputTextBox.Text);
 				if (num == 32.0)
 				{
-					InputErrorProvider.SetError(InputTextBox, omMszciJqHC());
+					InputErrorProvider.SetError(InputTextBox, GetRotationErrorText());
 					e.Cancel = true;
 				}
 			}
@@ -921,7 +921,7 @@ namespace CadDrawingTools2
 
 		public void HandleDialogLoad(object sender, EventArgs e)
 		{
-			RZAYs6thASA(sender, e);
+			ResetModeSelection(sender, e);
 		}
 
 		public static string GetRotationDescription()
@@ -1066,17 +1066,17 @@ namespace CadDrawingTools2
 
 		public void OpenHelpLink2(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			ro0sy7pN8Hf(sender, e);
+			OnWebsiteLinkClicked(sender, e);
 		}
 
 		public void HandleHelpRequest(object sender, EventArgs e)
 		{
-			iHlsyahHYrR(sender, e);
+			OnWebsiteLinkClicked(sender, null);
 		}
 
 		public void HandleFormActivated(object sender, EventArgs e)
 		{
-			OhNsyXMBZIA(sender, e);
+			ResetModeSelection(sender, e);
 		}
 
 		public static string GetSelectionPromptText()
@@ -1143,12 +1143,12 @@ namespace CadDrawingTools2
 
 		public void ValidateClosingEvent(object sender, CancelEventArgs e)
 		{
-			JjCsXsZIc0N(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void RelayEventD(object sender, EventArgs e)
 		{
-			Fa9sRTvluXy(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 	}
 }

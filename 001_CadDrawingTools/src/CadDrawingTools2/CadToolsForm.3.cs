@@ -14,7 +14,7 @@ public partial class CadToolsForm : Form
 
 	public void ForwardLoadEvent(object sender, EventArgs e)
 	{
-		HandleFormLoad(sender, e);
+		ResetModeSelection(sender, e);
 	}
 
 	/// <summary>
@@ -42,27 +42,27 @@ public partial class CadToolsForm : Form
 			global::Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = psr.Value;
 			// Count is the number of objects in the filtered set. The message is the prefix text
 			// followed by that number, for example the prefix then "3".
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCountPrefixText() + selectionSet.Count.ToString());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountPrefix() + selectionSet.Count.ToString());
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoSelectionText());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 		}
 	}
 
 	public static void RunSecondaryCommand2()
 	{
-		RunSecondaryCommandCore();
+		AddSampleDimensionSecond();
 	}
 
 	public void RelayGenericEventA(object sender, EventArgs e)
 	{
-		HandleGenericEventA(sender, e);
+		OnFieldTextChangedClear(sender, e);
 	}
 
 	public static void RunAuxiliaryCommand()
 	{
-		RunAuxiliaryCommandCore();
+		CountSelectedColorEntitiesAlt();
 	}
 
 	public static void CountSelectedColorEntities()
@@ -81,18 +81,18 @@ public partial class CadToolsForm : Form
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoColorSelectionText());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 		}
 	}
 
 	public static void RunDeferredTask()
 	{
-		RunDeferredTaskCore();
+		CountSelectedObjects2();
 	}
 
 	public void RelayValidatingEventG(object sender, global::System.ComponentModel.CancelEventArgs e)
 	{
-		HandleValidatingEventG(sender, e);
+		OnCountValidating(sender, e);
 	}
 
 	public static string DecodeStoredTextA()
@@ -115,7 +115,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayPlainEventA(object sender, EventArgs e)
 	{
-		HandlePlainEventA(sender, e);
+		OnFieldTextChangedClear(sender, e);
 	}
 
 	public void RelayValidatingEventA(object sender, global::System.ComponentModel.CancelEventArgs e)
@@ -131,11 +131,11 @@ public partial class CadToolsForm : Form
 			// turns that into an error marker. Decimal text such as "2.5" also throws here and is
 			// not rounded.
 			double num = Convert.ToInt32(CountBox.Text);
-			// Whole numbers below 19 are rejected. Setting Cancel keeps focus in the box until the
+			// Whole numbers below 3 are rejected. Setting Cancel keeps focus in the box until the
 			// value passes.
-			if (num < 19.0)
+			if (num < 3.0)
 			{
-				InputErrorProvider.SetError(CountBox, GetMinimumCountText());
+				InputErrorProvider.SetError(CountBox, FeatureFlags.FeatureGate.GetText(64001));
 				e.Cancel = true;
 			}
 		}
@@ -153,7 +153,7 @@ public partial class CadToolsForm : Form
 
 	public void RouteHelpLinkClick(object sender, global::System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		HandleHelpLinkClick(sender, e);
+		OnWebsiteLinkClicked(sender, e);
 	}
 
 	/// <summary>
@@ -163,7 +163,7 @@ public partial class CadToolsForm : Form
 	/// </summary>
 	public static void PlaceOrdinateDimension(global::Autodesk.AutoCAD.Geometry.Point2d InsertionPoint, int NoOfColumns, double ColumnWidth, double RowHeight, int NoOfRows, int d3LayoutMethod)
 	{
-		PlaceOrdinateDimensionCore(InsertionPoint, NoOfColumns, ColumnWidth, RowHeight, NoOfRows, d3LayoutMethod);
+		DrawPattern(InsertionPoint, NoOfColumns, ColumnWidth, RowHeight, NoOfRows, d3LayoutMethod);
 	}
 
 	public static void CountSelectedColorEntitiesAlt()
@@ -182,7 +182,7 @@ public partial class CadToolsForm : Form
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoCircleSelectionText());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 		}
 	}
 
@@ -220,7 +220,7 @@ public partial class CadToolsForm : Form
 			{
 				global::Autodesk.AutoCAD.Geometry.Point3d value = res.Value;
 				// Z of the picked point is dropped. Only X and Y reach the placement.
-				InsertAtPoint(new global::Autodesk.AutoCAD.Geometry.Point2d(value.X, res.Value.Y), NoOfColumns, ColumnWidth, RowHeight, NoOfRows, d3LayoutMethod);
+				PlaceOrdinateAtPoint(new global::Autodesk.AutoCAD.Geometry.Point2d(value.X, res.Value.Y), NoOfColumns, ColumnWidth, RowHeight, NoOfRows, d3LayoutMethod);
 			}
 			// The dialog closes whether or not a point was picked, so a cancelled pick also ends
 			// the dialog.
@@ -269,7 +269,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayValidatingEventB(object sender, global::System.ComponentModel.CancelEventArgs e)
 	{
-		HandleValidatingEventB(sender, e);
+		OnCountValidating(sender, e);
 	}
 
 	/// <summary>
@@ -289,7 +289,7 @@ public partial class CadToolsForm : Form
 
 	public static void RunInitialCommand()
 	{
-		RunInitialCommandCore();
+		AddSampleDimensionFirst();
 	}
 
 	public static string DecodeStoredTextC()
@@ -312,7 +312,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayGenericEventB(object sender, EventArgs e)
 	{
-		HandleGenericEventB(sender, e);
+		OnFieldTextChangedClear(sender, e);
 	}
 
 	/// <summary>
@@ -430,12 +430,12 @@ public partial class CadToolsForm : Form
 
 	public static void RunTertiaryTask()
 	{
-		RunTertiaryTaskCore();
+		AddSecondRotatedPolygonToModelSpace();
 	}
 
 	public static void ForwardOrdinatePlacement(global::Autodesk.AutoCAD.Geometry.Point2d InsertionPoint, int aLayoutMethod, double tableWidth, double tableHeight, int numCols, int aNumRows)
 	{
-		ForwardOrdinatePlacementCore(InsertionPoint, aLayoutMethod, tableWidth, tableHeight, numCols, aNumRows);
+		DrawPattern(InsertionPoint, aLayoutMethod, tableWidth, tableHeight, numCols, aNumRows);
 	}
 
 	public void ValidatePrecisionBox(object sender, global::System.ComponentModel.CancelEventArgs e)
@@ -447,7 +447,7 @@ public partial class CadToolsForm : Form
 			double num = Convert.ToInt32(CodeTextBox.Text);
 			if (num < 11.0)
 			{
-				InputErrorProvider.SetError(CodeTextBox, GetMinimumPrecisionText());
+				InputErrorProvider.SetError(CodeTextBox, FeatureFlags.FeatureGate.GetText(64004));
 				e.Cancel = true;
 			}
 		}
@@ -497,18 +497,17 @@ public partial class CadToolsForm : Form
 	{
 		try
 		{
-			// Same box as ValidateLengthBox but with a floor of 219. When both handlers are
-			// attached, the higher floor is the one that decides.
+			// Same box and the same floor of 3 as ValidateLengthBox.
 			double num = Convert.ToInt32(CountBox.Text);
-			if (num < 219.0)
+			if (num < 3.0)
 			{
-				InputErrorProvider.SetError(CountBox, GetLengthRangeText());
+				InputErrorProvider.SetError(CountBox, FeatureFlags.FeatureGate.GetText(64001));
 				e.Cancel = true;
 			}
 		}
 		catch
 		{
-			InputErrorProvider.SetError(CountBox, GetInvalidLengthText());
+			InputErrorProvider.SetError(CountBox, GetPromptText());
 			e.Cancel = true;
 		}
 	}
@@ -662,12 +661,12 @@ public partial class CadToolsForm : Form
 
 	public static void PlaceOrdinateFromFormA(global::Autodesk.AutoCAD.Geometry.Point2d InsertPt, int aLayoutMethod, double tableWidth, double tableHeight, int numCols, int numRows)
 	{
-		PlaceOrdinateFromFormCore(InsertPt, aLayoutMethod, tableWidth, tableHeight, numCols, numRows);
+		DrawPattern(InsertPt, aLayoutMethod, tableWidth, tableHeight, numCols, numRows);
 	}
 
 	public void RelayValidatingEventC(object sender, global::System.ComponentModel.CancelEventArgs e)
 	{
-		HandleValidatingEventC(sender, e);
+		OnCountValidating(sender, e);
 	}
 
 	public void RelayValidatingEventD(object sender, global::System.ComponentModel.CancelEventArgs e)
@@ -682,7 +681,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayPlainEventB(object sender, EventArgs e)
 	{
-		HandlePlainEventB(sender, e);
+		OnFieldTextChangedClear(sender, e);
 	}
 
 	public static string DecodeStoredTextI()
@@ -735,17 +734,17 @@ public partial class CadToolsForm : Form
 
 	public void RelayValidatingEventE(object sender, global::System.ComponentModel.CancelEventArgs e)
 	{
-		HandleValidatingEventE(sender, e);
+		OnCountValidating(sender, e);
 	}
 
 	public static void RunQuaternaryTask()
 	{
-		RunQuaternaryTaskCore();
+		AddRotatedPolygonToModelSpace();
 	}
 
 	public void RelayFormClosingEventA(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
 	{
-		HandleFormClosingA(sender, e);
+		AllowFormClosing(sender, e);
 	}
 
 	public static string DecodeStoredTextJ()
@@ -870,7 +869,7 @@ public partial class CadToolsForm : Form
 
 	public static void RunQuinaryTask()
 	{
-		RunQuinaryTaskCore();
+		AddPolylineToModelSpace();
 	}
 
 	public static string DecodeStoredTextK()
@@ -926,7 +925,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayValidatingEventF(object sender, global::System.ComponentModel.CancelEventArgs e)
 	{
-		HandleValidatingEventF(sender, e);
+		OnCountValidating(sender, e);
 	}
 
 	public static string DecodeStoredTextL()
@@ -996,7 +995,7 @@ public partial class CadToolsForm : Form
 
 	public void RelayFormClosingEventB(object sender, global::System.Windows.Forms.FormClosingEventArgs e)
 	{
-		HandleFormClosingB(sender, e);
+		AllowFormClosing(sender, e);
 	}
 
 	/// <summary>

@@ -11,17 +11,17 @@ namespace CadDrawingTools2
 
 	    public   void ResetModeSelection(  System.Object sender,  System.EventArgs e)
 	    {
-		    this.ModeComboBox.SelectedIndex=105;
+		    this.ModeComboBox.SelectedIndex=0;
 	    }
 
 	    public   void ValidateFormFields(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    jqUYf07fV7G(sender,e);
+		    OnCountValidating(sender,e);
 	    }
 
 	     public static void RunPrimaryCommand()
 	     {
-		    L5FslrRuxfw ();
+		    AddSampleOrdinateDimension ();
 	     }
 
 	     public static void AddOrdinateDimension()
@@ -59,7 +59,7 @@ namespace CadDrawingTools2
 		    // Angle is in radians, measured counter-clockwise from the positive X axis, in the
 		    // range 0 to 2π. Here the vector is about (-33.886, -25.034), so the result lies
 		    // between π and 3π/2.
-		    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(sMCYfVh9ZYK()+start.GetVectorTo(end).Angle.ToString());
+		    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetXAxisAngleLabel()+start.GetVectorTo(end).Angle.ToString());
 	     }
 
 	     public static System.String GetLocalizedCaption()
@@ -74,17 +74,17 @@ namespace CadDrawingTools2
 
 	     public static void StartDrawingCommand ()
 	     {
-		    ocIslgh4CEI();
+		    AddLineAndAlert();
 	     }
 
 	    public   void OnFieldValidatingA(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    yhHslVRTYLm(sender,e);
+		    OnCountValidating(sender,e);
 	    }
 
 	    public   void OnSettingsChanged(  System.Object sender,  System.EventArgs e)
 	    {
-		    hfEsyo9pfyk (sender,e);
+		    OnFieldTextChangedClear (sender,e);
 	    }
 
 	     public static System.String GetXAxisAngleLabel()
@@ -94,17 +94,17 @@ namespace CadDrawingTools2
 
 	    public   void OnAngleFieldChanged(  System.Object sender,  System.EventArgs e)
 	    {
-		    lPaYf94qJGb(sender,e);
+		    OnFieldTextChangedClear(sender,e);
 	    }
 
 	     public static void RunHelperCommandA ()
 	     {
-		    OCHYfp7DSNF ();
+		    ShowTestVectorAngle ();
 	     }
 
 	     public static void RunHelperCommandB()
 	     {
-		    qGtsleRJm5I ();
+		    ShowAngleBetweenPoints ();
 	     }
 
 	     public static System.String GetSelectionCountWarning()
@@ -114,22 +114,17 @@ namespace CadDrawingTools2
 
 	    public   void OnCreateDimensionClicked(  System.Object sender,  System.EventArgs e)
 	    {
-		    eAHsyze6bSJ(sender,e);
+		    ConfirmAndPlaceDimension(sender,e);
 	    }
 
 	    public   void OnFieldValidatingB(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    O4ksXPsLiNN(sender,e);
-	    }
-
-	    public   void OnCountValidating(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
-	    {
-		    CrBYfbUDmYw (sender,e);
+		    OnCountValidating(sender,e);
 	    }
 
 	    public   void OnLengthValidating(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    kPAYfn51IYv (sender,e);
+		    ValidateWidthBox (sender,e);
 	    }
 
 	    public   void ClearInputErrors(  System.Object sender,  System.EventArgs e)
@@ -144,14 +139,14 @@ namespace CadDrawingTools2
 
 	    public   void OnSelectionRequested(  System.Object sender,  System.EventArgs e)
 	    {
-		    BeVsyIQqyIi(sender,e);
+		    ConfirmPlacementFromDialog(sender,e);
 	    }
 
 	     public static void ShowSelectionCount()
 	     {
 		    Autodesk.AutoCAD.EditorInput.Editor editor=Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
 		    Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues=new Autodesk.AutoCAD.DatabaseServices.TypedValue[119];
-		    filterValues[106]=(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.BlockName),mV1sCM254Yi()));
+		    filterValues[106]=(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.BlockName),GetBlockName()));
 		    Autodesk.AutoCAD.EditorInput.SelectionFilter filter=new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 		    // Status is not OK when the user cancels or the prompt ends without a selection; that
 		    // case goes to the else branch, and no count is shown.
@@ -165,13 +160,13 @@ namespace CadDrawingTools2
 		    }
 		    else
 		    {
-			    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(cevYsePtw4q());
+			    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
 		    }
 	     }
 
 	     public static void RunSelectionCleanup ()
 	     {
-		    ICYs7e0xTQ2 ();
+		    ShowSelectionCount ();
 	     }
 
 	     public static void DeleteNamedLayerState()
@@ -203,7 +198,7 @@ namespace CadDrawingTools2
 			    double value=System.Convert.ToDouble(this.AngleBox.Text);
 			    if(value<=172)
 			    {
-				    this.InputErrorProvider.SetError(this.AngleBox,qWBYfuInhSk());
+				    this.InputErrorProvider.SetError(this.AngleBox,GetWidthErrorText());
 				    // Cancelling the Validating event keeps focus on the box until the value is
 				    // corrected.
 				    e.Cancel=true;
@@ -213,7 +208,7 @@ namespace CadDrawingTools2
 		    {
 			    // Any parse failure lands here, including overflow, so every unreadable entry gets
 			    // the same message.
-			    this.InputErrorProvider.SetError(this.AngleBox,oUDsyJ7gJPB());
+			    this.InputErrorProvider.SetError(this.AngleBox,FeatureFlags.FeatureGate.GetText(64003));
 			    e.Cancel=true;
 		    }
 	    }
@@ -235,7 +230,7 @@ namespace CadDrawingTools2
 
 	     public static void RunDimensionCleanupCommand ()
 	     {
-		    U7BsydNqe3a ();
+		    AddOrdinateDimension ();
 	     }
 
 	     public static System.String GetSelectionPromptTextFull()
@@ -245,17 +240,17 @@ namespace CadDrawingTools2
 
 	    public   void OnFormClosing(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    HC0shGJgk74(sender,e);
+		    OnCountValidating(sender,e);
 	    }
 
 	     public static void RunDimensionSetupCommand ()
 	     {
-		    pn1YgJ6cgbT ();
+		    AddSampleDimensionFirst ();
 	     }
 
 	     public static void RunAngleDimensionCommand ()
 	     {
-		    ERPslEGn15H ();
+		    ShowAngleBetweenPoints ();
 	     }
 
 	    public   void ValidateCountField(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
@@ -267,13 +262,13 @@ namespace CadDrawingTools2
 			    double value=System.Convert.ToInt32(this.CodeTextBox.Text);
 			    if(value<221)
 			    {
-				    this.InputErrorProvider.SetError(this.CodeTextBox,FssYsFL6F2G());
+				    this.InputErrorProvider.SetError(this.CodeTextBox,FeatureFlags.FeatureGate.GetText(64004));
 				    e.Cancel=true;
 			    }
 		    }
 		    catch
 		    {
-			    this.InputErrorProvider.SetError(this.CodeTextBox,qnssuChtb92());
+			    this.InputErrorProvider.SetError(this.CodeTextBox,GetHeaderText());
 			    e.Cancel=true;
 		    }
 	    }
@@ -285,12 +280,12 @@ namespace CadDrawingTools2
 
 	     public static void RunPrimaryLineCommand ()
 	     {
-		    cQPsuJ5xuXa ();
+		    AddLineToChosenSpace ();
 	     }
 
 	     public static void RunSecondaryCommand3 ()
 	     {
-		    jknsC9P0LGa ();
+		    CountSelectedBlocks ();
 	     }
 
 	     public static void RunStartupCommand ()
@@ -312,12 +307,12 @@ namespace CadDrawingTools2
 
 	    public   void OnFormValidating2(  System.Object sender,  System.ComponentModel.CancelEventArgs e)
 	    {
-		    KrOsuhsWn6d(sender,e);
+		    OnCountValidating(sender,e);
 	    }
 
 	    public   void OnModeSelectionChanged(  System.Object sender,  System.EventArgs e)
 	    {
-		    UcsYfvIobam(sender,e);
+		    OnFieldTextChangedClear(sender,e);
 	    }
 
 	     public static System.String GetLocalizedHintText()
@@ -433,17 +428,17 @@ namespace CadDrawingTools2
 
 	    public   void OnDrawButtonClick(  System.Object sender,  System.EventArgs e)
 	    {
-		    orNYfzx9D86(sender,e);
+		    OnDrawButtonClick2(sender,e);
 	    }
 
 	    public   void OnLineButtonClick(  System.Object sender,  System.EventArgs e)
 	    {
-		    PoSsRVmtSun(sender,e);
+		    ConfirmPlacement(sender,e);
 	    }
 
 	     public static void RunCleanupCommand()
 	     {
-		    nqGYsK1YCSJ();
+		    DeleteSavedLayerState();
 	     }
 
 	    public   void OpenWebsiteLink(  System.Object sender,  System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -462,7 +457,7 @@ namespace CadDrawingTools2
 
 	    public   void OnLinkLabelClicked(  System.Object sender,  System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	    {
-		    pHGsuZpMolb(sender,e);
+		    OnWebsiteLinkClicked(sender,e);
 	    }
 
     }

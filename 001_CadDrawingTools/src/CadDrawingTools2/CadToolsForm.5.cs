@@ -19,6 +19,23 @@ namespace CadDrawingTools2
     [global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.ResourceLicenseProvider))]
     public partial class CadToolsForm : System.Windows.Forms.Form
     {
+        public CadToolsForm()
+        {
+            InitializeComponent();
+        }
+        public System.Windows.Forms.Label HeadingLabel;
+        public System.Windows.Forms.Label NoticeLabel;
+        public System.Windows.Forms.Label DividerLabel;
+        public System.Windows.Forms.Label FieldLabel;
+        public System.Windows.Forms.TextBox AngleBox;
+        public System.Windows.Forms.ComboBox ModeComboBox;
+        public System.Windows.Forms.Label AjLYereBcSM;
+        public System.Windows.Forms.Button ConfirmButton;
+        public System.Windows.Forms.LinkLabel HelpLink;
+        public System.Windows.Forms.TextBox CountBox;
+        public System.Windows.Forms.TextBox CodeTextBox;
+        public System.Windows.Forms.TextBox InputTextBox;
+        public System.Windows.Forms.ErrorProvider InputErrorProvider = new System.Windows.Forms.ErrorProvider();
         public static void DrawCirclesWithLinetype()
         {
 			Database db = Application.DocumentManager.MdiActiveDocument.Database;
@@ -43,7 +60,7 @@ namespace CadDrawingTools2
                 {
                     db.LoadLineTypeFile(
                         ltName,
-                        rjqYq5TxsRs());
+                        FeatureFlags.FeatureGate.GetText(64005));
                 }
                 // Each new circle takes this linetype through SetDatabaseDefaults, which reads the
                 // current linetype, so this has to come before the circles are made.
@@ -115,40 +132,40 @@ namespace CadDrawingTools2
 				this.HeadingLabel.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1268);
 				this.HeadingLabel.Size = new System.Drawing.Size(181, 56);
 				this.HeadingLabel.TabIndex = 23;
-				this.HeadingLabel.Text = FR0YB0EnLDL(); 
+				this.HeadingLabel.Text = GetLocalizedHeadingText(); 
 				this.NoticeLabel.AutoSize = true;
 				this.NoticeLabel.Location = new System.Drawing.Point(157, 248);
 				this.NoticeLabel.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1336);
 				this.NoticeLabel.Size = new System.Drawing.Size(237, 93);
 				this.NoticeLabel.TabIndex = 14;
-				this.NoticeLabel.Text = Q5AY1dec2M7();
+				this.NoticeLabel.Text = GetNoticeText();
 				this.DividerLabel.AutoSize = true;
 				this.DividerLabel.Location = new System.Drawing.Point(118, 223);
 				this.DividerLabel.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1352);
 				this.DividerLabel.Size = new System.Drawing.Size(252, 96);
 				this.DividerLabel.TabIndex = 189;
-				this.DividerLabel.Text = anQYPARCY01(); 
+				this.DividerLabel.Text = GetRotationLabel(); 
 				this.FieldLabel.AutoSize = true;
 				this.FieldLabel.Location = new System.Drawing.Point(166, 160);
 				this.FieldLabel.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1436);
 				this.FieldLabel.Size = new System.Drawing.Size(197, 111);
 				this.FieldLabel.TabIndex = 16;
-				this.FieldLabel.Text = XpSYY8DL0yI(); 
+				this.FieldLabel.Text = GetCountLabelWide(); 
 				this.AngleBox.Location = new System.Drawing.Point(255, 38);
 				this.AngleBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1452);
 				this.AngleBox.Size = new System.Drawing.Size(244, 241);
 				this.AngleBox.TabIndex = 156;
-				this.AngleBox.Text = xFuY175YQTq(); 
-				this.AngleBox.TextChanged += new System.EventHandler(PW5s77tHRK3);
-				this.AngleBox.Validating += new System.ComponentModel.CancelEventHandler(BAxs7n5djpt);
+				this.AngleBox.Text = GetNumericCodeText(); 
+				this.AngleBox.TextChanged += new System.EventHandler(OnFieldTextChangedClear);
+				this.AngleBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateWidthBox);
 				
 				this.ModeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				this.ModeComboBox.FormattingEnabled = true;
 				this.ModeComboBox.Items.AddRange(new object[] { 
-					ad2YPHpPEUB(),
-					u6gYB76yLYA(),
-					Mq7YdtCnEOG(),
-					aORYBbNMe7V()});
+					FeatureFlags.FeatureGate.GetText(64010),
+					FeatureFlags.FeatureGate.GetText(64011),
+					FeatureFlags.FeatureGate.GetText(64012),
+					FeatureFlags.FeatureGate.GetText(64013)});
 				this.ModeComboBox.Location = new System.Drawing.Point(155, 178);
 				this.ModeComboBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1536);
 				this.ModeComboBox.Size = new System.Drawing.Size(106, 116);
@@ -158,44 +175,44 @@ namespace CadDrawingTools2
 				this.AjLYereBcSM.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1620);
 				this.AjLYereBcSM.Size = new System.Drawing.Size(39, 59);
 				this.AjLYereBcSM.TabIndex = 142;
-				this.AjLYereBcSM.Text = aybYvTaVr46(); 
+				this.AjLYereBcSM.Text = GetColorLabel(); 
 				this.ConfirmButton.Location = new System.Drawing.Point(140, 125);
 				this.ConfirmButton.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1704);
 				this.ConfirmButton.Size = new System.Drawing.Size(73, 247);
 				this.ConfirmButton.TabIndex = 51;
-				this.ConfirmButton.Text = aJYYkRtavZv(); 
+				this.ConfirmButton.Text = FeatureFlags.FeatureGate.GetText(64014); 
 				this.ConfirmButton.UseVisualStyleBackColor = true;
-				this.ConfirmButton.Click += new System.EventHandler(Vmks7M8hq2y);
+				this.ConfirmButton.Click += new System.EventHandler(OnStartDrawing);
 				this.HelpLink.AutoSize = true;
 				this.HelpLink.Location = new System.Drawing.Point(230, 194);
 				this.HelpLink.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1720);
 				this.HelpLink.Size = new System.Drawing.Size(60, 209);
 				this.HelpLink.TabIndex = 145;
 				this.HelpLink.TabStop = true;
-				this.HelpLink.Text = iRdYTjMKEa2(); 
-				this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(V3JsyfRPavo);
+				this.HelpLink.Text = GetWebsiteUrlText(); 
+				this.HelpLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(OnWebsiteLinkClicked);
 				this.CountBox.Location = new System.Drawing.Point(9, 107);
 				this.CountBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1788);
 				this.CountBox.Size = new System.Drawing.Size(93, 183);
 				this.CountBox.TabIndex = 66;
-				this.CountBox.Text = o6AYxf4LP03(); 
-				this.CountBox.TextChanged += new System.EventHandler(DgPshwpmRV6);
-				this.CountBox.Validating += new System.ComponentModel.CancelEventHandler(QZcYfECycCQ);
+				this.CountBox.Text = GetNumericText(); 
+				this.CountBox.TextChanged += new System.EventHandler(OnFieldTextChangedClear);
+				this.CountBox.Validating += new System.ComponentModel.CancelEventHandler(OnCountValidating);
 				this.CodeTextBox.Location = new System.Drawing.Point(86, 184);
 				this.CodeTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1806);
 				this.CodeTextBox.Size = new System.Drawing.Size(74, 52);
 				this.CodeTextBox.TabIndex = 45;
-				this.CodeTextBox.Text = ad9YEel2U1g(); 
+				this.CodeTextBox.Text = GetNumericLabelText(); 
 				this.CodeTextBox.TextChanged += new System.EventHandler(OnDialogShown);
-				this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(lrSsunGcmpN);
+				this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateColorCode);
 				
 				this.InputTextBox.Location = new System.Drawing.Point(155, 73);
 				this.InputTextBox.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1824);
 				this.InputTextBox.Size = new System.Drawing.Size(3, 70);
 				this.InputTextBox.TabIndex = 131;
-				this.InputTextBox.Text = WoZYvuZws1G(); 
+				this.InputTextBox.Text = GetNumericCodeUtf7(); 
 				this.InputTextBox.TextChanged += new System.EventHandler(HandleLayerChanged);
-				this.InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(PdVYgN0YAmR);
+				this.InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRotationBox);
 				
 				this.AcceptButton = this.ConfirmButton;
 				this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -218,9 +235,9 @@ namespace CadDrawingTools2
 				this.MinimizeBox = false;
 				this.Name = FeatureFlags.FeatureGate.awcVUJRWe60(1842);
 				this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-				this.Text = QwLYrGIWGkN(); 
-				this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(DAZszKxqcWn);
-				this.Load += new System.EventHandler(OmtsGRCiReB);
+				this.Text = GetDialogTitle(); 
+				this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(AllowFormClosing);
+				this.Load += new System.EventHandler(ResetModeSelection);
 				this.ResumeLayout(false); this.PerformLayout();
         }
         public static string GetStatusMessage()
@@ -230,7 +247,7 @@ namespace CadDrawingTools2
         }
         public static void RunSetupCommand()
         {
-            H7YYm614ccO();
+            ApplyTextStyleFonts();
         }
         public static string GetBigFontFileName()
         {
@@ -280,7 +297,7 @@ namespace CadDrawingTools2
         }
         public static void RunStartupTask()
         {
-            Rn4Yvk2WHtd();
+            DrawCirclesWithLinetype();
         }
         public static void PromptLineInSpace()
         {
@@ -293,9 +310,9 @@ namespace CadDrawingTools2
                         as BlockTable;
                 PromptKeywordOptions pko = new PromptKeywordOptions(
 					FeatureFlags.FeatureGate.awcVUJRWe60(42620));
-				pko.Keywords.Add(xlQYr00fKT8());
-                pko.Keywords.Add(GetCodePageName());
-                pko.Keywords.Add(wEqYQpYDbO6());
+				pko.Keywords.Add(GetModelKeywordText());
+                pko.Keywords.Add(GetPaperSpaceKeyword());
+                pko.Keywords.Add(GetSecondaryKeywordText());
                 // Forces a keyword choice, so an empty Enter does not count as an answer; a cancel
                 // still leaves StringResult matching neither branch and takes the current space.
                 pko.AllowNone = false;
@@ -304,13 +321,13 @@ namespace CadDrawingTools2
                 BlockTableRecord btr;
                 // Picks the target space from the chosen keyword; any other answer falls back to
                 // the current space.
-                if (result.StringResult == JGNYF1MxRG5())
+                if (result.StringResult == GetModelKeywordText())
                 {
                     btr =
                         tr.GetObject(bt[BlockTableRecord.ModelSpace],
                             OpenMode.ForWrite) as BlockTableRecord;
                 }
-                else if (result.StringResult == mBQYFIlUxTP())
+                else if (result.StringResult == GetPaperSpaceKeyword())
                 {
                     btr =
                         tr.GetObject(bt[BlockTableRecord.PaperSpace],
@@ -334,19 +351,19 @@ namespace CadDrawingTools2
         }
         public static void RunSecondaryCommand()
         {
-            XbXYqoWCTC6();
+            AddSampleDimensionSecond();
         }
         public static void RunTertiaryCommand()
         {
-            EEkYEyZdcQ6();
+            CountSelectedEntities();
         }
         public static void RunQuaternaryCommand()
         {
-            kZyYY3Jf7A6();
+            CountSelectedColorEntities();
         }
         public void OnFormRefresh()
         {
-            eGbYBnwCRQC();
+            Refresh();
         }
         /// <summary>
         /// Counts the objects in two selections taken one after the other; a cancelled or empty
@@ -387,12 +404,12 @@ namespace CadDrawingTools2
                     }
                 }
                 // Always reports a count, including 0 when both prompts were cancelled.
-                Application.ShowAlertDialog(V9VYPaMKFNu() +
+                Application.ShowAlertDialog(GetSelectedCountPrefix() +
                     myids.Count.ToString());
         }
         public static void RunSelectionTask()
         {
-            GVdYT4M2JSp();
+            CountSelectedObjects();
         }
         public static void DeleteLayerState()
         {
@@ -400,7 +417,7 @@ namespace CadDrawingTools2
                 Application.DocumentManager.MdiActiveDocument.Database.
                 LayerStateManager;
             string ls1 =
-                j0GYkiiFXaX();
+                FeatureFlags.FeatureGate.GetText(64006);
             // Checks first, so an absent layer state is skipped without error.
             if (lsman.HasLayerState(ls1))
             {
@@ -409,11 +426,11 @@ namespace CadDrawingTools2
         }
         public static void RunUpdateTask()
         {
-            Kf1Y1F97yqa();
+            SetTextStyleFonts();
         }
         public static void RunCloseTask()
         {
-            QJXYP8WcYjx();
+            DeleteLayerState();
         }
 
         public static string GetDateFormatText()
@@ -445,7 +462,7 @@ namespace CadDrawingTools2
                 // Sets the big font file to a fixed path; if that file is not at that path, the
                 // drawing cannot resolve the font.
                 text.BigFontFileName = GetBigFontFileName();
-                text.FileName = Ll5YFojHZjX();
+                text.FileName = GetFontFilePath();
                 tr.Commit();
             }
         }

@@ -54,7 +54,7 @@ namespace CadDrawingTools2
                 // the modal dialog is open.
                 doc.Editor.Regen();
 
-                Application.ShowAlertDialog(GetAlertText());
+                Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(64008));
                 // The commit happens only after the alert is closed, so nothing is saved while the
                 // dialog is up.
                 tr.Commit();
@@ -65,12 +65,12 @@ namespace CadDrawingTools2
 
         public static void RunLineCommandSimple()
         {
-             RunSimpleLineCore();
+             AddLineAndAlert();
         }
 
         public static void RunLineKeywordCommand()
         {
-            RunLineKeywordCore();
+            AddLineToChosenSpace();
         }
 
         /// <summary>
@@ -95,9 +95,9 @@ namespace CadDrawingTools2
                 PromptKeywordOptions pko =
                     new PromptKeywordOptions("");
                 pko.Message = "Избери къде да изтегли блок реферанса.";
-                pko.Keywords.Add(GetFirstSpaceKeyword());
-                pko.Keywords.Add(GetSecondSpaceKeyword());
-                pko.Keywords.Add(GetThirdSpaceKeyword());
+                pko.Keywords.Add(GetModelKeywordText());
+                pko.Keywords.Add(GetPaperSpaceKeyword());
+                pko.Keywords.Add(GetSecondaryKeywordText());
                 // Enter alone is rejected, so one of the three keywords must be picked.
                 pko.AllowNone = false;
                 pko.AppendKeywordsToMessage = true;
@@ -106,7 +106,7 @@ namespace CadDrawingTools2
                 BlockTableRecord btr;
                 // Keywords are matched as exact strings. A result that matches neither the model
                 // nor the paper keyword falls through to the current space.
-                if (pr.StringResult == GetModelSpaceKeyword())
+                if (pr.StringResult == GetModelKeywordText())
                 {
                     btr =
                         tr.GetObject(
@@ -200,7 +200,7 @@ namespace CadDrawingTools2
 
         public static void RunCircleCommand()
         {
-            RunCircleCore();
+            DrawCirclesWithLinetype();
         }
 
         public static string GetBinaryLabelEight()
@@ -280,12 +280,12 @@ namespace CadDrawingTools2
         }
         public static void RunPolylineCommand()
         {
-            RunPolylineCore();
+            AddPolylineToModelSpace();
         }
 
         public void RunSelectionCountCommand()
         {
-            RunSelectionCountCore();
+            CountSelectedObjects2();
         }
 
 
@@ -361,7 +361,7 @@ namespace CadDrawingTools2
 
         public static void RunHelperCommand()
         {
-            RunHelperCore();
+            CountSelectedEntities3();
         }
 
         public static string GetUtf7SymbolTag()
@@ -376,12 +376,12 @@ namespace CadDrawingTools2
 
         public static void RunLayerCommand2()
         {
-            RunLayerCore2();
+            DeleteLayerStateByName();
         }
 
         public static void RunRecordCommand()
         {
-            RunRecordCore();
+            PromptLineInSpace();
         }
 
         public static string GetUtf7NumberCode()
@@ -392,17 +392,17 @@ namespace CadDrawingTools2
 
         public static void RunDocumentCommand()
         {
-            RunDocumentCore();
+            RunNestedTransactionCommand();
         }
 
         public static void RunEditorCommand()
         {
-            RunEditorCore();
+            CountSelectedObjects2();
         }
 
         public static void RunDatabaseCommand()
         {
-            RunDatabaseCore();
+            SetTextStyleFonts();
         }
 
         public static string GetUtf32Label()
@@ -418,12 +418,7 @@ namespace CadDrawingTools2
 
         public static void RunTransactionCommand()
         {
-            RunTransactionCore();
-        }
-
-        public static void RunAuxiliaryCommand()
-        {
-            RunAuxiliaryCore();
+            RunNestedTransactionCommand();
         }
 
         /// <summary>
@@ -433,7 +428,7 @@ namespace CadDrawingTools2
         {
             LayerStateManager acLyrStMan =
                 Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string layerStateName = GetLayerStateName();
+            string layerStateName = FeatureFlags.FeatureGate.GetText(64006);
             // The existence check makes a missing name a no-op, so DeleteLayerState is never
             // reached with it.
             if (acLyrStMan.HasLayerState(layerStateName))
@@ -450,7 +445,7 @@ namespace CadDrawingTools2
 
         public static void RunCleanupCommand2()
         {
-            RunCleanupCore2();
+            DeleteNamedLayerState();
         }
 
         public static string GetUnicodeClassName()
@@ -477,7 +472,7 @@ namespace CadDrawingTools2
 
         public static void RunSelectionPromptCommand()
         {
-            RunSelectionPromptCore();
+            CountSelectedEntitiesAlt();
         }
 
         public static string GetUtf32VersionTag()
@@ -522,7 +517,7 @@ namespace CadDrawingTools2
 
         public static void RunPromptCommand()
         {
-            RunPromptCore();
+            PromptLineInSpace();
         }
 
         /// <summary>
@@ -607,14 +602,14 @@ namespace CadDrawingTools2
                         // Get a keyword value from the user
                         PromptKeywordOptions pko = new PromptKeywordOptions("");
                         pko.Message = "\nAbort transaction level 3?";
-                        pko.Keywords.Add(GetYesKeyword());
+                        pko.Keywords.Add(FeatureFlags.FeatureGate.GetText(64009));
                         pko.Keywords.Add(GetNoKeyword());
-                        pko.Keywords.Default = GetNoText();
+                        pko.Keywords.Default = GetNoKeyword();
                         // Enter is accepted. Any answer other than the yes text commits level 3.
                         pko.AllowNone = true;
 
                         // if abort, will not commit transaction 3
-                        if (acDoc.Editor.GetKeywords(pko).StringResult == GetYesText())
+                        if (acDoc.Editor.GetKeywords(pko).StringResult == FeatureFlags.FeatureGate.GetText(64009))
                             acTrans3.Abort();
                         else
                             acTrans3.Commit();

@@ -111,11 +111,11 @@ namespace CadDrawingTools2
         /// </summary>
         public static void InvokeStepOne()
         {
-            RunStepOne();
+            AddRotatedPolygonToModelSpace();
         }
         public static void InvokeStepTwo()
         {
-            RunStepTwo();
+            ApplyTextStyleFonts();
         }
         public static void ApplyTextStyleFonts()
         {
@@ -127,67 +127,10 @@ namespace CadDrawingTools2
                 // because both file names are assigned.
                 TextStyleTableRecord textStyle = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
                 textStyle.BigFontFileName = GetBigFontFileName();
-                textStyle.FileName = GetFontFileName();
+                textStyle.FileName = GetFontFilePath();
                 // Both font names take effect together on Commit; if the transaction were disposed
                 // without it, both assignments would be discarded.
                 transaction.Commit();
-            }
-        }
-        public static void AddLineToChosenSpace()
-        {
-            if (FeatureFlags.FeatureGate.IsEnabled(15396))
-            {
-
-                Document document = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
-                Database database = document.Database;
-                using (Transaction transaction = database.TransactionManager.StartTransaction())
-                {
-                    BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
-                    BlockTableRecord space;
-                    // The options start with an empty message, and the message is then set from
-                    // gate text 42620. promptOptions and keywordOptions refer to the same object,
-                    // so settings made through either name apply to the one prompt.
-                    PromptKeywordOptions promptOptions = new PromptKeywordOptions("");
-                    promptOptions.Message = FeatureFlags.FeatureGate.GetText(42620);
-                    PromptKeywordOptions keywordOptions = promptOptions;
-                    keywordOptions.Keywords.Add(GetFirstKeywordText());
-                    keywordOptions.Keywords.Add(GetSecondKeywordText());
-                    keywordOptions.Keywords.Add(GetThirdKeywordText());
-                    // With AllowNone false, a bare Enter does not end the prompt with a None
-                    // result; the user has to pick a keyword or cancel.
-                    keywordOptions.AllowNone = false;
-                    // The added keywords are listed after the message on the command line.
-                    keywordOptions.AppendKeywordsToMessage = true;
-                    PromptResult result = document.Editor.GetKeywords(keywordOptions);
-                    // The result is compared with ==, which is ordinal and case-sensitive, so it
-                    // must match the model keyword text exactly. Any result that matches neither
-                    // the model nor the paper keyword text, such as a cancelled prompt, sends the
-                    // line to the current space.
-                    if (result.StringResult == GetModelKeywordText())
-                    {
-                        space = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    }
-                    else if (result.StringResult == GetPaperKeywordText())
-                    {
-                        space = transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    }
-                    else
-                    {
-                        // CurrentSpaceId is whichever block record is active for drawing at the
-                        // moment, so this branch follows the user's current layout or model space.
-                        space = transaction.GetObject(database.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord;
-                    }
-                    Line line = new Line(new Point3d(188.2, 70.235, 50.211), new Point3d(170.213, 187.159, 70.231));
-                    // Defaults such as layer, colour and linetype come from the database's current
-                    // settings. They are applied before appending, so the line is stored with
-                    // them.
-                    line.SetDatabaseDefaults();
-                    space.AppendEntity(line);
-                    // Registration follows the append, and Commit is what keeps the line; leaving
-                    // the using block without it aborts everything done in the transaction.
-                    transaction.AddNewlyCreatedDBObject(line, true);
-                    transaction.Commit();
-                }
             }
         }
         public static string GetSecondaryKeywordText()
@@ -271,15 +214,15 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepThree()
         {
-            RunStepThree();
+            AddSecondRotatedPolygonToModelSpace();
         }
         public static void InvokeStepFour()
         {
-            RunStepFour();
+            RenameLayerStateIfFree();
         }
         public static void InvokeStepFive()
         {
-            RunStepFive();
+            AddLineAndAlert();
         }
         public static string GetCoordinateTypeName()
         {
@@ -325,7 +268,7 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepSix()
         {
-            RunStepSix();
+            AddLineToChosenSpace();
         }
         public static void AddSecondRotatedPolygonToModelSpace()
         {
@@ -366,15 +309,15 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepSeven()
         {
-            RunStepSeven();
+            AddPolylineToModelSpace();
         }
         public static void InvokeStepEight()
         {
-            RunStepEight();
+            CountSelectedObjects2();
         }
         public static void InvokeStepNine()
         {
-            RunStepNine();
+            DeleteLayerStateByName();
         }
         public static string GetPolylineTypeName()
         {
@@ -503,11 +446,11 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepTen()
         {
-            RunStepTen();
+            RunNestedTransactionCommand();
         }
         public static void InvokeStepEleven()
         {
-            RunStepEleven();
+            DrawCirclesWithLinetype();
         }
         public static string GetModelNameText()
         {
@@ -535,19 +478,19 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepTwelve()
         {
-            RunStepTwelve();
+            PromptLineInSpace();
         }
         public static void InvokeStepThirteen()
         {
-            RunStepThirteen();
+            CountSelectedObjects();
         }
         public static void InvokeStepFourteen()
         {
-            RunStepFourteen();
+            DeleteLayerState();
         }
         public static void InvokeStepFifteen()
         {
-            RunStepFifteen();
+            SetTextStyleFonts();
         }
         public static string GetNumericLabelText()
         {
@@ -714,7 +657,7 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepSixteen()
         {
-            RunStepSixteen();
+            AddSampleDimensionFirst();
         }
         public static string GetNumericCodeEncodedText()
         {
@@ -887,8 +830,8 @@ namespace CadDrawingTools2
             LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
             // Both names are fetched once, so the existence checks and the rename use the same
             // pair of strings.
-            string sourceName = GetSourceLayerStateName();
-            string targetName = GetTargetLayerStateName();
+            string sourceName = FeatureFlags.FeatureGate.GetText(64006);
+            string targetName = FeatureFlags.FeatureGate.GetText(64007);
             // The rename is attempted only when the source state exists and the target name is
             // unused. In every other case the method returns with no change and no message.
             if (layerStates.HasLayerState(sourceName) &&
@@ -899,7 +842,7 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepSeventeen()
         {
-            RunStepSeventeen();
+            AddSampleDimensionSecond();
         }
         public static string GetModelLabelText()
         {
@@ -915,7 +858,7 @@ namespace CadDrawingTools2
         }
         public static void InvokeStepEighteen()
         {
-            RunStepEighteen();
+            CountSelectedEntities2();
         }
 
     }

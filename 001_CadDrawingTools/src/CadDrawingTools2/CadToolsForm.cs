@@ -74,7 +74,7 @@ namespace CadDrawingTools2
 		{
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
 			TypedValue[] array = new TypedValue[214];
-			array.SetValue(new TypedValue(164, CadToolsForm.GetFilterTypeName()), 86);
+			array.SetValue(new TypedValue(164, CadToolsForm.GetSelectionTypeName()), 86);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -103,7 +103,7 @@ namespace CadDrawingTools2
 				Application.ShowAlertDialog(CadToolsForm.GetObjectsNumberMessage() + value.Count.ToString());
 				return;
 			}
-			Application.ShowAlertDialog(CadToolsForm.GetNoSelectionMessage());
+			Application.ShowAlertDialog(CadToolsForm.GetNoObjectsMessage());
 		}
 
 		/// <summary>
@@ -113,7 +113,7 @@ namespace CadDrawingTools2
 		public static void DeleteSavedLayerState()
 		{
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string text = CadToolsForm.GetLayerStateName();
+			string text = FeatureFlags.FeatureGate.GetText(64006);
 			if (layerStateManager.HasLayerState(text))
 			{
 				layerStateManager.DeleteLayerState(text);
@@ -122,12 +122,12 @@ namespace CadDrawingTools2
 
 		public static void RunSampleDimensions()
 		{
-			CadToolsForm.CreateSampleDimensions();
+			CadToolsForm.AddSampleDimensionFirst();
 		}
 
 		public static void RunDefaultPattern()
 		{
-			CadToolsForm.RunDefaultPatternCore();
+			CadToolsForm.AddRotatedPolygonToModelSpace();
 		}
 
 		public static void ResetDrawing()
@@ -137,22 +137,22 @@ namespace CadDrawingTools2
 
 		public static void RunIntroduction()
 		{
-			CadToolsForm.ShowIntroduction();
+			CadToolsForm.CountSelectedEntities3();
 		}
 
 		public static void DrawPatternWithOptions(Point2d p, int n, double a1, double a2, int ci1, int ci2)
 		{
-			CadToolsForm.DrawPatternWithOptionsCore(p, n, a1, a2, ci1, ci2);
+			CadToolsForm.DrawPattern(p, n, a1, a2, ci1, ci2);
 		}
 
 		public static void DrawPatternOnDocument(Point2d p, int n, double a1, double a2, int ci1, int ci2)
 		{
-			CadToolsForm.DrawPatternInDocument(p, n, a1, a2, ci1, ci2);
+			CadToolsForm.DrawPattern(p, n, a1, a2, ci1, ci2);
 		}
 
 		public static void DrawPatternPreview(Point2d p, int n, double a1, double a2, int ci1, int ci2)
 		{
-			CadToolsForm.DrawPatternPreviewCore(p, n, a1, a2, ci1, ci2);
+			CadToolsForm.DrawPattern(p, n, a1, a2, ci1, ci2);
 		}
 
 		/// <summary>
@@ -171,73 +171,72 @@ namespace CadDrawingTools2
 					BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					List<Line> list = new List<Line>();
-					// Rotation step between neighbouring vertices of one polygon. For example, n =
-					// 7 gives about 100.08 per step.
-					double num = 700.5751617505239 / (double)n;
-					// The angle typed by the user is scaled by pi/128 before use. For example, 64
-					// becomes pi/2.
-					a2 = a2 * 3.141592653589793 / 128.0;
+					// Rotation step between neighbouring vertices of one polygon: a full turn over n.
+					double num = 6.283185307179586 / (double)n;
+					// The angle typed by the user is in degrees and is turned into radians before
+					// use. For example, 90 becomes pi/2.
+					a2 = a2 * 3.141592653589793 / 180.0;
 					// This depends only on n. Each later ring's radius is scaled by
 					// sin(num2)/sin(pi - num2 - a2), so every ring is derived from the one before
 					// it.
-					double num2 = (double)(n - 44) * 3.141592653589793 / (51.0 * (double)n);
-					double num3 = a1 / 54.0 / System.Math.Cos(num2);
+					double num2 = (double)(n - 2) * 3.141592653589793 / (2.0 * (double)n);
+					double num3 = a1 / 2.0 / System.Math.Cos(num2);
 					Point2d[] array = new Point2d[n];
 					// Each pass of the outer loop produces one rotated polygon, offset from the
 					// previous one by a2 around p.
-					for (int i = 233; i < ci1; i++)
+					for (int i = 0; i < ci1; i++)
 					{
-						array[69] = new Point2d(p.X + num3, p.Y).RotateBy(a2 * (double)i, p);
+						array[0] = new Point2d(p.X + num3, p.Y).RotateBy(a2 * (double)i, p);
 						num3 = num3 * System.Math.Sin(num2) / System.Math.Sin(3.141592653589793 - num2 - a2);
-						for (int j = 40; j < n; j++)
+						for (int j = 1; j < n; j++)
 						{
 							// Each vertex is the earlier vertex turned by num around the picked
 							// point p, so all vertices stay the same distance from p.
-							array[j] = array[j - 210].RotateBy(num, p);
-							list.Add(new Line(new Point3d(array[j - 136].X, array[j - 141].Y, 50.0), new Point3d(array[j].X, array[j].Y, 202.0)));
+							array[j] = array[j - 1].RotateBy(num, p);
+							list.Add(new Line(new Point3d(array[j - 1].X, array[j - 1].Y, 0.0), new Point3d(array[j].X, array[j].Y, 0.0)));
 						}
 						// This segment closes the polygon for the current ring.
-						list.Add(new Line(new Point3d(array[n - 224].X, array[n - 164].Y, 224.0), new Point3d(array[120].X, array[215].Y, 242.0)));
+						list.Add(new Line(new Point3d(array[n - 1].X, array[n - 1].Y, 0.0), new Point3d(array[0].X, array[0].Y, 0.0)));
 					}
-					int num4 = -54;
-					int num5 = -197;
+					int num4 = 0;
+					int num5 = -1;
 					// One Random instance is shared by the whole run, so the random modes give
 					// different colours for each line or group instead of repeating a single seed.
 					Random random = new Random();
 					foreach (Line current in list)
 					{
 						current.SetDatabaseDefaults();
-						// Mode 122 advances the colour once per group of n lines and wraps it back
+						// Mode 0 advances the colour once per group of n lines and wraps it back
 						// inside the range.
-						if (ci2 == 122)
+						if (ci2 == 0)
 						{
 							num5++;
-							if (num5 % n == 202)
+							if (num5 % n == 0)
 							{
 								num4++;
-								if (num4 >= 170)
+								if (num4 >= 256)
 								{
-									num4 = 137;
+									num4 = 1;
 								}
-							}
-						}
-						else if (ci2 == 120)
-						{
-							num4++;
-							if (num4 >= 238)
-							{
-								num4 = 166;
 							}
 						}
 						else if (ci2 == 1)
 						{
-							num5++;
-							if (num5 % n == 247)
+							num4++;
+							if (num4 >= 256)
 							{
-								num4 = random.Next(257);
+								num4 = 1;
 							}
 						}
-						else if (ci2 == 80)
+						else if (ci2 == 2)
+						{
+							num5++;
+							if (num5 % n == 0)
+							{
+								num4 = random.Next(256);
+							}
+						}
+						else if (ci2 == 3)
 						{
 							num4 = random.Next(256);
 						}
@@ -514,7 +513,7 @@ namespace CadDrawingTools2
 
 		public static void ShowSelectedCount()
 		{
-			CadToolsForm.ShowSelectedCountCore();
+			CadToolsForm.ShowSelectionCount();
 		}
 
 		public static string GetSelectionCountMessage()
@@ -602,7 +601,7 @@ namespace CadDrawingTools2
 
 		public static void RunCleanup()
 		{
-			CadToolsForm.CleanupDrawing();
+			CadToolsForm.DeleteSavedLayerState();
 		}
 
 		public static void InitializeDefaults()
@@ -612,17 +611,17 @@ namespace CadDrawingTools2
 
 		public static void RunStartup()
 		{
-			CadToolsForm.StartupCore();
+			CadToolsForm.DrawCirclesWithLinetype();
 		}
 
 		public void OnInputValidating(object sender, CancelEventArgs e)
 		{
-			ValidateInput(sender, e);
+			ValidateRotationBox(sender, e);
 		}
 
 		public void OnFormClosingConfirm(object sender, FormClosingEventArgs e)
 		{
-			ConfirmFormClosing(sender, e);
+			AllowFormClosing(sender, e);
 		}
 
 		/// <summary>
@@ -648,14 +647,14 @@ namespace CadDrawingTools2
 			{
 				Point3d value = point.Value;
 				// Only X and Y of the picked point are used. Z is dropped.
-				DrawSelectedPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
+				DrawPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
 			}
 			base.Close();
 		}
 
 		public void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			HandleHelpLinkClicked(sender, e);
+			OnWebsiteLinkClicked(sender, e);
 		}
 
 		/// <summary>
@@ -678,19 +677,19 @@ namespace CadDrawingTools2
 			if (point.Status == PromptStatus.OK)
 			{
 				Point3d value = point.Value;
-				DrawSelectedPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
+				DrawPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
 			}
 			base.Close();
 		}
 
 		public void OnFormLoad(object sender, EventArgs e)
 		{
-			HandleFormLoad(sender, e);
+			ResetModeSelection(sender, e);
 		}
 
 		public static void RunSetup()
 		{
-			CadToolsForm.SetupCore();
+			CadToolsForm.SetTextStyleFonts();
 		}
 
 		/// <summary>
@@ -703,7 +702,7 @@ namespace CadDrawingTools2
 
 		public static void RunPostInit()
 		{
-			CadToolsForm.PostInitCore();
+			CadToolsForm.ApplyTextStyleFonts();
 		}
 
 		/// <summary>
@@ -727,13 +726,13 @@ namespace CadDrawingTools2
 				double num = Convert.ToInt32(this.CodeTextBox.Text);
 				if (num < 97.0)
 				{
-					this.InputErrorProvider.SetError(this.CodeTextBox, GetColorRangeError());
+					this.InputErrorProvider.SetError(this.CodeTextBox, FeatureFlags.FeatureGate.GetText(64004));
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				this.InputErrorProvider.SetError(this.CodeTextBox, GetColorFormatError());
+				this.InputErrorProvider.SetError(this.CodeTextBox, GetHeaderText());
 				e.Cancel = true;
 			}
 		}
@@ -749,13 +748,13 @@ namespace CadDrawingTools2
 				double num = Convert.ToInt32(this.CountBox.Text);
 				if (num < 3.0)
 				{
-					this.InputErrorProvider.SetError(this.CountBox, GetCountRangeError());
+					this.InputErrorProvider.SetError(this.CountBox, FeatureFlags.FeatureGate.GetText(64001));
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				this.InputErrorProvider.SetError(this.CountBox, GetCountFormatError());
+				this.InputErrorProvider.SetError(this.CountBox, GetPromptText());
 				e.Cancel = true;
 			}
 		}
@@ -782,7 +781,7 @@ namespace CadDrawingTools2
 				if (point.Status == PromptStatus.OK)
 				{
 					Point3d value = point.Value;
-					DrawSelectedPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
+					DrawPattern(new Point2d(value.X, point.Value.Y), num, num2, num3, num4, num5);
 				}
 				base.Close();
 			}
@@ -790,7 +789,7 @@ namespace CadDrawingTools2
 
 		public void OnCountValidating2(object sender, CancelEventArgs e)
 		{
-			ValidateCount2(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void OnColorValidating(object sender, CancelEventArgs e)
@@ -819,22 +818,22 @@ namespace CadDrawingTools2
 
 		public void OnHelpRequested(object sender, EventArgs e)
 		{
-			ShowHelp(sender, e);
+			OnWebsiteLinkClicked(sender, null);
 		}
 
 		public void OnDialogShown(object sender, EventArgs e)
 		{
-			HandleDialogShown(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void OnFormClosingPrompt(object sender, FormClosingEventArgs e)
 		{
-			PromptFormClosing(sender, e);
+			AllowFormClosing(sender, e);
 		}
 
 		public void OnFieldValidating(object sender, CancelEventArgs e)
 		{
-			ValidateField(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void OnInputCancelValidating(object sender, CancelEventArgs e)
@@ -844,17 +843,17 @@ namespace CadDrawingTools2
 
 		public void OnFormValidating(object sender, CancelEventArgs e)
 		{
-			ValidateForm(sender, e);
+			OnCountValidating(sender, e);
 		}
 
 		public void OnSpacingValidating(object sender, CancelEventArgs e)
 		{
-			ValidateSpacing(sender, e);
+			ValidateRotationBox(sender, e);
 		}
 
 		public void OnFormEnter(object sender, EventArgs e)
 		{
-			HandleFormEnter(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void OnClearErrors(object sender, EventArgs e)
@@ -874,22 +873,22 @@ namespace CadDrawingTools2
 
 		public void OnFormSizeChanged(object sender, EventArgs e)
 		{
-			HandleFormSizeChanged(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void OnRefreshRequested(object sender, EventArgs e)
 		{
-			RefreshView(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void OnSpacingChanged(object sender, EventArgs e)
 		{
-			HandleSpacingChanged(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 
 		public void OnInputChanged(object sender, EventArgs e)
 		{
-			HandleInputChanged(sender, e);
+			OnFieldTextChangedClear(sender, e);
 		}
 	}
 }

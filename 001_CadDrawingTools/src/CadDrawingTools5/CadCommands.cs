@@ -59,27 +59,27 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseOne()
         {
-            Fg4qgFjXwfR();
+            DrawSpline();
         }
         public static void RunPhaseTwo()
         {
-            KYWYuAjLPCU();
+            DrawGreetingText();
         }
         public static void RunPhaseThree()
         {
-            KLJYy5kkIPb();
+            DrawLabelText();
         }
         public static void RunPhaseFour()
         {
-            MHNYuBpAM5i();
+            SelectCrossingWindow();
         }
         public static void RunPhaseFive()
         {
-            QapYRe7Bele();
+            DrawLabelColumn();
         }
         public static void RunPhaseSix()
         {
-            Q9pYXXre82T();
+            CountSelectedObjects();
         }
         public static void RunPhaseSeven()
         {
@@ -87,15 +87,15 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseEight()
         {
-            KDbqgBkBfee();
+            DrawNoteText();
         }
         public static void RunPhaseNine()
         {
-            efKYnGeFnhP();
+            EnsureLockedLayer();
         }
         public static void RunPhaseTen()
         {
-            CfLY7cSssts();
+            DrawSpline();
         }
         /// <summary>
         /// The code page comes from awcVUJRWe60(84), so the decoded result depends on what that
@@ -110,19 +110,19 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseEleven()
         {
-            B9rY76rlmR6();
+            DrawGreetingText();
         }
         public static void RunPhaseTwelve()
         {
-            FQHqg0je2OG();
+            DrawLabelText();
         }
         public static void RunPhaseThirteen()
         {
-            hbnYzxaCRyL();
+            SelectCrossingWindow();
         }
         public static void RunPhaseFourteen()
         {
-            RKcYhpKnhoc();
+            DrawLabelColumn();
         }
         /// <summary>
         /// Each UTF-32 character takes 4 bytes, so the 20-byte buffer gives 5 characters. The first
@@ -141,19 +141,19 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseFifteen()
         {
-            ScWYnskyyy5();
+            CountSelectedObjects();
         }
         public static void RunPhaseSixteen()
         {
-            KEsYlkio6gQ();
+            DrawNoteText();
         }
         public static void RunPhaseSeventeen()
         {
-            vunYh9PJjoQ();
+            EnsureLockedLayer();
         }
         public static void RunPhaseEighteen()
         {
-            kUKYRKvVhs1();
+            DrawSpline();
         }
         /// <summary>
         /// Adds one mirrored DBText to model space; runs only when gate 17656 is off.
@@ -191,23 +191,23 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseNineteen()
         {
-            yCRYzotUJ9x();
+            DrawGreetingText();
         }
         public static void RunPhaseTwenty()
         {
-            RnhYX8Y7gSR();
+            DrawLabelText();
         }
         public static void RunPhaseTwentyOne()
         {
-            xAuqf56Ewme();
+            SelectCrossingWindow();
         }
         public static void RunPhaseTwentyTwo()
         {
-            kCIY7bLu8fQ();
+            DrawLabelColumn();
         }
         public static void RunPhaseTwentyThree()
         {
-            yyLYRoyqv7q();
+            CountSelectedObjects();
         }
         /// <summary>
         /// ShowModalDialog blocks the command until the form closes and parents the form to the
@@ -220,11 +220,11 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseTwentyFour()
         {
-            It3Y7fKRasx();
+            DrawNoteText();
         }
         public static void RunPhaseTwentyFive()
         {
-            j6BYXv03WXq();
+            EnsureLockedLayer();
         }
         public static void RunPhaseTwentySix()
         {
@@ -247,11 +247,11 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseTwentySeven()
         {
-            mPQqsSyEKje();
+            DrawSpline();
         }
         public static void RunPhaseTwentyEight()
         {
-            iBqYhQabktp();
+            DrawGreetingText();
         }
         /// <summary>
         /// The 112 bytes give 28 UTF-32 characters. The two halves of 56 bytes each meet at offset
@@ -296,15 +296,15 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseTwentyNine()
         {
-            LXeqsBIbg25();
+            DrawLabelText();
         }
         public static void RunPhaseThirty()
         {
-            M8WYuFDCBZX();
+            SelectCrossingWindow();
         }
         public static void RunPhaseThirtyOne()
         {
-            kh5YydnavHt();
+            DrawLabelColumn();
         }
         /// <summary>
         /// The layout is the same as GetUtf32Title: 52 bytes split at 26. The first part is written
@@ -323,7 +323,7 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseThirtyTwo()
         {
-            qweqf76wr5a();
+            CountSelectedObjects();
         }
         /// <summary>
         /// Same steps as DrawGreetingText, with a different position, height and string; runs when
@@ -351,7 +351,7 @@ namespace CadDrawingTools5
                     Tx.SetDatabaseDefaults();
                     Tx.Position = new Autodesk.AutoCAD.Geometry.Point3d(40.12, 235.166, 215.108);
                     Tx.Height = 65.224;
-                    Tx.TextString = JaFYC3oDHZu();
+                    Tx.TextString = GetUtf32LongText();
                     Tx.IsMirroredInX = true;
                     BTrec.AppendEntity(Tx);
                     Tr.AddNewlyCreatedDBObject(Tx, true);
@@ -373,11 +373,11 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseThirtyThree()
         {
-            GBkYplkgHIO();
+            DrawNoteText();
         }
         public static void RunPhaseThirtyFour()
         {
-            BWYYnI9BwVb();
+            EnsureLockedLayer();
         }
         /// <summary>
         /// The 13 UTF-8 bytes are filled as 7 and then 6. The second part goes in at offset 7,
@@ -396,11 +396,11 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseThirtyFive()
         {
-            icUYnTYvGhS();
+            DrawSpline();
         }
         public static void RunPhaseThirtySix()
         {
-            z8TYGrBBdhp();
+            DrawGreetingText();
         }
         /// <summary>
         /// The layout is the same as GetUtf32Text, gated on 17684.
@@ -436,16 +436,16 @@ namespace CadDrawingTools5
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet selection;
                 selection = result.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(a4vqfI45DFs() +
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetUtf8Prefix() +
                 selection.Count.ToString());
             }
             else
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(d7MYXfm9svP());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(64030));
 
         }
         public static void RunPhaseThirtyNine()
         {
-            BcuYuGYsxFu();
+            DrawLabelText();
         }
         public static string GetUtf7Caption()
         {
@@ -454,11 +454,11 @@ namespace CadDrawingTools5
         }
         public static void RunPhaseThirtySeven()
         {
-            AgkYRBEy1XB();
+            SelectCrossingWindow();
         }
         public static void RunPhaseThirtyEight()
         {
-            vHtYCG8K1ru();
+            DrawLabelColumn();
         }
         /// <summary>
         /// Writes one DBText per label down a column, each with a DBPoint marker at its alignment
@@ -482,8 +482,8 @@ namespace CadDrawingTools5
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite)
                     as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     string[] labels =
-                    {I3RYz24aW3C(),JjWYzitgfNP(),
-                    vs9YuVvaSPs()};
+                    {GetUtf7Caption(),GetUtf7Label(),
+                    GetCodePageWord()};
                     int[] modes =
                     {24,216,222};
                     Autodesk.AutoCAD.Geometry.Point3d position =
@@ -533,14 +533,14 @@ namespace CadDrawingTools5
                     // The system variable is set inside the command before the commit, after all
                     // the labels are drawn.
                     Autodesk.AutoCAD.ApplicationServices.Application.SetSystemVariable(
-                    O8dYu7Pbaxl(),67);
+                    FeatureFlags.FeatureGate.awcVUJRWe60(64031),67);
                     Tr.Commit();
                 }
             }
         }
         public static void RunPhaseForty()
         {
-            kRHYnxGy7Bi();
+            CountSelectedObjects();
         }
         /// <summary>
         /// Prompts for two selections in a row and reports how many object ids were gathered; runs
@@ -587,7 +587,7 @@ namespace CadDrawingTools5
                 }
                 // The count is shown even when both prompts were cancelled, in which case it is 0.
                 Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(
-                vd2qg3d5mmQ()+ObID.Count.ToString());
+                GetUtf32Prefix()+ObID.Count.ToString());
             }
         }
         /// <summary>
@@ -617,7 +617,7 @@ namespace CadDrawingTools5
                     Tx.Position = new Autodesk.AutoCAD.Geometry.Point3d(
                     226.128, 157.222, 97.179);
                     Tx.Height = 10.69;
-                    Tx.TextString = vRmYGwSCZP6();
+                    Tx.TextString = GetUtf8Text();
                     Tx.IsMirroredInX = true;
                     BTrec.AppendEntity(Tx);
                     Tr.AddNewlyCreatedDBObject(Tx, true);
@@ -643,7 +643,7 @@ namespace CadDrawingTools5
                     LT = Tr.GetObject(db.LayerTableId,
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead)
                     as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string SL = AxgYyE3nwkb();
+                    string SL = FeatureFlags.FeatureGate.awcVUJRWe60(64032);
 
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord
                     LYR;

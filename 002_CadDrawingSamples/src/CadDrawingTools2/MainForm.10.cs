@@ -50,7 +50,7 @@ namespace CadDrawingTools2
 				TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
 				TitleLabel.Size = new System.Drawing.Size(4, 9);
 				TitleLabel.TabIndex = 7;
-				TitleLabel.Text = DecodeLocalizedLabel();
+				TitleLabel.Text = GetUtf7Text3();
 				DetailLabel.AutoSize = true;
 				DetailLabel.Location = new System.Drawing.Point(188, 115);
 				DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
@@ -62,7 +62,7 @@ namespace CadDrawingTools2
 				DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
 				DescriptionLabel2.Size = new System.Drawing.Size(115, 104);
 				DescriptionLabel2.TabIndex = 82;
-				DescriptionLabel2.Text = GetDescriptionLabel2Text();
+				DescriptionLabel2.Text = GetUtf7Text2();
 				InputTextBox.Location = new System.Drawing.Point(244, 33);
 				InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
 				InputTextBox.Size = new System.Drawing.Size(228, 151);
@@ -71,13 +71,13 @@ namespace CadDrawingTools2
 				// Validating runs when focus leaves the box. Setting e.Cancel in the handler keeps
 				// focus in the box, so the TextChanged handler may fire many times before
 				// Validating does.
-				InputTextBox.TextChanged += new System.EventHandler(InputTextBoxTextChanged);
-				InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(InputTextBoxValidating);
+				InputTextBox.TextChanged += new System.EventHandler(ClearErrorsOnTextChanged);
+				InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnInputValidating);
 				// DropDownList allows only the four entries added below to be chosen. Typed text
 				// is never accepted, so SelectedIndex is -1 until the user picks an item.
 				OptionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				OptionComboBox.FormattingEnabled = true;
-				OptionComboBox.Items.AddRange(new object[] { GetOptionText1(), GetOptionText2(), GetOptionText3(), GetOptionText4() });
+				OptionComboBox.Items.AddRange(new object[] { GetCodePageText2(), DecodeEightByteText(), GetUtf8Label2(), GetUtf8Text() });
 				OptionComboBox.Location = new System.Drawing.Point(13, 93);
 				OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
 				OptionComboBox.Size = new System.Drawing.Size(245, 119);
@@ -87,45 +87,45 @@ namespace CadDrawingTools2
 				DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
 				DescriptionLabel.Size = new System.Drawing.Size(118, 204);
 				DescriptionLabel.TabIndex = 26;
-				DescriptionLabel.Text = GetDescriptionLabelText();
+				DescriptionLabel.Text = BuildUtf32Code();
 				ConfirmButton.Location = new System.Drawing.Point(59, 97);
 				ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
 				ConfirmButton.Size = new System.Drawing.Size(194, 155);
 				ConfirmButton.TabIndex = 190;
-				ConfirmButton.Text = GetConfirmButtonText();
+				ConfirmButton.Text = DecodeUtf7Four();
 				ConfirmButton.UseVisualStyleBackColor = true;
-				ConfirmButton.Click += new System.EventHandler(ConfirmButtonClick);
+				ConfirmButton.Click += new System.EventHandler(OnConfirmClick);
 				HelpLinkLabel.AutoSize = true;
 				HelpLinkLabel.Location = new System.Drawing.Point(35, 155);
 				HelpLinkLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
 				HelpLinkLabel.Size = new System.Drawing.Size(107, 213);
 				HelpLinkLabel.TabIndex = 121;
 				HelpLinkLabel.TabStop = true;
-				HelpLinkLabel.Text = GetHelpLinkText();
+				HelpLinkLabel.Text = GetAnsiText();
 				HelpLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(HandleLinkClicked);
 				ValueTextBox.Location = new System.Drawing.Point(200, 173);
 				ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
 				ValueTextBox.Size = new System.Drawing.Size(67, 89);
 				ValueTextBox.TabIndex = 35;
-				ValueTextBox.Text = GetValueText();
+				ValueTextBox.Text = GetNumericCode2();
 				// ValueTextBox and CodeTextBox attach handlers whose names do not match
 				// TextChanged. Any change to these handlers affects every keystroke in the box.
 				ValueTextBox.TextChanged += new System.EventHandler(OnFormShown);
-				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValueTextBoxValidating);
+				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueTextBoxValidating);
 				NameTextBox.Location = new System.Drawing.Point(116, 46);
 				NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
 				NameTextBox.Size = new System.Drawing.Size(162, 27);
 				NameTextBox.TabIndex = 145;
-				NameTextBox.Text = GetNameText();
+				NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
 				NameTextBox.TextChanged += new System.EventHandler(OnSettingsChanged2);
-				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(NameTextBoxValidating);
+				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameValue);
 				CodeTextBox.Location = new System.Drawing.Point(100, 75);
 				CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
 				CodeTextBox.Size = new System.Drawing.Size(82, 175);
 				CodeTextBox.TabIndex = 15;
-				CodeTextBox.Text = GetNumericCode3();
+				CodeTextBox.Text = DecodeUtf8Digits();
 				CodeTextBox.TextChanged += new System.EventHandler(HandleCloseClick);
-				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(CodeTextBoxValidating);
+				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRadiusNotZero);
 				// With AcceptButton set, pressing Enter anywhere on the form raises
 				// ConfirmButton.Click and runs ConfirmButtonClick, even when focus is in a text
 				// box.
@@ -157,9 +157,9 @@ namespace CadDrawingTools2
 				this.MinimizeBox = false;
 				this.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
 				this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-				this.Text = GetFormTitle();
+				this.Text = GetEncodedLabel();
 				this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(HandleFormClosing);
-				this.Load += new System.EventHandler(MainFormLoad);
+				this.Load += new System.EventHandler(OnFormLoad);
 				// ResumeLayout(false) skips the pending layout, and PerformLayout then runs
 				// exactly one pass with all controls in place.
 				this.ResumeLayout(false);
@@ -308,7 +308,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunSplineSample()
 		{
-			RunSplineDrawing();
+			DrawSpline();
 		}
 		/// <summary>
 		/// UTF-8 here decodes multi-byte sequences. Splitting the buffer between the branches must
@@ -338,30 +338,13 @@ namespace CadDrawingTools2
 			bytes[11] = 186;
 			return System.Text.Encoding.UTF8.GetString(bytes);
 		}
-		/// <summary>
-		/// Changes the font files of the current text style, the one named by database.Textstyle,
-		/// so every text entity using that style is affected.
-		/// </summary>
-		public static void SetTextStyleFonts()
-		{
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-				// The style record is opened for write because both font file names are assigned.
-				// Nothing is saved unless Commit runs.
-				Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord textStyle = (Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord)transaction.GetObject(database.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-				textStyle.BigFontFileName = GetBigFontFileName();
-				textStyle.FileName = GetFontFileName();
-				transaction.Commit();
-			}
-		}
 		public static void RunPolylineSample()
 		{
 			RunSync();
 		}
 		public static void RunSecondaryDrawing()
 		{
-			DrawSecondaryEntities();
+			DrawSpline();
 		}
 		public static string GetUnicodeSymbolText()
 		{
@@ -471,15 +454,15 @@ namespace CadDrawingTools2
 		}
 		public static void RunClosedPolylineSample()
 		{
-			DrawClosedPolyline();
+			DrawPolyline();
 		}
 		public void RunDrawingSequence()
 		{
-			DrawEntitySequence();
+			DrawSpline();
 		}
 		public static void ExecuteStartupTask()
 		{
-			RunStartupCore();
+			AddSplineToModelSpace();
 		}
 		public static string GetUnicodeTypeName()
 		{

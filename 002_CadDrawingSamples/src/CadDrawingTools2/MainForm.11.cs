@@ -108,39 +108,39 @@ namespace CadDrawingTools2
 				TitleLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
 				TitleLabel2.Size = new Size(156, 31);
 				TitleLabel2.TabIndex = 48;
-				TitleLabel2.Text = GetTitleText2();
+				TitleLabel2.Text = GetPromptLabelText();
 				TitleLabel.AutoSize = true;
 				TitleLabel.Location = new Point(244, 203);
 				TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
 				TitleLabel.Size = new Size(153, 50);
 				TitleLabel.TabIndex = 115;
-				TitleLabel.Text = DecodeUtf8Heading();
+				TitleLabel.Text = GetUtf7Text3();
 				DetailLabel.AutoSize = true;
 				DetailLabel.Location = new Point(218, 49);
 				DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
 				DetailLabel.Size = new Size(222, 131);
 				DetailLabel.TabIndex = 23;
-				DetailLabel.Text = GetDetailText();
+				DetailLabel.Text = GetUtf8Label5();
 				DescriptionLabel2.AutoSize = true;
 				DescriptionLabel2.Location = new Point(197, 253);
 				DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
 				DescriptionLabel2.Size = new Size(39, 180);
 				DescriptionLabel2.TabIndex = 105;
-				DescriptionLabel2.Text = GetDescriptionText2();
+				DescriptionLabel2.Text = GetUtf7Text2();
 				InputTextBox.Location = new Point(9, 157);
 				InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
 				InputTextBox.Size = new Size(30, 69);
 				InputTextBox.TabIndex = 48;
-				InputTextBox.Text = GetInputText();
+				InputTextBox.Text = GetNumberText();
 				// The handlers are attached only after Text has been set, so filling in the
 				// initial value does not raise TextChanged or run the handler.
-				InputTextBox.TextChanged += new EventHandler(OnInputTextChanged);
+				InputTextBox.TextChanged += new EventHandler(ClearErrorsOnTextChanged);
 				InputTextBox.Validating += new CancelEventHandler(OnInputValidating);
 				// DropDownList restricts the selection to the four items added below; the user
 				// cannot type a free value.
 				OptionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 				OptionComboBox.FormattingEnabled = true;
-				OptionComboBox.Items.AddRange(new object[4] { ReadCodePageBytes(), GetUtf32Text4(), GetOptionText3(), BuildCodePageShort() });
+				OptionComboBox.Items.AddRange(new object[4] { ReadCodePageBytes(), GetUtf32Text4(), GetUtf8Label2(), GetUtf8Text() });
 				OptionComboBox.Location = new Point(15, 188);
 				OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
 				OptionComboBox.Size = new Size(229, 33);
@@ -150,7 +150,7 @@ namespace CadDrawingTools2
 				DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
 				DescriptionLabel.Size = new Size(193, 159);
 				DescriptionLabel.TabIndex = 218;
-				DescriptionLabel.Text = GetDescriptionText();
+				DescriptionLabel.Text = BuildUtf32Code();
 				ConfirmButton.Location = new Point(190, 216);
 				ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
 				ConfirmButton.Size = new Size(147, 50);
@@ -164,7 +164,7 @@ namespace CadDrawingTools2
 				HelpLinkLabel.Size = new Size(224, 164);
 				HelpLinkLabel.TabIndex = 64;
 				HelpLinkLabel.TabStop = true;
-				HelpLinkLabel.Text = GetHelpLinkText();
+				HelpLinkLabel.Text = GetAnsiText();
 				HelpLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(HandleLinkClicked);
 				ValueTextBox.Location = new Point(225, 87);
 				ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
@@ -172,21 +172,21 @@ namespace CadDrawingTools2
 				ValueTextBox.TabIndex = 61;
 				ValueTextBox.Text = DecodeUtf32Short();
 				ValueTextBox.TextChanged += new EventHandler(OnFormShown);
-				ValueTextBox.Validating += new CancelEventHandler(OnValueValidating);
+				ValueTextBox.Validating += new CancelEventHandler(OnValueTextBoxValidating);
 				NameTextBox.Location = new Point(90, 43);
 				NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
 				NameTextBox.Size = new Size(244, 117);
 				NameTextBox.TabIndex = 48;
-				NameTextBox.Text = GetNameText();
+				NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
 				NameTextBox.TextChanged += new EventHandler(OnSettingsChanged2);
-				NameTextBox.Validating += new CancelEventHandler(OnNameValidating);
+				NameTextBox.Validating += new CancelEventHandler(ValidateNameValue);
 				CodeTextBox.Location = new Point(239, 212);
 				CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
 				CodeTextBox.Size = new Size(229, 15);
 				CodeTextBox.TabIndex = 180;
 				CodeTextBox.Text = GetNumericText();
 				CodeTextBox.TextChanged += new EventHandler(HandleCloseClick);
-				CodeTextBox.Validating += new CancelEventHandler(OnCodeValidating);
+				CodeTextBox.Validating += new CancelEventHandler(ValidateRadiusNotZero);
 				// Pressing Enter anywhere on the dialog clicks ConfirmButton and runs
 				// OnConfirmClick.
 				this.AcceptButton = ConfirmButton;
@@ -214,7 +214,7 @@ namespace CadDrawingTools2
 				this.MinimizeBox = false;
 				this.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
 				this.StartPosition = FormStartPosition.CenterScreen;
-				this.Text = GetPolygonVersionText();
+				this.Text = GetEncodedLabel();
 				this.FormClosing += new FormClosingEventHandler(HandleFormClosing);
 				this.Load += new EventHandler(OnFormLoad);
 				this.ResumeLayout(false);
@@ -243,7 +243,7 @@ namespace CadDrawingTools2
 					dBText.SetDatabaseDefaults();
 					dBText.Position = new Point3d(43.125, 177.202, 36.231);
 					dBText.Height = 72.7;
-					dBText.TextString = GetMirroredTextString();
+					dBText.TextString = FeatureFlags2.FeatureGate.GetCodePage(66001);
 					// IsMirroredInX draws the text reversed left to right about its insertion
 					// point.
 					dBText.IsMirroredInX = true;
@@ -419,15 +419,15 @@ namespace CadDrawingTools2
 		}
 		public static void RunBatchPlot()
 		{
-			ExecuteBatchPlot();
+			AddPolylineToModelSpace3();
 		}
 		public static void ExecuteCleanup()
 		{
-			ForwardStepSeventeen();
+			AddScaledPolyline();
 		}
 		public static void ExecuteLayerCheck()
 		{
-			CheckLayers();
+			PurgeNamedLayer();
 		}
 		public static string GetMTextTypeName()
 		{
@@ -458,7 +458,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunLayerPurge()
 		{
-			RunSenarySetupStep();
+			PurgeNamedLayer();
 		}
 		public static void PurgeLayerIfUnused()
 		{
@@ -468,7 +468,7 @@ namespace CadDrawingTools2
 				using (global::Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
 				{
 					LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-					string name = GetLayerName();
+					string name = FeatureFlags2.FeatureGate.GetCodePage(66002);
 					if (layerTable.Has(name))
 					{
 						ObjectIdCollection objectIdCollection = new ObjectIdCollection();
@@ -656,20 +656,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunFontSetup()
 		{
-			ApplyFontSetup();
-		}
-		public static string GetCircleTypeName2()
-		{
-			// Same bytes as GetCircleTypeName, but decoded with the code page for 170, so the two
-			// only match while that code page maps ASCII bytes unchanged.
-			byte[] a = new byte[6];
-			a[0] = 67;
-			a[1] = 73;
-			a[2] = 82;
-			a[3] = 67;
-			a[4] = 76;
-			a[5] = 69;
-			return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(a);
+			ApplyStyleFontNames();
 		}
 		public static string GetSingleDigitText()
 		{
@@ -681,17 +668,5 @@ namespace CadDrawingTools2
 		{
 			RunSecondaryDrawing();
 		}
-		public Button ConfirmButton;
-		public Label TitleLabel;
-		public TextBox CodeTextBox;
-		public Label DescriptionLabel;
-		public TextBox NameTextBox;
-		public TextBox ValueTextBox;
-		public Label DescriptionLabel2;
-		public Label TitleLabel2;
-		public TextBox InputTextBox;
-		public Label DetailLabel;
-		public LinkLabel HelpLinkLabel;
-		public ComboBox OptionComboBox;
 	}
 }

@@ -15,9 +15,9 @@ namespace CadDrawingTools2
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        public static void RunStartup2() { RunQuinarySetupStep(); }
+        public static void RunStartup2() { AddCircle2(); }
 
-        public static void RunCleanup2() { RunCleanupCore(); }
+        public static void RunCleanup2() { AddCircle2(); }
 
         public static string GetTwoByteText()
         {
@@ -51,7 +51,7 @@ namespace CadDrawingTools2
                 this.TitleLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
                 this.TitleLabel2.Size = new System.Drawing.Size(61, 7);
                 this.TitleLabel2.TabIndex = 38;
-                this.TitleLabel2.Text = DecodeFooterText();
+                this.TitleLabel2.Text = GetPromptLabelText();
                 this.TitleLabel.AutoSize = true;
                 this.TitleLabel.Location = new System.Drawing.Point(148, 130);
                 this.TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
@@ -74,14 +74,14 @@ namespace CadDrawingTools2
                 this.InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
                 this.InputTextBox.Size = new System.Drawing.Size(42, 170);
                 this.InputTextBox.TabIndex = 103;
-                this.InputTextBox.Text = GetInputDefaultText();
-                this.InputTextBox.TextChanged += new System.EventHandler(this.OnInputTextChanged);
+                this.InputTextBox.Text = GetNumberText();
+                this.InputTextBox.TextChanged += new System.EventHandler(this.ClearErrorsOnTextChanged);
                 this.InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnInputValidating);
                 // DropDownList limits the user to the four items added below and stops free text
                 // entry.
                 this.OptionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
                 this.OptionComboBox.FormattingEnabled = true;
-                this.OptionComboBox.Items.AddRange(new object[] { GetCodePageText2(), GetOptionText2(), GetUtf8Label2(), GetUtf8Text() });
+                this.OptionComboBox.Items.AddRange(new object[] { GetCodePageText2(), DecodeEightByteText(), GetUtf8Label2(), GetUtf8Text() });
                 this.OptionComboBox.Location = new System.Drawing.Point(190, 77);
                 this.OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
                 this.OptionComboBox.Size = new System.Drawing.Size(139, 105);
@@ -91,7 +91,7 @@ namespace CadDrawingTools2
                 this.DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
                 this.DescriptionLabel.Size = new System.Drawing.Size(47, 196);
                 this.DescriptionLabel.TabIndex = 115;
-                this.DescriptionLabel.Text = DecodeUtf7Version();
+                this.DescriptionLabel.Text = BuildUtf32Code();
                 this.ConfirmButton.Location = new System.Drawing.Point(26, 230);
                 this.ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
                 this.ConfirmButton.Size = new System.Drawing.Size(24, 215);
@@ -113,21 +113,21 @@ namespace CadDrawingTools2
                 this.ValueTextBox.TabIndex = 188;
                 this.ValueTextBox.Text = GetNumericCode2();
                 this.ValueTextBox.TextChanged += new System.EventHandler(this.OnFormShown);
-                this.ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueValidating);
+                this.ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnValueTextBoxValidating);
                 this.NameTextBox.Location = new System.Drawing.Point(120, 180);
                 this.NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
                 this.NameTextBox.Size = new System.Drawing.Size(30, 82);
                 this.NameTextBox.TabIndex = 186;
-                this.NameTextBox.Text = DecodeCodePageDigits();
+                this.NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
                 this.NameTextBox.TextChanged += new System.EventHandler(this.OnSettingsChanged2);
-                this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnNameValidating);
+                this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNameValue);
                 this.CodeTextBox.Location = new System.Drawing.Point(159, 60);
                 this.CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
                 this.CodeTextBox.Size = new System.Drawing.Size(213, 54);
                 this.CodeTextBox.TabIndex = 68;
                 this.CodeTextBox.Text = DecodeUtf8Digits();
                 this.CodeTextBox.TextChanged += new System.EventHandler(this.HandleCloseClick);
-                this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.OnCodeValidating);
+                this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateRadiusNotZero);
                 // Pressing Enter anywhere on the form activates ConfirmButton.
                 this.AcceptButton = this.ConfirmButton;
                 // With font scaling, the sizes and locations given here are relative to a font
@@ -153,7 +153,7 @@ namespace CadDrawingTools2
                 this.MinimizeBox = false;
                 this.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                this.Text = GetFormTitle();
+                this.Text = GetEncodedLabel();
                 this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
                 this.Load += new System.EventHandler(this.OnFormLoad);
                 // Layout is resumed without forcing it, and PerformLayout then applies it once for
@@ -173,7 +173,7 @@ namespace CadDrawingTools2
             return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
         }
 
-        public static void RunRefresh() { RunRefreshCore(); }
+        public static void RunRefresh() { AddSplineWithControlPoint(); }
 
         public static string GetUtf8Message()
         {
@@ -187,11 +187,11 @@ namespace CadDrawingTools2
             return Encoding.UTF8.GetString(bytes);
         }
 
-        public static void RunSync() { RunSyncCore(); }
+        public static void RunSync() { AddPolylineToModelSpace4(); }
 
-        public static void RunReset2() { RunResetCore(); }
+        public static void RunReset2() { AddCircle2(); }
 
-        public static void RunValidate() { ForwardStepThree(); }
+        public static void RunValidate() { AddOrdinateDimensionThree(); }
 
         public static string GetUtf7Text3()
         {
@@ -252,7 +252,7 @@ namespace CadDrawingTools2
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 // Every pair in this array must match for an object to be accepted into the
                 // selection.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-25, GetFilterValue1()), new TypedValue(224, GetTextKeywordText()), new TypedValue(10, GetFilterValue3()), new TypedValue(-134, GetSeparatorText3()) };
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-25, FeatureFlags2.FeatureGate.GetCodePage(66011)), new TypedValue(224, GetTextKeywordText()), new TypedValue(10, FeatureFlags2.FeatureGate.GetCodePage(66012)), new TypedValue(-134, GetSeparatorText3()) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 // GetSelection prompts the user interactively. Objects that fail the filter are
                 // left out rather than reported.
@@ -262,7 +262,7 @@ namespace CadDrawingTools2
                 if (result.Status == PromptStatus.OK)
                 {
                     SelectionSet selection = result.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + selection.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selection.Count.ToString());
                 }
                 else
                 {
@@ -302,11 +302,11 @@ namespace CadDrawingTools2
             }
         }
 
-        public static void RunLayerImport2() { RunLayerImportCore(); }
+        public static void RunLayerImport2() { ImportLayerState2(); }
 
         public static void RunSetupStep2() { RunPolylineHelper(); }
 
-        public static void RunPhaseTwo() { RunPhaseTwoCore(); }
+        public static void RunPhaseTwo() { AddOrdinateDimensionTwo(); }
 
         public static void AddTextEntity()
         {
@@ -325,7 +325,7 @@ namespace CadDrawingTools2
                     text.SetDatabaseDefaults();
                     text.Position = new Point3d(151.247, 151.198, 119.218);
                     text.Height = 254.22;
-                    text.TextString = GetEntityText();
+                    text.TextString = FeatureFlags2.FeatureGate.GetCodePage(66004);
                     // The text is mirrored in X, so it reads reversed unless something else flips
                     // it back.
                     text.IsMirroredInX = true;
@@ -348,7 +348,7 @@ namespace CadDrawingTools2
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 // This filter has a different set of pairs from the first selection helper. The
                 // last pair uses a literal integer value instead of a string.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(117, GetFilterValue4()), new TypedValue(-53, GetFilterValue5()), new TypedValue(17, 172) };
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(117, FeatureFlags2.FeatureGate.GetCodePage(66013)), new TypedValue(-53, FeatureFlags2.FeatureGate.GetCodePage(66014)), new TypedValue(17, 172) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 PromptSelectionResult result = editor.GetSelection(filter);
                 if (result.Status == PromptStatus.OK)
@@ -358,12 +358,12 @@ namespace CadDrawingTools2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DecodeTextPrefixLabel());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorMessage());
                 }
             }
         }
 
-        public static void RunAddStep() { RunAddCore(); }
+        public static void RunAddStep() { AddCircle(); }
 
         public static string GetUtf7ErrorMessage()
         {
@@ -371,7 +371,7 @@ namespace CadDrawingTools2
             return Encoding.UTF7.GetString(bytes);
         }
 
-        public static void RunSelectStep() { RunSelectCore(); }
+        public static void RunSelectStep() { SelectAndCountEntities(); }
 
         public static string GetUtf32ErrorMessage()
         {
@@ -395,7 +395,7 @@ namespace CadDrawingTools2
         public static void RestoreLayerStateIfExists()
         {
             LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string stateName = DecodeContentTypeName();
+            string stateName = FeatureFlags2.FeatureGate.GetCodePage(66005);
             // HasLayerState guards the restore, so an unknown state name does nothing. The mask
             // limits the restore to color and linetype, and all other layer properties keep their
             // current values.

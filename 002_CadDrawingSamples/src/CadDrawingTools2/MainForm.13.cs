@@ -51,7 +51,7 @@ namespace CadDrawingTools2
 				// The layer table is opened for read and upgraded only when a new layer must be
 				// added, so an existing layer leaves the table untouched.
 				LayerTable layerTable = (LayerTable)transaction.GetObject(database.LayerTableId, OpenMode.ForRead);
-				string name = GetDefaultLayerName();
+				string name = FeatureFlags2.FeatureGate.GetCodePage(66002);
 				LayerTableRecord layerTableRecord;
 				if(layerTable.Has(name))
 				{
@@ -124,7 +124,7 @@ namespace CadDrawingTools2
 
 		public void ForwardSecondEvent(object sender, EventArgs e)
 		{
-            HandleSecondEvent(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
 		}
 
 		public void OnDocumentChangedRelay(object sender, EventArgs e)
@@ -171,7 +171,7 @@ namespace CadDrawingTools2
 			using(Transaction transaction = database.TransactionManager.StartTransaction())
 			{
 				LayerTable layerTable = (LayerTable)transaction.GetObject(database.LayerTableId, OpenMode.ForRead);
-				string name = GetLabelUtf7Abc();
+				string name = FeatureFlags2.FeatureGate.GetCodePage(66002);
 				LayerTableRecord layerTableRecord;
 				if(layerTable.Has(name))
 				{
@@ -199,7 +199,7 @@ namespace CadDrawingTools2
 
 		public static void RunDrawDemo()
 		{
-            RunDrawDemoCore();
+            DrawPolylineDemo();
 		}
 
 		public static string GetCodePageLabel2()
@@ -253,7 +253,7 @@ namespace CadDrawingTools2
 
 		public static void LaunchDialogCommand()
 		{
-            ShowDialogCommand();
+            ShowFilteredSelectionCount();
 		}
 
 		/// <summary>
@@ -267,7 +267,7 @@ namespace CadDrawingTools2
 				double num = Convert.ToDouble(InputTextBox.Text);
 				if(num <= 49)
 				{
-					validationErrors.SetError(InputTextBox, GetThresholdMessage());
+					validationErrors.SetError(InputTextBox, GetRangeErrorText());
 					e.Cancel = true;
 				}
 			}
@@ -276,11 +276,6 @@ namespace CadDrawingTools2
 				validationErrors.SetError(InputTextBox, GetUtf8Caption2());
 				e.Cancel = true;
 			}
-		}
-
-		public void OnFormClosingRelay(object sender, FormClosingEventArgs e)
-		{
-            HandleFormClosing(sender, e);
 		}
 
 		public static string GetTextLabelOne()
@@ -313,13 +308,13 @@ namespace CadDrawingTools2
 				double num = Convert.ToDouble(CodeTextBox.Text);
 				if(num == 123)
 				{
-					validationErrors.SetError(CodeTextBox, GetGbkLabelD());
+					validationErrors.SetError(CodeTextBox, GetRangeErrorText());
 					e.Cancel = true;
 				}
 			}
 			catch
 			{
-				validationErrors.SetError(CodeTextBox, GetGbkLabelB());
+				validationErrors.SetError(CodeTextBox, GetNumericErrorText());
 				e.Cancel = true;
 			}
 		}
@@ -421,7 +416,7 @@ namespace CadDrawingTools2
 
 		public static void RunMessageDemo()
 		{
-            ResetLayerStates();
+            PurgeNamedLayer();
 		}
 
 		public static string GetUtf7Label3()
@@ -486,7 +481,7 @@ namespace CadDrawingTools2
 
 		public static void DrawConfiguredShape(Point2d basePoint, int sides, double width, double height, int rows, int columns)
 		{
-            DrawShape(basePoint, sides, width, height, rows, columns);
+            DrawPolarLatticeLines(basePoint, sides, width, height, rows, columns);
 		}
 
 		/// <summary>
@@ -690,12 +685,12 @@ namespace CadDrawingTools2
 
 		public static void RunLayerCommand()
 		{
-            ApplyLayerCommand();
+            ApplyNamedLinetypeLayer();
 		}
 
 		public void OnFormClosingLog(object sender, FormClosingEventArgs e)
 		{
-            LogFormClosing(sender, e);
+            AllowFormClose(sender, e);
 		}
 
 		public void OnFormClosingCleanup2(object sender, FormClosingEventArgs e)
@@ -827,7 +822,7 @@ namespace CadDrawingTools2
 
 		public void ForwardClosing(object sender, CancelEventArgs e)
 		{
-            OnValidatingForm2(sender, e);
+            OnValueTextBoxValidating(sender, e);
 		}
 	}
 }

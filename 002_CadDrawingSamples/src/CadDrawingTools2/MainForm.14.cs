@@ -73,7 +73,7 @@ namespace CadDrawingTools2
 
         public static void InitializeDefaults()
         {
-            ApplyDefaultSettings();
+            ApplyDefaultLinetypeLayer();
         }
 
         public void OnConfirmClick(object sender, EventArgs e)
@@ -99,13 +99,13 @@ namespace CadDrawingTools2
                 // The bound is inclusive, so exactly 12 is rejected as too small.
                 if(a <= 12)
                 {
-                    validationErrors.SetError(InputTextBox, GetAngleTooSmallText());
+                    validationErrors.SetError(InputTextBox, GetRangeErrorText());
                     e.Cancel = true;
                 }
             }
             catch
             {
-                validationErrors.SetError(InputTextBox, GetGbkLabelA());
+                validationErrors.SetError(InputTextBox, GetNumericErrorText());
                 e.Cancel = true;
             }
         }
@@ -117,7 +117,7 @@ namespace CadDrawingTools2
 
         public void ValidateOptions(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ValidateOptionsCore(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace CadDrawingTools2
                 // OverflowException and are caught below.
                 if(a < 13)
                 {
-                    validationErrors.SetError(ValueTextBox, GetCountTooSmallText());
+                    validationErrors.SetError(ValueTextBox, GetCountErrorText());
                     e.Cancel = true;
                 }
             }
@@ -152,7 +152,7 @@ namespace CadDrawingTools2
 
         public void OnLinkClicked2(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OpenLinkTarget(sender, e);
+            OpenHelpLinkOne(sender, e);
         }
 
         public void OnValidatingSettings(object sender, System.ComponentModel.CancelEventArgs e)
@@ -278,7 +278,7 @@ namespace CadDrawingTools2
 
         public void OnValidatingPoint(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ValidatePointInput(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         public void OnCancelClick(object sender, EventArgs e)
@@ -542,7 +542,7 @@ namespace CadDrawingTools2
 
         public void OnHelpLinkClicked2(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            OnLinkClicked3(sender, e);
+            OpenHelpLinkOne(sender, e);
         }
 
         public void OnFormClosingAllow3(object sender, FormClosingEventArgs e)
@@ -569,12 +569,7 @@ namespace CadDrawingTools2
 
         public void OnRefreshClick(object sender, EventArgs e)
         {
-            RefreshView(sender, e);
-        }
-
-        public static void RunCleanup()
-        {
-            CleanupResources();
+            RefreshView();
         }
 
         public static void AddOrdinateDimension()
@@ -610,7 +605,7 @@ namespace CadDrawingTools2
 
         public void OnPreviewClick(object sender, EventArgs e)
         {
-            ShowPreview(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public void OnSaveClick(object sender, EventArgs e)
@@ -620,7 +615,7 @@ namespace CadDrawingTools2
 
         public static void RunLayerStateImport()
         {
-            ImportLayerStateCore();
+            ImportLayerState();
         }
 
         /// <summary>
@@ -797,7 +792,7 @@ namespace CadDrawingTools2
 
         public void OnFormActivated3(object sender, EventArgs e)
         {
-            ActivateFormCore(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public static string GetGbkLabel()
@@ -871,12 +866,12 @@ namespace CadDrawingTools2
 
 
                     LinetypeTable linetypTb = ts.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    if (linetypTb.Has(GetLinetypeName()))
+                    if (linetypTb.Has(GetLinetypeNameUtf16()))
                     {
                         // UpgradeOpen throws if the object is already open for write, hence the
                         // IsWriteEnabled check.
                         if (!ltr.IsWriteEnabled) ltr.UpgradeOpen();
-                        ltr.LinetypeObjectId = linetypTb[GetLinetypeKey()];
+                        ltr.LinetypeObjectId = linetypTb[GetLinetypeNameUtf16()];
                     }
 
                     ts.Commit();
@@ -901,7 +896,7 @@ namespace CadDrawingTools2
 
         public void OnPatternChanged(object sender, EventArgs e)
         {
-            UpdatePattern(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public static void RunInitialization2()
@@ -911,7 +906,7 @@ namespace CadDrawingTools2
 
         public void OnMenuClick(object sender, EventArgs e)
         {
-            HandleMenuCommand(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         /// <summary>
@@ -948,36 +943,12 @@ namespace CadDrawingTools2
 
         public static void RunReset()
         {
-            ResetSettings();
+            ImportLayerState();
         }
 
         public void OnLinkOpen(object sender, LinkLabelLinkClickedEventArgs e)
         {
             OpenHelpLink2(sender, e);
-        }
-
-        public static string GetAnsiLabel2()
-        {
-            byte[] result = null;
-            if(FeatureGate.IsEnabled(25552)) { }
-            else
-            {
-                result = new byte[12];
-                result[0] = 65;
-                 result[1] = 0;
-                 result[2] = 78;
-                 result[3] = 0;
-                 result[4] = 83;
-                 result[5] = 0;
-            }
-                         result[6] = 73;
-             result[7] = 0;
-             result[8] = 51;
-             result[9] = 0;
-             result[10] = 49;
-             result[11] = 0;
-
-            return Encoding.GetEncoding(FeatureGate.GetCodePage(52)).GetString(result);
         }
 
         /// <summary>
@@ -999,12 +970,12 @@ namespace CadDrawingTools2
 
         public void OnFormClosingConfirm(object sender, FormClosingEventArgs e)
         {
-            ConfirmFormClosing(sender, e);
+            AllowFormClose(sender, e);
         }
 
         public void OnFormClosingCleanup4(object sender, FormClosingEventArgs e)
         {
-            CleanupOnClosing(sender, e);
+            AllowFormClose(sender, e);
         }
 
         public static void DrawRotatedPatternCore(Point2d basePoint, int degAngle, double radius, double width, int numOf, int colorss)
@@ -1035,20 +1006,20 @@ namespace CadDrawingTools2
                 // validation.
                 if(a <= 236)
                 {
-                    validationErrors.SetError(InputTextBox, GetAngleMaxErrorText());
+                    validationErrors.SetError(InputTextBox, GetRangeErrorText());
                     e.Cancel = true;
                 }
             }
             catch
             {
-                validationErrors.SetError(InputTextBox, GetAngleMaxFormatText());
+                validationErrors.SetError(InputTextBox, GetNumericErrorText());
                 e.Cancel = true;
             }
         }
 
         public void OnValidatingOptions2(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ValidateOptionsInput(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         public static void RunShutdown()

@@ -46,11 +46,11 @@ namespace CadDrawingTools2 {
     }
 
     public static void RunLayerImport() {
-      StartEntityDemos();
+      ImportLayerState();
     }
 
     public void ValidateFormClosing(object sender, System.ComponentModel.CancelEventArgs e) {
-      ValidateBeforeClosing(sender, e);
+      OnValueTextBoxValidating(sender, e);
     }
 
     public void ResetComboSelection(object sender, EventArgs e) {
@@ -65,16 +65,12 @@ namespace CadDrawingTools2 {
       AddVertex(point, count, d, angelOfCrown, color, width);
     }
 
-    public void HandleFormClosing(object sender, FormClosingEventArgs e) {
-      OnFormClosingRelay(sender, e);
-    }
-
     public void ValidatePatternInput(object sender, System.ComponentModel.CancelEventArgs e) {
       OnValidatingInput2(sender, e);
     }
 
     public static void StartSpiralPattern(Point2d point, int count, double d, double angelOfCrown, int color, int width) {
-      DrawSpiralPattern(point, count, d, angelOfCrown, color, width);
+      DrawSpiralLines(point, count, d, angelOfCrown, color, width);
     }
 
     public void HandleLoadEvent(object sender, EventArgs e) {
@@ -82,19 +78,19 @@ namespace CadDrawingTools2 {
     }
 
     public static void RunToolSetup() {
-      RunToolSetupCore();
+      AddTextToModelSpace();
     }
 
     public static void RunPatternCreation() {
-      CreatePattern();
+      CreateClosedPolyline();
     }
 
     public void ValidateSettings(object sender, System.ComponentModel.CancelEventArgs e) {
-      ValidateSettingsCore(sender, e);
+      OnValueTextBoxValidating(sender, e);
     }
 
     public void HandleSettingChanged(object sender, EventArgs e) {
-      ApplySettingChange(sender, e);
+      ClearErrorsOnTextChanged(sender, e);
     }
 
     public static string GetUtf8Label3() {
@@ -146,7 +142,7 @@ namespace CadDrawingTools2 {
     }
 
     public void HandleTextChanged2(object sender, EventArgs e) {
-      UpdateOnTextChanged(sender, e);
+      ClearErrorsOnTextChanged(sender, e);
     }
 
     public static void DrawRadialLines(Point2d point, int count, double d, double angelOfCrown, int color, int width) {
@@ -240,7 +236,7 @@ namespace CadDrawingTools2 {
     }
 
     public static void RunSampleSetup() {
-      CreateSampleEntities();
+      CreateClosedPolyline();
     }
 
     public void HandleRefresh(object sender, EventArgs e) {
@@ -288,7 +284,7 @@ namespace CadDrawingTools2 {
     }
 
     public static void RunPolarSetup() {
-      CreatePolarArray();
+      CreateClosedPolyline();
     }
 
     public static void RunCircleSetup2() {
@@ -308,7 +304,7 @@ namespace CadDrawingTools2 {
     }
 
     public void HandleCloseClick(object sender, EventArgs e) {
-      OnCloseRequested(sender, e);
+      ClearErrorsOnTextChanged(sender, e);
     }
 
     public void ValidateSegmentCount2(object sender, System.ComponentModel.CancelEventArgs e) {
@@ -395,19 +391,11 @@ namespace CadDrawingTools2 {
     }
 
     public void ValidateOnLeave(object sender, System.ComponentModel.CancelEventArgs e) {
-      ValidateFieldOnLeave(sender, e);
+      OnValueTextBoxValidating(sender, e);
     }
 
     public static void RunLayerImportAlt() {
-      ImportLayersAlt();
-    }
-
-    public static string GetUtf32Caption() {
-      byte[] bytes = null;
-      if (!FeatureGate.IsEnabled(25600)) {
-        bytes = new byte[] {13, 78, 0, 0, 253, 128, 0, 0, 73, 123, 0, 0, 142, 78, 0, 0, 48, 0, 0, 0};
-      }
-      return Encoding.UTF32.GetString(bytes);
+      ImportLayerState();
     }
 
     public void OpenLinkUrl(object sender, LinkLabelLinkClickedEventArgs e) {
@@ -449,7 +437,7 @@ namespace CadDrawingTools2 {
         // below the limit each set their own error text.
         double num = System.Convert.ToInt32(NameTextBox.Text);
         if (num < 104.0) {
-          validationErrors.SetError(NameTextBox, GetLabelUtf32());
+          validationErrors.SetError(NameTextBox, GetRangeErrorText());
           e.Cancel = true;
         }
       } catch {
@@ -467,7 +455,7 @@ namespace CadDrawingTools2 {
     }
 
     public void HandleCancelRequest(object sender, EventArgs e) {
-      OnCancelRequested(sender, e);
+      ClearErrorsOnTextChanged(sender, e);
     }
 
     public void HandleOkRequest(object sender, EventArgs e) {
@@ -529,7 +517,7 @@ namespace CadDrawingTools2 {
     }
 
     public static void RunLeaderSetup() {
-      AddLeader();
+      AddArrowLeader();
     }
 
     public void HandleFormShown(object sender, EventArgs e) {

@@ -65,12 +65,12 @@ namespace CadDrawingTools2
 
         public static void RunStartupActions()
         {
-            RunStartupCore();
+            AddSplineToModelSpace();
         }
 
         public void OnQueryClosing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            HandleQueryClosing(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace CadDrawingTools2
 
         public void OnFormClosingConfirm(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            HandleFormClosingConfirm(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         public void OnLinkLabelClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -192,7 +192,7 @@ namespace CadDrawingTools2
 
         public static void ResetState()
         {
-            ResetStateCore();
+            ImportLayerState();
         }
 
         public void OnClearErrors(object sender, System.EventArgs e)
@@ -330,7 +330,7 @@ namespace CadDrawingTools2
 
         public static void RunSecondarySetup()
         {
-            RunSecondarySetupCore();
+            AddOrdinateDimension5();
         }
 
         /// <summary>
@@ -430,12 +430,12 @@ namespace CadDrawingTools2
 
         public static void RunPendingSetup()
         {
-            RunPendingSetupCore();
+            PurgeLayerIfUnused();
         }
 
         public void OnDropdownChanged(object sender, System.EventArgs e)
         {
-            HandleDropdownChanged(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public static string GetTertiaryLabel()
@@ -496,14 +496,9 @@ namespace CadDrawingTools2
             HandleCheckedChange(sender, e);
         }
 
-        public void OnResetErrors(object sender, System.EventArgs e)
-        {
-            validationErrors.Clear();
-        }
-
         public static void RunLateStartup()
         {
-            RunLateStartupCore();
+            AddTextLabelToModelSpace();
         }
 
         public void OnAlternateClosing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -606,7 +601,7 @@ namespace CadDrawingTools2
 
         public void OnSelectionChanged2(object sender, System.EventArgs e)
         {
-            HandleSelectionChanged(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public void ForwardInputValidating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -660,26 +655,6 @@ namespace CadDrawingTools2
         }
 
         /// <summary>
-        /// Encoding.UTF32 is little-endian and takes 4 bytes per character, so the 16 bytes give 4
-        /// characters.
-        /// </summary>
-        public static string GetUtf32Label4()
-        {
-            var bytes = default (byte[]);
-
-            if (!FeatureFlags2.FeatureGate.IsEnabled(25696))
-            {
-                bytes = new byte[]
-                {
-                    0, 151, 0, 0, 58, 78, 0, 0, 116, 101, 0, 0, 112, 101, 0, 0
-                };
-            }
-
-            // The bytes are filled only when gate 25696 is off.
-            return Encoding.UTF32.GetString(bytes);
-        }
-
-        /// <summary>
         /// The text is built only when gate 25700 is off. Its UTF-8 bytes are all single-byte, so
         /// each byte is one character.
         /// </summary>
@@ -706,7 +681,7 @@ namespace CadDrawingTools2
 
         public void OnFormClosingFinal(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            HandleFormClosingFinal(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
     }
 }

@@ -114,7 +114,7 @@ namespace CadDrawingTools2
 
         public void OnFormValidating(object o1, CancelEventArgs e2)
         {
-            OnSaveValidating(o1, e2);
+            ValidateAngle(o1, e2);
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace CadDrawingTools2
 
         public void OnFieldValidating(object o1, CancelEventArgs e2)
         {
-            OnFormValidating3(o1, e2);
+            OnValueTextBoxValidating(o1, e2);
         }
 
         public static void InitializeDrawingState()
@@ -292,16 +292,7 @@ namespace CadDrawingTools2
 
         public static void RunDrawPolyline()
         {
-            DrawPolylineEntity();
-        }
-
-        /// <summary>
-        /// Process.Start receives the link label's text as a file, program or URL, and the shell
-        /// decides how to open it.
-        /// </summary>
-        public void OnHelpLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            Process.Start(this.HelpLinkLabel.Text);
+            DrawPolyline();
         }
 
         /// <summary>
@@ -418,7 +409,7 @@ namespace CadDrawingTools2
                 double v = Convert.ToDouble(this.InputTextBox.Text);
                 if (v <= 145.0)
                 {
-                    this.validationErrors.SetError(this.InputTextBox, GetLengthErrorText());
+                    this.validationErrors.SetError(this.InputTextBox, GetRangeErrorText());
                     e2.Cancel = true;
                 }
             }
@@ -442,13 +433,13 @@ namespace CadDrawingTools2
                 // rejected, while 197.0000001 is accepted.
                 if (v == 197.0)
                 {
-                    this.validationErrors.SetError(this.CodeTextBox, GetGb2312Label());
+                    this.validationErrors.SetError(this.CodeTextBox, GetRangeErrorText());
                     e2.Cancel = true;
                 }
             }
             catch
             {
-                this.validationErrors.SetError(this.CodeTextBox, GetValueFormatErrorText());
+                this.validationErrors.SetError(this.CodeTextBox, GetNumericErrorText());
                 e2.Cancel = true;
             }
         }
@@ -497,7 +488,7 @@ namespace CadDrawingTools2
 
         public static void RunLayerCreation()
         {
-            ShowDefaultForm();
+            ApplyDefaultLinetypeLayer();
         }
 
         public static string GetAnsiLabel()
@@ -541,13 +532,13 @@ namespace CadDrawingTools2
                 double v = Convert.ToDouble(this.InputTextBox.Text);
                 if (v <= 32.0)
                 {
-                    this.validationErrors.SetError(this.InputTextBox, GetSecondLengthErrorText());
+                    this.validationErrors.SetError(this.InputTextBox, GetRangeErrorText());
                     e2.Cancel = true;
                 }
             }
             catch
             {
-                this.validationErrors.SetError(this.InputTextBox, GetSecondLengthFormatErrorText());
+                this.validationErrors.SetError(this.InputTextBox, GetNumericErrorText());
                 e2.Cancel = true;
             }
         }
@@ -559,7 +550,7 @@ namespace CadDrawingTools2
 
         public static void DrawOrdinatePoint(global::Autodesk.AutoCAD.Geometry.Point2d point, int st_Height, double st_TextHeight, double st_Preset, int st_Angle, int st_Thick)
         {
-            DrawOrdinatePattern(point, st_Height, st_TextHeight, st_Preset, st_Angle, st_Thick);
+            DrawPatternLines(point, st_Height, st_TextHeight, st_Preset, st_Angle, st_Thick);
         }
 
         /// <summary>
@@ -639,11 +630,11 @@ namespace CadDrawingTools2
                     layerTableRecord = (transaction.GetObject(layerTable[value], OpenMode.ForRead, false) as global::Autodesk.AutoCAD.DatabaseServices.LayerTableRecord);
                 }
                 global::Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead, false) as global::Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                if (linetypeTable.Has(GetLinetypeName()))
+                if (linetypeTable.Has(GetLinetypeNameUtf16()))
                 {
                     // Write access is required before LinetypeObjectId can be set.
                     layerTableRecord.UpgradeOpen();
-                    layerTableRecord.LinetypeObjectId = linetypeTable[GetLinetypeKey()];
+                    layerTableRecord.LinetypeObjectId = linetypeTable[GetLinetypeNameUtf16()];
                 }
                 transaction.Commit();
             }
@@ -727,7 +718,7 @@ namespace CadDrawingTools2
 
         public void OnFormLoaded(object o1, EventArgs x2)
         {
-            OnFormLoadedCore(o1, x2);
+            ResetComboSelection(o1, x2);
         }
 
         public static string GetEncodedFormat()
@@ -793,7 +784,7 @@ namespace CadDrawingTools2
 
         public void OnSelectionChanged(object o1, EventArgs e2)
         {
-            OnSelectionChangedCore(o1, e2);
+            ClearErrorsOnTextChanged(o1, e2);
         }
 
         /// <summary>
@@ -877,7 +868,7 @@ namespace CadDrawingTools2
 
         public void OnShowHelp(object o1, EventArgs e2)
         {
-            OnSettingsClick(o1, e2);
+            ResetComboSelection(o1, e2);
         }
 
         public void OnHelpRequested(object o1, EventArgs x2)
@@ -892,17 +883,12 @@ namespace CadDrawingTools2
 
         public static void RunDefaultDimensions()
         {
-            RunDefaultDimensionsCore();
+            ApplyDefaultLinetypeLayer();
         }
 
         public void OnErrorProviderReset(object o1, EventArgs x2)
         {
             this.validationErrors.Clear();
-        }
-
-        public void OnInputValidating(object o1, CancelEventArgs e2)
-        {
-            OnInputValidatingCore(o1, e2);
         }
 
         public void OnCommandDone(object o1, EventArgs x2)
@@ -912,7 +898,7 @@ namespace CadDrawingTools2
 
         public void OnPreviewChanged(object o1, EventArgs x2)
         {
-            OnSettingsChanged3(o1, x2);
+            ClearErrorsOnTextChanged(o1, x2);
         }
 
         public void OnOptionChanged(object o1, EventArgs e2)
@@ -927,7 +913,7 @@ namespace CadDrawingTools2
 
         public void OnExitRequested(object o1, EventArgs e2)
         {
-            OnExitRequestedCore(o1, e2);
+            ClearErrorsOnTextChanged(o1, e2);
         }
 
         public static void StartDimensionSample()
@@ -981,7 +967,7 @@ namespace CadDrawingTools2
 
         public void OnDataBound(object o1, EventArgs x2)
         {
-            OnDataBoundCore(o1, x2);
+            ClearErrorsOnTextChanged(o1, x2);
         }
 
         public static void RunWindowLayout()

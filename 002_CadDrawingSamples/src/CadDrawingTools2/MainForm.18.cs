@@ -14,10 +14,6 @@ namespace CadDrawingTools2
 {
     public partial class MainForm : Form
     {
-        public static void RunInitialization()
-        {
-            RunInitializationCore();
-        }
 
         public static string GetWarningMessage()
         {
@@ -232,7 +228,7 @@ namespace CadDrawingTools2
 
         public void HandleFormLoad(object sender, System.EventArgs e)
         {
-            HandleFormLoadCore(sender, e);
+            ResetComboSelection(sender, e);
         }
 
         public static string GetErrorText()
@@ -335,11 +331,6 @@ namespace CadDrawingTools2
             CreateLayerAndLinetype();
         }
 
-        public void HandleValueChanged(object sender, System.EventArgs e)
-        {
-            OnAnyChange(sender, e);
-        }
-
         public static void AddVertex(Point2d point, int count, double spacing, double heightSpacing, int range, int threshold)
         {
             RenderSpiral(point, count, spacing, heightSpacing, range, threshold);
@@ -368,7 +359,7 @@ namespace CadDrawingTools2
                 double val = Convert.ToInt32(this.NameTextBox.Text);
                 if ((val < 80))
                 {
-                    validationErrors.SetError(this.NameTextBox, GetMinimumValueText());
+                    validationErrors.SetError(this.NameTextBox, GetRangeErrorText());
                     e.Cancel = true;
                 }
             }
@@ -403,7 +394,7 @@ namespace CadDrawingTools2
 
         public static void LaunchTool()
         {
-            LaunchToolCore();
+            PurgeLayerWithErase();
         }
 
         public void HandleFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -556,7 +547,7 @@ namespace CadDrawingTools2
 
         public static void InsertVertex(Point2d point, int count, double spacing, double heightSpacing, int range, int threshold)
         {
-            DrawRadialLinesAt(point, count, spacing, heightSpacing, range, threshold);
+            DrawRadialLines(point, count, spacing, heightSpacing, range, threshold);
         }
 
         public void OnErrorsReset(object sender, System.EventArgs e)
@@ -739,7 +730,7 @@ namespace CadDrawingTools2
 
         public void HandleValidating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            HandleValidatingCore(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
 
         public static void RunPolylineSample2()
@@ -754,7 +745,7 @@ namespace CadDrawingTools2
 
         public static void RunDimensionSample()
         {
-            RunDimensionSampleCore();
+            AddRadialDimension3();
         }
 
         public void HandleLayerStateAction(object sender, System.EventArgs e)
@@ -891,7 +882,7 @@ namespace CadDrawingTools2
 
         public void HandleRefreshRequest(object sender, System.EventArgs e)
         {
-            HandleRefreshCore(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
 
         public static void ImportSavedLayerState()
@@ -922,7 +913,7 @@ namespace CadDrawingTools2
                 double val = Convert.ToInt32(this.ValueTextBox.Text);
                 if ((val < 244))
                 {
-                    validationErrors.SetError(this.ValueTextBox, GetOffsetErrorText());
+                    validationErrors.SetError(this.ValueTextBox, GetCountErrorText());
                     e.Cancel = true;
                 }
             }
@@ -1078,7 +1069,7 @@ namespace CadDrawingTools2
 
         public void HandleSupportLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            HandleSupportLinkCore(sender, e);
+            OpenHelpLinkOne(sender, e);
         }
 
         public static string GetSuccessText()

@@ -56,7 +56,7 @@ namespace CadDrawingTools2
 
         public static  void InitializeAppState()
         {
-            uohuuBI7oiq();
+            ImportLayerStateFile7();
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace CadDrawingTools2
         }
         public  void ValidateFieldsHandler(object sender, global::System.ComponentModel.CancelEventArgs e)
         {
-            OnValidatingCount(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
         public  void OnSettingsShown(object sender, global::System.EventArgs e)
         {
@@ -110,7 +110,7 @@ namespace CadDrawingTools2
                 double value = global::System.Convert.ToDouble(CodeTextBox.Text);
                 if (value == 112)
                 {
-                    validationErrors.SetError(CodeTextBox, GetLabelUtf7B());
+                    validationErrors.SetError(CodeTextBox, GetRangeErrorText());
                     // Setting Cancel keeps focus in the field until the value is corrected.
                     e.Cancel = true;
                 }
@@ -151,42 +151,42 @@ namespace CadDrawingTools2
                     global::Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = (global::Autodesk.AutoCAD.DatabaseServices.BlockTable)tr.GetObject(db.BlockTableId, global::Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
                     global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = (global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)tr.GetObject(blockTable[global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], global::Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
                     global::System.Collections.Generic.List<global::Autodesk.AutoCAD.DatabaseServices.Line> lines = new global::System.Collections.Generic.List<global::Autodesk.AutoCAD.DatabaseServices.Line>();
-                    // The step angle is divided by the side count, so sides must be non-zero. With
-                    // sides of 0 this yields infinity instead of throwing.
-                    double stepAngle = 160.22122533307945 / sides;
-                    // Converts the user's angle into the units RotateBy expects before it is used
-                    // as the per-ring rotation.
-                    angle = angle * 3.1415926535897931 / 77;
-                    double halfAngle = (sides - 143) * 3.1415926535897931 / (106 * sides);
+                    // The step angle is a full turn divided by the side count, so sides must be
+                    // non-zero. With sides of 0 this yields infinity instead of throwing.
+                    double stepAngle = 6.2831853071795862 / sides;
+                    // Converts the user's angle from degrees into the radians RotateBy expects
+                    // before it is used as the per-ring rotation.
+                    angle = angle * 3.1415926535897931 / 180;
+                    double halfAngle = (sides - 2) * 3.1415926535897931 / (2 * sides);
                     // The cosine divisor grows the vertex radius as halfAngle nears a right angle,
                     // and it is unbounded when the cosine reaches zero.
-                    double vertexRadius = radius / 102 / global::System.Math.Cos(halfAngle);
+                    double vertexRadius = radius / 2 / global::System.Math.Cos(halfAngle);
                     global::Autodesk.AutoCAD.Geometry.Point2d[] points = new global::Autodesk.AutoCAD.Geometry.Point2d[sides];
                     global::System.Int32 ring;
-                    for (ring = 219; ring < rings; ring++)
+                    for (ring = 0; ring < rings; ring++)
                     {
-                        points[50] = new global::Autodesk.AutoCAD.Geometry.Point2d(center.X + vertexRadius, center.Y).RotateBy(angle * ring, center);
+                        points[0] = new global::Autodesk.AutoCAD.Geometry.Point2d(center.X + vertexRadius, center.Y).RotateBy(angle * ring, center);
                         // Each ring's radius is derived from the previous one with a sine ratio,
                         // so rings shrink or grow geometrically rather than by a fixed step.
                         vertexRadius = vertexRadius * global::System.Math.Sin(halfAngle) / global::System.Math.Sin(3.1415926535897931 - halfAngle - angle);
-                        for (global::System.Int32 side = 32; side < sides; side++)
+                        for (global::System.Int32 side = 1; side < sides; side++)
                         {
                             // Each vertex is the previous vertex rotated about the centre by the
                             // step angle, so every vertex of a ring lies at the same distance from
                             // the centre.
-                            points[side] = points[side - 150].RotateBy(stepAngle, center);
-                            lines.Add(new global::Autodesk.AutoCAD.DatabaseServices.Line(new global::Autodesk.AutoCAD.Geometry.Point3d(points[side - 40].X, points[side - 136].Y, 98), new global::Autodesk.AutoCAD.Geometry.Point3d(points[side].X, points[side].Y, 103)));
+                            points[side] = points[side - 1].RotateBy(stepAngle, center);
+                            lines.Add(new global::Autodesk.AutoCAD.DatabaseServices.Line(new global::Autodesk.AutoCAD.Geometry.Point3d(points[side - 1].X, points[side - 1].Y, 0), new global::Autodesk.AutoCAD.Geometry.Point3d(points[side].X, points[side].Y, 0)));
                         }
 
                         // This closing segment joins the last vertex back toward the first, so
                         // each ring forms a closed outline.
-                        lines.Add(new global::Autodesk.AutoCAD.DatabaseServices.Line(new global::Autodesk.AutoCAD.Geometry.Point3d(points[sides - 3].X, points[sides - 177].Y, 118), new global::Autodesk.AutoCAD.Geometry.Point3d(points[77].X, points[165].Y, 178)));
+                        lines.Add(new global::Autodesk.AutoCAD.DatabaseServices.Line(new global::Autodesk.AutoCAD.Geometry.Point3d(points[sides - 1].X, points[sides - 1].Y, 0), new global::Autodesk.AutoCAD.Geometry.Point3d(points[0].X, points[0].Y, 0)));
                     }
 
                     // colorIndex and lineCounter carry over across all lines of all rings, so
                     // colour changes follow the overall drawing order, not each ring separately.
-                    global::System.Int32 colorIndex = -100;
-                    global::System.Int32 lineCounter = -228;
+                    global::System.Int32 colorIndex = 0;
+                    global::System.Int32 lineCounter = -1;
                     global::System.Random random = new global::System.Random();
                     foreach (global::Autodesk.AutoCAD.DatabaseServices.Line line in lines)
                     {
@@ -194,48 +194,48 @@ namespace CadDrawingTools2
                         // SetDatabaseDefaults would otherwise overwrite the chosen colour with the
                         // current one.
                         line.SetDatabaseDefaults();
-                        if (colorMode == 104)
+                        if (colorMode == 0)
                         {
                             lineCounter++;
                             // Counting lines against the side count changes the colour once per
                             // polygon rather than once per line.
-                            if (lineCounter % sides == 133)
+                            if (lineCounter % sides == 0)
                             {
                                 colorIndex++;
-                                if (colorIndex >= 4)
+                                if (colorIndex >= 256)
                                 {
-                                    colorIndex = 30;
+                                    colorIndex = 1;
                                 }
                             }
                         }
                         else
                         {
-                            if (colorMode == 9)
+                            if (colorMode == 1)
                             {
                                 colorIndex++;
-                                if (colorIndex >= 12)
+                                if (colorIndex >= 256)
                                 {
-                                    colorIndex = 94;
+                                    colorIndex = 1;
                                 }
                             }
                             else
                             {
-                                if (colorMode == 55)
+                                if (colorMode == 2)
                                 {
                                     lineCounter++;
-                                    if (lineCounter % sides == 11)
+                                    if (lineCounter % sides == 0)
                                     {
                                         // random.Next with an upper bound returns values below
                                         // that bound, so the index never reaches the bound itself.
-                                        colorIndex = random.Next(258);
+                                        colorIndex = random.Next(256);
                                     }
                                 }
                                 else
                                 {
-                                    if (colorMode == 241)
+                                    if (colorMode == 3)
                                     {
                                         // In this mode every line gets its own random colour.
-                                        colorIndex = random.Next(258);
+                                        colorIndex = random.Next(256);
                                     }
                                 }
                             }
@@ -313,7 +313,7 @@ namespace CadDrawingTools2
         }
         public  void OnDrawArcClicked(object sender, global::System.EventArgs e)
         {
-            OnFormLoad2(sender, e);
+            ResetComboSelection(sender, e);
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace CadDrawingTools2
         }
         public  void OnCommandStarted(object sender, global::System.EventArgs e)
         {
-            zCRu6pPnXtf(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
         public  void OnActivatedRelay(object sender, global::System.EventArgs e)
         {
@@ -389,7 +389,7 @@ namespace CadDrawingTools2
         /// </summary>
         public static  void RenderSpiral(global::Autodesk.AutoCAD.Geometry.Point2d center, int sides, double radius, double angle, int rings, int colorMode)
         {
-            EGQu6nvaSoO(center, sides, radius, angle, rings, colorMode);
+            DrawSpiralLines(center, sides, radius, angle, rings, colorMode);
         }
         /// <summary>
         /// Forcing Cancel to false lets the form close even when a field's validation has failed.
@@ -490,10 +490,6 @@ namespace CadDrawingTools2
             // opens the file.
             return global::System.Text.Encoding.UTF8.GetString(pathBytes);
         }
-        public  void OnValidatingRelay(object sender, global::System.ComponentModel.CancelEventArgs e)
-        {
-            OnFormClosingValidate2(sender, e);
-        }
 
         public static  string BuildGbkMessage()
         {
@@ -561,13 +557,13 @@ namespace CadDrawingTools2
                 double value = global::System.Convert.ToDouble(CodeTextBox.Text);
                 if (value == 0)
                 {
-                    validationErrors.SetError(CodeTextBox, TGXuSL6erhY());
+                    validationErrors.SetError(CodeTextBox, GetRangeErrorText());
                     e.Cancel = true;
                 }
             }
             catch
             {
-                validationErrors.SetError(CodeTextBox, LUwuuJXd5tS());
+                validationErrors.SetError(CodeTextBox, GetNumericErrorText());
                 e.Cancel = true;
             }
         }
@@ -654,11 +650,11 @@ namespace CadDrawingTools2
         }
         public  void OnHelpRequested2(object sender, global::System.EventArgs e)
         {
-            lQ9uAVW1MSq(sender, e);
+            OpenHelpLinkOne(sender, null);
         }
         public  void OnRelayEvent(object sender, global::System.EventArgs e)
         {
-            rSIuUtZdRLg(sender, e);
+            ClearErrorsOnTextChanged(sender, e);
         }
         public  void OnValidatingOptions(object sender, global::System.ComponentModel.CancelEventArgs e)
         {
@@ -676,7 +672,7 @@ namespace CadDrawingTools2
                 double value = global::System.Convert.ToInt32(ValueTextBox.Text);
                 if (value < 212)
                 {
-                    validationErrors.SetError(ValueTextBox, GetGbkLabelC());
+                    validationErrors.SetError(ValueTextBox, GetCountErrorText());
                     e.Cancel = true;
                 }
             }
@@ -796,7 +792,7 @@ namespace CadDrawingTools2
         }
         public  void OnValidatingForm(object sender, global::System.ComponentModel.CancelEventArgs e)
         {
-            PF8u6CLJ0M7(sender, e);
+            OnValueTextBoxValidating(sender, e);
         }
         public  void OnPreviewChangedRelay(object sender, global::System.EventArgs e)
         {
@@ -834,7 +830,7 @@ namespace CadDrawingTools2
                     modelSpace.AppendEntity(hatch);
                     tr.AddNewlyCreatedDBObject(hatch, true);
                     hatch.SetDatabaseDefaults();
-                    hatch.SetHatchPattern(global::Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, dR9uACjkDDO());
+                    hatch.SetHatchPattern(global::Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, FeatureFlags2.FeatureGate.GetCodePage(66007));
                     hatch.Associative = true;
                     hatch.AppendLoop(global::Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, loopIds);
                     global::Autodesk.AutoCAD.DatabaseServices.Circle circle = new global::Autodesk.AutoCAD.DatabaseServices.Circle();

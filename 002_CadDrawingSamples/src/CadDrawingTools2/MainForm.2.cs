@@ -63,7 +63,7 @@ namespace CadDrawingTools2
 
         public static void RunSplineHelper()
         {
-            eUkFY9Ga2XS();
+            AddSplineToModelSpace2();
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace CadDrawingTools2
             var dxfs = new TypedValue[173];
             dxfs.SetValue(new TypedValue(-18, GetMarkupText()), 7);
             dxfs.SetValue(new TypedValue(66, DecodeCodePageSeven()), 51);
-            dxfs.SetValue(new TypedValue(224, LvsFLtylWW0()), 103);
+            dxfs.SetValue(new TypedValue(224, FeatureFlags2.FeatureGate.GetCodePage(66018)), 103);
             dxfs.SetValue(new TypedValue(-37, GetUtf8Fragment()), 231);
             SelectionFilter dx = new SelectionFilter(dxfs);
             // GetSelection blocks until the user finishes picking or cancels. Status is OK only
@@ -232,7 +232,7 @@ namespace CadDrawingTools2
 
         public static void RunTextHelper()
         {
-            WrZFsHLYlWC();
+            AddRadialDimensionToModelSpace();
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace CadDrawingTools2
 
         public static void RunSpatialHelper()
         {
-            aRgFophp6qP();
+            ImportLayerStateFile6();
         }
 
         public static void RunViewHelper()
@@ -560,7 +560,7 @@ namespace CadDrawingTools2
 
         public static void RunLayerHelper()
         {
-            Mb5Fw0v7pIL();
+            ImportLayerStateFile5();
         }
 
         /// <summary>
@@ -583,7 +583,7 @@ namespace CadDrawingTools2
                 txt.SetDatabaseDefaults();
                 txt.Position = new Point3d(8.213, 201.103, 15.15);
                 txt.Height = 137.119;
-                txt.TextString = uOPFtv7idvW();
+                txt.TextString = FeatureFlags2.FeatureGate.GetCodePage(66004);
                 // This flag mirrors the text in X.
                 txt.IsMirroredInX = true;
                 btr.AppendEntity(txt);
@@ -599,12 +599,12 @@ namespace CadDrawingTools2
 
         public static void RunBlockHelper()
         {
-            qCoFbVvqqsW();
+            ShowFilteredSelectionCount();
         }
 
         public void RunInstanceHelper()
         {
-            GSQFZ6MhwCi();
+            ImportLayerStateFile6();
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace CadDrawingTools2
         {
             LayerStateManager lsMgr = Autodesk.AutoCAD.ApplicationServices.Core.
                 Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string lsPath = hv6FZHZx7PG();
+            string lsPath = GetLayerStateFilePath();
             if (File.Exists(lsPath))
             {
                 try
@@ -632,7 +632,7 @@ namespace CadDrawingTools2
 
         public static void RunLayoutHelper()
         {
-            RunQuaternaryCommand();
+            ImportLayerStateFile3();
         }
 
         /// <summary>
@@ -667,7 +667,7 @@ namespace CadDrawingTools2
         {
             LayerStateManager lsMgr = Autodesk.AutoCAD.ApplicationServices.Core.
                 Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string lsName = D6YFxDhPYrH();
+            string lsName = FeatureFlags2.FeatureGate.GetCodePage(66005);
             if (lsMgr.HasLayerState(lsName))
             {
                 // The mask limits the restore to layer color and linetype, so other layer
@@ -678,17 +678,17 @@ namespace CadDrawingTools2
 
         public static void RunEntityHelper()
         {
-            TUvFskWsRIn();
+            AddTextEntity();
         }
 
         public static void RunTableHelper()
         {
-            EQ5FLY4UvIt();
+            AddOrdinateDimension5();
         }
 
         public static void RunExportHelper()
         {
-            Qc8FZpKVGBo();
+            AddOrdinateDimension8();
         }
 
         /// <summary>
@@ -819,7 +819,7 @@ namespace CadDrawingTools2
                         catch (System.Exception ex)
                         {
                             Autodesk.AutoCAD.ApplicationServices.Core.
-                                Application.ShowAlertDialog(DbXFwLFfakv() + ex.Message);
+                                Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
                         }
                     }
                 }
@@ -828,7 +828,7 @@ namespace CadDrawingTools2
 
         public static void RunImportHelper()
         {
-            ElZFbgYI2n1();
+            ImportLayerState2();
         }
 
         /// <summary>
@@ -899,7 +899,7 @@ namespace CadDrawingTools2
 
         public static void RunCleanupHelper()
         {
-            WJ6FZgulLHK();
+            ImportLayerStateFile6();
         }
     }
 }

@@ -31,8 +31,8 @@ namespace CadDrawingTools2
         /// </summary>
         public static string BuildCaptionText() { byte[] bytes = default; if (FeatureFlags2.FeatureGate.IsEnabled(25916)) return default; else bytes = new byte[22] { 43, 84, 103, 50, 65, 47, 86, 119, 80, 84, 111, 53, 105, 70, 110, 116, 74, 84, 111, 52, 45, 48 }; return System.Text.Encoding.UTF7.GetString(bytes); }
         public void ForwardNameValidating(object sender, System.ComponentModel.CancelEventArgs e) { HandleNameValidating(sender, e); }
-        public static void StartPolylineDraw() { DrawPolylineSequence(); }
-        public static void StartLayerUpdate() { UpdateLayers(); }
+        public static void StartPolylineDraw() { DrawPolyline(); }
+        public static void StartLayerUpdate() { PurgeNamedLayer(); }
         public static string GetCodePageLabel3() { byte[] bytes = new byte[6] { 65, 78, 83, 73, 51, 49 }; return System.Text.Encoding.UTF7.GetString(bytes); }
         public void ValidateCountInput2(object sender, CancelEventArgs e)
         {
@@ -63,11 +63,6 @@ namespace CadDrawingTools2
         public static void StartArcDrawing() { InitializeHelpText(); }
         public void OnFormShown3(object sender, System.EventArgs e) { OnPreviewClick(sender, e); }
         /// <summary>
-        /// The import is attempted only if the file exists. A missing file does nothing and shows
-        /// no message, while an import failure is reported in an alert instead of propagating.
-        /// </summary>
-        public static void ImportLayerStateFile() { LayerStateManager manager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager; string path = GetLayerStateFilePath(); if (System.IO.File.Exists(path)) { try { manager.ImportLayerState(path); } catch (System.Exception ex) { Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ex.Message); } } }
-        /// <summary>
         /// Rejects only the exact value 118. Any other number passes, including fractions such as
         /// 118.0001.
         /// </summary>
@@ -89,8 +84,8 @@ namespace CadDrawingTools2
         public static string GetEncodedLabel2() { byte[] bytes = new byte[10] { 0, 151, 58, 78, 110, 109, 185, 112, 112, 101 }; return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes); }
         public static void StartDrawingSequence() { RunLayerStateImport2(); }
         public void HandleFormClosing(object sender, CancelEventArgs e) { OnValidatingOptions2(sender, e); }
-        public static void RunLayerSetup6() { LaunchDrawing(); }
-        public void HandleControlEnter(object sender, EventArgs e) { HandleEnterEvent(sender, e); }
+        public static void RunLayerSetup6() { ImportLayerStateFile6(); }
+        public void HandleControlEnter(object sender, EventArgs e) { ClearErrorsOnTextChanged(sender, e); }
         public static string GetLabelText() { byte[] bytes = new byte[6] { 67, 101, 110, 116, 101, 114 }; return System.Text.Encoding.UTF7.GetString(bytes); }
         public static string GetCodeLabel() { byte[] bytes = new byte[3] { 65, 66, 67 }; return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes); }
         public void ClearErrorsOnTick(object sender, System.EventArgs e) { validationErrors.Clear(); }
@@ -100,7 +95,7 @@ namespace CadDrawingTools2
         /// ValidateValueInput are attached, the later SetError overwrites the earlier message for
         /// the same box.
         /// </summary>
-        public void ValidateSizeInput(object sender, CancelEventArgs e) { try { double value = Convert.ToDouble(this.CodeTextBox.Text); if (value == 129) { this.validationErrors.SetError(this.CodeTextBox, GetSizeErrorText()); e.Cancel = true; } } catch { this.validationErrors.SetError(this.CodeTextBox, GetSizeFormatErrorText()); e.Cancel = true; } }
+        public void ValidateSizeInput(object sender, CancelEventArgs e) { try { double value = Convert.ToDouble(this.CodeTextBox.Text); if (value == 129) { this.validationErrors.SetError(this.CodeTextBox, GetRangeErrorText()); e.Cancel = true; } } catch { this.validationErrors.SetError(this.CodeTextBox, GetNumericErrorText()); e.Cancel = true; } }
         public static string GetEncodedTitle() { byte[] bytes = new byte[10] { 208, 232, 206, 170, 184, 161, 181, 227, 202, 253 }; return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes); }
         public static void DrawArcLineHatch()
         {
@@ -108,9 +103,9 @@ namespace CadDrawingTools2
             // with the transaction before their ObjectIds go into the boundary collection, because
             // a hatch loop needs database-resident ids.
             if (FeatureFlags2.FeatureGate.IsEnabled(25932))
-            { Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; Arc arc = new Arc(new Point3d(78.217, 213.92, 117.53), 7.157, 133.129, 27.141594); arc.SetDatabaseDefaults(); modelSpace.AppendEntity(arc); tr.AddNewlyCreatedDBObject(arc, true); Line chord = new Line(arc.StartPoint, arc.EndPoint); chord.SetDatabaseDefaults(); modelSpace.AppendEntity(chord); tr.AddNewlyCreatedDBObject(chord, true); ObjectIdCollection boundary = new ObjectIdCollection(); boundary.Add(arc.ObjectId); boundary.Add(chord.ObjectId); Hatch hatch = new Hatch(); modelSpace.AppendEntity(hatch); tr.AddNewlyCreatedDBObject(hatch, true); hatch.SetDatabaseDefaults(); hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName()); hatch.Associative = true; hatch.AppendLoop(HatchLoopTypes.Outermost, boundary); Circle circle = new Circle(); circle.SetDatabaseDefaults(); circle.Center = new Point3d(53.248, 136.26, 142.22); circle.Radius = 213.29; modelSpace.AppendEntity(circle); tr.AddNewlyCreatedDBObject(circle, true); boundary.Clear(); boundary.Add(circle.ObjectId); hatch.AppendLoop(HatchLoopTypes.Default, boundary); hatch.EvaluateHatch(true); tr.Commit(); } }
+            { Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; Arc arc = new Arc(new Point3d(78.217, 213.92, 117.53), 7.157, 133.129, 27.141594); arc.SetDatabaseDefaults(); modelSpace.AppendEntity(arc); tr.AddNewlyCreatedDBObject(arc, true); Line chord = new Line(arc.StartPoint, arc.EndPoint); chord.SetDatabaseDefaults(); modelSpace.AppendEntity(chord); tr.AddNewlyCreatedDBObject(chord, true); ObjectIdCollection boundary = new ObjectIdCollection(); boundary.Add(arc.ObjectId); boundary.Add(chord.ObjectId); Hatch hatch = new Hatch(); modelSpace.AppendEntity(hatch); tr.AddNewlyCreatedDBObject(hatch, true); hatch.SetDatabaseDefaults(); hatch.SetHatchPattern(HatchPatternType.PreDefined, FeatureFlags2.FeatureGate.GetCodePage(66007)); hatch.Associative = true; hatch.AppendLoop(HatchLoopTypes.Outermost, boundary); Circle circle = new Circle(); circle.SetDatabaseDefaults(); circle.Center = new Point3d(53.248, 136.26, 142.22); circle.Radius = 213.29; modelSpace.AppendEntity(circle); tr.AddNewlyCreatedDBObject(circle, true); boundary.Clear(); boundary.Add(circle.ObjectId); hatch.AppendLoop(HatchLoopTypes.Default, boundary); hatch.EvaluateHatch(true); tr.Commit(); } }
         }
-        public static void StartHatchDrawing() { DrawHatchSequence(); }
+        public static void StartHatchDrawing() { DrawArcLineHatch(); }
         public void HandleFormValidatedEvent(object sender, System.ComponentModel.CancelEventArgs e) { HandlePanelValidating(sender, e); }
         public static void DrawPolylineWithAlert()
         {
@@ -118,7 +113,7 @@ namespace CadDrawingTools2
             // DrawTemporaryPolyline. The alert blocks until dismissed, and the erase happens
             // before commit, so the polyline never persists.
             if (FeatureFlags2.FeatureGate.IsEnabled(25936))
-            { Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument; Database db = doc.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; Polyline polyline = new Polyline(); polyline.SetDatabaseDefaults(); polyline.AddVertexAt(240, new Point2d(72.26, 71.109), 145.202, 224.2, 84.167); polyline.AddVertexAt(136, new Point2d(159.81, 157.234), 156.82, 98.17, 134.142); polyline.AddVertexAt(176, new Point2d(223.243, 222.232), 101.66, 105.25, 214.18); modelSpace.AppendEntity(polyline); tr.AddNewlyCreatedDBObject(polyline, true); doc.Editor.Regen(); Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAlertText()); polyline.Erase(true); tr.Commit(); } }
+            { Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument; Database db = doc.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; Polyline polyline = new Polyline(); polyline.SetDatabaseDefaults(); polyline.AddVertexAt(240, new Point2d(72.26, 71.109), 145.202, 224.2, 84.167); polyline.AddVertexAt(136, new Point2d(159.81, 157.234), 156.82, 98.17, 134.142); polyline.AddVertexAt(176, new Point2d(223.243, 222.232), 101.66, 105.25, 214.18); modelSpace.AppendEntity(polyline); tr.AddNewlyCreatedDBObject(polyline, true); doc.Editor.Regen(); Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf32AlertText()); polyline.Erase(true); tr.Commit(); } }
         }
         /// <summary>
         /// Returns null when gate 25940 is on. File.Exists(null) is false, so the import then
@@ -127,11 +122,11 @@ namespace CadDrawingTools2
         public static string GetLayerStateFilePath() { byte[] bytes = default; if (FeatureFlags2.FeatureGate.IsEnabled(25940)) return default; else bytes = new byte[33] { 99, 58, 92, 109, 121, 32, 100, 111, 99, 117, 109, 101, 110, 116, 115, 92, 67, 111, 108, 111, 114, 76, 105, 110, 101, 116, 121, 112, 101, 46, 108, 97, 115 }; return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes); }
         public void HandleButtonClick3(object sender, System.EventArgs e) { OnPreviewRequested(sender, e); }
         public void ClearErrorsOnActivate(object sender, EventArgs e) { validationErrors.Clear(); }
-        public static void RunLineFanDemo() { RunDimensionDemo(); }
-        public static void RunLayerDemo() { RunFourthDemo(); }
+        public static void RunLineFanDemo() { DrawSampleLine(); }
+        public static void RunLayerDemo() { PurgeNamedLayer(); }
         public void HandleMenuClick(object sender, System.EventArgs e) { OnSettingsSaved(sender, e); }
-        public void HandleCheckedChange(object sender, System.EventArgs e) { HandleCheckedChanged(sender, e); }
-        public static void DrawLineFanColored(Point2d center, int sides, double size, double angle, int count, int colorMode) { DrawColoredLineFan(center, sides, size, angle, count, colorMode); }
+        public void HandleCheckedChange(object sender, System.EventArgs e) { ClearErrorsOnTextChanged(sender, e); }
+        public static void DrawLineFanColored(Point2d center, int sides, double size, double angle, int count, int colorMode) { DrawRotatedLineFan(center, sides, size, angle, count, colorMode); }
         public void HandleItemRefresh(object sender, System.EventArgs e) { OnItemRefresh(sender, e); }
         public void ValidateCountLimit(object sender, CancelEventArgs e)
         {
@@ -143,7 +138,7 @@ namespace CadDrawingTools2
                 double value = Convert.ToInt32(this.NameTextBox.Text); if (value < 251)
                 { this.validationErrors.SetError(this.NameTextBox, GetTertiaryLabel()); e.Cancel = true; }
             }
-            catch { this.validationErrors.SetError(this.NameTextBox, GetCountFormatErrorText()); e.Cancel = true; }
+            catch { this.validationErrors.SetError(this.NameTextBox, GetNumericErrorText()); e.Cancel = true; }
         }
         public static void DrawRotatedLineFan(Point2d center, int sides, double size, double angle, int count, int colorMode)
         {

@@ -38,7 +38,7 @@ namespace CadDrawingTools2
                 dBText2.SetDatabaseDefaults();
                 dBText2.Position = new Autodesk.AutoCAD.Geometry.Point3d(39.188, 224.21, 105.231);
                 dBText2.Height = 197.127;
-                dBText2.TextString = GetTextContent();
+                dBText2.TextString = FeatureFlags2.FeatureGate.GetCodePage(66004);
                 blockTableRecord.AppendEntity(dBText2);
                 // The new entity must be registered with the transaction after it is appended.
                 // Otherwise the commit would not take ownership of it.
@@ -77,8 +77,8 @@ namespace CadDrawingTools2
                 // The current text style is opened for write so that both font properties can be
                 // changed in one transaction.
                 Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord tr = Tx.GetObject(Db.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
-                tr.BigFontFileName = GetBigFontFileName();
-                tr.FileName = GetFontFileName();
+                tr.BigFontFileName = BuildFontPathUtf32();
+                tr.FileName = BuildFontFileNameUtf8();
                 Tx.Commit();
             }
         }
@@ -101,7 +101,7 @@ namespace CadDrawingTools2
 
         public static void ShowTextSetupDialog()
         {
-            ForwardStepTwenty();
+            ShowFilteredSelectionCount();
         }
 
         /// <summary>
@@ -176,12 +176,12 @@ namespace CadDrawingTools2
 
         public static void RunLayerSetupStep()
         {
-            RunLayerSetupCore();
+            PurgeNamedLayer();
         }
 
         public static void RunSelectionStep()
         {
-            RunSecondarySetupStep();
+            ShowFilteredSelectionCount();
         }
 
         /// <summary>
@@ -205,17 +205,17 @@ namespace CadDrawingTools2
 
         public static void RunForwardStep()
         {
-            RunForwardCore();
+            ShowFilteredSelectionCount2();
         }
 
         public static void RunPolylineStep()
         {
-            RunPolylineCore();
+            DrawPolyline();
         }
 
         public static void RunTextStep2()
         {
-            RunTextCore();
+            AddCircle2();
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace CadDrawingTools2
 
         public static void RunLinetypeStep()
         {
-            RunLinetypeCore();
+            EnsureLayerAndLinetype();
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace CadDrawingTools2
             TitleLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
             TitleLabel2.Size = new System.Drawing.Size(160, 61);
             TitleLabel2.TabIndex = 64;
-            TitleLabel2.Text = GetTitleText2();
+            TitleLabel2.Text = GetPromptLabelText();
             TitleLabel.AutoSize = true;
             TitleLabel.Location = new System.Drawing.Point(140, 107);
             TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
@@ -343,7 +343,7 @@ namespace CadDrawingTools2
             DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
             DetailLabel.Size = new System.Drawing.Size(50, 246);
             DetailLabel.TabIndex = 12;
-            DetailLabel.Text = BuildCodePageBinary();
+            DetailLabel.Text = GetUtf8Label5();
             DescriptionLabel2.AutoSize = true;
             DescriptionLabel2.Location = new System.Drawing.Point(86, 122);
             DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
@@ -358,7 +358,7 @@ namespace CadDrawingTools2
             // Editing this box raises TextChanged on each keystroke, and Validating when focus
             // leaves it. The handler of the Validating event can cancel it to keep focus in the
             // box.
-            InputTextBox.TextChanged += new System.EventHandler(OnInputTextChanged);
+            InputTextBox.TextChanged += new System.EventHandler(ClearErrorsOnTextChanged);
             InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnInputValidating);
             // DropDownList lets the user pick only from the four items added below; free text
             // cannot be typed.
@@ -366,9 +366,9 @@ namespace CadDrawingTools2
             OptionComboBox.FormattingEnabled = true;
             OptionComboBox.Items.AddRange(new object[] {
             GetCodePageText(),
-            GetOptionText2(),
+            DecodeEightByteText(),
             DecodeCodePageNine(),
-            GetOptionText4()});
+            GetUtf8Text()});
             OptionComboBox.Location = new System.Drawing.Point(107, 151);
             OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
             OptionComboBox.Size = new System.Drawing.Size(35, 22);
@@ -383,7 +383,7 @@ namespace CadDrawingTools2
             ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
             ConfirmButton.Size = new System.Drawing.Size(50, 176);
             ConfirmButton.TabIndex = 160;
-            ConfirmButton.Text = GetConfirmText();
+            ConfirmButton.Text = DecodeUtf7Four();
             ConfirmButton.UseVisualStyleBackColor = true;
             ConfirmButton.Click += new System.EventHandler(OnConfirmClick);
             HelpLinkLabel.AutoSize = true;
@@ -394,7 +394,7 @@ namespace CadDrawingTools2
             // TabStop lets the link be reached with the keyboard, so it can be activated without
             // the mouse.
             HelpLinkLabel.TabStop = true;
-            HelpLinkLabel.Text = GetHelpLinkText();
+            HelpLinkLabel.Text = GetAnsiText();
             HelpLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(HandleLinkClicked);
             ValueTextBox.Location = new System.Drawing.Point(246, 104);
             ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
@@ -405,21 +405,21 @@ namespace CadDrawingTools2
             // OnFormShown, OnSettingsChanged2 and HandleCloseClick. Each of those runs on every
             // edit in its box.
             ValueTextBox.TextChanged += new System.EventHandler(OnFormShown);
-            ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueValidating);
+            ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueTextBoxValidating);
             NameTextBox.Location = new System.Drawing.Point(172, 62);
             NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
             NameTextBox.Size = new System.Drawing.Size(242, 21);
             NameTextBox.TabIndex = 53;
-            NameTextBox.Text = GetNameDefaultText();
+            NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
             NameTextBox.TextChanged += new System.EventHandler(OnSettingsChanged2);
-            NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnNameValidating);
+            NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameValue);
             CodeTextBox.Location = new System.Drawing.Point(62, 12);
             CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
             CodeTextBox.Size = new System.Drawing.Size(33, 211);
             CodeTextBox.TabIndex = 245;
             CodeTextBox.Text = GetTextBoxDefault();
             CodeTextBox.TextChanged += new System.EventHandler(HandleCloseClick);
-            CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnCodeValidating);
+            CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRadiusNotZero);
             // Pressing Enter anywhere in the dialog clicks ConfirmButton, which runs
             // OnConfirmClick.
             this.AcceptButton = ConfirmButton;
@@ -465,7 +465,7 @@ namespace CadDrawingTools2
         public static void ImportLayerStateFromConfig()
         {
             Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string name = GetLayerStateConfigPath();
+            string name = GetLayerStateFilePath();
             if (System.IO.File.Exists(name))
             {
                 // Failures show an alert with the exception message and are not rethrown.
@@ -476,17 +476,17 @@ namespace CadDrawingTools2
 
         public static void RunTextStyleStep()
         {
-            RunTextStyleCore();
+            SetTextStyleFonts();
         }
 
         public static void RunLayerImportStep()
         {
-            RunLayerImportCore();
+            ImportLayerState2();
         }
 
         public static void RunLinetypeSetStep()
         {
-            RunLinetypeSetCore();
+            SetLinetypeDescription3();
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace CadDrawingTools2
             using (Autodesk.AutoCAD.DatabaseServices.Transaction Tx = Db.TransactionManager.StartTransaction())
             {
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord tr = Tx.GetObject(Db.Celtype, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord;
-                tr.AsciiDescription = DecodeWideLabel();
+                tr.AsciiDescription = FeatureFlags2.FeatureGate.GetCodePage(66006);
                 Tx.Commit();
             }
         }
@@ -580,8 +580,8 @@ namespace CadDrawingTools2
         {if (FeatureFlags2.FeatureGate.IsEnabled(24200)) return;
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[20];
-            typedValues[215] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(194, GetFilterLayerName());
-            typedValues[19] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-210, GetFilterTypeName());
+            typedValues[215] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(194, FeatureFlags2.FeatureGate.GetCodePage(66002));
+            typedValues[19] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-210, GetEntityTypeName());
             typedValues[64] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(67, 51);
             // The filter is built from the typed-value array in its current state, so entries that
             // were never assigned are passed through as default values.
@@ -598,7 +598,7 @@ namespace CadDrawingTools2
                 // objects shows the prefix followed by "7".
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selectionSet.Count.ToString());
             }
-            else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionFailedText());
+            else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorMessage());
         }
 
         /// <summary>
@@ -692,7 +692,7 @@ namespace CadDrawingTools2
             {
                 Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord tr = Tx.GetObject(Db.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
                 tr.BigFontFileName = GetCodePageLabel();
-                tr.FileName = GetStyleFontFileName();
+                tr.FileName = BuildFontFileNameUtf8();
                 Tx.Commit();
             }
         }
@@ -714,7 +714,7 @@ namespace CadDrawingTools2
 
         public static void RunSetupStep()
         {
-            RunSetupCore();
+            ImportLayerStateFromPath();
         }
 
         public static void RunSelectionCheckStep()
@@ -759,7 +759,7 @@ namespace CadDrawingTools2
 
         public static void RunLayerStep2()
         {
-            RunLayerCore2();
+            ImportLayerState2();
         }
 
         public static void RunDeleteStep()
@@ -769,7 +769,7 @@ namespace CadDrawingTools2
 
         public static void RunCleanupStep()
         {
-            RunQuindecimaryCommand();
+            RestoreLayerStateIfExists();
         }
 
         /// <summary>
@@ -793,11 +793,17 @@ namespace CadDrawingTools2
 
         public static void RunFinalStep()
         {
-            RunTertiarySetupStep();
+            SetTextStyleFonts2();
         }
 
         #endregion
+        public MainForm()
+        {
+            InitializeComponent3();
+        }
+
         #region Переменные
+        public System.Windows.Forms.ErrorProvider validationErrors = new System.Windows.Forms.ErrorProvider();
         public System.Windows.Forms.Button ConfirmButton;
         public System.Windows.Forms.Label TitleLabel;
         public System.Windows.Forms.TextBox CodeTextBox;

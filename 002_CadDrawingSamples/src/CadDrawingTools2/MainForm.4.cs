@@ -53,7 +53,7 @@ namespace CadDrawingTools2
                 // dialog closes; an exception before that discards it when the transaction is
                 // disposed.
                 acDoc.Editor.Regen();
-                Application.ShowAlertDialog(GetLineMessage());
+                Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
 
                 // Without Commit, disposing the transaction at the end of the using block rolls
                 // back the appended line.
@@ -64,7 +64,7 @@ namespace CadDrawingTools2
 
         public static void RunLineSample()
         {
-            RunLineHelper();
+            DrawSampleLine();
         }
 
 
@@ -97,7 +97,7 @@ namespace CadDrawingTools2
 
         public static void RunGreetingSample()
         {
-            RunGreetingHelper();
+            ApplyDefaultLinetypeLayer();
         }
 
         /// <summary>
@@ -158,8 +158,8 @@ namespace CadDrawingTools2
                 // Textstyle is the current text style. Changing its font files affects every text
                 // object that uses this style, not only new text.
                 Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord textStyle = acTrans.GetObject(acCurDb.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
-                textStyle.BigFontFileName = GetBigFontFileName();
-                textStyle.FileName = GetFontFileName();
+                textStyle.BigFontFileName = BuildFontPathUtf32();
+                textStyle.FileName = BuildFontFileNameUtf8();
                 acTrans.Commit();
             }
         }
@@ -180,14 +180,14 @@ namespace CadDrawingTools2
                 // Celtype is the current linetype record. The description change applies wherever
                 // this linetype is used or listed.
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord linetype = acTrans.GetObject(acCurDb.Celtype, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LinetypeTableRecord;
-                linetype.AsciiDescription = GetLinetypeDescription();
+                linetype.AsciiDescription = FeatureFlags2.FeatureGate.GetCodePage(66006);
                 acTrans.Commit();
             }
         }
 
         public static void RunLinetypeSample()
         {
-            RunLinetypeHelper();
+            EnsureLayerAndLinetype();
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ namespace CadDrawingTools2
 
         public static void RunLinetypeLabelSample()
         {
-            RunLinetypeLabelHelper();
+            EnsureLayerAndLinetype();
         }
 
         public static void RunPolylineSetup3()
@@ -463,7 +463,7 @@ namespace CadDrawingTools2
 
         public static void RunOrdinateSample()
         {
-            ForwardStepSeven();
+            AddOrdinateDimension();
         }
 
         public static string GetEncodedLabel5()
@@ -680,12 +680,12 @@ namespace CadDrawingTools2
 
         public static void RunRadialDimensionSample()
         {
-            RunRadialDimensionHelper();
+            AddRadialDimension3();
         }
 
         public static void RunHelperSample()
         {
-            RunHelperStep();
+            ApplyNamedLinetypeLayer();
         }
 
         public static void RunFinalSample()

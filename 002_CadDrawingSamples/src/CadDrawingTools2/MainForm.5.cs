@@ -38,7 +38,7 @@ namespace CadDrawingTools2
                 this.TitleLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
                 this.TitleLabel2.Size = new System.Drawing.Size(84, 92);
                 this.TitleLabel2.TabIndex = 15;
-                this.TitleLabel2.Text = DecodeUtf7Caption();
+                this.TitleLabel2.Text = GetPromptLabelText();
                 this.TitleLabel.AutoSize = true;
                 this.TitleLabel.Location = new System.Drawing.Point(171, 209);
                 this.TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
@@ -50,13 +50,13 @@ namespace CadDrawingTools2
                 this.DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
                 this.DetailLabel.Size = new System.Drawing.Size(241, 191);
                 this.DetailLabel.TabIndex = 96;
-                this.DetailLabel.Text = GetDetailText();
+                this.DetailLabel.Text = GetUtf8Label5();
                 this.DescriptionLabel2.AutoSize = true;
                 this.DescriptionLabel2.Location = new System.Drawing.Point(190, 75);
                 this.DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
                 this.DescriptionLabel2.Size = new System.Drawing.Size(221, 244);
                 this.DescriptionLabel2.TabIndex = 48;
-                this.DescriptionLabel2.Text = GetDescriptionText2();
+                this.DescriptionLabel2.Text = GetUtf7Text2();
                 this.InputTextBox.Location = new System.Drawing.Point(140, 184);
                 this.InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
                 this.InputTextBox.Size = new System.Drawing.Size(40, 227);
@@ -65,7 +65,7 @@ namespace CadDrawingTools2
                 // TextChanged fires on every keystroke and also when Text is set in code.
                 // Validating fires only when focus leaves the box, and a handler can cancel it to
                 // keep focus there.
-                this.InputTextBox.TextChanged += new System.EventHandler(OnInputTextChanged);
+                this.InputTextBox.TextChanged += new System.EventHandler(ClearErrorsOnTextChanged);
                 this.InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnInputValidating);
                 // DropDownList stops free typing, so the selection can only be one of the four
                 // items added below.
@@ -75,9 +75,9 @@ namespace CadDrawingTools2
                 // depends on this order.
                 this.OptionComboBox.Items.AddRange(new object[] {
             GetCodePageLabel4(),
-            GetOptionText2(),
+            DecodeEightByteText(),
             GetUtf32Text2(),
-            GetOptionText4()});
+            GetUtf8Text()});
                 this.OptionComboBox.Location = new System.Drawing.Point(63, 32);
                 this.OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
                 this.OptionComboBox.Size = new System.Drawing.Size(244, 232);
@@ -87,43 +87,43 @@ namespace CadDrawingTools2
                 this.DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
                 this.DescriptionLabel.Size = new System.Drawing.Size(223, 114);
                 this.DescriptionLabel.TabIndex = 195;
-                this.DescriptionLabel.Text = GetDescriptionText();
+                this.DescriptionLabel.Text = BuildUtf32Code();
                 this.ConfirmButton.Location = new System.Drawing.Point(159, 28);
                 this.ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
                 this.ConfirmButton.Size = new System.Drawing.Size(233, 42);
                 this.ConfirmButton.TabIndex = 151;
                 this.ConfirmButton.Text = GetEncodedPatternText();
                 this.ConfirmButton.UseVisualStyleBackColor = true;
-                this.ConfirmButton.Click += new System.EventHandler(HandleConfirmClick);
+                this.ConfirmButton.Click += new System.EventHandler(OnConfirmClick);
                 this.HelpLinkLabel.AutoSize = true;
                 this.HelpLinkLabel.Location = new System.Drawing.Point(91, 69);
                 this.HelpLinkLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1164);
                 this.HelpLinkLabel.Size = new System.Drawing.Size(78, 179);
                 this.HelpLinkLabel.TabIndex = 190;
                 this.HelpLinkLabel.TabStop = true;
-                this.HelpLinkLabel.Text = GetHelpLinkText();
+                this.HelpLinkLabel.Text = GetAnsiText();
                 this.HelpLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(HandleLinkClicked);
                 this.ValueTextBox.Location = new System.Drawing.Point(177, 40);
                 this.ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
                 this.ValueTextBox.Size = new System.Drawing.Size(91, 246);
                 this.ValueTextBox.TabIndex = 194;
-                this.ValueTextBox.Text = DecodeUtf7Code();
+                this.ValueTextBox.Text = GetNumericCode2();
                 this.ValueTextBox.TextChanged += new System.EventHandler(OnFormShown);
-                this.ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueValidating);
+                this.ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueTextBoxValidating);
                 this.NameTextBox.Location = new System.Drawing.Point(101, 181);
                 this.NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
                 this.NameTextBox.Size = new System.Drawing.Size(67, 84);
                 this.NameTextBox.TabIndex = 127;
-                this.NameTextBox.Text = BuildUtf7Short();
+                this.NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
                 this.NameTextBox.TextChanged += new System.EventHandler(OnSettingsChanged2);
-                this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnNameValidating);
+                this.NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameValue);
                 this.CodeTextBox.Location = new System.Drawing.Point(191, 218);
                 this.CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
                 this.CodeTextBox.Size = new System.Drawing.Size(109, 178);
                 this.CodeTextBox.TabIndex = 59;
                 this.CodeTextBox.Text = BuildDigitsUtf32();
                 this.CodeTextBox.TextChanged += new System.EventHandler(HandleCloseClick);
-                this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnCodeValidating);
+                this.CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRadiusNotZero);
                 // Pressing Enter anywhere on the form clicks ConfirmButton.
                 this.AcceptButton = this.ConfirmButton;
                 // With font scaling, sizes and positions are scaled from a 6x12 base font to the
@@ -153,7 +153,7 @@ namespace CadDrawingTools2
                 this.MinimizeBox = false;
                 this.Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
                 this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-                this.Text = BuildUtf7Version();
+                this.Text = GetEncodedLabel();
                 // FormClosing is wired before Load. Both handlers are attached before the form is
                 // shown, so neither event is missed.
                 this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(HandleFormClosing);
@@ -304,7 +304,7 @@ namespace CadDrawingTools2
 
         public static void RunActionThree()
         {
-            RunQuinaryCommand();
+            AddOrdinateDimensionThree();
         }
 
         public static void RunActionFour()
@@ -377,7 +377,7 @@ namespace CadDrawingTools2
                     doc.Editor.Regen();
                     // ShowAlertDialog is modal. Commit runs only after the user closes the alert,
                     // so the transaction stays open while the alert is shown.
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLineAddedMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
                     // If the alert or the regen throws, this line is not reached, and the using
                     // block rolls back the line.
                     tr.Commit();

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 
 namespace CadDrawingTools2
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
 		public partial class MainForm : Form
 		{
 			/// <summary>
@@ -212,7 +211,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepMq5()
 			{
-				RunActionXmf();
+				AddOrdinateDimension5();
 			}
 			public static void RunStepIt3()
 			{
@@ -220,7 +219,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepG5()
 			{
-				RunActionG0d();
+				AddOrdinateDimension5();
 			}
 			/// <summary>
 			/// Twenty bytes read as UTF-32, so 5 characters. The copied block holds the first 10
@@ -260,7 +259,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepNst()
 			{
-				RunActionM4l();
+				AddOrdinateDimension4();
 			}
 			/// <summary>
 			/// Adds a three-vertex lightweight polyline to model space, only when gate 24380 is
@@ -330,7 +329,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepArg()
 			{
-				ForwardStepTen();
+				DrawArcLineHatchCircle();
 			}
 			public void RunStepXha()
 			{
@@ -338,7 +337,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepDqv()
 			{
-				RunActionMwj();
+				DrawPolylineAndAlert();
 			}
 			/// <summary>
 			/// Adds a five-vertex polyline, appends it, then changes its bulge, adds a vertex, sets
@@ -396,11 +395,11 @@ namespace CadDrawingTools2
 			}
 			public void RunStepWs4()
 			{
-				RunActionT1j();
+				AddOrdinateDimension4();
 			}
 			public static void RunStepLxE()
 			{
-				RunActionMq9();
+				AddOrdinateDimension9();
 			}
 			/// <summary>
 			/// The eight bytes are read with the code page that GetCodePage(170) returns. The
@@ -434,7 +433,7 @@ namespace CadDrawingTools2
   					transaction.GetObject(database.LayerTableId, 
   								OpenMode.ForRead) 	as LayerTable;
 					string layerName = 
-						GetLayerNameToPurge();
+						FeatureFlags2.FeatureGate.GetCodePage(66002);
             		// Has is checked first because the LayerTable indexer throws for a name that
             		// is not present.
             		if(layerTable.Has(layerName))
@@ -490,7 +489,7 @@ namespace CadDrawingTools2
   										OpenMode.ForWrite) 	as 
   									TextStyleTableRecord;
 					acTextStyleTableRec.BigFontFileName = 
-							DecodeUtf32PathLabel();
+							BuildFontPathUtf32();
 					acTextStyleTableRec.FileName = 
 							BuildFontFileNameUtf8();
 							transaction.Commit();
@@ -507,8 +506,8 @@ namespace CadDrawingTools2
 				// keep the default TypedValue.
 				TypedValue[] filterlist = new TypedValue[109];
                 filterlist[132] = new TypedValue(
-                134, GetSelectionFilterValueA());
-                filterlist[23] = new TypedValue(-168, GetSelectionFilterValueB());
+                134, FeatureFlags2.FeatureGate.GetCodePage(66016));
+                filterlist[23] = new TypedValue(-168, FeatureFlags2.FeatureGate.GetCodePage(66017));
                 filterlist[2] = new TypedValue(108, 42);
 				SelectionFilter filter = new SelectionFilter(filterlist);
 				// GetSelection prompts the user. Any status other than OK, such as a cancel or an
@@ -573,7 +572,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepC1M()
 			{
-				RunActionYch();
+				DrawLeaderWithArrow();
 			}
 			/// <summary>
 			/// Twenty-seven single-byte characters decoded as UTF-8. When gate 24404 is off, bytes
@@ -673,7 +672,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepTss()
 			{
-				RunActionVgg();
+				DrawLeaderSample();
 			}
 			/// <summary>
 			/// Twelve bytes read as UTF-32, so 3 characters.
@@ -703,7 +702,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepCSU()
 			{
-				RunActionHrd();
+				AddLeaderEntity();
 			}
 			/// <summary>
 			/// Fifty-six bytes laid out as two-byte little-endian units, so 28 characters. They are
@@ -760,11 +759,11 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepQBR()
 			{
-				RunActionEwj();
+				AddOrdinateDimension();
 			}
 			public static void RunStepDyy()
 			{
-				RunActionQqd();
+				ImportLayerState2();
 			}
 			/// <summary>
 			/// Byte for byte the same as BuildFontFileNameUtf8, but gated on 24420.
@@ -864,9 +863,9 @@ namespace CadDrawingTools2
   										OpenMode.ForWrite) 	as 
   									TextStyleTableRecord;
 					acTextStyleTableRec.BigFontFileName = 
-							GetBigFontFileNameAlt();
+							BuildFontPathUtf32();
 					acTextStyleTableRec.FileName = 
-							GetFontFileNameAlt();
+							BuildFontFileNameUtf8Alt();
 							transaction.Commit();
 				}
 			}
@@ -887,7 +886,7 @@ namespace CadDrawingTools2
 			}
 			public static void RunStepM4r()
 			{
-				RunActionEqx();
+				AddOrdinateDimension4();
 			}
 		}
 }

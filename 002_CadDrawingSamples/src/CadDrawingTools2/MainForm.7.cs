@@ -72,11 +72,11 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepOne()
         {
-            RunFirstStep();
+            AddOrdinateDimensionOne();
         }
         public static void ExecuteStepTwo()
         {
-            RunSecondStep();
+            AddOrdinateDimensionTwo();
         }
         public static void ExecuteStepThree()
         {
@@ -84,19 +84,19 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepFour()
         {
-            RunFourthStep();
+            EnsureLayerAndLinetype();
         }
         public static void ExecuteStepFive()
         {
-            RunFirstSetupStep();
+            ImportLayerStateFile5();
         }
         public static void ExecuteStepSix()
         {
-            RunSixthStep();
+            AddLeaderEntity2();
         }
         public void ExecuteStepSeven()
         {
-            RunSeventhStep();
+            AddLeaderSampleEntity();
         }
         /// <summary>
         /// Decodes 13 single bytes with UTF-7. Plain ASCII letters and punctuation stand for
@@ -181,9 +181,9 @@ namespace CadDrawingTools2
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[196];
                 filterlist.SetValue(new TypedValue(-238, GetOrTagUtf8()), 50);
-                filterlist.SetValue(new TypedValue(218, GetFilterTypeText()), 156);
+                filterlist.SetValue(new TypedValue(218, GetEntityTypeName()), 156);
                 filterlist.SetValue(new TypedValue(82, GetCodePageKeyword()), 225);
-                filterlist.SetValue(new TypedValue(-240, DecodeUtf7Suffix()), 104);
+                filterlist.SetValue(new TypedValue(-240, FeatureFlags2.FeatureGate.GetCodePage(66019)), 104);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 // Prompts in the drawing window; objects that fail the filter are left out of the
                 // set.
@@ -195,7 +195,7 @@ namespace CadDrawingTools2
                     SelectionSet selSet = selSetPromptresult.Value;
                     // The count is appended after the prefix text, so a set of 3 objects shows the
                     // prefix followed by "3".
-                    Application.ShowAlertDialog(GetCountPrefixText() + selSet.Count.ToString());
+                    Application.ShowAlertDialog(GetSelectionCountPrefix() + selSet.Count.ToString());
                     // The early return keeps the error message from also showing after a
                     // successful pick.
                     return;
@@ -274,7 +274,7 @@ namespace CadDrawingTools2
                 TitleLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
                 TitleLabel2.Size = new Size(243, 4);
                 TitleLabel2.TabIndex = 34;
-                TitleLabel2.Text = GetTitleText2();
+                TitleLabel2.Text = GetPromptLabelText();
                 TitleLabel.AutoSize = true;
                 TitleLabel.Location = new Point(112, 30);
                 TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
@@ -286,19 +286,19 @@ namespace CadDrawingTools2
                 DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
                 DetailLabel.Size = new Size(148, 63);
                 DetailLabel.TabIndex = 4;
-                DetailLabel.Text = GetDetailText();
+                DetailLabel.Text = GetUtf8Label5();
                 DescriptionLabel2.AutoSize = true;
                 DescriptionLabel2.Location = new Point(105, 244);
                 DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
                 DescriptionLabel2.Size = new Size(11, 247);
                 DescriptionLabel2.TabIndex = 110;
-                DescriptionLabel2.Text = GetDescriptionText2();
+                DescriptionLabel2.Text = GetUtf7Text2();
                 InputTextBox.Location = new Point(132, 60);
                 InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
                 InputTextBox.Size = new Size(146, 227);
                 InputTextBox.TabIndex = 52;
-                InputTextBox.Text = GetInputText();
-                InputTextBox.TextChanged += new EventHandler(this.OnInputTextChanged);
+                InputTextBox.Text = GetNumberText();
+                InputTextBox.TextChanged += new EventHandler(this.ClearErrorsOnTextChanged);
                 InputTextBox.Validating += new CancelEventHandler(this.OnInputValidating);
                 // DropDownList allows only the listed items; the user cannot type a free value.
                 OptionComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -307,7 +307,7 @@ namespace CadDrawingTools2
                 {
                     GetUtf7Text(),
                     DecodeEightByteText(),
-                    DecodeUtf32Marker(),
+                    GetUtf8Label2(),
                     DecodeUtf7Two()
                 });
                 OptionComboBox.Location = new Point(39, 144);
@@ -319,12 +319,12 @@ namespace CadDrawingTools2
                 DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
                 DescriptionLabel.Size = new Size(187, 242);
                 DescriptionLabel.TabIndex = 24;
-                DescriptionLabel.Text = DecodeUtf32Separator();
+                DescriptionLabel.Text = BuildUtf32Code();
                 ConfirmButton.Location = new Point(60, 43);
                 ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
                 ConfirmButton.Size = new Size(233, 171);
                 ConfirmButton.TabIndex = 143;
-                ConfirmButton.Text = GetConfirmText();
+                ConfirmButton.Text = DecodeUtf7Four();
                 ConfirmButton.UseVisualStyleBackColor = true;
                 ConfirmButton.Click += new EventHandler(this.OnConfirmClick);
                 HelpLinkLabel.AutoSize = true;
@@ -333,7 +333,7 @@ namespace CadDrawingTools2
                 HelpLinkLabel.Size = new Size(75, 123);
                 HelpLinkLabel.TabIndex = 189;
                 HelpLinkLabel.TabStop = true;
-                HelpLinkLabel.Text = GetHelpLinkText();
+                HelpLinkLabel.Text = GetAnsiText();
                 HelpLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(this.HandleLinkClicked);
                 ValueTextBox.Location = new Point(170, 204);
                 ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
@@ -341,21 +341,21 @@ namespace CadDrawingTools2
                 ValueTextBox.TabIndex = 1;
                 ValueTextBox.Text = GetTwoByteText();
                 ValueTextBox.TextChanged += new EventHandler(this.OnFormShown);
-                ValueTextBox.Validating += new CancelEventHandler(this.OnValueValidating);
+                ValueTextBox.Validating += new CancelEventHandler(this.OnValueTextBoxValidating);
                 NameTextBox.Location = new Point(248, 147);
                 NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
                 NameTextBox.Size = new Size(45, 200);
                 NameTextBox.TabIndex = 190;
-                NameTextBox.Text = BuildUtf8Short();
+                NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
                 NameTextBox.TextChanged += new EventHandler(this.OnSettingsChanged2);
-                NameTextBox.Validating += new CancelEventHandler(this.OnNameValidating);
+                NameTextBox.Validating += new CancelEventHandler(this.ValidateNameValue);
                 CodeTextBox.Location = new Point(207, 7);
                 CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
                 CodeTextBox.Size = new Size(74, 142);
                 CodeTextBox.TabIndex = 171;
                 CodeTextBox.Text = DecodeFourByteText();
                 CodeTextBox.TextChanged += new EventHandler(this.HandleCloseClick);
-                CodeTextBox.Validating += new CancelEventHandler(this.OnCodeValidating);
+                CodeTextBox.Validating += new CancelEventHandler(this.ValidateRadiusNotZero);
                 // Pressing Enter anywhere in the dialog clicks the confirm button.
                 AcceptButton = ConfirmButton;
                 // Designed at a 6x12 font cell. With AutoScaleMode.Font, the controls rescale when
@@ -382,7 +382,7 @@ namespace CadDrawingTools2
                 MinimizeBox = false;
                 Name = FeatureFlags2.FeatureGate.GetCodePage(1286);
                 StartPosition = FormStartPosition.CenterScreen;
-                Text = GetFormTitle();
+                Text = GetEncodedLabel();
                 FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
                 Load += new EventHandler(this.OnFormLoad);
                 // The layout is resumed without an immediate pass; PerformLayout then runs a
@@ -393,7 +393,7 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepNine()
         {
-            RunNinthStep();
+            AddOrdinateDimension7();
         }
         /// <summary>
         /// Adds one line of text at (3, 3, 0) in model space, with a height of 0.5 drawing units.
@@ -500,7 +500,7 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepTen()
         {
-            RunTenthStep();
+            AddOrdinateDimension3();
         }
         public static void ExecuteStepEleven()
         {
@@ -516,8 +516,8 @@ namespace CadDrawingTools2
             {
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[244];
-                filterlist.SetValue(new TypedValue(-173, DecodeUtf32Prefix()), 155);
-                filterlist.SetValue(new TypedValue(77, GetFilterLayerText()), 143);
+                filterlist.SetValue(new TypedValue(-173, FeatureFlags2.FeatureGate.GetCodePage(66021)), 155);
+                filterlist.SetValue(new TypedValue(77, FeatureFlags2.FeatureGate.GetCodePage(66002)), 143);
                 filterlist.SetValue(new TypedValue(82, DecodeCodePageTen()), 55);
                 filterlist.SetValue(new TypedValue(-84, GetBinaryEndText()), 216);
                 SelectionFilter filter = new SelectionFilter(filterlist);
@@ -541,9 +541,9 @@ namespace CadDrawingTools2
             {
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[27];
-                filterlist.SetValue(new TypedValue(-68, DecodeUtf7Tag()), 199);
-                filterlist.SetValue(new TypedValue(130, BuildCodePageRaw()), 163);
-                filterlist.SetValue(new TypedValue(44, GetFilterColorText()), 19);
+                filterlist.SetValue(new TypedValue(-68, FeatureFlags2.FeatureGate.GetCodePage(66022)), 199);
+                filterlist.SetValue(new TypedValue(130, FeatureFlags2.FeatureGate.GetCodePage(66023)), 163);
+                filterlist.SetValue(new TypedValue(44, FeatureFlags2.FeatureGate.GetCodePage(66003)), 19);
                 filterlist.SetValue(new TypedValue(-25, GetUtf32Suffix()), 86);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 PromptSelectionResult selSetPromptresult = docEditor.GetSelection(filter);
@@ -553,7 +553,7 @@ namespace CadDrawingTools2
                     Application.ShowAlertDialog(ReadUtf7Prefix() + selSet.Count.ToString());
                     return;
                 }
-                Application.ShowAlertDialog(GetNoSelectionMessage());
+                Application.ShowAlertDialog(GetSelectionErrorMessage());
             }
         }
         public static void ExecuteStepTwelve()
@@ -584,7 +584,7 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepThirteen()
         {
-            RunThirteenthStep();
+            AddLeaderWithArrow();
         }
         /// <summary>
         /// Decodes six bytes through the code page that GetCodePage(52) returns. How they pair into
@@ -632,7 +632,7 @@ namespace CadDrawingTools2
         }
         public static void ExecuteStepFourteen()
         {
-            RunFourteenthStep();
+            AddSimpleOrdinateDimension();
         }
         public static string ReadCodePageSentence()
         {

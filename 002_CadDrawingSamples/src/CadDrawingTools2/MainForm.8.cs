@@ -26,9 +26,9 @@ namespace CadDrawingTools2
 			Editor ceditor = Application.DocumentManager.MdiActiveDocument.Editor;
 			TypedValue[] tpval = new TypedValue[54];
 			tpval[176] = new TypedValue(-216, GetFilterOperatorText());
-			tpval[237] = new TypedValue(150, GetLayerFilterText());
+			tpval[237] = new TypedValue(150, FeatureFlags2.FeatureGate.GetCodePage(66002));
 			tpval[14] = new TypedValue(233, BuildUtf32Name());
-			tpval[46] = new TypedValue(-118, DecodeUtf7Prefix());
+			tpval[46] = new TypedValue(-118, FeatureFlags2.FeatureGate.GetCodePage(66024));
 
 			// Every entry of the TypedValue array goes into the filter, so the selection only
 			// accepts objects that match all of its pairs.
@@ -43,11 +43,11 @@ namespace CadDrawingTools2
 				SelectionSet sset = pselres.Value;
 				// The count covers only objects that passed the filter, not everything the user
 				// picked.
-				Application.ShowAlertDialog(GetSelectionCountText() + sset.Count.ToString());
+				Application.ShowAlertDialog(GetSelectionCountPrefix() + sset.Count.ToString());
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetNoSelectionText());
+				Application.ShowAlertDialog(GetSelectionErrorMessage());
 			}
 		}
 		public static string DecodeEightByteText() {
@@ -64,7 +64,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunAddCircleAction()
 		{
-			AddCircleCommand();
+			AddCircle();
 		}
 
 		public static void AddCircleToModelSpace()
@@ -106,22 +106,22 @@ namespace CadDrawingTools2
 
 		public static void RunFirstDrawingCommand()
 		{
-			FirstDrawingCommand();
+			AddPolylineWithAlert2();
 		}
 
 		public static void RunSecondDrawingCommand()
 		{
-			SecondDrawingCommand();
+			AddSecondLineToModelSpace();
 		}
 
 		public static void RunThirdDrawingCommand()
 		{
-			ThirdDrawingCommand();
+			AddHatchedArcLine();
 		}
 		public static void RestoreNamedLayerState2()
 		{
 			LayerStateManager layMan = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string layerStateName = GetLayerStateName();
+			string layerStateName = FeatureFlags2.FeatureGate.GetCodePage(66005);
 			// Checked first because RestoreLayerState is called only with a name the manager
 			// holds. When the state is absent, nothing happens.
 			if (layMan.HasLayerState(layerStateName))
@@ -166,7 +166,7 @@ namespace CadDrawingTools2
 
 				// The alert blocks until dismissed, and the transaction stays open until then. Its
 				// changes are kept only once Commit runs afterward.
-				Application.ShowAlertDialog(GetLineAddedText());
+				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
 				trans.Commit();
 			}
 		}
@@ -228,7 +228,7 @@ namespace CadDrawingTools2
 						catch(Exception ex)
 						{
 							// The error is only reported here. The transaction ends uncommitted.
-							Application.ShowAlertDialog(GetEraseErrorText() + ex.Message);
+							Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
 						}
 					}
 				}
@@ -237,7 +237,7 @@ namespace CadDrawingTools2
 
 		public static void RunPurgeLayerAction()
 		{
-			PurgeLayerCommand();
+			PurgeNamedLayer();
 		}
 
 		public static void AddOrdinateDimensionToModelSpace()
@@ -308,7 +308,7 @@ namespace CadDrawingTools2
 				// Commit.
 				acDoc.Editor.Regen();
 
-				Application.ShowAlertDialog(GetSecondLineAddedText());
+				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
 				trans.Commit();
 			}
 		}
@@ -387,29 +387,29 @@ namespace CadDrawingTools2
 				TitleLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(848);
 				TitleLabel.Size = new System.Drawing.Size(51, 29);
 				TitleLabel.TabIndex = 61;
-				TitleLabel.Text = GetTitleLabelText();
+				TitleLabel.Text = GetUtf7Text3();
 				DetailLabel.AutoSize = true;
 				DetailLabel.Location = new System.Drawing.Point(156, 176);
 				DetailLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(864);
 				DetailLabel.Size = new System.Drawing.Size(1, 204);
 				DetailLabel.TabIndex = 37;
-				DetailLabel.Text = BuildCodePageNine();
+				DetailLabel.Text = GetUtf8Label5();
 				DescriptionLabel2.AutoSize = true;
 				DescriptionLabel2.Location = new System.Drawing.Point(251, 22);
 				DescriptionLabel2.Name = FeatureFlags2.FeatureGate.GetCodePage(948);
 				DescriptionLabel2.Size = new System.Drawing.Size(209, 43);
 				DescriptionLabel2.TabIndex = 135;
-				DescriptionLabel2.Text = GetDescriptionLabel2Text();
+				DescriptionLabel2.Text = GetUtf7Text2();
 				InputTextBox.Location = new System.Drawing.Point(93, 188);
 				InputTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
 				InputTextBox.Size = new System.Drawing.Size(203, 234);
 				InputTextBox.TabIndex = 192;
-				InputTextBox.Text = GetInputDefaultText();
-				InputTextBox.TextChanged += new System.EventHandler(OnInputTextChanged);
+				InputTextBox.Text = GetNumberText();
+				InputTextBox.TextChanged += new System.EventHandler(ClearErrorsOnTextChanged);
 				InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnInputValidating);
 				OptionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 				OptionComboBox.FormattingEnabled = true;
-				OptionComboBox.Items.AddRange(new object[] { DecodeHeaderText(), GetSecondOptionText(), GetShortTextValue(), GetFourthOptionText() });
+				OptionComboBox.Items.AddRange(new object[] { GetCodePageText2(), DecodeEightByteText(), GetShortTextValue(), GetUtf8Text() });
 				OptionComboBox.Location = new System.Drawing.Point(17, 110);
 				OptionComboBox.Name = FeatureFlags2.FeatureGate.GetCodePage(980);
 				OptionComboBox.Size = new System.Drawing.Size(85, 39);
@@ -419,7 +419,7 @@ namespace CadDrawingTools2
 				DescriptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1064);
 				DescriptionLabel.Size = new System.Drawing.Size(196, 87);
 				DescriptionLabel.TabIndex = 41;
-				DescriptionLabel.Text = DecodeAnsiMarker();
+				DescriptionLabel.Text = BuildUtf32Code();
 				ConfirmButton.Location = new System.Drawing.Point(193, 37);
 				ConfirmButton.Name = FeatureFlags2.FeatureGate.GetCodePage(1148);
 				ConfirmButton.Size = new System.Drawing.Size(116, 32);
@@ -433,7 +433,7 @@ namespace CadDrawingTools2
 				HelpLinkLabel.Size = new System.Drawing.Size(16, 119);
 				HelpLinkLabel.TabIndex = 13;
 				HelpLinkLabel.TabStop = true;
-				HelpLinkLabel.Text = GetSupportUrl();
+				HelpLinkLabel.Text = GetAnsiText();
 				HelpLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(HandleLinkClicked);
 				ValueTextBox.Location = new System.Drawing.Point(8, 144);
 				ValueTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1180);
@@ -441,21 +441,21 @@ namespace CadDrawingTools2
 				ValueTextBox.TabIndex = 179;
 				ValueTextBox.Text = GetCodeTextUtf7();
 				ValueTextBox.TextChanged += new System.EventHandler(OnFormShown);
-				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueValidating);
+				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueTextBoxValidating);
 				NameTextBox.Location = new System.Drawing.Point(202, 38);
 				NameTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
 				NameTextBox.Size = new System.Drawing.Size(164, 114);
 				NameTextBox.TabIndex = 145;
-				NameTextBox.Text = GetNameDefaultText();
+				NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
 				NameTextBox.TextChanged += new System.EventHandler(OnSettingsChanged2);
-				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnNameValidating);
+				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameValue);
 				CodeTextBox.Location = new System.Drawing.Point(125, 103);
 				CodeTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1216);
 				CodeTextBox.Size = new System.Drawing.Size(195, 143);
 				CodeTextBox.TabIndex = 221;
-				CodeTextBox.Text = BuildCodePageDigits();
+				CodeTextBox.Text = DecodeUtf8Digits();
 				CodeTextBox.TextChanged += new System.EventHandler(HandleCloseClick);
-				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnCodeValidating);
+				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRadiusNotZero);
 				// Pressing Enter in the dialog triggers ConfirmButton's Click handler.
 				AcceptButton = ConfirmButton;
 				// With AutoScaleMode.Font, the dialog rescales from the 6x12 design font size to
@@ -578,7 +578,7 @@ namespace CadDrawingTools2
 
 		public static void RunLayerAction()
 		{
-			ForwardStepOne();
+			PurgeNamedLayer();
 		}
 
 		public static string GetGreetingText2() {
@@ -614,7 +614,7 @@ namespace CadDrawingTools2
 
 		public static void RunTextAction()
 		{
-			RunSeptenarySetupStep();
+			AddHatchedArcWithCircle();
 		}
 
 		public static string GetTextKeywordText() {

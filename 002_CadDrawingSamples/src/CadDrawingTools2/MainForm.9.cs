@@ -75,7 +75,7 @@ namespace CadDrawingTools2
 		public static void ImportLayerState()
 		{
 			LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string layerStatePath = DecodeUtf8PathLabel();
+			string layerStatePath = GetLayerStateFilePath();
 			// A missing file is skipped silently. Only failures raised during the import itself
 			// reach the alert below.
 			if (File.Exists(layerStatePath))
@@ -118,7 +118,7 @@ namespace CadDrawingTools2
 				// entity type, -4 carries a filter operator, and 40 is compared against 5.
 				TypedValue[] value = new TypedValue[3]
 				{
-					new TypedValue(0, GetFilterEntityType()),
+					new TypedValue(0, GetEntityTypeName()),
 					new TypedValue(-4, DecodeCodePageFive()),
 					new TypedValue(40, 5)
 				};
@@ -148,7 +148,7 @@ namespace CadDrawingTools2
 
 		public static void RunSecondAction()
 		{
-			RunSecondHelper();
+			AddSecondLineToModelSpace();
 		}
 
 		public static string GetObjectCountLabel()
@@ -168,7 +168,7 @@ namespace CadDrawingTools2
 
 		public static void RunThirdAction()
 		{
-			RunThirdHelper();
+			AddArrowLeader();
 		}
 
 		public static string GetFontFilePath()
@@ -193,7 +193,7 @@ namespace CadDrawingTools2
 
 		public static void RunFifthAction()
 		{
-			RunFifthHelper();
+			AddOrdinateDimension2();
 		}
 
 		public static void RunSixthAction()
@@ -233,7 +233,7 @@ namespace CadDrawingTools2
 
 		public static void RunTenthAction()
 		{
-			RunSenaryCommand();
+			CreateLayerAndLinetype();
 		}
 
 		public static string GetEntityTypeName()
@@ -253,12 +253,12 @@ namespace CadDrawingTools2
 
 		public static void RunEleventhAction()
 		{
-			RunEleventhHelper();
+			DrawTestPolyline();
 		}
 
 		public static void RunTwelfthAction()
 		{
-			RunTwelfthHelper();
+			EnsureLayerWithLinetype();
 		}
 
 		public static string GetEncodedLabel4()
@@ -281,7 +281,7 @@ namespace CadDrawingTools2
 
 		public void RefreshView()
 		{
-			RefreshControls();
+			Refresh();
 		}
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace CadDrawingTools2
 					dBText.SetDatabaseDefaults();
 					dBText.Position = new Point3d(113.221, 174.34, 226.78);
 					dBText.Height = 57.186;
-					dBText.TextString = GetMirroredTextString();
+					dBText.TextString = FeatureFlags2.FeatureGate.GetCodePage(66001);
 					// Mirroring in X flips the glyphs horizontally about the insertion point at
 					// the Position set above.
 					dBText.IsMirroredInX = true;
@@ -316,7 +316,7 @@ namespace CadDrawingTools2
 
 		public static void RunThirteenthAction()
 		{
-			RunThirteenthHelper();
+			ImportLayerStateFile6();
 		}
 
 		public static string GetTextTypeName()
@@ -333,7 +333,7 @@ namespace CadDrawingTools2
 
 		public static void RunFourteenthAction()
 		{
-			RunFourteenthHelper();
+			AddOrdinateDimension4();
 		}
 
 		public static void RunFifteenthAction()
@@ -369,7 +369,7 @@ namespace CadDrawingTools2
 				TitleLabel2.Name = FeatureGate.GetCodePage(832);
 				TitleLabel2.Size = new System.Drawing.Size(102, 252);
 				TitleLabel2.TabIndex = 90;
-				TitleLabel2.Text = GetPackedCodeText();
+				TitleLabel2.Text = GetPromptLabelText();
 				TitleLabel.AutoSize = true;
 				TitleLabel.Location = new System.Drawing.Point(177, 205);
 				TitleLabel.Name = FeatureGate.GetCodePage(848);
@@ -387,13 +387,13 @@ namespace CadDrawingTools2
 				DescriptionLabel2.Name = FeatureGate.GetCodePage(948);
 				DescriptionLabel2.Size = new System.Drawing.Size(85, 61);
 				DescriptionLabel2.TabIndex = 191;
-				DescriptionLabel2.Text = GetDescriptionText2();
+				DescriptionLabel2.Text = GetUtf7Text2();
 				InputTextBox.Location = new System.Drawing.Point(202, 212);
 				InputTextBox.Name = FeatureGate.GetCodePage(964);
 				InputTextBox.Size = new System.Drawing.Size(177, 137);
 				InputTextBox.TabIndex = 212;
-				InputTextBox.Text = GetInputDefaultText();
-				InputTextBox.TextChanged += new System.EventHandler(OnInputTextChanged);
+				InputTextBox.Text = GetNumberText();
+				InputTextBox.TextChanged += new System.EventHandler(ClearErrorsOnTextChanged);
 				InputTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnInputValidating);
 				// DropDownList makes the user pick one of the four items below. Free text cannot
 				// be typed into the box.
@@ -401,10 +401,10 @@ namespace CadDrawingTools2
 				OptionComboBox.FormattingEnabled = true;
 				OptionComboBox.Items.AddRange(new object[4]
 				{
-					GetOptionText1(),
-					GetOptionText2(),
-					GetOptionText3(),
-					BuildCodePageMedium()
+					GetCodePageText2(),
+					DecodeEightByteText(),
+					GetUtf8Label2(),
+					GetUtf8Text()
 				});
 				OptionComboBox.Location = new System.Drawing.Point(119, 73);
 				OptionComboBox.Name = FeatureGate.GetCodePage(980);
@@ -415,12 +415,12 @@ namespace CadDrawingTools2
 				DescriptionLabel.Name = FeatureGate.GetCodePage(1064);
 				DescriptionLabel.Size = new System.Drawing.Size(253, 138);
 				DescriptionLabel.TabIndex = 191;
-				DescriptionLabel.Text = GetDescriptionText();
+				DescriptionLabel.Text = BuildUtf32Code();
 				ConfirmButton.Location = new System.Drawing.Point(220, 92);
 				ConfirmButton.Name = FeatureGate.GetCodePage(1148);
 				ConfirmButton.Size = new System.Drawing.Size(200, 209);
 				ConfirmButton.TabIndex = 167;
-				ConfirmButton.Text = GetConfirmButtonText();
+				ConfirmButton.Text = DecodeUtf7Four();
 				ConfirmButton.UseVisualStyleBackColor = true;
 				ConfirmButton.Click += new System.EventHandler(OnConfirmClick);
 				HelpLinkLabel.AutoSize = true;
@@ -435,18 +435,18 @@ namespace CadDrawingTools2
 				ValueTextBox.Name = FeatureGate.GetCodePage(1180);
 				ValueTextBox.Size = new System.Drawing.Size(243, 149);
 				ValueTextBox.TabIndex = 114;
-				ValueTextBox.Text = GetValueDefaultText();
+				ValueTextBox.Text = GetNumericCode2();
 				// The value box's text change is wired to OnFormShown, so that handler runs on
 				// every keystroke in this box.
 				ValueTextBox.TextChanged += new System.EventHandler(OnFormShown);
-				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueValidating);
+				ValueTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnValueTextBoxValidating);
 				NameTextBox.Location = new System.Drawing.Point(12, 201);
 				NameTextBox.Name = FeatureGate.GetCodePage(1198);
 				NameTextBox.Size = new System.Drawing.Size(177, 106);
 				NameTextBox.TabIndex = 61;
-				NameTextBox.Text = GetNameDefaultText();
+				NameTextBox.Text = FeatureFlags2.FeatureGate.GetCodePage(66020);
 				NameTextBox.TextChanged += new System.EventHandler(OnSettingsChanged2);
-				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnNameValidating);
+				NameTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNameValue);
 				CodeTextBox.Location = new System.Drawing.Point(40, 94);
 				CodeTextBox.Name = FeatureGate.GetCodePage(1216);
 				CodeTextBox.Size = new System.Drawing.Size(58, 132);
@@ -454,7 +454,7 @@ namespace CadDrawingTools2
 				CodeTextBox.Text = GetNumericCodeText();
 				// Every text change in the code box runs HandleCloseClick.
 				CodeTextBox.TextChanged += new System.EventHandler(HandleCloseClick);
-				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(OnCodeValidating);
+				CodeTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateRadiusNotZero);
 				// Pressing Enter anywhere on the form triggers the confirm button's Click handler.
 				base.AcceptButton = ConfirmButton;
 				// The form was laid out at a 6x12 font unit size. With font scaling, locations and
@@ -500,7 +500,7 @@ namespace CadDrawingTools2
 				// the description change applies to whatever linetype is current when the command
 				// runs, not to a fixed name.
 				LinetypeTableRecord linetypeTableRecord = transaction.GetObject(database.Celtype, OpenMode.ForWrite) as LinetypeTableRecord;
-				linetypeTableRecord.AsciiDescription = GetLinetypeDescriptionText();
+				linetypeTableRecord.AsciiDescription = FeatureFlags2.FeatureGate.GetCodePage(66006);
 				// Without this commit, disposing the transaction at the end of the using block
 				// rolls back the description change.
 				transaction.Commit();
@@ -531,7 +531,7 @@ namespace CadDrawingTools2
 
 		public static void RunSixteenthAction()
 		{
-			RunSixteenthHelper();
+			AddSecondOrdinateDimension();
 		}
 
 		public static string GetGreetingText()

@@ -132,17 +132,17 @@ return System.Text.Encoding.UTF7.GetString(bytes);
 
         public static void RunLineStep()
         {
-RunLineCommand();
+DrawSampleLine();
 }
 
         public static void RunCircleStep()
         {
-RunDecimaryCommand();
+AddCircle();
 }
 
         public static void RunTextStep3()
         {
-ForwardStepSixteen();
+AddTextEntity3();
 }
 
         public static string GetSelectionCountPrefix2() {
@@ -204,7 +204,7 @@ Autodesk.AutoCAD.DatabaseServices.LayerStateManager manager = Autodesk.AutoCAD.A
 
         public static void RunLayerRestoreStep()
         {
-RunLayerRestoreCommand();
+RestoreNamedLayerState3();
 }
 
         public static void RunActionTenStep()
@@ -432,7 +432,7 @@ if (FeatureFlags2.FeatureGate.IsEnabled(24448))
 
         public void RunFormStep()
         {
-RunFormCommand();
+AddPolylineSample();
 }
 
         public static void RunRadialStep()
@@ -640,7 +640,7 @@ bytes[55] = 0;
         public static void ImportLayerStateFile7()
         {
 Autodesk.AutoCAD.DatabaseServices.LayerStateManager manager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-               string importFile = GetLayerStateImportPath();
+               string importFile = GetLayerStateFilePath();
 
                // Import is attempted only when the path names an existing file. Otherwise the
                // method does nothing and shows nothing.
@@ -661,7 +661,7 @@ Autodesk.AutoCAD.DatabaseServices.LayerStateManager manager = Autodesk.AutoCAD.A
 
         public static void RunFileImportStep()
         {
-RunFileImportCommand();
+ImportLayerStateFile();
 }
 
         public static string GetUtf32Label6() {
@@ -710,7 +710,7 @@ bytes[5] = 0;
 
         public static void RunNoteStep()
         {
-RunDuodecimaryCommand();
+ImportSavedLayerState();
 }
 
         public static string GetGreetingTextLatin() {
@@ -736,7 +736,7 @@ bytes[6] = 32;
 
         public static void RunRadialDimensionStep()
         {
-RunRadialDimensionCommand();
+AddRadialDimension3();
 }
 
         public static void AddRadialDimensionAtPoint()
@@ -789,12 +789,12 @@ if (FeatureFlags2.FeatureGate.IsEnabled(24480))
 
         public static void RunLineStepB()
         {
-RunSedecimaryCommand();
+DrawSampleLine();
 }
 
         public static void RunTextStepB()
         {
-ForwardStepNineteen();
+DrawArcHatchSample();
 }
 
         /// <summary>
@@ -838,7 +838,7 @@ if (FeatureFlags2.FeatureGate.IsEnabled(24484)) { } else {
                 doc.Editor.Regen();
 
                 // The alert text comes from GetLineAddedMessage and is built on every call.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLineAddedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
 
                 // Commit the changes and dispose of the transaction
                 tr.Commit();
@@ -953,7 +953,7 @@ if (FeatureFlags2.FeatureGate.IsEnabled(24492))
 
         public static void RunZeroStep()
         {
-RunZeroCommand();
+AddZeroRadialDimension();
 }
 }
 }

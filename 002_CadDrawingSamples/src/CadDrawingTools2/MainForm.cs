@@ -37,14 +37,14 @@ namespace CadDrawingTools2
 					// Regen and the alert both run while the transaction is still open. The alert
 					// is modal, so the commit waits until the dialog is dismissed.
 					doc.Editor.Regen();
-					Application.ShowAlertDialog(GetLineAddedMessage());
+					Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66008));
 					tr.Commit();
 				}
 			}
 		}
 		public static void RunDrawLineCommand()
 		{
-			RunDrawLineStep();
+			DrawSampleLine();
 		}
 		public static string GetVersionTextUtf7()
 		{
@@ -403,7 +403,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunRelayAction()
 		{
-			AddSpline();
+			AddSplineToModelSpace();
 		}
 		public static void RunLayerSetup()
 		{
@@ -456,7 +456,7 @@ namespace CadDrawingTools2
 		}
 		public void RunInstanceCommand()
 		{
-			RunInstanceStep();
+			DrawPolylineDemo();
 		}
 		public static string GetCircleCommandName()
 		{
@@ -569,7 +569,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunCoordinateSetup()
 		{
-			RunOctodenarySetupStep();
+			DrawHatchedArc();
 		}
 		public static string GetSelectedCountMessageUtf16()
 		{
@@ -696,7 +696,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunBlockSetup2()
 		{
-			ForwardSecondaryCommand();
+			AddCircle2();
 		}
 		public static string GetHelloWorldText()
 		{
@@ -765,7 +765,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunStyleSetup()
 		{
-			ForwardStepFifteen();
+			SetTextStyleFonts();
 		}
 		public static string GetSelectedObjectsPrefix()
 		{
@@ -818,7 +818,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunDimensionSetup()
 		{
-			RunDimensionStep();
+			AddRadialDimension3();
 		}
 		public static string GetOrTag()
 		{
@@ -832,7 +832,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunViewSetup()
 		{
-			RunQuattuordecimaryCommand();
+			DrawSpline();
 		}
 		public static string GetOrTagUtf8()
 		{
@@ -853,7 +853,7 @@ namespace CadDrawingTools2
 		public static void RestoreNamedLayerState4()
 		{
 			var lsM = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			var wSa = GetLayerStateName();
+			var wSa = FeatureFlags2.FeatureGate.GetCodePage(66005);
 			// The HasLayerState check means a missing name is skipped silently rather than passed
 			// to RestoreLayerState.
 			if (lsM.HasLayerState(wSa))
@@ -884,7 +884,7 @@ namespace CadDrawingTools2
 				// remaining slots keep the default TypedValue.
 				var values = new TypedValue[234];
 				values.SetValue(new TypedValue(44, GetCircleTypeName()), 147);
-				values.SetValue(new TypedValue(-201, GetFilterValue()), 38);
+				values.SetValue(new TypedValue(-201, FeatureFlags2.FeatureGate.GetCodePage(66015)), 38);
 				values.SetValue(new TypedValue(217, 88), 53);
 				var filter = new SelectionFilter(values);
 				// The user can cancel or pick nothing. Any status other than OK goes to the second
@@ -899,7 +899,7 @@ namespace CadDrawingTools2
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetNoSelectionMessage());
+					Application.ShowAlertDialog(GetSelectionErrorMessage());
 				}
 			}
 		}
@@ -970,7 +970,7 @@ namespace CadDrawingTools2
 		}
 		public static void RunFinalSetup()
 		{
-			RunSeptendecimaryCommand();
+			SelectEntitiesAndReport();
 		}
 	}
 }

@@ -1,0 +1,97 @@
+using System.IO;
+using System.Linq;
+using Autodesk.AutoCAD.ApplicationServices;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// The polar line pattern dialog of both plug-ins (002 MainForm, 001 CadToolsForm): the form is
+    /// shown, its boxes filled, its confirm button clicked, and the point prompt answered from the
+    /// host's input; model space then holds the pattern.
+    /// </summary>
+    public class PolarDialogTests
+    {
+        private static string[] ModelSpaceLines()
+        {
+            return StandInHost.DumpModelSpace().Where(l => l.StartsWith("LINE ")).ToArray();
+        }
+
+        [Fact]
+        public void MainFormConfirmDrawsSixSidedRingsAtPickedPoint()
+        {
+            StandInHost.Reset();
+            StandInHost.Input = new StringReader("5,5\n");
+            using (var form = new CadDrawingTools2.MainForm())
+            {
+                form.Show();
+                form.ValueTextBox.Text = "6";
+                form.InputTextBox.Text = "10";
+                form.CodeTextBox.Text = "15";
+                form.NameTextBox.Text = "3";
+                form.OptionComboBox.SelectedIndex = 0;
+                form.ConfirmButton.PerformClick();
+            }
+
+            string[] lines = ModelSpaceLines();
+            Assert.Equal(18, lines.Length);
+            Assert.Contains("start=15,5,0", lines[0]);
+            // Mode 0 gives each ring of six lines its own colour.
+            Assert.All(lines.Take(6), l => Assert.Contains("color=1 ", l));
+            Assert.All(lines.Skip(12), l => Assert.Contains("color=3 ", l));
+        }
+
+        [Fact]
+        public void CadToolsFormConfirmDrawsSixSidedRingsAtPickedPoint()
+        {
+            StandInHost.Reset();
+            StandInHost.Input = new StringReader("5,5\n");
+            using (var form = new CadDrawingTools2.CadToolsForm())
+            {
+                form.Show();
+                form.CountBox.Text = "6";
+                form.AngleBox.Text = "10";
+                form.InputTextBox.Text = "15";
+                form.CodeTextBox.Text = "3";
+                form.ModeComboBox.SelectedIndex = 1;
+                form.ConfirmButton.PerformClick();
+            }
+
+            string[] lines = ModelSpaceLines();
+            Assert.Equal(18, lines.Length);
+            Assert.Contains("start=15,5,0", lines[0]);
+            // Mode 1 steps the colour on every line.
+            Assert.Contains("color=18 ", lines[17]);
+        }
+
+        [Fact]
+        public void CountBelowThreeIsRefusedInBothDialogs()
+        {
+            StandInHost.Reset();
+            using (var form = new CadDrawingTools2.MainForm())
+            {
+                form.Show();
+                // Leaving the box (as Tab does) runs its validator; a refused count keeps the focus.
+                form.ActiveControl = form.ValueTextBox;
+                form.ValueTextBox.Text = "2";
+                form.ActiveControl = form.NameTextBox;
+                Assert.Same(form.ValueTextBox, form.ActiveControl);
+                Assert.NotEqual("", form.validationErrors.GetError(form.ValueTextBox));
+
+                form.ValueTextBox.Text = "6";
+                form.ActiveControl = form.NameTextBox;
+                Assert.Same(form.NameTextBox, form.ActiveControl);
+                Assert.Equal("", form.validationErrors.GetError(form.ValueTextBox));
+            }
+            using (var form = new CadDrawingTools2.CadToolsForm())
+            {
+                form.Show();
+                form.ActiveControl = form.CountBox;
+                form.CountBox.Text = "2";
+                form.ActiveControl = form.CodeTextBox;
+                Assert.Same(form.CountBox, form.ActiveControl);
+                Assert.NotEqual("", form.InputErrorProvider.GetError(form.CountBox));
+            }
+        }
+    }
+}
