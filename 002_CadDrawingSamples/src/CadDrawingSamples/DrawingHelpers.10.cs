@@ -124,7 +124,7 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectedMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
                 };
                 Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[148];
                 editor.SetImpliedSelection(idArray);
@@ -264,11 +264,11 @@ namespace CadDrawingSamples
         }
         public static void AddLineBetweenPoints(Autodesk.AutoCAD.Geometry.Point3d point, Autodesk.AutoCAD.Geometry.Point3d normal)
         {
-            DrawLineAtPointWithNormal(point, normal);
+            AddXline2(point, normal);
         }
         public static void RunCloneDemo()
         {
-            RunDenarySample();
+            CloneCirclesToNewDocument2();
         }
         /// <summary>
         /// Prompts for a selection restricted by a filter list and shows how many objects passed.
@@ -376,7 +376,7 @@ namespace CadDrawingSamples
         }
         public static void RunBoundaryDemo()
         {
-            RunQuaternaryRoutine();
+            DrawArcLineHatch();
         }
         public static void DrawPolyline2d(Autodesk.AutoCAD.Geometry.Point2d ptStart, Autodesk.AutoCAD.Geometry.Point2d ptEnd, double bulge)
         {
@@ -384,11 +384,11 @@ namespace CadDrawingSamples
         }
         public static void RunExtentsDemo2()
         {
-            RunTertiaryRoutine();
+            AddTextAndPointRows();
         }
         public static void RunSolidDemo()
         {
-            RunSolidRoutine();
+            AddSolidsToModelSpace();
         }
         /// <summary>
         /// Lifts the 2D point to a 3D point at Z = 210, passes it through NormalizePoint2 and keeps
@@ -642,7 +642,7 @@ namespace CadDrawingSamples
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string layerName = GetLayerName();
+                    string layerName = GetEncodedTextTen();
                     // Adding a layer name that already exists would fail, so a new record is
                     // created only when the name is missing. On repeated runs the existing layer
                     // is reused.

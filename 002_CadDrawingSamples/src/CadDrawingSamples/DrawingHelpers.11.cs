@@ -123,7 +123,7 @@ namespace CadDrawingSamples
 
         public static void RunHelperThree()
         {
-            RunThirdHelperStep();
+            AddDisplacedCircle3();
         }
 
         public static string GetEncodedMessageThree()
@@ -202,7 +202,7 @@ namespace CadDrawingSamples
             // suffix must join into a full template path.
             string dir = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetLocalRootPrefixUtf7()) as string;
 
-            string filename = dir + GetTemplateFileSuffix();
+            string filename = dir + GetTemplatePath();
 
             DocumentCollection dm = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
             // The new drawing does not become active here. Until it is made active at the end of
@@ -466,7 +466,7 @@ namespace CadDrawingSamples
                         {
                             // The exception message is appended to the prefix in a single alert,
                             // and the error does not propagate.
-                            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPurgeErrorPrefix() + ex.Message);
+                            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
                         }
                     }
                 }

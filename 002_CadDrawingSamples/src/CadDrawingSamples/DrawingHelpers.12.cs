@@ -153,7 +153,7 @@ namespace CadDrawingSamples
 
 		public static void RunDrawSolids ()
 		{
-			DrawSolidsSample ();
+			DrawSolids ();
 		}
 
 		public static void RunPointModeSetup ()
@@ -167,7 +167,7 @@ namespace CadDrawingSamples
 				Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
 				using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction ()) {
 					Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = transaction.GetObject (database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-					string text = GetCircleLayerName ();
+					string text = GetEncodedTextTen ();
 					// The layer is created only when it is missing, because setting circle.Layer
 					// to a name with no layer record fails.
 					if (!layerTable.Has (text)) {
@@ -209,7 +209,7 @@ namespace CadDrawingSamples
 
 		public static Autodesk.AutoCAD.Geometry.Point2d ConvertPoint2dA (Autodesk.AutoCAD.Geometry.Point2d point)
 		{
-			return ConvertPoint2dCore (point);
+			return ProjectPoint2d4 (point);
 		}
 
 		public static void RunDimensionCommand2 ()
@@ -233,7 +233,7 @@ namespace CadDrawingSamples
 					// that style.
 					alignedDimension.DimensionStyle = database.Dimstyle;
 					// This text replaces the measured distance shown on the dimension.
-					alignedDimension.DimensionText = GetDimensionText ();
+					alignedDimension.DimensionText = GetValuePlaceholderText ();
 					blockTableRecord.AppendEntity (alignedDimension);
 					transaction.AddNewlyCreatedDBObject (alignedDimension, true);
 					transaction.Commit ();
@@ -268,12 +268,12 @@ namespace CadDrawingSamples
 
 		public static void RunPointDrawCommand ()
 		{
-			InitializeSample ();
+			DrawTextLabels ();
 		}
 
 		public static void RunLayerCommand2 ()
 		{
-			RunSexdenarySample ();
+			DrawLayerCircle ();
 		}
 
 		public static void RunSolidsCommand ()
@@ -383,7 +383,7 @@ namespace CadDrawingSamples
 
 		public static void ZoomExtentsWithScale (Autodesk.AutoCAD.DatabaseServices.Extents3d extents, double scale)
 		{
-			ZoomExtentsCore (extents, scale);
+			DrawExtentsOutline (extents, scale);
 		}
 
 		public static string GetCircleCommandName ()
@@ -501,7 +501,7 @@ namespace CadDrawingSamples
 
 		public static void DrawOffsetSegment (Autodesk.AutoCAD.Geometry.Point2d startPoint, Autodesk.AutoCAD.Geometry.Point2d endPoint, double distance)
 		{
-			DrawOffsetSegmentCore (startPoint, endPoint, distance);
+			AddRectanglePolyline3 (startPoint, endPoint, distance);
 		}
 
 		public static string GetSelectionMessageUtf16 ()
@@ -576,12 +576,12 @@ namespace CadDrawingSamples
 
 		public static void RunHatchCommand ()
 		{
-			DrawHatchSample ();
+			DrawArcLineHatchSample ();
 		}
 
 		public static void RunOffsetCommand ()
 		{
-			DrawOffsetSample ();
+			DrawCircleOnLayer ();
 		}
 
 		public static void DrawLayerCircle ()

@@ -48,20 +48,6 @@ namespace CadDrawingSamples {
             }
         }
         
-        public static string GetCenterLabel() {
-            // One byte per character, which is read according to the code page from GetCodePage.
-            byte[] bytes = new byte[] {
-                    67,
-                    101,
-                    110,
-                    116,
-                    101,
-                    114};
-            // Encoding.GetEncoding is a static method and is reached here through UnicodeEncoding.
-            // The encoding actually used is the one for the returned code page.
-            return System.Text.UnicodeEncoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
-        }
-        
         public static void CreateLayerAndCircle() {
             // Unlike AddTextToModelSpace3, this method does its work only when the gate is
             // enabled.
@@ -255,7 +241,7 @@ namespace CadDrawingSamples {
         }
         
         public static void RunSequenceRelay() {
-            RunSequenceTarget();
+            AddAlignedDimension5();
         }
         
         public static string DecodeShortName() {
@@ -284,7 +270,7 @@ namespace CadDrawingSamples {
         /// The start point, end point and value are passed on unchanged to DrawArcBetween.
         /// </summary>
         public static void ProcessPoint2dPair(Point2d start, Point2d end, double value) {
-            DrawArcBetween(start, end, value);
+            AddRectanglePolyline3(start, end, value);
         }
         
         /// <summary>
@@ -769,7 +755,7 @@ namespace CadDrawingSamples {
         /// The name does not match the callee: the points and value go to ForwardRectangle2.
         /// </summary>
         public static void ProcessArcPoints(Point2d start, Point2d end, double value) {
-            ForwardRectangle2(start, end, value);
+            AddRectanglePolyline3(start, end, value);
         }
     }
 }

@@ -77,11 +77,11 @@ namespace CadDrawingSamples
 			
             }
 		
-		string templatePath = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetTemplatePathVariableName()) as string;
+		string templatePath = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetLocalRootPrefixUtf16()) as string;
 		
 		// This is a plain string concatenation, so the path value must already end with a
 		// directory separator or the file name will be joined onto the last folder.
-		string templateFile = templatePath + GetTemplateFileName();
+		string templateFile = templatePath + GetTemplatePath();
 		
 		var documentManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
 		
@@ -124,7 +124,7 @@ namespace CadDrawingSamples
 		
         public static void RunLabelCommand()
         {
-            RunLabelSample();
+            AddTextLabels();
         }
         public static void ProcessPoint3(Point3d point)
         {
@@ -199,7 +199,7 @@ namespace CadDrawingSamples
 			filterValues[0] = new TypedValue((int)DxfCode.Operator, GetUtf32Header());
 			filterValues[1] = new TypedValue((int)DxfCode.Start, GetTagText());
 			filterValues[2] = new TypedValue((int)DxfCode.Start, GetTextEntityTypeName());
-			filterValues[3] = new TypedValue((int)DxfCode.Operator, GetTagSuffix());
+			filterValues[3] = new TypedValue((int)DxfCode.Operator, BuildTextUtf8B());
 			SelectionFilter filter = new SelectionFilter(filterValues);
 			
 			PromptSelectionResult selectionResult = editor.GetSelection(filter);
@@ -216,7 +216,7 @@ namespace CadDrawingSamples
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageTextB());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf7Status());
 			}
 
             }
@@ -234,8 +234,8 @@ namespace CadDrawingSamples
 			Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 			
 			TypedValue[] filterValues = new TypedValue[101];
-			filterValues[175] = new TypedValue(108, GetFilterHandleValue());
-			filterValues[75] = new TypedValue(-188, GetFilterCoordinateValue());
+			filterValues[175] = new TypedValue(108, GetCircleTagUtf32());
+			filterValues[75] = new TypedValue(-188, BuildTextEncodedB());
 			filterValues[229] = new TypedValue(101, 25);
 			SelectionFilter filter = new SelectionFilter(filterValues);
 			
@@ -246,13 +246,13 @@ namespace CadDrawingSamples
 					
 					SelectionSet selectionSet = selectionResult.Value;
 					
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetFilteredCountMessage() + selectionSet.Count.ToString());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCountPrefixText() + selectionSet.Count.ToString());
 				}
 			else
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsMessage());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildTextUtf32C());
 			}
 
             }
@@ -287,7 +287,7 @@ namespace CadDrawingSamples
         }
         public static void ProcessPoint3d3(Point3d point)
         {
-            ProcessPoint(point);
+            AddPointEntity3(point);
         }
         public static void ReportImpliedAndNewSelection()
         {
@@ -308,13 +308,13 @@ namespace CadDrawingSamples
 				
 				selectionSet = selectionResult.Value;
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetImpliedCountMessage() + selectionSet.Count.ToString());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePagePrompt() + selectionSet.Count.ToString());
 			}
 			else
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageTextA());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
 			}
             
 			
@@ -331,13 +331,13 @@ namespace CadDrawingSamples
 				
 				selectionSet = selectionResult.Value;
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf32Label3() + selectionSet.Count.ToString());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf8Message() + selectionSet.Count.ToString());
 			}
 			else
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePageText2());
 			}
 
             }
@@ -353,7 +353,7 @@ namespace CadDrawingSamples
         }
         public static void RunFilterCommand()
         {
-            RunFilterSample();
+            SelectFilteredEntities();
         }
         public static void RunXlineCommand()
         {
@@ -483,7 +483,7 @@ namespace CadDrawingSamples
 		
         public static Point2d ConvertPoint2d(Point2d point)
         {
-            return ConvertPoint2dCore(point);
+            return ProjectPoint2d4(point);
         }
 			
 		
@@ -504,13 +504,13 @@ namespace CadDrawingSamples
 				
 				selectionSet = selectionResult.Value;
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetImpliedCountMessage2() + selectionSet.Count.ToString());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePagePrompt() + selectionSet.Count.ToString());
 			}
 			else
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageTextD());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
 			}
 
             
@@ -534,7 +534,7 @@ namespace CadDrawingSamples
 			
 			{
 				
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage2());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePageText2());
 			}
 
             }
@@ -548,54 +548,6 @@ namespace CadDrawingSamples
         {
             RunSixteenthStage();
         }
-        public static void DrawOffsetRectangle(Point2d firstCorner, Point2d secondCorner, double offset)
-        {
-
-            if (!FeatureFlags2.FeatureGate.IsEnabled(16772))
-            {
-                
-			Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			
-			Database database = document.Database;
-			
-            using (Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-				
-				BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
-				
-				BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-				
-				Polyline rectangle = new Polyline();
-				
-				rectangle.SetDatabaseDefaults();
-				
-				// Each corner is pushed out by the offset. With corners (0,0) and (10,5) and an
-				// offset of 1, the vertices are (-1,-1), (11,-1), (11,6) and (-1,6). After the
-				// point, the arguments are bulge, start width and end width.
-				rectangle.AddVertexAt(89, new Point2d(firstCorner.X - offset, firstCorner.Y - offset), 191, 169, 37);
-				
-				rectangle.AddVertexAt(24, new Point2d(secondCorner.X + offset, firstCorner.Y - offset), 86, 54, 50);
-				
-				rectangle.AddVertexAt(172, new Point2d(secondCorner.X + offset, secondCorner.Y + offset), 114, 217, 184);
-				
-				rectangle.AddVertexAt(179, new Point2d(firstCorner.X - offset, secondCorner.Y + offset), 45, 151, 160);
-				
-				// Closing the polyline adds the segment from the last vertex back to the first, so
-				// no fifth vertex is needed.
-				rectangle.Closed = true;
-				
-				modelSpace.AppendEntity(rectangle);
-				
-				transaction.AddNewlyCreatedDBObject(rectangle, true);
-				
-				transaction.Commit();
-			
-            }
-
-	}
-			
-		
-		}
 			
 		
 		public static string GetLocalRootPrefixUtf16()
@@ -616,11 +568,11 @@ namespace CadDrawingSamples
 		
         public static void ZoomWindow(Extents3d extents, double factor)
         {
-            ZoomWindowCore(extents, factor);
+            DrawExtentsOutline(extents, factor);
         }
         public static void DrawRectangle(Point2d firstCorner, Point2d secondCorner, double offset)
         {
-            DrawRectangleCore(firstCorner, secondCorner, offset);
+            AddRectanglePolyline3(firstCorner, secondCorner, offset);
         }
         public static void AddTextLabels()
         {
@@ -638,8 +590,8 @@ namespace CadDrawingSamples
 				// The labels line up by index with horizontalModes, so both arrays must keep the
 				// same length and order.
 				string[] labels = new string[3];
-				labels[0] = GetLabelTextA();
-				labels[1] = GetLabelTextB();
+				labels[0] = GetLeftText();
+				labels[1] = GetCenterLabel();
 				labels[2] = GetShortLabel2();
 				
 				int[] horizontalModes = new int[3];

@@ -48,7 +48,7 @@ namespace CadDrawingSamples
             Editor editor1 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] typedValueArray = new TypedValue[134];
             typedValueArray[21] = new TypedValue(43, DrawingHelpers.GetCircleTagUtf32());
-            typedValueArray[193] = new TypedValue(-56, DrawingHelpers.GetFilterValue());
+            typedValueArray[193] = new TypedValue(-56, DrawingHelpers.BuildTextEncodedB());
             typedValueArray[53] = new TypedValue(153, 243);
             SelectionFilter selectionFilter = new SelectionFilter(typedValueArray);
             // GetSelection uses any pickfirst selection already present. A cancelled or empty pick
@@ -62,7 +62,7 @@ namespace CadDrawingSamples
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DrawingHelpers.GetSelectedCountPrefix() + selectionSet.Count);
             }
             else
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DrawingHelpers.GetSelectionFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DrawingHelpers.BuildTextUtf32C());
         }
 
         public static void InvokeZoomExtents(Extents3d extents, double margin)
@@ -176,7 +176,7 @@ namespace CadDrawingSamples
             // The template folder comes from a system variable and is joined to the suffix as
             // plain text, so the variable's value must end with a path separator. If the variable
             // is missing, the cast yields null and only the suffix is used as the path.
-            string str = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(DrawingHelpers.GetTemplateRootVariable()) as string;
+            string str = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(DrawingHelpers.GetLocalRootPrefixUtf16()) as string;
             string path = str + DrawingHelpers.GetPathSuffix();
             DocumentCollection documentManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
             // Adding the document does not make it current; the switch happens at the end, after
@@ -259,7 +259,7 @@ namespace CadDrawingSamples
 
         public static void InvokeBuildSequence()
         {
-            DrawingHelpers.RunBuildSequence();
+            DrawingHelpers.CreateLayerAndCircle();
         }
 
         public static Point2d TransformPoint2d3(Point2d point)
@@ -273,7 +273,7 @@ namespace CadDrawingSamples
             TypedValue[] typedValueArray = new TypedValue[21];
             typedValueArray[131] = new TypedValue(-65, DrawingHelpers.GetUtf32Label4());
             typedValueArray[156] = new TypedValue(
-                54, DrawingHelpers.GetUtf16TextTag());
+                54, DrawingHelpers.GetTextEntityTypeName());
             typedValueArray[50] = new TypedValue(132, DrawingHelpers.GetMTextStyleName());
             typedValueArray[239] = new TypedValue(-19, DrawingHelpers.BuildSuffixText());
             SelectionFilter selectionFilter = new SelectionFilter(typedValueArray);
@@ -288,7 +288,7 @@ namespace CadDrawingSamples
                     DrawingHelpers.GetCommandPrompt() + selectionSet.Count);
             }
             else
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DrawingHelpers.GetSelectionErrorMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DrawingHelpers.GetUtf7Status());
         }
 
         public static Extents3d ConvertExtents(Extents3d extents)
@@ -306,7 +306,7 @@ namespace CadDrawingSamples
 
         public static void InvokeTextCreation()
         {
-            DrawingHelpers.CreateSampleText();
+            DrawingHelpers.AddTextEntity();
         }
 
         public static void AddTextEntity()
@@ -396,7 +396,7 @@ namespace CadDrawingSamples
                 }
                 // The system variable is set before Commit and outside the database, so an abort
                 // does not undo it.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(DrawingHelpers.GetSettingVariableName(), 61);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(DrawingHelpers.GetPdmodeVariableName(), 61);
                 transaction.Commit();
             }
             finally
@@ -407,7 +407,7 @@ namespace CadDrawingSamples
 
         public static void DrawSegment(Point3d start, Point3d end)
         {
-            DrawingHelpers.AddLine(start, end);
+            DrawingHelpers.AddXline2(start, end);
         }
 
         public static string GetTextEntityTypeName()
@@ -445,7 +445,7 @@ namespace CadDrawingSamples
 
         public static void RunAllDemos()
         {
-            DrawingHelpers.RunDemos();
+            DrawingHelpers.AddSolidPair2();
         }
     }
 }

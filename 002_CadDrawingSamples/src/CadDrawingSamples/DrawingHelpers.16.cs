@@ -78,16 +78,12 @@ namespace CadDrawingSamples {
             }
         }
 
-        public static void ZoomToExtents(Extents3d extents, double factor) {
-            nmb8CeVoQNW(extents, factor);
-        }
-
         public static void CountBlockSelection() {
             if(FeatureFlags2.FeatureGate.IsEnabled(16844)) {
                 // Nothing is prompted or drawn when feature 16844 is off.
                 Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] typedValues_1 = new TypedValue[25];
-                typedValues_1[114] = new TypedValue(140, v6B8F95abve());
+                typedValues_1[114] = new TypedValue(140, GetCircleTagUtf32());
                 typedValues_1[203] = new TypedValue(-2, GetGreaterEqualSymbol());
                 typedValues_1[37] = new TypedValue(7, 124);
                 SelectionFilter filter = new SelectionFilter(typedValues_1);
@@ -98,7 +94,7 @@ namespace CadDrawingSamples {
                     SelectionSet selectionSet = selectionResult.Value;
                     // The message is the prefix string followed by the number of objects that
                     // passed the filter.
-                    Application.ShowAlertDialog(vG58uJRqkFy() + selectionSet.Count.ToString());
+                    Application.ShowAlertDialog(GetCountPrefixText() + selectionSet.Count.ToString());
                     return;
                 }
                 Application.ShowAlertDialog(BuildTextUtf32C());
@@ -112,7 +108,7 @@ namespace CadDrawingSamples {
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] typedValues_2 = new TypedValue[88];
             typedValues_2[61] = new TypedValue(67, GetLayerLabel());
-            typedValues_2[27] = new TypedValue(-53, lDG8yZlKbTI());
+            typedValues_2[27] = new TypedValue(-53, BuildTextEncodedB());
             typedValues_2[106] = new TypedValue(207, 198);
             SelectionFilter filter = new SelectionFilter(typedValues_2);
             // As in CountBlockSelection, only an OK status shows the count. Everything else shows
@@ -120,10 +116,10 @@ namespace CadDrawingSamples {
             PromptSelectionResult selectionResult = editor.GetSelection(filter);
             if(selectionResult.Status == PromptStatus.OK) {
                 SelectionSet selectionSet = selectionResult.Value;
-                Application.ShowAlertDialog(W9j8j6SLtY2() + selectionSet.Count.ToString());
+                Application.ShowAlertDialog(GetCountPrefixText() + selectionSet.Count.ToString());
                 return;
             }
-            Application.ShowAlertDialog(GetMessageTextE());
+            Application.ShowAlertDialog(BuildTextUtf32C());
         }
 
         /// <summary>
@@ -199,7 +195,7 @@ namespace CadDrawingSamples {
                 // so lines break at that width.
                 mText.Location = new Point3d(218.31, 179.184, 218.228);
                 mText.Width = 200.33;
-                mText.Contents = xxs8Dec9Kn8();
+                mText.Contents = GetEncodedTextTwelve();
                 modelSpace.AppendEntity(mText);
                 transaction.AddNewlyCreatedDBObject(mText, true);
                 transaction.Commit();
@@ -814,7 +810,7 @@ namespace CadDrawingSamples {
         }
 
         public static void RunSetupStepE() {
-            NmS8f0ZyBLg();
+            AddTextRowsAndPoints();
         }
 
         public static string GetOpenBracketText() {
@@ -830,7 +826,7 @@ namespace CadDrawingSamples {
         }
 
         public static void RunSetupStepF() {
-            JmE8yui0OCW();
+            CountFilteredEntities();
         }
 
         public static string GetObjectsSelectedText() {
@@ -904,16 +900,16 @@ namespace CadDrawingSamples {
         public static Point2d FlattenPoint(Point2d point) {
             // The Z value 163 is only used for the mapping call. The result's Z is dropped when it
             // is flattened back to 2D.
-            Point3d mappedPoint = rNa8HWeHkla(new Point3d(point.X, point.Y, 163));
+            Point3d mappedPoint = ToWorldPoint(new Point3d(point.X, point.Y, 163));
             return new Point2d(mappedPoint.X, mappedPoint.Y);
         }
 
         public static void RunSetupStepG() {
-            RIU8u5KRJxq();
+            CloneCirclesToNewDocument();
         }
 
         public static Extents3d CloneExtents(Extents3d extents) {
-            return ForwardExtents2(extents);
+            return FlattenExtents2(extents);
         }
 
         public static void RunSetupStepH() {
@@ -935,7 +931,7 @@ namespace CadDrawingSamples {
         }
 
         public static Extents3d ForwardExtents(Extents3d extents) {
-            return pRc86oMSNDB(extents);
+            return FlattenExtents2(extents);
         }
 
         /// <summary>
@@ -1035,11 +1031,11 @@ namespace CadDrawingSamples {
         }
 
         public static void RunSetupStepI() {
-            atZ8ymAlfc1();
+            CountFilteredSelection2();
         }
 
         public static Point3d MapPoint(Point3d point) {
-            return pfJ86lQcNga(point);
+            return ToWorldPoint(point);
         }
 
         public static void MarkPoint(Point3d point) {

@@ -6,7 +6,6 @@ using Autodesk.AutoCAD.Geometry;
 
 namespace CadDrawingSamples
 {
-  [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
   public static partial class DrawingHelpers
   {
     /// <summary>
@@ -74,7 +73,7 @@ namespace CadDrawingSamples
 
     public static void DrawLineBetween(Point3d startPoint, Point3d vec)
     {
-      DrawingHelpers.DrawLineCore(startPoint, vec);
+      DrawingHelpers.AddXline2(startPoint, vec);
     }
 
     public static Point3d ConvertPoint(Point3d point)
@@ -84,7 +83,7 @@ namespace CadDrawingSamples
 
     public static void ShowPlanarSegment(Point2d pt, Point2d breakThroughPt, double offset)
     {
-      DrawingHelpers.ShowPlanarSegmentCore(pt, breakThroughPt, offset);
+      DrawingHelpers.AddRectanglePolyline3(pt, breakThroughPt, offset);
     }
 
     public static void DrawArcLineHatchSample()
@@ -181,8 +180,8 @@ namespace CadDrawingSamples
       // Both corners are transformed first and the minimum and maximum are taken afterwards,
       // because the transform can swap which corner is smaller. For example, transformed corners
       // (5, 8) and (2, 10) give minimum (2, 8) and maximum (5, 10).
-      Point3d point3d1 = DrawingHelpers.TransformToView(extents.MinPoint);
-      Point3d point3d2 = DrawingHelpers.TransformToView(extents.MaxPoint);
+      Point3d point3d1 = DrawingHelpers.ToWorldPoint(extents.MinPoint);
+      Point3d point3d2 = DrawingHelpers.ToWorldPoint(extents.MaxPoint);
       double val1_1 = Math.Min(point3d1.X, point3d2.X);
       double val1_2 = Math.Min(point3d1.Y, point3d2.Y);
       double val2_1 = Math.Max(point3d1.X, point3d2.X);
@@ -379,7 +378,7 @@ namespace CadDrawingSamples
     public static Point2d ProjectPoint2dTo3d(Point2d point)
     {
       // Z is fixed at 30.0 for the transform, and only the transformed X and Y are returned.
-      Point3d point3d = DrawingHelpers.TransformToView(new Point3d(point.X, point.Y, 30.0));
+      Point3d point3d = DrawingHelpers.ToWorldPoint(new Point3d(point.X, point.Y, 30.0));
       return new Point2d(point3d.X, point3d.Y);
     }
 
@@ -425,8 +424,8 @@ namespace CadDrawingSamples
     {
       // This matches NormalizeExtents2. The corners are transformed, reordered by min and max, and
       // given fixed Z bounds.
-      Point3d point3d1 = DrawingHelpers.TransformToView(extents.MinPoint);
-      Point3d point3d2 = DrawingHelpers.TransformToView(extents.MaxPoint);
+      Point3d point3d1 = DrawingHelpers.ToWorldPoint(extents.MinPoint);
+      Point3d point3d2 = DrawingHelpers.ToWorldPoint(extents.MaxPoint);
       double val1_1 = Math.Min(point3d1.X, point3d2.X);
       double val1_2 = Math.Min(point3d1.Y, point3d2.Y);
       double val2_1 = Math.Max(point3d1.X, point3d2.X);
@@ -543,12 +542,12 @@ namespace CadDrawingSamples
 
     public static void RunPrimaryRoutine2()
     {
-      DrawingHelpers.RunPhaseFour();
+      DrawingHelpers.AddDBTextEntity();
     }
 
     public static void StartDemoSession()
     {
-      DrawingHelpers.StartDemoSessionCore();
+      DrawingHelpers.AddAlignedDimension7();
     }
 
     public static void AddDBTextEntity()
@@ -582,7 +581,7 @@ namespace CadDrawingSamples
       Point3d minPoint = extents.MinPoint;
       // Only X and Y of the extents reach ZoomToWindow, so any Z range in the extents has no
       // effect on the window.
-      DrawingHelpers.ZoomToWindow(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), longer);
+      DrawingHelpers.AddRectanglePolyline3(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), longer);
     }
 
     public static string GetUnitsMessage()
@@ -676,7 +675,7 @@ namespace CadDrawingSamples
           // contents wrap.
           mtext.Location = new Point3d(199.143, 64.187, 88.184);
           mtext.Width = 185.204;
-          mtext.Contents = DrawingHelpers.GetMTextContents();
+          mtext.Contents = DrawingHelpers.GetEncodedTextTwelve();
           blockTableRecord.AppendEntity((Autodesk.AutoCAD.DatabaseServices.Entity) mtext);
           transaction.AddNewlyCreatedDBObject((Autodesk.AutoCAD.DatabaseServices.DBObject) mtext, true);
           // Without Commit the MText is rolled back when the transaction is disposed.
@@ -807,12 +806,12 @@ namespace CadDrawingSamples
 
     public static void RunTextCommand()
     {
-      DrawingHelpers.RunTextCommandCore();
+      DrawingHelpers.AddDBText();
     }
 
     public static void RunLayerCommand()
     {
-      DrawingHelpers.RunLayerCommandCore();
+      DrawingHelpers.CreateLayerWithCircle();
     }
 
     public static string GetSelectedObjectMessage()

@@ -103,7 +103,7 @@ namespace CadDrawingSamples
 
 		public static void RunFifthStep()
 		{
-			RunNonarySample();
+			ReportSelections();
 		}
 
 		public static void ReportSelections()
@@ -206,7 +206,7 @@ namespace CadDrawingSamples
 
 		public static void RunSeventhStep()
 		{
-			RunFinalRoutine();
+			SelectFilteredEntities3();
 		}
 
 		public static string GetUtf32Message()
@@ -289,7 +289,7 @@ namespace CadDrawingSamples
 					// Width sets the wrap width of the multiline text. The contents come from
 					// BuildFormattedTextBlock, not from the markup builders in this file.
 					mText.Width = 32.228;
-					mText.Contents = BuildFormattedTextBlock();
+					mText.Contents = GetEncodedTextTwelve();
 					blockTableRecord.AppendEntity(mText);
 					transaction.AddNewlyCreatedDBObject(mText, add: true);
 					transaction.Commit();
@@ -361,7 +361,7 @@ namespace CadDrawingSamples
 					dBText.SetDatabaseDefaults();
 					dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(181.13, 60.116, 205.101);
 					dBText.Height = 162.135;
-					dBText.TextString = GetUtf16Label();
+					dBText.TextString = GetHelloWorldText();
 					blockTableRecord.AppendEntity(dBText);
 					transaction.AddNewlyCreatedDBObject(dBText, add: true);
 					transaction.Commit();
@@ -494,7 +494,7 @@ namespace CadDrawingSamples
 
 		public static Point3d OffsetPoint3d(Point3d src)
 		{
-			return ProjectPoint3d(src);
+			return ToWorldPoint(src);
 		}
 
 		public static Point3d NormalizePoint3d(Point3d src)
@@ -535,7 +535,7 @@ namespace CadDrawingSamples
 
 		public static void RunThirteenthStep()
 		{
-			RunSampleRoutine();
+			AddCircle();
 		}
 	}
 }

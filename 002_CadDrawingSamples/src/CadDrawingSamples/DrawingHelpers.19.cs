@@ -6,7 +6,6 @@ using Autodesk.AutoCAD.Runtime;
 using System.Text;
 namespace CadDrawingSamples
 {
-    [System.ComponentModel.LicenseProviderAttribute(typeof(Licensing.LicenseKeyProvider))]
     public static partial class DrawingHelpers
     {
         /// <summary>
@@ -81,6 +80,28 @@ namespace CadDrawingSamples
                 trans.Commit();
             }
         }
+
+        /// <summary>
+        /// Marks a point of the drawing with a circle in model space whose radius is the given
+        /// size.
+        /// </summary>
+        public static void DrawMarker(Point2d position, double size)
+        {
+            Document doc = Application.DocumentManager.MdiActiveDocument;
+            Database db = doc.Database;
+            using (Transaction trans = db.TransactionManager.StartTransaction())
+            {
+                BlockTable bt = trans.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
+                BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
+                Circle marker = new Circle();
+                marker.SetDatabaseDefaults();
+                marker.Center = new Point3d(position.X, position.Y, 0);
+                marker.Radius = size;
+                btr.AppendEntity(marker);
+                trans.AddNewlyCreatedDBObject(marker, true);
+                trans.Commit();
+            }
+        }
         /// <summary>
         /// Adds a multiline text at a fixed location and width. Runs only when gate 17016 is
         /// enabled.
@@ -99,7 +120,7 @@ namespace CadDrawingSamples
                     mt.Location = new Point3d(135.209, 208.215, 112.26);
                     // The width sets where lines wrap; the contents decide the height.
                     mt.Width = 196.12;
-                    mt.Contents = GetTextBlockContents();
+                    mt.Contents = GetEncodedTextTwelve();
                     btr.AppendEntity(mt);
                     trans.AddNewlyCreatedDBObject(mt, true);
                     trans.Commit();
@@ -196,7 +217,7 @@ namespace CadDrawingSamples
         }
         public static void RunOutlineDemo()
         {
-            RunOutlineStage();
+            ReportImpliedSelection();
         }
         /// <summary>
         /// A fixed ASCII byte sequence. Under UTF-8 each byte gives one character, so 5 bytes give
@@ -276,7 +297,7 @@ namespace CadDrawingSamples
         }
         public static void RunOutlineRectangleDemo()
         {
-            RunOutlineRectangleStage();
+            AddTextBlock();
         }
         public static void DrawRectangleAt(Point2d a, Point2d b, double e)
         {
@@ -301,8 +322,8 @@ namespace CadDrawingSamples
             // TypedValue.
             TypedValue[] acTypValAr = new TypedValue[142];
             acTypValAr.SetValue(new TypedValue(-8, BuildLabelUtf32A()), 224);
-            acTypValAr.SetValue(new TypedValue(39, GetFilterValueB()), 210);
-            acTypValAr.SetValue(new TypedValue(154, GetFilterValueC()), 27);
+            acTypValAr.SetValue(new TypedValue(39, GetTagText()), 210);
+            acTypValAr.SetValue(new TypedValue(154, GetTextEntityTypeName()), 27);
             acTypValAr.SetValue(new TypedValue(-1, GetMarkupSuffix()), 246);
             SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);
             // GetSelection waits for user input. The status is OK only when at least one object
@@ -317,7 +338,7 @@ namespace CadDrawingSamples
             }
             else
             {
-                Application.ShowAlertDialog(GetObjectCountMessage());
+                Application.ShowAlertDialog(GetUtf7Status());
             }
         }
         public static void RunCountDemo()
@@ -326,7 +347,7 @@ namespace CadDrawingSamples
         }
         public static void RunXlineDemo()
         {
-            RunXlineStage();
+            AddMText();
         }
         /// <summary>
         /// Adds single-line text at a fixed position and height. Runs only when gate 17040 is
@@ -345,7 +366,7 @@ namespace CadDrawingSamples
                     dbt.SetDatabaseDefaults();
                     dbt.Position = new Point3d(239.52, 37.139, 172.14);
                     dbt.Height = 75.238;
-                    dbt.TextString = GetSingleLineTextContents();
+                    dbt.TextString = GetHelloWorldText();
                     btr.AppendEntity(dbt);
                     trans.AddNewlyCreatedDBObject(dbt, true);
                     trans.Commit();
@@ -437,7 +458,7 @@ namespace CadDrawingSamples
         }
         public static void RunPointDemo()
         {
-            RunPointStage();
+            DrawTextAndPoints();
         }
         /// <summary>
         /// Adds multiline text at a fixed place whose contents come from GetUtf7Banner. Skipped
@@ -466,7 +487,7 @@ namespace CadDrawingSamples
         }
         public static void RunNoteDemo()
         {
-            RunNoteStage();
+            AddNoteText();
         }
         public static void DrawPointMarkerAt(Point3d a)
         {
@@ -667,7 +688,7 @@ namespace CadDrawingSamples
         }
         public static void RunPlaceholderDemo()
         {
-            RunPlaceholderStage();
+            AddSingleLineText();
         }
         /// <summary>
         /// The decoding code page is not fixed: it comes from FeatureGate.GetCodePage(170). The
@@ -715,7 +736,7 @@ namespace CadDrawingSamples
             if (psr.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = psr.Value;
-                Application.ShowAlertDialog(GetSelectionPromptText() + acSSet.Count.ToString());
+                Application.ShowAlertDialog(GetCodePagePrompt() + acSSet.Count.ToString());
             }
             else
             {

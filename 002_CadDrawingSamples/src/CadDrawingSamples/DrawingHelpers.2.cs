@@ -3,7 +3,6 @@ using Licensing;
 
 namespace CadDrawingSamples
 {
-   [LicenseProvider(typeof(LicenseKeyProvider))]
    public static partial class DrawingHelpers
    {
       /// <summary>
@@ -44,7 +43,7 @@ namespace CadDrawingSamples
                modelSpace.AppendEntity(hatch);
                transaction.AddNewlyCreatedDBObject(hatch, true);
                hatch.SetDatabaseDefaults();
-               hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetCodePageLabel2());
+               hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
                // Associativity must be switched on before AppendLoop. Otherwise the loops take
                // their geometry from the ids without linking to them.
                hatch.Associative = true;
@@ -186,7 +185,7 @@ namespace CadDrawingSamples
 
       public static void ZoomToExtentsWithMargin(Autodesk.AutoCAD.DatabaseServices.Extents3d extents, double margin)
       {
-         ZoomExtentsWithPadding(extents, margin);
+         DrawExtentsOutline(extents, margin);
       }
 
       public static void RunExtentsZoom()
@@ -277,7 +276,7 @@ namespace CadDrawingSamples
 
       public static void RunTransactionDemo()
       {
-         RunQuinarySample();
+         DrawHatchedShapes2();
       }
 
       /// <summary>
@@ -357,7 +356,7 @@ namespace CadDrawingSamples
 
       public static void RunTextDemo3()
       {
-         RunQuindenarySample();
+         AddTextToModelSpace3();
       }
 
       /// <summary>
@@ -383,7 +382,7 @@ namespace CadDrawingSamples
          // message is shown instead of a count.
          if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Dkf8Fr1jbTo() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUnitsMessage() + selection.Count.ToString());
             return;
          }
          Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage2());
@@ -391,7 +390,7 @@ namespace CadDrawingSamples
 
       public static void RunSelectionCountDemo2()
       {
-         RunQuattuordenarySample();
+         CountImpliedAndSetSelection();
       }
 
       public static Autodesk.AutoCAD.Geometry.Point3d GetOrigin(Autodesk.AutoCAD.Geometry.Point3d point)
@@ -417,7 +416,7 @@ namespace CadDrawingSamples
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.SelectImplied();
          if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             selection = result.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(vOP8CWDobSZ() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePagePrompt() + selection.Count.ToString());
          } else {
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildSecondTextBlock());
          }
@@ -619,7 +618,7 @@ namespace CadDrawingSamples
             Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction()) {
                Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-               string layerName = GetUtf8Label();
+               string layerName = GetEncodedTextTen();
                // LayerTable.Add throws on a duplicate name. A repeat run therefore reuses the
                // existing layer and does not add it again.
                if (!layerTable.Has(layerName)) {

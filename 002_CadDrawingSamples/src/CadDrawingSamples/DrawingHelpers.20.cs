@@ -29,7 +29,7 @@ namespace CadDrawingSamples
 
                     txt.Position = new Point3d(91.221, 3.146, 232.113);
                     txt.Height = 83.19;
-                    txt.TextString = GetSampleText();
+                    txt.TextString = GetHelloWorldText();
 
                     // Add the text to the drawing.
                     btr.AppendEntity(txt);
@@ -74,7 +74,7 @@ namespace CadDrawingSamples
         }
         public static void RunStepOne()
         {
-            RunStepOneCore();
+            AddTwoSolids();
         }
         public static Extents3d GetAdjustedExtents(Extents3d extents)
         {
@@ -252,7 +252,7 @@ namespace CadDrawingSamples
         }
         public static void RunStepTwo()
         {
-            RunStepTwoCore();
+            ReportImpliedAndNewSelection();
         }
         public static string GetPdModeName2()
         {
@@ -268,40 +268,7 @@ namespace CadDrawingSamples
         }
         public static void RunStepThree()
         {
-            RunStepThreeCore();
-        }
-        public static void AddDisplacedCircle()
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(17140))
-            {
-                Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Transaction tr = db.TransactionManager.StartTransaction())
-                {
-                    BlockTable bt = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
-                    BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-
-                    // Create the circle.
-                    Circle c = new Circle();
-
-                    c.SetDatabaseDefaults();
-
-                    // The centre and radius are set after the defaults so that they take effect.
-                    c.Center = new Point3d(6.11, 101.123, 116.104);
-                    c.Radius = 58.84;
-
-                    // The displacement is the vector from the first point to the second:
-                    // (44.67-181.213, 85.192-59.67, 12.118-72.177) = (-136.543, 25.522, -60.059).
-                    Vector3d vec = new Point3d(181.213, 59.67, 72.177).GetVectorTo(new Point3d(44.67, 85.192, 12.118));
-                    // TransformBy moves the centre set above by that vector, from (6.11, 101.123,
-                    // 116.104) to (-130.433, 126.645, 56.045). The radius is unchanged.
-                    c.TransformBy(Matrix3d.Displacement(vec));
-
-                    btr.AppendEntity(c);
-                    tr.AddNewlyCreatedDBObject(c, true);
-
-                    tr.Commit();
-                }
-            }
+            AddDisplacedCircle();
         }
         public static string GetErrorMessage()
         {
@@ -350,15 +317,15 @@ namespace CadDrawingSamples
         }
         public static void RunStepFive()
         {
-            RunStepFiveCore();
+            CountBlockSelection();
         }
         public static void RunStepSix()
         {
-            DrawOriginSolidPair();
+            AddSolidPair();
         }
         public static void RunStepSeven()
         {
-            RunStepSevenCore();
+            PurgeTemporaryLayer();
         }
         public static string GetGreetingText2()
         {
@@ -385,7 +352,7 @@ namespace CadDrawingSamples
         }
         public static void RunStepEight()
         {
-            RunStepEightCore();
+            CreateNamedLayerCircle();
         }
         public static string GetHeaderText()
         {
@@ -410,61 +377,9 @@ namespace CadDrawingSamples
             // These 12 bytes decode as 3 UTF-32 characters.
             return System.Text.Encoding.UTF32.GetString(buffer);
         }
-        public static string GetLeftText()
-        {
-            byte[] buffer = new byte[8];
-
-            buffer[0] = 76;
-            buffer[1] = 0;
-            buffer[2] = 101;
-            buffer[3] = 0;
-            buffer[4] = 102;
-            buffer[5] = 0;
-            buffer[6] = 116;
-            buffer[7] = 0;
-            // The decoding depends on the code page returned for this argument, as in the other
-            // lookups that use the same argument.
-            return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(buffer);
-        }
         public static void RunStepNine()
         {
-            RunStepNineCore();
-        }
-        public static void CountFilteredSelection()
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(17156))
-            {
-                Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-                Editor ed = doc.Editor;
-
-                TypedValue[] filterArgs = new TypedValue[149];
-
-                // Each filter entry is a DXF group code and value pair placed into the array at
-                // the given index. SelectionFilter uses the array as built, so both the index and
-                // the code of each entry matter.
-                filterArgs.SetValue(new TypedValue(-93, GetFirstFilterValue()), 244);
-                filterArgs.SetValue(new TypedValue(123, GetSecondFilterValue()), 239);
-                filterArgs.SetValue(new TypedValue(244, GetThirdFilterValue()), 23);
-                filterArgs.SetValue(new TypedValue(-254, GetUtf16TagText()), 185);
-                
-                SelectionFilter filter = new SelectionFilter(filterArgs);
-                PromptSelectionResult psr = ed.GetSelection(filter);
-
-                // Any status other than OK, such as a cancelled prompt or an empty pick, goes to
-                // the failure alert, so the count is only shown for a real selection.
-                if (psr.Status == PromptStatus.OK)
-                {
-                    SelectionSet selSet = psr.Value;
-
-                    // The count is appended directly after the prefix text, so any separator has
-                    // to be part of the prefix string.
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selSet.Count.ToString());
-                }
-                else
-                {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionFailedMessage());
-                }
-            }
+            CreateOffsetLayerCircle();
         }
         public static void CreateNamedLayerCircle()
         {
@@ -475,7 +390,7 @@ namespace CadDrawingSamples
                 {
                     LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                    string layerName = GetLayerName();
+                    string layerName = GetEncodedTextTen();
 
                     // The layer is created only when the name is not already in the table, so
                     // running this again reuses the same layer instead of adding a duplicate.
@@ -708,7 +623,7 @@ namespace CadDrawingSamples
         }
 
         public static void RunStepTen() {
-			RunStepTenCore();
+			DrawAlignedDimension();
 		}
         public static string GetPdModeUtf7Name()
         {

@@ -104,7 +104,7 @@ namespace CadDrawingSamples {
         }
 
         public static void ProcessExtents(Autodesk.AutoCAD.DatabaseServices.Extents3d extents, double offset) {
-            HandleExtents(extents, offset);
+            DrawExtentsOutline(extents, offset);
         }
 
         public static void RunHelperAction() {
@@ -194,7 +194,7 @@ namespace CadDrawingSamples {
         }
 
         public static void ReinitializeState() {
-            ResetState();
+            AddLayerCircle();
         }
 
         public static Autodesk.AutoCAD.Geometry.Point2d ForwardPoint2d2(Autodesk.AutoCAD.Geometry.Point2d point) {
@@ -231,7 +231,7 @@ namespace CadDrawingSamples {
             Autodesk.AutoCAD.EditorInput.PromptSelectionResult impliedResult = ed.SelectImplied();
             if (impliedResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
                 Autodesk.AutoCAD.EditorInput.SelectionSet ss = impliedResult.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetImpliedCountPrefix() + ss.Count);
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCodePagePrompt() + ss.Count);
             } else
                 Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetEncodedTextSeven());
             // All 189 entries are default ObjectId values. The selection set by this call takes
@@ -244,7 +244,7 @@ namespace CadDrawingSamples {
             // If the prompt status is OK, objects were selected
             if (acSSPrompt.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
                 Autodesk.AutoCAD.EditorInput.SelectionSet acSSet = acSSPrompt.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionCountPrefix() + acSSet.Count);
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetUtf8Message() + acSSet.Count);
             } else
                 Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountMessage());
         }

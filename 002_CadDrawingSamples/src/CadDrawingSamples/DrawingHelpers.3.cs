@@ -49,7 +49,7 @@ namespace CadDrawingSamples
 		{
 			// Only X and Y of the extents are used, so any Z range is dropped from the frame.
 			Point3d minPoint = extents.MinPoint;
-			DrawRectangleFrame(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), margin);
+			AddRectanglePolyline3(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), margin);
 		}
 
 		public static void RunSecondaryRoutine2()
@@ -61,7 +61,7 @@ namespace CadDrawingSamples
 		{
 			// Only X and Y of the extents are used, so any Z range is dropped from the outline.
 			Point3d minPoint = extents.MinPoint;
-			DrawRectangleFrame(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), margin);
+			AddRectanglePolyline3(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), margin);
 		}
 
 		public static void DrawSegmentBetween2(Point3d startPoint, Point3d endPoint)
@@ -71,17 +71,26 @@ namespace CadDrawingSamples
 
 		public static void RunTertiaryRoutine2()
 		{
-			RunTertiaryRoutine();
+			AddTextAndPointRows();
 		}
 
 		public static void RunQuaternaryRoutine2()
 		{
-			RunQuaternaryRoutine();
+			DrawArcLineHatch();
 		}
 
 		public static Point3d TransformPoint(Point3d point)
 		{
-			return TransformPointInternal(point);
+			return ToWorldPoint(point);
+		}
+
+		/// <summary>
+		/// The point transform behind the point, 2D point and extents pass-throughs of this class:
+		/// a point given in the current user coordinate system, in world coordinates.
+		/// </summary>
+		public static Point3d ToWorldPoint(Point3d point)
+		{
+			return point.TransformBy(Application.DocumentManager.MdiActiveDocument.Editor.CurrentUserCoordinateSystem);
 		}
 
 		public static string BuildTextFromBytesB()
@@ -469,12 +478,12 @@ namespace CadDrawingSamples
 
 		public static void DrawLineBetweenPoints(Point3d startPoint, Point3d endPoint)
 		{
-			DrawLineCore(startPoint, endPoint);
+			AddXline2(startPoint, endPoint);
 		}
 
 		public static void DrawArcBetweenPoints2D(Point2d startPoint, Point2d endPoint, double bulge)
 		{
-			DrawArcCore2D(startPoint, endPoint, bulge);
+			AddRectanglePolyline3(startPoint, endPoint, bulge);
 		}
 
 		public static void AddMTextToModelSpace()
@@ -510,7 +519,7 @@ namespace CadDrawingSamples
 
 		public static void RunQuinaryRoutine()
 		{
-			RunQuinaryRoutineCore();
+			AddArcLineHatchToModelSpace();
 		}
 
 		public static Extents3d ComputeNormalizedExtents(Extents3d extents)
@@ -545,8 +554,8 @@ namespace CadDrawingSamples
 			{
 				Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 				TypedValue[] typedValues = new TypedValue[88];
-				typedValues.SetValue(new TypedValue(120, GetFilterTypeName()), 224);
-				typedValues.SetValue(new TypedValue(-26, GetArrowTag()), 65);
+				typedValues.SetValue(new TypedValue(120, GetCircleTagUtf32()), 224);
+				typedValues.SetValue(new TypedValue(-26, BuildTextEncodedB()), 65);
 				typedValues.SetValue(new TypedValue(83, 173), 255);
 				SelectionFilter selectionFilter = new SelectionFilter(typedValues);
 				PromptSelectionResult promptSelectionResult = editor.GetSelection(selectionFilter);
@@ -557,7 +566,7 @@ namespace CadDrawingSamples
 					SelectionSet value = promptSelectionResult.Value;
 					// The count is added straight after the label text, with no separator added
 					// here.
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountText() + value.Count.ToString());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCountPrefixText() + value.Count.ToString());
 					return;
 				}
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountTextShort());
@@ -566,7 +575,7 @@ namespace CadDrawingSamples
 
 		public static void DrawArcSegment2D(Point2d startPoint, Point2d endPoint, double bulge)
 		{
-			DrawArcSegmentCore2D(startPoint, endPoint, bulge);
+			AddRectanglePolyline3(startPoint, endPoint, bulge);
 		}
 
 		public static string BuildTextEncodedC()

@@ -104,7 +104,7 @@ namespace CadDrawingSamples
 
         public static void RunPendingOperation()
         {
-           OkH8y29UeW1();
+           CreateLabelledPoints();
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace CadDrawingSamples
                 using (Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetUtf7Tag();
+                    string layerName = GetTempLayerName();
                     bool flag2 = layerTable.Has(layerName);
                     if (flag2)
                     {
@@ -273,7 +273,7 @@ namespace CadDrawingSamples
 
         public static void ShowExtentsWithMargin(Extents3d msw, double dist)
         {
-            YeJ8Hhbire7(msw, dist);
+            DrawExtentsOutline(msw, dist);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace CadDrawingSamples
                     BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     // Must match alignments in length. Each text takes the alignment at the same
                     // index.
-                    string[] textStrings = new string[] { TCf8KfEj2Gk(), nH98jFbyIyL(), LRB8775n5Wg() };
+                    string[] textStrings = new string[] { GetLeftText(), GetCenterLabel(), GetRightLabel() };
                     // Cast straight to TextHorizontalMode below, so each value must be a defined
                     // member of that enum.
                     int[] alignments = new int[] { 39, 10, 35 };
@@ -393,7 +393,7 @@ namespace CadDrawingSamples
                     dBText.SetDatabaseDefaults();
                     dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(2.0, 2.0, 0.0);
                     dBText.Height = 0.5;
-                    dBText.TextString = GetMessageText();
+                    dBText.TextString = GetHelloWorldText();
                     blockTableRecord.AppendEntity(dBText);
                     transaction.AddNewlyCreatedDBObject(dBText, true);
                     transaction.Commit();
@@ -407,7 +407,7 @@ namespace CadDrawingSamples
         /// </summary>
         public static Autodesk.AutoCAD.Geometry.Point2d ConvertTo2DAtElevation(Autodesk.AutoCAD.Geometry.Point2d pt)
         {
-            Autodesk.AutoCAD.Geometry.Point3d point3d = rNa8HWeHkla(new Autodesk.AutoCAD.Geometry.Point3d(pt.X, pt.Y, 212.0));
+            Autodesk.AutoCAD.Geometry.Point3d point3d = ToWorldPoint(new Autodesk.AutoCAD.Geometry.Point3d(pt.X, pt.Y, 212.0));
             return new Autodesk.AutoCAD.Geometry.Point2d(point3d.X, point3d.Y);
         }
 
@@ -480,7 +480,7 @@ namespace CadDrawingSamples
         public static void DrawExtentsRectangle7(Extents3d msw, double dist)
         {
             Autodesk.AutoCAD.Geometry.Point3d minPoint = msw.MinPoint;
-            DFV8cI9cbhs(new Autodesk.AutoCAD.Geometry.Point2d(minPoint.X, msw.MinPoint.Y), new Autodesk.AutoCAD.Geometry.Point2d(msw.MaxPoint.X, msw.MaxPoint.Y), dist);
+            AddRectanglePolyline3(new Autodesk.AutoCAD.Geometry.Point2d(minPoint.X, msw.MinPoint.Y), new Autodesk.AutoCAD.Geometry.Point2d(msw.MaxPoint.X, msw.MaxPoint.Y), dist);
         }
 
         /// <summary>
@@ -556,11 +556,6 @@ namespace CadDrawingSamples
             }
         }
 
-        public static void RunHelperAction()
-        {
-            oWV8HOAV3tk();
-        }
-
         public static Extents3d TransformExtents(Extents3d msw)
         {
             return CloneExtents(msw);
@@ -581,7 +576,7 @@ namespace CadDrawingSamples
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
                     // Overwritten on the next line. The layer name always comes from C7b8F1aND35.
                     string empty = string.Empty;
-                    empty = C7b8F1aND35();
+                    empty = GetTempLayerName();
                     bool flag2 = layerTable.Has(empty);
                     if (flag2)
                     {
@@ -623,7 +618,7 @@ namespace CadDrawingSamples
 
         public static void ConnectPoints(Autodesk.AutoCAD.Geometry.Point3d frmv, Autodesk.AutoCAD.Geometry.Point3d to)
         {
-            na08FIeUl9X(frmv, to);
+            AddXline2(frmv, to);
         }
 
         public static void ProcessPoint2(Autodesk.AutoCAD.Geometry.Point3d pnt)
@@ -687,12 +682,7 @@ namespace CadDrawingSamples
 
         public static void ApplyPointOffset(Autodesk.AutoCAD.Geometry.Point3d pnt)
         {
-            tlN8ykdTSyC(pnt);
-        }
-
-        public static void RunFirstStep()
-        {
-            RunStepOne();
+            AddStyledPoint(pnt);
         }
 
         /// <summary>
@@ -783,12 +773,12 @@ namespace CadDrawingSamples
 
         public static void DrawScaledExtents(Extents3d msw, double dist)
         {
-            F1q8uQ0MT85(msw, dist);
+            DrawExtentsOutline(msw, dist);
         }
 
         public static void RunCleanup()
         {
-            Dgo8F2P0IlL();
+            PurgeUnusedLayer();
         }
 
         public static void RunFinalizeAction()

@@ -75,12 +75,12 @@ namespace CadDrawingSamples
 
         public static void RunFirstStage()
         {
-            RunFirstStageCore();
+            SelectByLayerAndReport();
         }
 
         public static void RunSecondStage()
         {
-            RunSecondStageCore();
+            AddDisplacedCircle2();
         }
 
         public static string GetPickPromptText()
@@ -109,7 +109,7 @@ namespace CadDrawingSamples
 
         public static void RunThirdStage()
         {
-            RunThirdStageCore();
+            AddMTextNote();
         }
 
         public static void SelectEntitiesAndReport()
@@ -119,10 +119,10 @@ namespace CadDrawingSamples
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument
                     .Editor;
                 Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[209];
-                filterValues[187] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-157, GetOpenModeName());
+                filterValues[187] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-157, GetUtf32Header());
                 filterValues[139] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(70, GetTextEntityName());
                 filterValues[218] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(85, BuildTextFromBytesB());
-                filterValues[223] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-190, GetFilterTextE());
+                filterValues[223] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-190, BuildTextUtf8B());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 
@@ -137,14 +137,14 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCancelledMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf7Status());
                 }
             }
         }
 
         public static void RunFourthStage()
         {
-            RunFourthStageCore();
+            SelectAndReportCount();
         }
 
         public static Autodesk.AutoCAD.Geometry.Point2d ConvertPoint2d4(Autodesk.AutoCAD.Geometry.Point2d point)
@@ -181,7 +181,7 @@ namespace CadDrawingSamples
 
         public static void DrawXlinePair(Autodesk.AutoCAD.Geometry.Point3d basePoint, Autodesk.AutoCAD.Geometry.Point3d directionPoint)
         {
-            DrawXlinePairCore(basePoint, directionPoint);
+            AddXline2(basePoint, directionPoint);
         }
 
         public static void AddTextRowsAndPoints()
@@ -198,7 +198,7 @@ namespace CadDrawingSamples
 					Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 // There is one text row per string, so the row count follows this array's length.
                 string[] texts = new string[]
-                    {GetCodePageLabel(), GetMiddleRowText(), GetEncodedTextNine()};
+                    {GetCodePageLabel(), GetCenterLabel(), GetEncodedTextNine()};
                 int[] modes = new int[] {125, 78, 121};
                 Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d(3.1600000000000001e+001, 7.7199000000000000e+001, 
 					3.9759999999999998e+001);
@@ -246,7 +246,7 @@ namespace CadDrawingSamples
 
                 // The system variable is set inside the transaction, before Commit, after all rows
                 // and points are appended.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(GetSystemVariableName(), 108);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(GetPdmodeVariableName(), 108);
                 transaction.Commit();
             }
         }
@@ -281,12 +281,12 @@ namespace CadDrawingSamples
 
         public static void RunSixthStage()
         {
-            RunSixthStageCore();
+            CopyCirclesToNewDocumentBlock();
         }
 
         public static void RunSeventhStage()
         {
-            RunSeventhStageCore();
+            AddMTextEntity2();
         }
 
         public static string GetGreetingText()
@@ -352,7 +352,7 @@ namespace CadDrawingSamples
 
         public static void DrawPointPair(Autodesk.AutoCAD.Geometry.Point2d first, Autodesk.AutoCAD.Geometry.Point2d second, double value)
         {
-            DrawPointPairCore(first, second, value);
+            AddRectanglePolyline3(first, second, value);
         }
 
         public static void SelectByLayerAndReport()
@@ -377,18 +377,18 @@ namespace CadDrawingSamples
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildTextUtf32C());
             }
         }
 
         public static void RunTenthStage()
         {
-            RunTenthStageCore();
+            SelectAndCountEntities2();
         }
 
         public static void RunEleventhStage()
         {
-            RunEleventhStageCore();
+            AddGreetingText();
         }
 
         public static void RunTwelfthStage()
@@ -457,7 +457,7 @@ namespace CadDrawingSamples
 
         public static void RunFifteenthStage()
         {
-            RunFifteenthStageCore();
+            AddTextToModelSpace();
         }
 
         public static void SelectAndReportCount()
@@ -468,10 +468,10 @@ namespace CadDrawingSamples
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.
 					Editor;
                 Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[105];
-                filterValues[28] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-49, GetFilterTextA());
-                filterValues[74] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(158, GetFilterTextB());
-                filterValues[237] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(118, GetFilterTextC());
-                filterValues[81] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-255, GetFilterTextD());
+                filterValues[28] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-49, GetUtf32Header());
+                filterValues[74] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(158, GetTagText());
+                filterValues[237] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(118, GetTextEntityTypeName());
+                filterValues[81] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-255, BuildTextUtf8B());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 
@@ -563,7 +563,7 @@ namespace CadDrawingSamples
 
         public static void RunSeventeenthStage()
         {
-            RunExtraRoutine();
+            SelectEntitiesAndReport();
         }
 
         public static void RunEighteenthStage()
@@ -573,7 +573,7 @@ namespace CadDrawingSamples
 
         public static void RunNineteenthStage()
         {
-            RunNineteenthStageCore();
+            AddTextEntity2();
         }
 
         public static string GetUtf7Message()
@@ -597,7 +597,7 @@ namespace CadDrawingSamples
 
         public static void RunTwentiethStage()
         {
-            RunTwentiethStageCore();
+            AddCircleAtCenter();
         }
 
         public static void RunTwentyFirstStage()
@@ -607,7 +607,7 @@ namespace CadDrawingSamples
 
         public static void AddPointAtLocation(Autodesk.AutoCAD.Geometry.Point3d location)
         {
-            HandlePoint(location);
+            DrawPointAtLocation(location);
         }
 
         public static void RunTwentySecondStage()
@@ -617,12 +617,12 @@ namespace CadDrawingSamples
 
         public static void RunTwentyThirdStage()
         {
-            RunTwentyThirdStageCore();
+            SelectAndReportImplied();
         }
 
         public static void RunTwentyFourthStage()
         {
-            RunTwentyFourthStageCore();
+            AddMTextEntity();
         }
     }
 }

@@ -22,7 +22,7 @@ namespace CadDrawingSamples
                     using (Transaction transaction = database.TransactionManager.StartTransaction())
                     {
                         LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                        string layerName = GetUnicodeLabel();
+                        string layerName = GetEncodedTextTen();
 
                         // The layer is created only when missing, so repeated runs reuse it and
                         // add no duplicates.
@@ -100,11 +100,11 @@ namespace CadDrawingSamples
 
 		public static void RunCleanupStep()
 {
-	RunCleanupCommand();
+	PurgeLayer();
 }
 		public static void RunSetupStep()
 {
-	RunSetupCommand();
+	CopyCirclesAndCloneToNewDocument();
 }
 
         public static string GetWideLabel()
@@ -164,7 +164,7 @@ namespace CadDrawingSamples
 }
 		public static void RunPaletteStep()
 {
-	RunPaletteCommand();
+	DrawHatchedArcAndCircle();
 }
 		public static void RunSeventhPassStep()
 {
@@ -172,7 +172,7 @@ namespace CadDrawingSamples
 }
         public static void ForwardPointInsert(Point3d Ptr)
 {
-	InsertPoint(Ptr);
+	AddPointEntity(Ptr);
 }
 
         public static string GetUtf8Prompt()
@@ -194,11 +194,11 @@ namespace CadDrawingSamples
 }
         public static void RunSelectionStep()
 {
-	RunSelectionCommand();
+	SelectAndCountEntities();
 }
 		public static void RunPreviewStep()
 {
-	RunPreviewCommand();
+	CountSelectionPreview();
 }
 		/// <summary>
 		/// This export step forwards to RunPersistStep, so both run the same command.
@@ -230,7 +230,7 @@ namespace CadDrawingSamples
 
         public static void RunLoadStep()
 {
-	RunLoadCommand();
+	AddAlignedDimension3();
 }
 
         public static string GetUtf8Label2()
@@ -249,12 +249,12 @@ namespace CadDrawingSamples
         public static Point2d ProjectPoint2d3(Point2d Ptr)
 {
 	// Z is fixed at 135 for the projection, and only the projected X and Y are returned.
-	Point3d projected = ProjectPoint3d(new Point3d(Ptr.X, Ptr.Y, 135));
+	Point3d projected = ToWorldPoint(new Point3d(Ptr.X, Ptr.Y, 135));
 	return new Point2d(projected.X, projected.Y);
 }
         public static Point2d ForwardPoint2d(Point2d Ptr)
 {
-	return MapPoint2d(Ptr);
+	return ProjectPoint2d4(Ptr);
 }
 		public static void ZoomToExtents(Autodesk.AutoCAD.DatabaseServices.Extents3d extents, double margin)
 {
@@ -262,7 +262,7 @@ namespace CadDrawingSamples
 }
         public static void RunInitStep()
 {
-	RunInitCommand();
+	AddTextToModelSpace2();
 }
 
         public static string GetUtf7Text()
@@ -311,7 +311,7 @@ namespace CadDrawingSamples
 }
         public static void RunPersistStep()
 {
-	RunPersistCommand();
+	CountFilteredSelection();
 }
 
         /// <summary>
@@ -458,7 +458,7 @@ string templatePath = prefix + BuildPathText();
  
         public static Point2d ForwardPoint2dCopy(Point2d Ptr)
 {
-	return CopyPoint2d(Ptr);
+	return ProjectPoint2d4(Ptr);
 }
 		public static void AddAlignedDimension3()
 {

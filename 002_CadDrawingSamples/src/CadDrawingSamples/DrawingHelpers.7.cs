@@ -160,7 +160,7 @@ namespace CadDrawingSamples {
                     var layerTable =
                         transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as
                         LayerTable;
-                    string layerName = GetNewLayerName();
+                    string layerName = GetEncodedTextTen();
                     // The record is created only when the name is missing, so calling this twice
                     // reuses the layer instead of failing on a duplicate name.
                     if (!layerTable.Has(layerName)) {
@@ -571,7 +571,7 @@ namespace CadDrawingSamples {
 
         public static Point3d NormalizePoint2(Point3d point)
         {
-            return TransformPoint2(point);
+            return ToWorldPoint(point);
         }
 
         /// <summary>
@@ -680,7 +680,7 @@ namespace CadDrawingSamples {
 
         public static void RunCleanup2()
         {
-            RunPhaseSix();
+            PurgeUnusedLayer2();
         }
 
         /// <summary>
@@ -830,7 +830,7 @@ namespace CadDrawingSamples {
 
         public static void RunSetup()
         {
-            RunSecondarySample();
+            AddCircleOnNewLayer();
         }
 
         /// <summary>
@@ -936,7 +936,7 @@ namespace CadDrawingSamples {
                     var layerTable =
                         transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as
                         LayerTable;
-                    string layerName = GetPurgeLayerName();
+                    string layerName = GetTempLayerName();
                     if (layerTable.Has(layerName)) {
                         var purgeIds = new ObjectIdCollection();
                         purgeIds.Add(layerTable[layerName]);

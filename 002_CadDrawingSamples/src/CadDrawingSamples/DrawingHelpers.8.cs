@@ -63,12 +63,12 @@ namespace CadDrawingSamples
 
         public static void RunFirstPass()
         {
-            ExecuteFirstPass();
+            AddTextNote();
         }
 
         public static void RunSecondPass()
         {
-            ExecuteSecondPass();
+            CloneCirclesToNewDocument3();
         }
 
         public static void RunThirdPass()
@@ -78,12 +78,12 @@ namespace CadDrawingSamples
 
         public static void RunFourthPass()
         {
-            ExecuteFourthPass();
+            ShowSelectionCount();
         }
 
         public static void RunFifthPass()
         {
-            ExecuteSampleStep();
+            ReportImpliedSelectionCount();
         }
 
         public static void DrawRectangleAlternate(Point2d corner1, Point2d corner2, double offset)
@@ -93,7 +93,7 @@ namespace CadDrawingSamples
 
         public static Point3d TransformPoint3d(Point3d point)
         {
-            return ApplyPointTransform(point);
+            return ToWorldPoint(point);
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace CadDrawingSamples
                 using (Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetLayerName();
+                    string layerName = GetTempLayerName();
                     // Indexing the layer table with a name it does not contain throws, so this
                     // check has to come first.
                     if (layerTable.Has(layerName))
@@ -241,7 +241,7 @@ namespace CadDrawingSamples
                             }
                             catch (Exception ex)
                             {
-                                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPurgeErrorPrefix() + ex.Message);
+                                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
                             }
                         }
                     }
@@ -353,17 +353,17 @@ namespace CadDrawingSamples
 
         public static void RunSixthPass()
         {
-            ExecuteSixthPass();
+            AddAlignedDimension();
         }
 
         public static void RunSeventhPass()
         {
-            ExecuteSeventhPass();
+            SelectFilteredEntities2();
         }
 
         public static Point2d TransformPoint2d(Point2d point)
         {
-            return ApplyPoint2dTransform(point);
+            return ProjectPoint2d4(point);
         }
 
         public static Extents3d TransformExtents3(Extents3d extents)
@@ -399,7 +399,7 @@ namespace CadDrawingSamples
 
         public static void RunEighthPass()
         {
-            ExecuteEighthPass();
+            DrawDisplacedCircle();
         }
 
         public static void RunNinthPass()
@@ -409,7 +409,7 @@ namespace CadDrawingSamples
 
         public static void ProcessPoint3d(Point3d point)
         {
-            HandlePoint3d(point);
+            DrawPointMarker(point);
         }
 
         public static string GetEncodedTextEleven()
@@ -627,7 +627,7 @@ namespace CadDrawingSamples
 
         public static void RunTenthPass()
         {
-            ExecuteTenthPass();
+            CreateLayerAndCircle2();
         }
 
         public static void AddAlignedDimension2()
@@ -662,7 +662,7 @@ namespace CadDrawingSamples
 
         public static Extents3d TransformExtentsBounds(Extents3d extents)
         {
-            return ForwardExtentsB(extents);
+            return FlattenExtents2(extents);
         }
 
         public static string GetEncodedTextEight()
@@ -680,7 +680,7 @@ namespace CadDrawingSamples
 
         public static void RunEleventhPass()
         {
-            ExecuteEleventhPass();
+            PurgeLayer2();
         }
 
         public static string GetEncodedTextNine()

@@ -33,7 +33,7 @@ namespace CadDrawingSamples
 
                 // The three strings are paired by index with the modes below, so both arrays must
                 // keep the same length.
-                string[] texts = { GetLeftText(), GetEncodedNameText(), R5t86MNTiNQ() };
+                string[] texts = { GetLeftText(), GetEncodedNameText(), GetRightLabel() };
                 // These cast to TextLeft, TextCenter and TextRight, one per row.
                 int[] modes = { 0, 1, 2 };
 
@@ -84,7 +84,7 @@ namespace CadDrawingSamples
         }
         public static void RunTextPointDemo()
         {
-            BS48fxZecyE();
+            AddTextAndPointRows2();
         }
         public static void RunPageDemo()
         {
@@ -142,7 +142,7 @@ namespace CadDrawingSamples
         }
         public static void RunHatchDemo()
         {
-            HE78RXATock();
+            DrawHatchedShapes();
         }
         public static void AddStyledPoint(Autodesk.AutoCAD.Geometry.Point3d pt1)
         {
@@ -178,7 +178,7 @@ namespace CadDrawingSamples
         }
         public static void RunExtentsDemo()
         {
-            vR38ajfIyer();
+            ShowSelectionCounts();
         }
         /// <summary>
         /// Corners are reordered per axis so that min X,Y is never above max X,Y. For example,
@@ -361,7 +361,7 @@ namespace CadDrawingSamples
         }
         public static void RunPropertyDemo()
         {
-            U5D8HNcov7a();
+            AddArcLineHatchAndCircle();
         }
         public static void AddMTextNote2()
         {
@@ -392,11 +392,11 @@ namespace CadDrawingSamples
         }
         public static void RunPolylineDemo()
         {
-            Px28fowkCEF();
+            AddMTextNote2();
         }
         public static void RunSetupSequence()
         {
-            j5K8CLOnFpH();
+            AddCircleOnNewLayer2();
         }
         public static string GetEncodedNameText()
         {

@@ -30,7 +30,7 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageTextC());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
                 }
 
                 // We then clear the pick-first selection by passing an empty set
@@ -46,7 +46,7 @@ namespace CadDrawingSamples
                     ss = psr.Value;
 
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog
-                        (BuildSelectionMessage() + ss.Count.ToString());
+                        (GetUtf8Message() + ss.Count.ToString());
                 }
                 else
                 {
@@ -61,7 +61,7 @@ namespace CadDrawingSamples
 
         public static void RunSampleZero()
         {
-            RunCleanupStep2();
+            PurgeAndEraseLayer();
         }
         public static string GetUtf32Text3()
         {
@@ -85,7 +85,7 @@ namespace CadDrawingSamples
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LayerTable lyt = tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string lyr = GetPurgeLayerName();
+                    string lyr = GetTempLayerName();
                     if (lyt.Has(lyr))
                     {
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection Ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
@@ -204,7 +204,7 @@ namespace CadDrawingSamples
         }
         public static void RunSampleThree()
         {
-            RunSampleThreeStep();
+            AddAlignedDimension6();
         }
         public static void RunSampleFour()
         {
@@ -321,7 +321,7 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildErrorMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePageText2());
                 }
             }
         }
@@ -412,7 +412,7 @@ namespace CadDrawingSamples
         }
         public static void RunSampleEight()
         {
-            RunSampleEightStep();
+            PurgeTempLayer();
         }
     }
 }

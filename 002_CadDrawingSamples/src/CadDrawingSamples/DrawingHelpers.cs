@@ -10,7 +10,7 @@ namespace CadDrawingSamples
     [System.ComponentModel.LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public static partial class DrawingHelpers
     {
-        public static void RunPrimarySample() { RunPrimaryStep(); }
+        public static void RunPrimarySample() { CopyCirclesToNewDocument3(); }
         public static void PurgeUnusedLayer()
         {
             // Returns before touching the drawing when gate 15764 is on.
@@ -24,7 +24,7 @@ namespace CadDrawingSamples
             using (Transaction transaction = database.TransactionManager.StartTransaction())
             {
                 LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string layerName = GetUtf32Tag();
+                string layerName = GetTempLayerName();
                 if (layerTable.Has(layerName))
                 {
                     ObjectIdCollection ids = new ObjectIdCollection();
@@ -100,14 +100,14 @@ namespace CadDrawingSamples
                 transaction.Commit();
             }
         }
-        public static void RunCircleSample() { RunPhaseFive(); }
-        public static void RunTransactionSample() { RunSecondaryRoutine3(); }
+        public static void RunCircleSample() { AddCircleToModelSpace(); }
+        public static void RunTransactionSample() { AddAlignedDimension4(); }
         public static void RunBlockSample() { RunStepFive(); }
         public static void RunLayerSample() { RunSetupStepC(); }
         public static void RunSelectionSample() { RunSelectionStep(); }
         public static void RunExtentsSample() { RunSeventeenthStage(); }
-        public static void RunDocumentSample() { RunDocumentStep(); }
-        public static void RunEntitySample() { RunEntityStep(); }
+        public static void RunDocumentSample() { CopyCirclesToNewDocument(); }
+        public static void RunEntitySample() { AddMTextToModelSpace2(); }
         public static string GetCircleTypeName() => System.Text.Encoding.UTF8.GetString(new byte[] { 0x43, 0x49, 0x52, 0x43, 0x4c, 0x45 });
         public static string GetCenterTag() => System.Text.Encoding.UTF8.GetString(new byte[] { 0x43, 0x65, 110, 0x74, 0x65, 0x72 });
         public static Point2d TransformPoint2d2(Point2d point) => TransformPoint2d4(point);
@@ -152,7 +152,7 @@ namespace CadDrawingSamples
                 }
             }
             string systemVariable1 = Application.GetSystemVariable(GetExportTag()) as string;
-            string filename = systemVariable1 + GetTemplateSuffix();
+            string filename = systemVariable1 + GetTemplatePath();
             DocumentCollection documents = Application.DocumentManager;
             // Opens a new document from the template path built from a system variable plus a
             // suffix; the clone target is that document's model space.
@@ -219,7 +219,7 @@ namespace CadDrawingSamples
                 mText.SetDatabaseDefaults();
                 mText.Location = new Point3d(177.191, 13.181, 97.211);
                 mText.Width = 176.1;
-                mText.Contents = GetMTextContents();
+                mText.Contents = GetEncodedTextTwelve();
                 modelSpace.AppendEntity(mText);
                 transaction.AddNewlyCreatedDBObject(mText, true);
                 transaction.Commit();
@@ -273,7 +273,7 @@ namespace CadDrawingSamples
                 // Uses the drawing's current dimension style, so the look follows the open
                 // drawing.
                 dimension.DimensionStyle = database.Dimstyle;
-                dimension.DimensionText = GetDimensionText();
+                dimension.DimensionText = GetValuePlaceholderText();
                 modelSpace.AppendEntity(dimension);
                 transaction.AddNewlyCreatedDBObject(dimension, true);
                 transaction.Commit();
@@ -290,7 +290,7 @@ namespace CadDrawingSamples
             // The filter holds DXF group codes: 0 is the entity type, -4 a relational operator,
             // and 40 the real value that operator compares against.
             TypedValue[] filterList = new TypedValue[3];
-            filterList.SetValue(new TypedValue(0, GetFilterEntityType()), 0);
+            filterList.SetValue(new TypedValue(0, GetCircleTagUtf32()), 0);
             // The -4 operator applies to the group that follows it, so this entry must stay just
             // before the code 40 entry.
             filterList.SetValue(new TypedValue(-4, BuildTextEncodedB()), 1);
@@ -308,7 +308,7 @@ namespace CadDrawingSamples
             }
             else
             {
-                Application.ShowAlertDialog(GetNoSelectionText());
+                Application.ShowAlertDialog(BuildTextUtf32C());
             }
         }
         public static void DrawExtentsRectangle4(Extents3d extents, double offset)
@@ -336,7 +336,7 @@ namespace CadDrawingSamples
             Point3d transformed = TransformPoint3d(new Point3d(point.X, point.Y, 79.0));
             return new Point2d(transformed.X, transformed.Y);
         }
-        public static void RunDimensionSample() { RunPhaseTwo(); }
+        public static void RunDimensionSample() { AddAlignedDimension2(); }
         public static void AddTextToModelSpace2()
         {
             // Runs only when gate 15812 is on.
@@ -352,13 +352,12 @@ namespace CadDrawingSamples
                 text.SetDatabaseDefaults();
                 text.Position = new Point3d(147.6, 49.211, 171.27);
                 text.Height = 25.236;
-                text.TextString = GetDbTextString();
+                text.TextString = GetHelloWorldText();
                 modelSpace.AppendEntity(text);
                 transaction.AddNewlyCreatedDBObject(text, true);
                 transaction.Commit();
             }
         }
-        public static void ProcessPoint3d(Point3d point) { HandlePoint3d(point); }
         public static string GetGreaterEqualSymbol() => System.Text.Encoding.UTF8.GetString(new byte[] { 0x3e, 0x3d });
     }
 }
