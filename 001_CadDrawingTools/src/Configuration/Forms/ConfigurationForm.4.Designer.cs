@@ -9,7 +9,6 @@ namespace Configuration.Forms
     using System.Drawing;
     using System.Windows.Forms;
 
-    [LicenseProvider(typeof(ResourceLicenseProvider))]
     public partial class ConfigurationForm : Form
     {
         public void InitializeComponent8()
@@ -90,7 +89,7 @@ namespace Configuration.Forms
                 this.displayGroupBox.SuspendLayout();
                 this.fontGroupBox.SuspendLayout();
                 this.aboutTabPage.SuspendLayout();
-                this.logoPictureBox.BeginInit();
+                ((ISupportInitialize)this.logoPictureBox).BeginInit();
                 base.SuspendLayout();
                 this.mainTabControl.Controls.Add(this.generalTabPage);
                 this.mainTabControl.Controls.Add(this.settingsTabPage);
@@ -365,9 +364,95 @@ namespace Configuration.Forms
                 this.fontGroupBox.PerformLayout();
                 this.aboutTabPage.ResumeLayout(false);
                 this.aboutTabPage.PerformLayout();
-                this.logoPictureBox.EndInit();
+                ((ISupportInitialize)this.logoPictureBox).EndInit();
                 base.ResumeLayout(false);
             }
         }
+
+        private string GetGeneralTabPageKey() { return FeatureFlags.FeatureGate.GetText(97340); }
+        private string GetIdentityGroupBoxKey(string a) { return a; }
+        private string GetCodeTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97344); }
+        private string GetSkuTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97348); }
+        private string GetDescriptionTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97352); }
+        private string GetCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(97356); }
+        private string GetSkuLabelKey() { return FeatureFlags.FeatureGate.GetText(97360); }
+        private string GetDescriptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97364); }
+        private string GetDetailsGroupBoxKey(string a) { return a; }
+        private string GetDetailNameTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97368); }
+        private string GetDetailNoteTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97372); }
+        private string GetDetailCodeTextBoxKey(string a) { return a; }
+        private string GetDetailNoteLabelKey(string a) { return a; }
+        private string GetDetailCodeLabelKey() { return FeatureFlags.FeatureGate.GetText(97376); }
+        private string GetDetailNameLabelKey() { return FeatureFlags.FeatureGate.GetText(97380); }
+        private string GetOptionsGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97384); }
+        private string GetFirstOptionItem2Key(string a) { return a; }
+        private string GetFirstOptionItem1Key(string a) { return a; }
+        private string GetFirstOptionComboKey(string a) { return a; }
+        private string GetSecondOptionItem2Key() { return FeatureFlags.FeatureGate.GetText(97388); }
+        private string GetSecondOptionItem1Key() { return FeatureFlags.FeatureGate.GetText(97392); }
+        private string GetSecondOptionComboKey() { return FeatureFlags.FeatureGate.GetText(97396); }
+        private string GetThirdOptionItem2Key(string a) { return a; }
+        private string GetThirdOptionItem3Key() { return FeatureFlags.FeatureGate.GetText(97400); }
+        private string GetThirdOptionItem1Key(string a) { return a; }
+        private string GetThirdOptionComboKey(string a) { return a; }
+        private string GetFirstOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97404); }
+        private string GetSecondOptionLabelKey() { return FeatureFlags.FeatureGate.GetText(97408); }
+        private string GetThirdOptionLabelKey(string a) { return a; }
+        private string GetSettingsTabPageKey() { return FeatureFlags.FeatureGate.GetText(97412); }
+        private string GetAutoSaveGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97416); }
+        private string GetAutoSaveCheckBoxKey(string a) { return a; }
+        private string GetNotifyGroupBoxKey(string a) { return a; }
+        private string GetNotifyCheckBoxKey() { return FeatureFlags.FeatureGate.GetText(97420); }
+        private string GetDisplayGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97424); }
+        private string GetDisplayModeItem2Key() { return FeatureFlags.FeatureGate.GetText(97428); }
+        private string GetDisplayModeItem3Key() { return FeatureFlags.FeatureGate.GetText(97432); }
+        private string GetDisplayModeItem4Key() { return FeatureFlags.FeatureGate.GetText(97436); }
+        private string GetDisplayModeItem1Key() { return FeatureFlags.FeatureGate.GetText(97440); }
+        private string GetDisplayModeComboKey() { return FeatureFlags.FeatureGate.GetText(97444); }
+        private string GetDisplayThemeItem2Key() { return FeatureFlags.FeatureGate.GetText(97448); }
+        private string GetDisplayThemeItem3Key(string a) { return a; }
+        private string GetDisplayThemeItem1Key() { return FeatureFlags.FeatureGate.GetText(97452); }
+        private string GetDisplayThemeComboKey(string a) { return a; }
+        private string GetShowToolbarCheckBoxKey(string a) { return a; }
+        private string GetDisplayLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(97456); }
+        private string GetDisplayLanguageItem3Key() { return FeatureFlags.FeatureGate.GetText(97460); }
+        private string GetDisplayLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(97464); }
+        private string GetDisplayLanguageComboKey(string a) { return a; }
+        private string GetDisplayModeLabelKey() { return FeatureFlags.FeatureGate.GetText(97468); }
+        private string GetDisplayThemeLabelKey(string a) { return a; }
+        private string GetDisplayLanguageLabelKey(string a) { return a; }
+        private string GetDisplayScaleTextBoxKey() { return FeatureFlags.FeatureGate.GetText(97472); }
+        private string GetDisplayScaleLabelKey(string a) { return a; }
+        private string GetFontGroupBoxKey() { return FeatureFlags.FeatureGate.GetText(97476); }
+        private string GetFontSizeLabelKey(string a) { return a; }
+        private string GetFontFamilyItem2Key(string a) { return a; }
+        private string GetFontFamilyItem3Key() { return FeatureFlags.FeatureGate.GetText(97480); }
+        private string GetFontFamilyItem1Key() { return FeatureFlags.FeatureGate.GetText(97484); }
+        private string GetFontFamilyComboKey() { return FeatureFlags.FeatureGate.GetText(97488); }
+        private string GetFontStyleItem2Key(string a) { return a; }
+        private string GetFontStyleItem3Key() { return FeatureFlags.FeatureGate.GetText(97492); }
+        private string GetFontStyleItem1Key(string a) { return a; }
+        private string GetFontStyleComboKey(string a) { return a; }
+        private string GetFontStyleLabelKey() { return FeatureFlags.FeatureGate.GetText(97496); }
+        private string GetAboutTabPageKey() { return FeatureFlags.FeatureGate.GetText(97500); }
+        private string GetAboutTitleLabelKey() { return FeatureFlags.FeatureGate.GetText(97504); }
+        private string GetHomepageLinkKey() { return FeatureFlags.FeatureGate.GetText(97508); }
+        private string GetSupportLinkKey(string a) { return a; }
+        private string GetLanguageItem2Key() { return FeatureFlags.FeatureGate.GetText(97512); }
+        private string GetLanguageItem1Key() { return FeatureFlags.FeatureGate.GetText(97516); }
+        private string GetLanguageComboKey() { return FeatureFlags.FeatureGate.GetText(97520); }
+        private string GetLanguageLabelKey() { return FeatureFlags.FeatureGate.GetText(97524); }
+        private string GetVersionLabelKey(string a) { return a; }
+        private string GetLicenseLinkKey(string a) { return a; }
+        private string GetCopyrightLabelKey() { return FeatureFlags.FeatureGate.GetText(97528); }
+        private string GetCreditsLabelKey(string a) { return a; }
+        private string GetAboutTextLabelKey() { return FeatureFlags.FeatureGate.GetText(97532); }
+        private string GetLogoPictureBoxKey(string a) { return a; }
+        private string GetOkButtonKey() { return FeatureFlags.FeatureGate.GetText(97536); }
+        private string GetCancelButtonKey() { return FeatureFlags.FeatureGate.GetText(97540); }
+        private string GetApplyButtonKey() { return FeatureFlags.FeatureGate.GetText(97544); }
+        private string GetHelpButtonKey() { return FeatureFlags.FeatureGate.GetText(97548); }
+        private string GetFormKey() { return FeatureFlags.FeatureGate.GetText(97552); }
+        private string GetMainTabControlKey() { return FeatureFlags.FeatureGate.GetText(97556); }
     }
 }
