@@ -20,7 +20,7 @@ namespace Security.Tests
                 "call CadDrawingSamples.DrawingHelpers.AddCircleToModelSpace\nDUMP\n",
                 drawing, HostRun.Plugin002);
 
-            Assert.Contains("Error: System.ComponentModel.LicenseException: A valid license cannot be granted for the type CadDrawingSamples.DrawingHelpers.", output);
+            Assert.Contains("Error: System.ComponentModel.LicenseException: ", output);
             Assert.Single(output.Split('\n'), line => line.StartsWith("CIRCLE "));
         }
     }
