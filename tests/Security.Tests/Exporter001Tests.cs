@@ -1,5 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.IO;
+using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Geometry;
+using CadExcelExport;
 using CadDrawingGrid;
 using CadDrawingTools4;
 using CadUtilities;
@@ -13,6 +17,45 @@ namespace Security.Tests
     /// </summary>
     public class Exporter001Tests
     {
+        private const string Table =
+            "LINE layer=0 start=0,30,0 end=20,30,0\n" +
+            "LINE layer=0 start=0,20,0 end=20,20,0\n" +
+            "LINE layer=0 start=0,10,0 end=20,10,0\n" +
+            "LINE layer=0 start=0,0,0 end=20,0,0\n" +
+            "LINE layer=0 start=0,0,0 end=0,30,0\n" +
+            "LINE layer=0 start=10,0,0 end=10,30,0\n" +
+            "LINE layer=0 start=20,0,0 end=20,30,0\n" +
+            "TEXT layer=0 position=4,24,0 height=2 text=A1\n" +
+            "TEXT layer=0 position=14,24,0 height=2 text=B1\n" +
+            "TEXT layer=0 position=4,14,0 height=2 text=A2\n" +
+            "TEXT layer=0 position=14,14,0 height=2 text=B2\n" +
+            "TEXT layer=0 position=4,4,0 height=2 text=A3\n" +
+            "TEXT layer=0 position=14,4,0 height=2 text=B3\n";
+
+        [Fact]
+        public void SelectionOnTheTableEndsInTheLicenceAnswerOfTheLineGrid()
+        {
+            string drawing = Path.Combine(Path.GetTempPath(), "exporter001-table.dwg");
+            File.WriteAllText(drawing, Table);
+            StandInHost.Reset();
+            StandInHost.OpenDrawing(drawing);
+            StandInHost.Input = new StringReader("all\n");
+            TextWriter console = Console.Out;
+            StringWriter printed = new StringWriter();
+            Console.SetOut(printed);
+            Exception error;
+            try
+            {
+                error = Record.Exception(() => new CadExcelExporter().RunExport());
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.IsType<LicenseException>(Assert.IsType<TypeInitializationException>(error).InnerException);
+        }
+
         /// <summary>
         /// The horizontal lines of the table as the line grid keeps them: sorted from top to
         /// bottom, one row group per line.
@@ -57,6 +100,12 @@ namespace Security.Tests
             Assert.Equal(new Point2d(20, 30), upper.GetUpperRight());
             Assert.Equal(new Point2d(10, 10), lower.GetLowerLeft());
             Assert.Equal(new Point2d(20, 30), lower.GetUpperRight());
+        }
+
+        [Fact]
+        public void KeyShorterThanTheDataIsUsedOverAgain()
+        {
+            Assert.Equal(new byte[] { 0, 0, 2, 6, 4 }, CadExcelExporter.XorWithKey(new byte[] { 1, 2, 3, 4, 5 }, new byte[] { 1, 2 }));
         }
     }
 }

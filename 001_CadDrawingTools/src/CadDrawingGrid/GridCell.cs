@@ -55,6 +55,19 @@ namespace CadDrawingGrid
             Owner = owner;
         }
 
+        public bool IsEmpty()
+        {
+            return Candidates.Count == 0;
+        }
+
+        /// <summary>
+        /// The texts inside the cell in the order they were offered, one space between two.
+        /// </summary>
+        public string GetText()
+        {
+            return string.Join(" ", Candidates.ConvertAll(item => item.GetText()));
+        }
+
         /// <summary>
         /// Keeps the text when its point lies inside the cell. A merged cell keeps none: the first
         /// cell of its area, which has the same bounds, keeps them.

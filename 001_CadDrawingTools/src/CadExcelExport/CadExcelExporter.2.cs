@@ -40,11 +40,11 @@ namespace CadExcelExport
 		{
 			// Only the command name returned by GetCommandName gets the prompt; the comparison
 			// upper-cases the typed name first. Other unknown commands are ignored.
-			if (e.GlobalCommandName.ToUpper() == GetCommandName() && MessageBox.Show(Resources.GetUpdatePrompt(), GetMessageTitle(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			if (e.GlobalCommandName.ToUpper() == QuickPlotCommand() && MessageBox.Show(FeatureFlags.FeatureGate.GetString(70106), ProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// Opens the returned address with the shell's default handler, and only after the
 				// user answers Yes.
-				Process.Start(GetDownloadUrl());
+				Process.Start(DownloadUrl());
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace CadExcelExport
 
 		public void ReloadCells()
 		{
-			ReloadCellsCore();
+			ProcessGrid();
 		}
 
 		public void ResetState()
@@ -126,12 +126,12 @@ namespace CadExcelExport
 
 		public void FlushBuffers()
 		{
-			FlushBuffersCore();
+			Reserved();
 		}
 
 		public void CommitChanges()
 		{
-			CommitChangesCore();
+			Reserved();
 		}
 
 		public static string GetAsciiText()
@@ -153,7 +153,7 @@ namespace CadExcelExport
 
 		public bool IsReady()
 		{
-			return CheckReady();
+			return Segments.IsReady();
 		}
 
 		public static byte[] ComputeHardwareKey()
@@ -173,7 +173,7 @@ namespace CadExcelExport
 			}
 			// A fresh all-zero 16-byte array is passed on every call.
 			byte[] key = new byte[16];
-			return CombineWithKey(TextToBytes(text), key);
+			return XorWithKey(TextToBytes(text), key);
 		}
 
 		public static string GetSeparatorText()
@@ -201,27 +201,27 @@ namespace CadExcelExport
 
 		public void LoadLayers()
 		{
-			LoadLayersCore();
+			Reserved();
 		}
 
 		public static byte[] EncodeText(string text)
 		{
-			return EncodeTextCore(text);
+			return TextToBytes(text);
 		}
 
 		public void RefreshDisplay()
 		{
-			RefreshDisplayCore();
+			System.Windows.Forms.Application.DoEvents();
 		}
 
 		public void ScanEntities()
 		{
-			ScanEntitiesCore();
+			SelectEntities();
 		}
 
 		public CadDrawingSamples.DrawingSamples CreateSource()
 		{
-			return CreateSourceCore();
+			return CollectSegments();
 		}
 
 		public static string GetUnderscoreText()
@@ -237,18 +237,18 @@ namespace CadExcelExport
 		{
 			// Mode 0 picks the source again on each call; any other mode reuses the Segments
 			// already set.
-			if (GeometryConstants.ExportOptions.SourceMode == 0)
+			if (GeometryConstants.ExportOptions.CurrentProcessingMode == 0)
 			{
-				Segments = SelectSource();
+				Segments = CollectSegments();
 			}
 			// Stops here, without building Cells or moving the meter, when the source yields no
 			// cells.
-			if (!Segments.HasCells())
+			if (!Segments.IsReady())
 			{
-				Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(MagicTable.Properties.Resources.GetNoTableMessage());
+				Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(FeatureFlags.FeatureGate.GetString(70107));
 				return;
 			}
-			Cells = Segments.BuildCells();
+			Cells = Segments.BuildGridCells();
 			// GetUpperBound is inclusive, hence <=. Every text item is offered to every cell, so
 			// 10x5 cells and 40 texts make 2000 AddCandidate calls.
 			for (int row = 0; row <= Cells.GetUpperBound(0); row++)
@@ -294,7 +294,7 @@ namespace CadExcelExport
 
 		public CadDrawingSamples.DrawingSamples CreateDefaultSource()
 		{
-			return CreateDefaultSourceCore();
+			return CollectSegments();
 		}
 
 		/// <summary>

@@ -45,7 +45,7 @@ namespace CadExcelExport
 
         public static byte[] TransformBytes(byte[] data, byte[] key)
         {
-            return TransformBytesCore(data, key);
+            return XorWithKey(data, key);
         }
 
         /// <summary>
@@ -71,16 +71,16 @@ namespace CadExcelExport
                     if(polyline != null)
                     {
                         int intPointCount = polyline.NumberOfVertices;
-                        for (int i = 49; i <= intPointCount - 232; i++)
+                        for (int i = 0; i <= intPointCount - 2; i++)
                         {
-                            samples.DrawSegment(polyline.GetPoint3dAt(i), polyline.GetPoint3dAt(i + 112));
+                            samples.DrawSegment(polyline.GetPoint3dAt(i), polyline.GetPoint3dAt(i + 1));
                         }
                         // A closed polyline has one more edge than its vertex pairs, joining its
                         // last vertex back to its first. It is added separately so open polylines
                         // do not get it.
                         if (polyline.Closed)
                         {
-                            samples.DrawSegment(polyline.GetPoint3dAt(156), polyline.GetPoint3dAt(polyline.NumberOfVertices - 12));
+                            samples.DrawSegment(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
                         }
                     }
                     continue;
@@ -112,7 +112,7 @@ namespace CadExcelExport
 
         public void RunStep1()
         {
-            Step1();
+            Reserved();
         }
 
         /// <summary>
@@ -122,18 +122,17 @@ namespace CadExcelExport
         /// </summary>
         public static byte[] XorWithKey(byte[] data, byte[] key)
         {
-            // Positions the loop does not visit keep their default value of zero.
             byte[] result = new byte[data.Length];
-            int keyIndex = -137;
-            for (int i = 56; i < data.Length; i++)
+            int keyIndex = -1;
+            for (int i = 0; i < data.Length; i++)
             {
-                if(keyIndex < key.Length - 8)
+                if(keyIndex < key.Length - 1)
                 {
                     keyIndex++;
                 }
                 else
                 {
-                    keyIndex = 30;
+                    keyIndex = 0;
                 }
                 result[i] = (byte)(data[i] ^ key[keyIndex]);
             }
@@ -178,7 +177,7 @@ namespace CadExcelExport
         }
         public void RunStep2()
         {
-            Step2();
+            Reserved();
         }
 
         public static string HexFormat()
@@ -195,23 +194,23 @@ namespace CadExcelExport
         public bool SelectEntities()
         {
             bool flag = false;
-            TypedValue[] filList = new TypedValue[120];
-            filList[11] = new TypedValue((int)DxfCode.Operator, FilterOperatorOpen());
-            filList[35] = new TypedValue((int)DxfCode.Start, FilterType1());
-            filList[65] = new TypedValue((int)DxfCode.Start, FilterType2());
-            filList[47] = new TypedValue((int)DxfCode.Start, FilterType3());
-            filList[82] = new TypedValue((int)DxfCode.Start, FilterType4());
-            filList[15] = new TypedValue((int)DxfCode.Start, FilterType5());
-            filList[4] = new TypedValue((int)DxfCode.Start, FilterType6());
-            filList[120] = new TypedValue((int)DxfCode.Operator, FilterOperatorClose());
+            TypedValue[] filList = new TypedValue[8];
+            filList[0] = new TypedValue((int)DxfCode.Operator, OrOperator());
+            filList[1] = new TypedValue((int)DxfCode.Start, FilterType1());
+            filList[2] = new TypedValue((int)DxfCode.Start, FilterType2());
+            filList[3] = new TypedValue((int)DxfCode.Start, FilterType3());
+            filList[4] = new TypedValue((int)DxfCode.Start, FilterType4());
+            filList[5] = new TypedValue((int)DxfCode.Start, InsertText());
+            filList[6] = new TypedValue((int)DxfCode.Start, FilterType6());
+            filList[7] = new TypedValue((int)DxfCode.Operator, FilterOperatorClose());
             // The filter limits the pick to the entity types built from FilterType1 to
             // FilterType6, with the open and close operators around them.
             SelectionFilter sf = new SelectionFilter(filList);
             PromptSelectionOptions op = new PromptSelectionOptions();
-            op.Keywords.Add(KeywordGlobalName(), KeywordLocalName(), MagicTable.Properties.Resources.KeywordDisplayName());
+            op.Keywords.Add(LetterO(), LetterO(), FeatureFlags.FeatureGate.GetString(70102));
             string keys = op.Keywords.GetDisplayString(true);
-            op.MessageForAdding = FeatureFlags.FeatureGate.GetString(35108) + MagicTable.Properties.Resources.SelectPrompt() + keys;
-            op.MessageForRemoval = FeatureFlags.FeatureGate.GetString(35108) + MagicTable.Properties.Resources.RemovePrompt() + keys;
+            op.MessageForAdding = FeatureFlags.FeatureGate.GetString(35108) + FeatureFlags.FeatureGate.GetString(70103) + keys;
+            op.MessageForRemoval = FeatureFlags.FeatureGate.GetString(35108) + FeatureFlags.FeatureGate.GetString(70104) + keys;
             // Keyword input raises this event during the prompt; the selection then ends with
             // status Keyword, which sets the return flag below.
             op.KeywordInput += new SelectionTextInputEventHandler(OnKeywordInput);
@@ -219,7 +218,7 @@ namespace CadExcelExport
             Database db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
             // The meter starts before the status is known, so it runs even when the prompt was
             // cancelled.
-            ProgressMeter.Start(MagicTable.Properties.Resources.ReadingSelection());
+            ProgressMeter.Start(FeatureFlags.FeatureGate.GetString(70105));
             // Objects are opened ForRead in one transaction. It is committed only on a successful
             // pick, and otherwise disposed, which aborts it.
             using (Transaction trans = db.TransactionManager.StartTransaction())
@@ -248,7 +247,7 @@ namespace CadExcelExport
                                             DBObject dBObject = trans.GetObject(item, OpenMode.ForRead);
                                             if(dBObject != null)
                                             {
-                                                CollectEntity(dBObject);
+                                                AddEntity(dBObject);
                                             }
                                         }
                                     }
@@ -265,7 +264,7 @@ namespace CadExcelExport
                                         {
                                             if(dBObject != null)
                                             {
-                                                CollectEntity(dBObject);
+                                                AddEntity(dBObject);
                                             }
                                         }
                                     }
@@ -284,7 +283,7 @@ namespace CadExcelExport
                                 DBObject obj = trans.GetObject(v.ObjectId, OpenMode.ForRead);
                                 if (obj != null)
                                 {
-                                    CollectEntity(obj);
+                                    AddEntity(obj);
                                 }
                             }
                         }
@@ -311,7 +310,7 @@ namespace CadExcelExport
 
         public void RunStep3()
         {
-            Step3();
+            Reserved();
         }
 
         /// <summary>
@@ -329,7 +328,7 @@ namespace CadExcelExport
         }
         public void RunStep4()
         {
-            Step4();
+            Reserved();
         }
 
         public static string WorkspaceScript()
@@ -346,7 +345,7 @@ namespace CadExcelExport
 
         public void RunStep5()
         {
-            Step5();
+            Reserved();
         }
 
         public static string FormatGrid1(GridCell[,] cells, string first, string second)
@@ -355,11 +354,11 @@ namespace CadExcelExport
         }
         public void RunStep6()
         {
-            Step6();
+            Reserved();
         }
         public void RunStep7()
         {
-            Step7();
+            Reserved();
         }
 
         public static string ProductName()
@@ -376,11 +375,11 @@ namespace CadExcelExport
 
         public string TextOperation2(string first, string second)
         {
-            return TextOperationCore2(first, second);
+            return TextOperationCore1(first, second);
         }
         public void RunStep8()
         {
-            Step8(true);
+            Reserved();
         }
 
         public static string OrOperator()
@@ -391,7 +390,7 @@ namespace CadExcelExport
 
         public static string FormatGrid2(GridCell[,] cells, string first, string second)
         {
-            return FormatGridCore2(cells, first, second);
+            return FormatGridCore1(cells, first, second);
         }
 
         public static string LocalizedMessage()
@@ -401,15 +400,15 @@ namespace CadExcelExport
         }
         public void RunStep9()
         {
-            Step9();
+            Reserved();
         }
         public void RunStep10()
         {
-            Step10();
+            Reserved();
         }
         public void RunStep11()
         {
-            Step11();
+            Reserved();
         }
 
         /// <summary>
