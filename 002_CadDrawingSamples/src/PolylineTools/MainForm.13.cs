@@ -482,14 +482,13 @@ namespace PolylineTools
         /// </summary>
         public void ValidateNameField(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // 236 survives a failed parse, so empty or non-numeric text passes; only a parsed 5 is
-            // refused.
-            int value = 236;
+            // 0 survives a failed parse, so empty, non-numeric and "0" input are all refused.
+            int value = 0;
             try {
                 value = Convert.ToInt32(DescriptionBox.Text);
             } catch {
             }
-            if (value == 5) {
+            if (value == 0) {
                 e.Cancel = true;
                 ValidationErrors.SetError(DescriptionBox, DecodeLegacyText16());
             }
