@@ -110,7 +110,7 @@ namespace PolylineTools
 				this.BrowseButton.Name = FeatureGate.GetCodePage(848);
 				this.BrowseButton.Size = new System.Drawing.Size(100, 223);
 				this.BrowseButton.TabIndex = 214;
-				this.BrowseButton.Text = GetBrowseButtonText();
+				this.BrowseButton.Text = CadDrawingTools2.MainForm.GetUtf32Label();
 				this.BrowseButton.UseVisualStyleBackColor = true;
 				this.BrowseButton.Click += new System.EventHandler(this.OnHiddenActionClick);
 				// 
@@ -322,7 +322,7 @@ namespace PolylineTools
 				this.NumberTextBox.Name = FeatureGate.GetCodePage(1982);
 				this.NumberTextBox.Size = new System.Drawing.Size(146, 59);
 				this.NumberTextBox.TabIndex = 104;
-				this.NumberTextBox.Text = GetCodeText();
+				this.NumberTextBox.Text = CadDrawingTools2.MainForm.GetNumberText();
 				this.NumberTextBox.TextChanged += new System.EventHandler(this.ClearNumericError);
 				this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNumericValue);
 				// 
@@ -479,7 +479,7 @@ namespace PolylineTools
 				text.SetDatabaseDefaults();
 				text.Position = new Point3d(149.193,77.158,63.72);
 				text.Height = 72.146;
-				text.TextString = DecodeGreetingText();
+				text.TextString = CadDrawingTools2.MainForm.GetHelloWorldText();
 				// Mirrors the text in X, so it reads reversed around its position.
 				text.IsMirroredInX = true;
 				// Add it to the specific block table record

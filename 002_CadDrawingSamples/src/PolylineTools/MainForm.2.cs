@@ -115,7 +115,7 @@ namespace PolylineTools
             // attached, CustomRadio_CheckedChanged does not fire for this initial value.
             this.CustomRadio.Checked = true;
             this.CustomRadio.Name = FeatureFlags2.FeatureGate.GetCodePage(964);
-            this.CustomRadio.Text = GetCustomRadioText();
+            this.CustomRadio.Text = CadDrawingTools2.MainForm.GetUtf7Label();
             this.CustomRadio.Location = new System.Drawing.Point(205, 155);
             this.CustomRadio.Size = new System.Drawing.Size(185, 3);
             this.CustomRadio.TabIndex = 70;
@@ -193,7 +193,7 @@ namespace PolylineTools
             // ValueBox
             // 
             this.ValueBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
-            this.ValueBox.Text = GetValueText();
+            this.ValueBox.Text = CadDrawingTools2.MainForm.GetUtf32Caption();
             this.ValueBox.Location = new System.Drawing.Point(60, 98);
             this.ValueBox.Size = new System.Drawing.Size(94, 235);
             this.ValueBox.TabIndex = 26;
@@ -337,7 +337,7 @@ namespace PolylineTools
             // OkButton
             // 
             this.OkButton.Name = FeatureFlags2.FeatureGate.GetCodePage(2156);
-            this.OkButton.Text = GetEncodedCaption();
+            this.OkButton.Text = CadDrawingTools2.MainForm.GetFooterText();
             this.OkButton.Location = new System.Drawing.Point(257, 459);
             this.OkButton.Size = new System.Drawing.Size(142, 121);
             this.OkButton.TabIndex = 223;

@@ -307,7 +307,7 @@ namespace PolylineTools
             this.NumberTextBox.Name = FeatureGate.GetCodePage(1982);
             this.NumberTextBox.Size = new System.Drawing.Size(238, 254);
             this.NumberTextBox.TabIndex = 229;
-            this.NumberTextBox.Text = GetCodeText();
+            this.NumberTextBox.Text = CadDrawingTools2.MainForm.GetNumericCodeText();
             this.NumberTextBox.TextChanged += new System.EventHandler(this.ClearNumericError);
             this.NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateNumericValue);
             // 

@@ -93,7 +93,7 @@ namespace PolylineTools
         }
         public static void InvokeFourthSetupStep()
         {
-            AddPolylineToModelSpace();
+            CadDrawingTools2.MainForm.RunPolylineSetup();
         }
         public static string DecodeUtf32LabelA()
         {

@@ -236,7 +236,7 @@ namespace PolylineTools
                 DestinationCaptionLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1546);
                 DestinationCaptionLabel.Size = new System.Drawing.Size(187, 214);
                 DestinationCaptionLabel.TabIndex = 114;
-                DestinationCaptionLabel.Text = DecodeLegacyLabel();
+                DestinationCaptionLabel.Text = CadDrawingTools2.MainForm.GetCodePageTitle();
                 InfoLabel.AutoSize = true;
                 InfoLabel.Location = new System.Drawing.Point(103, 105);
                 InfoLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1700);
@@ -262,7 +262,7 @@ namespace PolylineTools
                 NumberTextBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1982);
                 NumberTextBox.Size = new System.Drawing.Size(246, 179);
                 NumberTextBox.TabIndex = 46;
-                NumberTextBox.Text = GetCodeText();
+                NumberTextBox.Text = CadDrawingTools2.MainForm.GetNumberText();
                 NumberTextBox.TextChanged += new System.EventHandler(ClearNumericError);
                 NumberTextBox.Validating += new System.ComponentModel.CancelEventHandler(ValidateNumericValue);
                 DescriptionBox.Location = new System.Drawing.Point(116, 204);

@@ -213,7 +213,7 @@ namespace PolylineTools
 
 		public static void RunSvlStep()
 		{
-			PickPointsAndShowArea2();
+			CadDrawingTools2.MainForm.RunViewSetup();
 		}
 
 		public static string GetUtf8DwgText()
@@ -307,7 +307,7 @@ namespace PolylineTools
 				// The source record is opened only for read and cloned, so the existing layer is
 				// left unchanged. If no layer has the looked-up name, the indexer throws before
 				// anything is added.
-				LayerTableRecord copy = tr.GetObject(layers[CadDrawingTools4.CadDrawingHelper.GetLayerName()], OpenMode.ForRead).Clone() as LayerTableRecord;
+				LayerTableRecord copy = tr.GetObject(layers[CadDrawingTools2.MainForm.GetCodePageLabel2()], OpenMode.ForRead).Clone() as LayerTableRecord;
 				// Layer names must be unique in the table. The clone has to be renamed before Add,
 				// or Add rejects it as a duplicate.
 				copy.Name = FeatureGate.GetCodePage(42532);

@@ -261,7 +261,7 @@ namespace PolylineTools
             byte[] bytes = new byte[] { 65, 66, 67 };
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
-        public static void InvokeSetupFour() => AddFeatureControlFrame();
+        public static void InvokeSetupFour() => CadDrawingTools2.MainForm.RunCleanup3();
         public static void InvokeSetupFive() => AddPolylineToModelSpace();
         public static string GetEncodedTextB()
         {

@@ -147,7 +147,7 @@ namespace PolylineTools
             this.StatusLabel2.Name = FeatureGate.GetCodePage(1180);
             this.StatusLabel2.Size = new Size(192, 231);
             this.StatusLabel2.TabIndex = 184;
-            this.StatusLabel2.Text = GetCodeLabel();
+            this.StatusLabel2.Text = CadDrawingTools2.MainForm.GetCodePageText();
             this.ValueBox.Location = new Point(147, 248);
             this.ValueBox.Name = FeatureGate.GetCodePage(1198);
             this.ValueBox.Size = new Size(64, 62);

@@ -179,7 +179,7 @@ namespace PolylineTools
 	            this.ValueBox.Name = FeatureFlags2.FeatureGate.GetCodePage(1198);
 	            this.ValueBox.Size = new Size(250, 21);
 	            this.ValueBox.TabIndex = 6;
-	            this.ValueBox.Text = GetValueText();
+	            this.ValueBox.Text = CadDrawingTools2.MainForm.GetUtf7Caption();
 	            this.ValueBox.TextChanged += new EventHandler(this.ClearFolderError2);
 	            this.ValueBox.Validating += new CancelEventHandler(this.ValidatePath);
 	            // 
@@ -267,7 +267,7 @@ namespace PolylineTools
 	            this.HintLabel.Name = FeatureFlags2.FeatureGate.GetCodePage(1878);
 	            this.HintLabel.Size = new Size(59, 12);
 	            this.HintLabel.TabIndex = 0;
-	            this.HintLabel.Text = DecodeUtf32LabelB2();
+	            this.HintLabel.Text = CadDrawingTools2.MainForm.GetUtf7Text2();
 	            // 
 	            // OutputNameBox
 	            // 
