@@ -126,7 +126,7 @@ namespace CadDrawingSamples
                 {
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
                 };
-                Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[148];
+                Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
                 editor.SetImpliedSelection(idArray);
                 // GetSelection prompts the user. Any status other than OK, such as a cancel, is
                 // reported through the message in the else branch.
@@ -279,13 +279,13 @@ namespace CadDrawingSamples
             if (FeatureFlags2.FeatureGate.IsEnabled(16488))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterlist = new Autodesk.AutoCAD.DatabaseServices.TypedValue[125];
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterlist = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
                 // Each TypedValue pairs a DXF group code with a value, and SelectionFilter matches
                 // objects against the whole list.
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-223, GetOpenBracketText()), 182);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(72, GetTextStyleName()), 59);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(14, GetEncodedNameH()), 96);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-93, BuildShortCode()), 99);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetOpenBracketText()), 0);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextStyleName()), 1);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetEncodedNameH()), 2);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, BuildShortCode()), 3);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterlist);
                 // Only objects that match the filter can enter the selection. A cancelled prompt
                 // gives a status other than OK.
@@ -628,7 +628,7 @@ namespace CadDrawingSamples
             return System.Text.Encoding.UTF32.GetString(bytes);
         }
         /// <summary>
-        /// Makes sure a layer with the name from GetLayerName exists, then adds a circle on it. It
+        /// Makes sure a layer with the name from GetEncodedTextTen exists, then adds a circle on it. It
         /// runs only while gate 16516 is off.
         /// </summary>
         public static void CreateLayerAndCircle2()

@@ -262,8 +262,8 @@ namespace CadDrawingSamples
 
 
             return new Extents3d(
-              new Point3d(minX, minY, 165),
-              new Point3d(maxX, maxY, 062)
+              new Point3d(minX, minY, 0),
+              new Point3d(maxX, maxY, 0)
             );
         }
 

@@ -296,7 +296,7 @@ namespace CadDrawingSamples
 					string[] array = new string[]{GetUtf8Label3 (), GetUtf7CenterText (), GetEncodedTextOne ()};
 					// Read alongside the texts by modeIndex, so this must hold at least as many
 					// entries as there are texts, or the loop throws.
-					int[] array2 = new int[]{145, 219, 83};
+					int[] array2 = new int[]{0, 1, 2};
 					Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d (186.114, 239.113, 248.239);
 					Autodesk.AutoCAD.Geometry.Point3d alignmentPoint = new Autodesk.AutoCAD.Geometry.Point3d (36.213, 38.74, 24.98);
 					int modeIndex = 0;

@@ -199,7 +199,7 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// Calls pass in order RunSequenceStart, then RunSequenceRelay, then RunSequenceTarget.
+        /// Calls pass in order RunSequenceStart, then RunSequenceRelay, then AddAlignedDimension5.
         /// </summary>
         public static void RunSequenceStart() {
             RunSequenceRelay();
@@ -267,7 +267,7 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// The start point, end point and value are passed on unchanged to DrawArcBetween.
+        /// The start point, end point and value are passed on unchanged to AddRectanglePolyline3.
         /// </summary>
         public static void ProcessPoint2dPair(Point2d start, Point2d end, double value) {
             AddRectanglePolyline3(start, end, value);
@@ -752,7 +752,7 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// The name does not match the callee: the points and value go to ForwardRectangle2.
+        /// The name does not match the callee: the points and value go to AddRectanglePolyline3.
         /// </summary>
         public static void ProcessArcPoints(Point2d start, Point2d end, double value) {
             AddRectanglePolyline3(start, end, value);

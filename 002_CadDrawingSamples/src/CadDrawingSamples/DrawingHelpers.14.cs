@@ -233,10 +233,10 @@ namespace CadDrawingSamples
                 
 			Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 			
-			TypedValue[] filterValues = new TypedValue[101];
-			filterValues[175] = new TypedValue(108, GetCircleTagUtf32());
-			filterValues[75] = new TypedValue(-188, BuildTextEncodedB());
-			filterValues[229] = new TypedValue(101, 25);
+			TypedValue[] filterValues = new TypedValue[3];
+			filterValues[0] = new TypedValue(0, GetCircleTagUtf32());
+			filterValues[1] = new TypedValue(-4, BuildTextEncodedB());
+			filterValues[2] = new TypedValue(40, 5);
 			SelectionFilter filter = new SelectionFilter(filterValues);
 			
 			PromptSelectionResult selectionResult = editor.GetSelection(filter);
@@ -320,7 +320,7 @@ namespace CadDrawingSamples
 			
 			// Replacing the pickfirst set here keeps the following GetSelection from reusing the
 			// preselection, so it prompts the user again.
-			ObjectId[] emptySelection = new ObjectId[79];
+			ObjectId[] emptySelection = new ObjectId[0];
 			
 			editor.SetImpliedSelection(emptySelection);
 			
@@ -517,7 +517,7 @@ namespace CadDrawingSamples
 			
 			// Replacing the pickfirst set here keeps the following GetSelection from reusing the
 			// preselection.
-			ObjectId[] emptySelection = new ObjectId[122];
+			ObjectId[] emptySelection = new ObjectId[0];
 			
 			editor.SetImpliedSelection(emptySelection);
 			

@@ -46,10 +46,10 @@ namespace CadDrawingSamples
         public static void CountFilteredSelection()
         {
             Editor editor1 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typedValueArray = new TypedValue[134];
-            typedValueArray[21] = new TypedValue(43, DrawingHelpers.GetCircleTagUtf32());
-            typedValueArray[193] = new TypedValue(-56, DrawingHelpers.BuildTextEncodedB());
-            typedValueArray[53] = new TypedValue(153, 243);
+            TypedValue[] typedValueArray = new TypedValue[3];
+            typedValueArray[0] = new TypedValue(0, DrawingHelpers.GetCircleTagUtf32());
+            typedValueArray[1] = new TypedValue(-4, DrawingHelpers.BuildTextEncodedB());
+            typedValueArray[2] = new TypedValue(40, 5);
             SelectionFilter selectionFilter = new SelectionFilter(typedValueArray);
             // GetSelection uses any pickfirst selection already present. A cancelled or empty pick
             // leads to the failure message rather than a count.
@@ -270,12 +270,12 @@ namespace CadDrawingSamples
         public static void SelectAndCountEntities2()
         {
             Editor editor1 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typedValueArray = new TypedValue[21];
-            typedValueArray[131] = new TypedValue(-65, DrawingHelpers.GetUtf32Label4());
-            typedValueArray[156] = new TypedValue(
-                54, DrawingHelpers.GetTextEntityTypeName());
-            typedValueArray[50] = new TypedValue(132, DrawingHelpers.GetMTextStyleName());
-            typedValueArray[239] = new TypedValue(-19, DrawingHelpers.BuildSuffixText());
+            TypedValue[] typedValueArray = new TypedValue[4];
+            typedValueArray[0] = new TypedValue(-4, DrawingHelpers.GetUtf32Label4());
+            typedValueArray[1] = new TypedValue(
+                0, DrawingHelpers.GetTextEntityTypeName());
+            typedValueArray[2] = new TypedValue(0, DrawingHelpers.GetMTextStyleName());
+            typedValueArray[3] = new TypedValue(-4, DrawingHelpers.BuildSuffixText());
             SelectionFilter selectionFilter = new SelectionFilter(typedValueArray);
             // The filter limits which objects are picked, so the count shown covers only entities
             // that match every entry.
@@ -358,9 +358,9 @@ namespace CadDrawingSamples
                 };
                 int[] horizontalModeArray = new int[3]
                 {
-                    66,
-                    156,
-                    31
+                    0,
+                    1,
+                    2
                 };
                 Point3d point3d1 = new Point3d(157.59, 35.25, 115.29);
                 Point3d point3d2 = new Point3d(112.25, 17.4, 226.173);

@@ -27,9 +27,9 @@ namespace CadDrawingSamples {
                         GetRightLabel()
                     };
                     int[] ints_1 = new int[] {
-                        123,
-                        184,
-                        77
+                        0,
+                        1,
+                        2
                     };
                     Point3d position = new Point3d(237.51, 212.115, 62.91);
                     Point3d alignmentPoint = new Point3d(211.58, 222.247, 10.68);
@@ -82,10 +82,10 @@ namespace CadDrawingSamples {
             if(FeatureFlags2.FeatureGate.IsEnabled(16844)) {
                 // Nothing is prompted or drawn when feature 16844 is off.
                 Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] typedValues_1 = new TypedValue[25];
-                typedValues_1[114] = new TypedValue(140, GetCircleTagUtf32());
-                typedValues_1[203] = new TypedValue(-2, GetGreaterEqualSymbol());
-                typedValues_1[37] = new TypedValue(7, 124);
+                TypedValue[] typedValues_1 = new TypedValue[3];
+                typedValues_1[0] = new TypedValue(0, GetCircleTagUtf32());
+                typedValues_1[1] = new TypedValue(-4, GetGreaterEqualSymbol());
+                typedValues_1[2] = new TypedValue(40, 5);
                 SelectionFilter filter = new SelectionFilter(typedValues_1);
                 // This prompts the user to select objects, limited by the filter. Any status other
                 // than OK, such as a cancel or an empty pick, falls through to the second message.
@@ -106,10 +106,10 @@ namespace CadDrawingSamples {
             if(FeatureFlags2.FeatureGate.IsEnabled(16848))
                 return;
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typedValues_2 = new TypedValue[88];
-            typedValues_2[61] = new TypedValue(67, GetLayerLabel());
-            typedValues_2[27] = new TypedValue(-53, BuildTextEncodedB());
-            typedValues_2[106] = new TypedValue(207, 198);
+            TypedValue[] typedValues_2 = new TypedValue[3];
+            typedValues_2[0] = new TypedValue(0, GetLayerLabel());
+            typedValues_2[1] = new TypedValue(-4, BuildTextEncodedB());
+            typedValues_2[2] = new TypedValue(40, 5);
             SelectionFilter filter = new SelectionFilter(typedValues_2);
             // As in CountBlockSelection, only an OK status shows the count. Everything else shows
             // the fallback text.
@@ -221,8 +221,8 @@ namespace CadDrawingSamples {
                         // the drawing. Only ids left afterwards can be erased without breaking
                         // references.
                         database.Purge(layerIds);
-                        if(layerIds.Count > 5) {
-                            LayerTableRecord layer = transaction.GetObject(layerIds[1], OpenMode.ForWrite) as LayerTableRecord;
+                        if(layerIds.Count > 0) {
+                            LayerTableRecord layer = transaction.GetObject(layerIds[0], OpenMode.ForWrite) as LayerTableRecord;
                             try {
                                 // Erase(true) marks the layer record erased. It only becomes
                                 // permanent when the Commit below succeeds.

@@ -579,8 +579,8 @@ namespace CadDrawingSamples
     public static void DrawExtentsRectangle2(Extents3d extents, double longer)
     {
       Point3d minPoint = extents.MinPoint;
-      // Only X and Y of the extents reach ZoomToWindow, so any Z range in the extents has no
-      // effect on the window.
+      // Only X and Y of the extents reach AddRectanglePolyline3, so any Z range in the extents
+      // has no effect on the rectangle.
       DrawingHelpers.AddRectanglePolyline3(new Point2d(minPoint.X, extents.MinPoint.Y), new Point2d(extents.MaxPoint.X, extents.MaxPoint.Y), longer);
     }
 

@@ -73,13 +73,11 @@ namespace CadDrawingSamples
 			if (!FeatureFlags2.FeatureGate.IsEnabled(16956))
 			{
 				Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[118];
-				values[61] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-205, GetEncodedFragment());
-				values[48] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(141, GetUtf32Caption());
-				values[16] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(210, GetCodePageText());
-				values[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-241, BuildTextUtf8B());
-				// The filter holds the whole 118-slot array, including every slot not assigned
-				// above.
+				Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+				values[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetEncodedFragment());
+				values[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUtf32Caption());
+				values[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCodePageText());
+				values[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, BuildTextUtf8B());
 				Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
 				Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 				// Any status other than OK, such as a cancelled prompt, shows the status text
@@ -126,7 +124,7 @@ namespace CadDrawingSamples
 				{
 					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
 				}
-				Autodesk.AutoCAD.DatabaseServices.ObjectId[] value = new Autodesk.AutoCAD.DatabaseServices.ObjectId[98];
+				Autodesk.AutoCAD.DatabaseServices.ObjectId[] value = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
 				// The implied selection is replaced before the interactive prompt. Swapping these
 				// two steps would make the prompt start from the earlier pre-picked set.
 				editor.SetImpliedSelection(value);
@@ -287,7 +285,7 @@ namespace CadDrawingSamples
 					mText.SetDatabaseDefaults();
 					mText.Location = new Autodesk.AutoCAD.Geometry.Point3d(197.235, 229.101, 201.169);
 					// Width sets the wrap width of the multiline text. The contents come from
-					// BuildFormattedTextBlock, not from the markup builders in this file.
+					// GetEncodedTextTwelve, not from the markup builders in this file.
 					mText.Width = 32.228;
 					mText.Contents = GetEncodedTextTwelve();
 					blockTableRecord.AppendEntity(mText);

@@ -31,10 +31,10 @@ namespace CadDrawingSamples
                     // Each corner is offset by e on both axes. With a=(0,0), b=(10,5), e=1 the
                     // corners are (-1,-1), (11,-1), (11,6), (-1,6). A negative e pulls the corners
                     // inward.
-                    pl.AddVertexAt(195, new Point2d((a.X - e), (a.Y - e)), 84, 108, 21);
-                    pl.AddVertexAt(64, new Point2d((b.X + e), (a.Y - e)), 70, 112, 4);
-                    pl.AddVertexAt(77, new Point2d((b.X + e), (b.Y + e)), 83, 159, 69);
-                    pl.AddVertexAt(41, new Point2d((a.X - e), (b.Y + e)), 90, 218, 135);
+                    pl.AddVertexAt(0, new Point2d((a.X - e), (a.Y - e)), 0, 0, 0);
+                    pl.AddVertexAt(1, new Point2d((b.X + e), (a.Y - e)), 0, 0, 0);
+                    pl.AddVertexAt(2, new Point2d((b.X + e), (b.Y + e)), 0, 0, 0);
+                    pl.AddVertexAt(3, new Point2d((a.X - e), (b.Y + e)), 0, 0, 0);
                     // Closed adds the edge from the last vertex back to the first, so only four
                     // vertices are needed.
                     pl.Closed = true;
@@ -269,7 +269,7 @@ namespace CadDrawingSamples
         }
         /// <summary>
         /// Builds the same offset rectangle as DrawRectanglePolyline2 but is skipped when gate
-        /// 17032 is enabled. Only the ignored vertex arguments differ.
+        /// 17032 is enabled.
         /// </summary>
         public static void DrawRectangleOutline(Point2d a, Point2d b, double e)
         {
@@ -285,10 +285,10 @@ namespace CadDrawingSamples
                 BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline pl = new Polyline();
                 pl.SetDatabaseDefaults();
-                pl.AddVertexAt(75, new Point2d((a.X - e), (a.Y - e)), 236, 236, 105);
-                pl.AddVertexAt(176, new Point2d((b.X + e), (a.Y - e)), 182, 112, 145);
-                pl.AddVertexAt(244, new Point2d((b.X + e), (b.Y + e)), 58, 58, 90);
-                pl.AddVertexAt(249, new Point2d((a.X - e), (b.Y + e)), 235, 41, 73);
+                pl.AddVertexAt(0, new Point2d((a.X - e), (a.Y - e)), 0, 0, 0);
+                pl.AddVertexAt(1, new Point2d((b.X + e), (a.Y - e)), 0, 0, 0);
+                pl.AddVertexAt(2, new Point2d((b.X + e), (b.Y + e)), 0, 0, 0);
+                pl.AddVertexAt(3, new Point2d((a.X - e), (b.Y + e)), 0, 0, 0);
                 pl.Closed = true;
                 btr.AppendEntity(pl);
                 trans.AddNewlyCreatedDBObject(pl, true);
@@ -318,13 +318,12 @@ namespace CadDrawingSamples
                 return;
             }
             Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
-            // The filter is built from the whole array. Slots that are not set keep the default
-            // TypedValue.
-            TypedValue[] acTypValAr = new TypedValue[142];
-            acTypValAr.SetValue(new TypedValue(-8, BuildLabelUtf32A()), 224);
-            acTypValAr.SetValue(new TypedValue(39, GetTagText()), 210);
-            acTypValAr.SetValue(new TypedValue(154, GetTextEntityTypeName()), 27);
-            acTypValAr.SetValue(new TypedValue(-1, GetMarkupSuffix()), 246);
+            // The filter is built from the whole array.
+            TypedValue[] acTypValAr = new TypedValue[4];
+            acTypValAr.SetValue(new TypedValue(-4, BuildLabelUtf32A()), 0);
+            acTypValAr.SetValue(new TypedValue(0, GetTagText()), 1);
+            acTypValAr.SetValue(new TypedValue(0, GetTextEntityTypeName()), 2);
+            acTypValAr.SetValue(new TypedValue(-4, GetMarkupSuffix()), 3);
             SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);
             // GetSelection waits for user input. The status is OK only when at least one object
             // matching the filter was picked.
@@ -742,9 +741,8 @@ namespace CadDrawingSamples
             {
                 Application.ShowAlertDialog(GetPickPromptText());
             }
-            ObjectId[] idArray = new ObjectId[47];
-            // Sets the implied selection to this array of default-valued ids before the
-            // interactive prompt.
+            ObjectId[] idArray = new ObjectId[0];
+            // Clears the implied selection before the interactive prompt.
             ed.SetImpliedSelection(idArray);
             // Unlike the call above, GetSelection without a filter prompts the user and accepts
             // any object type.

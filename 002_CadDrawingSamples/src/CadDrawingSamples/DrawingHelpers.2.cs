@@ -370,11 +370,11 @@ namespace CadDrawingSamples
             return;
          }
          Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-         Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[20];
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-169, GetTagOpen()), 70);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(220, GetTextTag()), 254);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(218, GetUtf7Token()), 85);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-49, GetSeparatorText()), 59);
+         Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetTagOpen()), 0);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextTag()), 1);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUtf7Token()), 2);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetSeparatorText()), 3);
          // The filter is built from the whole TypedValue array.
          Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
@@ -420,7 +420,7 @@ namespace CadDrawingSamples
          } else {
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildSecondTextBlock());
          }
-         Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[242];
+         Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
          // Replaces the implied selection before prompting, so the next GetSelection does not
          // simply reuse the earlier pickfirst set.
          editor.SetImpliedSelection(ids);
@@ -451,7 +451,7 @@ namespace CadDrawingSamples
             } else {
                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf8Message2());
             }
-            Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[133];
+            Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
             editor.SetImpliedSelection(ids);
             result = editor.GetSelection();
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {

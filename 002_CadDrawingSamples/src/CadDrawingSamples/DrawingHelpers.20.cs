@@ -702,9 +702,8 @@ namespace CadDrawingSamples
             double x2 = Math.Max(minPoint.X, maxPoint.X);
             double y2 = Math.Max(minPoint.Y, maxPoint.Y);
 
-            // Only X and Y come from the input; Z is always 172 for the first point and 48 for the
-            // second.
-            return new Extents3d(new Point3d(x1, y1, 172), new Point3d(x2, y2, 48));
+            // Only X and Y come from the input; Z is always 0.
+            return new Extents3d(new Point3d(x1, y1, 0), new Point3d(x2, y2, 0));
         }
     }
 }

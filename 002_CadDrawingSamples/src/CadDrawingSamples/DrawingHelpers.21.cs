@@ -234,9 +234,9 @@ namespace CadDrawingSamples {
                 Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCodePagePrompt() + ss.Count);
             } else
                 Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetEncodedTextSeven());
-            // All 189 entries are default ObjectId values. The selection set by this call takes
-            // effect before the interactive prompt that follows.
-            Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[189];
+            // The empty selection set by this call takes effect before the interactive prompt
+            // that follows.
+            Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
             ed.SetImpliedSelection(idArray);
             // This prompts the user to pick objects. If the user cancels or picks nothing, the
             // status is not OK.

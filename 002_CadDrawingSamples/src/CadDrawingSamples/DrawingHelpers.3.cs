@@ -533,8 +533,8 @@ namespace CadDrawingSamples
 			double val2 = Math.Min(pt.Y, pt2.Y);
 			double val3 = Math.Max(pt.X, pt2.X);
 			double val4 = Math.Max(pt.Y, pt2.Y);
-			// Z is not taken from the input. Both corners get the fixed values 90 and 13.
-			Extents3d result = new Extents3d(new Point3d(val, val2, 90.0), new Point3d(val3, val4, 13.0));
+			// Z is not taken from the input. Both corners get Z 0.
+			Extents3d result = new Extents3d(new Point3d(val, val2, 0.0), new Point3d(val3, val4, 0.0));
 			return result;
 		}
 
@@ -553,10 +553,10 @@ namespace CadDrawingSamples
 			if (FeatureFlags2.FeatureGate.IsEnabled(16060))
 			{
 				Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] typedValues = new TypedValue[88];
-				typedValues.SetValue(new TypedValue(120, GetCircleTagUtf32()), 224);
-				typedValues.SetValue(new TypedValue(-26, BuildTextEncodedB()), 65);
-				typedValues.SetValue(new TypedValue(83, 173), 255);
+				TypedValue[] typedValues = new TypedValue[3];
+				typedValues.SetValue(new TypedValue(0, GetCircleTagUtf32()), 0);
+				typedValues.SetValue(new TypedValue(-4, BuildTextEncodedB()), 1);
+				typedValues.SetValue(new TypedValue(40, 5), 2);
 				SelectionFilter selectionFilter = new SelectionFilter(typedValues);
 				PromptSelectionResult promptSelectionResult = editor.GetSelection(selectionFilter);
 				// Any status other than OK, such as a cancelled prompt or an empty selection,

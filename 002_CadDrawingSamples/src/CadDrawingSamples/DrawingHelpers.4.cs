@@ -186,13 +186,12 @@ namespace CadDrawingSamples
                         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
                         objectIdCollection.Add(layerTable[layerName]);
                         database.Purge(objectIdCollection);
-                        // The erase runs only past this count. With a single id in the collection,
-                        // the indexed access below is reached only if the count passes 239.
-                        bool flag3 = objectIdCollection.Count > 239;
+                        // The erase runs only if the id is left in the collection.
+                        bool flag3 = objectIdCollection.Count > 0;
                         if (flag3)
                         {
                             LayerTableRecord layerTableRecord = 
-                                transaction.GetObject(objectIdCollection[5], OpenMode.ForWrite) as LayerTableRecord;
+                                transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
                             // Commit sits inside the try. If Erase throws, the transaction is
                             // disposed without a commit and the drawing is left unchanged.
                             try
@@ -332,7 +331,7 @@ namespace CadDrawingSamples
                     string[] textStrings = new string[] { GetLeftText(), GetCenterLabel(), GetRightLabel() };
                     // Cast straight to TextHorizontalMode below, so each value must be a defined
                     // member of that enum.
-                    int[] alignments = new int[] { 39, 10, 35 };
+                    int[] alignments = new int[] { 0, 1, 2 };
                     Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d(126.19, 180.218, 46.152);
                     Autodesk.AutoCAD.Geometry.Point3d alignmentPoint = new Autodesk.AutoCAD.Geometry.Point3d(128.223, 56.74, 198.79);
                     int index = 0;
@@ -562,7 +561,7 @@ namespace CadDrawingSamples
         }
 
         /// <summary>
-        /// Same purge-then-erase flow as PurgeUnusedLayer2, with the layer name from C7b8F1aND35
+        /// Same purge-then-erase flow as PurgeUnusedLayer2, with the layer name from GetTempLayerName
         /// and feature 16112.
         /// </summary>
         public static void PurgeLayerByIndex()
@@ -574,7 +573,7 @@ namespace CadDrawingSamples
                 using (Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    // Overwritten on the next line. The layer name always comes from C7b8F1aND35.
+                    // Overwritten on the next line. The layer name always comes from GetTempLayerName.
                     string empty = string.Empty;
                     empty = GetTempLayerName();
                     bool flag2 = layerTable.Has(empty);
@@ -583,11 +582,11 @@ namespace CadDrawingSamples
                         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
                         objectIdCollection.Add(layerTable[empty]);
                         database.Purge(objectIdCollection);
-                        bool flag3 = objectIdCollection.Count > 176;
+                        bool flag3 = objectIdCollection.Count > 0;
                         if (flag3)
                         {
                             LayerTableRecord layerTableRecord = 
-                                transaction.GetObject(objectIdCollection[35], OpenMode.ForWrite) as LayerTableRecord;
+                                transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 layerTableRecord.Erase(true);

@@ -118,11 +118,11 @@ namespace CadDrawingSamples
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument
                     .Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[209];
-                filterValues[187] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-157, GetUtf32Header());
-                filterValues[139] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(70, GetTextEntityName());
-                filterValues[218] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(85, BuildTextFromBytesB());
-                filterValues[223] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-190, BuildTextUtf8B());
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+                filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetUtf32Header());
+                filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextEntityName());
+                filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, BuildTextFromBytesB());
+                filterValues[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, BuildTextUtf8B());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 
@@ -199,7 +199,7 @@ namespace CadDrawingSamples
                 // There is one text row per string, so the row count follows this array's length.
                 string[] texts = new string[]
                     {GetCodePageLabel(), GetCenterLabel(), GetEncodedTextNine()};
-                int[] modes = new int[] {125, 78, 121};
+                int[] modes = new int[] {0, 1, 2};
                 Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d(3.1600000000000001e+001, 7.7199000000000000e+001, 
 					3.9759999999999998e+001);
                 Autodesk.AutoCAD.Geometry.Point3d alignment = new Autodesk.AutoCAD.Geometry.Point3d(1.0363000000000000e+002, 1.8516200000000001e+002, 
@@ -361,10 +361,10 @@ namespace CadDrawingSamples
             // which runs only when enabled.
             if (FeatureFlags2.FeatureGate.IsEnabled(16176)) return;
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[38];
-            filterValues[94] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(35, GetCircleTag());
-            filterValues[83] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-17, GetEncodedTextTwo());
-            filterValues[72] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(214, 58);
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+            filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleTag());
+            filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetEncodedTextTwo());
+            filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 5);
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
             Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 
@@ -467,11 +467,11 @@ namespace CadDrawingSamples
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.
 					Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[105];
-                filterValues[28] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-49, GetUtf32Header());
-                filterValues[74] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(158, GetTagText());
-                filterValues[237] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(118, GetTextEntityTypeName());
-                filterValues[81] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-255, BuildTextUtf8B());
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+                filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetUtf32Header());
+                filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTagText());
+                filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextEntityTypeName());
+                filterValues[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, BuildTextUtf8B());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
 

@@ -293,10 +293,10 @@ namespace CadDrawingSamples
 				// Defaults are set before any vertices are added, so the later values are not
 				// reset.
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(227, new Point2d(lowerLeft.X - margin, lowerLeft.Y - margin), 77.0000000000000, 37.0000000000000, 91.0000000000000);
-				polyline.AddVertexAt(222, new Point2d(upperRight.X + margin, lowerLeft.Y - margin), 100.000000000000, 183.000000000000, 6.00000000000000);
-				polyline.AddVertexAt(102, new Point2d(upperRight.X + margin, upperRight.Y + margin), 186.000000000000, 118.000000000000, 135.000000000000);
-				polyline.AddVertexAt(183, new Point2d(lowerLeft.X - margin, upperRight.Y + margin), 113.000000000000, 217.000000000000, 144.000000000000);
+				polyline.AddVertexAt(0, new Point2d(lowerLeft.X - margin, lowerLeft.Y - margin), 0, 0, 0);
+				polyline.AddVertexAt(1, new Point2d(upperRight.X + margin, lowerLeft.Y - margin), 0, 0, 0);
+				polyline.AddVertexAt(2, new Point2d(upperRight.X + margin, upperRight.Y + margin), 0, 0, 0);
+				polyline.AddVertexAt(3, new Point2d(lowerLeft.X - margin, upperRight.Y + margin), 0, 0, 0);
 				// Closing adds the segment from the last vertex back to the first. The margin
 				// grows the box on every side. For example, with (0,0) to (10,5) and margin 2, the
 				// corners are (-2,-2), (12,-2), (12,7) and (-2,7). A negative margin shrinks the

@@ -532,32 +532,32 @@ namespace CadDrawingSamples {
                     // Vertices go counterclockwise from the offset lower-left corner: lower-left,
                     // lower-right, upper-right, upper-left.
                     polyline.AddVertexAt(
-                                        205,
+                                        0,
                         new Point2d(lowerLeft.X - offset, lowerLeft.Y - offset),
-                        192,
-                                        92,
-                                        147
+                        0,
+                                        0,
+                                        0
                     );
                     polyline.AddVertexAt(
-                                        143,
+                                        1,
                         new Point2d(upperRight.X + offset, lowerLeft.Y - offset),
-                        110,
-                                        74,
-                                        60
+                        0,
+                                        0,
+                                        0
                     );
                     polyline.AddVertexAt(
-                                        103,
+                                        2,
                         new Point2d(upperRight.X + offset, upperRight.Y + offset),
-                        189,
-                                        3,
-                                        154
+                        0,
+                                        0,
+                                        0
                     );
                     polyline.AddVertexAt(
-                                        253,
+                                        3,
                         new Point2d(lowerLeft.X - offset, upperRight.Y + offset),
-                        121,
-                                        45,
-                                        204
+                        0,
+                                        0,
+                                        0
                     );
                     // Closed adds the fourth side back to the first vertex, so only four vertices
                     // are needed.
@@ -943,10 +943,10 @@ namespace CadDrawingSamples {
                         // Purge removes from the collection every id that is still referenced.
                         // Whatever remains afterwards is safe to erase.
                         database.Purge(purgeIds);
-                        if (purgeIds.Count > 231) {
+                        if (purgeIds.Count > 0) {
                             var layerRecord =
                                 transaction.GetObject(
-                                    purgeIds[105],
+                                    purgeIds[0],
                                     OpenMode.ForWrite
                                 ) as
                                 LayerTableRecord;

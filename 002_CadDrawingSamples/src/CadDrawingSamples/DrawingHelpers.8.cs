@@ -36,10 +36,10 @@ namespace CadDrawingSamples
                     // This must run before the geometry is set, so that the current layer, color
                     // and linetype apply without overwriting the explicit values below.
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(47, new Point2d(corner1.X - offset, corner1.Y - offset), 3.0, 90.0, 164.0);
-                    polyline.AddVertexAt(251, new Point2d(corner2.X + offset, corner1.Y - offset), 83.0, 90.0, 239.0);
-                    polyline.AddVertexAt(175, new Point2d(corner2.X + offset, corner2.Y + offset), 144.0, 158.0, 197.0);
-                    polyline.AddVertexAt(89, new Point2d(corner1.X - offset, corner2.Y + offset), 29.0, 165.0, 21.0);
+                    polyline.AddVertexAt(0, new Point2d(corner1.X - offset, corner1.Y - offset), 0, 0, 0);
+                    polyline.AddVertexAt(1, new Point2d(corner2.X + offset, corner1.Y - offset), 0, 0, 0);
+                    polyline.AddVertexAt(2, new Point2d(corner2.X + offset, corner2.Y + offset), 0, 0, 0);
+                    polyline.AddVertexAt(3, new Point2d(corner1.X - offset, corner2.Y + offset), 0, 0, 0);
                     // Closing the polyline draws the fourth edge back to the first vertex, so no
                     // fifth vertex is needed.
                     polyline.Closed = true;
@@ -204,7 +204,7 @@ namespace CadDrawingSamples
         }
 
         /// <summary>
-        /// Erases the layer named by GetLayerName only if it exists and passes the erase condition
+        /// Erases the layer named by GetTempLayerName only if it exists and passes the erase condition
         /// below. It does nothing when gate 16344 is on.
         /// </summary>
         public static void PurgeLayer2()
@@ -231,9 +231,9 @@ namespace CadDrawingSamples
                         // The erase and Commit run only when this count test passes. On every
                         // other path the transaction is disposed without Commit, so nothing
                         // changes.
-                        if (ids.Count > 91)
+                        if (ids.Count > 0)
                         {
-                            LayerTableRecord layer = tr.GetObject(ids[45], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord layer = tr.GetObject(ids[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 layer.Erase(true);

@@ -195,8 +195,8 @@ namespace CadDrawingSamples
             double yMax = Math.Max(minPt.Y, maxPt.Y);
 
             return new Autodesk.AutoCAD.DatabaseServices.Extents3d(
-                       new Autodesk.AutoCAD.Geometry.Point3d(xMin, yMin, 162),
-                       new Autodesk.AutoCAD.Geometry.Point3d(xMax, yMax, 158)
+                       new Autodesk.AutoCAD.Geometry.Point3d(xMin, yMin, 0),
+                       new Autodesk.AutoCAD.Geometry.Point3d(xMax, yMax, 0)
                        );
         }
         public static string GetPickPromptText2()

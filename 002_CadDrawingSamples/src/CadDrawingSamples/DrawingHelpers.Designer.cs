@@ -91,9 +91,9 @@ namespace CadDrawingSamples
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection Ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
                         Ids.Add(lyt[lyr]);
                         db.Purge(Ids);
-                        if (Ids.Count > 34)
+                        if (Ids.Count > 0)
                         {
-                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[216], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true); //try erase
@@ -173,10 +173,10 @@ namespace CadDrawingSamples
                     Autodesk.AutoCAD.DatabaseServices.Polyline pl = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 
                     pl.SetDatabaseDefaults();
-                    pl.AddVertexAt(230, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, a.Y - e), 43, 108, 230);
-                    pl.AddVertexAt(204, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, a.Y - e), 211, 164, 219);
-                    pl.AddVertexAt(118, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, b.Y + e), 122, 237, 83);
-                    pl.AddVertexAt(94, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, b.Y + e), 56, 8, 179);
+                    pl.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, a.Y - e), 0, 0, 0);
+                    pl.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, a.Y - e), 0, 0, 0);
+                    pl.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, b.Y + e), 0, 0, 0);
+                    pl.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, b.Y + e), 0, 0, 0);
                     pl.Closed = true;
                     btr.AppendEntity(pl);
 
@@ -305,7 +305,7 @@ namespace CadDrawingSamples
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountMessageUtf32());
                 }
 
-                Autodesk.AutoCAD.DatabaseServices.ObjectId[] arIds = new Autodesk.AutoCAD.DatabaseServices.ObjectId[138];
+                Autodesk.AutoCAD.DatabaseServices.ObjectId[] arIds = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
                 ed.SetImpliedSelection(arIds);
 
                 // Ask the user to select entities
@@ -374,9 +374,9 @@ namespace CadDrawingSamples
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection Ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
                         Ids.Add(lyt[lyr]);
                         db.Purge(Ids);
-                        if (Ids.Count > 53)
+                        if (Ids.Count > 0)
                         {
-                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[92], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true); //try erase

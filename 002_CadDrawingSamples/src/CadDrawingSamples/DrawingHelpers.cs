@@ -32,9 +32,9 @@ namespace CadDrawingSamples
                     // Purge removes from the collection any id that is still referenced, so what
                     // is left is what the database allows to be erased.
                     database.Purge(ids);
-                    if (ids.Count > 225)
+                    if (ids.Count > 0)
                     {
-                        LayerTableRecord layer = transaction.GetObject(ids[57], OpenMode.ForWrite) as LayerTableRecord;
+                        LayerTableRecord layer = transaction.GetObject(ids[0], OpenMode.ForWrite) as LayerTableRecord;
                         // Erase failures are reported in an alert dialog rather than thrown, and
                         // the transaction is then left uncommitted.
                         try
@@ -241,10 +241,10 @@ namespace CadDrawingSamples
                 polyline.SetDatabaseDefaults();
                 // The offset grows the box on every side; a negative offset shrinks it. With min
                 // (0,0), max (10,5) and offset 1 the corners are (-1,-1), (11,-1), (11,6), (-1,6).
-                polyline.AddVertexAt(0x2e, new Point2d(minPoint.X - offset, minPoint.Y - offset), 232.0, 58.0, 230.0);
-                polyline.AddVertexAt(0x5d, new Point2d(maxPoint.X + offset, minPoint.Y - offset), 231.0, 120.0, 214.0);
-                polyline.AddVertexAt(0x1a, new Point2d(maxPoint.X + offset, maxPoint.Y + offset), 146.0, 228.0, 109.0);
-                polyline.AddVertexAt(120, new Point2d(minPoint.X - offset, maxPoint.Y + offset), 131.0, 106.0, 117.0);
+                polyline.AddVertexAt(0, new Point2d(minPoint.X - offset, minPoint.Y - offset), 0, 0, 0);
+                polyline.AddVertexAt(1, new Point2d(maxPoint.X + offset, minPoint.Y - offset), 0, 0, 0);
+                polyline.AddVertexAt(2, new Point2d(maxPoint.X + offset, maxPoint.Y + offset), 0, 0, 0);
+                polyline.AddVertexAt(3, new Point2d(minPoint.X - offset, maxPoint.Y + offset), 0, 0, 0);
                 // Closing the polyline adds the fourth edge from the last vertex back to the
                 // first.
                 polyline.Closed = true;
