@@ -12,8 +12,10 @@ namespace Security.Tests
     {
         internal static readonly string Root = FindRoot();
 
-        internal static string Plugin001 => Built("001_CadDrawingTools", "CadDrawingTools.dll");
-        internal static string Plugin002 => Built("002_CadDrawingSamples", "CadDrawingSamples.dll");
+        // The plug-ins as the tests reference them (copied beside the tests), so that a test that
+        // loads a plug-in from its path and a test that uses its types get the same assembly.
+        internal static string Plugin001 => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CadDrawingTools.dll");
+        internal static string Plugin002 => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CadDrawingSamples.dll");
 
         internal static string Built(string folder, string file) =>
             Path.Combine(Root, folder, "bin", "Debug", "net48", file);
