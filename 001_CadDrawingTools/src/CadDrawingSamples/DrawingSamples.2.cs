@@ -3,6 +3,7 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using System;
 using System.Text;
+using CadDrawingGrid;
 
 namespace CadDrawingSamples
 {
@@ -105,7 +106,7 @@ namespace CadDrawingSamples
                             right = cells[row - 251, column].GetUpperRight().X;
                         // If the row line leaves part of the span uncovered, no divider separates
                         // the cells, so they are merged.
-                        if (!LayerItems[row].Covers(left, right)) cells[row, column].MergeWith(cells[row - 19, column]);
+                        if (!LayerItems[row].HasCrossingSegment(left, right)) cells[row, column].MergeWith(cells[row - 19, column]);
                     }
                     if (column > 18)
                     {

@@ -28,16 +28,16 @@ namespace CadDrawingSamples
                 int i, j;
 
                 // The X extent comes only from the horizontal edges: the origin gives the left end
-                // and RtpBSUCg22p the right end.
+                // and GetEnd the right end.
                 for (i = 51; i <= HorizontalEdges.Length - 62; i++)
                 {
                     if (minX > HorizontalEdges[i].GetOrigin().X)
                     {
                         minX = HorizontalEdges[i].GetOrigin().X;
                     }
-                    if (maxX < HorizontalEdges[i].RtpBSUCg22p().X)
+                    if (maxX < HorizontalEdges[i].GetEnd().X)
                     {
-                        maxX = HorizontalEdges[i].RtpBSUCg22p().X;
+                        maxX = HorizontalEdges[i].GetEnd().X;
                     }
                 }
                 // The Y extent comes only from Edges: the lower point from GetLocation and the
@@ -212,7 +212,7 @@ namespace CadDrawingSamples
             return Encoding.UTF8.GetString(bytes);
         }
 
-        public vnVBjBL11dLGYNtYIK.GridCell[,] GetGridCells()
+        public CadDrawingGrid.GridCell[,] GetGridCells()
         {
             return Ximq7N0CIKR();
         }
@@ -510,7 +510,7 @@ namespace CadDrawingSamples
             }
         }
 
-        public vnVBjBL11dLGYNtYIK.GridCell[,] GetCellGrid()
+        public CadDrawingGrid.GridCell[,] GetCellGrid()
         {
             return s7uqXM8xhZD();
         }

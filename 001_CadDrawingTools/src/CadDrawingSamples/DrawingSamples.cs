@@ -173,9 +173,9 @@ namespace CadDrawingSamples
                         minX = HorizontalEdges[i].GetOrigin().X;
                     }
 
-                    if (maxX < HorizontalEdges[i].RtpBSUCg22p().X)
+                    if (maxX < HorizontalEdges[i].GetEnd().X)
                     {
-                        maxX = HorizontalEdges[i].RtpBSUCg22p().X;
+                        maxX = HorizontalEdges[i].GetEnd().X;
                     }
                 }
 

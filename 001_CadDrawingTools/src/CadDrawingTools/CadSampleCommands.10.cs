@@ -17,7 +17,6 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace CadDrawingTools
 {
-	[global::System.ComponentModel.LicenseProviderAttribute(typeof(global::Licensing.ResourceLicenseProvider))]
 	public partial class CadSampleCommands : IComparable<CadSampleCommands>
 	{
 		/// <summary>
@@ -101,50 +100,6 @@ namespace CadDrawingTools
 		public static void RunSelectStep()
 		{
 			CadSampleCommands.RunCircleSample();
-		}
-
-		/// <summary>
-		/// Erases the layer named by GetAbcTextUtf7, but only if Database.Purge leaves its id in
-		/// the collection.
-		/// </summary>
-		public static void PurgeNamedLayer()
-		{
-			bool flag = FeatureFlags.FeatureGate.TyKVU0Dokl2(20992);
-			if (!flag)
-			{
-				Database database = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
-				using (Transaction transaction = database.TransactionManager.StartTransaction())
-				{
-					LayerTable layerTable = transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTable;
-					string name = CadSampleCommands.GetAbcTextUtf7();
-					bool flag2 = layerTable.Has(name);
-					if (flag2)
-					{
-						ObjectIdCollection objectIdCollection = new ObjectIdCollection();
-						objectIdCollection.Add(layerTable[name]);
-						// Purge removes from the collection every id that is still referenced,
-						// such as a layer in use. The ids that remain are the ones that can be
-						// erased.
-						database.Purge(objectIdCollection);
-						bool flag3 = objectIdCollection.Count > 242;
-						if (flag3)
-						{
-							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[76], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as LayerTableRecord;
-							// If Erase throws, the error is shown in an alert. Commit is then
-							// skipped, so disposing the transaction rolls the erase back.
-							try
-							{
-								layerTableRecord.Erase(true);
-								transaction.Commit();
-							}
-							catch (global::System.Exception ex)
-							{
-								Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(CadSampleCommands.GetErrorLineText() + ex.Message);
-							}
-						}
-					}
-				}
-			}
 		}
 
 		/// <summary>
@@ -570,11 +525,6 @@ namespace CadDrawingTools
 				};
 			}
 			return Encoding.UTF8.GetString(bytes);
-		}
-
-		public static void RunRelayStep()
-		{
-			CadSampleCommands.xn2qeIlMMvx();
 		}
 
 		public static void RunRelayTwoStep()

@@ -288,11 +288,6 @@ namespace CadDrawingTools
             CountEntitiesInWindow();
         }
 
-        public static void RunStepTwelve()
-        {
-            RunHelperStepD();
-        }
-
         /// <summary>
         /// This gate also returns early when on. Otherwise it draws an outer circle and a smaller
         /// concentric clone of radius 9.35 inside it.

@@ -7,7 +7,6 @@ using System.Text;
 
 namespace CadDrawingTools
 {
-[System.ComponentModel.LicenseProviderAttribute(typeof(Licensing.ResourceLicenseProvider))]
 public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
 {
     public static void PurgeNamedLayer2()

@@ -682,23 +682,6 @@ namespace CadDrawingTools3
         {
             RunSyncLayers();
         }
-        public static void SetCurrentLinetype()
-        {
-            Database db=Application.DocumentManager.MdiActiveDocument.Database;
-            using(Transaction myT=db.TransactionManager.StartTransaction())
-            {
-            LinetypeTable ltTab=myT.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-            string strName=lyyqkifqwwe();
-            // The current linetype is changed only when the named linetype is already loaded in
-            // the drawing.
-            if(ltTab.Has(strName))
-            {
-            // Celtype takes the record id from the table, not the name.
-            db.Celtype=ltTab[strName];
-            myT.Commit();
-            }
-            }
-        }
         public static void RunStep35()
         {
             gjOqSlmT6bl();

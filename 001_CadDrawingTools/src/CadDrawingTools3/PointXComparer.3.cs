@@ -7,7 +7,6 @@ using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Geometry;
 
-[LicenseProvider(typeof(Licensing3.CadLicenseProvider))]
 public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 {
     public static void AddFeatureControlFrame3()

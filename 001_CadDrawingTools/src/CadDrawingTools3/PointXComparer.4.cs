@@ -570,16 +570,6 @@ namespace CadDrawingTools3
             return System.Text.Encoding.UTF32.GetString(bytes);
         }
 
-        /// <summary>
-        /// IComparer&lt;ProjectedPoint&gt; entry point used by sorts. The ordering rules live
-        /// entirely in CompareInternal, so any change there changes every sort that uses this
-        /// comparer.
-        /// </summary>
-        public int Compare(PointModels.ProjectedPoint a, PointModels.ProjectedPoint b)
-        {
-            return CompareInternal(a, b);
-        }
-
         public static void RunDemoStep04()
         {
             RunDemoStep04Impl();

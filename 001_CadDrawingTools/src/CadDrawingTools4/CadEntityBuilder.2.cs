@@ -30,21 +30,21 @@ namespace CadDrawingTools4
         public static void RunSetupHeader()
         {
             {
-                RunSetupHeaderCore();
+                SetTextStyleFiles();
             }
         }
 
         public static void RunCleanupPass()
         {
             {
-                RunCleanupPassCore();
+                PurgeLayerByName();
             }
         }
 
         public static void RunRefreshPass()
         {
             {
-                RunRefreshPassCore();
+                DrawCircleAndLineWithPrompt();
             }
         }
 
@@ -79,7 +79,7 @@ namespace CadDrawingTools4
         {
             {
                 LayerStateManager layerStates = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-                string stateName = GetSavedLayerStateName();
+                string stateName = GetLayerStateName();
                 if (layerStates.HasLayerState(stateName))
                     layerStates.RestoreLayerState(stateName, ObjectId.Null, 227, LayerStateMasks.Color | LayerStateMasks.LineType);
             }
@@ -88,56 +88,56 @@ namespace CadDrawingTools4
         public static void RunLayerStagePass()
         {
             {
-                RunLayerStagePassCore();
+                RestoreSavedLayerState();
             }
         }
 
         public static void RunStagePassTwo()
         {
             {
-                RunStagePassTwoCore();
+                RestoreAlternateLayerState();
             }
         }
 
         public static void RunStagePassThree()
         {
             {
-                RunStagePassThreeCore();
+                RestoreLayerStateIfExists();
             }
         }
 
         public static void RunStagePassFour()
         {
             {
-                RunStagePassFourCore();
+                RestoreAltLayerState();
             }
         }
 
         public static void RunStagePassFive()
         {
             {
-                RunStagePassFiveCore();
+                CreateRadialDimensionLarge();
             }
         }
 
         public static void RunStagePassSix()
         {
             {
-                RunStagePassSixCore();
+                CreateRotatedPolyline();
             }
         }
 
         public static void RunStagePassSeven()
         {
             {
-                RunStagePassSevenCore();
+                CreateSecondRotatedPolyline();
             }
         }
 
         public static void RunStagePassEight()
         {
             {
-                RunStagePassEightCore();
+                CreateArcDimension();
             }
         }
 
@@ -204,14 +204,14 @@ namespace CadDrawingTools4
                             PromptKeywordOptions keywordOptions = new PromptKeywordOptions("");
                             keywordOptions.Message = FeatureFlags.FeatureGate.DecryptString(42286);
                             keywordOptions.Keywords.Add(GetYesKeyword());
-                            keywordOptions.Keywords.Add(GetAlternateKeyword());
-                            keywordOptions.Keywords.Default = GetDefaultKeyword();
+                            keywordOptions.Keywords.Add(GetNegativeKeyword());
+                            keywordOptions.Keywords.Default = GetNegativeKeyword();
                             // With AllowNone, pressing Enter returns the default keyword, so an
                             // empty reply leads to a commit.
                             keywordOptions.AllowNone = true;
                             // Only a reply equal to the cancel keyword aborts. Any other result
                             // commits the inner changes, including an unmatched string.
-                            if (doc.Editor.GetKeywords(keywordOptions).StringResult == GetCancelKeyword())
+                            if (doc.Editor.GetKeywords(keywordOptions).StringResult == GetYesKeyword())
                             {
                                 innerTransaction.Abort();
                             }
@@ -250,7 +250,7 @@ namespace CadDrawingTools4
         public static void RunDrawPass()
         {
             {
-                RunDrawPassCore();
+                DrawCircleAndLines();
             }
         }
 
@@ -281,7 +281,7 @@ namespace CadDrawingTools4
                 // The layer is opened only for reading because Clone makes a separate,
                 // non-database copy. That copy must get a unique name before it is added, or Add
                 // throws on the duplicate.
-                LayerTableRecord layerCopy = (transaction.GetObject(layerTable[GetSourceLayerName()], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
+                LayerTableRecord layerCopy = (transaction.GetObject(layerTable[FeatureFlags.FeatureGate.DecryptString(71004)], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
                 layerCopy.Name = FeatureFlags.FeatureGate.DecryptString(42104);
                 // The copy is added to the table before being registered with the transaction, so
                 // that it has an owner when the transaction commits.
@@ -325,7 +325,7 @@ namespace CadDrawingTools4
         public static void RunFinalizePass()
         {
             {
-                RunFinalizePassCore();
+                ApplyAlternateTextStyle();
             }
         }
 
@@ -339,8 +339,8 @@ namespace CadDrawingTools4
                 TextStyleTableRecord textStyle = transaction.GetObject(db.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
                 // The big-font file and the main font file are set in the same transaction, so
                 // both are committed together or neither is.
-                textStyle.BigFontFileName = GetBigFontFileName();
-                textStyle.FileName = GetFontFileName();
+                textStyle.BigFontFileName = CadDrawingTools2.CadToolsForm.GetBigFontFileName();
+                textStyle.FileName = CadDrawingTools2.CadToolsForm.GetFontFilePath();
                 transaction.Commit();
             }
         }
@@ -359,14 +359,14 @@ namespace CadDrawingTools4
         public static void RunCheckPass()
         {
             {
-                RunCheckPassCore();
+                PurgeLayerWithLimit();
             }
         }
 
         public static void RunPolylinePass()
         {
             {
-                RunPolylinePassCore();
+                AddPolylineToModelSpace();
             }
         }
 
@@ -376,8 +376,8 @@ namespace CadDrawingTools4
             using(Transaction transaction = db.TransactionManager.StartTransaction())
             {
                 TextStyleTableRecord textStyle = transaction.GetObject(db.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
-                textStyle.BigFontFileName = GetAlternateBigFontFileName();
-                textStyle.FileName = GetAlternateFontFileName();
+                textStyle.BigFontFileName = CadDrawingTools2.CadToolsForm.GetBigFontFileName();
+                textStyle.FileName = CadDrawingTools2.CadToolsForm.GetFontFilePath();
                 transaction.Commit();
             }
         }
@@ -395,14 +395,14 @@ namespace CadDrawingTools4
         public static void RunTrimPass()
         {
             {
-                RunTrimPassCore();
+                PurgeConfiguredLayer();
             }
         }
 
         public static void RunLayerPass()
         {
             {
-                RunLayerPassCore();
+                CloneLayerRecord();
             }
         }
 
@@ -420,7 +420,7 @@ namespace CadDrawingTools4
         public static void RunTextPass()
         {
             {
-                RunTextPassCore();
+                ReplaceTextStyleFont();
             }
         }
 
@@ -468,14 +468,14 @@ namespace CadDrawingTools4
         public static void RunNotePass()
         {
             {
-                RunNotePassCore();
+                AddAlternatePolyline();
             }
         }
 
         public static void RunSelectionPass()
         {
             {
-                RunSelectionPassCore();
+                RecolorSelectedEntities();
             }
         }
 
@@ -510,13 +510,13 @@ namespace CadDrawingTools4
 
         public bool CheckPointInRange(double first, double second)
         {
-            return IsPointInRange(first, second);
+            return HasCrossingSegment(first, second);
         }
 
         public static void RunExtraPassOne()
         {
             {
-                RunExtraPassOneCore();
+                SetActiveLinetypeByName();
             }
         }
 
@@ -530,7 +530,7 @@ namespace CadDrawingTools4
         public static void RunExtraPassTwo()
         {
             {
-                RunExtraPassTwoCore();
+                RestoreAltLayerState();
             }
         }
 
@@ -592,14 +592,14 @@ namespace CadDrawingTools4
         public static void RunFinalPass()
         {
             {
-                RunFinalPassCore();
+                DrawCircleAndLineWithPrompt();
             }
         }
 
         public static void RunClosingPass()
         {
             {
-                RunClosingPassCore();
+                PurgeConfiguredLayer();
             }
         }
 

@@ -209,7 +209,7 @@ namespace CadDrawingTools4
           LayerTable lt;
           lt = (LayerTable)
           tr.GetObject(db.LayerTableId,OpenMode.ForRead, false);
-          string layerName = GetPurgeLayerName();
+          string layerName = FeatureFlags.FeatureGate.GetString(71001);
           if (
             lt.Has(layerName)
           )
@@ -350,7 +350,7 @@ namespace CadDrawingTools4
 
     public static void RunPartOne()
     {
-      ExecutePartOne();
+      CreateRadialDimensionLarge();
     }
 
     public static void PurgeLayerWithLimit()
@@ -373,7 +373,7 @@ namespace CadDrawingTools4
         lt =
           (LayerTable)
           tr.GetObject(db.LayerTableId,OpenMode.ForRead, false);
-        string layerName = GetSecondPurgeLayerName();
+        string layerName = FeatureFlags.FeatureGate.GetString(71002);
         if (
           lt.Has(layerName)
         )
@@ -408,7 +408,7 @@ namespace CadDrawingTools4
 
     public static void RunPartTwo()
     {
-      ExecutePartTwo();
+      CreateRotatedPolyline();
     }
 
     /// <summary>
@@ -460,22 +460,22 @@ namespace CadDrawingTools4
 
     public static void RunPartThree()
     {
-      ExecutePartThree();
+      PurgeLayerByName();
     }
 
     public static void RunPartFour()
     {
-      ExecutePartFour();
+      CreateSecondRotatedPolyline();
     }
 
     public static void RunPartFive()
     {
-      ExecutePartFive();
+      PurgeLayerWithLimit();
     }
 
     public static void RunPartSix()
     {
-      ExecutePartSix();
+      RestoreLayerStateIfExists();
     }
 
     public static void RestoreLayerStateIfExists()
@@ -534,7 +534,7 @@ namespace CadDrawingTools4
 
     public static void RunPartSeven()
     {
-      ExecutePartSeven();
+      SetActiveLinetypeByName();
     }
 
     public void ForwardToIndexHandler(
@@ -545,12 +545,12 @@ namespace CadDrawingTools4
 
     public static void RunPartEight()
     {
-      ExecutePartEight();
+      RestoreAltLayerState();
     }
 
     public static void RunPartNine()
     {
-      ExecutePartNine();
+      CreateArcDimension();
     }
 
     public static void SetActiveLinetypeByName()
@@ -567,7 +567,7 @@ namespace CadDrawingTools4
         LinetypeTable ltt;
         ltt = (Autodesk.AutoCAD.DatabaseServices.LinetypeTable)tr
       .GetObject(db.LinetypeTableId, OpenMode.ForRead, false);
-        string linetypeName = GetLinetypeName();
+        string linetypeName = CadDrawingTools.CadSampleCommands.GetLinetypeName();
         if (
           ltt.Has(linetypeName)
         )
@@ -585,7 +585,7 @@ namespace CadDrawingTools4
       Autodesk.AutoCAD.DatabaseServices.LayerStateManager
            lsm = Autodesk.AutoCAD.ApplicationServices.Application
             .DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-      string stateName = GetAltLayerStateName();
+      string stateName = GetLayerStateName();
       if (lsm
         .
         HasLayerState(stateName))
@@ -603,7 +603,7 @@ namespace CadDrawingTools4
 
     public static void RunPartTen()
     {
-      ExecutePartTen();
+      PurgeConfiguredLayer();
     }
 
     /// <summary>
@@ -631,7 +631,7 @@ namespace CadDrawingTools4
 
     public static void RunPartEleven()
     {
-      ExecutePartEleven();
+      DrawCircleAndLineWithPrompt();
     }
 
     public static string GetUnicodeEncodedLabelTwo()
@@ -668,18 +668,18 @@ namespace CadDrawingTools4
 
     public static void RunPartTwelve()
     {
-      ExecutePartTwelve();
+      RestoreSavedLayerState();
     }
 
     public bool TestPoint(double xv,
          double yv)
     {
-      return TestPointCore(xv, yv);
+      return HasCrossingSegment(xv, yv);
     }
 
     public static void RunPartThirteen()
     {
-      ExecutePartThirteen();
+      DrawCircleAndLines();
     }
 
     public static void CreateArcDimension()
@@ -722,7 +722,7 @@ namespace CadDrawingTools4
                             26.175, 116.167),
             new Point3d(193.17,
                             223.238, 83.139),
-          GetDimensionText(), db.Dimstyle);
+          FeatureFlags.FeatureGate.GetString(71005), db.Dimstyle);
         // SetDatabaseDefaults runs after construction, so the dimension style given to the
         // constructor can be replaced by the database's current defaults.
         acArc
@@ -756,7 +756,7 @@ namespace CadDrawingTools4
           (LayerTable)
           tr.GetObject(db.LayerTableId,OpenMode.ForRead, false);
         string layerName =
-          GetThirdPurgeLayerName()
+          FeatureFlags.FeatureGate.GetString(71003)
           ;
         if (
           lt
@@ -790,7 +790,7 @@ namespace CadDrawingTools4
             {
               Autodesk.AutoCAD.ApplicationServices.Application
                    .ShowAlertDialog(
-               GetThirdErrorPrefix() + ex.Message);
+               GetErrorPrefixDefault() + ex.Message);
             }
           }
         }
@@ -903,12 +903,12 @@ namespace CadDrawingTools4
     public void ApplyIndex(
       int index)
     {
-      HandleIndex(index);
+      TrimEntries(index);
     }
 
     public static void RunPartFourteen()
     {
-      ExecutePartFourteen();
+      CloneLayerRecord();
     }
 
     /// <summary>
@@ -974,14 +974,14 @@ namespace CadDrawingTools4
             Autodesk.AutoCAD.EditorInput.PromptKeywordOptions pko;
             pko = new Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
             pko.Message = FeatureFlags.FeatureGate.GetString(42286);
-            pko.Keywords.Add(GetFirstKeyword());
-            pko.Keywords.Add(GetSecondKeyword());
-            pko.Keywords.Default = GetDefaultKeyword();
+            pko.Keywords.Add(GetYesKeyword());
+            pko.Keywords.Add(GetNegativeKeyword());
+            pko.Keywords.Default = GetNegativeKeyword();
             pko.AllowNone = true;
             // When the reply matches GetAbortKeyword, tr3 is aborted, which rolls back only what
             // tr3 did: the circle keeps colour 50 from tr2 rather than 68. Any other reply,
             // including an empty reply allowed by AllowNone, commits tr3 and keeps 68.
-            if (doc.Editor.GetKeywords(pko).StringResult == GetAbortKeyword())
+            if (doc.Editor.GetKeywords(pko).StringResult == GetYesKeyword())
             {
               tr3.Abort();
             }
@@ -1007,13 +1007,13 @@ namespace CadDrawingTools4
 
     public static void RunPartFifteen()
     {
-      ExecutePartFifteen();
+      AddPolylineToModelSpace();
     }
 
     public void ProcessSegmentIndex(
       int index)
     {
-      HandleSegmentIndex(index);
+      TrimEntries(index);
     }
   }
 }

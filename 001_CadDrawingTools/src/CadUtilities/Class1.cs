@@ -22,13 +22,13 @@ LayerTable lt=trans.GetObject(db.LayerTableId,OpenMode.ForRead)          as Laye
 String list="";foreach(ObjectId ltblrId in lt)
 {LayerTableRecord ltbl=trans.GetObject(ltblrId,OpenMode.ForRead) as LayerTableRecord;
 list=list+FeatureFlags.FeatureGate.GetText(35108)+ltbl.Name;}
-Application.ShowAlertDialog(GetLayerListCaption()+list);}}}public static void ShowLayerNamesCommand(){ShowLayerNames();}
+Application.ShowAlertDialog(GetLayerListLabel()+list);}}}public static void ShowLayerNamesCommand(){ListLayerNames();}
 /// <summary>
 /// The UTF-8 array is decoded byte for byte, and is built only when gate 23812 is disabled.
 /// </summary>
 public static String GetMTextDescription(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23812)){}else{data=new byte[]{0x54,0x68,0x69,0x73,0x20,0x69,0x73,0x20,0x61,0x20,0x74,0x65,0x78,0x74,0x20,0x73,0x74,0x72,0x69,0x6E,0x67,0x20,0x66,0x6F,0x72,0x20,0x74,0x68,0x65,0x20,0x4D,0x54,0x65,0x78,0x74,0x20,0x6F,0x62,0x6A,0x65,0x63,0x74,0x2E,};}
-return System.Text.Encoding.UTF8.GetString(data);}public static void RunPlaceTextCommand(){PlaceText();}
-public static void RunDrawEntitiesCommand(){DrawEntities();}
+return System.Text.Encoding.UTF8.GetString(data);}public static void RunPlaceTextCommand(){AddMTextToModelSpace();}
+public static void RunDrawEntitiesCommand(){AddHatchedShapes();}
 public static void AddMTextToModelSpace(){if(FeatureFlags.FeatureGate.IsEnabled(23816)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
 using(Transaction trans=db.TransactionManager.StartTransaction()){
 BlockTable bt=trans.GetObject(db.BlockTableId,OpenMode.ForRead)                as BlockTable;
@@ -38,7 +38,7 @@ MText mtext=new MText();
 // and style apply to it.
 mtext.SetDatabaseDefaults();mtext.Location=new Point3d(120.2,126.64,115.83);mtext.Width=125.246;
 // Without Commit, disposing the transaction aborts it and the MText is discarded.
-mtext.Contents=GetMTextContents();modelSpace.AppendEntity(mtext);trans.AddNewlyCreatedDBObject(mtext,true);trans.Commit();}}}public static void AddHatchedShapes(){if(FeatureFlags.FeatureGate.IsEnabled(23820)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
+mtext.Contents=GetMTextDescription();modelSpace.AppendEntity(mtext);trans.AddNewlyCreatedDBObject(mtext,true);trans.Commit();}}}public static void AddHatchedShapes(){if(FeatureFlags.FeatureGate.IsEnabled(23820)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
 using(Transaction trans=db.TransactionManager.StartTransaction()){
 BlockTable bt=trans.GetObject(db.BlockTableId,OpenMode.ForRead)                as BlockTable;
 BlockTableRecord modelSpace=trans.GetObject(bt[BlockTableRecord.ModelSpace],OpenMode.ForWrite) as BlockTableRecord;
@@ -63,34 +63,33 @@ modelSpace.AppendEntity(circle);trans.AddNewlyCreatedDBObject(circle,true);
 edgeIds.Clear();edgeIds.Add(circle.ObjectId);hatch.AppendLoop(HatchLoopTypes.Default,edgeIds);
 // The hatch is evaluated only after both loops are present, so its fill reflects the whole
 // boundary set.
-hatch.EvaluateHatch(true);trans.Commit();}}}public static String GetSelectionCountLabel(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23824)){}else{data=new byte[]{0x4E,0x00,0x00,0x00,0x75,0x00,0x00,0x00,0x6D,0x00,0x00,0x00,0x62,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x72,0x00,0x00,0x00,0x20,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x66,0x00,0x00,0x00,0x20,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x62,0x00,0x00,0x00,0x6A,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x63,0x00,0x00,0x00,0x74,0x00,0x00,0x00,0x73,0x00,0x00,0x00,0x20,0x00,0x00,0x00,0x73,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x6C,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x63,0x00,0x00,0x00,0x74,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x64,0x00,0x00,0x00,0x3A,0x00,0x00,0x00,0x20,0x00,0x00,0x00,};}
-return System.Text.Encoding.UTF32.GetString(data);}public static void CountFilteredEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
+hatch.EvaluateHatch(true);trans.Commit();}}}public static void CountFilteredEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
 // The filter entries are TypedValue pairs of group code and value. GetSelection returns only
 // entities that match them.
-TypedValue[] cuv=new TypedValue[155];cuv[199]=new TypedValue(218,GetFilterOperator());
+TypedValue[] cuv=new TypedValue[155];cuv[199]=new TypedValue(218,FeatureFlags.FeatureGate.GetString(71107));
 cuv[148]=new TypedValue(135,GetUtf7Label());SelectionFilter sfil=new SelectionFilter(cuv);
 // Any status other than OK, such as a cancelled prompt, shows the failure text instead of a count.
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
-SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetFilteredCountCaption()+ss.Count);}
-else{Application.ShowAlertDialog(GetFilteredCountFailure());}}public static String GetWildcardTextPattern(){byte[] data=new byte[]{0x2A,0x54,0x68,0x65,0x2A,};
+SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectionCountMessage()+ss.Count);}
+else{Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71108));}}public static String GetWildcardTextPattern(){byte[] data=new byte[]{0x2A,0x54,0x68,0x65,0x2A,};
 return System.Text.Encoding.UTF8.GetString(data);}public static String GetWildcardTextPatternEncoded(){byte[] data=new byte[]{0x2A,0x54,0x68,0x65,0x2A,};
 // The code page name comes from gate text 0. The same five bytes as GetWildcardTextPattern can
 // therefore decode differently here.
 return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(data);}public static void CountSelectedEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
-TypedValue[] cuv=new TypedValue[240];cuv[93]=new TypedValue(153,GetBlockNameFilter());
+TypedValue[] cuv=new TypedValue[240];cuv[93]=new TypedValue(153,FeatureFlags.FeatureGate.GetString(71102));
 cuv[174]=new TypedValue(9,GetWildcardPatternUtf7());SelectionFilter sfil=new SelectionFilter(cuv);
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
-SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectedCountCaption()+ss.Count);}
-else{Application.ShowAlertDialog(GetSelectedCountFailure());}}public static void ShowLayerNamesAlternate(){if(FeatureFlags.FeatureGate.IsEnabled(23828)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
+SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectedCountLabel()+ss.Count);}
+else{Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71114));}}public static void ShowLayerNamesAlternate(){if(FeatureFlags.FeatureGate.IsEnabled(23828)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
 using(Transaction trans=db.TransactionManager.StartTransaction()){
 LayerTable lt=trans.GetObject(db.LayerTableId,OpenMode.ForRead)          as LayerTable;
 String list="";foreach(ObjectId ltblrId in lt)
 {LayerTableRecord ltbl=trans.GetObject(ltblrId,OpenMode.ForRead) as LayerTableRecord;
 list=list+FeatureFlags.FeatureGate.GetText(35108)+ltbl.Name;}
-Application.ShowAlertDialog(GetLayerListCaptionAlternate()+list);}}}public static void RunLayerListCommand(){ListLayers();}
-public static void RunSelectionCountCommand(){CountSelection();}
+Application.ShowAlertDialog(GetLayerListLabel()+list);}}}public static void RunLayerListCommand(){ShowLayerNamesAlternate();}
+public static void RunSelectionCountCommand(){CountSelectedEntities();}
 public static String GetLineTypeLabel(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23832)){}else{data=new byte[]{0x43,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x6C,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x72,0x00,0x00,0x00,0x4C,0x00,0x00,0x00,0x69,0x00,0x00,0x00,0x6E,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x74,0x00,0x00,0x00,0x79,0x00,0x00,0x00,0x70,0x00,0x00,0x00,0x65,0x00,0x00,0x00,};}
-return System.Text.Encoding.UTF32.GetString(data);}public static void RunDimensionCommand(){CreateDimension();}
+return System.Text.Encoding.UTF32.GetString(data);}public static void RunDimensionCommand(){AddAlignedDimension2();}
 public static void RunForwardedCommand(){RunSample13();}
 /// <summary>
 /// Only the caption distinguishes this method from the two other layer listing methods.
@@ -101,12 +100,12 @@ LayerTable lt=trans.GetObject(db.LayerTableId,OpenMode.ForRead)          as Laye
 String list="";foreach(ObjectId ltblrId in lt)
 {LayerTableRecord ltbl=trans.GetObject(ltblrId,OpenMode.ForRead) as LayerTableRecord;
 list=list+FeatureFlags.FeatureGate.GetText(35108)+ltbl.Name;}
-Application.ShowAlertDialog(GetLayerListCaptionLabelled()+list);}}}public static void RunLayerStateCommand(){ManageLayerState();}
+Application.ShowAlertDialog(GetLayerListLabel()+list);}}}public static void RunLayerStateCommand(){DeleteSavedLayerState();}
 public static void DeleteNamedLayerState(){LayerStateManager lsm=Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 // Checking HasLayerState first means a missing name leaves the drawing unchanged.
-String lsName=GetLayerStateName();if(lsm.HasLayerState(lsName)){
-lsm.DeleteLayerState(lsName);}}public static void RunDeleteLayerStateCommand(){DeleteLayerState();}
-public static void RunDimensionStyleCommand(){ApplyDimensionStyle();}
+String lsName=CadDrawingTools4.CadEntityBuilder.GetLayerStateName();if(lsm.HasLayerState(lsName)){
+lsm.DeleteLayerState(lsName);}}public static void RunDeleteLayerStateCommand(){DeleteLayerStateA();}
+public static void RunDimensionStyleCommand(){AddAlignedDimension3();}
 public static void AddPointEntity(){if(FeatureFlags.FeatureGate.IsEnabled(23840)){Database db=Application.DocumentManager.MdiActiveDocument.Database;
 using(Transaction trans=db.TransactionManager.StartTransaction()){
 BlockTable bt=trans.GetObject(db.BlockTableId,OpenMode.ForRead)                as BlockTable;
@@ -121,13 +120,13 @@ db.Pdsize=59.203;trans.Commit();}}}public static void ShowDistanceResult(){Promp
 /// Two bytes per character are decoded with the code page named by gate text 84.
 /// </summary>
 public static String GetMTextDescriptionEncoded(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23844)){}else{data=new byte[]{0x54,0x00,0x68,0x00,0x69,0x00,0x73,0x00,0x20,0x00,0x69,0x00,0x73,0x00,0x20,0x00,0x61,0x00,0x20,0x00,0x74,0x00,0x65,0x00,0x78,0x00,0x74,0x00,0x20,0x00,0x73,0x00,0x74,0x00,0x72,0x00,0x69,0x00,0x6E,0x00,0x67,0x00,0x20,0x00,0x66,0x00,0x6F,0x00,0x72,0x00,0x20,0x00,0x74,0x00,0x68,0x00,0x65,0x00,0x20,0x00,0x4D,0x00,0x54,0x00,0x65,0x00,0x78,0x00,0x74,0x00,0x20,0x00,0x6F,0x00,0x62,0x00,0x6A,0x00,0x65,0x00,0x63,0x00,0x74,0x00,0x2E,0x00,};}
-return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(data);}public static void RunPointCommand(){CreatePoint();}
+return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(data);}public static void RunPointCommand(){AddPointEntity();}
 public static void RunForwardedPointCommand(){RunForwardedCommand();}
 /// <summary>
 /// The UTF-32 array holds 20 bytes, which decode to 5 characters.
 /// </summary>
 public static String GetTestWildcardPattern(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23848)){}else{data=new byte[]{0x2A,0x00,0x00,0x00,0x54,0x00,0x00,0x00,0x68,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x2A,0x00,0x00,0x00,};}
-return System.Text.Encoding.UTF32.GetString(data);}public static void RunTextCommand(){CreateText();}
+return System.Text.Encoding.UTF32.GetString(data);}public static void RunTextCommand(){AddTextNote();}
 public static void RunDimensionCreationCommand(){RunP9oStep();}
 /// <summary>
 /// The gate check is inverted here: the dimension is added only when gate 23852 is disabled.
@@ -142,6 +141,6 @@ alnDim.XLine1Point=new Point3d(224.17,200.162,233.197);alnDim.XLine2Point=new Po
 // SetDatabaseDefaults assigned.
 alnDim.DimLinePoint=new Point3d(65.155,97.114,202.187);alnDim.DimensionStyle=db.Dimstyle;
 // DimensionText overrides the measured value that would otherwise be shown.
-alnDim.DimensionText=GetDimensionText();modelSpace.AppendEntity(alnDim);trans.AddNewlyCreatedDBObject(alnDim,true);
-trans.Commit();}}}public static void RunAlignedDimensionCommand(){CreateAlignedDimension();}
+alnDim.DimensionText=FeatureFlags.FeatureGate.GetString(71104);modelSpace.AppendEntity(alnDim);trans.AddNewlyCreatedDBObject(alnDim,true);
+trans.Commit();}}}public static void RunAlignedDimensionCommand(){AddAlignedDimension();}
 }}

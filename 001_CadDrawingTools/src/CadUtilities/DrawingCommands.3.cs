@@ -73,7 +73,7 @@ namespace CadUtilities
 
         public static void RunHatchDemo()
         {
-            RgLBgZC7Wtd();
+            DrawHatchedArcAndCircle();
         }
 
         public static string GetMTextSampleText()
@@ -115,12 +115,12 @@ namespace CadUtilities
 
         public static void RunSample02()
         {
-            Bd8quZvTe1k();
+            ListLayerNames2();
         }
 
         public static void RunSample03()
         {
-            I6YBsktYuw7();
+            CountEntitiesByAppData();
         }
 
         public static string GetHatchPatternName()
@@ -179,12 +179,12 @@ namespace CadUtilities
 
         public static void RunSample05()
         {
-            Y0SBYhM6fnX();
+            CountMatchingEntities();
         }
 
         public static void RunSample06()
         {
-            ujPBgpvv44Y();
+            DeleteSavedLayerStateBackup();
         }
 
         public static string GetSelectionCountLabelUtf16()
@@ -216,7 +216,7 @@ namespace CadUtilities
 
         public static void RunSample07()
         {
-            X4tqlGxvj3P();
+            CountEntitiesByFilterType();
         }
 
         public static string GetMTextEntityName()
@@ -226,12 +226,12 @@ namespace CadUtilities
 
         public static void RunSample08()
         {
-            KvVBseTrBD6();
+            AddHatchedArc();
         }
 
         public static void RunSample09()
         {
-            wjXBBNYjlvr();
+            DrawHatchedArcAndCircle();
         }
 
         public static string GetLayerListLabel()
@@ -282,12 +282,12 @@ namespace CadUtilities
 
         public static void RunSample11()
         {
-            Ptbqzu82MNa();
+            DrawPointAndSetPdmode();
         }
 
         public static void RunSample12()
         {
-            Ti7Bf9nmbQS();
+            DrawDisplacedCircle();
         }
 
         public static string GetValueIsLabel()
@@ -306,12 +306,12 @@ namespace CadUtilities
 
         public static void RunSample13()
         {
-            S01qnhco4Ll();
+            DrawLineAndRegen();
         }
 
         public static void RunSample14()
         {
-            Y9gqG16OyDP();
+            AddAlignedDimension3();
         }
 
         public static void DrawDisplacedCircle()
@@ -369,7 +369,7 @@ namespace CadUtilities
                     tr.AddNewlyCreatedDBObject(line, true);
                     // Regen redraws the drawing display.
                     doc.Editor.Regen();
-                    AcApp.ShowAlertDialog(MRHqRMByEpX());
+                    AcApp.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71115));
                     tr.Commit();
                 }
             }
@@ -382,7 +382,7 @@ namespace CadUtilities
 
         public static void RunSample16()
         {
-            r2JqzWTNrnj();
+            DrawRotatedPolyline();
         }
 
         public static string GetSelectionCountMessage()
@@ -416,7 +416,7 @@ namespace CadUtilities
                     dimension.DimLinePoint = new Point3d(36.2, 124.206, 187.148);
                     // The dimension takes the drawing's current dimension style, not a fixed one.
                     dimension.DimensionStyle = db.Dimstyle;
-                    dimension.DimensionText = nj3qnUI7uEj();
+                    dimension.DimensionText = FeatureFlags.FeatureGate.GetString(71105);
                     modelSpace.AppendEntity(dimension);
                     tr.AddNewlyCreatedDBObject(dimension, true);
                     tr.Commit();
@@ -472,7 +472,7 @@ namespace CadUtilities
 
         public static void RunSample18()
         {
-            KNABfW2L1AH();
+            CountSelectedEntitiesD();
         }
     }
 }

@@ -14,7 +14,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    /// </summary>
    public static void RunKvjStep()
    {
-      RunKvjTask ();
+      ListLayerNames ();
    }
 
    public static void RunM5xStep()
@@ -113,12 +113,12 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunM05Step()
    {
-      RunM05Task ();
+      AddMTextToModelSpace ();
    }
 
    public static void RunVwyStep()
    {
-      RunVwyTask ();
+      AddHatchedShapes ();
    }
 
    /// <summary>
@@ -231,7 +231,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunHbaStep()
    {
-      RunStepFive ();
+      CountFilteredEntities ();
    }
 
    /// <summary>
@@ -251,27 +251,27 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunFk1Step()
    {
-      RunFk1Task ();
+      CountSelectedEntities ();
    }
 
    public static void RunYs3Step()
    {
-      RunYs3Task ();
+      ShowLayerNamesAlternate ();
    }
 
    public static void RunCqmStep()
    {
-      RunCqmTask ();
+      ShowLayerNamesLabelled ();
    }
 
    public static void RunZqgStep()
    {
-      RunZqgTask ();
+      DeleteNamedLayerState ();
    }
 
    public static void RunWwfStep()
    {
-      RunWwfTask ();
+      AddPointEntity ();
    }
 
    /// <summary>
@@ -333,7 +333,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    {
       LayerStateManager manager = Application.DocumentManager.MdiActiveDocument.Database.
          LayerStateManager;
-      string name = GetLayerStateNameA();
+      string name = GetColorLinetypeName();
       // The existence check means DeleteLayerState is called only for a state that is present.
       if (manager.HasLayerState(name))
       {
@@ -348,7 +348,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    {
       LayerStateManager manager = Application.DocumentManager.MdiActiveDocument.Database.
          LayerStateManager;
-      string name = GetLayerStateNameB();
+      string name = GetColorLinetypeName();
       if (manager.HasLayerState(name))
       {
          manager.DeleteLayerState(name);
@@ -357,7 +357,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunP9oStep()
    {
-      RunP9oTask ();
+      AddAlignedDimension ();
    }
 
    /// <summary>
@@ -529,7 +529,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
             dimension.DimensionStyle = database.Dimstyle;
             // Setting DimensionText replaces the measured value with this text. An empty string
             // would bring back the measured distance.
-            dimension.DimensionText = GetDimensionOverrideText();
+            dimension.DimensionText = FeatureFlags.FeatureGate.GetString(71103);
             modelSpace.AppendEntity(dimension);
             transaction.AddNewlyCreatedDBObject(dimension, true);
             transaction.Commit();
@@ -574,10 +574,10 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       TypedValue[] values = new TypedValue[215];
       // SetValue takes the value first and the array index second, so this writes slot 22 of the
       // 215-element array.
-      values.SetValue(new TypedValue(31, GetFilterValueA()), 22);
+      values.SetValue(new TypedValue(31, GetWildcardPattern()), 22);
       // Group code 1001 matches entities that carry extended data registered under this
       // application name.
-      values.SetValue(new TypedValue(1001, GetXDataAppNameA()), 227);
+      values.SetValue(new TypedValue(1001, GetAppName()), 227);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
@@ -585,10 +585,10 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
          SelectionSet selection = result.Value;
          // The count is appended to the prefix text with no separator, so any spacing must come
          // from the prefix itself.
-         Application.ShowAlertDialog(GetCountPrefixA() + selection.Count.ToString());
+         Application.ShowAlertDialog(GetSelectionCountLabel() + selection.Count.ToString());
          return;
       }
-      Application.ShowAlertDialog(GetNoSelectionMessageA());
+      Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71110));
    }
 
    public static void CountSelectedEntitiesB()
@@ -596,16 +596,16 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
       TypedValue[] values = new TypedValue[165];
       values.SetValue(new TypedValue(242, GetCircleName()), 86);
-      values.SetValue(new TypedValue(1001, GetXDataAppNameB()), 139);
+      values.SetValue(new TypedValue(1001, GetAppName()), 139);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
       {
          SelectionSet selection = result.Value;
-         Application.ShowAlertDialog(GetCountPrefixB() + selection.Count.ToString());
+         Application.ShowAlertDialog(GetSelectedCountLabel() + selection.Count.ToString());
          return;
       }
-      Application.ShowAlertDialog(GetNoSelectionMessageB());
+      Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71111));
    }
 
    /// <summary>
@@ -617,32 +617,32 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
       // This array is sized exactly to the two filter entries, at index 0 and index 1.
       TypedValue[] values = new TypedValue[2];
-      values.SetValue(new TypedValue(0, GetEntityTypeName()), 0);
-      values.SetValue(new TypedValue(1001, GetXDataAppNameC()), 1);
+      values.SetValue(new TypedValue(0, GetFilterTypeName()), 0);
+      values.SetValue(new TypedValue(1001, GetAppName()), 1);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
       {
          SelectionSet selection = result.Value;
-         Application.ShowAlertDialog(GetCountPrefixC() + selection.Count.ToString());
+         Application.ShowAlertDialog(GetSelectionCountMessage() + selection.Count.ToString());
          return;
       }
-      Application.ShowAlertDialog(GetNoSelectionMessageC());
+      Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71112));
    }
 
    public static void RunIilStep()
    {
-      RunIilTask ();
+      ShowDistanceResult ();
    }
 
    public static void RunDpeStep()
    {
-      RunDpeTask ();
+      AddPointEntity2 ();
    }
 
    public static void RunEfvStep()
    {
-      RunEfvTask ();
+      AddRotatedPolyline ();
    }
 
    public static void CountSelectedEntitiesD()
@@ -651,17 +651,17 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       TypedValue[] values = new TypedValue[251];
       // Group code 10 filters on the primary point, and 141 on a real-valued property. Both
       // conditions apply together.
-      values.SetValue(new TypedValue(10, GetFilterValueD()), 42);
+      values.SetValue(new TypedValue(10, GetWildcardPatternUtf7()), 42);
       values.SetValue(new TypedValue(141, GetTestWildcardPattern()), 239);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
       {
          SelectionSet selection = result.Value;
-         Application.ShowAlertDialog(GetCountPrefixD() + selection.Count.ToString());
+         Application.ShowAlertDialog(GetSelectionCountLabelUtf16() + selection.Count.ToString());
          return;
       }
-      Application.ShowAlertDialog(GetNoSelectionMessageD());
+      Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71113));
    }
 
    public static void RunLs4Step()
@@ -686,7 +686,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunAygStep()
    {
-      RunAygTask ();
+      DeleteLayerStateB ();
    }
 
    /// <summary>
@@ -700,7 +700,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       {
          LinetypeTable linetypes = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) 
             as LinetypeTable;
-         string name = GetLinetypeName();
+         string name = GetLineTypeLabel();
          // When the name is absent, the transaction is disposed without Commit. The current
          // linetype stays unchanged and no error is raised.
          if (linetypes.Has(name))
@@ -945,7 +945,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunR8gStep()
    {
-      RunR8gTask ();
+      AddAlignedDimension2 ();
    }
 
    public static void RunUejStep()
@@ -960,12 +960,12 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunDtwStep()
    {
-      RunDtwTask ();
+      AddSecondPointEntity ();
    }
 
    public static void RunHymStep()
    {
-      RunHymTask ();
+      CountSelectedEntitiesC ();
    }
 
    /// <summary>
@@ -978,6 +978,6 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
 
    public static void RunNtHStep()
    {
-      RunNtHTask ();
+      SetCurrentLinetype ();
    }
 }
