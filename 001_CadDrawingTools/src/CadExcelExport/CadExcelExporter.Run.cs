@@ -76,7 +76,7 @@ namespace CadExcelExport
         {
             if (e.Input == LetterO())
             {
-                Application.ShowModalDialog(new AutoCadTools2.OptionsForm());
+                Application.ShowModalDialog(new Configuration.Forms.ConfigurationForm());
             }
         }
 
