@@ -38,7 +38,7 @@ namespace CadExcelExport
 
 		public void OnUnknownCommand(object sender, UnknownCommandEventArgs e)
 		{
-			// Only the command name returned by GetCommandName gets the prompt; the comparison
+			// Only the command name returned by QuickPlotCommand gets the prompt; the comparison
 			// upper-cases the typed name first. Other unknown commands are ignored.
 			if (e.GlobalCommandName.ToUpper() == QuickPlotCommand() && MessageBox.Show(FeatureFlags.FeatureGate.GetString(70106), ProductName(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
