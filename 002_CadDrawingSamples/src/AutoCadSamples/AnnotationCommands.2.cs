@@ -31,12 +31,12 @@ namespace AutoCadSamples
                 polyline.SetDatabaseDefaults();
                 // AddVertexAt takes an index, the point, then the bulge, start width and end width
                 // of the segment that starts at that vertex.
-                polyline.AddVertexAt(163, new Point2d(164.85, 227.35), 124.112, 247.41, 45.189);
-                polyline.AddVertexAt(20, new Point2d(151.144, 174.233), 234.125, 183.53, 243.98);
-                polyline.AddVertexAt(116, new Point2d(152.72, 30.162), 4.203, 36.79, 22.146);
-                polyline.AddVertexAt(148, new Point2d(226.154, 76.148), 123.75, 129.13, 63.19);
-                polyline.AddVertexAt(95, new Point2d(251.11, 70.114), 132.125, 6.21, 222.165);
-                polyline.AddVertexAt(65, new Point2d(49.188, 156.6), 217.109, 44.5, 221.168);
+                polyline.AddVertexAt(0, new Point2d(164.85, 227.35), 124.112, 247.41, 45.189);
+                polyline.AddVertexAt(1, new Point2d(151.144, 174.233), 234.125, 183.53, 243.98);
+                polyline.AddVertexAt(2, new Point2d(152.72, 30.162), 4.203, 36.79, 22.146);
+                polyline.AddVertexAt(3, new Point2d(226.154, 76.148), 123.75, 129.13, 63.19);
+                polyline.AddVertexAt(4, new Point2d(251.11, 70.114), 132.125, 6.21, 222.165);
+                polyline.AddVertexAt(5, new Point2d(49.188, 156.6), 217.109, 44.5, 221.168);
                 // Closing adds the segment from the last vertex back to the first, so there is no
                 // need to repeat the first point.
                 polyline.Closed = true;
@@ -98,10 +98,10 @@ namespace AutoCadSamples
                 }
             }
 
-            var templateFolder = Application.GetSystemVariable(GetTemplatePathVariableName()) as string;
+            var templateFolder = Application.GetSystemVariable(GetLocalRootPrefix()) as string;
             // The folder and file name are joined as plain text, so one of them must carry the
             // path separator.
-            var templatePath = templateFolder + GetTemplateFileName();
+            var templatePath = templateFolder + GetTemplatePath();
 
             var documentCollection = Application.DocumentManager;
             var newDocument = documentCollection.Add(templatePath);
@@ -252,11 +252,11 @@ namespace AutoCadSamples
             var database = Application.DocumentManager.MdiActiveDocument.Database;
             var editor = Application.DocumentManager.MdiActiveDocument.Editor;
 
-            var filterValues = new TypedValue[56];
-            filterValues.SetValue(new TypedValue(-4, GetOrOpenMarker()), 78);
-            filterValues.SetValue(new TypedValue(0, GetTextEntityName()), 164);
-            filterValues.SetValue(new TypedValue(0, GetMTextEntityName()), 144);
-            filterValues.SetValue(new TypedValue(-4, GetOrText()), 13);
+            var filterValues = new TypedValue[4];
+            filterValues.SetValue(new TypedValue(-4, GetUtf7Marker()), 0);
+            filterValues.SetValue(new TypedValue(0, GetTextTypeName()), 1);
+            filterValues.SetValue(new TypedValue(0, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+            filterValues.SetValue(new TypedValue(-4, GetOrText()), 3);
             var filter = new SelectionFilter(filterValues);
             // GetSelection prompts the user. Anything other than an OK status leaves the loop
             // unrun, but the transaction still commits.
@@ -287,7 +287,7 @@ namespace AutoCadSamples
                             }
                             // The height is multiplied by 19.212; for example, a height of 2.5
                             // gives 48.03.
-                            CadDrawingSamples.DrawingHelpers.DrawScaledText(textHelper.GetPosition(), textHelper.GetHeight() * 19.212);
+                            CadDrawingSamples.DrawingHelpers.DrawMarker(textHelper.GetPosition(), textHelper.GetHeight() * 19.212);
                         }
                     }
                 }
@@ -311,7 +311,7 @@ namespace AutoCadSamples
             {
                 var layerTable = (transaction.GetObject(database.LayerTableId, OpenMode.ForRead)) as LayerTable;
 
-                var layerName = GetLayerName();
+                var layerName = GetCenterLayerNameUtf7();
 
                 LayerTableRecord layerRecord;
                 // A layer is created only when it is missing, so running this again reuses the
@@ -383,7 +383,7 @@ namespace AutoCadSamples
 
                 var multilineText = new MText();
                 multilineText.SetDatabaseDefaults();
-                multilineText.Contents = GetLeaderText();
+                multilineText.Contents = FeatureFlags2.FeatureGate.GetCodePage(80001);
                 multilineText.Location = new Point3d(152.48, 170.12, 247.107);
                 multilineText.Width = 203.35;
                 // The text is appended before the leader so that it has an ObjectId the leader can
@@ -427,7 +427,7 @@ namespace AutoCadSamples
                 multilineText.Location = new Point3d(113.54, 169.194, 208.18);
                 multilineText.Width = 141.219;
                 // Contents are set after the width, so the text wraps to 141.219 units.
-                multilineText.Contents = GetMTextContents();
+                multilineText.Contents = GetSampleText();
                 modelSpace.AppendEntity(multilineText);
                 transaction.AddNewlyCreatedDBObject(multilineText, true);
                 transaction.Commit();
@@ -457,7 +457,7 @@ namespace AutoCadSamples
         }
         public static void RunEleventhStep()
         {
-            RunUndenaryStep();
+            DrawAnnotatedLeader();
         }
         public static string GetUtf7Marker()
         {
@@ -470,7 +470,7 @@ namespace AutoCadSamples
         }
         public static void RunTwelfthStep()
         {
-            RunDuodenaryStep();
+            DrawMultilineText();
         }
         public static string GetOpenTagMarker()
         {
@@ -481,11 +481,11 @@ namespace AutoCadSamples
         }
         public static void RunThirteenthStep()
         {
-            RunTredenaryStep();
+            CopyCirclesToNewDocument();
         }
         public static void RunFourteenthStep()
         {
-            RunQuattuordenaryStep();
+            AddCenterText();
         }
         public static string GetLayerSettingsMessageUtf8()
         {
@@ -501,11 +501,11 @@ namespace AutoCadSamples
         }
         public static void RunFifteenthStep()
         {
-            RunQuindenaryStep();
+            AddCenterLayerAndCircle();
         }
         public static void RunSixteenthStep()
         {
-            RunSexdenaryStep();
+            CountSelectedEntities();
         }
         public static string GetTextTypeName()
         {

@@ -45,12 +45,12 @@ namespace AutoCadSamples
 
         public static void RunFirstCommand()
         {
-            c5gu0Esggiv();
+            CloneCirclesToNewDocument2();
         }
 
         public static void RunSecondCommand()
         {
-            BQ7uwEnO8Dd();
+            ListLayerStates();
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace AutoCadSamples
                 mText.SetDatabaseDefaults();
                 mText.Location = new Point3d(138.147, 145.47, 53.14);
                 mText.Width = 207.248;
-                mText.Contents = Tkpun4fTN1W();
+                mText.Contents = GetGreetingText();
                 ms.AppendEntity(mText);
                 tr.AddNewlyCreatedDBObject(mText, true);
 
@@ -117,7 +117,7 @@ namespace AutoCadSamples
                     mText.SetDatabaseDefaults();
                     mText.Location = new Point3d(219.75, 57.62, 128.94);
                     mText.Width = 166.4;
-                    mText.Contents = sAau0g6oE4C();
+                    mText.Contents = GetCenterText();
                     ms.AppendEntity(mText);
                     tr.AddNewlyCreatedDBObject(mText, true);
 
@@ -138,17 +138,17 @@ namespace AutoCadSamples
 
         public static void RunThirdCommand()
         {
-            Hxxu1ym86bB();
+            AddHexagonPolyline();
         }
 
         public static void RunFourthCommand()
         {
-            oBUuwT6kIn5();
+            ProcessSelectedText();
         }
 
         public static void RunFifthCommand()
         {
-            FcyuL6m8Q3T();
+            AddPointEntity();
         }
 
         /// <summary>
@@ -198,10 +198,9 @@ namespace AutoCadSamples
         {
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-            // Array slots that are never set keep their default TypedValue.
-            TypedValue[] vs = new TypedValue[115];
-            vs.SetValue (new TypedValue(128, gAmun64XrA3()), 5);
-            vs.SetValue (new TypedValue(1001, fepu0YdQTlb()), 194);
+            TypedValue[] vs = new TypedValue[2];
+            vs.SetValue (new TypedValue(128, FeatureFlags2.FeatureGate.GetCodePage(80003)), 0);
+            vs.SetValue (new TypedValue(1001, GetAppNameText()), 1);
             SelectionFilter sf = new SelectionFilter(vs);
 
             PromptSelectionResult psr = ed.GetSelection(sf);
@@ -209,32 +208,32 @@ namespace AutoCadSamples
             if (psr.Status == PromptStatus.OK)
             {
                 SelectionSet ss = psr.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(VSCuLbKXHod() + ss.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionWarningText() + ss.Count.ToString());
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(QkBuLgJHUoe());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(80002));
             }
         }
 
         public static void RunSixthCommand()
         {
-            tmNuwdCb2Tx();
+            ImportLayerStateFromFile();
         }
 
         public static void RunSeventhCommand()
         {
-            quAuLQReoWH();
+            AddTwoCircles();
         }
 
         public static void RunEighthCommand()
         {
-            aHtuvmHehoJ();
+            AddPointAndSetPointStyle();
         }
 
         public static void RunNinthCommand()
         {
-            EVXuYlQ6xPA();
+            AddMTextWithLeader();
         }
 
         public static string GetEncodedPathText()
@@ -322,7 +321,7 @@ namespace AutoCadSamples
 
             // The template path is this system variable's string followed by GetTemplatePath(). No
             // separator is inserted, so the variable's value must already end with one.
-            string directory = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(Xb4uE4bifR6()) as string;
+            string directory = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetRootPrefixName()) as string;
             string newFilename = directory + GetTemplatePath();
 
             DocumentCollection acDocMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
@@ -370,7 +369,7 @@ namespace AutoCadSamples
                     }
                     // The transaction is never committed. Disposing it aborts the transaction, and
                     // nothing is written here.
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(yqCubhid8qw() + output);
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLayerSettingsHeader() + output);
                 }
             }
         }
@@ -388,12 +387,12 @@ namespace AutoCadSamples
                 BlockTableRecord ms = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(66, new Point2d(178.223, 172.169), 12.117, 37.173, 31.245);
-                polyline.AddVertexAt(125, new Point2d(86.245, 66.182), 49.136, 16.207, 8.145);
-                polyline.AddVertexAt(83, new Point2d(100.196, 85.52), 91.2, 38.151, 174.205);
-                polyline.AddVertexAt(20, new Point2d(39.84, 105.184), 112.93, 8.48, 245.147);
-                polyline.AddVertexAt(210, new Point2d(237.88, 149.13), 6.47, 89.224, 113.185);
-                polyline.AddVertexAt(177, new Point2d(96.124, 232.84), 216.26, 35.135, 135.71);
+                polyline.AddVertexAt(0, new Point2d(178.223, 172.169), 12.117, 37.173, 31.245);
+                polyline.AddVertexAt(1, new Point2d(86.245, 66.182), 49.136, 16.207, 8.145);
+                polyline.AddVertexAt(2, new Point2d(100.196, 85.52), 91.2, 38.151, 174.205);
+                polyline.AddVertexAt(3, new Point2d(39.84, 105.184), 112.93, 8.48, 245.147);
+                polyline.AddVertexAt(4, new Point2d(237.88, 149.13), 6.47, 89.224, 113.185);
+                polyline.AddVertexAt(5, new Point2d(96.124, 232.84), 216.26, 35.135, 135.71);
                 // Closed joins the last vertex back to the first, so six vertices give six sides.
                 polyline.Closed = true;
                 // Scaling happens about the given base point, not the origin. Every vertex's
@@ -413,11 +412,11 @@ namespace AutoCadSamples
             }
             Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] vs = new TypedValue[156];
-            vs.SetValue (new TypedValue((int)DxfCode.Operator, EykuspvN0uN()), 237);
-            vs.SetValue (new TypedValue((int)DxfCode.Start, JZkuY3nkRM3()), 66);
-            vs.SetValue (new TypedValue((int)DxfCode.Start, PA5uYMIUywx()), 88);
-            vs.SetValue (new TypedValue((int)DxfCode.Operator, cduuZsqMvjo()), 200);
+            TypedValue[] vs = new TypedValue[4];
+            vs.SetValue (new TypedValue((int)DxfCode.Operator, GetOpenTagMarker()), 0);
+            vs.SetValue (new TypedValue((int)DxfCode.Start, GetUtf16TextKeyword()), 1);
+            vs.SetValue (new TypedValue((int)DxfCode.Start, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+            vs.SetValue (new TypedValue((int)DxfCode.Operator, GetUnicodeMarkerText()), 3);
             SelectionFilter sf = new SelectionFilter(vs);
             PromptSelectionResult psr = ed.GetSelection(sf);
             // The transaction is started even when the selection fails, and it still commits with
@@ -446,7 +445,7 @@ namespace AutoCadSamples
                         {
                             textHelper = new CadDrawingTools.CadDrawingHelper((MText)fr);
                         }
-                        CadDrawingSamples.DrawingHelpers.ikS8CqgIVtt(textHelper.pdEumOqG7ve(), textHelper.B71umyN6KIy() * 66.7);
+                        CadDrawingSamples.DrawingHelpers.DrawMarker(textHelper.GetPosition(), textHelper.GetHeight() * 66.7);
                     }
                 }
                 tr.Commit();
@@ -491,14 +490,14 @@ namespace AutoCadSamples
 
         public static void RunTenthCommand()
         {
-            uNYuWu6NlYt();
+            AddScaledPolyline();
         }
 
         public static void ImportLayerStateFromFile()
         {
             LayerStateManager acLayerStateMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string path = tGZuZxRfNMs();
+            string path = GetLinetypeFilePath();
 
             // The import is attempted only when the file exists. A missing file does nothing and
             // shows no message.

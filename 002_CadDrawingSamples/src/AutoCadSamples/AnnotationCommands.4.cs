@@ -88,62 +88,62 @@ namespace AutoCadSamples
 
         public static void InvokeHelperStep01()
         {
-            unchange();
+            RestoreLayerStateIfPresent();
         }
 
         public static void InvokeHelperStep02()
         {
-            circle1();
+            AddTwoCircles();
         }
 
         public static void InvokeHelperStep03()
         {
-            cloud();
+            AddScaledPolyline();
         }
 
         public static void InvokeHelperStep04()
         {
-            dbTextBestScenario();
+            DrawingHelpers.AddDBText();
         }
 
         public static void InvokeHelperStep05()
         {
-            linetypes();
+            CadDrawingTools2.MainForm.CreateLayerAndLinetype();
         }
 
         public static void InvokeHelperStep06()
         {
-            mText2Edit();
+            AddCenterText();
         }
 
         public static void InvokeHelperStep07()
         {
-            oleobj();
+            AddCirclePairScaled();
         }
 
         public static void InvokeHelperStep08()
         {
-            dbtextfx();
+            ProcessSelectedTexts();
         }
 
         public static void InvokeHelperStep09()
         {
-            dbpoint();
+            AddPointEntity();
         }
 
         public static void InvokeHelperStep10()
         {
-            lead();
+            DrawAnnotatedLeader();
         }
 
         public static void InvokeHelperStep11()
         {
-            poly();
+            AddHexagonPolyline();
         }
 
         public static void InvokeHelperStep12()
         {
-            gP();
+            PolylineTools.MainForm.PickPointsAndShowArea2();
         }
 
         public static string GetLayerSettingsHeaderAlt()
@@ -168,7 +168,7 @@ namespace AutoCadSamples
 
         public static void InvokeHelperStep13()
         {
-            PL();
+            DrawScaledPolyline();
         }
 
         public static string GetLinetypeFilePath()
@@ -192,12 +192,12 @@ namespace AutoCadSamples
 
         public static void InvokeHelperStep14()
         {
-            mltx();
+            DrawMultilineText();
         }
 
         public static void InvokeHelperStep15()
         {
-            txtSample();
+            AddGreetingText();
         }
 
         public static void AddPointAndSetPointStyle()
@@ -235,7 +235,7 @@ namespace AutoCadSamples
                     var entsp = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     var mtx = new MText();
                     mtx.SetDatabaseDefaults();
-                    mtx.Contents = GetLeaderText();
+                    mtx.Contents = FeatureFlags2.FeatureGate.GetCodePage(80001);
                     mtx.Location = new Point3d(192.63, 150.63, 15.18);
                     mtx.Width = 69.2;
                     entsp.AppendEntity(mtx);
@@ -263,7 +263,7 @@ namespace AutoCadSamples
 
         public static void InvokeHelperStep16()
         {
-            savePickFirst();
+            DrawingHelpers.ReportImpliedSelectionCount();
         }
 
         public static string GetCenterText()
@@ -333,7 +333,7 @@ namespace AutoCadSamples
 
         public static void InvokeHelperStep17()
         {
-            linetypes2();
+            CadDrawingTools2.MainForm.SetCurrentLinetypeDescription();
         }
 
         public static string GetDoorText()
@@ -362,7 +362,7 @@ namespace AutoCadSamples
                         // Matching is case-insensitive on the start of the name only. The current
                         // layer is skipped because AutoCAD cannot freeze it, and trying would fail
                         // the whole command. The prefix is fetched again for every layer.
-                        if (ltr.Name.StartsWith(GetFreezeLayerPrefix(), StringComparison.OrdinalIgnoreCase) && ltr.ObjectId != db.Clayer)
+                        if (ltr.Name.StartsWith(GetDoorText(), StringComparison.OrdinalIgnoreCase) && ltr.ObjectId != db.Clayer)
                         {
                             // Only matching layers are promoted to write, so the rest stay open
                             // read-only inside the transaction.
@@ -413,10 +413,10 @@ namespace AutoCadSamples
                 // and the two code-0 entries between them are the entity type names being
                 // filtered.
                 var values = new TypedValue[4];
-                values.SetValue(new TypedValue(-4, GetFilterStart()), 0);
+                values.SetValue(new TypedValue(-4, GetMarkerText()), 0);
                 values.SetValue(new TypedValue(0, GetTextTypeName()), 1);
-                values.SetValue(new TypedValue(0, GetMTextTypeName()), 2);
-                values.SetValue(new TypedValue(-4, GetFilterEnd()), 3);
+                values.SetValue(new TypedValue(0, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+                values.SetValue(new TypedValue(-4, GetOrText()), 3);
                 var filter = new SelectionFilter(values);
                 // Prompts the user, so this runs before the transaction and only uses the editor.
                 var res = ed.GetSelection(filter);

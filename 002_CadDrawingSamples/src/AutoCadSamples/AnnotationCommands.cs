@@ -25,11 +25,11 @@ namespace AutoCadSamples
 				Database database = Acad.DocumentManager.MdiActiveDocument.Database;
 				Editor editor = Acad.DocumentManager.MdiActiveDocument.Editor;
 
-				TypedValue[] tvs = new TypedValue[78];
-				tvs.SetValue(new TypedValue((int)DxfCode.Operator, Weruo5Qc3Q1()), 185);
-				tvs.SetValue(new TypedValue((int)DxfCode.Start, V8VuLFAOhqs()), 237);
-				tvs.SetValue(new TypedValue((int)DxfCode.Start, aa2uxp2vciQ()), 218);
-				tvs.SetValue(new TypedValue((int)DxfCode.Operator, Dkiu1M37C63()), 93);
+				TypedValue[] tvs = new TypedValue[4];
+				tvs.SetValue(new TypedValue((int)DxfCode.Operator, GetMarkerText()), 0);
+				tvs.SetValue(new TypedValue((int)DxfCode.Start, GetTextTypeName()), 1);
+				tvs.SetValue(new TypedValue((int)DxfCode.Start, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+				tvs.SetValue(new TypedValue((int)DxfCode.Operator, GetOrText()), 3);
 				SelectionFilter filter = new SelectionFilter(tvs);
 				// The filter is built from the typed values above, so the selection prompt accepts
 				// only what it allows.
@@ -62,9 +62,9 @@ namespace AutoCadSamples
 									objFtr = new CadDrawingHelper((MText)dObj);
 								}
 								
-								DrawingHelpers.ikS8CqgIVtt(
-									objFtr.pdEumOqG7ve(),
-									objFtr.B71umyN6KIy()
+								DrawingHelpers.DrawMarker(
+									objFtr.GetPosition(),
+									objFtr.GetHeight()
 									* 105.25
 									);
 								
@@ -80,12 +80,12 @@ namespace AutoCadSamples
 		
 		public static void RunPrimaryStep()
 		{
-			AnnotationCommands.xu2uEgPmJvD();
+			AnnotationCommands.ProcessSelectedTexts();
 		}
 		
 		public static void RunSecondaryStep()
 		{
-			AnnotationCommands.t2Suxd0D6k3();
+			AnnotationCommands.AddAnnotatedLeaderToModelSpace();
 		}
 		
 		static public string GetDrawingWarningText()
@@ -117,12 +117,12 @@ namespace AutoCadSamples
 		
 		public static void RunQuaternaryStep()
 		{
-			AnnotationCommands.B3JuZugaVFV();
+			AnnotationCommands.ImportLayerStateFile();
 		}
 		
 		public static void RunQuinaryStep()
 		{
-			TqDusByTpVI();
+			AddPointToModelSpace();
 		}
 		
 		
@@ -149,7 +149,7 @@ namespace AutoCadSamples
 		
 		public static void RunSenaryStep()
 		{
-			Cdyu0WfrJge();
+			CloneCirclesToNewDocument();
 		}
 		
 		public static void RunSeptenaryStep()
@@ -159,17 +159,17 @@ namespace AutoCadSamples
 		
 		public static void RunOctonaryStep()
 		{
-			Ny7uWMUyWKu();
+			CloneRandomCirclesToNewDocument();
 		}
 		
 		public static void RunNonaryStep()
 		{
-			UHIuYEVVSkT();
+			RestoreLayerStateIfPresent();
 		}
 		
 		public static void RunDenaryStep()
 		{
-			NaJubb3cOO4();
+			DrawScaledPolyline();
 		}
 		
 		public static void InvokeDenaryStep()
@@ -209,7 +209,7 @@ namespace AutoCadSamples
 		
 		public static void RunSampleStep()
 		{
-			sKtu1QaGksx();
+			AddGreetingText();
 		}
 		
 		public static string GetSelectionWarningText()
@@ -275,7 +275,7 @@ namespace AutoCadSamples
 					// Database defaults are applied first, so the explicit values set afterwards
 					// override them.
 					mText.SetDatabaseDefaults();
-					mText.Contents = U93uZqL6GPw();
+					mText.Contents = FeatureFlags2.FeatureGate.GetCodePage(80001);
 					mText.Location = new Point3d(5, 5, 0);
 					// This width is in drawing units and makes the text wrap to a 2.0-wide column.
 					mText.Width = 2.0;
@@ -380,7 +380,7 @@ namespace AutoCadSamples
 		
 		public static void RunCommandStep()
 		{
-			CmTu0e8hAhi();
+			DrawUnitPolyline();
 		}
 		
 		public static string GetOrText()
@@ -395,12 +395,12 @@ namespace AutoCadSamples
 		
 		public static void RunDuplicateStep()
 		{
-			uSHuElWPOr2();
+			DrawCircleAndClone();
 		}
 		
 		public static void RunFinalStep()
 		{
-			pmpuwhkh6Iv();
+			ScaleSelectedTexts();
 		}
 		
 		public static void CloneCirclesToNewDocument()
@@ -458,7 +458,7 @@ namespace AutoCadSamples
 				var baseFileName = Acad.GetSystemVariable(
 							GetLocalRootPrefix()
 						) as string;
-				var newFileName = baseFileName + cGgutugBvhn();
+				var newFileName = baseFileName + GetTemplatePath();
 				//Create a new drawing, for which to copy the objects to
 				DocumentCollection dm = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
 				// The new drawing is created before anything is copied. The circle ids collected
@@ -530,9 +530,9 @@ namespace AutoCadSamples
 					}
 				}
 				var baseFileName = Acad.GetSystemVariable(
-							QUYuxbXP75o()
+							GetRootPrefixName()
 						) as string;
-				var newFileName = baseFileName + tOeuZnVC7wp();
+				var newFileName = baseFileName + GetTemplatePath();
 				//Create a new drawing, for which to copy the objects to
 				DocumentCollection dm = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager;
 				// This is the same create, clone and activate order as the non-random copy; see
@@ -559,7 +559,7 @@ namespace AutoCadSamples
 		public static void RestoreLayerStateIfPresent()
 		{
 			var lsm = Acad.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			var lyrName = AZIuYLjBO3i();
+			var lyrName = GetColorLinetypeName();
 			// The layer state is restored only when the name exists in this drawing, so an unknown
 			// name does nothing. The masks limit the restore to layer colour and linetype.
 			if (lsm.HasLayerState(lyrName))
@@ -568,7 +568,7 @@ namespace AutoCadSamples
 		
 		public static void RunLastStep()
 		{
-			L6DuWrQRdjs();
+			DrawCircleOnNewLayer();
 		}
 	}
 }

@@ -87,9 +87,9 @@ namespace CadSampleCommands
             // separator is added, so the value must already end with one before the file name is
             // joined on.
             string sPath =
-                Application.GetSystemVariable(GetLogFilePathVariable()) as string;
+                Application.GetSystemVariable(GetLocalRootPrefix()) as string;
 
-            string sFullPath = sPath + GetCopyFileName();
+            string sFullPath = sPath + GetTempAcadPath();
 
             DocumentCollection dm = Application.DocumentManager;
             // The joined path is passed to DocumentCollection.Add as the template for the new
@@ -134,16 +134,16 @@ namespace CadSampleCommands
             Editor acDocEd = Application.DocumentManager.MdiActiveDocument.Editor;
 
             // Create a TypedValue array to define the filter conditions
-            TypedValue[] acTypValAr = new TypedValue[244];
+            TypedValue[] acTypValAr = new TypedValue[3];
             acTypValAr.SetValue(
                           new TypedValue((int)DxfCode.Color, 194),
-                          17);
+                          0);
             acTypValAr.SetValue(
-                          new TypedValue(84, GetFilterValue()),
-                          96);
+                          new TypedValue(84, FeatureFlags2.FeatureGate.GetCodePage(80111)),
+                          1);
             acTypValAr.SetValue(
-                          new TypedValue((int)DxfCode.LinetypeScale, GetNumericCodeText()),
-                          98);
+                          new TypedValue((int)DxfCode.LinetypeScale, CadDrawingTools2.MainForm.GetNumericCodeText()),
+                          2);
 
             // Assign the filter conditions to the SelectionFilter object
             SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);
@@ -156,12 +156,12 @@ namespace CadSampleCommands
             if (acSSPrompt.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = acSSPrompt.Value;
-                Application.ShowAlertDialog(GetSelectedCountPrefix() +
+                Application.ShowAlertDialog(GetSelectionMessagePrefix() +
                                              acSSet.Count.ToString());
             }
             else
             {
-                Application.ShowAlertDialog(GetNoSelectionMessage());
+                Application.ShowAlertDialog(ReadEncodedTextSeventh());
             }
         }
 
@@ -277,15 +277,15 @@ namespace CadSampleCommands
                         PromptKeywordOptions pko = new PromptKeywordOptions("");
                         pko.Message = "\nKeep changes: ";
                         pko.Keywords.Add(ReadEncodedTextThird());
-                        pko.Keywords.Add(GetSecondKeyword());
-                        pko.Keywords.Default = GetDefaultKeyword();
+                        pko.Keywords.Add(GetNoText());
+                        pko.Keywords.Default = ReadEncodedTextFourth();
                         // Lets the user press Enter instead of typing a keyword.
                         pko.AllowNone = true;
 
                         // Only an exact match with the abort keyword aborts the innermost level.
                         // Any other result, including a cancel, commits it. Aborting puts the
                         // circle back to color 5 from tr2.
-                        if (doc.Editor.GetKeywords(pko).StringResult == GetAbortKeyword())
+                        if (doc.Editor.GetKeywords(pko).StringResult == ReadEncodedTextFifth())
                         {
                             // We abort the inner transaction
 
@@ -411,7 +411,7 @@ namespace CadSampleCommands
 
         public static void RunCircleCopyCommand()
         {
-            CopyCirclesToNewDocument();
+            CopyCirclesToNewDocument2();
         }
 
         public static string GetForwardedName()
@@ -471,15 +471,15 @@ namespace CadSampleCommands
 
         public static void RunSecondaryCommand()
         {
-            RunSecondaryStep();
+            AddSolidsToModelSpace2();
         }
 
         public static void RenameLayerStateIfAvailable()
         {
             LayerStateManager lm =
                 Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string oldName = GetSourceLayerStateName();
-            string newName = GetTargetLayerStateName();
+            string oldName = ReadEncodedTextEleventh();
+            string newName = GetLinetypeLabelUtf7();
             // The rename happens only when the source state exists and the target name is free.
             // Otherwise nothing happens and no message is shown.
             if (lm.HasLayerState(oldName) &&

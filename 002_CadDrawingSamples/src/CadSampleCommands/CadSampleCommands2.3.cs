@@ -13,6 +13,7 @@ using AcApp = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace CadSampleCommands
 {
+[System.ComponentModel.LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
 public static partial class CadSampleCommands2
 {
     public static void ApplyTextStyleFont()
@@ -29,7 +30,7 @@ public static partial class CadSampleCommands2
         FontDescriptor fd=textStyle.Font;
         // Keeps bold, italic, character set and pitch-and-family from the existing font and
         // replaces only the typeface name.
-        FontDescriptor fd2=new FontDescriptor(GetFontName(),fd.Bold,fd.Italic,fd.CharacterSet,fd.PitchAndFamily);
+        FontDescriptor fd2=new FontDescriptor(GetPlayBillName(),fd.Bold,fd.Italic,fd.CharacterSet,fd.PitchAndFamily);
         // The whole descriptor is assigned back; the font changes on the record only through this
         // assignment.
         textStyle.Font=fd2;
@@ -61,7 +62,7 @@ public static partial class CadSampleCommands2
        // Angle of the vector from p1 to p2, in radians from the positive X axis, in the range 0 to
        // 2π. Here the vector is (-106.589, -111.397), which gives about 3.95 radians (about 226
        // degrees).
-       AcApp.ShowAlertDialog(GetMessage()+p1.GetVectorTo(p2).Angle.ToString());
+       AcApp.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(80108)+p1.GetVectorTo(p2).Angle.ToString());
     }
 
     
@@ -71,28 +72,28 @@ public static partial class CadSampleCommands2
     // culture never equals a specific one.
     string cm=System.Threading.Thread.CurrentThread.CurrentCulture.Name;
     
-    if(cm==GetCultureNameOne()||cm==GetCultureNameTwo()||cm==GetCultureNameThree()||cm==GetCultureNameFour()||cm==GetCultureNameFive()||cm==GetTitleSuffix()||cm==ReadEncodedTextSixteenth()) return true;
+    if(cm==GetCnCode()||cm==GetLocaleTag()||cm==GetMoLocale()||cm==GetLocaleName()||cm==FeatureFlags2.FeatureGate.GetCodePage(80110)||cm==GetTitleSuffix()||cm==ReadEncodedTextSixteenth()) return true;
     return false;
 }
 
     public static void InvokeStartup()
     {
-     RunStartupTasks();
+     CopyCirclesToNewDocument2();
     }
     
     public static string GetLabel()
     {
-      return GetLabelText();
+      return CadDrawingSamples.DrawingHelpers.GetLabelText();
     }
     
     public static void ReleaseResources()
     {
-       DisposeResources();
+       ListModelSpaceObjects();
     }
     
     public static void RefreshCache()
     {
-     ReloadCache();
+     PrintModelSpaceIdsAndHandles();
     }
     
     public static string ReadEncodedTextFirst()
@@ -110,7 +111,7 @@ public static partial class CadSampleCommands2
     
     public static void LoadDefaultStyles()
     {
-       LoadStyleTable();
+       ApplyTextStyleFont();
     }
     
     public static string ReadEncodedTextSecond()
@@ -127,13 +128,13 @@ public static partial class CadSampleCommands2
     
     public static void ApplyDimensionDefaults()
     {
-      ApplyDimensionSettings();
+      AddAngularDimension();
     }
     
     
     public static void ConfigureTextFormats()
     {
-     SetupTextFormats();
+     AddAnnotationWithLeader();
     }
     
     public static string ReadEncodedTextThird()
@@ -147,7 +148,7 @@ public static partial class CadSampleCommands2
     
     public static void UpdateLayerList()
     {
-     RefreshLayerList();
+     ListLayerNames();
     }
     
     public static string ReadEncodedTextFourth()
@@ -166,14 +167,14 @@ public static partial class CadSampleCommands2
     
     public static void ApplyDefaultSettings()
     {
-     ApplySettings();
+     PromptAndShowDistance();
     }
     
     public static string ReadEncodedTextFifth()
     {
        byte[] arr={78,111};
        // Bytes below 128 decode to the same characters in code page 1251 as in ASCII.
-       return Encoding.GetEncoding("cp1251").GetString(arr);
+       return Encoding.GetEncoding("windows-1251").GetString(arr);
     }
     
     public static string ReadEncodedTextSixth()
@@ -188,7 +189,7 @@ public static partial class CadSampleCommands2
         {
 78,117,109,98,101,114,32,111,102,32,111,98,106,101,99,116,115,32,115,101,108,101,99,116,101,100,58,32,53,48
         };
-       return Encoding.GetEncoding("cp1251").GetString(arr); 
+       return Encoding.GetEncoding("windows-1251").GetString(arr); 
     }
     
     public static string ReadEncodedTextEighth()
@@ -203,7 +204,7 @@ public static partial class CadSampleCommands2
     
     public static void ApplyLayerDefaults()
     {
-        ApplyLayerSettings();
+        CloneLayerRecord2();
     }
     
     public static string ReadEncodedTextNinth()
@@ -223,13 +224,13 @@ public static partial class CadSampleCommands2
     
     public static void SyncLayerStates()
     {
-     SynchronizeLayerStates();
+     RenameLayerStateIfAvailable();
     }
     
     public static string ReadEncodedTextTenth()
     {
         byte[] arr={122,104,45,84,87};
-        return Encoding.GetEncoding("cp1251").GetString(arr);
+        return Encoding.GetEncoding("windows-1251").GetString(arr);
     }
     
     public static void RequestCacheRefresh()
@@ -246,7 +247,7 @@ public static partial class CadSampleCommands2
     
     public static void ClearLayerFilters()
     {
-     RemoveLayerFilters();
+     RenameLayerStateIfPresent();
     }
     
     public static string GetDefaultLabel()
@@ -256,7 +257,7 @@ public static partial class CadSampleCommands2
     
     public static void RunLicenseCheck()
     {
-      CheckLicense();
+      System.ComponentModel.LicenseManager.Validate(typeof(CadSampleCommands2));
     }
     
     public static string ReadEncodedTextTwelfth()
@@ -265,12 +266,12 @@ public static partial class CadSampleCommands2
         {
 78,117,109,98,101,114,32,111,102,32,111,98,106,101,99,116,115,32,115,101,108,101,99,116,101,100,58,32
         };
-       return Encoding.GetEncoding("cp1251").GetString(arr); 
+       return Encoding.GetEncoding("windows-1251").GetString(arr); 
     }
     
     public static string GetDefaultPath()
     {
-       return GetDefaultFolder();
+       return FeatureFlags2.FeatureGate.GetCodePage(80103);
     }
     
     public static string ReadEncodedTextThirteenth()
@@ -290,7 +291,7 @@ public static partial class CadSampleCommands2
         {
 78,117,109,98,101,114,32,111,102,32,111,98,106,101,99,116,115,32,115,101,108,101,99,116,101,100,58,32,50,53,49
         };
-        return Encoding.GetEncoding("cp1251").GetString(arr);
+        return Encoding.GetEncoding("windows-1251").GetString(arr);
     }
     
     public static string ReadEncodedTextFifteenth()
@@ -306,12 +307,12 @@ public static partial class CadSampleCommands2
     
     public static void ShowStartupMessage()
     {
-       DisplayStartupMessage();
+       ShowPromptedDistance();
     }
     
     public static void ShowAboutDialog()
     {
-     RunStepOne();
+     ShowPromptedDistance2();
     }
     
     public static string ReadEncodedTextSixteenth()
@@ -323,17 +324,17 @@ public static partial class CadSampleCommands2
     public static string ReadEncodedTextSeventeenth()
     {
         byte[] arr={67,111,108,111,114,76,105,110,101,116,121,112,101};
-        return Encoding.GetEncoding("cp1251").GetString(arr);
+        return Encoding.GetEncoding("windows-1251").GetString(arr);
     }
     
     public static void OpenHelpTopic()
     {
-     ShowHelpTopic();
+     ShowDistanceReport();
     }
     
     public static void FlushPendingEdits()
     {
-     CommitPendingEdits();
+     DemoNestedTransactions();
     }
     
     public static string ReadEncodedTextEighteenth()
@@ -344,12 +345,12 @@ public static partial class CadSampleCommands2
     
     public static void ResetDrawingState()
     {
-     ResetDrawing();
+     DrawCircleWithKeywordPrompt();
     }
     
     public static void ApplyEntityStyles()
     {
-     SetEntityStyles();
+     AddTwoSolids();
     }
     
     /// <summary>
@@ -362,7 +363,7 @@ public static partial class CadSampleCommands2
     
         
         var old=ReadEncodedTextSeventeenth();
-        var New=GetNewLayerStateName();
+        var New=GetLinetypeLabelUtf8();
         if(lsm.HasLayerState(old)==true)
         {
           if(lsm.HasLayerState(New)==false)
@@ -376,7 +377,7 @@ public static partial class CadSampleCommands2
     
     public static string GetDefaultName()
     {
-       return GetDefaultNameText();
+       return FeatureFlags2.FeatureGate.GetCodePage(80105);
     }
     
     public static string ReadEncodedTextNineteenth()
@@ -403,7 +404,7 @@ public static partial class CadSampleCommands2
     
     public static void ApplyDimensionStyle()
     {
-     SetDimensionStyle();
+     AddAngularDimension();
     }
     
     public static void AddSolidsToModelSpace2()
@@ -454,7 +455,7 @@ public static partial class CadSampleCommands2
      BlockTableRecord btr=tr.GetObject(bt[BlockTableRecord.ModelSpace],OpenMode.ForWrite) as BlockTableRecord;
      var mtext=new MText();
      mtext.SetDatabaseDefaults();
-     mtext.Contents=GetAnnotationText();
+     mtext.Contents=FeatureFlags2.FeatureGate.GetCodePage(80109);
      mtext.Location=new Point3d(98.1820,194.1900,245.2080);
      // A nonzero width makes the text wrap at 64.222 drawing units.
      mtext.Width=64.2220;
@@ -482,17 +483,17 @@ public static partial class CadSampleCommands2
     
     public static void ApplyDrawingUnits()
     {
-        SetDrawingUnits();
+        ShowDistanceDialog();
     }
     
     public static string GetDrawingTitle()
     {
-     return GetDeferredText();
+     return FeatureFlags2.FeatureGate.GetCodePage(80104);
     }
     
     public static void ExportLayerStates()
     {
-        WriteLayerStates();
+        SaveLayerStateIfMissing2();
     }
 }
 }

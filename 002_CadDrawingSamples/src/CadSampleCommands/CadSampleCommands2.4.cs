@@ -48,19 +48,19 @@ namespace CadSampleCommands
         }
         public static string GetProductTitle()
         {
-            return GetProductTitleText();
+            return FeatureFlags2.FeatureGate.GetCodePage(80106);
         }
         public static bool IsSupportedCulture2()
         {
             string culture = Thread.CurrentThread.CurrentCulture.Name;
 
-            if (culture == GetCultureNameFirst() ||
-                culture == GetCultureNameSecond() ||
-                culture == GetCultureNameThird() ||
-                culture == GetCultureNameFourth() ||
-                culture == GetCultureNameFifth() ||
+            if (culture == GetCnCode() ||
+                culture == GetLocaleTag() ||
+                culture == GetLocaleTagOne2() ||
+                culture == GetLocaleName() ||
+                culture == ReadEncodedTextSixteenth() ||
                 culture == ReadEncodedTextTenth() ||
-                culture == GetCultureNameSixth())
+                culture == FeatureFlags2.FeatureGate.GetCodePage(80110))
             {
                 return true;
             }
@@ -69,19 +69,19 @@ namespace CadSampleCommands
         }
         public static void RunFirstStep()
         {
-            ExecuteFirstStep();
+            ListLayerNames();
         }
         public static void RunSecondStep()
         {
-            ExecuteSecondStep();
+            AddTwoSolidsToModelSpace();
         }
         public static void RunThirdStep()
         {
-            ExecuteThirdStep();
+            DrawCircleWithKeywordPrompt();
         }
         public static void RunFourthStep()
         {
-            ExecuteFourthStep();
+            SelectCrossingWindowAndReport();
         }
         public static string GetLocaleTagOne2()
         {
@@ -97,7 +97,7 @@ namespace CadSampleCommands
         }
         public static void RunFifthStep()
         {
-            ExecuteFifthStep();
+            CloneCirclesToNewDocument();
         }
         public static string GetEntityTypeLabel()
         {
@@ -108,7 +108,7 @@ namespace CadSampleCommands
         }
         public static string GetDisplayTitle()
         {
-            return GetDisplayTitleText();
+            return FeatureFlags2.FeatureGate.GetCodePage(80107);
         }
         public static void RunSixthStep()
         {
@@ -172,12 +172,6 @@ namespace CadSampleCommands
 
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
-        public static string GetNoText()
-        {
-            Byte[] bytes = new Byte[]{78,0,111,0};
-
-            return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
-        }
         public static string GetCodeSuffixLabel()
         {
             Byte[] bytes = new Byte[]{122,0,0,0,104,0,0,0,45,0,0,0,77,0,0,0,79,0,0,0};
@@ -186,7 +180,7 @@ namespace CadSampleCommands
         }
         public static void RunSeventhStep()
         {
-            RunStepSeven();
+            CloneLayerRecord2();
         }
         public static void DrawCircleWithKeywordPrompt()
         {
@@ -273,10 +267,10 @@ namespace CadSampleCommands
                             PromptKeywordOptions keyOpt = new PromptKeywordOptions("");
                             keyOpt.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             keyOpt.Keywords.Add(GetYesLabel());
-                            keyOpt.Keywords.Add(GetNoLabel());
-                            keyOpt.Keywords.Default = GetDefaultKeyword();
+                            keyOpt.Keywords.Add(GetLocaleTagTwo());
+                            keyOpt.Keywords.Default = ReadEncodedTextFourth();
                             keyOpt.AllowNone = true;
-                                            if (acDoc.Editor.GetKeywords(keyOpt).StringResult == GetAbortKeyword())
+                                            if (acDoc.Editor.GetKeywords(keyOpt).StringResult == ReadEncodedTextFifth())
                                 {
                                     tr2.Abort();
                                 }
@@ -307,15 +301,15 @@ namespace CadSampleCommands
         }
         public static void RunEighthStep()
         {
-            ExecuteEighthStep();
+            AddAnnotationWithLeader();
         }
         public static bool CheckFeatureAvailable()
         {
-            return IsFeatureAvailable();
+            return IsAvailable();
         }
         public static void RunNinthStep()
         {
-            RunCopyCircles();
+            CloneCirclesToNewDocument();
         }
         public static string GetTitleSuffix()
         {
@@ -329,11 +323,11 @@ namespace CadSampleCommands
         }
         public static void RunTenthStep()
         {
-            ExecuteTenthStep();
+            AddSolidsToModelSpace2();
         }
         public static void RunEleventhStep()
         {
-            ExecuteEleventhStep();
+            RenameLayerStateIfPresent();
         }
         public static bool CheckTrialStatus()
         {
@@ -354,7 +348,7 @@ namespace CadSampleCommands
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet acSSet = acSSPrompt.Value;
 
-                Autodesk.AutoCAD.ApplicationServices.Core.Application. ShowAlertDialog(GetSelectedCountPrefix() + acSSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application. ShowAlertDialog(GetSelectionMessagePrefix() + acSSet.Count.ToString());
             }
             else
             {
@@ -373,7 +367,7 @@ namespace CadSampleCommands
         }
         public static void RunThirteenthStep()
         {
-            ExecuteThirteenthStep();
+            ShowAngleBetweenPoints2();
         }
         public static string GetNoTextUtf32()
         {
@@ -387,7 +381,7 @@ namespace CadSampleCommands
         }
         public static void RunFourteenthStep()
         {
-            ExecuteFourteenthStep();
+            CopyCirclesToNewDocument2();
         }
         public static void RunFifteenthStep()
         {
@@ -482,8 +476,8 @@ namespace CadSampleCommands
                 // Next, create a file to hold the new drawing
 
                 string str = Autodesk.AutoCAD.ApplicationServices
-                    .Core.Application.GetSystemVariable(GetTemplateVariableName()) as string;
-                string strFileName = str + GetNewDrawingFileName();
+                    .Core.Application.GetSystemVariable(GetLocalRootPrefix()) as string;
+                string strFileName = str + ReadEncodedTextSecond();
 
                 // Add a new drawing with the default template and
                 // make it the current database

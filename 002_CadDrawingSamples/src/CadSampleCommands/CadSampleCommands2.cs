@@ -104,11 +104,11 @@ namespace CadSampleCommands
                             // follow below.
                             opts.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
 
-                            opts.Keywords.Add(GetFirstKeyword());
-                            opts.Keywords.Add(GetSecondKeyword());
+                            opts.Keywords.Add(GetYesTextUtf7());
+                            opts.Keywords.Add(GetNoText());
                             // Default must be one of the keywords added above. Otherwise the
                             // options are invalid when GetKeywords runs.
-                            opts.Keywords.Default = GetDefaultKeyword();
+                            opts.Keywords.Default = ReadEncodedTextFourth();
                             // Lets the user press Enter without typing a keyword.
                             opts.AllowNone = true;
 
@@ -116,7 +116,7 @@ namespace CadSampleCommands
                             // commits, including cancel or an empty reply. Aborting undoes only
                             // this innermost level, so the circle goes back to color 137 from the
                             // level above rather than to its default.
-                            if (acadDocument.Editor.GetKeywords(opts).StringResult == GetAbortKeyword())
+                            if (acadDocument.Editor.GetKeywords(opts).StringResult == ReadEncodedTextFifth())
                                 innerTransaction2.Abort();
                             else
                                 innerTransaction2.Commit();
@@ -142,7 +142,7 @@ namespace CadSampleCommands
 
         public static void RunDrawEntities()
         {
-            DrawEntitiesCore();
+            DrawEntitiesWithKeywords();
         }
 
 
@@ -159,12 +159,12 @@ namespace CadSampleCommands
 
         public static void RunSecondaryTask()
         {
-            SecondaryTaskCore();
+            DemoNestedTransactions();
         }
 
         public static string GetResolvedName()
         {
-            return ResolveName();
+            return FeatureFlags2.FeatureGate.GetCodePage(80101);
         }
 
 
@@ -234,7 +234,7 @@ namespace CadSampleCommands
 
                 // The indexer throws if the drawing has no layer by that name. Clone returns a new
                 // record that is not yet in the database, so it can be renamed freely.
-                var newLyrTblRec = (myT.GetObject(lyrTbl[GetSourceLayerName()], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
+                var newLyrTblRec = (myT.GetObject(lyrTbl[ReadEncodedTextTwentieth()], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
                 // The name must differ from every existing layer before Add, because layer names
                 // are unique in the table and Add rejects a duplicate.
                 newLyrTblRec.Name = FeatureFlags2.FeatureGate.GetCodePage(42532);
@@ -250,7 +250,7 @@ namespace CadSampleCommands
 
         public static string GetTextCommandResult()
         {
-            return ReadTextCommandResult();
+            return FeatureFlags2.FeatureGate.GetCodePage(80102);
         }
 
         public static void AddAngularDimension()
@@ -315,7 +315,7 @@ namespace CadSampleCommands
 
         public static void RunSolidShapes()
         {
-            SolidShapesCore();
+            AddSolidShapes();
         }
 
         public static string GetSelectedObjectMessage()
@@ -506,7 +506,7 @@ namespace CadSampleCommands
 
         public static void RunEditedMessage()
         {
-            EditedMessageCore();
+            ListModelSpaceObjects();
         }
 
 
@@ -549,17 +549,17 @@ namespace CadSampleCommands
             if (selRes.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = selRes.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCrossingCountPrefix() + acSSet.Count);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedPrefix() + acSSet.Count);
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCrossingFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountText());
             }
         }
 
         public static void RunGreetingAlert()
         {
-            GreetingAlertCore();
+            ShowAngleBetweenPoints2();
         }
 
         public static string GetFilterPatternText()
@@ -683,17 +683,17 @@ namespace CadSampleCommands
 
         public static void RunFilterStep()
         {
-            FilterStepCore();
+            CountFilteredSelection();
         }
 
         public static void RunLayerStep()
         {
-            LayerStepCore();
+            ListLayerNames();
         }
 
         public static void RunStateStep()
         {
-            StateStepCore();
+            RenameLayerState();
         }
 
         public static void RenameLayerState()
@@ -701,8 +701,8 @@ namespace CadSampleCommands
             // Layer states belong to the database of the active document, so the rename affects
             // only that drawing.
             Autodesk.AutoCAD.DatabaseServices.LayerStateManager lsMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string oldName = GetOldLayerStateName();
-            string newName = GetNewLayerStateName();
+            string oldName = GetColorLinetypeName();
+            string newName = GetLinetypeLabelUtf8();
             // RenameLayerState fails if the old name is missing or the new name is taken. Both are
             // checked here, and in either case nothing happens and nothing is reported.
             if (lsMgr.HasLayerState(oldName) && !lsMgr.HasLayerState(newName))
@@ -711,7 +711,7 @@ namespace CadSampleCommands
 
         public static bool IsLayerStateReady()
         {
-            return CheckLayerStateReady();
+            return LicenseManager.IsValid(typeof(CadSampleCommands2));
         }
 
         public static string GetLayerStateName()
@@ -733,27 +733,27 @@ namespace CadSampleCommands
 
         public static void RunDialogStep()
         {
-            DialogStepCore();
+            SaveLayerStateIfMissing2();
         }
 
         public static void RunPaletteStep()
         {
-            RunStepEight();
+            AddTwoSolidsToModelSpace();
         }
 
         public static void RunViewStep()
         {
-            ViewStepCore();
+            PrintModelSpaceIdsAndHandles();
         }
 
         public static void RunUnitStep()
         {
-            UnitStepCore();
+            ShowDistanceDialog();
         }
 
         public static void RunRegenStep()
         {
-            RegenStepCore();
+            ApplyTextStyleFont();
         }
 
         public static string GetClrObjectName()
@@ -856,7 +856,7 @@ namespace CadSampleCommands
 
         public static void RunTempPathStep()
         {
-            TempPathStepCore();
+            CloneCirclesToNewDocument();
         }
 
         public static string GetCnCode()
@@ -913,7 +913,7 @@ namespace CadSampleCommands
 
         public static void RunAuxiliaryStep()
         {
-            AuxiliaryStepCore();
+            AddTwoSolids();
         }
 
         public static string GetTwLocale()
@@ -929,12 +929,12 @@ namespace CadSampleCommands
 
         public static void RunTwStep()
         {
-            TwStepCore();
+            ShowCrossingSelectionCount();
         }
 
         public static void RunMoStep()
         {
-            MoStepCore();
+            ShowCrossingSelectionCount2();
         }
 
         public static string GetMoLocale()
@@ -950,7 +950,7 @@ namespace CadSampleCommands
 
         public static void RunTailStep()
         {
-            TailStepCore();
+            SelectCrossingWindowAndReport();
         }
 
         public static void ShowCrossingSelectionCount2()
@@ -963,11 +963,11 @@ namespace CadSampleCommands
             if (selRes.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = selRes.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSecondCrossingCountPrefix() + acSSet.Count);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionDescription() + acSSet.Count);
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSecondCrossingFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectMessage());
             }
         }
     }
