@@ -34,8 +34,8 @@ public partial class DrawingCommands {
             // record id comes from the database's Textstyle setting, so whichever style is current
             // at call time is the one edited.
             Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord textStyle = transaction.GetObject(database.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
-            textStyle.BigFontFileName = DecodeUtf7Path();
-            textStyle.FileName = GetFontFileName();
+            textStyle.BigFontFileName = MagicTable13.DrawingCommands.DecodeUtf7Path();
+            textStyle.FileName = CadCommands.DrawingCommands.GetFontFilePath();
             // Without Commit the transaction is rolled back when the using block disposes it, and
             // neither font change is kept.
             transaction.Commit();
@@ -50,8 +50,8 @@ public partial class DrawingCommands {
         Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
         using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction()) {
             Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord textStyle = transaction.GetObject(database.Textstyle, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.TextStyleTableRecord;
-            textStyle.BigFontFileName = GetAlternateBigFontFileName();
-            textStyle.FileName = GetAlternateFontFileName();
+            textStyle.BigFontFileName = MagicTable13.DrawingCommands.GetFontFilePath2();
+            textStyle.FileName = CadCommands.DrawingCommands.GetFontFilePath();
             transaction.Commit();
         }
     }
@@ -252,7 +252,7 @@ public partial class DrawingCommands {
     public static void SelectAndReportFirstFilter() {
         Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
         Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[231];
-        values[167] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(86, GetFirstFilterValue());
+        values[167] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(86, GetCircleEntityName2());
         Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
         // GetSelection returns only objects that match the filter. A status other than OK, such as
         // a cancel or an empty pick, takes the else branch.
@@ -260,9 +260,9 @@ public partial class DrawingCommands {
         if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
             // SelectionSet.Count is the number of objects the user picked that passed the filter.
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetFirstCountPrefix() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedPrefix() + selection.Count.ToString());
         } else {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetFirstNoSelectionMessage());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedNotice());
         }
     }
 
@@ -306,7 +306,7 @@ public partial class DrawingCommands {
     }
 
     public static void RunTextCommand() {
-        RunTextCommandCore();
+        CreateTextAndPointsColumn();
     }
 
     /// <summary>
@@ -367,11 +367,11 @@ public partial class DrawingCommands {
     }
 
     public static void RunPrimaryCommand() {
-        RunPrimaryCommandCore();
+        SelectAndReportFirstFilter();
     }
 
     public static void RunSecondaryCommand2() {
-        RunSecondaryCommandCore();
+        SelectAndReportSecondFilter();
     }
 
     public static string GetZoomAllCommand() {
@@ -399,11 +399,11 @@ public partial class DrawingCommands {
     }
 
     public static void RunZoomCommand() {
-        RunGkfCommand();
+        CadDrawingCommands.DrawingCommands.RunGkfCommand();
     }
 
     public static void RunAuxiliaryCommand() {
-        RunAuxiliaryCommandCore();
+        ApplyAlternateTextStyleFonts();
     }
 
     /// <summary>
@@ -413,19 +413,19 @@ public partial class DrawingCommands {
     public static void SelectAndReportSecondFilter() {
         Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
         Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[157];
-        values[70] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(76, DecodeUtf32Text());
+        values[70] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(76, MagicTable13.DrawingCommands.DecodeUtf32Text());
         Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
         Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
         if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + selection.Count.ToString());
         } else {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSecondNoSelectionMessage());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedNoticeB());
         }
     }
 
     public static void RunAlternateCommand() {
-        RunQuattuordecimalAction();
+        CadCommands.DrawingCommands.RunQuattuordecimalAction();
     }
 
     /// <summary>
@@ -443,9 +443,9 @@ public partial class DrawingCommands {
                 // The texts array, the modes array and the modeIndex counter advance together, one
                 // step per text.
                 string[] texts = new string[] {
-                    GetColumnText1(),
-                    GetColumnText2(),
-                    GetColumnText3()
+                    GetLeftJustifyName(),
+                    CadCommands.DrawingCommands.GetCenterText(),
+                    MagicTable13.DrawingCommands.RightLabel()
                 };
                 int[] modes = new int[] {
                     188,
@@ -493,14 +493,14 @@ public partial class DrawingCommands {
                 }
                 // The system variable is set inside the same command, before Commit, so it applies
                 // once the new entities exist.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(GetSystemVariableName(), 250);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(DrawingTools.DrawingCommands.GetPointModeName(), 250);
                 transaction.Commit();
             }
         }
     }
 
     public static void RunDrawingCommand() {
-        RunSixthCommand();
+        MagicTable13.DrawingCommands.RunSixthCommand();
     }
 
     public static string GetLinetypeName() {
@@ -529,11 +529,11 @@ public partial class DrawingCommands {
     }
 
     public static void RunLoadCommand() {
-        RunLoadCommandCore();
+        ImportLayerStateFile2();
     }
 
     public static void RunExportCommand() {
-        RunExportCommandCore();
+        ApplyTextStyleFonts2();
     }
 
     /// <summary>
@@ -541,7 +541,7 @@ public partial class DrawingCommands {
     /// </summary>
     public static void ImportLayerStateFile2() {
         Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-        string path = ScriptPath();
+        string path = MagicTable13.DrawingCommands.ScriptPath();
         // A missing file is skipped silently. Only failures from the import itself reach the user,
         // as an alert.
         if (System.IO.File.Exists(path)) {
@@ -654,7 +654,7 @@ public partial class DrawingCommands {
                     // Closed adds the segment from the last vertex back to the first. For example,
                     // the points (0,0), (10,0), (10,5), (5,8) and (0,5) enclose an area of 65.
                     polyline.Closed = true;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaMessagePrefix() + polyline.Area.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable13.DrawingCommands.AreaPrefix() + polyline.Area.ToString());
                 }
             }
         }
@@ -686,7 +686,7 @@ public partial class DrawingCommands {
     }
 
     public static void RunCleanupCommand() {
-        RunCleanupCommandCore();
+        CadDrawingCommands.DrawingCommands.DeleteNamedView();
     }
 
     public static string GetObjectsSelectedNoticeB() {
@@ -733,7 +733,7 @@ public partial class DrawingCommands {
     }
 
     public static void RunPurgeCommand() {
-        RunPurgeCommandCore();
+        PleoTi06ouGjxHuxGn.DrawingCommands.DeleteNamedLayerState();
     }
 
     public static string GetLeftJustifyName() {
@@ -765,11 +765,11 @@ public partial class DrawingCommands {
     }
 
     public static void RunForwardedCommand() {
-        RunForwardedCommandCore();
+        MagicTable13.DrawingCommands.SendTwoCommands();
     }
 
     public static void RunCloseCommand() {
-        RunCloseCommandCore();
+        DrawPolylineAndShowArea();
     }
 
     public static string GetColorLinetypeLabel() {
@@ -896,14 +896,14 @@ public partial class DrawingCommands {
                     polyline.AddVertexAt(214, points[254], 212.185, 216.12, 5.3);
                     polyline.AddVertexAt(246, points[55], 138.1, 216.211, 55.88);
                     polyline.Closed = true;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaMessagePrefix2() + polyline.Area.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable13.DrawingCommands.AreaPrefix() + polyline.Area.ToString());
                 }
             }
         }
     }
 
     public static void RunRedrawCommand() {
-        RunRedrawCommandCore();
+        DrawPolylineWithVertices();
     }
 
     public static string GetZoomAllCommandText() {

@@ -27,7 +27,7 @@ public static void AddLabeledPointsToModelSpace()
 		Autodesk.AutoCAD.DatabaseServices.BlockTable bt = trans.GetObject(db.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
 		Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 
-		string[] textStrings = new string[] { GetLeftLabel(), va9AVAwY0Bh(), fgxAV5Rk4hA() };
+		string[] textStrings = new string[] { GetLeftLabel(), GetCenterText(), MagicTable13.DrawingCommands.RightLabel() };
 		int[] hJust = new int[] { 236, 154, 160 };
 
 		Autodesk.AutoCAD.Geometry.Point3d tPos = new Autodesk.AutoCAD.Geometry.Point3d(81.165, 14.106, 31.19);
@@ -70,7 +70,7 @@ public static void AddLabeledPointsToModelSpace()
 
 		// System variables are not part of the transaction. This value applies at once and stays
 		// even if the commit below never happens.
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(amiATGthJRN(), 178);
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(DrawingTools.DrawingCommands.GetPointModeName(), 178);
 
 		// If the transaction is disposed without Commit, it aborts, and every entity added above
 		// is dropped.
@@ -79,11 +79,11 @@ public static void AddLabeledPointsToModelSpace()
 }
 public static void RunPrimaryAction2()
 {
-vqaAlh3sa07();
+AddLabeledPointsToModelSpace();
 }
 public static void RunSecondaryAction()
 {
-    Tf1AP2s6wsf();
+    ReportSelectionCounts();
 }
 public static string GetDocumentFolderPath()
 {
@@ -98,7 +98,7 @@ public static string GetDocumentFolderPath()
 }
 public static void RunTertiaryAction()
 {
-cXTAQL3h96K();
+CountFilteredSelection();
 }
 /// <summary>
 /// Reports two counts: first the objects already selected before the command ran, then a set the
@@ -119,14 +119,14 @@ public static void ReportSelectionCounts()
 	if (psr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
 	{
 		selectionSet = psr.Value;
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(TH3AkjcgSnA() + selectionSet.Count.ToString());
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPickfirstSelectionPrefix() + selectionSet.Count.ToString());
 	}
 	else
 	{
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MoKAinZ0pkp());
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPickfirstSelectionPrefixUtf7());
 	}
 
-	ed.SetImpliedSelection(new Autodesk.AutoCAD.DatabaseServices.ObjectId[193]);
+	ed.SetImpliedSelection(new Autodesk.AutoCAD.DatabaseServices.ObjectId[0]);
 	// Prompts the user to select. Cancelling or picking nothing gives a non-OK status and the
 	// fallback message.
 	psr = ed.GetSelection();
@@ -134,11 +134,11 @@ public static void ReportSelectionCounts()
 	if (psr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
 	{
 		selectionSet = psr.Value;
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Lt3ANOffbYb() + selectionSet.Count.ToString());
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + selectionSet.Count.ToString());
 	}
 	else
 	{
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(gNHAQJnmr1H());
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountZeroText());
 	}
 }
 public static string GetCircleEntityName()
@@ -156,11 +156,11 @@ Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(mainForm);
 }
 public static void RunQuaternaryAction()
 {
-RunStartupCommands();
+MagicTable13.DrawingCommands.SendTwoCommands();
 }
 public static void RunQuinaryAction()
 {
-M1OA9c7CscK();
+AddLayerAndCircle();
 }
 public static string GetColorLinetypeKeyword()
 {
@@ -174,19 +174,19 @@ public static string GetColorLinetypeKeyword()
 }
 public static void RunSenaryAction()
 {
-yVQAIohWT2e();
+AddTextEntity();
 }
 public static void RunSeptenaryAction()
 {
-O39AlwAfgEr();
+AddTextAndPointsWithColor();
 }
 public static void RunOctonaryAction()
 {
-DflANgDUNs6();
+ShowAboutDialog();
 }
 public static void RunNonaryAction()
 {
-LkUAlEi0trH();
+AddLabeledPointsToModelSpace();
 }
 /// <summary>
 /// Makes sure the named layer exists, then draws one circle on it, all in one transaction.
@@ -201,7 +201,7 @@ public static void AddLayerAndCircle()
 	using (Autodesk.AutoCAD.DatabaseServices.Transaction trans = db.TransactionManager.StartTransaction())
 	{
 		Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = trans.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false, true) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-		string layerName = RfbAQDhWdxN();
+		string layerName = FeatureFlags2.FeatureGate.GetCodePage(71603);
 		// The layer is created only when missing. Running this again reuses the existing layer and
 		// adds only another circle.
 		if (!layerTable.Has(layerName))
@@ -235,11 +235,11 @@ public static void AddLayerAndCircle()
 }
 public static void RunDenaryAction()
 {
-rjIAls6wtjp();
+ReportSelectionCounts();
 }
 public static void RunUndenaryAction()
 {
-lbHAQj7OdVo();
+CountFilteredSelection();
 }
 public static string GetLeftText()
 {
@@ -263,11 +263,11 @@ public static string GetFontFilePath()
 }
 public static void RunDuodecimalAction()
 {
-KoPAld65mQM();
+AddLayerAndCircle();
 }
 public static void RunTredecimalAction()
 {
-YZKA4DFErYP();
+AddTextEntity();
 }
 /// <summary>
 /// Adds one slanted text entity to model space. It is skipped when feature 12152 is on.
@@ -288,7 +288,7 @@ public static void AddTextEntity()
 		text.SetDatabaseDefaults();
 		text.Position = new Autodesk.AutoCAD.Geometry.Point3d(42.206, 2.6, 8.29);
 		text.Height = 122.82;
-		text.TextString = GetGreetingMessage();
+		text.TextString = DrawingTools.DrawingCommands.GetGreetingMessage();
 		// Oblique is read in radians.
 		text.Oblique = 32.709;
 
@@ -299,7 +299,7 @@ public static void AddTextEntity()
 }
 public static void RunQuattuordecimalAction()
 {
-RunExportCommand();
+global::DrawingCommands.RunExportCommand();
 }
 public static string GetTextEntityName2()
 {
@@ -308,7 +308,7 @@ return System.Text.Encoding.UTF8.GetString(bin);
 }
 public static void RunQuindecimalAction()
 {
-CDpA94Yb6X1();
+AddTextAndPointsWithColor();
 }
 public static string GetViewName2()
 {
@@ -331,7 +331,7 @@ public static void AddTextAndPointsWithColor()
 		Autodesk.AutoCAD.DatabaseServices.BlockTable bt = trans.GetObject(db.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
 		Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 
-		string[] textStrings = new string[] { tgKAiJoqSUB(), B0nA9h8Dy3r(), cisAmfFTSRZ() };
+		string[] textStrings = new string[] { GetLeftLabel(), GetCenterText(), MagicTable13.DrawingCommands.RightLabel() };
 		int[] hJust = new int[] { 71, 158, 71 };
 
 		Autodesk.AutoCAD.Geometry.Point3d tPos = new Autodesk.AutoCAD.Geometry.Point3d(205.233, 30.207, 190.207);
@@ -370,7 +370,7 @@ public static void AddTextAndPointsWithColor()
 			loopCnt++;
 		}
 
-		Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(p8BA9wg5Ilh(), 216);
+		Autodesk.AutoCAD.ApplicationServices.Core.Application.SetSystemVariable(DrawingTools.DrawingCommands.GetPointModeName(), 216);
 
 		trans.Commit();
 	}
@@ -382,15 +382,15 @@ return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52
 }
 public static void RunSexdecimalAction()
 {
-RunPurgeCommand();
+global::DrawingCommands.RunPurgeCommand();
 }
 public static void RunSeptendecimalAction()
 {
-HYdAl55KBB1();
+ShowAboutDialog();
 }
 public static void RunOctodecimalAction()
 {
-LCoApDc2ekI();
+PleoTi06ouGjxHuxGn.DrawingCommands.ImportLayerStateFile();
 }
 public static string GetSelectedCountZeroText()
 {
@@ -403,7 +403,7 @@ public static string GetSelectedCountZeroText()
 }
 public static void RunNovendecimalAction()
 {
-ofwANHc8pnq();
+AddLabeledPointsToModelSpace();
 }
 /// <summary>
 /// Prompts for a selection limited by a single filter entry and shows how many objects passed it.
@@ -411,8 +411,8 @@ ofwANHc8pnq();
 public static void CountFilteredSelection()
 {
 Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-Autodesk.AutoCAD.DatabaseServices.TypedValue[] filList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[155];
-filList.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(240, UCqAT9FYM3r()), 167);
+Autodesk.AutoCAD.DatabaseServices.TypedValue[] filList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+filList.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleEntityName()), 0);
 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filList);
 // Only objects matching the filter can be picked. A non-OK status covers both cancel and an empty
 // result.
@@ -421,11 +421,11 @@ if (psr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
 {
     Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = psr.Value;
     // The count is appended to the text returned just before it, with nothing placed in between.
-    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(OcPATS6LlqP() + selectionSet.Count.ToString());
+    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + selectionSet.Count.ToString());
 }
 else
 {
-Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FR5ANN8otv2());
+Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountZeroText());
 }
 }
 public static string GetLeftLabel()
@@ -471,7 +471,7 @@ public static string GetSelectedCountPrefix()
 }
 public static void RunVigesimalAction()
 {
-AtVA9tUNH5a();
+ReportSelectionCounts();
 }
 public static string GetHelloWorldText()
 {

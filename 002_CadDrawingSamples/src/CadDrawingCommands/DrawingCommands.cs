@@ -82,14 +82,14 @@ namespace CadDrawingCommands {
                         // The area is shown with the default ToString, so the digits follow the
                         // current culture.
                         AcApplication.ShowAlertDialog(
-                                (AreaPrefix() + polyLine.Area.ToString()));
+                                (MagicTable13.DrawingCommands.AreaPrefix() + polyLine.Area.ToString()));
                     }
                 }
             }
         }
         
         public static void RunDeferredPointCapture() {
-            CapturePointsCore();
+            PickPolylinePoints();
         }
         
         /// <summary>
@@ -135,11 +135,11 @@ namespace CadDrawingCommands {
         }
         
         public static void RunWrapCommand() {
-            RunWrapCore();
+            PickSecondPolylinePoints();
         }
         
         public static void RunSecondaryCommand3() {
-            RunSecondaryCore();
+            SelectByTypedFilter();
         }
         
         /// <summary>
@@ -158,7 +158,7 @@ namespace CadDrawingCommands {
         }
         
         public static void RunTertiaryCommand() {
-            RunTertiaryCore();
+            SelectWithFourFilters();
         }
         
         /// <summary>
@@ -186,7 +186,7 @@ namespace CadDrawingCommands {
         }
         
         public static void RunQuaternaryCommand() {
-            RunQuaternaryCore();
+            ReportEmptyImpliedSelection();
         }
         
         /// <summary>
@@ -216,11 +216,11 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetImpliedCountPrefix() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((PleoTi06ouGjxHuxGn.DrawingCommands.GetPickfirstMessagePrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetNoImpliedSelectionMessage());
+                    AcApplication.ShowAlertDialog(MagicTable13.DrawingCommands.PickfirstEmptyMessage());
                 }
                 ObjectId[] ids = new ObjectId[92];
                 // The pickfirst set is replaced before GetSelection, so the following prompt
@@ -232,11 +232,11 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectedCountHeaderWide() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeUnicode() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetNoSelectionMessage());
+                    AcApplication.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
                 }
             }
         }
@@ -246,7 +246,7 @@ namespace CadDrawingCommands {
         }
         
         public static void RunSelectionAlias() {
-            RunSelectionCore();
+            ReportImpliedSelectionCount();
         }
         
         /// <summary>
@@ -256,7 +256,7 @@ namespace CadDrawingCommands {
         public static void SelectByTypedFilter() {
             Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] typeVal = new TypedValue[52];
-            typeVal.SetValue(new TypedValue(220, GetFilterTypeName()), 91);
+            typeVal.SetValue(new TypedValue(220, GetTypeLabelUtf8()), 91);
             // SelectionFilter takes the whole array as its criteria, so every slot in it becomes
             // part of the filter.
             SelectionFilter selFilter = new SelectionFilter(typeVal);
@@ -266,11 +266,11 @@ namespace CadDrawingCommands {
             if ((psr.Status == PromptStatus.OK))
             {
                 SelectionSet acSSet = psr.Value;
-                AcApplication.ShowAlertDialog((GetFilteredCountPrefix() + acSSet.Count.ToString()));
+                AcApplication.ShowAlertDialog((GetSelectedCountNoticeUtf7() + acSSet.Count.ToString()));
             }
             else
             {
-                AcApplication.ShowAlertDialog(GetFilteredNoneMessage());
+                AcApplication.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         
@@ -284,11 +284,11 @@ namespace CadDrawingCommands {
         }
         
         public static void RunGatewayCommand() {
-            RunGatewayCore();
+            ShowModalForm();
         }
         
         public static void RunYCommand() {
-            RunYCore();
+            ReportImpliedSelectionWithBuffer();
         }
         
         /// <summary>
@@ -299,10 +299,10 @@ namespace CadDrawingCommands {
             if (!FeatureFlags2.FeatureGate.IsEnabled(13172)) {
                 Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] typeVal = new TypedValue[153];
-                typeVal.SetValue(new TypedValue(-239, GetFilterOperatorValue()), 46);
-                typeVal.SetValue(new TypedValue(71, GetFilterValueA()), 129);
-                typeVal.SetValue(new TypedValue(55, GetFilterValueB()), 229);
-                typeVal.SetValue(new TypedValue(-227, GetFilterValueC()), 188);
+                typeVal.SetValue(new TypedValue(-239, DrawingTools.DrawingCommands.GetMarkupFragment()), 46);
+                typeVal.SetValue(new TypedValue(71, CadCommands.DrawingCommands.GetTextEntityName2()), 129);
+                typeVal.SetValue(new TypedValue(55, CadCommands.DrawingCommands.GetMTextEntityName()), 229);
+                typeVal.SetValue(new TypedValue(-227, CadCommands.DrawingCommands.GetOrSeparator()), 188);
                 // All four typed values are combined in one filter, so only objects meeting the
                 // whole set are counted.
                 SelectionFilter selFilter = new SelectionFilter(typeVal);
@@ -310,21 +310,21 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetFourFilterCountPrefix() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeA() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetFourFilterNoneMessage());
+                    AcApplication.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
                 }
             }
         }
         
         public static void RunOfnCommand() {
-            RunOfnCore();
+            ShowModalForm();
         }
         
         public static void RunWfvCommand() {
-            RunWfvCore();
+            ReportImpliedSelectionCount();
         }
         
         /// <summary>
@@ -381,11 +381,11 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetPickfirstMessagePrefix() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((PleoTi06ouGjxHuxGn.DrawingCommands.GetPickfirstMessagePrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetPickfirstNoneMessage());
+                    AcApplication.ShowAlertDialog(MagicTable13.DrawingCommands.PickfirstEmptyMessage());
                 }
                 // An empty id array clears the pickfirst set, so the next GetSelection asks the
                 // user to pick from scratch.
@@ -397,11 +397,11 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectionCountPrefixB() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeUtf7() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetSelectionNoneMessageB());
+                    AcApplication.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
                 }
             }
         }
@@ -562,11 +562,11 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetBufferedImpliedPrefix() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((PleoTi06ouGjxHuxGn.DrawingCommands.GetPickfirstMessagePrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetBufferedImpliedNoneMessage());
+                    AcApplication.ShowAlertDialog(MagicTable13.DrawingCommands.PickfirstEmptyMessage());
                 }
                 ObjectId[] ids = new ObjectId[121];
                 // The pickfirst set is replaced with these ids before the user is prompted.
@@ -575,21 +575,21 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetBufferedSelectionPrefix() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeA() + acSSet.Count.ToString()));
                 }
                 else
                 {
-                    AcApplication.ShowAlertDialog(GetBufferedSelectionNoneMessage());
+                    AcApplication.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
                 }
             }
         }
         
         public static void RunE6Command() {
-            RunE6Core();
+            PickPolylinePoints();
         }
         
         public static void RunGkfCommand() {
-            RunCircleAndLineDemo();
+            PleoTi06ouGjxHuxGn.DrawingCommands.RunCircleAndLineDemo();
         }
         
         /// <summary>
@@ -700,11 +700,11 @@ namespace CadDrawingCommands {
                 ViewTable viewTb = ((ViewTable)(trans.GetObject(db.ViewTableId, OpenMode.ForRead)));
                 // The view is looked up under one name, but the record erased below is fetched
                 // under the name from DecodeCodePageLabel. Both must refer to the same view.
-                if (viewTb.Has(GetViewNameToDelete())) {
+                if (viewTb.Has(GetViewNameUtf8())) {
                     // The table is upgraded to write before the record is changed. The record
                     // itself is then opened ForWrite so Erase is allowed.
                     viewTb.UpgradeOpen();
-                    ((ViewTableRecord)(trans.GetObject(viewTb[DecodeCodePageLabel()], OpenMode.ForWrite))).Erase();
+                    ((ViewTableRecord)(trans.GetObject(viewTb[GetViewNameUtf8()], OpenMode.ForWrite))).Erase();
                     // Without Commit the erase is rolled back when the using block disposes the
                     // transaction.
                     trans.Commit();
@@ -822,7 +822,7 @@ namespace CadDrawingCommands {
         }
         
         public static void RunViewCreateCommand() {
-            RunViewCreateCore();
+            DeleteNamedView();
         }
         
         /// <summary>
@@ -889,7 +889,7 @@ namespace CadDrawingCommands {
                         // vertex to the first is included.
                         polyLine.Closed = true;
                         AcApplication.ShowAlertDialog(
-                                (GetSecondAreaPrefix() + polyLine.Area.ToString()));
+                                (MagicTable13.DrawingCommands.AreaPrefix() + polyLine.Area.ToString()));
                     }
                 }
             }
@@ -925,7 +925,7 @@ namespace CadDrawingCommands {
         }
         
         public static void RunLnpCommand() {
-            RunLnpCore();
+            PickSecondPolylinePoints();
         }
         
         /// <summary>

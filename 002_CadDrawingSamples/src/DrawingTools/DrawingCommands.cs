@@ -67,14 +67,14 @@ namespace DrawingTools
 				// Closing adds the segment from the last vertex back to the first. The area is
 				// only meaningful for a closed outline.
 				polyline.Closed = true;
-				Application.ShowAlertDialog(aZ8Ah0kIlNk() + polyline.Area.ToString());
+				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66030) + polyline.Area.ToString());
 				}
 			}
 			}
 		}
 		public static void RunPrimaryAction()
 		{
-			IsjAV6y9aZs();
+			CalculatePolylineArea();
 		}
 		public static string GetUtf32Label()
 		{
@@ -134,7 +134,7 @@ namespace DrawingTools
 		}
 		public static void RunDeferredSetup()
 		{
-			abMAQ4nDwFm();
+			AddGreetingText();
 		}
 		public static void ShowSampleDialog()
 		{
@@ -180,7 +180,7 @@ namespace DrawingTools
 		}
 		public static void RunAuxiliaryRoutine()
 		{
-			uoMAXkGtPip();
+			CountSelectedEntities2();
 		}
 		/// <summary>
 		/// Counts the objects picked under a type filter and reports the count. Any non-OK status,
@@ -190,7 +190,7 @@ namespace DrawingTools
 		{
 			var editor = Application.DocumentManager.MdiActiveDocument.Editor;
 			var filterValues = new TypedValue[112];
-			filterValues.SetValue(new TypedValue(75, IGDAVjhu9aM()), 2);
+			filterValues.SetValue(new TypedValue(75, FeatureFlags2.FeatureGate.GetCodePage(66031)), 2);
 			// Only objects matching the filter can be picked, so the count never includes other
 			// entity types.
 			var filter = new SelectionFilter(filterValues);
@@ -198,14 +198,14 @@ namespace DrawingTools
 			if (selectionResult.Status == PromptStatus.OK)
 			{
 				var selectionSet = selectionResult.Value;
-				Application.ShowAlertDialog(Bv3A9RnoW8w() + selectionSet.Count.ToString());
+				Application.ShowAlertDialog(GetSelectionCountMessage() + selectionSet.Count.ToString());
 			}
 			else
-				Application.ShowAlertDialog(txPAQyq5n0M());
+				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66032));
 		}
 		public static void RunSupportRoutine()
 		{
-			kkAAXFHiW36();
+			AddTextRowsWithPoints();
 		}
 		/// <summary>
 		/// Runs only when flag 12480 is off. Each string gets its own text row, plus a point marker
@@ -222,7 +222,7 @@ namespace DrawingTools
 			{
 				var blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				var modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-				string[] textStrings = { sCGANugfc3P(), TtIAiQiVWba(), dWUA4ANmOWM() };
+				string[] textStrings = { FeatureFlags2.FeatureGate.GetCodePage(66033), FeatureFlags2.FeatureGate.GetCodePage(66034), FeatureFlags2.FeatureGate.GetCodePage(66035) };
 				int[] horizontalModes = { 46, 65, 223 };
 				Point3d textPosition = new Point3d(91.59, 125.188, 163.155);
 				Point3d alignmentPoint = new Point3d(238.232, 250.69, 48.105);
@@ -255,7 +255,7 @@ namespace DrawingTools
 					++i;
 				}
 				// The system variable is set before Commit, while the transaction is still open.
-				Application.SetSystemVariable(WY2ATKxVKvn(), 134);
+				Application.SetSystemVariable(GetPointModeName(), 134);
 				transaction.Commit();
 			}
 			}
@@ -268,8 +268,8 @@ namespace DrawingTools
 				// database.Textstyle is the current text style. Only that style's font files are
 				// changed.
 				var textStyle = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
-				textStyle.BigFontFileName = LHkApoOvF4O();
-				textStyle.FileName = vuqAhaFjgto();
+				textStyle.BigFontFileName = FeatureFlags2.FeatureGate.GetCodePage(66036);
+				textStyle.FileName = FeatureFlags2.FeatureGate.GetCodePage(66037);
 				transaction.Commit();
 			}
 		}
@@ -325,14 +325,14 @@ namespace DrawingTools
 								keywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
 								var options = keywordOptions;
 #pragma warning disable
-								options.Keywords.Add(YesLabel());
-								options.Keywords.Add(mgTApZ0AAat());
-								options.Keywords.Default = fFeApSJVmOd();
+								options.Keywords.Add(FeatureFlags2.FeatureGate.GetCodePage(66038));
+								options.Keywords.Add(FeatureFlags2.FeatureGate.GetCodePage(66039));
+								options.Keywords.Default = FeatureFlags2.FeatureGate.GetCodePage(66039);
 #pragma warning restore
 	// AllowNone lets the user press Enter without typing a keyword.
 	options.AllowNone = true;
 								var keywordResult = document.Editor.GetKeywords(options);
-								if (keywordResult.StringResult == LUlAVB5658d())
+								if (keywordResult.StringResult == FeatureFlags2.FeatureGate.GetCodePage(66038))
 								{
 									// Abort rolls back only the changes made in this innermost
 									// level. The outer levels can still commit.
@@ -370,11 +370,11 @@ namespace DrawingTools
 		}
 		public static void RunSecondaryCommand()
 		{
-			RunPrimaryCommand2();
+			ApplyTextStyleFonts();
 		}
 		public static void RunCleanupRoutine()
 		{
-			vfdAlDbAURU();
+			RunNestedTransactionDemo();
 		}
 		public static string GetGreetingTextUtf16()
 		{
@@ -415,11 +415,11 @@ namespace DrawingTools
 			{
 				var blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				var modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-				string[] labels = { NSQAVR2qs7G(), tolArALsjb7(), GKEAPDRZQSE() };
+				string[] labels = { FeatureFlags2.FeatureGate.GetCodePage(66040), FeatureFlags2.FeatureGate.GetCodePage(66041), FeatureFlags2.FeatureGate.GetCodePage(66042) };
 				int[] horizontalModes = { 134, 103, 194 };
 				Point3d textPosition = new Point3d(210.720, 225.139, 82.226);
 				Point3d alignmentPoint = new Point3d(229.13, 116.121, 175.213);
-				int i = 158;
+				int i = 0;
 				foreach (var label in labels)
 				{
 					var text = new DBText();
@@ -446,7 +446,7 @@ namespace DrawingTools
 				
 				// As in the other row command, the variable is set inside the open transaction,
 				// before Commit.
-				Application.SetSystemVariable(CtAA4kI87GU(), 112);
+				Application.SetSystemVariable(GetPointModeName(), 112);
 				transaction.Commit();
 			}
 			}
@@ -465,7 +465,7 @@ namespace DrawingTools
 		}
 		public static void RunExtraRoutine()
 		{
-			vCLA95i9rQn();
+			AddLabelRowsWithPoints();
 		}
 		public static string GetPointModeName()
 		{

@@ -16,7 +16,6 @@ using Acad = Autodesk.AutoCAD.ApplicationServices.Application;
 
 namespace MagicTable13
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     /// <summary>
     /// Drawing commands and message texts.
     /// </summary>
@@ -54,7 +53,7 @@ namespace MagicTable13
             // null and this line throws.
             var layStMan = Acad.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
             
-            var layerStateName = GetLinetypeName();
+            var layerStateName = global::DrawingCommands.GetLinetypeName();
 
             // Checking first means a missing layer state name leaves the drawing unchanged.
             if (layStMan.HasLayerState(layerStateName))
@@ -145,7 +144,7 @@ namespace MagicTable13
                     // Model space is opened for write because new entities are appended to it. The
                     // block table itself is only read to look up the model space id.
                     var acBlockTableRecord = acgTransaction.GetObject(acBlockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    string[] textStr = new string[3] { FirstLabelText(), SecondLabelText(), ThirdLabelText() };
+                    string[] textStr = new string[3] { LeftLabel(), GetCenterText(), RightLabel() };
                     int[] alin = new int[3] { 212, 16, 144 };
                     Point3d point = new Point3d(123.166, 9.226, 250.68);
                     Point3d pointAlign = new Point3d(6.28, 236.211, 193.225);
@@ -193,7 +192,7 @@ namespace MagicTable13
                     // The system variable is set before Commit, while the transaction is still
                     // open. It is not part of the transaction, though, so an abort would not undo
                     // it.
-                    Acad.SetSystemVariable(SnapVariableName(), 82);
+                    Acad.SetSystemVariable(DecodeUtf8Variable(), 82);
                     acgTransaction.Commit();
                 }
             }
@@ -220,7 +219,7 @@ namespace MagicTable13
         { 
             var acEditor =  Acad.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] filterList = new TypedValue[163];
-            filterList[147] = new TypedValue(179, SelectionFilterValue());
+            filterList[147] = new TypedValue(179, GetTextKeyword());
             var acSelFilter = new SelectionFilter(filterList);
             // The prompt waits for the user. Any status other than OK, such as a cancel, shows the
             // failure message instead of a count.
@@ -231,10 +230,10 @@ namespace MagicTable13
                 var acSelSet = acPromLineR.Value;
                 // The count is appended to the prefix with no separator, so the prefix text
                 // supplies its own trailing space.
-                Acad.ShowAlertDialog(SelectionCountPrefix()+ acSelSet.Count);
+                Acad.ShowAlertDialog(SelectedObjectsPrefix()+ acSelSet.Count);
             }
             else
-                Acad.ShowAlertDialog(SelectionFailedMessage());
+                Acad.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(71601));
         }
 
 
@@ -247,12 +246,12 @@ namespace MagicTable13
             using (Transaction acgTransaction = acDatabase.TransactionManager.StartTransaction())
             {           
                 var acViewTable = acgTransaction.GetObject(acDatabase.ViewTableId, OpenMode.ForRead) as ViewTable;
-                if (acViewTable.Has(ViewNameToCheck()))
+                if (acViewTable.Has(GetViewName()))
                 {
                     // The table is read-only until this call. Upgrading it only after Has succeeds
                     // means a drawing without the view never opens the table for write.
                     acViewTable.UpgradeOpen();
-                    var acViewTableRecord = acgTransaction.GetObject(acViewTable[ViewNameToErase()], OpenMode.ForWrite) as ViewTableRecord;
+                    var acViewTableRecord = acgTransaction.GetObject(acViewTable[GetViewName()], OpenMode.ForWrite) as ViewTableRecord;
                     acViewTableRecord.Erase();
                     // Commit is reached only when the view exists. Otherwise the transaction is
                     // disposed uncommitted, which discards it, and nothing in the database
@@ -292,7 +291,7 @@ namespace MagicTable13
         {
             // This is a thin forwarder, so any document or state checks belong in
             // RunButtonCommand.
-            RunButtonCommand();
+            ShowSettingsDialog();
         } 
 
         /// <summary>
@@ -308,7 +307,7 @@ namespace MagicTable13
         public static void OnSecondButtonClick()
         {
             // This is a thin forwarder to RunSecondButtonCommand.
-            RunSecondButtonCommand();
+            SendTwoCommands();
         }
 
         /// <summary>
@@ -332,7 +331,7 @@ namespace MagicTable13
                 {
                     var acBlockTable = acgTransaction.GetObject(acDatabase.BlockTableId, OpenMode.ForRead) as BlockTable;
                     var acBlockTableRecord = acgTransaction.GetObject(acBlockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    string[] textStr = new string[3] { LeftLabelText(), GetCenterLabelUtf8(), RightLabel() };
+                    string[] textStr = new string[3] { LeftLabel(), GetCenterText(), RightLabel() };
                     int[] alin = new int[3] { 177, 133, 50 };
                     Point3d point = new Point3d(169.169, 104.28, 28.202);
                     Point3d pointAlign = new Point3d(89.82, 19.141, 204.192);
@@ -370,7 +369,7 @@ namespace MagicTable13
                         i++;
                     }
                     // This runs after all three rows are added and before Commit.
-                    Acad.SetSystemVariable(SnapVariableName2(), 170);
+                    Acad.SetSystemVariable(DecodeUtf8Variable(), 170);
                     acgTransaction.Commit();
                 }
             }                                                                   

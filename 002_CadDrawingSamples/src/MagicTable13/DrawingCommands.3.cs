@@ -61,7 +61,7 @@ namespace MagicTable13
 
         public static void RunAddSampleText()
         {
-            RunAddSampleTextCore();
+            AddSampleText();
         }
 
         public static string GetOrMarker()
@@ -95,7 +95,7 @@ namespace MagicTable13
 
         public static void RunTaskF()
         {
-            RunTaskFCore();
+            DrawLabelsInModelSpace();
         }
 
         public static string GetCenterText()
@@ -178,7 +178,7 @@ namespace MagicTable13
 
         public static void RunTaskK7()
         {
-            RunTaskK7Core();
+            RestoreSavedLayers();
         }
 
 
@@ -229,7 +229,7 @@ namespace MagicTable13
                     // A height of 139.7 drawing units makes the text large relative to the first
                     // sample.
                     txt.Height = 139.7;
-                    txt.TextString = GetLargeSampleText();
+                    txt.TextString = GreetingText();
 
                     // Append the text object to the blocktable record
                     cs.AppendEntity(txt);
@@ -266,18 +266,18 @@ namespace MagicTable13
 
         public static void RunCircleCommand2()
         {
-            RunZoomCommand();
+            global::DrawingCommands.RunZoomCommand();
         }
 
         public static void RunTaskB()
         {
-            RunTaskBCore();
+            AddLargeSampleText();
         }
 
 
         public static void RunTaskC()
         {
-            RunTaskCCore();
+            CreatePolylineFromPicks();
         }
 
         public static string GetArcCommandText()
@@ -294,13 +294,13 @@ namespace MagicTable13
 
         public static void RunTaskD()
         {
-            RunTaskDCore();
+            RunLayerStateImport();
         }
 
 
         public static void RunTaskE()
         {
-            RunTaskECore();
+            CountSelectedEntities();
         }
 
 
@@ -320,7 +320,7 @@ namespace MagicTable13
 
         public static void RunTaskJ()
         {
-            RunTaskJCore();
+            DeleteNamedView2();
         }
 
 
@@ -418,7 +418,7 @@ namespace MagicTable13
 
                         // Area is reported in square drawing units, with the message prefix placed
                         // in front of the number.
-                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaMessagePrefix() + pline.Area);
+                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(AreaPrefix() + pline.Area);
 
 
 
@@ -434,7 +434,7 @@ namespace MagicTable13
             var laymess = ldb.LayerStateManager;
 
             // check file exist
-            string LayerFile = GetLayerStateFilePath();
+            string LayerFile = ScriptPath();
             // If the file is missing, the command does nothing and shows no message.
             if (System.IO.File.Exists(LayerFile))
             {
@@ -455,18 +455,18 @@ namespace MagicTable13
 
         public static void RunLayerStateImport2()
         {
-            RunOctodecimalAction();
+            CadCommands.DrawingCommands.RunOctodecimalAction();
         }
 
 
         public static void RunTaskG()
         {
-            RunTaskGCore();
+            DrawSecondLabelSet();
         }
 
         public static void RunTaskH()
         {
-            RunTaskHCore();
+            ShowSelectionCount2();
         }
 
         public static void CountSelectedEntities()
@@ -478,7 +478,7 @@ namespace MagicTable13
 
             // adds a new filter
             var filterList = new[] {
-            new TypedValue((int)DxfCode.Start, GetSelectionFilterType())
+            new TypedValue((int)DxfCode.Start, GetTextKeyword())
             };
 
             // Assign the filter to the selection
@@ -495,12 +495,12 @@ namespace MagicTable13
                 SelectionSet selSet = selRes.Value;
 
                 // Count is the number of entities that passed the type filter.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + selSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + selSet.Count.ToString());
 
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountZeroText());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
     }

@@ -42,7 +42,7 @@ namespace MagicTable13
 				}
 				else
 				{
-					AcApp.ShowAlertDialog(GetSelectionStatusText());
+					AcApp.ShowAlertDialog(DrawingTools.DrawingCommands.GetSelectionStatusText());
 				}
 				ObjectId[] array = new ObjectId[183];
 				// Replaces the implied selection before prompting, so the second count reflects
@@ -52,12 +52,12 @@ namespace MagicTable13
 				if (promptSelectionResult.Status == PromptStatus.OK)
 				{
 					SelectionSet selectionSet2 = promptSelectionResult.Value;
-					AcApp.ShowAlertDialog(GetSelectionTotalText() + selectionSet2.Count.ToString());
+					AcApp.ShowAlertDialog(SelectedObjectsPrefix() + selectionSet2.Count.ToString());
 					// Returning here keeps the failure dialog below from also appearing after a
 					// successful pick.
 					return;
 				}
-				AcApp.ShowAlertDialog(GetSelectedCountText());
+				AcApp.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountText());
 			}
 		}
 
@@ -101,7 +101,7 @@ namespace MagicTable13
 
         public static void InvokeSelectionReport()
         {
-            ReportSelection();
+            ReportSelectionCounts2();
         }
 
 		public static string GetShortLabel()
@@ -123,7 +123,7 @@ namespace MagicTable13
 
         public static void RunDrawingSample()
         {
-            DrawSample();
+            AddSampleText();
         }
 
         public static void DrawCircleAndLine()
@@ -184,14 +184,14 @@ namespace MagicTable13
                             PromptKeywordOptions promptKeywordOptions = new PromptKeywordOptions(FeatureGate.GetCodePage(12948));
                             promptKeywordOptions.Message = FeatureGate.GetCodePage(42260);
                             PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
-                            promptKeywordOptions2.Keywords.Add(GetFirstKeyword());
-                            promptKeywordOptions2.Keywords.Add(GetEncodedWordB());
-                            promptKeywordOptions2.Keywords.Default = GetDefaultKeyword();
+                            promptKeywordOptions2.Keywords.Add(YesLabel());
+                            promptKeywordOptions2.Keywords.Add(CadCommands.DrawingCommands.GetNoText());
+                            promptKeywordOptions2.Keywords.Default = YesLabel();
                             // Enter alone is accepted as an answer instead of re-prompting.
                             promptKeywordOptions2.AllowNone = true;
                             // Only an exact match with the abort keyword rolls back. Any other
                             // result commits, including Enter or a cancelled prompt.
-                            if (document.Editor.GetKeywords(promptKeywordOptions2).StringResult == GetAbortKeyword())
+                            if (document.Editor.GetKeywords(promptKeywordOptions2).StringResult == CadCommands.DrawingCommands.GetNoText())
                             {
                                 transaction3.Abort();
                             }
@@ -287,7 +287,7 @@ namespace MagicTable13
 						// Closing adds the edge from the last vertex back to the first before Area
 						// is read.
 						polyline.Closed = true;
-						AcApp.ShowAlertDialog(GetAreaLabel() + polyline.Area.ToString());
+						AcApp.ShowAlertDialog(AreaPrefix() + polyline.Area.ToString());
 					}
 				}
 			}
@@ -302,9 +302,9 @@ namespace MagicTable13
                 // Each TypedValue pairs a DXF group code with a value. SelectionFilter combines
                 // the entries into the test each picked object must pass.
                 TypedValue[] filter = new TypedValue[84];
-                filter[8] = new TypedValue(-255, GetTagFragment());
+                filter[8] = new TypedValue(-255, DrawingTools.DrawingCommands.GetMarkupFragment());
                 filter[101] = new TypedValue(250, GetTextKeyword());
-                filter[9] = new TypedValue(195, GetFilterValue());
+                filter[9] = new TypedValue(195, CadCommands.DrawingCommands.GetMTextEntityName());
                 filter[118] = new TypedValue(-93, DecodeUtf32Marker());
                 SelectionFilter selectionFilter = new SelectionFilter(filter);
                 // The user can only pick objects that pass the filter, so the count shown is the
@@ -313,22 +313,22 @@ namespace MagicTable13
                 if (selection.Status == PromptStatus.OK)
                 {
                     SelectionSet value = selection.Value;
-                    AcApp.ShowAlertDialog(GetFilteredCountText() + value.Count.ToString());
+                    AcApp.ShowAlertDialog(GetObjectsSelectedMessage() + value.Count.ToString());
                     return;
                 }
                 // Any status other than OK lands here, including a cancel and an empty pick.
-                AcApp.ShowAlertDialog(GetNothingSelectedText());
+                AcApp.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
 
         public static void InvokeFilteredSelection()
         {
-            SelectWithFilter();
+            CountFilteredSelection();
         }
 
         public static void InvokePolylineDemo()
         {
-            RunPolylineDemo();
+            CreatePolylineArea();
         }
 
         public static string GetAbbreviatedLabel()
@@ -402,7 +402,7 @@ namespace MagicTable13
                 // The view table is opened only for reading until a match is known, so a missing
                 // view never opens anything for write.
                 ViewTable viewTable = transaction.GetObject(database.ViewTableId, OpenMode.ForRead) as ViewTable;
-                if (viewTable.Has(GetViewNameUtf8()))
+                if (viewTable.Has(CadDrawingCommands.DrawingCommands.GetViewNameUtf8()))
                 {
                     // Promotes the already-open table to write access within the same transaction,
                     // without opening it a second time.
@@ -444,11 +444,11 @@ namespace MagicTable13
                 if (promptSelectionResult.Status == PromptStatus.OK)
                 {
                     SelectionSet selectionSet = promptSelectionResult.Value;
-                    AcApp.ShowAlertDialog(GetImpliedCountText() + selectionSet.Count.ToString());
+                    AcApp.ShowAlertDialog(PleoTi06ouGjxHuxGn.DrawingCommands.GetPickfirstMessagePrefix() + selectionSet.Count.ToString());
                 }
                 else
                 {
-                    AcApp.ShowAlertDialog(GetAlternateCountMessage());
+                    AcApp.ShowAlertDialog(PleoTi06ouGjxHuxGn.DrawingCommands.GetAlternateCountMessage());
                 }
                 ObjectId[] array = new ObjectId[155];
                 // Resets the implied selection so the following prompt starts from a fresh pick,
@@ -461,7 +461,7 @@ namespace MagicTable13
                     AcApp.ShowAlertDialog(GetSelectedLabel() + selectionSet2.Count.ToString());
                     return;
                 }
-                AcApp.ShowAlertDialog(GetSelectionCountMessage());
+                AcApp.ShowAlertDialog(DrawingTools.DrawingCommands.GetSelectionCountMessage());
             }
         }
 
@@ -508,7 +508,7 @@ namespace MagicTable13
 
         public static void RunObjectSelectionSample()
         {
-            SelectObjects();
+            ReportImpliedAndExplicitSelection();
         }
 
         public static string GetUtf7CountText()
@@ -595,17 +595,17 @@ namespace MagicTable13
 
         public static void RunCircleDrawing()
         {
-            RunCircleCommand();
+            DrawCircleAndLine();
         }
 
         public static void RunViewDeletion()
         {
-            DeleteNamedView();
+            CadDrawingCommands.DrawingCommands.DeleteNamedView();
         }
 
         public static void RunSelectionTest()
         {
-            TestSelection();
+            CountSelectedEntities();
         }
     }
 }

@@ -63,7 +63,7 @@ namespace MagicTable13
                     // Model space is opened ForWrite because entities are appended to it. The
                     // block table itself is only read.
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
-                    String[] labels = { GetLeftText(), GetSecondAlignmentText(), DecodeUtf8Word() };
+                    String[] labels = { CadCommands.DrawingCommands.GetLeftText(), GetCenterText(), DecodeUtf8Word() };
                     Int32[] alignments = { 111, 35, 119 };
                     acge.Point3d textPosition = new acge.Point3d(22.3, 21.222, 205.229);
                     acge.Point3d alignmentPoint = new acge.Point3d(62.3, 219.116, 34.197);
@@ -109,7 +109,7 @@ namespace MagicTable13
                     }
                     // The system variable is set inside the transaction but is not a database
                     // object, so an Abort would not roll it back.
-                    _acad_mxd.SetSystemVariable(GetSystemVariableNameA(), 14);
+                    _acad_mxd.SetSystemVariable(DecodeUtf8Variable(), 14);
                     transaction.Commit();
                 }
             }
@@ -117,12 +117,12 @@ namespace MagicTable13
 
         public static void RunFirstCommand()
         {
-            RunRoutineOne();
+            AddTextAndPointsBatchOne();
         }
 
         public static void RunSecondCommand()
         {
-            RunDeferredPointCapture();
+            CadDrawingCommands.DrawingCommands.RunDeferredPointCapture();
         }
 
         /// <summary>
@@ -132,8 +132,8 @@ namespace MagicTable13
         public static void SendTwoCommands()
         {
             acap.Document document = _acad_mxd.DocumentManager.MdiActiveDocument;
-            document.SendStringToExecute(GetFirstCommandText(), true, false, false);
-            document.SendStringToExecute(GetViewCommandText(), true, false, false);
+            document.SendStringToExecute(GetCircleCommandText(), true, false, false);
+            document.SendStringToExecute(DrawingTools.DrawingCommands.GetViewCommandText(), true, false, false);
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace MagicTable13
                 {
                     acdb.BlockTable blockTable = (acdb.BlockTable)transaction.GetObject(database.BlockTableId, acdb.OpenMode.ForRead);
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
-                    String[] labels = { GetLabelTextA(), GetLabelTextB(), DecodeUtf8Label() };
+                    String[] labels = { LeftLabel(), GetCenterText(), DecodeUtf8Label() };
                     Int32[] alignments = { 143, 250, 92 };
                     acge.Point3d textPosition = new acge.Point3d(231.37, 98.71, 69.233);
                     acge.Point3d alignmentPoint = new acge.Point3d(9.93, 192.228, 224.229);
@@ -198,7 +198,7 @@ namespace MagicTable13
                         alignmentPoint = textPosition;
                         alignmentIndex++;
                     }
-                    _acad_mxd.SetSystemVariable(GetUnicodeLabelA(), 204);
+                    _acad_mxd.SetSystemVariable(CadDrawingCommands.DrawingCommands.GetUnicodeLabelA(), 204);
                     transaction.Commit();
                 }
             }
@@ -256,7 +256,7 @@ namespace MagicTable13
 
         public static void RunFourthCommand()
         {
-            RunRoutineTwo();
+            AddTextAndPointsBatchTwo();
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace MagicTable13
         public static void DeleteLayerState()
         {
             acdb.LayerStateManager layerStateManager = _acad_mxd.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            String layerStateName = GetLayerStateName();
+            String layerStateName = DrawingTools.DrawingCommands.GetColorLinetypeName();
             if (layerStateManager.HasLayerState(layerStateName))
             {
                 layerStateManager.DeleteLayerState(layerStateName);
@@ -285,7 +285,7 @@ namespace MagicTable13
                 using (acdb.Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     acdb.LayerTable layerTable = (acdb.LayerTable)transaction.GetObject(database.LayerTableId, acdb.OpenMode.ForRead);
-                    String layerName = GetCircleLayerName();
+                    String layerName = FeatureFlags2.FeatureGate.GetCodePage(71600);
                     if (!layerTable.Has(layerName))
                     {
                         acdb.LayerTableRecord layer = new acdb.LayerTableRecord();
@@ -316,7 +316,7 @@ namespace MagicTable13
 
         public static void RunFifthCommand()
         {
-            RunRoutineThree();
+            AddTextAndPointsBatchThree();
         }
 
         /// <summary>
@@ -336,12 +336,12 @@ namespace MagicTable13
 
         public static void RunSixthCommand()
         {
-            RunRoutineFour();
+            AddLayerWithCircle();
         }
 
         public static void RunSeventhCommand()
         {
-            RunRoutineFive();
+            DeleteLayerState();
         }
 
         public static String DecodeUtf8Label()
@@ -355,18 +355,18 @@ namespace MagicTable13
         {
             aced.Editor editor = _acad_mxd.DocumentManager.MdiActiveDocument.Editor;
             acdb.TypedValue[] filterValues = new acdb.TypedValue[230];
-            filterValues.SetValue(new acdb.TypedValue(13, GetFilterValue()), 238);
+            filterValues.SetValue(new acdb.TypedValue(13, CadCommands.DrawingCommands.GetMTextEntityName()), 238);
             aced.SelectionFilter filter = new aced.SelectionFilter(filterValues);
             aced.PromptSelectionResult selectionResult = editor.GetSelection(filter);
             // Any status other than OK, such as a cancel, shows the notice instead of a count.
             if (selectionResult.Status == aced.PromptStatus.OK)
             {
                 aced.SelectionSet selection = selectionResult.Value;
-                _acad_mxd.ShowAlertDialog(GetSelectionCountPrefix() + selection.Count.ToString());
+                _acad_mxd.ShowAlertDialog(SelectedObjectsPrefix() + selection.Count.ToString());
             }
             else
             {
-                _acad_mxd.ShowAlertDialog(BuildObjectSelectedNotice());
+                _acad_mxd.ShowAlertDialog(CadDrawingCommands.DrawingCommands.BuildObjectSelectedNotice());
             }
         }
 
@@ -390,7 +390,7 @@ namespace MagicTable13
 
         public static void RunEighthCommand()
         {
-            RunRoutineSix();
+            ShowSelectionCount();
         }
 
         public static String DecodeUtf8Variable()
@@ -409,7 +409,7 @@ namespace MagicTable13
 
         public static void RunNinthCommand()
         {
-            RunRoutineSeven();
+            RunNestedTransactionDemo();
         }
 
         public static String DecodeMessageText()
@@ -480,15 +480,15 @@ namespace MagicTable13
                             document.Editor.Regen();
                             aced.PromptKeywordOptions keywordOptions = new aced.PromptKeywordOptions("");
                             keywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
-                            keywordOptions.Keywords.Add(GetKeywordA());
-                            keywordOptions.Keywords.Add(GetKeywordB());
-                            keywordOptions.Keywords.Default = GetDefaultKeyword();
+                            keywordOptions.Keywords.Add(YesLabel());
+                            keywordOptions.Keywords.Add(CadCommands.DrawingCommands.GetNoText());
+                            keywordOptions.Keywords.Default = YesLabel();
                             // AllowNone lets Enter finish the prompt. That result does not match
                             // the abort keyword, so the inner transaction commits.
                             keywordOptions.AllowNone = true;
                             // Only the abort keyword discards the inner changes. Every other
                             // result keeps them.
-                            if (document.Editor.GetKeywords(keywordOptions).StringResult == GetAbortKeyword())
+                            if (document.Editor.GetKeywords(keywordOptions).StringResult == CadCommands.DrawingCommands.GetNoText())
                             {
                                 innerTransaction.Abort();
                             }
@@ -529,7 +529,7 @@ namespace MagicTable13
 
         public static void RunTenthCommand()
         {
-            RunRoutineEight();
+            SendTwoCommands();
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace MagicTable13
                 {
                     acdb.BlockTable blockTable = (acdb.BlockTable)transaction.GetObject(database.BlockTableId, acdb.OpenMode.ForRead);
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
-                    String[] labels = { GetLabelTextC(), GetLabelTextD(), GetLabelTextE() };
+                    String[] labels = { LeftLabel(), GetCenterText(), RightLabel() };
                     Int32[] alignments = { 5, 105, 162 };
                     acge.Point3d textPosition = new acge.Point3d(75.194, 142.181, 185.238);
                     acge.Point3d alignmentPoint = new acge.Point3d(138.28, 151.11, 102.132);
@@ -575,7 +575,7 @@ namespace MagicTable13
                         alignmentPoint = textPosition;
                         alignmentIndex++;
                     }
-                    _acad_mxd.SetSystemVariable(GetSystemVariableNameB(), 244);
+                    _acad_mxd.SetSystemVariable(DecodeUtf8Variable(), 244);
                     transaction.Commit();
                 }
             }
@@ -583,7 +583,7 @@ namespace MagicTable13
 
         public static void RunEleventhCommand()
         {
-            RunQuaternaryAction();
+            CadCommands.DrawingCommands.RunQuaternaryAction();
         }
 
         /// <summary>
@@ -599,12 +599,12 @@ namespace MagicTable13
 
         public static void RunTwelfthCommand()
         {
-            RunRoutineNine();
+            ReportSelectionCounts2();
         }
 
         public static void RunThirteenthCommand()
         {
-            RunCleanupCommand();
+            global::DrawingCommands.RunCleanupCommand();
         }
     }
 }

@@ -28,7 +28,7 @@ namespace PleoTi06ouGjxHuxGn
 		{
 			Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 			TypedValue[] array = new TypedValue[91];
-			array.SetValue(new TypedValue(125, GetCircleTypeName()), 121);
+			array.SetValue(new TypedValue(125, CadCommands.DrawingCommands.GetCircleEntityName()), 121);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			// Any status other than OK, including a cancel, shows the alternative message instead
@@ -38,11 +38,11 @@ namespace PleoTi06ouGjxHuxGn
 				Autodesk.AutoCAD.EditorInput.SelectionSet value = selection.Value;
 				// The count is appended to the prefix text, for example a selection of 5 objects
 				// gives the prefix followed by "5".
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(st7APrlPWuo() + value.Count);
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage() + value.Count);
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(qSQABzFYLfU());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorText());
 			}
 		}
 
@@ -80,13 +80,13 @@ namespace PleoTi06ouGjxHuxGn
 
 		public static void ExecuteDefaultCommand()
 		{
-			AddSampleText();
+			MagicTable13.DrawingCommands.AddSampleText();
 		}
 
 		public static void DeleteNamedLayerState()
 		{
 			LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string stateName = f0WAe53NAs4();
+			string stateName = DrawingTools.DrawingCommands.GetColorLinetypeName();
 			// A guard against deleting a state that is not there, so a missing name is a no-op.
 			if (layerStateManager.HasLayerState(stateName))
 			{
@@ -164,15 +164,15 @@ namespace PleoTi06ouGjxHuxGn
 						PromptKeywordOptions promptKeywordOptions = new PromptKeywordOptions("");
 						promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
 						PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
-						promptKeywordOptions2.Keywords.Add(OA4ANev33Ms());
-						promptKeywordOptions2.Keywords.Add(GetUtf32Prefix());
-						promptKeywordOptions2.Keywords.Default = tRAAlbtJeSs();
+						promptKeywordOptions2.Keywords.Add(CadDrawingCommands.DrawingCommands.GetYesLabel());
+						promptKeywordOptions2.Keywords.Add(CadDrawingCommands.DrawingCommands.GetUtf32Prefix());
+						promptKeywordOptions2.Keywords.Default = CadDrawingCommands.DrawingCommands.GetYesLabel();
 						// With AllowNone set, pressing Enter alone is accepted rather than
 						// reported as an error.
 						promptKeywordOptions2.AllowNone = true;
 						// Only an exact match with this keyword undoes the innermost change. Any
 						// other result, including the default, commits it.
-						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == aTVAitrrPM7())
+						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == CadDrawingCommands.DrawingCommands.GetUtf32Prefix())
 						{
 							transaction3.Abort();
 						}
@@ -280,13 +280,13 @@ namespace PleoTi06ouGjxHuxGn
 						PromptKeywordOptions promptKeywordOptions = new PromptKeywordOptions("");
 						promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
 						PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
-						promptKeywordOptions2.Keywords.Add(NUhABKBP9Zn());
-						promptKeywordOptions2.Keywords.Add(EVBAPMXA0pM());
-						promptKeywordOptions2.Keywords.Default = zkuA9mlBh7G();
+						promptKeywordOptions2.Keywords.Add(CadDrawingCommands.DrawingCommands.GetYesLabel());
+						promptKeywordOptions2.Keywords.Add(CadCommands.DrawingCommands.GetNoText());
+						promptKeywordOptions2.Keywords.Default = CadDrawingCommands.DrawingCommands.GetYesLabel();
 						promptKeywordOptions2.AllowNone = true;
 						// Only an exact match aborts. Every other answer commits the recolor to
 						// 174.
-						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == VX6A4xZEdWf())
+						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == CadCommands.DrawingCommands.GetNoText())
 						{
 							transaction3.Abort();
 						}
@@ -319,17 +319,17 @@ namespace PleoTi06ouGjxHuxGn
 
 		public static void RunCircleAndLineDemo()
 		{
-			vEUAie5dNrq();
+			CreateCircleWithKeywords();
 		}
 
 		public static void RunSecondaryCommand()
 		{
-			ysaAIs3q95Q();
+			CreateSecondCircleWithKeywords();
 		}
 
 		public static void RunTertiaryCommand()
 		{
-			TfAA433mS75();
+			ShowSelectionCount3();
 		}
 
 		public static string GetSelectedCountMessage()
@@ -352,7 +352,7 @@ namespace PleoTi06ouGjxHuxGn
 		public static void ImportLayerStateFile()
 		{
 			LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string stateName = Lb8Akc41eNY();
+			string stateName = CadCommands.DrawingCommands.GetDocumentFolderPath();
 			// A path that does not exist is skipped silently. Only an import failure is reported.
 			if (File.Exists(stateName))
 			{
@@ -458,7 +458,7 @@ namespace PleoTi06ouGjxHuxGn
 				// The layer table is opened for read and upgraded only when a record must be
 				// added. This keeps the common path read-only.
 				LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-				string text = FhRANaMVUlq();
+				string text = FeatureFlags2.FeatureGate.GetCodePage(71602);
 				// Adding a name that already exists would fail, so an existing layer is reused as
 				// it stands.
 				if (!layerTable.Has(text))
@@ -492,7 +492,7 @@ namespace PleoTi06ouGjxHuxGn
 
 		public static void RunLayerDemoCommand()
 		{
-			aGmArZ2A4T5();
+			CreateLayerAndCircle();
 		}
 
 		public static void RunDefaultCommand()
