@@ -325,7 +325,7 @@ namespace DrawingTools
 								keywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
 								var options = keywordOptions;
 #pragma warning disable
-								options.Keywords.Add(FeatureFlags2.FeatureGate.GetCodePage(66038));
+								options.Keywords.Add(MagicTable13.DrawingCommands.YesLabel());
 								options.Keywords.Add(FeatureFlags2.FeatureGate.GetCodePage(66039));
 								options.Keywords.Default = FeatureFlags2.FeatureGate.GetCodePage(66039);
 #pragma warning restore
@@ -370,7 +370,7 @@ namespace DrawingTools
 		}
 		public static void RunSecondaryCommand()
 		{
-			ApplyTextStyleFonts();
+			MagicTable13.DrawingCommands.RunPrimaryCommand2();
 		}
 		public static void RunCleanupRoutine()
 		{
@@ -416,7 +416,7 @@ namespace DrawingTools
 				var blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				var modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				string[] labels = { FeatureFlags2.FeatureGate.GetCodePage(66040), FeatureFlags2.FeatureGate.GetCodePage(66041), FeatureFlags2.FeatureGate.GetCodePage(66042) };
-				int[] horizontalModes = { 134, 103, 194 };
+				int[] horizontalModes = { 0, 1, 2 };
 				Point3d textPosition = new Point3d(210.720, 225.139, 82.226);
 				Point3d alignmentPoint = new Point3d(229.13, 116.121, 175.213);
 				int i = 0;
