@@ -28,7 +28,7 @@ namespace DrawingSamples
                 // Database defaults are applied first so that the explicit properties set below
                 // override them rather than being overwritten.
                 text.SetDatabaseDefaults();
-                text.Contents = GetGreetingLabel();
+                text.Contents = GetGreeting();
                 text.Location = new Point3d(58.4, 40.63, 171.115);
                 text.Width = 10.1;
                 btr.AppendEntity(text);
@@ -83,7 +83,7 @@ namespace DrawingSamples
             using (Transaction tr = database.TransactionManager.StartTransaction())
             {
                 LayerTable lt = tr.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                String layername = GetCircleLayerName();
+                String layername = GetCenterText();
                 // The layer is created only when missing, because adding a second record with the
                 // same name is rejected.
                 if (!lt.Has(layername))
@@ -121,7 +121,7 @@ namespace DrawingSamples
             using (Transaction tr = database.TransactionManager.StartTransaction())
             {
                 LayerTable lt = tr.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                String layername = GetCenterName();
+                String layername = GetCenterName2();
                 if (!lt.Has(layername))
                 {
                     LayerTableRecord ltr = new LayerTableRecord();
@@ -173,7 +173,7 @@ namespace DrawingSamples
             date1.SetValue(BuildDescriptionKeyText(), this.RegistryKeyName, RegistryValueKind.String);
             date1.SetValue(GetLoadCtrlKeyNameUtf7(), 0x53, RegistryValueKind.DWord);
             date1.SetValue(BuildLayerKeywordText(), value, RegistryValueKind.String);
-            date1.SetValue(GetExtraValueName(), 0xd5, RegistryValueKind.DWord);
+            date1.SetValue(GetProductTitle(), 0xd5, RegistryValueKind.DWord);
             registryKey.Close();
             date.Close();
             //打印出，成功载入的提示。
@@ -228,7 +228,7 @@ namespace DrawingSamples
                     // The current layer is skipped because AutoCAD refuses to freeze it. The
                     // prefix match ignores case, so names differing only in letter case are frozen
                     // too.
-                    if (ltr.Name.StartsWith(GetFreezeLayerPrefix(), StringComparison.OrdinalIgnoreCase) && ltr.ObjectId != database.Clayer)
+                    if (ltr.Name.StartsWith(GetDoorLabel(), StringComparison.OrdinalIgnoreCase) && ltr.ObjectId != database.Clayer)
                     {
                         // Only matching records are opened for write; all other layers stay
                         // read-only.
@@ -270,7 +270,7 @@ namespace DrawingSamples
                 btr.AppendEntity(hatch);
                 tr.AddNewlyCreatedDBObject(hatch, true);
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName4());
+                hatch.SetHatchPattern(HatchPatternType.PreDefined, BuildAnsiText2());
                 hatch.Associative = true;
                 hatch.AppendLoop(HatchLoopTypes.Outermost, ids);
                 Circle circle = new Circle();
@@ -384,7 +384,7 @@ namespace DrawingSamples
         }
         public static void RunFirstSetup()
         {
-            RunPurge();
+            DrawingTools.AutoCadCommands.PurgeUnusedLayers();
         }
         public static void RunBatchTasks()
         {
@@ -457,7 +457,7 @@ namespace DrawingSamples
         public static void SaveLayerStateIfMissing7()
         {
             LayerStateManager lsm = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string lsName = GetLayerTypeName();
+            string lsName = BuildColorLinetypeUnicodeName();
             if (!lsm.HasLayerState(lsName))
             {
                 // Only color and linetype are recorded. Because the state is saved only when the

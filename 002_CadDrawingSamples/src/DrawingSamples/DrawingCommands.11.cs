@@ -36,7 +36,7 @@ RunSecondCadSample();
 }
 
 		public static void InvokeFourthSample() {
-RunProfileRemoval();
+new DrawingCommands().RemoveProfileRegistryKey2();
 }
 
 		public static void InvokeFifthSample() {
@@ -142,7 +142,7 @@ return new System.Text.UTF8Encoding().GetString(inputArr_1);
 }
 
 		public static void InvokeNinthSample() {
-RunRefreshLayers();
+FreezeLayersByPrefix2();
 }
 
 		public static string BuildEncodedTextF() {
@@ -192,13 +192,13 @@ Autodesk.AutoCAD.DatabaseServices.Database dataBase = Autodesk.AutoCAD.Applicati
 using (Autodesk.AutoCAD.DatabaseServices.Transaction trans = dataBase.TransactionManager.StartTransaction())
 {
 LinetypeTable lt = trans.GetObject(dataBase.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-string linetypeName = GetLinetypeName();
+string linetypeName = GetCenterKeyword();
 // LoadLineTypeFile fails if the linetype is already in the table, so it only loads when the name
 // is missing.
 if (!lt.Has(linetypeName)) {
 // The load must happen before Linetype is assigned below, because assigning a name that is not in
 // the linetype table throws.
-dataBase.LoadLineTypeFile(linetypeName, GetLinetypeFileName());
+dataBase.LoadLineTypeFile(linetypeName, GetLinetypeFileName2());
 }
 BlockTable bt = trans.GetObject(dataBase.BlockTableId, OpenMode.ForRead) as BlockTable;
 BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -257,11 +257,11 @@ RunFifthCadSample();
 }
 
 		public static void InvokeEighteenthSample() {
-RunPolylineSample();
+DrawPolyline();
 }
 
 		public static void InvokeNineteenthSample() {
-RunBackup();
+SaveLayerStateIfMissing8();
 }
 	}
 

@@ -112,7 +112,7 @@ namespace DrawingSamples
                     // Width sets where lines wrap. It does not change the text height.
                     mtText.Width = 229.246;
 
-                    mtText.Contents = GetMTextContents();
+                    mtText.Contents = GetMTextSampleContents();
 
                     btr.AppendEntity(mtText);
 
@@ -213,7 +213,7 @@ namespace DrawingSamples
 
         public static void RunSampleTwo()
         {
-            InvokeSampleTwoAction();
+            AddRotatedDimension3();
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace DrawingSamples
 
         public static void RunSampleThree()
         {
-            InvokeSampleThreeAction();
+            DrawCirclesWithCopies2();
         }
 
         public static string GetCodePageText1()
@@ -359,22 +359,22 @@ namespace DrawingSamples
             // the commands are not echoed.
             doc.SendStringToExecute(GetEncodedTextI(), true, false, false);
 
-            doc.SendStringToExecute(GetFollowUpCommandText(), true, false, false);
+            doc.SendStringToExecute(GetZoomAllCommand(), true, false, false);
         }
 
         public static void RunSampleFour()
         {
-            InvokeSampleFourAction();
+            DrawHatchedArc();
         }
 
         public static void RunSampleFive()
         {
-            InvokeSampleFiveAction();
+            AddMTextNote();
         }
 
         public static void RunSampleSix()
         {
-            RunCreateRoutine();
+            DrawClosedPolyline2();
         }
 
         public static void RunSelectCountSample()
@@ -400,7 +400,7 @@ namespace DrawingSamples
 
         public static void RunSampleNine()
         {
-            InvokeSampleNineAction();
+            DrawScaledPolyline5();
         }
 
         public static void RunSampleTen()
@@ -410,7 +410,7 @@ namespace DrawingSamples
 
         public static void RunSampleEleven()
         {
-            RunTextSample();
+            AddTextBlock();
         }
 
         public static void RunSampleTwelve()
@@ -438,7 +438,7 @@ namespace DrawingSamples
 
                 mtext.SetDatabaseDefaults();
 
-                mtext.Contents = GetLeaderText();
+                mtext.Contents = GetGreetingText();
 
                 mtext.Location = new Autodesk.AutoCAD.Geometry.Point3d(186.237, 139.88, 32.14);
 
@@ -499,7 +499,7 @@ namespace DrawingSamples
         {
             Acdbmgd.LayerStateManager layerStateManager = Acmgd.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string layerStateName = GetLayerStateName();
+            string layerStateName = BuildColorLinetypeName();
 
             if (!layerStateManager.HasLayerState(layerStateName))
             {
@@ -512,7 +512,7 @@ namespace DrawingSamples
 
         public static void RunSampleFifteen()
         {
-            InvokeSampleFifteenAction();
+            SaveLayerStateIfMissing6();
         }
 
         public static string GetUtf8Text2()
@@ -619,7 +619,7 @@ namespace DrawingSamples
 
             // Group 1001 matches objects that carry extended data under the given registered
             // application name.
-            aTyp.SetValue(new Acdbmgd.TypedValue(1001, GetRegAppName()), 1);
+            aTyp.SetValue(new Acdbmgd.TypedValue(1001, GetAppName()), 1);
 
             accoremgd.SelectionFilter sf = new accoremgd.SelectionFilter(aTyp);
 
@@ -634,14 +634,14 @@ namespace DrawingSamples
             }
             else
             {
-                Acmgd.Application.ShowAlertDialog(GetSelectionMessageTemplate());
+                Acmgd.Application.ShowAlertDialog(BuildSelectionReport());
             }
         }
 
 
         public static void RunSampleSixteen()
         {
-            TriggerSecondAction();
+            ShowSelectionCount();
         }
 
         public static string GetCodePageText4()

@@ -64,7 +64,7 @@ namespace DrawingSamples
         }
         public void RunDeferredSetup()
         {
-            RunDeferredStep();
+            SendLoadCommands();
         }
         public static void RunHandlerOne()
         {
@@ -300,11 +300,11 @@ namespace DrawingSamples
         }
         public static void RunAuxiliaryStep()
         {
-            RunAuxiliaryAction();
+            AddLeaderWithNote();
         }
         public static void RunFinalizeStep()
         {
-            RunOpenMenu();
+            SendCommandStrings();
         }
         public static void DrawScaledPolyline5()
         {
@@ -339,7 +339,7 @@ namespace DrawingSamples
         }
         public static void RunRefreshStep()
         {
-            RunRefreshAction();
+            DrawMTextWithLeader2();
         }
         public static void RunValidateStep2()
         {
@@ -347,11 +347,11 @@ namespace DrawingSamples
         }
         public void RunInstanceUpdate()
         {
-            RunArcSample();
+            DrawArcAndHatch();
         }
         public static void RunStartupStep2()
         {
-            RunStartupAction();
+            SendStartupCommands();
         }
         public static void AddRotatedDimension3()
         {
@@ -549,8 +549,8 @@ namespace DrawingSamples
             // not run it here. The two strings execute in the order they are queued. The three
             // flags are: activate the document, don't wrap up an inactive one, and don't echo the
             // command.
-            mdiActiveDocument.SendStringToExecute(BuildFirstCommand(), true, false, false);
-            mdiActiveDocument.SendStringToExecute(BuildZoomAllCommand(), true, false, false);
+            mdiActiveDocument.SendStringToExecute(GetCircleCommandScript(), true, false, false);
+            mdiActiveDocument.SendStringToExecute(GetZoomAllCommand(), true, false, false);
         }
         public static void RunCommitStep()
         {
@@ -558,7 +558,7 @@ namespace DrawingSamples
         }
         public static void RunArchiveStep()
         {
-            RelayToFourthAction();
+            DrawCircles();
         }
         public static void RunMaintenanceStep()
         {
@@ -592,15 +592,15 @@ namespace DrawingSamples
         }
         public static void RunTeardownStep()
         {
-            RunDetailSample();
+            DrawLayeredCircle();
         }
         public static void RunConfigureStep()
         {
-            RunConfigureAction();
+            FreezeMatchingLayers3();
         }
         public static void RunSyncStep()
         {
-            RunSyncAction();
+            DrawScaledPolyline2();
         }
         public static void RunBackupStep()
         {
@@ -612,7 +612,7 @@ namespace DrawingSamples
         }
         public static void RunRestoreStep()
         {
-            AddLeaderWithText();
+            AddMTextWithLeader();
         }
         public static void RunLeaderSetup()
         {
@@ -631,7 +631,7 @@ namespace DrawingSamples
                     mText.SetDatabaseDefaults();
                     // The text is created and appended before the leader so that it already has an
                     // ObjectId when it is attached.
-                    mText.Contents = BuildHelloText();
+                    mText.Contents = GetHelloWorldMessage();
                     mText.Location = new Point3d(188.119, 173.101, 183.239);
                     mText.Width = 254.24;
                     blockTableRecord.AppendEntity(mText);

@@ -80,7 +80,7 @@ public static void DrawPolyline ()
 
 public static void InvokePolylineHelper ()
         {
-            RunPolylineHelper();
+            CreatePolylineWithVertices();
         }
 
 /// <summary>
@@ -299,12 +299,12 @@ public static void DrawMTextWithLeader2 ()
 
 public static void InvokeMTextHelper ()
         {
-            RunMTextHelper();
+            DrawTextNote();
         }
 
 public static void InvokeHatchHelper ()
         {
-            RunConfigure();
+            DrawArcHatchSample();
         }
 
 /// <summary>
@@ -312,7 +312,7 @@ public static void InvokeHatchHelper ()
 /// </summary>
 public static void InvokeLeaderHelper ()
         {
-            RunDiagnostics();
+            DrawMTextWithLeader();
         }
 
         public static string GetCircleNameUtf32 ()
@@ -328,7 +328,7 @@ public static void InvokeLeaderHelper ()
 
         public static void InvokeLayerHelper ()
         {
-            RunLayerHelper();
+            CreateLayerAndCircle2();
         }
 
         public static void InvokeLayerSetup ()
@@ -442,13 +442,13 @@ public static string GetUtf7Sample ()
                 // before the parent.
                 applicationsKey.Close();
                 productKey.Close();
-                AcAp.DocumentManager.MdiActiveDocument.Editor.WriteMessage(BuildMessageOne());
+                AcAp.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledNotice());
             }
         }
 
         public static void InvokeRegistryCleanup ()
         {
-            RunRegistryCleanup();
+            new DrawingCommands().UnregisterAppFromRegistry();
         }
 
         public static string GetApplicationsKeyName ()
@@ -514,7 +514,7 @@ public static void DrawScaledPolyline2 ()
 
         public static void InvokeScaledHelper ()
         {
-            RunScaledHelper();
+            AddScaledPolyline3();
         }
 
         public static void InvokeStepOne ()
@@ -524,7 +524,7 @@ public static void DrawScaledPolyline2 ()
 
         public static void InvokeStepTwo ()
         {
-            RunTextStyleSample();
+            DrawingTools.AutoCadCommands.SetTextStyleFonts();
         }
 
 /// <summary>
@@ -591,7 +591,7 @@ public static void DrawArcHatchSample ()
 
                 //设置图案填充边界
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName());
+                hatch.SetHatchPattern(HatchPatternType.PreDefined, BuildAnsiText());
                 hatch.Associative = true;
                 hatch.AppendLoop(HatchLoopTypes.Outermost, ids);
 
@@ -645,7 +645,7 @@ public static void InvokeStepEight ()
 
 public static void InvokeStepNine ()
         {
-            RunRegistration();
+            new DrawingCommands().RegisterAppInRegistry();
         }
     }
 }

@@ -32,7 +32,7 @@ namespace DrawingSamples
 				MT.ShowAlertDialog(GetSelectionCountPrefixUtf7() + value.Count.ToString());
 				return;
 			}
-			MT.ShowAlertDialog(GetNoSelectionMessage());
+			MT.ShowAlertDialog(GetSelectionLimitMessage());
 		}
 		public static void RunStepOne()
 		{
@@ -44,7 +44,7 @@ namespace DrawingSamples
 		}
 		public static void RunStepThree()
 		{
-			RunInsertStep();
+			AddMTextToModelSpace2();
 		}
 		/// <summary>
 		/// Decodes 48 bytes as UTF-32, at four bytes per character, so the result is 12 characters
@@ -183,7 +183,7 @@ namespace DrawingSamples
 				registryKey2.Close();
 				registryKey.Close();
 				// The message is written whether or not a matching subkey was found.
-				MT.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUnitsLabel());
+				MT.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledMessage());
 			}
 		}
 		/// <summary>
@@ -216,7 +216,7 @@ namespace DrawingSamples
 		}
 		public static void RunStepFive()
 		{
-			RunArrowStep();
+			DrawMTextWithLeader2();
 		}
 		public static void RunPolylineCreation()
 		{
@@ -224,15 +224,15 @@ namespace DrawingSamples
 		}
 		public static void RunStepSix()
 		{
-			RunCircleCommand();
+			SendDocumentCommands2();
 		}
 		public static void RunStepSeven()
 		{
-			RunHatchSample2();
+			DrawHatchedArcAndCircle();
 		}
 		public static void RunStepEight()
 		{
-			RunCloudSample();
+			CreateArcHatchAndCircle();
 		}
 		public static void RunStepNine()
 		{
@@ -279,7 +279,7 @@ namespace DrawingSamples
 		public static void SaveCurrentLayerState2()
 		{
 			LayerStateManager layerStateManager = MT.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string @string = BuildClassLabel();
+			string @string = BuildColorLinetypeName();
 			if (!layerStateManager.HasLayerState(@string))
 			{
 				// Only layer colour and linetype are recorded, so other layer properties are not
@@ -315,7 +315,7 @@ namespace DrawingSamples
         }
 		public void RunStepTen()
 		{
-			RunMTextSample();
+			DrawMTextSample();
 		}
 		/// <summary>
 		/// 48 bytes of UTF-32 decode to 12 characters.
@@ -427,7 +427,7 @@ namespace DrawingSamples
 					// The file is read only when the name is missing from the linetype table.
 					if (!linetypeTable.Has(text))
 					{
-						mdiActiveDocument.LoadLineTypeFile(text, GetLinetypeFileNameUtf32());
+						mdiActiveDocument.LoadLineTypeFile(text, GetModuleName());
 					}
 					BlockTable blockTable = tr.GetObject(mdiActiveDocument.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -682,11 +682,11 @@ namespace DrawingSamples
 		}
 		public static void RunStepFifteen()
 		{
-			RunImportStep();
+			DrawingTools.AutoCadCommands.ImportLayerStateFile();
 		}
 		public static void RunStepSixteen()
 		{
-			RunConversionStep();
+			CreateScaledPolyline();
 		}
 		/// <summary>
 		/// Freezes every layer whose name starts with GetTextLabel(), ignoring case, only when gate
@@ -723,7 +723,7 @@ namespace DrawingSamples
 		}
 		public static void RunStepEighteen()
 		{
-			RunAlignedSample();
+			AddRotatedDimensionA();
 		}
 		/// <summary>
 		/// 52 bytes of UTF-32 decode to 13 characters.

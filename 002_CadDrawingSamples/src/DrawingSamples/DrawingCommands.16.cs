@@ -35,7 +35,7 @@ namespace DrawingSamples
         }
         public static void InvokeBlockSample()
         {
-            RunBlockSample();
+            AddLayerCircle();
         }
         public void RegisterApplication()
         {
@@ -55,8 +55,8 @@ namespace DrawingSamples
                 RegistryKey key = acadAppKey.CreateSubKey(RegistryKeyName);
                 key.SetValue(GetEncodedLabel(), RegistryKeyName, RegistryValueKind.String);
                 key.SetValue(GetUtf7Label2(), 194, RegistryValueKind.DWord);
-                key.SetValue(GetLoaderCommandName(), filePath, RegistryValueKind.String);
-                key.SetValue(GetManagedName(), 92, RegistryValueKind.DWord);
+                key.SetValue(GetLoaderName2(), filePath, RegistryValueKind.String);
+                key.SetValue(GetVersionTag(), 92, RegistryValueKind.DWord);
                 // The application key is closed before the product key it was opened from.
                 acadAppKey.Close();
                 productKey.Close();
@@ -120,7 +120,7 @@ namespace DrawingSamples
                 using (Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetCenterPropertyName();
+                    string layerName = GetCenterKey();
                     // Checking Has first avoids adding a second record with the same name. The
                     // table is only upgraded to write when a layer is actually added.
                     if (!lt.Has(layerName))
@@ -154,7 +154,7 @@ namespace DrawingSamples
         }
         public static void RunCircleCommand2()
         {
-            RunCircleSample();
+            CreateCircles();
         }
         static public void CreateLinetypeAndCircle()
         {
@@ -169,7 +169,7 @@ namespace DrawingSamples
                     {
                         // The linetype is loaded only when missing, and it has to be in the table
                         // before the circle below can use it by name.
-                        db.LoadLineTypeFile(ltName, GetLinetypeFileName());
+                        db.LoadLineTypeFile(ltName, GetLinetypeFileName2());
                     }
                     BlockTable bt = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
                     BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -191,8 +191,8 @@ namespace DrawingSamples
             // Strings are queued and run after the current command ends, in the order sent. The
             // arguments activate the document, leave inactive documents alone and do not echo the
             // command.
-            doc.SendStringToExecute(GetFirstCommandText(), true, false, false);
-            doc.SendStringToExecute(GetSecondCommandText(), true, false, false);
+            doc.SendStringToExecute(BuildEncodedTextN(), true, false, false);
+            doc.SendStringToExecute(GetZoomAllCommandUtf32(), true, false, false);
         }
         public static void ExecuteStartupSequence()
         {
@@ -248,7 +248,7 @@ namespace DrawingSamples
         }
         public static void RunCircleAlias()
         {
-            RunGroupStep();
+            AddCirclesAndCopies();
         }
         public static void DrawPolylineCommand()
         {
@@ -306,7 +306,7 @@ namespace DrawingSamples
         }
         public static void InvokeAliasSetup()
         {
-            RunAliasStep();
+            SendStartupCommands5();
         }
         public static void RunTextCommand()
         {
@@ -326,7 +326,7 @@ namespace DrawingSamples
         }
         public void RunRemoveCommand()
         {
-            RunRemoveStep();
+            RemoveRegistryKey();
         }
         public static string BuildSelectionReport()
         {
@@ -353,7 +353,7 @@ namespace DrawingSamples
         }
         public static void RunSaveCommand()
         {
-            RunLicenseCheck();
+            Licensing.LicenseKeyProvider.EnsureLicenseValidated();
         }
         static public void DrawRotatedDimension()
         {
@@ -382,21 +382,12 @@ namespace DrawingSamples
                 }
             }
         }
-        public static string GetZoomAllCommand()
-        {
-            byte[] bytes = null;
-            if (!FeatureFlags2.FeatureGate.IsEnabled(31416))
-            {
-                bytes = new byte[] { 46, 95, 122, 111, 111, 109, 32, 95, 97, 108, 108, 32 };
-            }
-            return Encoding.UTF8.GetString(bytes);
-        }
         public static void SaveLayerStateIfMissing9()
         {
             // The layer state belongs to the active document's database, so each drawing keeps its
             // own states.
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string layerStateName = GetLayerStateName();
+            string layerStateName = BuildColorLinetypeName();
             // An existing state with this name is left untouched; saving happens only the first
             // time.
             if (!layerStateManager.HasLayerState(layerStateName))
@@ -413,7 +404,7 @@ namespace DrawingSamples
                 string productSubKeyName = Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.Current.UserRegistryProductRootKey;
                 RegistryKey productKey = Registry.CurrentUser.OpenSubKey(productSubKeyName);
 
-                RegistryKey acadAppKey = productKey.OpenSubKey(GetApplicationsEncodingName(), true);
+                RegistryKey acadAppKey = productKey.OpenSubKey(GetApplicationsUnicodeText(), true);
                 string filePath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 // This writes the same subkey as RegisterApplication, so whichever runs last sets
                 // any value names the two share.
@@ -425,7 +416,7 @@ namespace DrawingSamples
                 acadAppKey.Close();
                 productKey.Close();
 
-                Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetTableInstalledText());
+                Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(BuildTableInstalledMessage());
             }
         }
         public static string GetCircleCommandScript()

@@ -101,7 +101,7 @@ namespace DrawingSamples
 
 		public static void LoadConfiguration()
 		{
-			RunMigrate();
+			SaveLayerStateIfMissing9();
 		}
 
 		static DrawingCommands()
@@ -115,6 +115,6 @@ namespace DrawingSamples
 		{
 		}
 
-		public string RegistryKeyName = BuildRegistryKeyName();
+		public string RegistryKeyName = GetAppKeyUtf32();
 	}
 }

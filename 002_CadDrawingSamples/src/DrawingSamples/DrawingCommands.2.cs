@@ -34,7 +34,7 @@ namespace DrawingSamples
                 modelTxt.SetDatabaseDefaults();
                 modelTxt.Location = new Point3d(9.186, 156.97, 22.239);
                 modelTxt.Width = 87.24;
-                modelTxt.Contents = GetMTextContents();
+                modelTxt.Contents = GetMTextSampleContents();
                 space.AppendEntity(modelTxt);
                 // The new object must be registered with the transaction after AppendEntity, or it
                 // is not owned by the transaction when it commits.
@@ -44,7 +44,7 @@ namespace DrawingSamples
         }
         public static void RunTriggerSeventhAction()
         {
-            TriggerSeventhAction();
+            AddRadialDimension3();
         }
         public static void RunAddCircles()
         {
@@ -52,7 +52,7 @@ namespace DrawingSamples
         }
         public static void RunShowGreeting()
         {
-            ShowGreeting();
+            AddMTextWithLeader3();
         }
         public static string BuildGreetingText()
         {
@@ -96,7 +96,7 @@ namespace DrawingSamples
         }
         public static void RunLayerSetup()
         {
-            SetupLayers();
+            AddLayeredCircle();
         }
         public static void RunCleanupStep()
         {
@@ -169,14 +169,14 @@ namespace DrawingSamples
             addinKey.SetValue(GetDescriptionValueName(), RegistryKeyName, RegistryValueKind.String);
             // The value 14 is stored as a DWORD. Readers of this entry expect a number, not a
             // string.
-            addinKey.SetValue(GetLayoutLabel(), 14, RegistryValueKind.DWord);
+            addinKey.SetValue(GetLoadCtrlKeyName(), 14, RegistryValueKind.DWord);
             // This stores the path of this assembly on disk, so the entry goes stale if the file
             // is moved.
-            addinKey.SetValue(GetLoaderValueName(), codeBase, RegistryValueKind.String);
-            addinKey.SetValue(GetManagedValueName(), 1, RegistryValueKind.DWord);
+            addinKey.SetValue(GetLoaderName(), codeBase, RegistryValueKind.String);
+            addinKey.SetValue(GetManagedText(), 1, RegistryValueKind.DWord);
             appKey.Close();
             masterKey.Close();
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetRegisteredMessage());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(BuildMagicTableText());
         }
         public static string GetLoadCtrlKeyName()
         {
@@ -199,11 +199,11 @@ namespace DrawingSamples
         }
         public static void RunStartupSetup()
         {
-            RunStartupCommands();
+            SendStartupCommands6();
         }
         public static void RunDrawingSetup()
         {
-            SetupDrawing();
+            DrawClosedPolyline();
         }
         public static string GetApplicationsKeyName3()
         {
@@ -230,7 +230,7 @@ namespace DrawingSamples
         public static void SaveLayerStateIfMissing()
         {
             Autodesk.AutoCAD.DatabaseServices.LayerStateManager lsm = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string states = GetLayerStateName();
+            string states = BuildColorLinetypeName();
             if (!lsm.HasLayerState(states))
             {
                 // Only colour and linetype are captured. ObjectId.Null means no viewport is given.
@@ -246,7 +246,7 @@ namespace DrawingSamples
             // run in the order they are sent, after the current command finishes. The trailing
             // false arguments mean the command is not echoed.
             doc.SendStringToExecute(GetUtf7Sample(), true, false, false);
-            doc.SendStringToExecute(GetFollowUpCommand(), true, false, false);
+            doc.SendStringToExecute(GetZoomAllScript(), true, false, false);
         }
         public static string GetTextLabel()
         {
@@ -352,7 +352,7 @@ namespace DrawingSamples
             {
                 string installedKey = Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.Current.UserRegistryProductRootKey;
                 RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(installedKey);
-                RegistryKey appKey = masterKey.OpenSubKey(GetApplicationsSubKeyName(), true);
+                RegistryKey appKey = masterKey.OpenSubKey(GetApplicationsKeyword(), true);
                 var names = appKey.GetSubKeyNames();
                 foreach (var name in names)
                 {
@@ -367,7 +367,7 @@ namespace DrawingSamples
                 }
                 appKey.Close();
                 masterKey.Close();
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUnregisteredMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledMessage());
             }
         }
         public static string GetCircleName()
@@ -415,11 +415,11 @@ namespace DrawingSamples
         }
         public static void RunLinetypeDemo()
         {
-            DrawLinetypeSample();
+            AddLinetypeCircle2();
         }
         public static void RunScaleDemo()
         {
-            ScaleSample();
+            DrawScaledPolyline4();
         }
         public static void AddScaledPolyline3()
         {
@@ -586,11 +586,11 @@ namespace DrawingSamples
         }
         public static void RunCommandTask()
         {
-            ExecuteCommandSample();
+            SendStartupCommands7();
         }
         public static void RunLayerTask()
         {
-            ExecuteLayerSample();
+            DrawCircleOnNewLayer();
         }
         public static void AddRotatedPolyline()
         {
@@ -622,15 +622,15 @@ namespace DrawingSamples
         }
         public static void RunPolylineDemo()
         {
-            RunExport();
+            AddRotatedPolyline();
         }
         public static void RunSelectDemo()
         {
-            SelectObjectsSample();
+            CountSelectedEntities();
         }
         public static void RunRegisterTask()
         {
-            RegisterSample();
+            new DrawingCommands().RegisterApplication();
         }
         public static void AddClosedPolyline()
         {
@@ -671,7 +671,7 @@ namespace DrawingSamples
                 using (Transaction tr = doc.TransactionManager.StartTransaction())
                 {
                     LinetypeTable ltt = tr.GetObject(doc.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    string lineType = GetLinetypeName();
+                    string lineType = GetCenterKeyword();
                     // The linetype is loaded only when it is missing, because loading an existing
                     // name again would fail. This must happen before the Linetype assignment
                     // below, which needs the name to exist in the table.
@@ -679,7 +679,7 @@ namespace DrawingSamples
                     {
                         // The linetype table is already open for read in this transaction, and the
                         // load adds a record to it within the same database.
-                        doc.LoadLineTypeFile(lineType, GetLinetypeFileNameUtf7());
+                        doc.LoadLineTypeFile(lineType, GetLinetypeFileName2());
                     }
                     BlockTable table = tr.GetObject(doc.BlockTableId, OpenMode.ForRead) as BlockTable;
                     BlockTableRecord space = tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;

@@ -149,8 +149,8 @@ namespace DrawingSamples {
          // The filter array has 165 slots, and only indices 22 and 49 are assigned here. Entry 22
          // uses DXF code 1001 (extended-data application name) with the name from GetRegAppName.
          Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValue_22 = new Autodesk.AutoCAD.DatabaseServices.TypedValue[165];
-         typedValue_22[49] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(58, BuildTitleText() );
-         typedValue_22[22] = new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName, GetRegAppName() );
+         typedValue_22[49] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(58, GetCircleCommandName() );
+         typedValue_22[22] = new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName, GetAppName() );
          Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter_2 = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValue_22);
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult promptSelectionResult_2 = editor_0.GetSelection(selectionFilter_2);
          // Any status other than OK, such as a cancelled prompt, shows the no-selection message
@@ -159,9 +159,9 @@ namespace DrawingSamples {
             Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet_2 = promptSelectionResult_2.Value;
             // The count is appended directly after the prefix text, so any separator must come
             // from GetSelectionMessage.
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage() + selectionSet_2.Count.ToString() );
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountLabel() + selectionSet_2.Count.ToString() );
          } else         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage() );
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionLimitMessage() );
          }
       }
       public static void DrawCircleOnNewLayer() {
@@ -219,7 +219,7 @@ namespace DrawingSamples {
          // SendStringToExecute only queues the text. Both strings run after the current command
          // ends, in the order queued, with document activation on and command echo off.
          document_21.SendStringToExecute(BuildCircleCommandText(), true, false, false);
-         document_21.SendStringToExecute(BuildSecondCommandText(), true, false, false);
+         document_21.SendStringToExecute(GetZoomAllCommand2(), true, false, false);
       }
       public static string GetAppName() {
          byte[] bytes_3 = new byte[]{77,89,95,65,80,80};
@@ -297,7 +297,7 @@ return
          RunTenthCommand();
       }
       public static void RunNinthCommand() {
-         TriggerFirstAction();
+         AddRadialDimensionToModelSpace();
       }
       public static void RunTenthCommand() {
          RunTenthSample();
@@ -399,10 +399,10 @@ return
       /// An instance method, so it needs a DrawingCommands object.
       /// </summary>
       public void RunFifteenthCommand() {
-         RunRegistryCleanup();
+         UnregisterAppFromRegistry();
       }
       public static void RunSixteenthCommand() {
-         RunUpdate();
+         DrawOffsetCircles();
       }
       public static void RunSeventeenthCommand() {
          RunAddCircles();

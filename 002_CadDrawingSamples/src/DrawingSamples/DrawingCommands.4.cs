@@ -40,7 +40,7 @@ namespace DrawingSamples
 				hatch.SetDatabaseDefaults();
 				// The pattern name comes from GetHatchPatternName, so a name missing from the
 				// pattern file shows up here, not when the hatch is created.
-				hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
+				hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, BuildAnsiText());
 				
 				// Enable associativity
 				hatch.Associative = true;
@@ -121,8 +121,8 @@ namespace DrawingSamples
 		public static void RunQueuedCommands()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			document.SendStringToExecute(GetFirstCommandText(), true, false, false);
-			document.SendStringToExecute(GetSecondCommandText(), true, false, false);
+			document.SendStringToExecute(BuildEncodedTextN(), true, false, false);
+			document.SendStringToExecute(GetZoomAllCommandUtf32(), true, false, false);
 		}
 		public static string BuildCodePageText()
 		{
@@ -137,31 +137,9 @@ namespace DrawingSamples
 		{
 			RunShowGreeting();
 		}
-		public static void AddRadialDimension()
-		{
-			// Gate 30192 on means no dimension is added.
-			if(FeatureFlags2.FeatureGate.IsEnabled(30192))return;
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-    			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
-    			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-			    Autodesk.AutoCAD.DatabaseServices.RadialDimension dimension = new Autodesk.AutoCAD.DatabaseServices.RadialDimension();
-			    dimension.SetDatabaseDefaults();
-			    dimension.Center = new Autodesk.AutoCAD.Geometry.Point3d(178.155, 174.42, 86.252);
-			    dimension.ChordPoint = new Autodesk.AutoCAD.Geometry.Point3d(184.155, 182.97, 164.197);
-			    dimension.LeaderLength = 173.24;
-			    // The dimension takes the drawing's current dimension style instead of a fixed
-			    // one.
-			    dimension.DimensionStyle = database.Dimstyle;
-			    modelSpace.AppendEntity(dimension);
-			    transaction.AddNewlyCreatedDBObject(dimension, true);
-			    transaction.Commit();
-			}
-		}
 		public static void RunSecondSample()
 		{
-			RunSecondSampleBody();
+			AddSecondRadialDimension();
 		}
 		public static void AddSecondRadialDimension()
 		{
@@ -189,8 +167,8 @@ namespace DrawingSamples
 		public static void RunSecondCommandBatch()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			document.SendStringToExecute(GetBatchCommandText(), true, false, false);
-			document.SendStringToExecute(GetSeparatorText(), true, false, false);
+			document.SendStringToExecute(BuildEncodedTextO(), true, false, false);
+			document.SendStringToExecute(BuildCodePageText(), true, false, false);
 		}
 		/// <summary>
 		/// The bytes are read as UTF-7, so a '+' byte would start a shifted sequence.
@@ -208,7 +186,7 @@ namespace DrawingSamples
 		public static void SaveLayerStateIfMissing3()
 		{
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string stateName = GetEntityTypeName();
+			string stateName = BuildColorLinetypeName();
 			if(!layerStates.HasLayerState(stateName))
 			{
 				// Save color and linetype
@@ -221,41 +199,9 @@ namespace DrawingSamples
 			};
 			return System.Text.Encoding.UTF8.GetString(bytes);
 		}
-		public static void AddMTextWithLeader()
-		{
-			if(FeatureFlags2.FeatureGate.IsEnabled(30200))return;
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-    			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
-    			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-			    Autodesk.AutoCAD.DatabaseServices.MText mText = new Autodesk.AutoCAD.DatabaseServices.MText();
-			    mText.SetDatabaseDefaults();
-			    mText.Contents = GetNoteText();
-			    mText.Location = new Autodesk.AutoCAD.Geometry.Point3d(174.1, 155.196, 109.189);
-			    mText.Width = 148.49;
-			    modelSpace.AppendEntity(mText);
-			    transaction.AddNewlyCreatedDBObject(mText, true);
-			    // The text is appended first because the leader needs the text's ObjectId to set
-			    // as its annotation.
-			    Autodesk.AutoCAD.DatabaseServices.Leader leader = new Autodesk.AutoCAD.DatabaseServices.Leader();
-			    leader.SetDatabaseDefaults();
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(164.102, 186.74, 216.16));
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(228.173, 87.221, 44.175));
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(199.73, 83.171, 197.125));
-			    leader.HasArrowHead = true;
-			    modelSpace.AppendEntity(leader);
-			    transaction.AddNewlyCreatedDBObject(leader, true);
-			    // The annotation is attached after both objects are in the database.
-			    // EvaluateLeader then recomputes the leader's geometry against the text.
-			    leader.Annotation = mText.ObjectId;
-			    leader.EvaluateLeader();
-			    transaction.Commit();
-			}
-		}
 		public static void RunThirdSample()
 		{
-			RunThirdSampleBody();
+			AddClosedPolyline();
 		}
 		public static void RunFourthSample()
 		{
@@ -272,7 +218,7 @@ namespace DrawingSamples
 		}
 		public static void RunFifthSample()
 		{
-			RunTenthStep();
+			DrawScaledPolylineWithSixVertices();
 		}
 		public static string BuildAnsiText()
 		{
@@ -302,7 +248,7 @@ namespace DrawingSamples
 		}
 		public void RunSixthSample()
 		{
-			RunSixthSampleBody();
+			RemoveRegistryKeyByName();
 		}
 		public static void AddPolylineWithBulge2()
 		{
@@ -334,7 +280,7 @@ namespace DrawingSamples
 		}
 		public static void RunSeventhSample()
 		{
-			RunSeventhSampleBody();
+			AddPolylineWithBulge2();
 		}
 		public static void RunEighthSample()
 		{
@@ -376,7 +322,7 @@ namespace DrawingSamples
 			rootKey.Close( );
 			// The removed-key message is written even when no subkey matched.
 			Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage
-			(GetKeyRemovedMessage());
+			(GetUnavailableMessage());
 			}
 		}
 		public static void RunEleventhSample()

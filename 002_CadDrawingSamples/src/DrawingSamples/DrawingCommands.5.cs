@@ -10,11 +10,6 @@ using Autodesk.AutoCAD.ApplicationServices.Core;
 namespace DrawingSamples {
     public partial class DrawingCommands {
         #region 定义类数据
-        /// <summary>
-        /// Subkey name removed by RemoveRegistryKey2; it must be set before that call, as the match
-        /// compares against it.
-        /// </summary>
-        public string RegistryKeyName;
         #endregion
         #region 定义类方法
         /// <summary>
@@ -108,10 +103,10 @@ namespace DrawingSamples {
             }
         }
         public static void RunFirstCadSample() {
-            ExecuteFirstCadSample();
+            CreateRadialDimension();
         }
         public static void RunSecondCadSample() {
-            ExecuteSecondCadSample();
+            CreateRotatedDimension();
         }
         public static string GetEncodedSpacedText() {
             byte[] bytes = null;
@@ -137,16 +132,16 @@ namespace DrawingSamples {
             return System.Text.Encoding.UTF32.GetString(bytes);
         }
         public static void RunFourthCadSample() {
-            ExecuteFourthCadSample();
+            CreateRandomPolyline();
         }
         public static void RunFifthCadSample() {
-            ExecuteFifthCadSample();
+            CreateLinetypedCircle();
         }
         public static void RunSixthCadSample() {
-            ExecuteSixthCadSample();
+            DrawPolyline2();
         }
         public static void RunSeventhCadSample() {
-            ExecuteSeventhCadSample();
+            CreateBulgedPolyline();
         }
         public static void CreatePolylineWithVertices() {
             if (FeatureFlags2.FeatureGate.IsEnabled(30428)) {
@@ -174,7 +169,7 @@ namespace DrawingSamples {
             RunFirstSample();
         }
         public static void RunNinthCadSample() {
-            ExecuteNinthCadSample();
+            CreateWidthPolyline();
         }
         public static void RunTenthCadSample() {
             RunHelperCommand();
@@ -244,7 +239,7 @@ namespace DrawingSamples {
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
         }
         public static void RunTwelfthCadSample() {
-            ExecuteTwelfthCadSample();
+            CreateRadialDimension2();
         }
         /// <summary>
         /// Draws a circle with a named linetype, loading that linetype from a file first if the
@@ -255,11 +250,11 @@ namespace DrawingSamples {
                 Autodesk.AutoCAD.DatabaseServices.Database db = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
                 using (Transaction tr = db.TransactionManager.StartTransaction()) {
                     LinetypeTable lt = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    string ltName = GetLinetypeName();
+                    string ltName = GetCenterKeyword();
                     // Loads the linetype only when it is absent, so an existing definition is left
                     // as is.
                     if (!lt.Has(ltName)) {
-                        db.LoadLineTypeFile(ltName, GetSecondFileName());
+                        db.LoadLineTypeFile(ltName, GetStartupFileName());
                     }
                     BlockTable bt = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
                     BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -300,10 +295,10 @@ namespace DrawingSamples {
             }
         }
         public static void RunThirteenthCadSample() {
-            ExecuteThirteenthCadSample();
+            CreateRadialDimensionAlt();
         }
         public static void RunFourteenthCadSample() {
-            ExecuteFourteenthCadSample();
+            DrawArcLineHatchCircle();
         }
         /// <summary>
         /// Decodes as UTF-8, one byte per character for the values in this array.
@@ -328,7 +323,7 @@ namespace DrawingSamples {
             InvokeLeaderHelper();
         }
         public static void RunSixteenthCadSample() {
-            ExecuteSixteenthCadSample();
+            SelectFilteredEntities2();
         }
         public static void RunSeventeenthCadSample() {
             RunEleventhSample();
@@ -364,7 +359,7 @@ namespace DrawingSamples {
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUninstalledMessage());
         }
         public static void RunEighteenthCadSample() {
-            ExecuteEighteenthCadSample();
+            DrawCircleCopies();
         }
         #endregion
     }

@@ -82,12 +82,12 @@ namespace DrawingSamples
 
 		public static void RunFirstPolylineStep()
 		{
-			X5gccAbhnFy();
+			AddScaledPolylineOne();
 		}
 
 		public static void RunSecondPolylineStep()
 		{
-			khDcAQjUUtV();
+			AddScaledPolylineTwo();
 		}
 
 		/// <summary>
@@ -122,12 +122,12 @@ namespace DrawingSamples
 
 		public static void RunThirdPolylineStep()
 		{
-			zbVuzuBm8XM();
+			DrawScaledClosedPolyline();
 		}
 
 		public static void RunFourthPolylineStep()
 		{
-			yDoc8C272Lu();
+			DrawDenseScaledPolyline();
 		}
 
 		public static string BuildAnsiText2()
@@ -147,22 +147,6 @@ namespace DrawingSamples
 			return encoding.GetString(array);
 		}
 
-		public static string BuildCircleCommandText()
-		{
-			byte[] array = null;
-			if (!FeatureFlags2.FeatureGate.IsEnabled(30480))
-			{
-				array = new byte[28]
-				{
-					46, 43, 65, 70, 56, 45, 99, 105, 114, 99,
-					108, 101, 32, 49, 57, 50, 44, 49, 57, 53,
-					44, 49, 50, 55, 32, 49, 56, 32
-				};
-			}
-			// This decodes with UTF-7, so sequences that start with '+' are read as encoded runs,
-			// not as literal text.
-			return global::System.Text.Encoding.UTF7.GetString(array);
-		}
 
 		public static string BuildMagicTableText()
 		{
@@ -182,7 +166,7 @@ namespace DrawingSamples
 
 		public static void RunFifthPolylineStep()
 		{
-			O9DccS1ctB0();
+			DrawScaledPolyline();
 		}
 
 		public static string BuildDescriptionKeyText()
@@ -202,17 +186,17 @@ namespace DrawingSamples
 
 		public static void RunSixthPolylineStep()
 		{
-			kULcusf4gSC();
+			DrawArcHatchWithCircle();
 		}
 
 		public static void RunSeventhPolylineStep()
 		{
-			FThcCRcIALH();
+			DrawPolylineShape();
 		}
 
 		public static void RunEighthPolylineStep()
 		{
-			Nabcyd9eejk();
+			AddScaledPolylineToModelSpace();
 		}
 
 		/// <summary>
@@ -270,7 +254,7 @@ namespace DrawingSamples
 
 		public static void RunTenthPolylineStep()
 		{
-			juuuzfXNpP5();
+			CreateClosedPolyline();
 		}
 
 		public static string BuildColorLinetypeName()
@@ -307,7 +291,7 @@ namespace DrawingSamples
 
 		public static void RunEleventhStep2()
 		{
-			RunSetupCommand();
+			SendFirstCommandPair();
 		}
 
 		public static void RunTwelfthStep2()
@@ -317,7 +301,7 @@ namespace DrawingSamples
 
 		public static void RunThirteenthStep()
 		{
-			ciLcCCyjFbJ();
+			SendSecondCommandPair();
 		}
 
 		public static string BuildSelectedCountMessage()
@@ -403,7 +387,7 @@ namespace DrawingSamples
 
 		public static void RunFifteenthStep()
 		{
-			sTXcyPpsl5l();
+			SendThirdCommandPair();
 		}
 
 		public static void RunSixteenthStep()
@@ -419,27 +403,27 @@ namespace DrawingSamples
 		public static void SendFirstCommandPair()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			mdiActiveDocument.SendStringToExecute(vSWcuiBTpnU(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
-			mdiActiveDocument.SendStringToExecute(HThcy101Enn(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(BuildCircleCommandText2(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(GetCommandText(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
 		}
 
 		public static void SendSecondCommandPair()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			mdiActiveDocument.SendStringToExecute(r3ScanxcJlH(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
-			mdiActiveDocument.SendStringToExecute(BuildPromptText(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(GetEncodedCommandText(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(GetPromptCommand(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
 		}
 
 		public static void RunSeventeenthStep()
 		{
-			xIncuVY68as();
+			SendDocumentCommands();
 		}
 
 		public static void SendThirdCommandPair()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			mdiActiveDocument.SendStringToExecute(gAkcUsgFbyC(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
-			mdiActiveDocument.SendStringToExecute(rRlccI52Z1v(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(BuildCircleCommandText(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
+			mdiActiveDocument.SendStringToExecute(GetSpaceCommand(), activate: true, wrapUpInactiveDoc: false, echoCommand: false);
 		}
 
 		/// <summary>
@@ -453,7 +437,7 @@ namespace DrawingSamples
 				Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(userRegistryProductRootKey);
 				// The Applications key is opened writable because DeleteSubKeyTree needs write
 				// access on the parent.
-				Microsoft.Win32.RegistryKey registryKey2 = registryKey.OpenSubKey(GetApplicationsKeyName2(), writable: true);
+				Microsoft.Win32.RegistryKey registryKey2 = registryKey.OpenSubKey(GetApplicationsLabel2(), writable: true);
 				string[] subKeyNames = registryKey2.GetSubKeyNames();
 				foreach (string text in subKeyNames)
 				{
@@ -475,12 +459,12 @@ namespace DrawingSamples
 
 		public static void RunEighteenthStep()
 		{
-			mHocu3aK5aE();
+			DrawRadialDimension();
 		}
 
 		public static void RunNineteenthStep()
 		{
-			RunRotatedDimensionStep();
+			DrawRotatedDimension();
 		}
 
 		public static string BuildCircleText()
@@ -491,12 +475,12 @@ namespace DrawingSamples
 
 		public static void RunTwentiethStep()
 		{
-			tORcCOiurQK();
+			SendStartupCommands4();
 		}
 
 		public static void RunTwentyFirstStep()
 		{
-			PqOcCe0lDyM();
+			FreezeLayersByPrefix();
 		}
 
 		public static void RunFirstPolylineStepAgain()
@@ -506,52 +490,22 @@ namespace DrawingSamples
 
 		public void RunInstanceStepOne()
 		{
-			WVecc1oB10S();
+			RegisterAddIn();
 		}
 
 		/// <summary>
 		/// Draws one circle in the linetype named by GetHeaderLabel, loading that linetype first if
 		/// the drawing lacks it. It does nothing when gate 30528 is on.
 		/// </summary>
-		public static void AddLinetypeCircle()
-		{
-			if (FeatureFlags2.FeatureGate.IsEnabled(30528))
-			{
-				return;
-			}
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction();
-			Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-			string text = GetHeaderLabel();
-			// Assigning a linetype name that is not in the table fails, so the linetype is loaded
-			// before the circle is given that name.
-			if (!linetypeTable.Has(text))
-			{
-				// The second argument names the file that LoadLineTypeFile reads the linetype
-				// definition from.
-				database.LoadLineTypeFile(text, HMycuLfZP8J());
-			}
-			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
-			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-			Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
-			circle.SetDatabaseDefaults();
-			circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(84.174, 60.22, 129.64);
-			circle.Radius = 169.227;
-			// Linetype is set after SetDatabaseDefaults, so it replaces the default linetype.
-			circle.Linetype = text;
-			blockTableRecord.AppendEntity(circle);
-			transaction.AddNewlyCreatedDBObject(circle, add: true);
-			transaction.Commit();
-		}
 
 		public static void RunTwentySecondStep()
 		{
-			om2cHJ2XQxl();
+			AddLayerCircleSecond();
 		}
 
 		public void RunInstanceStepTwo()
 		{
-			RunSolidSample();
+			RegisterApplicationVariant();
 		}
 	}
 }

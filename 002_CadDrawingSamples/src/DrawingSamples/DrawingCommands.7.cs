@@ -44,7 +44,7 @@ namespace DrawingSamples
                     blockTableRecord.AppendEntity(hatch);
                     transaction.AddNewlyCreatedDBObject(hatch, true);
                     hatch.SetDatabaseDefaults();
-                    hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
+                    hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, BuildAnsiText());
                     // Associativity is set before the loops are appended, so the hatch tracks
                     // later edits to the arc, line and circle.
                     hatch.Associative = true;
@@ -119,7 +119,7 @@ namespace DrawingSamples
         }
         public static void RunRadialDimensionSample()
         {
-            RunLinetypeSample();
+            AddLinetypedCircleToModelSpace();
         }
         public static string GetEncodedTextB()
         {
@@ -229,7 +229,7 @@ namespace DrawingSamples
         }
         public static void RunLayerSample()
         {
-            RunLayerStep();
+            CreateLayerAndCircle();
         }
         public static string GetEncodedTextE()
         {
@@ -266,7 +266,7 @@ namespace DrawingSamples
             Autodesk.AutoCAD.EditorInput.Editor editor  = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValueArray  = new Autodesk.AutoCAD.DatabaseServices.TypedValue[28];
             typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(103, GetCircleTypeName()), 23);
-            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetApplicationName()), 70);
+            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 70);
             Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter  = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValueArray);
             // The filter limits which entities the user can pick. Objects that do not match are
             // ignored by the prompt, not rejected with an error.
@@ -276,16 +276,16 @@ namespace DrawingSamples
             if (promptSelectionResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet  = promptSelectionResult.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountText() + selectionSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsMessage() + selectionSet.Count.ToString());
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionText());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildObjectCountMessage());
             }
         }
         public static void RunSelectionSample()
         {
-            RunSelectionStep();
+            SelectEntitiesAndAlert();
         }
         public static string GetEncodedTextF()
         {
@@ -330,7 +330,7 @@ namespace DrawingSamples
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord  = (transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord);
                     Autodesk.AutoCAD.DatabaseServices.MText mText  = new Autodesk.AutoCAD.DatabaseServices.MText();
                     mText.SetDatabaseDefaults();
-                    mText.Contents = GetMTextContents();
+                    mText.Contents = GetMTextSampleContents();
                     mText.Location = new Autodesk.AutoCAD.Geometry.Point3d(186.252,10.116,130.95);
                     // Width sets the wrapping width for the text. Lines longer than 84.69 drawing
                     // units wrap onto the next line.
@@ -433,41 +433,6 @@ namespace DrawingSamples
         /// Creates a closed lightweight polyline, scales it about a base point, and adds it to
         /// model space. It runs only when the feature gate is off.
         /// </summary>
-        public static void DrawScaledPolyline2()
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(30568))
-            {
-            }
-            else
-            {
-                Autodesk.AutoCAD.DatabaseServices.Database database  = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction  = database.TransactionManager.StartTransaction())
-                {
-                    Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable  = (transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable);
-                    Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord  = (transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord);
-                    Autodesk.AutoCAD.DatabaseServices.Polyline polyline  = new Autodesk.AutoCAD.DatabaseServices.Polyline();
-                    polyline.SetDatabaseDefaults();
-                    // The AddVertexAt arguments are index, point, bulge, start width and end
-                    // width. A nonzero bulge makes the segment to the next vertex an arc.
-                    polyline.AddVertexAt(153, new Autodesk.AutoCAD.Geometry.Point2d(182.64,17.219), 20.166, 66.95, 130.248);
-                    polyline.AddVertexAt(94, new Autodesk.AutoCAD.Geometry.Point2d(114.76,120.218), 141.87, 214.12, 140.137);
-                    polyline.AddVertexAt(212, new Autodesk.AutoCAD.Geometry.Point2d(154.128,106.154), 173.77, 5.74, 90.85);
-                    polyline.AddVertexAt(116, new Autodesk.AutoCAD.Geometry.Point2d(142.251,37.21), 135.98, 69.8, 161.6);
-                    polyline.AddVertexAt(253, new Autodesk.AutoCAD.Geometry.Point2d(237.162,157.176), 119.123, 135.198, 84.123);
-                    polyline.AddVertexAt(17, new Autodesk.AutoCAD.Geometry.Point2d(226.166,144.114), 122.248, 244.91, 57.158);
-                    // Closing the polyline adds a segment from the last vertex back to the first.
-                    // That segment uses the last vertex's bulge and widths.
-                    polyline.Closed = true;
-                    // Scaling is applied before the entity is appended. Each point's distance from
-                    // the base point is multiplied by 9.254, so a vertex 10 units away ends up
-                    // 92.54 units away.
-                    polyline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(9.254, new Autodesk.AutoCAD.Geometry.Point3d(189.124,181.186,207.116)));
-                    blockTableRecord.AppendEntity(polyline);
-                    transaction.AddNewlyCreatedDBObject(polyline, true);
-                    transaction.Commit();
-                }
-            }
-        }
         /// <summary>
         /// Saves a layer state recording only layer color and linetype, and only if no state with
         /// that name exists yet.
@@ -524,47 +489,20 @@ namespace DrawingSamples
         }
         public static void RunExtrudeStep()
         {
-            RunExtrudeSample();
+            DrawCircleArray();
         }
         public static void RunPolylineSample2()
         {
-            RunPolylineStep();
+            CreatePolylineInModelSpace();
         }
         public static void RunTextSample2()
         {
-            RunTextStep();
+            AddMTextNote2();
         }
         /// <summary>
         /// Builds a closed six-vertex polyline and scales it by 95.229 about a base point. It runs
         /// only when the feature gate is on.
         /// </summary>
-        public static void DrawScaledPolyline()
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(30576))
-            {
-                Autodesk.AutoCAD.DatabaseServices.Database database  = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction  = database.TransactionManager.StartTransaction())
-                {
-                    Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable  = (transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable);
-                    Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord  = (transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord);
-                    Autodesk.AutoCAD.DatabaseServices.Polyline polyline  = new Autodesk.AutoCAD.DatabaseServices.Polyline();
-                    polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(218, new Autodesk.AutoCAD.Geometry.Point2d(74.232,236.229), 113.171, 219.49, 73.222);
-                    polyline.AddVertexAt(84, new Autodesk.AutoCAD.Geometry.Point2d(206.108,3.127), 192.248, 224.35, 11.218);
-                    polyline.AddVertexAt(33, new Autodesk.AutoCAD.Geometry.Point2d(144.105,106.117), 211.37, 100.104, 105.245);
-                    polyline.AddVertexAt(233, new Autodesk.AutoCAD.Geometry.Point2d(95.7,42.59), 84.201, 22.86, 128.241);
-                    polyline.AddVertexAt(115, new Autodesk.AutoCAD.Geometry.Point2d(199.114,38.113), 255.61, 208.8, 83.5);
-                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(41.88,132.123), 252.215, 183.204, 224.117);
-                    polyline.Closed = true;
-                    // A vertex 1 unit from the base point ends up 95.229 units away after scaling.
-                    // Bulges are unchanged, and segment widths scale with the geometry.
-                    polyline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(95.229, new Autodesk.AutoCAD.Geometry.Point3d(13.252,86.133,164.23)));
-                    blockTableRecord.AppendEntity(polyline);
-                    transaction.AddNewlyCreatedDBObject(polyline, true);
-                    transaction.Commit();
-                }
-            }
-        }
         public static void RunScaledPolylineSample()
         {
             RunCleanupStep();
@@ -581,7 +519,7 @@ namespace DrawingSamples
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction  = database.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable  = (transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable);
-                    string text  = GetLayerName();
+                    string text  = GetCenterKeyword2();
                     // The layer is created only if it is missing, so calling this more than once
                     // does not try to add a duplicate name. Adding a duplicate would throw.
                     if (!layerTable.Has(text))
@@ -611,7 +549,7 @@ namespace DrawingSamples
         }
         public static void RunLayerCircleSample()
         {
-            RunLayerCircleStep();
+            AddLayerCircle();
         }
     }
 }

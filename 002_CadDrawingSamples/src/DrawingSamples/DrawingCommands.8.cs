@@ -109,7 +109,7 @@ namespace DrawingSamples {
         }
         
         public static void RunEighthActionStep() {
-            TriggerEighthAction();
+            AddRotatedDimension();
         }
         
         /// <summary>
@@ -171,7 +171,7 @@ namespace DrawingSamples {
         }
         
         public static void RunWelcomeStep() {
-            RunSaveSettings();
+            SaveLayerStateIfMissing();
         }
         
         public static void RunLayerStateStep() {
@@ -316,7 +316,7 @@ namespace DrawingSamples {
         }
         
         public static void RunExportStep() {
-            RunExportTask();
+            SaveLayerStateIfMissing3();
         }
         
         public void RunRefreshStep2() {
@@ -345,7 +345,7 @@ namespace DrawingSamples {
         }
         
         public static void RunCheckStep() {
-            TriggerSixthAction();
+            SaveLayerStateIfMissing4();
         }
         
         public static void RunPurgeStep() {
@@ -388,7 +388,7 @@ namespace DrawingSamples {
         }
         
         public static void RunDimensionStep() {
-            RunSetupStepTwo();
+            DrawRadialDimension();
         }
         
         /// <summary>
@@ -450,11 +450,11 @@ namespace DrawingSamples {
         }
         
         public static void RunCircleArrayStep() {
-            RunLayerStep();
+            CreateLayerAndCircle();
         }
         
         public static void RunStyleStep() {
-            TriggerFifthAction();
+            AddLinetypeCircle();
         }
         
         public static void RunSaveStep() {
@@ -480,7 +480,7 @@ namespace DrawingSamples {
         }
         
         public static void RunLoadStep() {
-            RunDeferredCommand();
+            RunSecondCommandBatch();
         }
         
         /// <summary>
@@ -551,29 +551,9 @@ namespace DrawingSamples {
         /// Runs only when gate 30692 is enabled. The measured radius is the distance from Center to
         /// ChordPoint, about 276.44 here.
         /// </summary>
-        public static void AddRadialDimension() {
-            if (FeatureFlags2.FeatureGate.IsEnabled(30692)) {
-                Database acCurDb = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Transaction t = acCurDb.TransactionManager.StartTransaction()) {
-                    BlockTable bt = (BlockTable)t.GetObject(acCurDb.BlockTableId, OpenMode.ForRead);
-                    BlockTableRecord btr = (BlockTableRecord)t.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-                    RadialDimension dimension = new RadialDimension();
-                    dimension.SetDatabaseDefaults();
-                    dimension.Center = new Point3d(6.126d, 248.156d, 59.246d);
-                    dimension.ChordPoint = new Point3d(84.143d, 16.161d, 187.75d);
-                    dimension.LeaderLength = 112.138d;
-                    // Uses the database's current dimension style, so text and arrows follow
-                    // whatever style is current when the command runs.
-                    dimension.DimensionStyle = acCurDb.Dimstyle;
-                    btr.AppendEntity(dimension);
-                    t.AddNewlyCreatedDBObject(dimension, true);
-                    t.Commit();
-                }
-            }
-        }
         
         public static void RunUpdateStep() {
-            RunLeaderStep();
+            AddMTextWithLeader3();
         }
         
         /// <summary>
@@ -759,7 +739,7 @@ namespace DrawingSamples {
         }
         
         public static void RunUnlockStep() {
-            RunCircleSample();
+            CreateCircles();
         }
         
         /// <summary>

@@ -93,7 +93,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep2()
   {
-    RunLeaderSample();
+    AddMTextWithLeader();
   }
 
   public static void RunSampleStep3()
@@ -178,7 +178,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep5()
   {
-    RunCleanup();
+    SaveLayerStateIfMissing7();
   }
 
   /// <summary>
@@ -552,7 +552,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep9()
   {
-    AddCircleWithLinetype();
+    CreateLinetypeAndCircle();
   }
 
   public static void RunSampleStep10()
@@ -641,7 +641,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep11()
   {
-    RunArcHatchDemo();
+    DrawArcHatchAndCircle();
   }
 
   public static string GetCenterTag()
@@ -814,7 +814,7 @@ public partial class DrawingCommands
     // The arguments activate the document, leave inactive documents unwrapped, and suppress echo
     // of the command.
     mdiActiveDocument.SendStringToExecute(GetEncodedCommandText(), true, false, false);
-    mdiActiveDocument.SendStringToExecute(GetFollowUpCommandText(), true, false, false);
+    mdiActiveDocument.SendStringToExecute(GetZoomAllCommand(), true, false, false);
   }
 
   /// <summary>
@@ -822,7 +822,7 @@ public partial class DrawingCommands
   /// </summary>
   public void RunSampleStep13()
   {
-    RunInstanceHelper();
+    RemoveProductRegistryKey();
   }
 
   public static void RunSampleStep14()
@@ -899,7 +899,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep15()
   {
-    AddOriginRadialDimension();
+    DrawRadialDimension2();
   }
 
   public static void RunSampleStep16()
@@ -917,7 +917,7 @@ public partial class DrawingCommands
   /// </summary>
   public void RunSampleStep18()
   {
-    RunViewportSample();
+    DrawingTools.AutoCadCommands.ZoomToDrawingLimits2();
   }
 
   /// <summary>
@@ -947,7 +947,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep19()
   {
-    RunLastSample();
+    FreezeLayersWithPrefix();
   }
 
   /// <summary>

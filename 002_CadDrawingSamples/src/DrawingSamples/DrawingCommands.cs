@@ -97,7 +97,7 @@ namespace DrawingSamples
 
 		public static void RunAlternateDrawing()
 		{
-			RelayToSeventhAction();
+			FreezeLayersWithPrefix2();
 		}
 
 		public static string GetUnavailableMessage()
@@ -131,12 +131,12 @@ namespace DrawingSamples
 
 		public static void RunLineCommand()
 		{
-			ExecuteLineCommand();
+			AddArcLineHatch();
 		}
 
 		public static void RunCircleRoutine()
 		{
-			ExecuteCircleRoutine();
+			AddCirclesWithCopies();
 		}
 
 		public static void SelectEntitiesAndShowCount()
@@ -146,8 +146,8 @@ namespace DrawingSamples
 			// DXF group 0 matches the entity type and group 1001 matches the application name of
 			// attached extended data, so only entities of that type carrying that application's
 			// data are picked.
-			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetFilterEntityType()), 0);
-			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetFilterAppName()), 1);
+			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleName()), 0);
+			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppName()), 1);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			// Any other status, such as a cancelled or empty pick, shows the status text instead
@@ -212,7 +212,7 @@ namespace DrawingSamples
 			// left unset.
 			Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new Autodesk.AutoCAD.DatabaseServices.TypedValue[176];
 			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(190, BuildCircleText()), 186);
-			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetFilterAppName2()), 117);
+			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 117);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -222,7 +222,7 @@ namespace DrawingSamples
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetNoSelectionMessage());
+				Application.ShowAlertDialog(GetSelectionLimitMessage());
 			}
 		}
 
@@ -330,12 +330,12 @@ namespace DrawingSamples
 
 		public static void RunHelperCommand()
 		{
-			ExecuteHelperCommand();
+			AddRadialDimension();
 		}
 
 		public static void RunSetupCommand2()
 		{
-			ExecuteSetupCommand();
+			SaveCurrentLayerState2();
 		}
 
 		public static string GetHatchPatternName2()
@@ -378,19 +378,9 @@ namespace DrawingSamples
 
 		public static void RunEntityAction()
 		{
-			ExecuteEntityAction();
+			AddLinetypedCircle();
 		}
 
-		public static string GetUninstalledMessage()
-		{
-			byte[] bytes = new byte[]
-			{
-				77, 97, 103, 105, 99, 84, 97, 98, 108, 101,
-				32, 85, 110, 105, 110, 115, 116, 97, 108, 108,
-				101, 100, 46
-			};
-			return Encoding.UTF7.GetString(bytes);
-		}
 
 		public static void RunFinalCommand()
 		{

@@ -48,7 +48,7 @@ namespace DrawingTools
 
     public static void RelayArcCall(Autodesk.AutoCAD.Geometry.Point3d firstPoint, Autodesk.AutoCAD.Geometry.Point3d secondPoint, Autodesk.AutoCAD.Geometry.Point3d thirdPoint, double value)
     {
-      DrawDimensionAtPoints(firstPoint, secondPoint, thirdPoint, value);
+      ZoomWindow(firstPoint, secondPoint, thirdPoint, value);
     }
 
     public static string DecodeUtf32Version()
@@ -192,7 +192,7 @@ namespace DrawingTools
 
     public static void RunThirdHelper2()
     {
-      RunThirdStep();
+      AddRadialDimension4();
     }
 
     public static void RunFourthHelper2()
@@ -208,12 +208,12 @@ namespace DrawingTools
 
     public static void RunFifthHelper2()
     {
-      RunSenaryRoutine();
+      ImportLayerStateFile3();
     }
 
     public static void RunSixthHelper2()
     {
-      RunSixthStep();
+      ShowCrossingSelectionCount3();
     }
 
     public static string DecodeUtf8Tag()
@@ -224,7 +224,7 @@ namespace DrawingTools
 
     public static void RunSeventhHelper2()
     {
-      RunSeventhStep();
+      ImportLayerStateFileChecked();
     }
 
     public static void RunEighthHelper2()
@@ -234,7 +234,7 @@ namespace DrawingTools
 
     public static void RunNinthHelper2()
     {
-      RunDuodenaryRoutine();
+      PurgeNamedLayer2();
     }
 
     public static string DecodeUtf8Label2()
@@ -260,7 +260,7 @@ namespace DrawingTools
         Autodesk.AutoCAD.EditorInput.SelectionSet acSSet = acSSPrompt.Value;
 
         // Add a message box to show information about the selection  
-        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildUnicodeMessage() + acSSet.Count);
+        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountLabel() + acSSet.Count);
       }
       else
       {
@@ -277,7 +277,7 @@ namespace DrawingTools
       acLyrStMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
       String filename;
-      filename = GetLayerStateFileName();
+      filename = GetLinetypeFileNameUnicode();
       // Same rule as ImportLayerStateFile3: a missing file is silent, and import errors are only
       // shown in an alert.
       if (System.IO.File.Exists(filename))
@@ -295,7 +295,7 @@ namespace DrawingTools
 
     public static void RunTenthHelper2()
     {
-      RunTenthStep();
+      CreateDocumentWithCircle6();
     }
 
     public static string DecodeUtf7Text2()
@@ -313,12 +313,12 @@ namespace DrawingTools
 
     public static void RunTwelfthHelper2()
     {
-      RunDrawingTask18();
+      CountFilteredSelection();
     }
 
     public static void RunThirteenthHelper2()
     {
-      RunThirteenthStep();
+      ShowAngleBetweenPoints3();
     }
 
     public static void RunFourteenthHelper2()
@@ -333,7 +333,7 @@ namespace DrawingTools
 
     public static void RunSixteenthHelper2()
     {
-      RunSixteenthStep();
+      AddPolylineToModelSpace();
     }
 
     public static void RunSeventeenthHelper2()
@@ -358,12 +358,12 @@ namespace DrawingTools
 
     public static void RunTwentyFirstHelper2()
     {
-      RunTwentyFirstStep();
+      ShowCrossingSelectionCount2();
     }
 
     public static void RunTwentySecondHelper2()
     {
-      RunTwentySecondStep();
+      DeleteNamedView5();
     }
 
     public static void PurgeNamedLayer2()
@@ -405,7 +405,7 @@ namespace DrawingTools
               }
               catch (System.Exception ex)
               {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefixEncoded() + ex.Message);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefix4() + ex.Message);
               }
             }
           }
@@ -435,7 +435,7 @@ namespace DrawingTools
         // Add a new document to the collection
         Autodesk.AutoCAD.ApplicationServices.Document acDoc;
         // The new drawing is created from the template that GetTemplateName returns.
-        acDoc = acDocMgr.Add(GetTemplateName());
+        acDoc = acDocMgr.Add(DecodeUtf8Template());
 
         Autodesk.AutoCAD.DatabaseServices.Database acNewDb;
         acNewDb = acDoc.Database;
@@ -482,7 +482,7 @@ namespace DrawingTools
     public static void RunDefaultDrawing()
     {
       // new Point3d() is the origin, so all three points passed here are (0, 0, 0).
-      DrawWithPoints(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 11.1079);
+      ZoomWindowAroundPointAlt(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 11.1079);
     }
 
     public static void AddScaledCircles()
@@ -507,7 +507,7 @@ namespace DrawingTools
           Autodesk.AutoCAD.DatabaseServices.LinetypeTable acLinTbl;
           acLinTbl = acTrans.GetObject(acCurDb.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
 
-          string sLtypeName = GetBorderBlockName();
+          string sLtypeName = GetBorderLabel();
           if (acLinTbl.Has(sLtypeName) == false)
             acCurDb.LoadLineTypeFile(sLtypeName, GetLispFileName());
 
@@ -609,7 +609,7 @@ namespace DrawingTools
 
     public static void RunTwentySeventhHelper()
     {
-      RunTwentySeventhStep();
+      SetTextStyleFonts5();
     }
 
     public static void RunTwentyEighthHelper()

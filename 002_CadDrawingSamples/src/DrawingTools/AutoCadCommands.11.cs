@@ -139,7 +139,7 @@ namespace DrawingTools
 
         public static void InvokeDefaultZoom()
         {
-            lq9UGkA0dhm();
+            ZoomToDrawingLimits2();
         }
 
         public static void CountFilteredSelection()
@@ -150,8 +150,8 @@ namespace DrawingTools
                 TypedValue[] filterList = new TypedValue[230];
         filterList[0x9b] = new TypedValue(-233, GetUtf7Label());
         filterList[70] = new TypedValue(0x52, GetTextTypeName());
-        filterList[0xcf] = new TypedValue(0x58, NPFUq3kxqNY());
-        filterList[0x9d] = new TypedValue(-226, vouU2zXR3QQ());
+        filterList[0xcf] = new TypedValue(0x58, GetMtextName());
+        filterList[0x9d] = new TypedValue(-226, GetOrTextUtf32());
                 SelectionFilter filter = new SelectionFilter(filterList);
                 // Only an OK status reports a count; a cancelled or failed pick shows the other
                 // message.
@@ -159,18 +159,18 @@ namespace DrawingTools
                 if (result.Status == PromptStatus.OK)
                 {
                     SelectionSet set = result.Value;
-                    Application.ShowAlertDialog(LLCUM5jgZl3() + set.Count);
+                    Application.ShowAlertDialog(GetObjectCountLabel2() + set.Count);
                 }
                 else
                 {
-                    Application.ShowAlertDialog(D1gUlzW4aVw());
+                    Application.ShowAlertDialog(GetObjectsSelected218Text());
                 }
             }
         }
 
         public static void InvokeLegacyReport()
         {
-            LbGUMU35n6n();
+            CountEntitiesInWindow();
         }
 
         public static string BuildUtf32Text()
@@ -206,32 +206,32 @@ namespace DrawingTools
         }
         public static void ExecuteStageOne()
         {
-            DopUhbQ39Tk();
+            ImportLayerStateFile5();
         }
 
         public static void ExecuteStageTwo()
         {
-            rkHUq7GTNNs();
+            ApplyTextStyleFontsAlt();
         }
 
         public static void ExecuteStageThree()
         {
-            B4iUVsWZWtF();
+            AddLineToModelSpace3();
         }
 
         public static void ExecuteStageFour()
         {
-            UiFUvny7fZu();
+            ApplyTextStyleFontsOther();
         }
 
         public static void ExecuteStageFive()
         {
-            iX9UvsCt5Jl();
+            AddAngularDimensionToModelSpace();
         }
 
         public static void ExecuteStageSix()
         {
-            aDxUGD9oVN8();
+            AddArcDimension2();
         }
     }
 }

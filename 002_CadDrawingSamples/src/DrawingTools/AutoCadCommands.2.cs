@@ -85,7 +85,7 @@ namespace DrawingTools
 
     public static void RunStep04()
     {
-    RunStepHelper04();
+    AddPolylineTriangle();
     }
 
     public static string GetLinetypeFilePath3()
@@ -108,12 +108,12 @@ namespace DrawingTools
     Point2d d = new Point2d(18.25, 117.99);
     // The angle is in radians from the X axis, not degrees. The vector here is (15.62, 82.33),
     // which gives about 1.383.
-    App.Core.Application.ShowAlertDialog(AutoCadCommands.GetAngleFromXAxisLabel3() + vector.GetVectorTo(d).Angle.ToString());
+    App.Core.Application.ShowAlertDialog(GetAngleFromAxisLabel() + vector.GetVectorTo(d).Angle.ToString());
     }
 
     public static void RunStep05()
     {
-    RunStepHelper05();
+    DrawModelSpacePolyline();
     }
 
     public static void AddPolylineToModelSpace()
@@ -149,17 +149,17 @@ namespace DrawingTools
 
     public static void RunStep06()
     {
-    RunDrawingTask05();
+    ShowCrossingSelectionCount4();
     }
 
     public static void RunStep07()
     {
-    RunCircleSample();
+    CreateCircles();
     }
 
     public static void RunStep08()
     {
-    RunStepHelper08();
+    DrawArcDimension();
     }
 
     public static void RunStep09()
@@ -195,11 +195,11 @@ namespace DrawingTools
     if (result.Status == PromptStatus.OK)
     {
         SelectionSet set = result.Value;
-        App.Core.Application.ShowAlertDialog(AutoCadCommands.GetSelectionCountPrefix() + set.Count);
+        App.Core.Application.ShowAlertDialog(GetSelectionCountLabel() + set.Count);
     }
     else
     {
-        App.Core.Application.ShowAlertDialog(AutoCadCommands.GetFourteenObjectsMessage());
+        App.Core.Application.ShowAlertDialog(DecodeUtf32Message());
     }
     }
 
@@ -216,7 +216,7 @@ namespace DrawingTools
 
     public static void RunStep12()
     {
-    RunViewSample();
+    AddNamedView();
     }
 
     public static void RunStep13()
@@ -243,7 +243,7 @@ namespace DrawingTools
 
     public static void RunStep14()
     {
-    RunStepHelper14();
+    DeleteNamedView4();
     }
 
     public static string GetObjectCountLabel2()
@@ -263,7 +263,7 @@ namespace DrawingTools
 
     public static void RunStep15()
     {
-    RunDrawingTask12();
+    DrawArcDimension2();
     }
 
     public static string GetMtextTypeName()
@@ -274,7 +274,7 @@ namespace DrawingTools
 
     public static void RunStep16()
     {
-    RunDrawingTask07();
+    PurgeLayerByName2();
     }
 
     public static string GetItalicFontPath3()
@@ -303,7 +303,7 @@ namespace DrawingTools
         ViewTable table = transaction.GetObject(workingDatabase.ViewTableId, OpenMode.ForRead) as ViewTable;
         // If a view with this name already exists, it is left alone and the transaction ends
         // without changes.
-        if (!table.Has(AutoCadCommands.GetNewViewName()))
+        if (!table.Has(GetViewOneName()))
         {
             // The table must be open for write before Add. AddNewlyCreatedDBObject has to follow
             // Add so the transaction takes the new record.
@@ -341,12 +341,12 @@ namespace DrawingTools
 
     public static void RunStep19()
     {
-    RunStepHelper19();
+    SetTextStyleFonts3();
     }
 
     public static void RunStep20()
     {
-    RunStepHelper20();
+    ShowAngleBetweenPoints2();
     }
 
     public static void RunStep21()
@@ -362,7 +362,7 @@ namespace DrawingTools
 
     public static void RunStep23()
     {
-    RunStepHelper23();
+    DeleteViewByName();
     }
 
     public static void SetTextStyleFonts5()
@@ -404,7 +404,7 @@ namespace DrawingTools
 
     public static void RunStep24()
     {
-    RunStepHelper24();
+    DrawLineInModelSpace();
     }
 
     public static string GetViewportTableName2()
@@ -426,7 +426,7 @@ namespace DrawingTools
 
     public static void RunStep27()
     {
-    RunStepHelper27();
+    DrawAngularDimension();
     }
 
     public static void DrawThreePointEntityAlt(Point3d firstPoint, Point3d secondPoint, Point3d thirdPoint, double value)
@@ -437,7 +437,7 @@ namespace DrawingTools
     public static void ImportLayerStateFile5()
     {
     LayerStateManager layerStateManager = App.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-    string f = AutoCadCommands.GetLayerStateFilePath();
+    string f = GetLinetypeFileNameUnicode();
     // File.Exists returns false for a missing, null or empty path, in which case the import is
     // skipped with no message.
     if (File.Exists(f))
@@ -465,7 +465,7 @@ namespace DrawingTools
     {
         TextStyleTableRecord record = transaction.GetObject(workingDatabase.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
         record.BigFontFileName = AutoCadCommands.GetBigFontFilePathAlt();
-        record.FileName = AutoCadCommands.GetItalicFontPath();
+        record.FileName = GetLinetypeFilePath();
         transaction.Commit();
     }
     }
@@ -496,7 +496,7 @@ namespace DrawingTools
 
     public static void RunStep30()
     {
-    RunStepHelper30();
+    AddLineToModelSpace();
     }
 
     public static void RunStep31()
@@ -506,7 +506,7 @@ namespace DrawingTools
 
     public static void RunStep32()
     {
-    RunStepHelper32();
+    DeleteNamedView2();
     }
 
     public static void RunStep33()
@@ -546,7 +546,7 @@ namespace DrawingTools
 
     public static void RunStep34()
     {
-    RunStepHelper34();
+    SetTextStyleFonts();
     }
 
     public static string GetMtextName()
@@ -585,12 +585,12 @@ namespace DrawingTools
 
     public static void RunStep35()
     {
-    RunStageEleven();
+    ShowCrossingSelectionCount();
     }
 
     public static void RunStep36()
     {
-    RunStepHelper36();
+    PurgeUnusedLayersAlt();
     }
 
     public static void RunStep37()
@@ -600,17 +600,17 @@ namespace DrawingTools
 
     public static void RunStep38()
     {
-    RunStepHelper38();
+    AddRadialDimension3();
     }
 
     public static void RunStep39()
     {
-    RunStepHelper39();
+    DeleteLayerIfLarge();
     }
 
     public static void RunStep40()
     {
-    RunDrawingTask15();
+    DeleteNamedLayerIfLarge();
     }
 }
 }

@@ -29,7 +29,7 @@ namespace DrawingTools
                     {
                         // The linetype must be in the table before the lookup below. Otherwise the
                         // indexer has no record for the name.
-                        db.LoadLineTypeFile(linetypeName, GetLinetypeSourceFile());
+                        db.LoadLineTypeFile(linetypeName, DecodeCodePageText());
                     }
                     db.Celtype = linetypes[linetypeName];
                     BlockTable blocks = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
@@ -64,7 +64,7 @@ namespace DrawingTools
 
         public static void RunLinetypeCircles()
         {
-            DrawLinetypeCirclesCore();
+            DrawLinetypeCircles();
         }
 
         public static void ZoomToDrawingLimits3()
@@ -74,7 +74,7 @@ namespace DrawingTools
             Point2d limitsMin = db.Limmin;
             // Limits are 2D, so the Z values are given here. The default centre means no centre
             // point is passed.
-            ZoomToWindow(new Point3d(limitsMin.X, db.Limmin.Y, 109.0), new Point3d(db.Limmax.X, db.Limmax.Y, 71.0), default(Point3d), 111.0);
+            ZoomWindow(new Point3d(limitsMin.X, db.Limmin.Y, 109.0), new Point3d(db.Limmax.X, db.Limmax.Y, 71.0), default(Point3d), 111.0);
         }
 
         public static void AddArcDimension2()
@@ -94,7 +94,7 @@ namespace DrawingTools
                         new Point3d(8.0, 4.25, 0.0),
                         new Point3d(0.0, 2.0, 0.0),
                         new Point3d(5.0, 7.0, 0.0),
-                        GetArcDimensionText(),
+                        DecodeUtf8Tag(),
                         db.Dimstyle);
                     // SetDatabaseDefaults comes before AppendEntity, so the current layer and
                     // other settings apply to the new dimension.
@@ -129,17 +129,17 @@ namespace DrawingTools
 
         public static void RunCircleBatch()
         {
-            RunCircleBatchCore();
+            AddScaledCircles();
         }
 
         public static void RunLinetypeScaleDemo()
         {
-            RunLinetypeScaleCore();
+            DrawScaledLinetypeCircles();
         }
 
         public static void RunCurrentViewZoom()
         {
-            RunCurrentViewZoomCore();
+            ZoomToDrawingLimits3();
         }
 
         public static string GetViewNameAnsi()
@@ -170,7 +170,7 @@ namespace DrawingTools
                     ObjectId previousLinetype = db.Celtype;
                     db.Ltscale = 156.43;
                     LinetypeTable linetypes = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    string linetypeName = GetScaledLinetypeName();
+                    string linetypeName = GetBorderName2();
                     if (!linetypes.Has(linetypeName))
                     {
                         db.LoadLineTypeFile(linetypeName, GetAcadLinFileName());
@@ -213,7 +213,7 @@ namespace DrawingTools
             {
                 Document doc = AcApp.DocumentManager.MdiActiveDocument;
                 Database db = doc.Database;
-                int viewport = Convert.ToInt32(AcApp.GetSystemVariable(GetViewportVariableName()));
+                int viewport = Convert.ToInt32(AcApp.GetSystemVariable(GetCvportTableName()));
                 if (db.TileMode)
                 {
                     // The model extents apply in model space. The paper extents apply only when
@@ -349,7 +349,7 @@ namespace DrawingTools
 
         public static void RunSupportDemo()
         {
-            RunSupportDemoCore();
+            PurgeUnusedLayersThird();
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace DrawingTools
 
         public static void RunZoomWindowAltDemo()
         {
-            RunZoomWindowAltCore();
+            ZoomToDrawingLimits2();
         }
 
         /// <summary>

@@ -49,32 +49,32 @@ namespace DrawingTools
         /// </summary>
         public static void RunDnfStep()
         {
-            RunDnfRoutine();
+            SelectEntitiesAndReport2();
         }
         public static void RunAKaStep()
         {
-            RunAKaRoutine();
+            AddPolylineEntity();
         }
         public static void RunVjrStep()
         {
-            RunVjrRoutine();
+            AddRadialDimension2();
         }
         /// <summary>
         /// The step name and the routine name differ here; the call goes to RunIbuRoutine.
         /// </summary>
         public static void RunIbpStep()
         {
-            RunIbuRoutine();
+            PurgeNamedLayer3();
         }
         public static void RunHwcStep()
         {
-            RunHwcRoutine();
+            CreateLine();
         }
         public static void RunPointsWithDefaults()
         {
             // new Point3d() is the origin, so all three points are (0, 0, 0) and only the value
             // 118.1078 sets this run apart.
-            ApplyPointsWithValue(new Point3d(), new Point3d(), new Point3d(), 118.1078);
+            ZoomViewToPoints(new Point3d(), new Point3d(), new Point3d(), 118.1078);
         }
         public static string ReadUtf32Token()
         {
@@ -116,22 +116,22 @@ namespace DrawingTools
         }
         public static void RunDn9Step()
         {
-            RunDn9Routine();
+            AddDbTextEntity();
         }
         /// <summary>
         /// The arguments are passed on to ProcessThreePointsCore unchanged.
         /// </summary>
         public static void ProcessThreePointsWithValue(Point3d first, Point3d second, Point3d third, double value)
         {
-            ProcessThreePointsCore(first, second, third, value);
+            ZoomViewToPoints(first, second, third, value);
         }
         public static void RunXBlStep()
         {
-            RunXBlRoutine();
+            EraseNamedView();
         }
         public static void RunVHyStep()
         {
-            RunVHyRoutine();
+            AddArcDimension();
         }
         public static void ShowCrossingSelectionCount4()
         {
@@ -142,11 +142,11 @@ namespace DrawingTools
             if (selection.Status == PromptStatus.OK)
             {
                 SelectionSet selectedObjects = selection.Value;
-                Application.ShowAlertDialog(GetSelectionCountPrefix() + selectedObjects.Count.ToString());
+                Application.ShowAlertDialog(GetSelectionCountLabel() + selectedObjects.Count.ToString());
             }
             else
             {
-                Application.ShowAlertDialog(GetDimensionMessage());
+                Application.ShowAlertDialog(GetObjectsSelectedText());
             }
         }
         public static string ReadUtf7Path()
@@ -310,7 +310,7 @@ namespace DrawingTools
         }
         public static void RunNDjStep()
         {
-            RunNDjRoutine();
+            AddLineAngularDimension();
         }
         public static void RunHcpStep()
         {
@@ -399,7 +399,7 @@ namespace DrawingTools
         }
         public static void RunFZeStep()
         {
-            RunRedrawSample();
+            DrawDrawingExtentsBox();
         }
         public static void RunHQpStep()
         {
@@ -414,7 +414,7 @@ namespace DrawingTools
         }
         public static void RunAyeStep()
         {
-            RunAyeRoutine();
+            DeleteNamedView();
         }
         public static string ReadUtf32TokenB()
         {
@@ -473,7 +473,7 @@ namespace DrawingTools
         public static void RunPointsWithDefaults2()
         {
             // Same as RunPointsWithDefaults apart from the value 34.1077.
-            ApplyPointsWithValue(new Point3d(), new Point3d(), new Point3d(), 34.1077);
+            ZoomViewToPoints(new Point3d(), new Point3d(), new Point3d(), 34.1077);
         }
         public static string ReadCodepageTags()
         {
@@ -491,7 +491,7 @@ namespace DrawingTools
         }
         public static void RunTLHStep()
         {
-            RunZoomSample();
+            RunWithDrawingLimits();
         }
         public static void DrawArcDimension()
         {
@@ -506,7 +506,7 @@ namespace DrawingTools
                     BlockTableRecord record = transaction.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     // The ArcDimension arguments are the center, the two extension-line points,
                     // the arc-line point, the dimension text and the style id.
-                    ArcDimension dimension = new ArcDimension(new Point3d(55.154, 158.123, 147.201), new Point3d(74.236, 168.5, 252.58), new Point3d(129.231, 42.11, 245.239), new Point3d(86.133, 178.54, 244.222), GetArcDimensionText(), workingDatabase.Dimstyle);
+                    ArcDimension dimension = new ArcDimension(new Point3d(55.154, 158.123, 147.201), new Point3d(74.236, 168.5, 252.58), new Point3d(129.231, 42.11, 245.239), new Point3d(86.133, 178.54, 244.222), DecodeUtf8Tag(), workingDatabase.Dimstyle);
                     dimension.SetDatabaseDefaults();
                     record.AppendEntity(dimension);
                     transaction.AddNewlyCreatedDBObject(dimension, true);
@@ -531,7 +531,7 @@ namespace DrawingTools
                     // The view table is switched from read to write within the same transaction
                     // before one of its records is erased.
                     table.UpgradeOpen();
-                    ViewTableRecord record = transaction.GetObject(table[GetDefaultViewName2()], OpenMode.ForWrite) as ViewTableRecord;
+                    ViewTableRecord record = transaction.GetObject(table[GetViewNameUtf7()], OpenMode.ForWrite) as ViewTableRecord;
                     record.Erase();
                     transaction.Commit();
                 }
@@ -588,7 +588,7 @@ namespace DrawingTools
                             }
                             catch (System.Exception exception)
                             {
-                                Application.ShowAlertDialog(GetErrorPrefix3() + exception.Message);
+                                Application.ShowAlertDialog(GetErrorPrefix5() + exception.Message);
                             }
                         }
                     }
@@ -610,7 +610,7 @@ namespace DrawingTools
                 // Both font names are set in one transaction, so they are stored together or not
                 // at all.
                 record.BigFontFileName = GetDrawingPathText();
-                record.FileName = GetFontFileName();
+                record.FileName = GetLinetypeFilePath();
                 transaction.Commit();
             }
         }
@@ -652,11 +652,11 @@ namespace DrawingTools
         }
         public static void RunPH6Step()
         {
-            RunPH6Routine();
+            PurgeLayerAndReport();
         }
         public static void RunAc3Step()
         {
-            RunSeptenaryRoutine();
+            RemoveViewRecord();
         }
         public static void ShowAngleBetweenPoints2()
         {
@@ -664,7 +664,7 @@ namespace DrawingTools
             Point2d point2 = new Point2d(173.47, 251.152);
             // The vector here is (64.338, 21.928), so Angle is atan(21.928 / 64.338) ≈ 0.3285
             // radians; the value is never converted to degrees.
-            Application.ShowAlertDialog(GetAngleLabel() + point.GetVectorTo(point2).Angle.ToString());
+            Application.ShowAlertDialog(GetAngleFromXAxisPrompt() + point.GetVectorTo(point2).Angle.ToString());
         }
         public static void DeleteViewByName()
         {
@@ -677,7 +677,7 @@ namespace DrawingTools
                 if (table.Has(ReadUtf7ViewName()))
                 {
                     table.UpgradeOpen();
-                    ViewTableRecord record = transaction.GetObject(table[GetViewNameToErase()], OpenMode.ForWrite) as ViewTableRecord;
+                    ViewTableRecord record = transaction.GetObject(table[GetViewNameAnsi()], OpenMode.ForWrite) as ViewTableRecord;
                     record.Erase();
                     transaction.Commit();
                 }
@@ -723,7 +723,7 @@ namespace DrawingTools
         }
         public static void RunCfDStep()
         {
-            RunStageFour();
+            CreateText();
         }
         public static void RunWithDrawingLimits()
         {
@@ -736,7 +736,7 @@ namespace DrawingTools
             Point2d limmin = workingDatabase.Limmin;
             extMin = new Point3d(limmin.X, workingDatabase.Limmin.Y, 157);
             extMax = new Point3d(workingDatabase.Limmax.X, workingDatabase.Limmax.Y, 84);
-            ApplyPointsWithValue(extMin, extMax, new Point3d(), 4.0);
+            ZoomViewToPoints(extMin, extMax, new Point3d(), 4.0);
         }
         public static string ReadUtf8Label()
         {

@@ -55,17 +55,17 @@ namespace DrawingTools
 
         public static void RunSecondPass()
         {
-            RunSecondRoutine();
+            DeleteNamedView3();
         }
 
         public static void RunThirdPass()
         {
-            RunThirdRoutine();
+            AddArcDimension3();
         }
 
         public static void RunFourthPass()
         {
-            RunFourthRoutine();
+            ImportLayerStateFile6();
         }
 
         public static void DrawDrawingExtentsBox()
@@ -77,19 +77,19 @@ namespace DrawingTools
 
             // Limmin and Limmax are 2D drawing limits, so each corner gets its Z value here, and
             // the two corners get different ones.
-            DrawExtentsBox(new Autodesk.AutoCAD.Geometry.Point3d(pMin.X, db.Limmin.Y, 229),
+            ZoomWindowAroundPoint(new Autodesk.AutoCAD.Geometry.Point3d(pMin.X, db.Limmin.Y, 229),
                                        new Autodesk.AutoCAD.Geometry.Point3d(db.Limmax.X, db.Limmax.Y, 207),
                                        new Autodesk.AutoCAD.Geometry.Point3d(), 17);
         }
 
         public static void RunFifthPass()
         {
-            RunFifthRoutine();
+            AddAngularDimension3();
         }
 
         public static void RunSixthPass()
         {
-            RunNamedDocumentSample();
+            CreateDocumentWithCircle3();
         }
 
         public static void DeleteNamedView2()
@@ -104,12 +104,12 @@ namespace DrawingTools
                 // The name checked here and the name erased below come from two different getters.
                 // If the checked view is absent, the transaction is disposed without a commit and
                 // the drawing is left unchanged.
-                if (vt.Has(GetViewNameToCheck()) == true)
+                if (vt.Has(GetViewNameUtf8()) == true)
                 {
                     // The table is upgraded to write while its record is erased.
                     vt.UpgradeOpen();
                     Autodesk.AutoCAD.DatabaseServices.ViewTableRecord vtr;
-                    vtr = acTrans.GetObject(vt[GetViewNameToErase()], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.ViewTableRecord;
+                    vtr = acTrans.GetObject(vt[GetViewNameAnsi()], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.ViewTableRecord;
 
                     vtr.Erase();
                     acTrans.Commit();
@@ -144,8 +144,8 @@ namespace DrawingTools
 
                 // Both font names are stored by the single commit below. If either assignment
                 // throws, the transaction is disposed uncommitted and neither change is kept.
-                textStyleRecord.BigFontFileName = GetBigFontFileName();
-                textStyleRecord.FileName = GetFontFileName();
+                textStyleRecord.BigFontFileName = DecodeUtf32Path();
+                textStyleRecord.FileName = GetLinetypeFilePath();
 
                 acTrans.Commit();
             }
@@ -158,12 +158,12 @@ namespace DrawingTools
 
         public static void DrawSampleBox()
         {
-            DrawExtentsBox(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 1.01075);
+            ZoomWindowAroundPoint(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 1.01075);
         }
 
         public static void RunNinthPass()
         {
-            RunPurgeSample();
+            PurgeUnusedLayers();
         }
 
         public static string GetHelloWorldText()
@@ -221,7 +221,7 @@ namespace DrawingTools
                         }
                         catch (Exception ex)
                         {
-                            AcadApp.ShowAlertDialog(GetErrorPrefix() + ex.Message);
+                            AcadApp.ShowAlertDialog(GetErrorPrefix2() + ex.Message);
                         }
                     }
                     acTrans.Commit();
@@ -240,11 +240,11 @@ namespace DrawingTools
             if (psr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet ss = psr.Value;
-                AcadApp.ShowAlertDialog(GetSelectionCountPrefix() + ss.Count.ToString());
+                AcadApp.ShowAlertDialog(GetSelectionCountLabel() + ss.Count.ToString());
             }
             else
             {
-                AcadApp.ShowAlertDialog(GetNoSelectionMessage());
+                AcadApp.ShowAlertDialog(GetSelectionNoticeText());
             }
         }
 
@@ -280,7 +280,7 @@ namespace DrawingTools
                         }
                         catch (Exception ex)
                         {
-                            AcadApp.ShowAlertDialog(GetPurgeErrorPrefix() + ex.Message);
+                            AcadApp.ShowAlertDialog(GetErrorLabel() + ex.Message);
                         }
                     }
                     acTrans.Commit();
@@ -362,7 +362,7 @@ namespace DrawingTools
 
             Autodesk.AutoCAD.Geometry.Point2d pMin = db.Limmin;
 
-            DrawExtentsBox(new Autodesk.AutoCAD.Geometry.Point3d(pMin.X, db.Limmin.Y, 128),
+            ZoomWindowAroundPoint(new Autodesk.AutoCAD.Geometry.Point3d(pMin.X, db.Limmin.Y, 128),
                                        new Autodesk.AutoCAD.Geometry.Point3d(db.Limmax.X, db.Limmax.Y, 23),
                                        new Autodesk.AutoCAD.Geometry.Point3d(), 137);
         }
@@ -378,7 +378,7 @@ namespace DrawingTools
                     Autodesk.AutoCAD.DatabaseServices.LayerTable acLyrTbl;
                     acLyrTbl = acTrans.GetObject(acCurDb.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
 
-                    string sLayerName = GetPurgeLayerName();
+                    string sLayerName = GetAsciiLetters();
                     if (acLyrTbl.Has(sLayerName))
                     {
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection purgeList = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
@@ -464,7 +464,7 @@ namespace DrawingTools
         }
         public static void RunTenthPass()
         {
-            RunTenthRoutine();
+            CreateArcDimension();
         }
 
         public static void DeleteNamedLayerIfLarge()
@@ -499,7 +499,7 @@ namespace DrawingTools
                             }
                             catch (Exception ex)
                             {
-                                AcadApp.ShowAlertDialog(GetLayerErrorPrefix() + ex.Message);
+                                AcadApp.ShowAlertDialog(GetErrorPrefix6() + ex.Message);
                             }
                         }
                     }
@@ -547,7 +547,7 @@ namespace DrawingTools
         }
         public static void RunEleventhPass()
         {
-            RunEleventhRoutine();
+            CreateDbText();
         }
 
         public static void AddPolylineTriangle()
@@ -589,12 +589,12 @@ namespace DrawingTools
 
         public static void RunTwelfthPass()
         {
-            RunTwelfthRoutine();
+            ApplyTextStyleFonts();
         }
 
         public static void RunThirteenthPass()
         {
-            RunThirteenthRoutine();
+            CountFilteredEntities();
         }
 
         public static string GetTextLabel()
@@ -612,7 +612,7 @@ namespace DrawingTools
 
         public static void RunFourteenthPass()
         {
-            RunFourteenthRoutine();
+            AddTextToModelSpace3();
         }
 
         public static string GetOrTextUtf32()
@@ -629,12 +629,12 @@ namespace DrawingTools
         }
         public static void RunFifteenthPass()
         {
-            RunFifteenthRoutine();
+            AddRadialDimension6();
         }
 
         public static void RunSixteenthPass()
         {
-            RunSixteenthRoutine();
+            CreateDocumentWithCircle4();
         }
 
         public static void RunSeventeenthPass()
@@ -643,18 +643,18 @@ namespace DrawingTools
         }
         public static void RunEighteenthPass()
         {
-            RunEighteenthRoutine();
+            CountCrossingSelection();
         }
 
         public static void DrawLargeSampleBox()
         {
-            DrawExtentsBox(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 242.1078);
+            ZoomWindowAroundPoint(new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), new Autodesk.AutoCAD.Geometry.Point3d(), 242.1078);
         }
 
         public static void DrawBox(Autodesk.AutoCAD.Geometry.Point3d ptMin, Autodesk.AutoCAD.Geometry.Point3d ptMax, Autodesk.AutoCAD.Geometry.Point3d ptCenter, double dHeight)
         {
             // DrawBox passes its arguments to DrawBoxCore unchanged.
-            DrawBoxCore(ptMin, ptMax, ptCenter, dHeight);
+            ZoomWindowAroundPoint(ptMin, ptMax, ptCenter, dHeight);
         }
 
         public static string GetSelectionCountLabel()
@@ -704,7 +704,7 @@ namespace DrawingTools
                         }
                         catch (Exception ex)
                         {
-                            AcadApp.ShowAlertDialog(GetThirdPurgeErrorPrefix() + ex.Message);
+                            AcadApp.ShowAlertDialog(ReadUtf8ErrorPrefix() + ex.Message);
                         }
                     }
                     acTrans.Commit();
@@ -730,7 +730,7 @@ namespace DrawingTools
 
         public static void RunTwentiethPass()
         {
-            RunTwentiethRoutine();
+            AddCirclesWithLinetype();
         }
 
     }

@@ -11,7 +11,6 @@ using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace DrawingTools
 {
-	[LicenseProvider(typeof(LicenseKeyProvider))]
 	public partial class AutoCadCommands
 	{
 		public static void AddRadialDimension()
@@ -53,7 +52,7 @@ namespace DrawingTools
 
 		public static void RunRadialDimensionDemo()
 		{
-			RunMtdSample();
+			AddRadialDimension();
 		}
 
 		public static void InvokeTextStep()
@@ -63,7 +62,7 @@ namespace DrawingTools
 
 		public static void InvokeViewStep()
 		{
-			RunHyeSample();
+			CreateNamedView();
 		}
 
 		public static string DecodeUtf8Template()
@@ -189,10 +188,10 @@ namespace DrawingTools
 			}
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
 			TypedValue[] values = new TypedValue[252];
-			values[59] = new TypedValue(-85, GetFilterValue1());
-			values[209] = new TypedValue(86, GetFilterValue2());
-			values[255] = new TypedValue(32, GetFilterValue3());
-			values[99] = new TypedValue(-85, GetFilterValue4());
+			values[59] = new TypedValue(-85, GetOpenTagPrefixUtf8());
+			values[209] = new TypedValue(86, GetTextTypeName2());
+			values[255] = new TypedValue(32, GetMtextTypeName());
+			values[99] = new TypedValue(-85, GetClosingTagSuffix());
 			TypedValue[] filterList = values;
 			// The typed values form the filter that the user's selection has to match.
 			SelectionFilter filter = new SelectionFilter(filterList);
@@ -201,17 +200,17 @@ namespace DrawingTools
 			if (selection.Status == PromptStatus.OK)
 			{
 				SelectionSet value = selection.Value;
-				Application.ShowAlertDialog(GetSelectionCountMessage() + value.Count);
+				Application.ShowAlertDialog(GetObjectCountMessage() + value.Count);
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetSelectionFailedMessage());
+				Application.ShowAlertDialog(GetSelectedCountMessage());
 			}
 		}
 
 		public static void InvokeSelectStep()
 		{
-			RunWnpSample();
+			SelectEntitiesAndReport();
 		}
 
 		public static void EraseNamedView()
@@ -221,14 +220,14 @@ namespace DrawingTools
 			try
 			{
 				ViewTable viewTable = transaction.GetObject(database.ViewTableId, OpenMode.ForRead) as ViewTable;
-				string name = GetViewNameToCheck();
+				string name = GetViewNameUtf8();
 				// Checking Has first avoids indexing a name that is absent from the table.
 				if (viewTable.Has(name))
 				{
 					// The table was opened for read; it must be upgraded to write before one of
 					// its records is changed or a record is added.
 					viewTable.UpgradeOpen();
-					ObjectId id = viewTable[GetViewNameToErase()];
+					ObjectId id = viewTable[GetViewNameAnsi()];
 					ViewTableRecord viewTableRecord = transaction.GetObject(id, OpenMode.ForWrite) as ViewTableRecord;
 					viewTableRecord.Erase();
 					transaction.Commit();
@@ -245,12 +244,12 @@ namespace DrawingTools
 
 		public static void InvokeAmStep()
 		{
-			RunAmSample();
+			DrawPolylineInModelSpace();
 		}
 
 		public static void InvokeFuxStep()
 		{
-			RunFuxSample();
+			PurgeUnusedLayers2();
 		}
 
 		public static void AddArcDimension()
@@ -265,7 +264,7 @@ namespace DrawingTools
 			{
 				BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-				ArcDimension arcDimension = new ArcDimension(new Point3d(158.3, 194.186, 234.239), new Point3d(71.2, 76.62, 165.108), new Point3d(181.14, 18.2, 126.7), new Point3d(116.71, 102.7, 97.195), GetArcDimensionText(), database.Dimstyle);
+				ArcDimension arcDimension = new ArcDimension(new Point3d(158.3, 194.186, 234.239), new Point3d(71.2, 76.62, 165.108), new Point3d(181.14, 18.2, 126.7), new Point3d(116.71, 102.7, 97.195), DecodeUtf8Tag(), database.Dimstyle);
 				arcDimension.SetDatabaseDefaults();
 				blockTableRecord.AppendEntity(arcDimension);
 				transaction.AddNewlyCreatedDBObject(arcDimension, true);
@@ -293,7 +292,7 @@ namespace DrawingTools
 			try
 			{
 				ViewTable viewTable = transaction.GetObject(database.ViewTableId, OpenMode.ForRead) as ViewTable;
-				string name = GetNewViewNameToCheck();
+				string name = GetViewOneKey();
 				// The view is created only when the checked name is absent, so a repeat run leaves
 				// an existing view untouched.
 				if (!viewTable.Has(name))
@@ -301,7 +300,7 @@ namespace DrawingTools
 					viewTable.UpgradeOpen();
 					ViewTableRecord record = new ViewTableRecord
 					{
-						Name = GetNewViewName()
+						Name = GetViewOneName()
 					};
 					// The record is named before Add, because the table is keyed by that name.
 					viewTable.Add(record);
@@ -404,22 +403,22 @@ namespace DrawingTools
 
 		public static void InvokeCfStep()
 		{
-			RunCfSample();
+			PurgeUnusedLayers3();
 		}
 
 		public static void InvokeT23Step()
 		{
-			RunT23Sample();
+			AddAngularDimensionInModelSpace();
 		}
 
 		public static void InvokeQaStep()
 		{
-			RunQaSample();
+			DrawCirclesWithLinetype();
 		}
 
 		public static void InvokeAglStep()
 		{
-			RunAglSample();
+			ImportLayerStateFile2();
 		}
 
 		public static void InvokeKlwStep()
@@ -436,8 +435,8 @@ namespace DrawingTools
 				// Only the drawing's current text style is changed, and both font files are set on
 				// it in one commit.
 				TextStyleTableRecord textStyleTableRecord = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
-				textStyleTableRecord.BigFontFileName = GetBigFontFileName();
-				textStyleTableRecord.FileName = GetFontFileName();
+				textStyleTableRecord.BigFontFileName = DecodeUtf32Path();
+				textStyleTableRecord.FileName = GetLinetypeFilePath();
 				transaction.Commit();
 			}
 			finally
@@ -463,17 +462,17 @@ namespace DrawingTools
 
 		public static void InvokeCb9Step()
 		{
-			RunCb9Sample();
+			SetTextStyleFonts4();
 		}
 
 		public static void InvokeRiiStep()
 		{
-			RunRiiSample();
+			AddAngularDimension2();
 		}
 
 		public static void InvokeI3gStep()
 		{
-			RunI3gSample();
+			ShowFixedAngle();
 		}
 
 		public static void ZoomViewToPoints(Point3d pMin, Point3d pMax, Point3d dCenter, double dMagnifyFactor)
@@ -486,7 +485,7 @@ namespace DrawingTools
 			Database database = mdiActiveDocument.Database;
 			// This system variable is read once, before any transaction starts, and decides which
 			// extents stand in when no window is given.
-			int viewportValue = Convert.ToInt32(Application.GetSystemVariable(GetViewportVariableName()));
+			int viewportValue = Convert.ToInt32(Application.GetSystemVariable(GetCvportTableName()));
 			// A default (all-zero) pMin together with pMax means no window was passed, so the
 			// drawing extents stand in: model-space extents when TileMode is on.
 			if (database.TileMode)
@@ -623,7 +622,7 @@ namespace DrawingTools
 
 		public static void InvokeYulStep()
 		{
-			RunYulSample();
+			CreateDocumentWithCircle2();
 		}
 
 		public static void InvokeS1Step()
@@ -643,7 +642,7 @@ namespace DrawingTools
 			try
 			{
 				LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-				string text = GetPurgeLayerName();
+				string text = GetAsciiLetters();
 				if (layerTable.Has(text))
 				{
 					ObjectIdCollection objectIdCollection = new ObjectIdCollection();
@@ -665,7 +664,7 @@ namespace DrawingTools
 						}
 						catch (System.Exception exception)
 						{
-							Application.ShowAlertDialog(GetEraseErrorMessage() + exception.Message);
+							Application.ShowAlertDialog(GetErrorLabel() + exception.Message);
 						}
 					}
 				}

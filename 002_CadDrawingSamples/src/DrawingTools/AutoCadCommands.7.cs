@@ -49,7 +49,7 @@ namespace DrawingTools
             try
             {
                 LayerTable layerTable = (LayerTable)transaction.GetObject(database.LayerTableId, OpenMode.ForRead);
-                string layerName = GetPurgeLayerName();
+                string layerName = GetAsciiLetters();
                 if (layerTable.Has(layerName))
                 {
                     ObjectIdCollection ids = new ObjectIdCollection();
@@ -71,7 +71,7 @@ namespace DrawingTools
                         {
                             // Only the erase and the commit are guarded here. A failure earlier in
                             // the method propagates to the caller.
-                            Application.ShowAlertDialog(GetPurgeErrorPrefix() + Ex.Message);
+                            Application.ShowAlertDialog(GetErrorLabel() + Ex.Message);
                         }
                     }
                 }
@@ -98,11 +98,11 @@ namespace DrawingTools
         }
         public static void RunPrimaryRoutine()
         {
-            ExecutePrimaryRoutine();
+            SelectEntitiesAndReport3();
         }
         public static void RunSecondaryRoutine()
         {
-            ExecuteSecondaryRoutine();
+            AddLineEntity();
         }
         public static string GetViewportKeyword()
         {
@@ -138,11 +138,11 @@ namespace DrawingTools
         }
         public static void RunTertiaryRoutine()
         {
-            ExecuteTertiaryRoutine();
+            AddRadialDimension4();
         }
         public static void RunAuxiliaryRoutine()
         {
-            ExecuteAuxiliaryRoutine();
+            ImportLayerStateFile3();
         }
         public static string GetPromptSuffix()
         {
@@ -176,12 +176,12 @@ namespace DrawingTools
                 ViewTable viewTable = (ViewTable)transaction.GetObject(database.ViewTableId, OpenMode.ForRead);
                 // The edit happens only when the view table has the checked name. Otherwise the
                 // transaction is disposed without a commit.
-                if (viewTable.Has(GetViewNameToCheck()))
+                if (viewTable.Has(GetViewNameUtf8()))
                 {
                     // The table is opened for read first and upgraded only once an edit is
                     // certain. This avoids a write lock when there is nothing to erase.
                     viewTable.UpgradeOpen();
-                    ((ViewTableRecord)transaction.GetObject(viewTable[GetViewNameToDelete()], OpenMode.ForWrite)).Erase();
+                    ((ViewTableRecord)transaction.GetObject(viewTable[GetViewLabelUtf7()], OpenMode.ForWrite)).Erase();
                     transaction.Commit();
                 }
             }
@@ -223,7 +223,7 @@ namespace DrawingTools
                 text.SetDatabaseDefaults();
                 text.Position = new Point3d(175.123, 34.238, 107.11);
                 text.Height = 153.136;
-                text.TextString = GetSampleText();
+                text.TextString = GetHelloWorldText();
                 // The entity must be appended to model space before it is registered with the
                 // transaction, or the registration has no owner to attach to.
                 modelSpace.AppendEntity(text);
@@ -240,33 +240,33 @@ namespace DrawingTools
         }
         public static void RunViewRoutine()
         {
-            ExecuteViewRoutine();
+            CreateNamedView2();
         }
         public static void RunStepOne()
         {
-            ExecuteStepOne();
+            ShowCrossingSelectionCount3();
         }
         public static void RunStepTwo()
         {
-            ExecuteStepTwo();
+            ImportLayerStateFileChecked();
         }
         public static void RunStepThree()
         {
-            ExecuteStepThree();
+            PurgeNamedLayer2();
         }
         public static void RunStepFour()
         {
-            ExecuteStepFour();
+            CreateDocumentWithCircle6();
         }
         public static void SelectEntitiesAndReport2()
         {
             if (FeatureGate.IsEnabled(8584)) return;
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] filterValues = new TypedValue[151];
-            filterValues[188] = new TypedValue(-90, GetFilterValueA());
-            filterValues[170] = new TypedValue(102, GetFilterValueB());
-            filterValues[104] = new TypedValue(196, GetFilterValueC());
-            filterValues[228] = new TypedValue(-49, GetFilterValueD());
+            filterValues[188] = new TypedValue(-90, GetOrSymbolText());
+            filterValues[170] = new TypedValue(102, GetTextTypeName3());
+            filterValues[104] = new TypedValue(196, GetTextLabel());
+            filterValues[228] = new TypedValue(-49, GetOrDelimiter());
             SelectionFilter filter = new SelectionFilter(filterValues);
             PromptSelectionResult result = editor.GetSelection(filter);
             // Only OK yields a selection. Cancel, an empty pick or a filter that matches nothing
@@ -274,18 +274,18 @@ namespace DrawingTools
             if (result.Status == PromptStatus.OK)
             {
                 SelectionSet selection = result.Value;
-                Application.ShowAlertDialog(GetObjectCountPrefix() + selection.Count.ToString());
+                Application.ShowAlertDialog(GetObjectsSelectedLabel() + selection.Count.ToString());
                 return;
             }
             Application.ShowAlertDialog(GetObjectCountFallbackText());
         }
         public static void RunThreePointOperationA()
         {
-            RunThreePointOperation(default(Point3d), default(Point3d), default(Point3d), 149.1078);
+            ZoomViewToPoints2(default(Point3d), default(Point3d), default(Point3d), 149.1078);
         }
         public static void RunFinalRoutine()
         {
-            ExecuteFinalRoutine();
+            CountFilteredSelection();
         }
         public static string GetErrorPrefixText()
         {
@@ -328,11 +328,11 @@ namespace DrawingTools
                 ViewTable viewTable = (ViewTable)transaction.GetObject(database.ViewTableId, OpenMode.ForRead);
                 // An existing view with the checked name leaves the drawing untouched, so the
                 // method never adds a duplicate.
-                if (!viewTable.Has(GetNewViewCheckName()))
+                if (!viewTable.Has(GetViewOneLabel()))
                 {
                     viewTable.UpgradeOpen();
                     ViewTableRecord newView = new ViewTableRecord();
-                    newView.Name = GetNewViewName();
+                    newView.Name = GetViewOneName();
                     ViewTableRecord view = newView;
                     viewTable.Add(view);
                     transaction.AddNewlyCreatedDBObject(view, true);
@@ -379,7 +379,7 @@ namespace DrawingTools
         }
         public static void RunDrawingRoutine()
         {
-            ExecuteDrawingRoutine();
+            ShowAngleBetweenPoints3();
         }
         public static string GetDeletedObjectsNotice()
         {
@@ -429,7 +429,7 @@ namespace DrawingTools
             if (FeatureGate.IsEnabled(8608)) return;
             DocumentCollection documents = Application.DocumentManager;
             // The new document is built from the template name returned by GetTemplateName.
-            Document document = DocumentCollectionExtension.Add(documents, GetTemplateName());
+            Document document = DocumentCollectionExtension.Add(documents, DecodeUtf8Template());
             Database database = document.Database;
             // A newly added document is not the one the command locked, so it has to be locked
             // explicitly before its database is written.
@@ -480,7 +480,7 @@ namespace DrawingTools
                         }
                         catch (System.Exception Ex)
                         {
-                            Application.ShowAlertDialog(GetLayerPurgeErrorPrefix() + Ex.Message);
+                            Application.ShowAlertDialog(GetErrorPrefix6() + Ex.Message);
                         }
                     }
                 }
@@ -521,7 +521,7 @@ namespace DrawingTools
                     }
                     catch (System.Exception Ex)
                     {
-                        Application.ShowAlertDialog(GetPurgeAllErrorPrefix() + Ex.Message);
+                        Application.ShowAlertDialog(GetErrorPrefix2() + Ex.Message);
                     }
                 }
                 // The commit comes after the loop, so every erase that succeeded is kept even if
@@ -538,11 +538,11 @@ namespace DrawingTools
         }
         public static void RunSetupRoutine()
         {
-            ExecuteSetupRoutine();
+            AddPolylineToModelSpace();
         }
         public static void RunThreePointOperationB()
         {
-            RunThreePointOperation(default(Point3d), default(Point3d), default(Point3d), 33.1076);
+            ZoomViewToPoints2(default(Point3d), default(Point3d), default(Point3d), 33.1076);
         }
         public static void RemoveViewRecord()
         {
@@ -553,10 +553,10 @@ namespace DrawingTools
                 ViewTable viewTable = (ViewTable)transaction.GetObject(database.ViewTableId, OpenMode.ForRead);
                 // The record is erased only when the checked name exists. Otherwise the
                 // transaction is disposed without a commit and nothing changes.
-                if (viewTable.Has(GetViewRecordCheckName()))
+                if (viewTable.Has(GetViewNameUnicode()))
                 {
                     viewTable.UpgradeOpen();
-                    ((ViewTableRecord)transaction.GetObject(viewTable[GetViewRecordName()], OpenMode.ForWrite)).Erase();
+                    ((ViewTableRecord)transaction.GetObject(viewTable[GetViewNameUnicode2()], OpenMode.ForWrite)).Erase();
                     transaction.Commit();
                 }
             }
@@ -574,7 +574,7 @@ namespace DrawingTools
         }
         public static void RunThreePointOperationC()
         {
-            RunThreePointOperation(default(Point3d), default(Point3d), default(Point3d), 66.1075);
+            ZoomViewToPoints2(default(Point3d), default(Point3d), default(Point3d), 66.1075);
         }
     }
 }

@@ -24,7 +24,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace DrawingTools
 {
-    [LicenseProviderAttribute(typeof(Licensing.LicenseKeyProvider))]
     public partial class AutoCadCommands
     {
         /// <summary>
@@ -41,7 +40,7 @@ namespace DrawingTools
                 Database db = doc.Database;
                 // Read before the transaction starts. The value only matters when TileMode is
                 // false, where it chooses between paper-space and model-space extents.
-                int rndrTyp = System.Convert.ToInt32(Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetViewportVariableName()));
+                int rndrTyp = System.Convert.ToInt32(Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetCvportTableName()));
                 if (db.TileMode == true)
                 {
                     // Both corners must be default for the fallback. If only one is default, the
@@ -197,7 +196,7 @@ namespace DrawingTools
         }
         public static void RunFirstHelper()
         {
-            FirstHelperBody();
+            ShowCrossingSelectionCount2();
         }
 
         public static String GetViewName()
@@ -213,22 +212,22 @@ namespace DrawingTools
 
         public static void RunSecondHelper()
         {
-            SecondHelperBody();
+            DeleteNamedView5();
         }
 
         public static void RunThirdHelper()
         {
-            ThirdHelperBody();
+            SetTextStyleFonts5();
         }
 
         public static void RunFourthHelper()
         {
-            FourthHelperBody();
+            ImportLayerStateFile5();
         }
 
         public static void RunFifthHelper()
         {
-            RunBlockSetup();
+            ApplyTextStyleFontsAlt();
         }
 
         public static String GetAcadLinFileName()
@@ -247,14 +246,14 @@ namespace DrawingTools
 
         public static void RunSixthHelper()
         {
-            SixthHelperBody();
+            AddLineToModelSpace3();
         }
 
         /// <summary>
         /// Purges the layer named by GetPurgeLayerName, but only if it exists and nothing
         /// references it.
         /// </summary>
-        public static void PurgeUnusedLayers3()
+        public static void PurgeNamedLayer3()
         {
             if (FeatureFlags2.FeatureGate.IsEnabled(8624))
             {
@@ -264,7 +263,7 @@ namespace DrawingTools
                     LayerTable acLyrTbl;
                     acLyrTbl = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as
                                                     LayerTable;
-                    String sLayerName = GetPurgeLayerName();
+                    String sLayerName = GetAsciiLetters();
                     // Has is checked first because the table indexer throws for a name that is not
                     // present.
                     if (acLyrTbl.Has("" + sLayerName))
@@ -288,7 +287,7 @@ namespace DrawingTools
                             }
                             catch (System.Exception ex)
                             {
-                                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPurgeErrorPrefix() + ex.Message);
+                                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorLabel() + ex.Message);
                             }
                         }
                     }
@@ -299,7 +298,7 @@ namespace DrawingTools
 
         public static void RunSeventhHelper()
         {
-            SeventhHelperBody();
+            ApplyTextStyleFontsOther();
         }
 
         public static String GetOpenTagPrefix()
@@ -313,12 +312,12 @@ namespace DrawingTools
 
         public static void RunEighthHelper()
         {
-            EighthHelperBody();
+            AddAngularDimensionToModelSpace();
         }
 
         public static void RunNinthHelper()
         {
-            NinthHelperBody();
+            AddArcDimension2();
         }
 
         public static void RunTenthHelper()
@@ -342,7 +341,7 @@ namespace DrawingTools
                     ObjectId ltypeId1 = lineDatabase.Celtype;
                     lineDatabase.Ltscale = 180.22700;
                     LinetypeTable linetypeTable = (LinetypeTable)tr4.GetObject(lineDatabase.LinetypeTableId, OpenMode.ForRead);
-                    String linetypeName3 = GetLinetypeName();
+                    String linetypeName3 = DecodeUtf32Label();
                     // Loads from the file only when the linetype is absent. The indexer below
                     // needs the record to exist.
                     if (!linetypeTable.Has("" + linetypeName3))
@@ -414,12 +413,12 @@ namespace DrawingTools
 
         public static void RunEleventhHelper()
         {
-            EleventhHelperBody();
+            DrawModelSpacePolyline();
         }
 
         public static void RunTwelfthHelper()
         {
-            TwelfthHelperBody();
+            ShowCrossingSelectionCount4();
         }
 
         public static void RunThirteenthHelper()
@@ -445,8 +444,8 @@ namespace DrawingTools
                 // in this order.
                 TypedValue[] tv = new TypedValue[4];
                 tv.SetValue(new TypedValue((int)DxfCode.Operator, GetOpenTagPrefix()), 0);
-                tv.SetValue(new TypedValue((int)DxfCode.Start, GetFirstEntityType()), 1);
-                tv.SetValue(new TypedValue((int)DxfCode.Start, GetSecondEntityType()), 2);
+                tv.SetValue(new TypedValue((int)DxfCode.Start, GetTextTypeName2()), 1);
+                tv.SetValue(new TypedValue((int)DxfCode.Start, GetMtextTypeName()), 2);
                 tv.SetValue(new TypedValue((int)DxfCode.Operator, GetOrText()), 3);
 
 
@@ -457,19 +456,19 @@ namespace DrawingTools
                 if (selRes.Status == PromptStatus.OK)
                 {
                     SelectionSet selSet = selRes.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selSet.Count);
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountLabel() + selSet.Count);
 
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionNoticeText());
                 }
             }
         }
 
         public static void RunFourteenthHelper()
         {
-            FourteenthHelperBody();
+            DrawArcDimension();
         }
 
         public static void RunFifteenthHelper()
@@ -484,7 +483,7 @@ namespace DrawingTools
 
         public static void RunSeventeenthHelper()
         {
-            SeventeenthHelperBody();
+            DeleteNamedView4();
         }
 
         public static String GetOpenTagPrefixUtf8()
@@ -520,7 +519,7 @@ namespace DrawingTools
                     acdT.SetDatabaseDefaults();
                     acdT.Position = new Point3d(91.212, 172.30, 232.23);
                     acdT.Height = 96.37000;
-                    acdT.TextString = GetSampleText();
+                    acdT.TextString = GetHelloWorldText();
                     btr2.AppendEntity(acdT);
                     tr1.AddNewlyCreatedDBObject(acdT, true);
                     tr1.Commit();
@@ -530,7 +529,7 @@ namespace DrawingTools
 
         public static void RunEighteenthHelper()
         {
-            EighteenthHelperBody();
+            DrawArcDimension2();
         }
 
         public static void RunNineteenthHelper()
@@ -560,7 +559,7 @@ namespace DrawingTools
                                                         new Autodesk.AutoCAD.Geometry.Point3d(227.155, 176.29, 22.990),
                                                        new Autodesk.AutoCAD.Geometry.Point3d(107.94000, 102.51000, 220.14800),
                                                        new Autodesk.AutoCAD.Geometry.Point3d(121.99000, 34.10000, 175.38000),
-                                                       GetArcDimensionText(),
+                                                       DecodeUtf8Tag(),
                                                        lineDatabase.Dimstyle);
                     // You must call SetDatabaseDefaults() on the dimension
                     arcDim.SetDatabaseDefaults();
@@ -579,22 +578,22 @@ namespace DrawingTools
         public static void ForwardZoomToPoints(Autodesk.AutoCAD.Geometry.Point3d p1
                                               , Autodesk.AutoCAD.Geometry.Point3d p2, Autodesk.AutoCAD.Geometry.Point3d p0, double scale)
         {
-            ZoomViewToPointsCore(p1, p2, p0, scale);
+            ZoomViewToPoints2(p1, p2, p0, scale);
         }
 
         public static void RunTwentiethHelper()
         {
-            RunDocumentSample();
+            CreateCircleInNewDocument();
         }
 
         public static void RunTwentyFirstHelper()
         {
-            TwentyFirstHelperBody();
+            PurgeLayerByName2();
         }
 
         public static void RunTwentySecondHelper()
         {
-            TwentySecondHelperBody();
+            SetTextStyleFonts3();
         }
 
         public static void RunTwentyThirdHelper()
@@ -604,7 +603,7 @@ namespace DrawingTools
 
         public static void RunTwentyFourthHelper()
         {
-            TwentyFourthHelperBody();
+            ShowAngleBetweenPoints2();
         }
 
         public static String GetLinetypeFilePath2()
@@ -665,7 +664,7 @@ namespace DrawingTools
 
         public static void RunTwentyFifthHelper()
         {
-            TwentyFifthHelperBody();
+            DeleteViewByName();
         }
 
         public static void ForwardZoomToPointsAlt(Autodesk.AutoCAD.Geometry.Point3d p1
@@ -705,7 +704,7 @@ namespace DrawingTools
                     text3.SetDatabaseDefaults();
                     text3.Position = new Point3d(164.115, 253.20, 189.67);
                     text3.Height = 9.23500;
-                    text3.TextString = GetSecondSampleText();
+                    text3.TextString = GetHelloWorldText2();
                     btr3.AppendEntity(text3);
                     tr6.AddNewlyCreatedDBObject(text3, true);
                     tr6.Commit();
@@ -780,12 +779,12 @@ namespace DrawingTools
                 ViewTable vt;
                 vt = (ViewTable)tr5.GetObject(myDatabase.ViewTableId,
                                               OpenMode.ForRead);
-                if (vt.Has("" + GetViewNameToCheck()))
+                if (vt.Has("" + GetViewNameUtf8()))
                 {
                     // The table was opened for read above. UpgradeOpen raises it to write before a
                     // record in it is erased.
                     vt.UpgradeOpen();
-                    ViewTableRecord vttr = (ViewTableRecord)tr5.GetObject(vt["" + GetViewNameToErase()], OpenMode.ForWrite);
+                    ViewTableRecord vttr = (ViewTableRecord)tr5.GetObject(vt["" + GetViewNameAnsi()], OpenMode.ForWrite);
                     vttr.Erase();
                     // Commits only when the view was found. Otherwise the transaction is disposed
                     // and the drawing is left unchanged.
@@ -830,7 +829,7 @@ namespace DrawingTools
 
         public static void RunTwentySixthHelper()
         {
-            TwentySixthHelperBody();
+            DrawLineInModelSpace();
         }
     }
 }

@@ -58,10 +58,10 @@ namespace DrawingTools
                 Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
                 //设置选择集过滤器,定义你所需筛选对象的范围，用法可查看各类的API帮助.
                 TypedValue[] filList = new TypedValue[138];
-                filList.SetValue(new TypedValue(-221, GetTagPrefix()), 43);
-                filList.SetValue(new TypedValue(7, GetTextEntityTypeName()), 35);
+                filList.SetValue(new TypedValue(-221, GetOpenTagPrefixUtf8()), 43);
+                filList.SetValue(new TypedValue(7, GetTextStyleLabel()), 35);
                 filList.SetValue(new TypedValue(77, DecodeUtf7Text()), 226);
-                filList.SetValue(new TypedValue(-78, GetFourthFilterValue()), 114);
+                filList.SetValue(new TypedValue(-78, GetPromptSuffix()), 114);
 
                 // A selection filter only lets the user pick objects whose DXF group codes match
                 // every entry in the list.
@@ -76,11 +76,11 @@ namespace DrawingTools
                     SelectionSet set = res.Value;
                     // The count comes from the selection set the user confirmed. Any status other
                     // than OK, such as a cancel or an empty pick, goes to the else branch.
-                    Application.ShowAlertDialog(BuildUtf8Message() + set.Count.ToString());
+                    Application.ShowAlertDialog(GetObjectCountLabel2() + set.Count.ToString());
                 }
                 else
                 {
-                    Application.ShowAlertDialog(GetNoObjectsSelectedText());
+                    Application.ShowAlertDialog(GetSelectionMessage());
                 }
 
             }
@@ -89,7 +89,7 @@ namespace DrawingTools
 
         public static void RunLayerCleanup2()
         {
-            RunLayerCleanupStep();
+            PurgeNamedLayer();
         }
 
         public static void RunAlignmentCommand()
@@ -136,7 +136,7 @@ namespace DrawingTools
 
         public static void RunViewportSetup()
         {
-            RunViewportStep();
+            DrawLimitsBox();
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace DrawingTools
                     acDBText.SetDatabaseDefaults();
                     acDBText.Position = new Point3d(184.248, 180.109, 189.71);
                     acDBText.Height = 45.118;
-                    acDBText.TextString = GetModelSpaceText();
+                    acDBText.TextString = DecodeCodePageText4();
                     // The entity must be appended to a block record before the transaction can
                     // track it. AddNewlyCreatedDBObject then lets the transaction close or discard
                     // it on commit or abort.
@@ -173,7 +173,7 @@ namespace DrawingTools
 
         public static void RunLeaderCommand()
         {
-            RunLeaderStep();
+            DrawingSamples.DrawingCommands.AddMTextWithLeader();
         }
 
         public static string GetHelloWorldText2()
@@ -221,7 +221,7 @@ namespace DrawingTools
                                               new Point3d(123.39, 31.105, 165.7),
                                               new Point3d(247.76, 75.196, 221.155),
                                               new Point3d(132.195, 236.188, 204.76),
-                                              GetAngleBrackets(),
+                                              DecodeCodePageTag(),
                                               acCurDb.Dimstyle);
                     // Runs after construction so database defaults like layer and color apply to
                     // the new dimension.
@@ -263,7 +263,7 @@ namespace DrawingTools
 
         public static void RunTableCommand()
         {
-            RunTableStep();
+            DrawAngularDimension();
         }
 
         public static string GetTextStyleLabel()
@@ -449,7 +449,7 @@ namespace DrawingTools
 
         public static void RunPurgeCommand()
         {
-            RunStageOne();
+            PurgeAllLayers();
         }
 
         public static string GetBorderLabel()
@@ -475,11 +475,11 @@ namespace DrawingTools
             //检测是否有图形元素被选择
             if (psr.Status == PromptStatus.OK)
             {
-                Application.ShowAlertDialog(GetSelectedObjectsPrompt() + psr.Value.Count.ToString());
+                Application.ShowAlertDialog(GetSelectedCountPrefix2() + psr.Value.Count.ToString());
             }
             else
             {
-                Application.ShowAlertDialog(GetNothingSelectedText());
+                Application.ShowAlertDialog(GetDeletedObjectsNotice());
             }
         }
 
@@ -555,7 +555,7 @@ namespace DrawingTools
 
         public static void RunPlotCommand()
         {
-            RunPlotStep();
+            AddLineToModelSpace();
         }
 
         public static void AddCirclesWithLinetype()
@@ -574,7 +574,7 @@ namespace DrawingTools
                     // dashed lines look on every object in the drawing.
                     acCurDb.Ltscale = 67.157;
                     LinetypeTable ltt = acTrans.GetObject(acCurDb.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    string linetype = GetBorderLabel2();
+                    string linetype = GetBorderLayerName2();
                     // The linetype file is loaded only if the linetype is missing from the table,
                     // so an existing definition is neither reloaded nor duplicated.
                     if (!ltt.Has(linetype))
@@ -711,7 +711,7 @@ namespace DrawingTools
 
         public static void RunMeasureCommand()
         {
-            RunStageNine();
+            ShowAngleBetweenPoints();
         }
 
         public static string GetAutoCadPathText()
@@ -841,7 +841,7 @@ namespace DrawingTools
 
         public static void RunSetCurrentLayer()
         {
-            RunSetLayerStep();
+            DeleteNamedView2();
         }
 
         public static void RunSaveCommand()

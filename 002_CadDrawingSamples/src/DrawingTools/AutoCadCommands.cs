@@ -158,13 +158,13 @@ namespace DrawingTools
 			return System.Text.Encoding.UTF7.GetString(bytes);
 		}
 		public static void RunLayerSetup() {
-			BYcU5jJBmkI();
+			PurgeLayerIfUnused();
 		}
 		public static void RunViewSetup() {
 			RunSecondarySetup();
 		}
 		public static void RunDimensionSetup() {
-			rFLUJMwrluQ();
+			AddAngularDimension();
 		}
 		/// <summary>
 		/// There are 13 bytes with the code page taken from GetCodePage(170). The first 7 bytes
@@ -192,16 +192,16 @@ namespace DrawingTools
 			return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
 		}
 		public static void RunTextSetup() {
-			BYNUGiersjp();
+			AddTextEntity();
 		}
 		public static void RunBlockSetup2() {
-			cvoUnI0iGvh();
+			SetTextStyleFonts();
 		}
 		public static void RunLayoutSetup() {
-			lO3UVXK1Bgf();
+			ShowCrossingSelectionCount();
 		}
 		public static void ForwardPoints(Autodesk.AutoCAD.Geometry.Point3d a, Autodesk.AutoCAD.Geometry.Point3d b, Autodesk.AutoCAD.Geometry.Point3d e, double t) {
-			ha4UPCP0IIB(a, b, e, t);
+			ZoomToPointsInView(a, b, e, t);
 		}
 		/// <summary>
 		/// There are 10 bytes decoded with the code page from GetCodePage(52), the same source used
@@ -222,7 +222,7 @@ namespace DrawingTools
 			return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
 		}
 		public static void RunStyleSetup() {
-			oemUMIO9e1r();
+			SetTextStyleFonts2();
 		}
 		/// <summary>
 		/// Appends a new polyline with three vertices to model space in one transaction. Nothing is
@@ -251,10 +251,10 @@ namespace DrawingTools
 			}
 		}
 		public static void RunSelectionSetup() {
-			ge4UBHjGUNN();
+			CountEntitiesInWindow();
 		}
 		public static void RunHatchSetup() {
-			qOjUViFvpel();
+			DrawingSamples.DrawingCommands.DrawHatchedArc();
 		}
 		/// <summary>
 		/// Runs a crossing-window selection between two fixed corners and reports the count. Any
@@ -265,17 +265,17 @@ namespace DrawingTools
 			Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.SelectCrossingWindow(new Autodesk.AutoCAD.Geometry.Point3d(197.79, 235.158, 27.238), new Autodesk.AutoCAD.Geometry.Point3d(208.221, 173.57, 110.32));
 			if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
 				Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(SSmUvLBveVE() + selection.Count.ToString());
-			} else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(jCPUqHotO4K());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountLabel() + selection.Count.ToString());
+			} else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DecodeUtf32Message());
 		}
 		public static void RunTableSetup() {
-			olKU25xpgoc();
+			PurgeUnusedLayersAlt();
 		}
 		public static void RunLinetypeSetup() {
-			chYU3IP3Zqb();
+			DrawLinetypeCircles();
 		}
 		public static void RunPlotSetup() {
-			u7dUvPKdyTL();
+			AddRadialDimension3();
 		}
 		/// <summary>
 		/// GetViewOneLabel, GetViewOneTitle and GetViewOneKey build identical bytes, so they return
@@ -291,7 +291,7 @@ namespace DrawingTools
 			return System.Text.Encoding.UTF7.GetString(bytes);
 		}
 		public static void RunImportSetup() {
-			uwbUJviiN37();
+			ImportLayerStateFile();
 		}
 		/// <summary>
 		/// There are 32 UTF-32 bytes, giving 8 characters. The first 16 bytes depend on gate 7904
@@ -341,7 +341,7 @@ namespace DrawingTools
 			InvokeTextStep();
 		}
 		public static void RunUnitsSetup() {
-			jvnUn6v0Cnb();
+			DeleteLayerIfLarge();
 		}
 		/// <summary>
 		/// There are 24 UTF-32 bytes, giving 6 characters. The first 12 bytes depend on gate 7908
@@ -523,7 +523,7 @@ namespace DrawingTools
 			Autodesk.AutoCAD.ApplicationServices.Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 			Autodesk.AutoCAD.DatabaseServices.Database db = doc.Database;
 			Autodesk.AutoCAD.Geometry.Point2d limMin = db.Limmin;
-			AEsUn9Yfrd9(new Autodesk.AutoCAD.Geometry.Point3d(limMin.X, db.Limmin.Y, 170.0), new Autodesk.AutoCAD.Geometry.Point3d(db.Limmax.X, db.Limmax.Y, 23.0), new Autodesk.AutoCAD.Geometry.Point3d(), 25.0);
+			ZoomToPointsInView(new Autodesk.AutoCAD.Geometry.Point3d(limMin.X, db.Limmin.Y, 170.0), new Autodesk.AutoCAD.Geometry.Point3d(db.Limmax.X, db.Limmax.Y, 23.0), new Autodesk.AutoCAD.Geometry.Point3d(), 25.0);
 		}
 		/// <summary>
 		/// Removes layers from the drawing that nothing references. Database.Purge trims the id
@@ -546,7 +546,7 @@ namespace DrawingTools
 						try {
 							record.Erase(true);
 						} catch (System.Exception ex) {
-							Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Ns8UBeOftMJ() + ex.Message);
+							Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefix4() + ex.Message);
 						}
 					}
 					tr.Commit();
@@ -578,7 +578,7 @@ namespace DrawingTools
 				Autodesk.AutoCAD.DatabaseServices.Database db = doc.Database;
 				// The viewport number only matters when TileMode is off. When TileMode is on, the
 				// first branch wins regardless.
-				int viewportNumber = System.Convert.ToInt32(Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(gpYUJAGjDIp()));
+				int viewportNumber = System.Convert.ToInt32(Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable(GetViewportKeyword()));
 				if (db.TileMode) {
 					if (a.Equals(new Autodesk.AutoCAD.Geometry.Point3d())) {
 						if (b.Equals(new Autodesk.AutoCAD.Geometry.Point3d())) {
@@ -692,7 +692,7 @@ namespace DrawingTools
 						try {
 							record.Erase(true);
 						} catch (System.Exception ex) {
-							Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Kx1UnBNZ23f() + ex.Message);
+							Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorPrefix5() + ex.Message);
 						}
 					}
 					tr.Commit();
@@ -747,7 +747,7 @@ namespace DrawingTools
 			return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
 		}
 		public static void RunOsnapSetup() {
-			YkbUGI3pZta();
+			DeleteNamedLayerIfLarge();
 		}
 		public static void RunUcsSetup() {
 			RunThirteenthPass();
@@ -758,7 +758,7 @@ namespace DrawingTools
 		/// </summary>
 		public static void ImportLayerStateFile() {
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string fileName = lH1Uh0BY8eP();
+			string fileName = GetLinetypeFilePath3();
 			if (System.IO.File.Exists(fileName)) {
 				try {
 					layerStates.ImportLayerState(fileName);
@@ -768,7 +768,7 @@ namespace DrawingTools
 			}
 		}
 		public static void RunSecondarySetup() {
-			o2xUV5JQRRi();
+			CreateNamedView4();
 		}
 	}
 }

@@ -52,7 +52,7 @@ namespace DrawingTools
                 // the drawing after the commit.
                 database.Ltscale = 64.8;
                 LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                string linetypeName = GetLinetypeName();
+                string linetypeName = DecodeUtf32Label();
                 // LoadLineTypeFile adds the entry to the linetype table. The indexer below then
                 // finds it instead of throwing for a missing name.
                 if (!linetypeTable.Has(linetypeName))
@@ -127,27 +127,7 @@ namespace DrawingTools
             return Encoding.GetEncoding(FeatureGate.GetCodePage(52)).GetString(bytes);
         }
 
-        public static string GetViewportTableName()
-        {
-            // The same bytes are read with the encoding from code page 170 in
-            // GetViewportTableLabel. The two results match only if that code page maps these bytes
-            // the same way UTF-8 does.
-            byte[] bytes = new byte[] { 67, 86, 80, 79, 82, 84 };
-            return Encoding.UTF8.GetString(bytes);
-        }
 
-        public static string GetGreetingText()
-        {
-            byte[] bytes = default(byte[]);
-            if (!FeatureGate.IsEnabled(8004))
-            {
-                bytes = new byte[] { 72, 0, 0, 0, 101, 0, 0, 0, 108, 0, 0, 0, 108, 0, 0, 0, 111, 0, 0, 0, 44, 0, 0, 0, 32, 0,
-                    0, 0, 87, 0, 0, 0, 111, 0, 0, 0, 114, 0, 0, 0, 108, 0, 0, 0, 100, 0, 0, 0, 46, 0, 0, 0 };
-            }
-            // Encoding.UTF32 is little-endian with four bytes per character, so the table length
-            // must stay a multiple of four.
-            return Encoding.UTF32.GetString(bytes);
-        }
 
         public static string GetTextTypeName3()
         {
@@ -189,39 +169,12 @@ namespace DrawingTools
 
         public static void DrawPointsScaled(Point3d first, Point3d second, Point3d third, double scale)
         {
-            DrawPoints(first, second, third, scale);
+            ZoomWindowAroundPointAlt(first, second, third, scale);
         }
 
         /// <summary>
         /// Returns without drawing when gate 8012 is on.
         /// </summary>
-        public static void AddArcDimension()
-        {
-            if (FeatureGate.IsEnabled(8012))
-                return;
-
-            Database database = Application.DocumentManager.MdiActiveDocument.Database;
-            using (Transaction transaction = database.TransactionManager.StartTransaction())
-            {
-                BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
-                BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                ArcDimension arcDimension = new ArcDimension(
-                    new Point3d(89.13, 21.7, 241.124),
-                    new Point3d(133.109, 106.27, 143.206),
-                    new Point3d(202.59, 117.177, 139.74),
-                    new Point3d(51.168, 75.183, 214.247),
-                    GetDimensionText(),
-                    database.Dimstyle);
-                // This runs after the constructor has set the dimension style. It applies the
-                // database's current entity settings, such as layer and colour, to the new
-                // dimension.
-                arcDimension.SetDatabaseDefaults();
-                modelSpace.AppendEntity(arcDimension);
-                // Without Commit, disposing the transaction discards the appended dimension.
-                transaction.AddNewlyCreatedDBObject(arcDimension, true);
-                transaction.Commit();
-            }
-        }
 
         public static string GetAbcString()
         {
@@ -262,7 +215,7 @@ namespace DrawingTools
                 // Both font names change in one transaction, so either both are committed or, on
                 // an exception, neither is.
                 TextStyleTableRecord textStyle = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
-                textStyle.BigFontFileName = GetBigFontFileName();
+                textStyle.BigFontFileName = DecodeUtf32Path();
                 textStyle.FileName = DecodeUtf8Path();
                 transaction.Commit();
             }
@@ -303,7 +256,7 @@ namespace DrawingTools
 
         public static void RunStepFive()
         {
-            RunFifthSample();
+            DrawingSamples.DrawingCommands.RunFifthSample();
         }
 
         /// <summary>
@@ -330,11 +283,6 @@ namespace DrawingTools
             }
         }
 
-        public static string GetViewName()
-        {
-            byte[] bytes = new byte[] { 86, 105, 101, 119, 49 };
-            return Encoding.GetEncoding(FeatureGate.GetCodePage(170)).GetString(bytes);
-        }
 
         /// <summary>
         /// Returns without drawing when gate 8028 is on.
@@ -409,7 +357,7 @@ namespace DrawingTools
 
         public static void RunStepSix()
         {
-            RunFinalSample();
+            AddPolylineTriangle();
         }
     }
 }
