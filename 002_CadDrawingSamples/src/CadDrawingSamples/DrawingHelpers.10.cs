@@ -124,9 +124,9 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectedMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
                 };
-                Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[148];
+                Autodesk.AutoCAD.DatabaseServices.ObjectId[] idArray = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
                 editor.SetImpliedSelection(idArray);
                 // GetSelection prompts the user. Any status other than OK, such as a cancel, is
                 // reported through the message in the else branch.
@@ -264,11 +264,11 @@ namespace CadDrawingSamples
         }
         public static void AddLineBetweenPoints(Autodesk.AutoCAD.Geometry.Point3d point, Autodesk.AutoCAD.Geometry.Point3d normal)
         {
-            DrawLineAtPointWithNormal(point, normal);
+            AddXline2(point, normal);
         }
         public static void RunCloneDemo()
         {
-            RunDenarySample();
+            CloneCirclesToNewDocument2();
         }
         /// <summary>
         /// Prompts for a selection restricted by a filter list and shows how many objects passed.
@@ -279,13 +279,13 @@ namespace CadDrawingSamples
             if (FeatureFlags2.FeatureGate.IsEnabled(16488))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterlist = new Autodesk.AutoCAD.DatabaseServices.TypedValue[125];
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterlist = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
                 // Each TypedValue pairs a DXF group code with a value, and SelectionFilter matches
                 // objects against the whole list.
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-223, GetOpenBracketText()), 182);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(72, GetTextStyleName()), 59);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(14, GetEncodedNameH()), 96);
-                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-93, BuildShortCode()), 99);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetOpenBracketText()), 0);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextStyleName()), 1);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetEncodedNameH()), 2);
+                filterlist.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, BuildShortCode()), 3);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterlist);
                 // Only objects that match the filter can enter the selection. A cancelled prompt
                 // gives a status other than OK.
@@ -376,7 +376,7 @@ namespace CadDrawingSamples
         }
         public static void RunBoundaryDemo()
         {
-            RunQuaternaryRoutine();
+            DrawArcLineHatch();
         }
         public static void DrawPolyline2d(Autodesk.AutoCAD.Geometry.Point2d ptStart, Autodesk.AutoCAD.Geometry.Point2d ptEnd, double bulge)
         {
@@ -384,11 +384,11 @@ namespace CadDrawingSamples
         }
         public static void RunExtentsDemo2()
         {
-            RunTertiaryRoutine();
+            AddTextAndPointRows();
         }
         public static void RunSolidDemo()
         {
-            RunSolidRoutine();
+            AddSolidsToModelSpace();
         }
         /// <summary>
         /// Lifts the 2D point to a 3D point at Z = 210, passes it through NormalizePoint2 and keeps
@@ -628,7 +628,7 @@ namespace CadDrawingSamples
             return System.Text.Encoding.UTF32.GetString(bytes);
         }
         /// <summary>
-        /// Makes sure a layer with the name from GetLayerName exists, then adds a circle on it. It
+        /// Makes sure a layer with the name from GetEncodedTextTen exists, then adds a circle on it. It
         /// runs only while gate 16516 is off.
         /// </summary>
         public static void CreateLayerAndCircle2()
@@ -642,7 +642,7 @@ namespace CadDrawingSamples
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string layerName = GetLayerName();
+                    string layerName = GetEncodedTextTen();
                     // Adding a layer name that already exists would fail, so a new record is
                     // created only when the name is missing. On repeated runs the existing layer
                     // is reused.
