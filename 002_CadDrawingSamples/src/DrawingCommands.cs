@@ -262,7 +262,7 @@ public partial class DrawingCommands {
             // SelectionSet.Count is the number of objects the user picked that passed the filter.
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedPrefix() + selection.Count.ToString());
         } else {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedNotice());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
         }
     }
 
@@ -420,7 +420,7 @@ public partial class DrawingCommands {
             Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + selection.Count.ToString());
         } else {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedNoticeB());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
         }
     }
 

@@ -232,7 +232,7 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeUnicode() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
@@ -266,7 +266,7 @@ namespace CadDrawingCommands {
             if ((psr.Status == PromptStatus.OK))
             {
                 SelectionSet acSSet = psr.Value;
-                AcApplication.ShowAlertDialog((GetSelectedCountNoticeUtf7() + acSSet.Count.ToString()));
+                AcApplication.ShowAlertDialog((CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString()));
             }
             else
             {
@@ -310,7 +310,7 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeA() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
@@ -397,7 +397,7 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeUtf7() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {
@@ -575,7 +575,7 @@ namespace CadDrawingCommands {
                 if ((psr.Status == PromptStatus.OK))
                 {
                     SelectionSet acSSet = psr.Value;
-                    AcApplication.ShowAlertDialog((GetSelectedCountNoticeA() + acSSet.Count.ToString()));
+                    AcApplication.ShowAlertDialog((CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString()));
                 }
                 else
                 {

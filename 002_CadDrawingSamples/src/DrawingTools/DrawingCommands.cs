@@ -198,7 +198,7 @@ namespace DrawingTools
 			if (selectionResult.Status == PromptStatus.OK)
 			{
 				var selectionSet = selectionResult.Value;
-				Application.ShowAlertDialog(GetSelectionCountMessage() + selectionSet.Count.ToString());
+				Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + selectionSet.Count.ToString());
 			}
 			else
 				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66032));

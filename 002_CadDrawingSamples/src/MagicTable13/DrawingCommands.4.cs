@@ -313,7 +313,7 @@ namespace MagicTable13
                 if (selection.Status == PromptStatus.OK)
                 {
                     SelectionSet value = selection.Value;
-                    AcApp.ShowAlertDialog(GetObjectsSelectedMessage() + value.Count.ToString());
+                    AcApp.ShowAlertDialog(SelectedObjectsPrefix() + value.Count.ToString());
                     return;
                 }
                 // Any status other than OK lands here, including a cancel and an empty pick.

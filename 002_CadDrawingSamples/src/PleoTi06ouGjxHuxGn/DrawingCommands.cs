@@ -38,11 +38,11 @@ namespace PleoTi06ouGjxHuxGn
 				Autodesk.AutoCAD.EditorInput.SelectionSet value = selection.Value;
 				// The count is appended to the prefix text, for example a selection of 5 objects
 				// gives the prefix followed by "5".
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage() + value.Count);
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedEntityErrorText() + value.Count);
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorText());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
 			}
 		}
 
