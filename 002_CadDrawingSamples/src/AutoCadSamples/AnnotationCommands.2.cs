@@ -255,7 +255,7 @@ namespace AutoCadSamples
             var filterValues = new TypedValue[4];
             filterValues.SetValue(new TypedValue(-4, GetUtf7Marker()), 0);
             filterValues.SetValue(new TypedValue(0, GetTextTypeName()), 1);
-            filterValues.SetValue(new TypedValue(0, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+            filterValues.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetMTextEntityName()), 2);
             filterValues.SetValue(new TypedValue(-4, GetOrText()), 3);
             var filter = new SelectionFilter(filterValues);
             // GetSelection prompts the user. Anything other than an OK status leaves the loop

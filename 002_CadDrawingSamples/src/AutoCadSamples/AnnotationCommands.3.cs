@@ -208,11 +208,11 @@ namespace AutoCadSamples
             if (psr.Status == PromptStatus.OK)
             {
                 SelectionSet ss = psr.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionWarningText() + ss.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + ss.Count.ToString());
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(80002));
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
 

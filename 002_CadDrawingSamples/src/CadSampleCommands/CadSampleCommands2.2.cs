@@ -156,12 +156,12 @@ namespace CadSampleCommands
             if (acSSPrompt.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = acSSPrompt.Value;
-                Application.ShowAlertDialog(GetSelectionMessagePrefix() +
+                Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() +
                                              acSSet.Count.ToString());
             }
             else
             {
-                Application.ShowAlertDialog(ReadEncodedTextSeventh());
+                Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
 

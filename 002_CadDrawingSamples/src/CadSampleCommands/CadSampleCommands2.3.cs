@@ -83,7 +83,7 @@ public static partial class CadSampleCommands2
     
     public static string GetLabel()
     {
-      return CadDrawingSamples.DrawingHelpers.GetLabelText();
+      return CadDrawingTools2.MainForm.GetLabelText();
     }
     
     public static void ReleaseResources()

@@ -348,7 +348,7 @@ namespace CadSampleCommands
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet acSSet = acSSPrompt.Value;
 
-                Autodesk.AutoCAD.ApplicationServices.Core.Application. ShowAlertDialog(GetSelectionMessagePrefix() + acSSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application. ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + acSSet.Count.ToString());
             }
             else
             {
