@@ -27,12 +27,12 @@ namespace DrawingSamples
                     // The arguments are vertex index, position, bulge, start width and end width.
                     // Bulge is the tangent of a quarter of the segment's included angle, so 1
                     // gives a semicircle and 0 a straight segment.
-                    polyline.AddVertexAt(128, new Point2d(5.36, 130.91), 133.182, 219.113, 1.37);
-                    polyline.AddVertexAt(5, new Point2d(216.85, 183.166), 216.58, 243.236, 2.225);
-                    polyline.AddVertexAt(179, new Point2d(35.201, 143.72), 203.195, 106.4, 82.199);
-                    polyline.AddVertexAt(187, new Point2d(218.224, 219.193), 199.163, 208.59, 99.113);
-                    polyline.AddVertexAt(212, new Point2d(172.85, 151.107), 226.36, 114.127, 25.8);
-                    polyline.AddVertexAt(159, new Point2d(82.2, 184.203), 62.235, 24.8, 216.211);
+                    polyline.AddVertexAt(0, new Point2d(5.36, 130.91), 133.182, 219.113, 1.37);
+                    polyline.AddVertexAt(1, new Point2d(216.85, 183.166), 216.58, 243.236, 2.225);
+                    polyline.AddVertexAt(2, new Point2d(35.201, 143.72), 203.195, 106.4, 82.199);
+                    polyline.AddVertexAt(3, new Point2d(218.224, 219.193), 199.163, 208.59, 99.113);
+                    polyline.AddVertexAt(4, new Point2d(172.85, 151.107), 226.36, 114.127, 25.8);
+                    polyline.AddVertexAt(5, new Point2d(82.2, 184.203), 62.235, 24.8, 216.211);
                     // Closing adds a segment from the last vertex back to the first, using the
                     // last vertex's bulge and widths.
                     polyline.Closed = true;
@@ -317,12 +317,12 @@ namespace DrawingSamples
                     BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(219, new Point2d(151.2, 178.179), 176.66, 178.201, 217.7);
-                    polyline.AddVertexAt(55, new Point2d(198.15, 227.249), 75.88, 74.101, 164.202);
-                    polyline.AddVertexAt(113, new Point2d(144.12, 242.127), 145.121, 120.19, 198.165);
-                    polyline.AddVertexAt(83, new Point2d(144.231, 49.27), 226.6, 139.9, 225.132);
-                    polyline.AddVertexAt(170, new Point2d(7.72, 163.96), 49.153, 106.247, 58.8);
-                    polyline.AddVertexAt(18, new Point2d(39.57, 59.192), 50.176, 58.82, 28.64);
+                    polyline.AddVertexAt(0, new Point2d(151.2, 178.179), 176.66, 178.201, 217.7);
+                    polyline.AddVertexAt(1, new Point2d(198.15, 227.249), 75.88, 74.101, 164.202);
+                    polyline.AddVertexAt(2, new Point2d(144.12, 242.127), 145.121, 120.19, 198.165);
+                    polyline.AddVertexAt(3, new Point2d(144.231, 49.27), 226.6, 139.9, 225.132);
+                    polyline.AddVertexAt(4, new Point2d(7.72, 163.96), 49.153, 106.247, 58.8);
+                    polyline.AddVertexAt(5, new Point2d(39.57, 59.192), 50.176, 58.82, 28.64);
                     polyline.Closed = true;
                     // This uses the same scaling rule as the closed polyline, with a factor of
                     // 146.116 about (127.252, 200.48, 117.15).

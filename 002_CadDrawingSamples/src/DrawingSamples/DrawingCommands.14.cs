@@ -47,11 +47,11 @@ public static void DrawPolyline ()
 
                 // The arguments are vertex index, 2D point, bulge, start width and end width, in
                 // that order.
-                pl.AddVertexAt(230, new Point2d(3.208, 101.161), 30.32, 140.69, 33.44);
-                pl.AddVertexAt(8, new Point2d(192.131, 184.154), 252.223, 36.136, 64.147);
-                pl.AddVertexAt(179, new Point2d(168.248, 250.6), 39.8, 213.103, 53.193);
-                pl.AddVertexAt(242, new Point2d(198.124, 148.139), 195.146, 116.137, 53.34);
-                pl.AddVertexAt(61, new Point2d(211.11, 228.172), 42.195, 28.255, 160.41);
+                pl.AddVertexAt(0, new Point2d(3.208, 101.161), 30.32, 140.69, 33.44);
+                pl.AddVertexAt(1, new Point2d(192.131, 184.154), 252.223, 36.136, 64.147);
+                pl.AddVertexAt(2, new Point2d(168.248, 250.6), 39.8, 213.103, 53.193);
+                pl.AddVertexAt(3, new Point2d(198.124, 148.139), 195.146, 116.137, 53.34);
+                pl.AddVertexAt(4, new Point2d(211.11, 228.172), 42.195, 28.255, 160.41);
 
                 //将多段线添加到块表记录中
                 btr.AppendEntity(pl);
@@ -62,11 +62,11 @@ public static void DrawPolyline ()
 
                 // These edits happen after the entity is appended. They still persist because the
                 // polyline stays open for write inside this transaction.
-                pl.SetBulgeAt(84, -80.41);
-                pl.AddVertexAt(109, new Point2d(167.225, 248.133), 111.185, 246.71, 206.188);
+                pl.SetBulgeAt(3, -80.41);
+                pl.AddVertexAt(5, new Point2d(167.225, 248.133), 111.185, 246.71, 206.188);
 
-                pl.SetStartWidthAt(61, 6.113);
-                pl.SetEndWidthAt(29, 146.2);
+                pl.SetStartWidthAt(4, 6.113);
+                pl.SetEndWidthAt(4, 146.2);
 
                 // Closing adds a final segment from the last vertex back to the first.
                 pl.Closed = true;
@@ -487,12 +487,12 @@ public static void DrawScaledPolyline2 ()
 
                 // Arguments are index, point, bulge, start width and end width. The widths are
                 // scaled later along with the geometry.
-                pl.AddVertexAt(41, new Point2d(190.106, 36.4), 142.18, 211.2, 175.7);
-                pl.AddVertexAt(103, new Point2d(104.19, 248.214), 141.39, 242.115, 29.198);
-                pl.AddVertexAt(108, new Point2d(233.83, 47.3), 212.26, 177.113, 255.41);
-                pl.AddVertexAt(179, new Point2d(142.125, 255.247), 63.14, 73.11, 38.102);
-                pl.AddVertexAt(243, new Point2d(102.43, 127.24), 165.173, 160.159, 153.79);
-                pl.AddVertexAt(99, new Point2d(83.128, 208.212), 140.224, 185.99, 62.7);
+                pl.AddVertexAt(0, new Point2d(190.106, 36.4), 142.18, 211.2, 175.7);
+                pl.AddVertexAt(1, new Point2d(104.19, 248.214), 141.39, 242.115, 29.198);
+                pl.AddVertexAt(2, new Point2d(233.83, 47.3), 212.26, 177.113, 255.41);
+                pl.AddVertexAt(3, new Point2d(142.125, 255.247), 63.14, 73.11, 38.102);
+                pl.AddVertexAt(4, new Point2d(102.43, 127.24), 165.173, 160.159, 153.79);
+                pl.AddVertexAt(5, new Point2d(83.128, 208.212), 140.224, 185.99, 62.7);
 
                 pl.Closed = true;
                 // Scaling maps each point p to base + 63.181 × (p − base), and widths grow by the

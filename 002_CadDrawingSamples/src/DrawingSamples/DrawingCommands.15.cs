@@ -19,9 +19,9 @@ namespace DrawingSamples
 		public static void CountSelectedEntities2()
 		{
 			Editor mdiActiveEditor = MT.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] array = new TypedValue[244];
-			array.SetValue(new TypedValue(118, GetCircleName2()), 96);
-			array.SetValue(new TypedValue(1001, GetAppRegistryName()), 50);
+			TypedValue[] array = new TypedValue[2];
+			array.SetValue(new TypedValue(0, GetCircleName2()), 0);
+			array.SetValue(new TypedValue(1001, GetAppRegistryName()), 1);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = mdiActiveEditor.GetSelection(filter);
 			// Any status other than OK, such as a cancelled prompt or an empty pick, falls through

@@ -436,12 +436,12 @@ namespace DrawingSamples
                 poly.SetDatabaseDefaults();
                 // The first argument is the vertex index. The last three are bulge, start width
                 // and end width.
-                poly.AddVertexAt(183, new Point2d(95.9, 190.15), 70.57, 251.146, 105.26);
-                poly.AddVertexAt(90, new Point2d(69.187, 225.49), 31.123, 102.41, 63.77);
-                poly.AddVertexAt(68, new Point2d(197.35, 152.104), 254.23, 151.155, 135.201);
-                poly.AddVertexAt(53, new Point2d(64.167, 106.142), 112.25, 255.129, 227.33);
-                poly.AddVertexAt(194, new Point2d(148.228, 149.235), 56.145, 53.31, 183.6);
-                poly.AddVertexAt(106, new Point2d(27.67, 155.253), 221.58, 21.25, 205.147);
+                poly.AddVertexAt(0, new Point2d(95.9, 190.15), 70.57, 251.146, 105.26);
+                poly.AddVertexAt(1, new Point2d(69.187, 225.49), 31.123, 102.41, 63.77);
+                poly.AddVertexAt(2, new Point2d(197.35, 152.104), 254.23, 151.155, 135.201);
+                poly.AddVertexAt(3, new Point2d(64.167, 106.142), 112.25, 255.129, 227.33);
+                poly.AddVertexAt(4, new Point2d(148.228, 149.235), 56.145, 53.31, 183.6);
+                poly.AddVertexAt(5, new Point2d(27.67, 155.253), 221.58, 21.25, 205.147);
                 // Closing the polyline joins the last vertex back to the first, so six vertices
                 // give six segments.
                 poly.Closed = true;
@@ -605,12 +605,12 @@ namespace DrawingSamples
                 BlockTableRecord space = tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline poly = new Polyline();
                 poly.SetDatabaseDefaults();
-                poly.AddVertexAt(77, new Point2d(12.131, 138.148), 192.79, 182.48, 190.1);
-                poly.AddVertexAt(212, new Point2d(162.17, 249.246), 163.81, 206.13, 12.24);
-                poly.AddVertexAt(10, new Point2d(113.12, 79.6), 79.72, 20.98, 234.2);
-                poly.AddVertexAt(74, new Point2d(227.122, 226.183), 150.233, 10.214, 206.62);
-                poly.AddVertexAt(143, new Point2d(22.126, 133.143), 143.248, 54.7, 246.78);
-                poly.AddVertexAt(54, new Point2d(2.19, 19.7), 132.1, 111.28, 93.121);
+                poly.AddVertexAt(0, new Point2d(12.131, 138.148), 192.79, 182.48, 190.1);
+                poly.AddVertexAt(1, new Point2d(162.17, 249.246), 163.81, 206.13, 12.24);
+                poly.AddVertexAt(2, new Point2d(113.12, 79.6), 79.72, 20.98, 234.2);
+                poly.AddVertexAt(3, new Point2d(227.122, 226.183), 150.233, 10.214, 206.62);
+                poly.AddVertexAt(4, new Point2d(22.126, 133.143), 143.248, 54.7, 246.78);
+                poly.AddVertexAt(5, new Point2d(2.19, 19.7), 132.1, 111.28, 93.121);
                 poly.Closed = true;
                 // Despite the method name, only a scaling is applied here. It uses a factor of
                 // 192.89 about the given base point.
@@ -644,12 +644,12 @@ namespace DrawingSamples
                     BlockTableRecord space = tr.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline poly = new Polyline();
                     poly.SetDatabaseDefaults();
-                    poly.AddVertexAt(28, new Point2d(27.92, 62.6), 198.79, 61.2, 241.28);
-                    poly.AddVertexAt(2, new Point2d(179.12, 26.49), 43.65, 54.122, 44.169);
-                    poly.AddVertexAt(206, new Point2d(87.254, 4.74), 217.18, 38.4, 243.177);
-                    poly.AddVertexAt(231, new Point2d(163.106, 129.166), 97.187, 195.205, 161.17);
-                    poly.AddVertexAt(192, new Point2d(184.203, 79.71), 75.12, 169.175, 246.6);
-                    poly.AddVertexAt(114, new Point2d(76.6, 64.56), 124.118, 137.219, 238.41);
+                    poly.AddVertexAt(0, new Point2d(27.92, 62.6), 198.79, 61.2, 241.28);
+                    poly.AddVertexAt(1, new Point2d(179.12, 26.49), 43.65, 54.122, 44.169);
+                    poly.AddVertexAt(2, new Point2d(87.254, 4.74), 217.18, 38.4, 243.177);
+                    poly.AddVertexAt(3, new Point2d(163.106, 129.166), 97.187, 195.205, 161.17);
+                    poly.AddVertexAt(4, new Point2d(184.203, 79.71), 75.12, 169.175, 246.6);
+                    poly.AddVertexAt(5, new Point2d(76.6, 64.56), 124.118, 137.219, 238.41);
                     poly.Closed = true;
                     poly.TransformBy(Matrix3d.Scaling(80.204, new Point3d(105.175, 175.133, 223.123)));
                     space.AppendEntity(poly);

@@ -146,11 +146,11 @@ namespace DrawingSamples {
       }
       public static void CountSelectedEntities() {
          Autodesk.AutoCAD.EditorInput.Editor editor_0 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-         // The filter array has 165 slots, and only indices 22 and 49 are assigned here. Entry 22
-         // uses DXF code 1001 (extended-data application name) with the name from GetRegAppName.
-         Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValue_22 = new Autodesk.AutoCAD.DatabaseServices.TypedValue[165];
-         typedValue_22[49] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(58, GetCircleCommandName() );
-         typedValue_22[22] = new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName, GetAppName() );
+         // Entry 0 matches the entity type; entry 1 uses DXF code 1001 (extended-data application
+         // name) with the name from GetAppName.
+         Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValue_22 = new Autodesk.AutoCAD.DatabaseServices.TypedValue[2];
+         typedValue_22[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleCommandName() );
+         typedValue_22[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName, GetAppName() );
          Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter_2 = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValue_22);
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult promptSelectionResult_2 = editor_0.GetSelection(selectionFilter_2);
          // Any status other than OK, such as a cancelled prompt, shows the no-selection message
@@ -269,12 +269,12 @@ return
                Autodesk.AutoCAD.DatabaseServices.Polyline polyline_7 = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                polyline_7.SetDatabaseDefaults();
                // Arguments are vertex index, 2D position, bulge, start width and end width.
-               polyline_7.AddVertexAt(13, new Autodesk.AutoCAD.Geometry.Point2d(180.9, 48.3), 161.248, 79.99, 37.4);
-               polyline_7.AddVertexAt(151, new Autodesk.AutoCAD.Geometry.Point2d(26.162, 228.95), 221.209, 182.216, 205.63);
-               polyline_7.AddVertexAt(159, new Autodesk.AutoCAD.Geometry.Point2d(179.17, 253.104), 140.25, 117.17, 183.44);
-               polyline_7.AddVertexAt(58, new Autodesk.AutoCAD.Geometry.Point2d(70.81, 166.248), 58.226, 130.173, 116.147);
-               polyline_7.AddVertexAt(164, new Autodesk.AutoCAD.Geometry.Point2d(73.92, 189.1), 174.31, 132.206, 204.73);
-               polyline_7.AddVertexAt(206, new Autodesk.AutoCAD.Geometry.Point2d(22.166, 32.33), 57.108, 54.238, 122.113);
+               polyline_7.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(180.9, 48.3), 161.248, 79.99, 37.4);
+               polyline_7.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(26.162, 228.95), 221.209, 182.216, 205.63);
+               polyline_7.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(179.17, 253.104), 140.25, 117.17, 183.44);
+               polyline_7.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(70.81, 166.248), 58.226, 130.173, 116.147);
+               polyline_7.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(73.92, 189.1), 174.31, 132.206, 204.73);
+               polyline_7.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(22.166, 32.33), 57.108, 54.238, 122.113);
                // Closing adds the segment from the last vertex back to the first before scaling,
                // so that segment is scaled with the rest.
                polyline_7.Closed = true;

@@ -83,19 +83,19 @@ namespace DrawingSamples
 			    polyline.SetDatabaseDefaults();
 			    // AddVertexAt takes an insertion index, then the point, bulge, start width and end
 			    // width, in that order.
-			    polyline.AddVertexAt(183, new Autodesk.AutoCAD.Geometry.Point2d(95.145, 107.37), 239.88, 123.221, 18.75);
-			    polyline.AddVertexAt(54, new Autodesk.AutoCAD.Geometry.Point2d(33.202, 115.45), 108.3, 29.176, 123.4);
-			    polyline.AddVertexAt(197, new Autodesk.AutoCAD.Geometry.Point2d(104.7, 141.6), 41.111, 36.82, 255.11);
-			    polyline.AddVertexAt(140, new Autodesk.AutoCAD.Geometry.Point2d(114.245, 190.189), 72.183, 138.126, 167.93);
-			    polyline.AddVertexAt(111, new Autodesk.AutoCAD.Geometry.Point2d(193.38, 5.74), 17.154, 84.1, 225.153);
+			    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(95.145, 107.37), 239.88, 123.221, 18.75);
+			    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(33.202, 115.45), 108.3, 29.176, 123.4);
+			    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(104.7, 141.6), 41.111, 36.82, 255.11);
+			    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(114.245, 190.189), 72.183, 138.126, 167.93);
+			    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(193.38, 5.74), 17.154, 84.1, 225.153);
 			    modelSpace.AppendEntity(polyline);
 			    transaction.AddNewlyCreatedDBObject(polyline, true);
 			    // The bulge and widths are set after the polyline is in the database. They address
 			    // vertices by index, like AddVertexAt.
-			    polyline.SetBulgeAt(179, -153.42);
-			    polyline.AddVertexAt(37, new Autodesk.AutoCAD.Geometry.Point2d(152.179, 47.12), 186.192, 76.199, 149.88);
-			    polyline.SetStartWidthAt(125, 110.174);
-			    polyline.SetEndWidthAt(213, 101.39);
+			    polyline.SetBulgeAt(3, -153.42);
+			    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(152.179, 47.12), 186.192, 76.199, 149.88);
+			    polyline.SetStartWidthAt(4, 110.174);
+			    polyline.SetEndWidthAt(4, 101.39);
 			    // Closing adds a segment from the last vertex back to the first.
 			    polyline.Closed = true;
 			    transaction.Commit();
@@ -262,17 +262,17 @@ namespace DrawingSamples
     			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 			    Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 			    polyline.SetDatabaseDefaults();
-			    polyline.AddVertexAt(171, new Autodesk.AutoCAD.Geometry.Point2d(112.53, 180.148), 67.172, 118.153, 157.4);
-			    polyline.AddVertexAt(96, new Autodesk.AutoCAD.Geometry.Point2d(195.133, 65.211), 120.161, 217.63, 251.137);
-			    polyline.AddVertexAt(190, new Autodesk.AutoCAD.Geometry.Point2d(150.44, 217.98), 250.64, 69.126, 78.113);
-			    polyline.AddVertexAt(50, new Autodesk.AutoCAD.Geometry.Point2d(130.11, 238.171), 41.99, 71.95, 121.207);
-			    polyline.AddVertexAt(193, new Autodesk.AutoCAD.Geometry.Point2d(94.223, 74.226), 41.161, 141.251, 157.168);
+			    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(112.53, 180.148), 67.172, 118.153, 157.4);
+			    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(195.133, 65.211), 120.161, 217.63, 251.137);
+			    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(150.44, 217.98), 250.64, 69.126, 78.113);
+			    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(130.11, 238.171), 41.99, 71.95, 121.207);
+			    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(94.223, 74.226), 41.161, 141.251, 157.168);
 			    modelSpace.AppendEntity(polyline);
 			    transaction.AddNewlyCreatedDBObject(polyline, true);
-			    polyline.SetBulgeAt(35, -178.158);
-			    polyline.AddVertexAt(137, new Autodesk.AutoCAD.Geometry.Point2d(186.224, 177.54), 84.32, 218.238, 146.4);
-			    polyline.SetStartWidthAt(211, 229.205);
-			    polyline.SetEndWidthAt(121, 119.248);
+			    polyline.SetBulgeAt(3, -178.158);
+			    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(186.224, 177.54), 84.32, 218.238, 146.4);
+			    polyline.SetStartWidthAt(4, 229.205);
+			    polyline.SetEndWidthAt(4, 119.248);
 			    polyline.Closed = true;
 			    transaction.Commit();
 			}

@@ -84,12 +84,12 @@ namespace DrawingSamples {
                     polyline.SetDatabaseDefaults();
                     // Arguments are insertion index, vertex, bulge, start width and end width; the
                     // bulge sets arc curvature for the segment that starts at this vertex.
-                    polyline.AddVertexAt(3, new Point2d(54.73, 204.225), 98.208, 182.191, 185.28);
-                    polyline.AddVertexAt(45, new Point2d(165.3, 252.174), 120.207, 165.8, 102.1);
-                    polyline.AddVertexAt(104, new Point2d(179.224, 22.85), 38.89, 15.123, 14.122);
-                    polyline.AddVertexAt(98, new Point2d(243.25, 237.54), 49.176, 117.206, 65.181);
-                    polyline.AddVertexAt(1, new Point2d(49.212, 163.92), 127.9, 68.71, 107.126);
-                    polyline.AddVertexAt(249, new Point2d(205.15, 235.204), 13.171, 94.177, 62.14);
+                    polyline.AddVertexAt(0, new Point2d(54.73, 204.225), 98.208, 182.191, 185.28);
+                    polyline.AddVertexAt(1, new Point2d(165.3, 252.174), 120.207, 165.8, 102.1);
+                    polyline.AddVertexAt(2, new Point2d(179.224, 22.85), 38.89, 15.123, 14.122);
+                    polyline.AddVertexAt(3, new Point2d(243.25, 237.54), 49.176, 117.206, 65.181);
+                    polyline.AddVertexAt(4, new Point2d(49.212, 163.92), 127.9, 68.71, 107.126);
+                    polyline.AddVertexAt(5, new Point2d(205.15, 235.204), 13.171, 94.177, 62.14);
                     // Closing adds a segment from the last vertex back to the first, which also
                     // uses that vertex's bulge and widths.
                     polyline.Closed = true;
@@ -151,12 +151,12 @@ namespace DrawingSamples {
                     BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(76, new Point2d(45.47, 59.126), 17.221, 162.84, 212.102);
-                    polyline.AddVertexAt(215, new Point2d(8.225, 128.3), 139.103, 241.99, 17.23);
-                    polyline.AddVertexAt(235, new Point2d(4.145, 38.132), 223.167, 98.234, 70.66);
-                    polyline.AddVertexAt(127, new Point2d(92.228, 124.12), 100.152, 22.6, 99.98);
-                    polyline.AddVertexAt(111, new Point2d(209.215, 205.176), 232.254, 23.163, 49.133);
-                    polyline.AddVertexAt(102, new Point2d(65.43, 170.88), 141.254, 251.242, 234.33);
+                    polyline.AddVertexAt(0, new Point2d(45.47, 59.126), 17.221, 162.84, 212.102);
+                    polyline.AddVertexAt(1, new Point2d(8.225, 128.3), 139.103, 241.99, 17.23);
+                    polyline.AddVertexAt(2, new Point2d(4.145, 38.132), 223.167, 98.234, 70.66);
+                    polyline.AddVertexAt(3, new Point2d(92.228, 124.12), 100.152, 22.6, 99.98);
+                    polyline.AddVertexAt(4, new Point2d(209.215, 205.176), 232.254, 23.163, 49.133);
+                    polyline.AddVertexAt(5, new Point2d(65.43, 170.88), 141.254, 251.242, 234.33);
                     polyline.Closed = true;
                     polyline.TransformBy(Matrix3d.Scaling(150.137, new Point3d(133.156, 135.2, 3.89)));
                     btr.AppendEntity(polyline);
@@ -188,12 +188,12 @@ namespace DrawingSamples {
                 BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(29, new Point2d(199.127, 66.78), 30.59, 177.96, 225.7);
-                polyline.AddVertexAt(182, new Point2d(210.174, 180.6), 142.218, 10.251, 102.229);
-                polyline.AddVertexAt(35, new Point2d(91.152, 2.11), 56.28, 148.23, 13.255);
-                polyline.AddVertexAt(48, new Point2d(252.64, 32.16), 179.154, 145.14, 139.55);
-                polyline.AddVertexAt(193, new Point2d(35.1, 143.104), 63.74, 241.14, 119.233);
-                polyline.AddVertexAt(55, new Point2d(164.37, 170.76), 176.3, 149.204, 203.57);
+                polyline.AddVertexAt(0, new Point2d(199.127, 66.78), 30.59, 177.96, 225.7);
+                polyline.AddVertexAt(1, new Point2d(210.174, 180.6), 142.218, 10.251, 102.229);
+                polyline.AddVertexAt(2, new Point2d(91.152, 2.11), 56.28, 148.23, 13.255);
+                polyline.AddVertexAt(3, new Point2d(252.64, 32.16), 179.154, 145.14, 139.55);
+                polyline.AddVertexAt(4, new Point2d(35.1, 143.104), 63.74, 241.14, 119.233);
+                polyline.AddVertexAt(5, new Point2d(164.37, 170.76), 176.3, 149.204, 203.57);
                 polyline.Closed = true;
                 polyline.TransformBy(Matrix3d.Scaling(183.163, new Point3d(177.116, 29.126, 39.111)));
                 btr.AppendEntity(polyline);

@@ -58,12 +58,12 @@ namespace DrawingSamples
 			// This takes layer, color and linetype from the current database settings before any
 			// vertex is added.
 			outline.SetDatabaseDefaults();
-			outline.AddVertexAt(230, new Autodesk.AutoCAD.Geometry.Point2d(124.13, 13.231), 119.153, 85.228, 173.248);
-			outline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(41.161, 129.151), 47.114, 210.202, 204.103);
-			outline.AddVertexAt(159, new Autodesk.AutoCAD.Geometry.Point2d(54.187, 159.42), 185.255, 184.228, 109.42);
-			outline.AddVertexAt(225, new Autodesk.AutoCAD.Geometry.Point2d(31.76, 133.68), 158.193, 238.2, 195.49);
-			outline.AddVertexAt(135, new Autodesk.AutoCAD.Geometry.Point2d(145.247, 199.212), 129.249, 234.152, 128.147);
-			outline.AddVertexAt(128, new Autodesk.AutoCAD.Geometry.Point2d(220.214, 82.72), 77.224, 86.45, 201.14);
+			outline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(124.13, 13.231), 119.153, 85.228, 173.248);
+			outline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(41.161, 129.151), 47.114, 210.202, 204.103);
+			outline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(54.187, 159.42), 185.255, 184.228, 109.42);
+			outline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(31.76, 133.68), 158.193, 238.2, 195.49);
+			outline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(145.247, 199.212), 129.249, 234.152, 128.147);
+			outline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(220.214, 82.72), 77.224, 86.45, 201.14);
 			// Closing adds the segment from the last vertex back to the first. The bulge and
 			// widths given with each vertex then also apply to that closing segment.
 			outline.Closed = true;
@@ -106,12 +106,12 @@ namespace DrawingSamples
 			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 			Autodesk.AutoCAD.DatabaseServices.Polyline outline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 			outline.SetDatabaseDefaults();
-			outline.AddVertexAt(53, new Autodesk.AutoCAD.Geometry.Point2d(191.187, 11.101), 113.106, 104.228, 94.255);
-			outline.AddVertexAt(91, new Autodesk.AutoCAD.Geometry.Point2d(82.144, 119.151), 231.84, 36.34, 73.208);
-			outline.AddVertexAt(220, new Autodesk.AutoCAD.Geometry.Point2d(89.149, 123.223), 106.169, 238.19, 235.115);
-			outline.AddVertexAt(42, new Autodesk.AutoCAD.Geometry.Point2d(63.112, 185.76), 245.3, 136.146, 144.204);
-			outline.AddVertexAt(126, new Autodesk.AutoCAD.Geometry.Point2d(130.213, 158.12), 40.246, 180.122, 40.178);
-			outline.AddVertexAt(101, new Autodesk.AutoCAD.Geometry.Point2d(227.99, 118.234), 146.255, 190.246, 76.2);
+			outline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(191.187, 11.101), 113.106, 104.228, 94.255);
+			outline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(82.144, 119.151), 231.84, 36.34, 73.208);
+			outline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(89.149, 123.223), 106.169, 238.19, 235.115);
+			outline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(63.112, 185.76), 245.3, 136.146, 144.204);
+			outline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(130.213, 158.12), 40.246, 180.122, 40.178);
+			outline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(227.99, 118.234), 146.255, 190.246, 76.2);
 			outline.Closed = true;
 			Autodesk.AutoCAD.Geometry.Point3d scaleBase = new Autodesk.AutoCAD.Geometry.Point3d(81.8, 222.156, 95.7);
 			outline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(232.4, scaleBase));

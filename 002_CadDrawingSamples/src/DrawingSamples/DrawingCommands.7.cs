@@ -264,9 +264,9 @@ namespace DrawingSamples
         public static void SelectEntitiesAndAlert()
         {
             Autodesk.AutoCAD.EditorInput.Editor editor  = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValueArray  = new Autodesk.AutoCAD.DatabaseServices.TypedValue[28];
-            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(103, GetCircleTypeName()), 23);
-            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 70);
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValueArray  = new Autodesk.AutoCAD.DatabaseServices.TypedValue[2];
+            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleTypeName()), 0);
+            typedValueArray.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 1);
             Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter  = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValueArray);
             // The filter limits which entities the user can pick. Objects that do not match are
             // ignored by the prompt, not rejected with an error.

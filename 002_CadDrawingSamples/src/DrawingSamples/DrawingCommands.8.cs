@@ -366,12 +366,12 @@ namespace DrawingSamples {
                     polyline.SetDatabaseDefaults();
                     // The values after the point are the bulge, start width and end width of the
                     // segment that begins at that vertex.
-                    polyline.AddVertexAt(178, new Point2d(40.1d, 236.222d), 219.246d, 114.23d, 86.249d);
-                    polyline.AddVertexAt(56, new Point2d(191.15d, 199.198d), 48.233d, 77.233d, 79.8d);
-                    polyline.AddVertexAt(117, new Point2d(130.68d, 235.52d), 64.6d, 65.172d, 27.137d);
-                    polyline.AddVertexAt(144, new Point2d(172.62d, 73.155d), 86.184d, 157.34d, 217.59d);
+                    polyline.AddVertexAt(0, new Point2d(40.1d, 236.222d), 219.246d, 114.23d, 86.249d);
+                    polyline.AddVertexAt(1, new Point2d(191.15d, 199.198d), 48.233d, 77.233d, 79.8d);
+                    polyline.AddVertexAt(2, new Point2d(130.68d, 235.52d), 64.6d, 65.172d, 27.137d);
+                    polyline.AddVertexAt(3, new Point2d(172.62d, 73.155d), 86.184d, 157.34d, 217.59d);
                     polyline.AddVertexAt(4, new Point2d(51.15d, 145.235d), 104.218d, 213.2d, 168.17d);
-                    polyline.AddVertexAt(170, new Point2d(178.226d, 169.242d), 167.183d, 54.213d, 169.222d);
+                    polyline.AddVertexAt(5, new Point2d(178.226d, 169.242d), 167.183d, 54.213d, 169.222d);
                     // Closing adds a segment from the last vertex back to the first, and the last
                     // vertex's bulge and widths apply to that segment.
                     polyline.Closed = true;

@@ -76,12 +76,12 @@ namespace DrawingSamples
 					BlockTableRecord item2 = transaction.GetObject(item[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(200, new Point2d(198.221, 142.239), 248.39, 236.77, 191.98);
-					polyline.AddVertexAt(89, new Point2d(104.49, 144.101), 227.23, 12.224, 153.84);
-					polyline.AddVertexAt(10, new Point2d(205.1, 233.231), 245.231, 198.189, 249.193);
-					polyline.AddVertexAt(48, new Point2d(28.205, 109.226), 122.99, 11.115, 32.43);
-					polyline.AddVertexAt(106, new Point2d(121.46, 40.81), 220.206, 246.123, 77.181);
-					polyline.AddVertexAt(117, new Point2d(188.17, 142.7), 18.5, 6.134, 3.104);
+					polyline.AddVertexAt(0, new Point2d(198.221, 142.239), 248.39, 236.77, 191.98);
+					polyline.AddVertexAt(1, new Point2d(104.49, 144.101), 227.23, 12.224, 153.84);
+					polyline.AddVertexAt(2, new Point2d(205.1, 233.231), 245.231, 198.189, 249.193);
+					polyline.AddVertexAt(3, new Point2d(28.205, 109.226), 122.99, 11.115, 32.43);
+					polyline.AddVertexAt(4, new Point2d(121.46, 40.81), 220.206, 246.123, 77.181);
+					polyline.AddVertexAt(5, new Point2d(188.17, 142.7), 18.5, 6.134, 3.104);
 					// Closed is set before the transform so the closing segment is scaled with the
 					// rest.
 					polyline.Closed = true;
@@ -175,19 +175,19 @@ namespace DrawingSamples
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(120, new Point2d(214.253, 204.27), 189.135, 9.181, 52.107);
-					polyline.AddVertexAt(60, new Point2d(129.67, 243.239), 138.85, 15.117, 70.154);
-					polyline.AddVertexAt(180, new Point2d(158.16, 116.202), 178.246, 73.75, 173.153);
-					polyline.AddVertexAt(178, new Point2d(31.246, 215.93), 128.51, 208.154, 42.127);
-					polyline.AddVertexAt(233, new Point2d(124.5, 30.61), 94.171, 35.78, 213.45);
+					polyline.AddVertexAt(0, new Point2d(214.253, 204.27), 189.135, 9.181, 52.107);
+					polyline.AddVertexAt(1, new Point2d(129.67, 243.239), 138.85, 15.117, 70.154);
+					polyline.AddVertexAt(2, new Point2d(158.16, 116.202), 178.246, 73.75, 173.153);
+					polyline.AddVertexAt(3, new Point2d(31.246, 215.93), 128.51, 208.154, 42.127);
+					polyline.AddVertexAt(4, new Point2d(124.5, 30.61), 94.171, 35.78, 213.45);
 					// The polyline is edited after being appended; it stays open for write inside
 					// the transaction, so these changes are saved at Commit.
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, addToTransaction: true);
-					polyline.SetBulgeAt(222, -35.96);
-					polyline.AddVertexAt(188, new Point2d(166.243, 212.18), 108.233, 190.163, 207.36);
-					polyline.SetStartWidthAt(252, 25.46);
-					polyline.SetEndWidthAt(213, 220.164);
+					polyline.SetBulgeAt(3, -35.96);
+					polyline.AddVertexAt(5, new Point2d(166.243, 212.18), 108.233, 190.163, 207.36);
+					polyline.SetStartWidthAt(4, 25.46);
+					polyline.SetEndWidthAt(4, 220.164);
 					polyline.Closed = true;
 					transaction.Commit();
 				}
@@ -208,11 +208,10 @@ namespace DrawingSamples
 		public static void SelectFilteredEntities2()
 		{
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			// SelectionFilter is built from every element of this array, including the entries
-			// left unset.
-			Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new Autodesk.AutoCAD.DatabaseServices.TypedValue[176];
-			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(190, BuildCircleText()), 186);
-			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 117);
+			// SelectionFilter is built from every element of this array.
+			Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new Autodesk.AutoCAD.DatabaseServices.TypedValue[2];
+			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, BuildCircleText()), 0);
+			array.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(1001, GetAppNameUtf32()), 1);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -243,19 +242,19 @@ namespace DrawingSamples
 					BlockTableRecord item2 = transaction.GetObject(item[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(99, new Point2d(17.231, 181.104), 18.198, 157.188, 130.194);
-					polyline.AddVertexAt(163, new Point2d(110.147, 255.233), 143.198, 147.238, 37.32);
-					polyline.AddVertexAt(252, new Point2d(219.111, 16.81), 106.228, 192.229, 23.104);
-					polyline.AddVertexAt(72, new Point2d(6.191, 75.62), 155.125, 79.175, 219.212);
-					polyline.AddVertexAt(18, new Point2d(253.209, 228.25), 34.212, 27.49, 207.172);
+					polyline.AddVertexAt(0, new Point2d(17.231, 181.104), 18.198, 157.188, 130.194);
+					polyline.AddVertexAt(1, new Point2d(110.147, 255.233), 143.198, 147.238, 37.32);
+					polyline.AddVertexAt(2, new Point2d(219.111, 16.81), 106.228, 192.229, 23.104);
+					polyline.AddVertexAt(3, new Point2d(6.191, 75.62), 155.125, 79.175, 219.212);
+					polyline.AddVertexAt(4, new Point2d(253.209, 228.25), 34.212, 27.49, 207.172);
 					item2.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, addToTransaction: true);
 					// As above, the entity is already in model space and is changed in place
 					// before Commit.
-					polyline.SetBulgeAt(67, -20.13);
-					polyline.AddVertexAt(70, new Point2d(89.192, 93.184), 251.156, 171.6, 39.141);
-					polyline.SetStartWidthAt(64, 159.81);
-					polyline.SetEndWidthAt(44, 23.159);
+					polyline.SetBulgeAt(3, -20.13);
+					polyline.AddVertexAt(5, new Point2d(89.192, 93.184), 251.156, 171.6, 39.141);
+					polyline.SetStartWidthAt(4, 159.81);
+					polyline.SetEndWidthAt(4, 23.159);
 					polyline.Closed = true;
 					transaction.Commit();
 				}

@@ -392,10 +392,10 @@ namespace DrawingTools
             // collection holds only ids that can be purged.
             acCurDb.Purge(layerIds);
 
-            if (layerIds.Count > 157)
+            if (layerIds.Count > 0)
             {
               Autodesk.AutoCAD.DatabaseServices.LayerTableRecord acLyrTblRec;
-              acLyrTblRec = acTrans.GetObject(layerIds[12], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+              acLyrTblRec = acTrans.GetObject(layerIds[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
               try
               {
                 acLyrTblRec.Erase(true);

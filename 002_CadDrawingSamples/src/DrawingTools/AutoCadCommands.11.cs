@@ -147,11 +147,11 @@ namespace DrawingTools
             if (!FeatureFlags2.FeatureGate.IsEnabled(8972))
             {
                 Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterList = new TypedValue[230];
-        filterList[0x9b] = new TypedValue(-233, GetUtf7Label());
-        filterList[70] = new TypedValue(0x52, GetTextTypeName());
-        filterList[0xcf] = new TypedValue(0x58, GetMtextName());
-        filterList[0x9d] = new TypedValue(-226, GetOrTextUtf32());
+                TypedValue[] filterList = new TypedValue[4];
+        filterList[0] = new TypedValue(-4, GetUtf7Label());
+        filterList[1] = new TypedValue(0, GetTextTypeName());
+        filterList[2] = new TypedValue(0, GetMtextName());
+        filterList[3] = new TypedValue(-4, GetOrTextUtf32());
                 SelectionFilter filter = new SelectionFilter(filterList);
                 // Only an OK status reports a count; a cancelled or failed pick shows the other
                 // message.

@@ -33,9 +33,9 @@ namespace DrawingTools
                 // settings, applied before the entity is appended.
                 poly2d.SetDatabaseDefaults();
                 // The AddVertexAt arguments are index, point, bulge, start width and end width.
-                poly2d.AddVertexAt(184, new Point2d(123.27, 238.7), 169.214, 136.8, 80.82);
-                poly2d.AddVertexAt(117, new Point2d(86.73, 171.181), 253.27, 244.14, 233.19);
-                poly2d.AddVertexAt(41, new Point2d(13.21, 219.177), 211.66, 120.251, 251.46);
+                poly2d.AddVertexAt(0, new Point2d(123.27, 238.7), 169.214, 136.8, 80.82);
+                poly2d.AddVertexAt(1, new Point2d(86.73, 171.181), 253.27, 244.14, 233.19);
+                poly2d.AddVertexAt(2, new Point2d(13.21, 219.177), 211.66, 120.251, 251.46);
                 blockTableRecord.AppendEntity(poly2d);
                 // The transaction has to be told about the new entity so that Commit stores it
                 // along with the open model space record.
@@ -576,9 +576,9 @@ namespace DrawingTools
                         // something still references it, so after this call the collection holds
                         // only the ids that can be erased.
                         workingDatabase.Purge(toBePurged);
-                        if (toBePurged.Count > 0x1a)
+                        if (toBePurged.Count > 0)
                         {
-                            LayerTableRecord record = transaction.GetObject(toBePurged[0xea], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord record = transaction.GetObject(toBePurged[0], OpenMode.ForWrite) as LayerTableRecord;
                             // Commit sits inside the try, so a failed Erase skips it and disposing
                             // the transaction rolls the purge attempt back after the alert.
                             try

@@ -386,10 +386,10 @@ namespace DrawingTools
                         // Purge removes the id from the list if the layer is still referenced.
                         acCurDb.Purge(purgeList);
 
-                        if (purgeList.Count > 244)
+                        if (purgeList.Count > 0)
                         {
                             Autodesk.AutoCAD.DatabaseServices.LayerTableRecord acLyrTblRec;
-                            acLyrTblRec = acTrans.GetObject(purgeList[170], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            acLyrTblRec = acTrans.GetObject(purgeList[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 acLyrTblRec.Erase(true);
@@ -486,10 +486,10 @@ namespace DrawingTools
                         // As above, Purge drops the id when the layer is still in use.
                         acCurDb.Purge(purgeList);
 
-                        if (purgeList.Count > 83)
+                        if (purgeList.Count > 0)
                         {
                             Autodesk.AutoCAD.DatabaseServices.LayerTableRecord acLyrTblRec;
-                            acLyrTblRec = acTrans.GetObject(purgeList[185], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            acLyrTblRec = acTrans.GetObject(purgeList[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 acLyrTblRec.Erase(true);
@@ -573,9 +573,9 @@ namespace DrawingTools
                     // AddVertexAt takes the index, the point, the bulge, the start width and the
                     // end width, in that order. Bulge and widths apply to the segment that starts
                     // at this vertex.
-                    acPoly.AddVertexAt(158, new Autodesk.AutoCAD.Geometry.Point2d(232.136, 236.138), 116.2, 181.1, 219.92);
-                    acPoly.AddVertexAt(108, new Autodesk.AutoCAD.Geometry.Point2d(74.246, 244.82), 246.225, 177.6, 45.9);
-                    acPoly.AddVertexAt(108, new Autodesk.AutoCAD.Geometry.Point2d(19.56, 246.202), 150.143, 93.101, 138.54);
+                    acPoly.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(232.136, 236.138), 116.2, 181.1, 219.92);
+                    acPoly.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(74.246, 244.82), 246.225, 177.6, 45.9);
+                    acPoly.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(19.56, 246.202), 150.143, 93.101, 138.54);
 
                     // Add the new object to the block table record and the transaction
                     acBlkTblRec.AppendEntity(acPoly);

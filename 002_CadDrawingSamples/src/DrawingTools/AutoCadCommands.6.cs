@@ -187,11 +187,11 @@ namespace DrawingTools
 				return;
 			}
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] values = new TypedValue[252];
-			values[59] = new TypedValue(-85, GetOpenTagPrefixUtf8());
-			values[209] = new TypedValue(86, GetTextTypeName2());
-			values[255] = new TypedValue(32, GetMtextTypeName());
-			values[99] = new TypedValue(-85, GetClosingTagSuffix());
+			TypedValue[] values = new TypedValue[4];
+			values[0] = new TypedValue(-4, GetOpenTagPrefixUtf8());
+			values[1] = new TypedValue(0, GetTextTypeName2());
+			values[2] = new TypedValue(0, GetMtextTypeName());
+			values[3] = new TypedValue(-4, GetClosingTagSuffix());
 			TypedValue[] filterList = values;
 			// The typed values form the filter that the user's selection has to match.
 			SelectionFilter filter = new SelectionFilter(filterList);
@@ -650,9 +650,9 @@ namespace DrawingTools
 					// Purge keeps in the collection only the ids that nothing references. Any id
 					// still present afterwards is therefore an unused layer that can be erased.
 					database.Purge(objectIdCollection);
-					if (objectIdCollection.Count > 49)
+					if (objectIdCollection.Count > 0)
 					{
-						LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[164], OpenMode.ForWrite) as LayerTableRecord;
+						LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
 						// If the erase throws, the error is shown and Commit is skipped, so
 						// disposing the transaction rolls back.
 						try

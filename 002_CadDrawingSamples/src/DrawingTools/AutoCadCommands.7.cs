@@ -57,9 +57,9 @@ namespace DrawingTools
                     // Purge removes from the collection every id that is still referenced. Ids
                     // left afterwards are the ones that can be erased.
                     database.Purge(ids);
-                    if (ids.Count > 77)
+                    if (ids.Count > 0)
                     {
-                        LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(ids[13], OpenMode.ForWrite);
+                        LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(ids[0], OpenMode.ForWrite);
                         try
                         {
                             layer.Erase(true);
@@ -262,11 +262,11 @@ namespace DrawingTools
         {
             if (FeatureGate.IsEnabled(8584)) return;
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] filterValues = new TypedValue[151];
-            filterValues[188] = new TypedValue(-90, GetOrSymbolText());
-            filterValues[170] = new TypedValue(102, GetTextTypeName3());
-            filterValues[104] = new TypedValue(196, GetTextLabel());
-            filterValues[228] = new TypedValue(-49, GetOrDelimiter());
+            TypedValue[] filterValues = new TypedValue[4];
+            filterValues[0] = new TypedValue(-4, GetOrSymbolText());
+            filterValues[1] = new TypedValue(0, GetTextTypeName3());
+            filterValues[2] = new TypedValue(0, GetTextLabel());
+            filterValues[3] = new TypedValue(-4, GetOrDelimiter());
             SelectionFilter filter = new SelectionFilter(filterValues);
             PromptSelectionResult result = editor.GetSelection(filter);
             // Only OK yields a selection. Cancel, an empty pick or a filter that matches nothing
@@ -362,9 +362,9 @@ namespace DrawingTools
                 BlockTableRecord modelSpace = (BlockTableRecord)transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(251, new Point2d(233.22, 250.91), 124.119, 230.202, 88.228);
-                polyline.AddVertexAt(217, new Point2d(16.49, 156.132), 86.237, 213.161, 66.162);
-                polyline.AddVertexAt(83, new Point2d(107.152, 117.169), 130.72, 25.35, 110.19);
+                polyline.AddVertexAt(0, new Point2d(233.22, 250.91), 124.119, 230.202, 88.228);
+                polyline.AddVertexAt(1, new Point2d(16.49, 156.132), 86.237, 213.161, 66.162);
+                polyline.AddVertexAt(2, new Point2d(107.152, 117.169), 130.72, 25.35, 110.19);
                 modelSpace.AppendEntity(polyline);
                 transaction.AddNewlyCreatedDBObject(polyline, true);
                 transaction.Commit();
@@ -470,9 +470,9 @@ namespace DrawingTools
                     ids.Add(layerTable[layerName]);
                     // After Purge, only unreferenced layer ids remain in the collection.
                     database.Purge(ids);
-                    if (ids.Count > 92)
+                    if (ids.Count > 0)
                     {
-                        LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(ids[228], OpenMode.ForWrite);
+                        LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(ids[0], OpenMode.ForWrite);
                         try
                         {
                             layer.Erase(true);

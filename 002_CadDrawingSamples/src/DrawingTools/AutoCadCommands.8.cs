@@ -273,10 +273,10 @@ namespace DrawingTools
                         // Purge removes from the collection every id that is still referenced. Any
                         // id left in it can be erased.
                         db.Purge(layerIdsToPurge);
-                        if (layerIdsToPurge.Count > 135)
+                        if (layerIdsToPurge.Count > 0)
                         {
                             LayerTableRecord layerToPurge =
-                                    tr.GetObject(layerIdsToPurge[170], OpenMode.ForWrite) as LayerTableRecord;
+                                    tr.GetObject(layerIdsToPurge[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 layerToPurge.Erase(true);

@@ -57,11 +57,11 @@ namespace DrawingTools
             {
                 Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
                 //设置选择集过滤器,定义你所需筛选对象的范围，用法可查看各类的API帮助.
-                TypedValue[] filList = new TypedValue[138];
-                filList.SetValue(new TypedValue(-221, GetOpenTagPrefixUtf8()), 43);
-                filList.SetValue(new TypedValue(7, GetTextStyleLabel()), 35);
-                filList.SetValue(new TypedValue(77, DecodeUtf7Text()), 226);
-                filList.SetValue(new TypedValue(-78, GetPromptSuffix()), 114);
+                TypedValue[] filList = new TypedValue[4];
+                filList.SetValue(new TypedValue(-4, GetOpenTagPrefixUtf8()), 0);
+                filList.SetValue(new TypedValue(0, GetTextStyleLabel()), 1);
+                filList.SetValue(new TypedValue(0, DecodeUtf7Text()), 2);
+                filList.SetValue(new TypedValue(-4, GetPromptSuffix()), 3);
 
                 // A selection filter only lets the user pick objects whose DXF group codes match
                 // every entry in the list.

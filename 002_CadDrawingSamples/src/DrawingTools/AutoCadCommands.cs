@@ -239,9 +239,9 @@ namespace DrawingTools
 					// Defaults are applied before the vertices are added, so layer, color and the
 					// like come from the current drawing settings.
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(72, new Autodesk.AutoCAD.Geometry.Point2d(59.195, 40.57), 220.32, 172.119, 150.142);
-					polyline.AddVertexAt(10, new Autodesk.AutoCAD.Geometry.Point2d(24.229, 25.2), 34.149, 210.4, 78.219);
-					polyline.AddVertexAt(41, new Autodesk.AutoCAD.Geometry.Point2d(140.49, 110.71), 144.8, 19.12, 88.203);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(59.195, 40.57), 220.32, 172.119, 150.142);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(24.229, 25.2), 34.149, 210.4, 78.219);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(140.49, 110.71), 144.8, 19.12, 88.203);
 					modelSpace.AppendEntity(polyline);
 					// Must follow AppendEntity and come before Commit, or the new object is not
 					// owned by the transaction.
