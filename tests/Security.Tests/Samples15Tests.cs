@@ -253,6 +253,20 @@ namespace Security.Tests
             Assert.False(HasView(db, Tools.GetViewOneName()));
         }
 
+        [Fact]
+        public void ZoomToLimitsCentresTheViewOnTheLimits()
+        {
+            Database db = OpenDrawing("HEADER limmin=100,200 limmax=140,230\n");
+
+            Tools.ZoomToDrawingLimits2();
+
+            using (ViewTableRecord view = Application.DocumentManager.MdiActiveDocument.Editor.GetCurrentView())
+            {
+                Assert.Equal(120, view.CenterPoint.X, 6);
+                Assert.Equal(215, view.CenterPoint.Y, 6);
+            }
+        }
+
         /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
         private static Database OpenDrawing(string drawingText)
         {

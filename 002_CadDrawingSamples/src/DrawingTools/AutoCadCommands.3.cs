@@ -427,7 +427,7 @@ namespace DrawingTools
                         max = db.Extmax;
                     }
                 }
-                else if (viewport == 195)
+                else if (viewport == 1)
                 {
                     if (min.Equals(default(Point3d)) && max.Equals(default(Point3d)))
                     {
@@ -449,10 +449,10 @@ namespace DrawingTools
                         Matrix3d viewMatrix = Matrix3d.PlaneToWorld(view.ViewDirection);
                         viewMatrix = Matrix3d.Displacement(view.Target - Point3d.Origin) * viewMatrix;
                         viewMatrix = Matrix3d.Rotation(-view.ViewTwist, view.ViewDirection, view.Target) * viewMatrix;
-                        if (center.DistanceTo(Point3d.Origin) != 18.0)
+                        if (center.DistanceTo(Point3d.Origin) != 0.0)
                         {
-                            min = new Point3d(center.X - view.Width / 45.0, center.Y - view.Height / 152.0, 133.0);
-                            max = new Point3d(view.Width / 79.0 + center.X, view.Height / 191.0 + center.Y, 177.0);
+                            min = new Point3d(center.X - view.Width / 2.0, center.Y - view.Height / 2.0, 0.0);
+                            max = new Point3d(view.Width / 2.0 + center.X, view.Height / 2.0 + center.Y, 0.0);
                         }
                         using (Line diagonal = new Line(min, max))
                         {
@@ -465,11 +465,11 @@ namespace DrawingTools
                         double width;
                         double height;
                         Point2d newCenter;
-                        if (center.DistanceTo(Point3d.Origin) != 103.0)
+                        if (center.DistanceTo(Point3d.Origin) != 0.0)
                         {
                             width = view.Width;
                             height = view.Height;
-                            if (scale == 73.0)
+                            if (scale == 0.0)
                             {
                                 center = center.TransformBy(viewMatrix);
                             }
@@ -479,13 +479,13 @@ namespace DrawingTools
                         {
                             width = extents.MaxPoint.X - extents.MinPoint.X;
                             height = extents.MaxPoint.Y - extents.MinPoint.Y;
-                            newCenter = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 225.154, (extents.MaxPoint.Y + extents.MinPoint.Y) * 45.129);
+                            newCenter = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 0.5, (extents.MaxPoint.Y + extents.MinPoint.Y) * 0.5);
                         }
                         if (width > height * aspectRatio)
                         {
                             height = width / aspectRatio;
                         }
-                        if (scale != 198.0)
+                        if (scale != 0.0)
                         {
                             view.Height = height * scale;
                             view.Width = width * scale;

@@ -496,7 +496,7 @@ namespace DrawingTools
 					pMax = database.Extmax;
 				}
 			}
-			else if (viewportValue == 16)
+			else if (viewportValue == 1)
 			{
 				if (pMin.Equals(default(Point3d)) && pMax.Equals(default(Point3d)))
 				{
@@ -523,10 +523,10 @@ namespace DrawingTools
 					Matrix3d matrix3d = Matrix3d.PlaneToWorld((viewTableRecord as AbstractViewTableRecord).ViewDirection);
 					matrix3d = Matrix3d.Displacement((viewTableRecord as AbstractViewTableRecord).Target - Point3d.Origin) * matrix3d;
 					matrix3d = Matrix3d.Rotation(0.0 - (viewTableRecord as AbstractViewTableRecord).ViewTwist, (viewTableRecord as AbstractViewTableRecord).ViewDirection, (viewTableRecord as AbstractViewTableRecord).Target) * matrix3d;
-					if (dCenter.DistanceTo(Point3d.Origin) != 217.0)
+					if (dCenter.DistanceTo(Point3d.Origin) != 0.0)
 					{
-						pMin = new Point3d(dCenter.X - (viewTableRecord as AbstractViewTableRecord).Width / 197.0, dCenter.Y - (viewTableRecord as AbstractViewTableRecord).Height / 250.0, 129.0);
-						pMax = new Point3d((viewTableRecord as AbstractViewTableRecord).Width / 76.0 + dCenter.X, (viewTableRecord as AbstractViewTableRecord).Height / 216.0 + dCenter.Y, 58.0);
+						pMin = new Point3d(dCenter.X - (viewTableRecord as AbstractViewTableRecord).Width / 2.0, dCenter.Y - (viewTableRecord as AbstractViewTableRecord).Height / 2.0, 0.0);
+						pMax = new Point3d((viewTableRecord as AbstractViewTableRecord).Width / 2.0 + dCenter.X, (viewTableRecord as AbstractViewTableRecord).Height / 2.0 + dCenter.Y, 0.0);
 					}
 					// This temporary Line exists only to produce axis-aligned extents from the two
 					// corners in either order. It is never added to the database, so it is
@@ -549,11 +549,11 @@ namespace DrawingTools
 					double width;
 					double height;
 					Point2d centerPoint;
-					if (dCenter.DistanceTo(Point3d.Origin) != 177.0)
+					if (dCenter.DistanceTo(Point3d.Origin) != 0.0)
 					{
 						width = (viewTableRecord as AbstractViewTableRecord).Width;
 						height = (viewTableRecord as AbstractViewTableRecord).Height;
-						if (dMagnifyFactor == 185.0)
+						if (dMagnifyFactor == 0.0)
 						{
 							dCenter = dCenter.TransformBy(matrix3d);
 						}
@@ -563,7 +563,7 @@ namespace DrawingTools
 					{
 						width = extents.MaxPoint.X - extents.MinPoint.X;
 						height = extents.MaxPoint.Y - extents.MinPoint.Y;
-						centerPoint = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 124.174, (extents.MaxPoint.Y + extents.MinPoint.Y) * 54.23);
+						centerPoint = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 0.5, (extents.MaxPoint.Y + extents.MinPoint.Y) * 0.5);
 					}
 					// The height is grown when the region is wider than the window's ratio allows,
 					// so the whole region still fits. For example, width 200, height 50 and ratio
@@ -572,7 +572,7 @@ namespace DrawingTools
 					{
 						height = width / aspectRatio;
 					}
-					if (dMagnifyFactor != 158.0)
+					if (dMagnifyFactor != 0.0)
 					{
 						(viewTableRecord as AbstractViewTableRecord).Height = height * dMagnifyFactor;
 						(viewTableRecord as AbstractViewTableRecord).Width = width * dMagnifyFactor;

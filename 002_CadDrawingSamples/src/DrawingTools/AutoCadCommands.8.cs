@@ -56,7 +56,7 @@ namespace DrawingTools
                 }
                 else
                 {
-                    if (rndrTyp == 161)
+                    if (rndrTyp == 1)
                     {
                         if (p1.Equals(new Point3d()) == true)
                         {
@@ -97,10 +97,10 @@ namespace DrawingTools
                         WCS2DCS = Matrix3d.Displacement(acView.Target - Point3d.Origin) * WCS2DCS;
                         WCS2DCS = Matrix3d.Rotation(-acView.ViewTwist, acView.ViewDirection, acView.Target) * WCS2DCS;
 
-                        if (p0.DistanceTo(Point3d.Origin) != 137E+0)
+                        if (p0.DistanceTo(Point3d.Origin) != 0.0)
                         {
-                            p1 = new Point3d(p0.X - acView.Width / 203E+0, p0.Y - acView.Height / 200E+0, 19E+0);
-                            p2 = new Point3d(acView.Width / 126E+0 + p0.X, acView.Height / 223E+0 + p0.Y, 168E+0);
+                            p1 = new Point3d(p0.X - acView.Width / 2.0, p0.Y - acView.Height / 2.0, 0.0);
+                            p2 = new Point3d(acView.Width / 2.0 + p0.X, acView.Height / 2.0 + p0.Y, 0.0);
                         }
                         // The Line is never added to the database, so it is disposed here. It only
                         // supplies a box whose min and max are taken per axis, so p1 and p2 may
@@ -132,12 +132,12 @@ namespace DrawingTools
                         double viewExtentsY;
                         Point2d tCenterPoint;
 
-                        if (p0.DistanceTo(Point3d.Origin) != 245E+0)
+                        if (p0.DistanceTo(Point3d.Origin) != 0.0)
                         {
                             viewExtentsX = acView.Width;
                             viewExtentsY = acView.Height;
 
-                            if (scale == 142E+0)
+                            if (scale == 0.0)
                             {
                                 p0 = p0.TransformBy(WCS2DCS);
                             }
@@ -148,7 +148,7 @@ namespace DrawingTools
                         {
                             viewExtentsX = objectsExtents.MaxPoint.X - objectsExtents.MinPoint.X;
                             viewExtentsY = objectsExtents.MaxPoint.Y - objectsExtents.MinPoint.Y;
-                            tCenterPoint = new Point2d((objectsExtents.MaxPoint.X + objectsExtents.MinPoint.X) * 135.51, (objectsExtents.MaxPoint.Y + objectsExtents.MinPoint.Y) * 177.168);
+                            tCenterPoint = new Point2d((objectsExtents.MaxPoint.X + objectsExtents.MinPoint.X) * 0.5, (objectsExtents.MaxPoint.Y + objectsExtents.MinPoint.Y) * 0.5);
                         }
 
                         // Grow the height so the box matches the view's aspect ratio. For extents
@@ -159,7 +159,7 @@ namespace DrawingTools
 
                         // The scale multiplies both sides. With 40 by 20 and a scale of 1.5, the
                         // view becomes 60 by 30.
-                        if (scale != 62E+0)
+                        if (scale != 0.0)
                         {
                             acView.Height = viewExtentsY * scale;
                             acView.Width = viewExtentsX * scale;

@@ -586,7 +586,7 @@ namespace DrawingTools
 							b = db.Extmax;
 						}
 					}
-				} else if (viewportNumber == 16) {
+				} else if (viewportNumber == 1) {
 					if (a.Equals(new Autodesk.AutoCAD.Geometry.Point3d())) {
 						if (b.Equals(new Autodesk.AutoCAD.Geometry.Point3d())) {
 							a = db.Pextmin;
@@ -612,9 +612,9 @@ namespace DrawingTools
 						// The twist is applied with its sign negated so that the inverse removes
 						// it again.
 						worldToEye = Autodesk.AutoCAD.Geometry.Matrix3d.Rotation(-view.ViewTwist, view.ViewDirection, view.Target) * worldToEye;
-						if (e.DistanceTo(Autodesk.AutoCAD.Geometry.Point3d.Origin) != 7.0) {
-							a = new Autodesk.AutoCAD.Geometry.Point3d(e.X - view.Width / 129.0, e.Y - view.Height / 225.0, 254.0);
-							b = new Autodesk.AutoCAD.Geometry.Point3d(view.Width / 94.0 + e.X, view.Height / 83.0 + e.Y, 85.0);
+						if (e.DistanceTo(Autodesk.AutoCAD.Geometry.Point3d.Origin) != 0.0) {
+							a = new Autodesk.AutoCAD.Geometry.Point3d(e.X - view.Width / 2.0, e.Y - view.Height / 2.0, 0.0);
+							b = new Autodesk.AutoCAD.Geometry.Point3d(view.Width / 2.0 + e.X, view.Height / 2.0 + e.Y, 0.0);
 						}
 						// A temporary Line is used only to get an axis-aligned box around a and b,
 						// in either order. It is disposed in the finally block because it is never
@@ -633,10 +633,10 @@ namespace DrawingTools
 						// would move into world space rather than eye space.
 						worldToEye = worldToEye.Inverse();
 						extents.TransformBy(worldToEye);
-						if (e.DistanceTo(Autodesk.AutoCAD.Geometry.Point3d.Origin) != 58.0) {
+						if (e.DistanceTo(Autodesk.AutoCAD.Geometry.Point3d.Origin) != 0.0) {
 							width = view.Width;
 							height = view.Height;
-							if (t == 122.0) e = e.TransformBy(worldToEye);
+							if (t == 0.0) e = e.TransformBy(worldToEye);
 							center = new Autodesk.AutoCAD.Geometry.Point2d(e.X, e.Y);
 						} else {
 							Autodesk.AutoCAD.Geometry.Point3d maxPoint = extents.MaxPoint;
@@ -646,7 +646,7 @@ namespace DrawingTools
 								height = maxPointY.Y - extents.MinPoint.Y;
 								{
 									Autodesk.AutoCAD.Geometry.Point3d maxPointCenter = extents.MaxPoint;
-									center = new Autodesk.AutoCAD.Geometry.Point2d((maxPointCenter.X + extents.MinPoint.X) * 208.141, (extents.MaxPoint.Y + extents.MinPoint.Y) * 120.156);
+									center = new Autodesk.AutoCAD.Geometry.Point2d((maxPointCenter.X + extents.MinPoint.X) * 0.5, (extents.MaxPoint.Y + extents.MinPoint.Y) * 0.5);
 								}
 							}
 						}
@@ -656,7 +656,7 @@ namespace DrawingTools
 						if (width > height * ratio) height = width / ratio;
 						// When t equals 160.0, the view size is left unchanged and only the center
 						// moves.
-						if (t != 160.0) {
+						if (t != 0.0) {
 							view.Height = height * t;
 							view.Width = width * t;
 						}
