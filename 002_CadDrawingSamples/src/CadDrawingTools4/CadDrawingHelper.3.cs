@@ -95,6 +95,7 @@ namespace CadDrawingTools4
                                 transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                             transaction.GetObject(blockTable[BlockTableRecord.ModelSpace],
                                 OpenMode.ForWrite);
+                            DrawingTools.AutoCadCommands.RunSelectionSetup();
                             PromptSelectionResult promptSelectionResult;
                             // Either every entity is selected, or only those crossing the window
                             // from GetSelectionExtents.

@@ -592,6 +592,7 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = (BlockTable) transaction.GetObject(database.BlockTableId, OpenMode.ForRead);
 							BlockTableRecord blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+							DrawingTools.AutoCadCommands.RunSelectionSetup();
 							PromptSelectionResult selectionResult;
 							if (SelectAllEntities)
 							{

@@ -593,6 +593,7 @@ namespace CadDrawingTools4
                             // Model space is opened for write because the selected entities are
                             // displaced in place before they are cloned.
                             Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btrS = tS.GetObject(bTableS[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
+                            DrawingTools.AutoCadCommands.RunSelectionSetup();
                             Autodesk.AutoCAD.EditorInput.PromptSelectionResult s_entities;
                             // In this mode every object in the drawing is taken; otherwise only
                             // objects crossing the stored selection window are taken.

@@ -99,6 +99,7 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 							transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+							DrawingTools.AutoCadCommands.RunSelectionSetup();
 							PromptSelectionResult promptSelectionResult;
 							if (SelectAllEntities)
 							{
@@ -460,6 +461,7 @@ namespace CadDrawingTools4
 						{
 							BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 							transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
+							DrawingTools.AutoCadCommands.RunSelectionSetup();
 							PromptSelectionResult promptSelectionResult;
 							if (SelectAllEntities)
 							{
