@@ -48,20 +48,6 @@ namespace CadDrawingSamples {
             }
         }
         
-        public static string GetCenterLabel() {
-            // One byte per character, which is read according to the code page from GetCodePage.
-            byte[] bytes = new byte[] {
-                    67,
-                    101,
-                    110,
-                    116,
-                    101,
-                    114};
-            // Encoding.GetEncoding is a static method and is reached here through UnicodeEncoding.
-            // The encoding actually used is the one for the returned code page.
-            return System.Text.UnicodeEncoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
-        }
-        
         public static void CreateLayerAndCircle() {
             // Unlike AddTextToModelSpace3, this method does its work only when the gate is
             // enabled.
@@ -213,7 +199,7 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// Calls pass in order RunSequenceStart, then RunSequenceRelay, then RunSequenceTarget.
+        /// Calls pass in order RunSequenceStart, then RunSequenceRelay, then AddAlignedDimension5.
         /// </summary>
         public static void RunSequenceStart() {
             RunSequenceRelay();
@@ -255,7 +241,7 @@ namespace CadDrawingSamples {
         }
         
         public static void RunSequenceRelay() {
-            RunSequenceTarget();
+            AddAlignedDimension5();
         }
         
         public static string DecodeShortName() {
@@ -281,10 +267,10 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// The start point, end point and value are passed on unchanged to DrawArcBetween.
+        /// The start point, end point and value are passed on unchanged to AddRectanglePolyline3.
         /// </summary>
         public static void ProcessPoint2dPair(Point2d start, Point2d end, double value) {
-            DrawArcBetween(start, end, value);
+            AddRectanglePolyline3(start, end, value);
         }
         
         /// <summary>
@@ -766,10 +752,10 @@ namespace CadDrawingSamples {
         }
         
         /// <summary>
-        /// The name does not match the callee: the points and value go to ForwardRectangle2.
+        /// The name does not match the callee: the points and value go to AddRectanglePolyline3.
         /// </summary>
         public static void ProcessArcPoints(Point2d start, Point2d end, double value) {
-            ForwardRectangle2(start, end, value);
+            AddRectanglePolyline3(start, end, value);
         }
     }
 }

@@ -104,7 +104,7 @@ namespace CadDrawingSamples
 
         public static void RunPendingOperation()
         {
-           OkH8y29UeW1();
+           CreateLabelledPoints();
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace CadDrawingSamples
                 using (Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetUtf7Tag();
+                    string layerName = GetTempLayerName();
                     bool flag2 = layerTable.Has(layerName);
                     if (flag2)
                     {
@@ -186,13 +186,12 @@ namespace CadDrawingSamples
                         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
                         objectIdCollection.Add(layerTable[layerName]);
                         database.Purge(objectIdCollection);
-                        // The erase runs only past this count. With a single id in the collection,
-                        // the indexed access below is reached only if the count passes 239.
-                        bool flag3 = objectIdCollection.Count > 239;
+                        // The erase runs only if the id is left in the collection.
+                        bool flag3 = objectIdCollection.Count > 0;
                         if (flag3)
                         {
                             LayerTableRecord layerTableRecord = 
-                                transaction.GetObject(objectIdCollection[5], OpenMode.ForWrite) as LayerTableRecord;
+                                transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
                             // Commit sits inside the try. If Erase throws, the transaction is
                             // disposed without a commit and the drawing is left unchanged.
                             try
@@ -273,7 +272,7 @@ namespace CadDrawingSamples
 
         public static void ShowExtentsWithMargin(Extents3d msw, double dist)
         {
-            YeJ8Hhbire7(msw, dist);
+            DrawExtentsOutline(msw, dist);
         }
 
         /// <summary>
@@ -329,10 +328,10 @@ namespace CadDrawingSamples
                     BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     // Must match alignments in length. Each text takes the alignment at the same
                     // index.
-                    string[] textStrings = new string[] { TCf8KfEj2Gk(), nH98jFbyIyL(), LRB8775n5Wg() };
+                    string[] textStrings = new string[] { GetLeftText(), GetCenterLabel(), GetRightLabel() };
                     // Cast straight to TextHorizontalMode below, so each value must be a defined
                     // member of that enum.
-                    int[] alignments = new int[] { 39, 10, 35 };
+                    int[] alignments = new int[] { 0, 1, 2 };
                     Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d(126.19, 180.218, 46.152);
                     Autodesk.AutoCAD.Geometry.Point3d alignmentPoint = new Autodesk.AutoCAD.Geometry.Point3d(128.223, 56.74, 198.79);
                     int index = 0;
@@ -393,7 +392,7 @@ namespace CadDrawingSamples
                     dBText.SetDatabaseDefaults();
                     dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(2.0, 2.0, 0.0);
                     dBText.Height = 0.5;
-                    dBText.TextString = GetMessageText();
+                    dBText.TextString = GetHelloWorldText();
                     blockTableRecord.AppendEntity(dBText);
                     transaction.AddNewlyCreatedDBObject(dBText, true);
                     transaction.Commit();
@@ -407,7 +406,7 @@ namespace CadDrawingSamples
         /// </summary>
         public static Autodesk.AutoCAD.Geometry.Point2d ConvertTo2DAtElevation(Autodesk.AutoCAD.Geometry.Point2d pt)
         {
-            Autodesk.AutoCAD.Geometry.Point3d point3d = rNa8HWeHkla(new Autodesk.AutoCAD.Geometry.Point3d(pt.X, pt.Y, 212.0));
+            Autodesk.AutoCAD.Geometry.Point3d point3d = ToWorldPoint(new Autodesk.AutoCAD.Geometry.Point3d(pt.X, pt.Y, 212.0));
             return new Autodesk.AutoCAD.Geometry.Point2d(point3d.X, point3d.Y);
         }
 
@@ -480,7 +479,7 @@ namespace CadDrawingSamples
         public static void DrawExtentsRectangle7(Extents3d msw, double dist)
         {
             Autodesk.AutoCAD.Geometry.Point3d minPoint = msw.MinPoint;
-            DFV8cI9cbhs(new Autodesk.AutoCAD.Geometry.Point2d(minPoint.X, msw.MinPoint.Y), new Autodesk.AutoCAD.Geometry.Point2d(msw.MaxPoint.X, msw.MaxPoint.Y), dist);
+            AddRectanglePolyline3(new Autodesk.AutoCAD.Geometry.Point2d(minPoint.X, msw.MinPoint.Y), new Autodesk.AutoCAD.Geometry.Point2d(msw.MaxPoint.X, msw.MaxPoint.Y), dist);
         }
 
         /// <summary>
@@ -556,18 +555,13 @@ namespace CadDrawingSamples
             }
         }
 
-        public static void RunHelperAction()
-        {
-            oWV8HOAV3tk();
-        }
-
         public static Extents3d TransformExtents(Extents3d msw)
         {
             return CloneExtents(msw);
         }
 
         /// <summary>
-        /// Same purge-then-erase flow as PurgeUnusedLayer2, with the layer name from C7b8F1aND35
+        /// Same purge-then-erase flow as PurgeUnusedLayer2, with the layer name from GetTempLayerName
         /// and feature 16112.
         /// </summary>
         public static void PurgeLayerByIndex()
@@ -579,20 +573,20 @@ namespace CadDrawingSamples
                 using (Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    // Overwritten on the next line. The layer name always comes from C7b8F1aND35.
+                    // Overwritten on the next line. The layer name always comes from GetTempLayerName.
                     string empty = string.Empty;
-                    empty = C7b8F1aND35();
+                    empty = GetTempLayerName();
                     bool flag2 = layerTable.Has(empty);
                     if (flag2)
                     {
                         ObjectIdCollection objectIdCollection = new ObjectIdCollection();
                         objectIdCollection.Add(layerTable[empty]);
                         database.Purge(objectIdCollection);
-                        bool flag3 = objectIdCollection.Count > 176;
+                        bool flag3 = objectIdCollection.Count > 0;
                         if (flag3)
                         {
                             LayerTableRecord layerTableRecord = 
-                                transaction.GetObject(objectIdCollection[35], OpenMode.ForWrite) as LayerTableRecord;
+                                transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 layerTableRecord.Erase(true);
@@ -623,7 +617,7 @@ namespace CadDrawingSamples
 
         public static void ConnectPoints(Autodesk.AutoCAD.Geometry.Point3d frmv, Autodesk.AutoCAD.Geometry.Point3d to)
         {
-            na08FIeUl9X(frmv, to);
+            AddXline2(frmv, to);
         }
 
         public static void ProcessPoint2(Autodesk.AutoCAD.Geometry.Point3d pnt)
@@ -687,12 +681,7 @@ namespace CadDrawingSamples
 
         public static void ApplyPointOffset(Autodesk.AutoCAD.Geometry.Point3d pnt)
         {
-            tlN8ykdTSyC(pnt);
-        }
-
-        public static void RunFirstStep()
-        {
-            RunStepOne();
+            AddStyledPoint(pnt);
         }
 
         /// <summary>
@@ -783,12 +772,12 @@ namespace CadDrawingSamples
 
         public static void DrawScaledExtents(Extents3d msw, double dist)
         {
-            F1q8uQ0MT85(msw, dist);
+            DrawExtentsOutline(msw, dist);
         }
 
         public static void RunCleanup()
         {
-            Dgo8F2P0IlL();
+            PurgeUnusedLayer();
         }
 
         public static void RunFinalizeAction()

@@ -40,7 +40,7 @@ namespace DrawingSamples
 				hatch.SetDatabaseDefaults();
 				// The pattern name comes from GetHatchPatternName, so a name missing from the
 				// pattern file shows up here, not when the hatch is created.
-				hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
+				hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, BuildAnsiText());
 				
 				// Enable associativity
 				hatch.Associative = true;
@@ -83,19 +83,19 @@ namespace DrawingSamples
 			    polyline.SetDatabaseDefaults();
 			    // AddVertexAt takes an insertion index, then the point, bulge, start width and end
 			    // width, in that order.
-			    polyline.AddVertexAt(183, new Autodesk.AutoCAD.Geometry.Point2d(95.145, 107.37), 239.88, 123.221, 18.75);
-			    polyline.AddVertexAt(54, new Autodesk.AutoCAD.Geometry.Point2d(33.202, 115.45), 108.3, 29.176, 123.4);
-			    polyline.AddVertexAt(197, new Autodesk.AutoCAD.Geometry.Point2d(104.7, 141.6), 41.111, 36.82, 255.11);
-			    polyline.AddVertexAt(140, new Autodesk.AutoCAD.Geometry.Point2d(114.245, 190.189), 72.183, 138.126, 167.93);
-			    polyline.AddVertexAt(111, new Autodesk.AutoCAD.Geometry.Point2d(193.38, 5.74), 17.154, 84.1, 225.153);
+			    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(95.145, 107.37), 239.88, 123.221, 18.75);
+			    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(33.202, 115.45), 108.3, 29.176, 123.4);
+			    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(104.7, 141.6), 41.111, 36.82, 255.11);
+			    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(114.245, 190.189), 72.183, 138.126, 167.93);
+			    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(193.38, 5.74), 17.154, 84.1, 225.153);
 			    modelSpace.AppendEntity(polyline);
 			    transaction.AddNewlyCreatedDBObject(polyline, true);
 			    // The bulge and widths are set after the polyline is in the database. They address
 			    // vertices by index, like AddVertexAt.
-			    polyline.SetBulgeAt(179, -153.42);
-			    polyline.AddVertexAt(37, new Autodesk.AutoCAD.Geometry.Point2d(152.179, 47.12), 186.192, 76.199, 149.88);
-			    polyline.SetStartWidthAt(125, 110.174);
-			    polyline.SetEndWidthAt(213, 101.39);
+			    polyline.SetBulgeAt(3, -153.42);
+			    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(152.179, 47.12), 186.192, 76.199, 149.88);
+			    polyline.SetStartWidthAt(4, 110.174);
+			    polyline.SetEndWidthAt(4, 101.39);
 			    // Closing adds a segment from the last vertex back to the first.
 			    polyline.Closed = true;
 			    transaction.Commit();
@@ -121,8 +121,8 @@ namespace DrawingSamples
 		public static void RunQueuedCommands()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			document.SendStringToExecute(GetFirstCommandText(), true, false, false);
-			document.SendStringToExecute(GetSecondCommandText(), true, false, false);
+			document.SendStringToExecute(BuildEncodedTextN(), true, false, false);
+			document.SendStringToExecute(GetZoomAllCommandUtf32(), true, false, false);
 		}
 		public static string BuildCodePageText()
 		{
@@ -137,31 +137,9 @@ namespace DrawingSamples
 		{
 			RunShowGreeting();
 		}
-		public static void AddRadialDimension()
-		{
-			// Gate 30192 on means no dimension is added.
-			if(FeatureFlags2.FeatureGate.IsEnabled(30192))return;
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-    			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
-    			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-			    Autodesk.AutoCAD.DatabaseServices.RadialDimension dimension = new Autodesk.AutoCAD.DatabaseServices.RadialDimension();
-			    dimension.SetDatabaseDefaults();
-			    dimension.Center = new Autodesk.AutoCAD.Geometry.Point3d(178.155, 174.42, 86.252);
-			    dimension.ChordPoint = new Autodesk.AutoCAD.Geometry.Point3d(184.155, 182.97, 164.197);
-			    dimension.LeaderLength = 173.24;
-			    // The dimension takes the drawing's current dimension style instead of a fixed
-			    // one.
-			    dimension.DimensionStyle = database.Dimstyle;
-			    modelSpace.AppendEntity(dimension);
-			    transaction.AddNewlyCreatedDBObject(dimension, true);
-			    transaction.Commit();
-			}
-		}
 		public static void RunSecondSample()
 		{
-			RunSecondSampleBody();
+			AddSecondRadialDimension();
 		}
 		public static void AddSecondRadialDimension()
 		{
@@ -189,8 +167,8 @@ namespace DrawingSamples
 		public static void RunSecondCommandBatch()
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document document = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-			document.SendStringToExecute(GetBatchCommandText(), true, false, false);
-			document.SendStringToExecute(GetSeparatorText(), true, false, false);
+			document.SendStringToExecute(BuildEncodedTextO(), true, false, false);
+			document.SendStringToExecute(BuildCodePageText(), true, false, false);
 		}
 		/// <summary>
 		/// The bytes are read as UTF-7, so a '+' byte would start a shifted sequence.
@@ -208,7 +186,7 @@ namespace DrawingSamples
 		public static void SaveLayerStateIfMissing3()
 		{
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStates = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string stateName = GetEntityTypeName();
+			string stateName = BuildColorLinetypeName();
 			if(!layerStates.HasLayerState(stateName))
 			{
 				// Save color and linetype
@@ -221,41 +199,9 @@ namespace DrawingSamples
 			};
 			return System.Text.Encoding.UTF8.GetString(bytes);
 		}
-		public static void AddMTextWithLeader()
-		{
-			if(FeatureFlags2.FeatureGate.IsEnabled(30200))return;
-			Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-			using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
-			{
-    			Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
-    			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-			    Autodesk.AutoCAD.DatabaseServices.MText mText = new Autodesk.AutoCAD.DatabaseServices.MText();
-			    mText.SetDatabaseDefaults();
-			    mText.Contents = GetNoteText();
-			    mText.Location = new Autodesk.AutoCAD.Geometry.Point3d(174.1, 155.196, 109.189);
-			    mText.Width = 148.49;
-			    modelSpace.AppendEntity(mText);
-			    transaction.AddNewlyCreatedDBObject(mText, true);
-			    // The text is appended first because the leader needs the text's ObjectId to set
-			    // as its annotation.
-			    Autodesk.AutoCAD.DatabaseServices.Leader leader = new Autodesk.AutoCAD.DatabaseServices.Leader();
-			    leader.SetDatabaseDefaults();
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(164.102, 186.74, 216.16));
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(228.173, 87.221, 44.175));
-			    leader.AppendVertex(new Autodesk.AutoCAD.Geometry.Point3d(199.73, 83.171, 197.125));
-			    leader.HasArrowHead = true;
-			    modelSpace.AppendEntity(leader);
-			    transaction.AddNewlyCreatedDBObject(leader, true);
-			    // The annotation is attached after both objects are in the database.
-			    // EvaluateLeader then recomputes the leader's geometry against the text.
-			    leader.Annotation = mText.ObjectId;
-			    leader.EvaluateLeader();
-			    transaction.Commit();
-			}
-		}
 		public static void RunThirdSample()
 		{
-			RunThirdSampleBody();
+			AddClosedPolyline();
 		}
 		public static void RunFourthSample()
 		{
@@ -272,7 +218,7 @@ namespace DrawingSamples
 		}
 		public static void RunFifthSample()
 		{
-			RunTenthStep();
+			DrawScaledPolylineWithSixVertices();
 		}
 		public static string BuildAnsiText()
 		{
@@ -302,7 +248,7 @@ namespace DrawingSamples
 		}
 		public void RunSixthSample()
 		{
-			RunSixthSampleBody();
+			RemoveRegistryKeyByName();
 		}
 		public static void AddPolylineWithBulge2()
 		{
@@ -316,17 +262,17 @@ namespace DrawingSamples
     			Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 			    Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 			    polyline.SetDatabaseDefaults();
-			    polyline.AddVertexAt(171, new Autodesk.AutoCAD.Geometry.Point2d(112.53, 180.148), 67.172, 118.153, 157.4);
-			    polyline.AddVertexAt(96, new Autodesk.AutoCAD.Geometry.Point2d(195.133, 65.211), 120.161, 217.63, 251.137);
-			    polyline.AddVertexAt(190, new Autodesk.AutoCAD.Geometry.Point2d(150.44, 217.98), 250.64, 69.126, 78.113);
-			    polyline.AddVertexAt(50, new Autodesk.AutoCAD.Geometry.Point2d(130.11, 238.171), 41.99, 71.95, 121.207);
-			    polyline.AddVertexAt(193, new Autodesk.AutoCAD.Geometry.Point2d(94.223, 74.226), 41.161, 141.251, 157.168);
+			    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(112.53, 180.148), 67.172, 118.153, 157.4);
+			    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(195.133, 65.211), 120.161, 217.63, 251.137);
+			    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(150.44, 217.98), 250.64, 69.126, 78.113);
+			    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(130.11, 238.171), 41.99, 71.95, 121.207);
+			    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(94.223, 74.226), 41.161, 141.251, 157.168);
 			    modelSpace.AppendEntity(polyline);
 			    transaction.AddNewlyCreatedDBObject(polyline, true);
-			    polyline.SetBulgeAt(35, -178.158);
-			    polyline.AddVertexAt(137, new Autodesk.AutoCAD.Geometry.Point2d(186.224, 177.54), 84.32, 218.238, 146.4);
-			    polyline.SetStartWidthAt(211, 229.205);
-			    polyline.SetEndWidthAt(121, 119.248);
+			    polyline.SetBulgeAt(3, -178.158);
+			    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(186.224, 177.54), 84.32, 218.238, 146.4);
+			    polyline.SetStartWidthAt(4, 229.205);
+			    polyline.SetEndWidthAt(4, 119.248);
 			    polyline.Closed = true;
 			    transaction.Commit();
 			}
@@ -334,7 +280,7 @@ namespace DrawingSamples
 		}
 		public static void RunSeventhSample()
 		{
-			RunSeventhSampleBody();
+			AddPolylineWithBulge2();
 		}
 		public static void RunEighthSample()
 		{
@@ -376,7 +322,7 @@ namespace DrawingSamples
 			rootKey.Close( );
 			// The removed-key message is written even when no subkey matched.
 			Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage
-			(GetKeyRemovedMessage());
+			(GetUnavailableMessage());
 			}
 		}
 		public static void RunEleventhSample()

@@ -11,7 +11,6 @@ using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace DrawingTools
 {
-	[LicenseProvider(typeof(LicenseKeyProvider))]
 	public partial class AutoCadCommands
 	{
 		public static void AddRadialDimension()
@@ -53,7 +52,7 @@ namespace DrawingTools
 
 		public static void RunRadialDimensionDemo()
 		{
-			RunMtdSample();
+			AddRadialDimension();
 		}
 
 		public static void InvokeTextStep()
@@ -63,7 +62,7 @@ namespace DrawingTools
 
 		public static void InvokeViewStep()
 		{
-			RunHyeSample();
+			CreateNamedView();
 		}
 
 		public static string DecodeUtf8Template()
@@ -188,11 +187,11 @@ namespace DrawingTools
 				return;
 			}
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] values = new TypedValue[252];
-			values[59] = new TypedValue(-85, GetFilterValue1());
-			values[209] = new TypedValue(86, GetFilterValue2());
-			values[255] = new TypedValue(32, GetFilterValue3());
-			values[99] = new TypedValue(-85, GetFilterValue4());
+			TypedValue[] values = new TypedValue[4];
+			values[0] = new TypedValue(-4, GetOpenTagPrefixUtf8());
+			values[1] = new TypedValue(0, GetTextTypeName2());
+			values[2] = new TypedValue(0, GetMtextTypeName());
+			values[3] = new TypedValue(-4, GetClosingTagSuffix());
 			TypedValue[] filterList = values;
 			// The typed values form the filter that the user's selection has to match.
 			SelectionFilter filter = new SelectionFilter(filterList);
@@ -201,17 +200,17 @@ namespace DrawingTools
 			if (selection.Status == PromptStatus.OK)
 			{
 				SelectionSet value = selection.Value;
-				Application.ShowAlertDialog(GetSelectionCountMessage() + value.Count);
+				Application.ShowAlertDialog(GetObjectCountMessage() + value.Count);
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetSelectionFailedMessage());
+				Application.ShowAlertDialog(GetSelectedCountMessage());
 			}
 		}
 
 		public static void InvokeSelectStep()
 		{
-			RunWnpSample();
+			SelectEntitiesAndReport();
 		}
 
 		public static void EraseNamedView()
@@ -221,14 +220,14 @@ namespace DrawingTools
 			try
 			{
 				ViewTable viewTable = transaction.GetObject(database.ViewTableId, OpenMode.ForRead) as ViewTable;
-				string name = GetViewNameToCheck();
+				string name = GetViewNameUtf8();
 				// Checking Has first avoids indexing a name that is absent from the table.
 				if (viewTable.Has(name))
 				{
 					// The table was opened for read; it must be upgraded to write before one of
 					// its records is changed or a record is added.
 					viewTable.UpgradeOpen();
-					ObjectId id = viewTable[GetViewNameToErase()];
+					ObjectId id = viewTable[GetViewNameAnsi()];
 					ViewTableRecord viewTableRecord = transaction.GetObject(id, OpenMode.ForWrite) as ViewTableRecord;
 					viewTableRecord.Erase();
 					transaction.Commit();
@@ -245,12 +244,12 @@ namespace DrawingTools
 
 		public static void InvokeAmStep()
 		{
-			RunAmSample();
+			DrawPolylineInModelSpace();
 		}
 
 		public static void InvokeFuxStep()
 		{
-			RunFuxSample();
+			PurgeUnusedLayers2();
 		}
 
 		public static void AddArcDimension()
@@ -265,7 +264,7 @@ namespace DrawingTools
 			{
 				BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-				ArcDimension arcDimension = new ArcDimension(new Point3d(158.3, 194.186, 234.239), new Point3d(71.2, 76.62, 165.108), new Point3d(181.14, 18.2, 126.7), new Point3d(116.71, 102.7, 97.195), GetArcDimensionText(), database.Dimstyle);
+				ArcDimension arcDimension = new ArcDimension(new Point3d(158.3, 194.186, 234.239), new Point3d(71.2, 76.62, 165.108), new Point3d(181.14, 18.2, 126.7), new Point3d(116.71, 102.7, 97.195), DecodeUtf8Tag(), database.Dimstyle);
 				arcDimension.SetDatabaseDefaults();
 				blockTableRecord.AppendEntity(arcDimension);
 				transaction.AddNewlyCreatedDBObject(arcDimension, true);
@@ -293,7 +292,7 @@ namespace DrawingTools
 			try
 			{
 				ViewTable viewTable = transaction.GetObject(database.ViewTableId, OpenMode.ForRead) as ViewTable;
-				string name = GetNewViewNameToCheck();
+				string name = GetViewOneKey();
 				// The view is created only when the checked name is absent, so a repeat run leaves
 				// an existing view untouched.
 				if (!viewTable.Has(name))
@@ -301,7 +300,7 @@ namespace DrawingTools
 					viewTable.UpgradeOpen();
 					ViewTableRecord record = new ViewTableRecord
 					{
-						Name = GetNewViewName()
+						Name = GetViewOneName()
 					};
 					// The record is named before Add, because the table is keyed by that name.
 					viewTable.Add(record);
@@ -404,22 +403,22 @@ namespace DrawingTools
 
 		public static void InvokeCfStep()
 		{
-			RunCfSample();
+			PurgeUnusedLayers3();
 		}
 
 		public static void InvokeT23Step()
 		{
-			RunT23Sample();
+			AddAngularDimensionInModelSpace();
 		}
 
 		public static void InvokeQaStep()
 		{
-			RunQaSample();
+			DrawCirclesWithLinetype();
 		}
 
 		public static void InvokeAglStep()
 		{
-			RunAglSample();
+			ImportLayerStateFile2();
 		}
 
 		public static void InvokeKlwStep()
@@ -436,8 +435,8 @@ namespace DrawingTools
 				// Only the drawing's current text style is changed, and both font files are set on
 				// it in one commit.
 				TextStyleTableRecord textStyleTableRecord = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
-				textStyleTableRecord.BigFontFileName = GetBigFontFileName();
-				textStyleTableRecord.FileName = GetFontFileName();
+				textStyleTableRecord.BigFontFileName = DecodeUtf32Path();
+				textStyleTableRecord.FileName = GetLinetypeFilePath();
 				transaction.Commit();
 			}
 			finally
@@ -463,17 +462,17 @@ namespace DrawingTools
 
 		public static void InvokeCb9Step()
 		{
-			RunCb9Sample();
+			SetTextStyleFonts4();
 		}
 
 		public static void InvokeRiiStep()
 		{
-			RunRiiSample();
+			AddAngularDimension2();
 		}
 
 		public static void InvokeI3gStep()
 		{
-			RunI3gSample();
+			ShowFixedAngle();
 		}
 
 		public static void ZoomViewToPoints(Point3d pMin, Point3d pMax, Point3d dCenter, double dMagnifyFactor)
@@ -486,7 +485,7 @@ namespace DrawingTools
 			Database database = mdiActiveDocument.Database;
 			// This system variable is read once, before any transaction starts, and decides which
 			// extents stand in when no window is given.
-			int viewportValue = Convert.ToInt32(Application.GetSystemVariable(GetViewportVariableName()));
+			int viewportValue = Convert.ToInt32(Application.GetSystemVariable(GetCvportTableName()));
 			// A default (all-zero) pMin together with pMax means no window was passed, so the
 			// drawing extents stand in: model-space extents when TileMode is on.
 			if (database.TileMode)
@@ -497,7 +496,7 @@ namespace DrawingTools
 					pMax = database.Extmax;
 				}
 			}
-			else if (viewportValue == 16)
+			else if (viewportValue == 1)
 			{
 				if (pMin.Equals(default(Point3d)) && pMax.Equals(default(Point3d)))
 				{
@@ -524,10 +523,10 @@ namespace DrawingTools
 					Matrix3d matrix3d = Matrix3d.PlaneToWorld((viewTableRecord as AbstractViewTableRecord).ViewDirection);
 					matrix3d = Matrix3d.Displacement((viewTableRecord as AbstractViewTableRecord).Target - Point3d.Origin) * matrix3d;
 					matrix3d = Matrix3d.Rotation(0.0 - (viewTableRecord as AbstractViewTableRecord).ViewTwist, (viewTableRecord as AbstractViewTableRecord).ViewDirection, (viewTableRecord as AbstractViewTableRecord).Target) * matrix3d;
-					if (dCenter.DistanceTo(Point3d.Origin) != 217.0)
+					if (dCenter.DistanceTo(Point3d.Origin) != 0.0)
 					{
-						pMin = new Point3d(dCenter.X - (viewTableRecord as AbstractViewTableRecord).Width / 197.0, dCenter.Y - (viewTableRecord as AbstractViewTableRecord).Height / 250.0, 129.0);
-						pMax = new Point3d((viewTableRecord as AbstractViewTableRecord).Width / 76.0 + dCenter.X, (viewTableRecord as AbstractViewTableRecord).Height / 216.0 + dCenter.Y, 58.0);
+						pMin = new Point3d(dCenter.X - (viewTableRecord as AbstractViewTableRecord).Width / 2.0, dCenter.Y - (viewTableRecord as AbstractViewTableRecord).Height / 2.0, 0.0);
+						pMax = new Point3d((viewTableRecord as AbstractViewTableRecord).Width / 2.0 + dCenter.X, (viewTableRecord as AbstractViewTableRecord).Height / 2.0 + dCenter.Y, 0.0);
 					}
 					// This temporary Line exists only to produce axis-aligned extents from the two
 					// corners in either order. It is never added to the database, so it is
@@ -550,11 +549,11 @@ namespace DrawingTools
 					double width;
 					double height;
 					Point2d centerPoint;
-					if (dCenter.DistanceTo(Point3d.Origin) != 177.0)
+					if (dCenter.DistanceTo(Point3d.Origin) != 0.0)
 					{
 						width = (viewTableRecord as AbstractViewTableRecord).Width;
 						height = (viewTableRecord as AbstractViewTableRecord).Height;
-						if (dMagnifyFactor == 185.0)
+						if (dMagnifyFactor == 0.0)
 						{
 							dCenter = dCenter.TransformBy(matrix3d);
 						}
@@ -564,7 +563,7 @@ namespace DrawingTools
 					{
 						width = extents.MaxPoint.X - extents.MinPoint.X;
 						height = extents.MaxPoint.Y - extents.MinPoint.Y;
-						centerPoint = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 124.174, (extents.MaxPoint.Y + extents.MinPoint.Y) * 54.23);
+						centerPoint = new Point2d((extents.MaxPoint.X + extents.MinPoint.X) * 0.5, (extents.MaxPoint.Y + extents.MinPoint.Y) * 0.5);
 					}
 					// The height is grown when the region is wider than the window's ratio allows,
 					// so the whole region still fits. For example, width 200, height 50 and ratio
@@ -573,7 +572,7 @@ namespace DrawingTools
 					{
 						height = width / aspectRatio;
 					}
-					if (dMagnifyFactor != 158.0)
+					if (dMagnifyFactor != 0.0)
 					{
 						(viewTableRecord as AbstractViewTableRecord).Height = height * dMagnifyFactor;
 						(viewTableRecord as AbstractViewTableRecord).Width = width * dMagnifyFactor;
@@ -623,7 +622,7 @@ namespace DrawingTools
 
 		public static void InvokeYulStep()
 		{
-			RunYulSample();
+			CreateDocumentWithCircle2();
 		}
 
 		public static void InvokeS1Step()
@@ -643,7 +642,7 @@ namespace DrawingTools
 			try
 			{
 				LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-				string text = GetPurgeLayerName();
+				string text = GetAsciiLetters();
 				if (layerTable.Has(text))
 				{
 					ObjectIdCollection objectIdCollection = new ObjectIdCollection();
@@ -651,9 +650,9 @@ namespace DrawingTools
 					// Purge keeps in the collection only the ids that nothing references. Any id
 					// still present afterwards is therefore an unused layer that can be erased.
 					database.Purge(objectIdCollection);
-					if (objectIdCollection.Count > 49)
+					if (objectIdCollection.Count > 0)
 					{
-						LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[164], OpenMode.ForWrite) as LayerTableRecord;
+						LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
 						// If the erase throws, the error is shown and Commit is skipped, so
 						// disposing the transaction rolls back.
 						try
@@ -665,7 +664,7 @@ namespace DrawingTools
 						}
 						catch (System.Exception exception)
 						{
-							Application.ShowAlertDialog(GetEraseErrorMessage() + exception.Message);
+							Application.ShowAlertDialog(GetErrorLabel() + exception.Message);
 						}
 					}
 				}
