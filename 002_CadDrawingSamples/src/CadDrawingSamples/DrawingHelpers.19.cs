@@ -6,7 +6,6 @@ using Autodesk.AutoCAD.Runtime;
 using System.Text;
 namespace CadDrawingSamples
 {
-    [System.ComponentModel.LicenseProviderAttribute(typeof(Licensing.LicenseKeyProvider))]
     public static partial class DrawingHelpers
     {
         /// <summary>
@@ -32,10 +31,10 @@ namespace CadDrawingSamples
                     // Each corner is offset by e on both axes. With a=(0,0), b=(10,5), e=1 the
                     // corners are (-1,-1), (11,-1), (11,6), (-1,6). A negative e pulls the corners
                     // inward.
-                    pl.AddVertexAt(195, new Point2d((a.X - e), (a.Y - e)), 84, 108, 21);
-                    pl.AddVertexAt(64, new Point2d((b.X + e), (a.Y - e)), 70, 112, 4);
-                    pl.AddVertexAt(77, new Point2d((b.X + e), (b.Y + e)), 83, 159, 69);
-                    pl.AddVertexAt(41, new Point2d((a.X - e), (b.Y + e)), 90, 218, 135);
+                    pl.AddVertexAt(0, new Point2d((a.X - e), (a.Y - e)), 0, 0, 0);
+                    pl.AddVertexAt(1, new Point2d((b.X + e), (a.Y - e)), 0, 0, 0);
+                    pl.AddVertexAt(2, new Point2d((b.X + e), (b.Y + e)), 0, 0, 0);
+                    pl.AddVertexAt(3, new Point2d((a.X - e), (b.Y + e)), 0, 0, 0);
                     // Closed adds the edge from the last vertex back to the first, so only four
                     // vertices are needed.
                     pl.Closed = true;
@@ -81,6 +80,28 @@ namespace CadDrawingSamples
                 trans.Commit();
             }
         }
+
+        /// <summary>
+        /// Marks a point of the drawing with a circle in model space whose radius is the given
+        /// size.
+        /// </summary>
+        public static void DrawMarker(Point2d position, double size)
+        {
+            Document doc = Application.DocumentManager.MdiActiveDocument;
+            Database db = doc.Database;
+            using (Transaction trans = db.TransactionManager.StartTransaction())
+            {
+                BlockTable bt = trans.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
+                BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
+                Circle marker = new Circle();
+                marker.SetDatabaseDefaults();
+                marker.Center = new Point3d(position.X, position.Y, 0);
+                marker.Radius = size;
+                btr.AppendEntity(marker);
+                trans.AddNewlyCreatedDBObject(marker, true);
+                trans.Commit();
+            }
+        }
         /// <summary>
         /// Adds a multiline text at a fixed location and width. Runs only when gate 17016 is
         /// enabled.
@@ -99,7 +120,7 @@ namespace CadDrawingSamples
                     mt.Location = new Point3d(135.209, 208.215, 112.26);
                     // The width sets where lines wrap; the contents decide the height.
                     mt.Width = 196.12;
-                    mt.Contents = GetTextBlockContents();
+                    mt.Contents = GetEncodedTextTwelve();
                     btr.AppendEntity(mt);
                     trans.AddNewlyCreatedDBObject(mt, true);
                     trans.Commit();
@@ -196,7 +217,7 @@ namespace CadDrawingSamples
         }
         public static void RunOutlineDemo()
         {
-            RunOutlineStage();
+            ReportImpliedSelection();
         }
         /// <summary>
         /// A fixed ASCII byte sequence. Under UTF-8 each byte gives one character, so 5 bytes give
@@ -248,7 +269,7 @@ namespace CadDrawingSamples
         }
         /// <summary>
         /// Builds the same offset rectangle as DrawRectanglePolyline2 but is skipped when gate
-        /// 17032 is enabled. Only the ignored vertex arguments differ.
+        /// 17032 is enabled.
         /// </summary>
         public static void DrawRectangleOutline(Point2d a, Point2d b, double e)
         {
@@ -264,10 +285,10 @@ namespace CadDrawingSamples
                 BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline pl = new Polyline();
                 pl.SetDatabaseDefaults();
-                pl.AddVertexAt(75, new Point2d((a.X - e), (a.Y - e)), 236, 236, 105);
-                pl.AddVertexAt(176, new Point2d((b.X + e), (a.Y - e)), 182, 112, 145);
-                pl.AddVertexAt(244, new Point2d((b.X + e), (b.Y + e)), 58, 58, 90);
-                pl.AddVertexAt(249, new Point2d((a.X - e), (b.Y + e)), 235, 41, 73);
+                pl.AddVertexAt(0, new Point2d((a.X - e), (a.Y - e)), 0, 0, 0);
+                pl.AddVertexAt(1, new Point2d((b.X + e), (a.Y - e)), 0, 0, 0);
+                pl.AddVertexAt(2, new Point2d((b.X + e), (b.Y + e)), 0, 0, 0);
+                pl.AddVertexAt(3, new Point2d((a.X - e), (b.Y + e)), 0, 0, 0);
                 pl.Closed = true;
                 btr.AppendEntity(pl);
                 trans.AddNewlyCreatedDBObject(pl, true);
@@ -276,7 +297,7 @@ namespace CadDrawingSamples
         }
         public static void RunOutlineRectangleDemo()
         {
-            RunOutlineRectangleStage();
+            AddTextBlock();
         }
         public static void DrawRectangleAt(Point2d a, Point2d b, double e)
         {
@@ -297,13 +318,12 @@ namespace CadDrawingSamples
                 return;
             }
             Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
-            // The filter is built from the whole array. Slots that are not set keep the default
-            // TypedValue.
-            TypedValue[] acTypValAr = new TypedValue[142];
-            acTypValAr.SetValue(new TypedValue(-8, BuildLabelUtf32A()), 224);
-            acTypValAr.SetValue(new TypedValue(39, GetFilterValueB()), 210);
-            acTypValAr.SetValue(new TypedValue(154, GetFilterValueC()), 27);
-            acTypValAr.SetValue(new TypedValue(-1, GetMarkupSuffix()), 246);
+            // The filter is built from the whole array.
+            TypedValue[] acTypValAr = new TypedValue[4];
+            acTypValAr.SetValue(new TypedValue(-4, BuildLabelUtf32A()), 0);
+            acTypValAr.SetValue(new TypedValue(0, GetTagText()), 1);
+            acTypValAr.SetValue(new TypedValue(0, GetTextEntityTypeName()), 2);
+            acTypValAr.SetValue(new TypedValue(-4, GetMarkupSuffix()), 3);
             SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);
             // GetSelection waits for user input. The status is OK only when at least one object
             // matching the filter was picked.
@@ -317,7 +337,7 @@ namespace CadDrawingSamples
             }
             else
             {
-                Application.ShowAlertDialog(GetObjectCountMessage());
+                Application.ShowAlertDialog(GetUtf7Status());
             }
         }
         public static void RunCountDemo()
@@ -326,7 +346,7 @@ namespace CadDrawingSamples
         }
         public static void RunXlineDemo()
         {
-            RunXlineStage();
+            AddMText();
         }
         /// <summary>
         /// Adds single-line text at a fixed position and height. Runs only when gate 17040 is
@@ -345,7 +365,7 @@ namespace CadDrawingSamples
                     dbt.SetDatabaseDefaults();
                     dbt.Position = new Point3d(239.52, 37.139, 172.14);
                     dbt.Height = 75.238;
-                    dbt.TextString = GetSingleLineTextContents();
+                    dbt.TextString = GetHelloWorldText();
                     btr.AppendEntity(dbt);
                     trans.AddNewlyCreatedDBObject(dbt, true);
                     trans.Commit();
@@ -437,7 +457,7 @@ namespace CadDrawingSamples
         }
         public static void RunPointDemo()
         {
-            RunPointStage();
+            DrawTextAndPoints();
         }
         /// <summary>
         /// Adds multiline text at a fixed place whose contents come from GetUtf7Banner. Skipped
@@ -466,7 +486,7 @@ namespace CadDrawingSamples
         }
         public static void RunNoteDemo()
         {
-            RunNoteStage();
+            AddNoteText();
         }
         public static void DrawPointMarkerAt(Point3d a)
         {
@@ -667,7 +687,7 @@ namespace CadDrawingSamples
         }
         public static void RunPlaceholderDemo()
         {
-            RunPlaceholderStage();
+            AddSingleLineText();
         }
         /// <summary>
         /// The decoding code page is not fixed: it comes from FeatureGate.GetCodePage(170). The
@@ -715,15 +735,14 @@ namespace CadDrawingSamples
             if (psr.Status == PromptStatus.OK)
             {
                 SelectionSet acSSet = psr.Value;
-                Application.ShowAlertDialog(GetSelectionPromptText() + acSSet.Count.ToString());
+                Application.ShowAlertDialog(GetCodePagePrompt() + acSSet.Count.ToString());
             }
             else
             {
                 Application.ShowAlertDialog(GetPickPromptText());
             }
-            ObjectId[] idArray = new ObjectId[47];
-            // Sets the implied selection to this array of default-valued ids before the
-            // interactive prompt.
+            ObjectId[] idArray = new ObjectId[0];
+            // Clears the implied selection before the interactive prompt.
             ed.SetImpliedSelection(idArray);
             // Unlike the call above, GetSelection without a filter prompts the user and accepts
             // any object type.

@@ -3,7 +3,6 @@ using Licensing;
 
 namespace CadDrawingSamples
 {
-   [LicenseProvider(typeof(LicenseKeyProvider))]
    public static partial class DrawingHelpers
    {
       /// <summary>
@@ -44,7 +43,7 @@ namespace CadDrawingSamples
                modelSpace.AppendEntity(hatch);
                transaction.AddNewlyCreatedDBObject(hatch, true);
                hatch.SetDatabaseDefaults();
-               hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetCodePageLabel2());
+               hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
                // Associativity must be switched on before AppendLoop. Otherwise the loops take
                // their geometry from the ids without linking to them.
                hatch.Associative = true;
@@ -186,7 +185,7 @@ namespace CadDrawingSamples
 
       public static void ZoomToExtentsWithMargin(Autodesk.AutoCAD.DatabaseServices.Extents3d extents, double margin)
       {
-         ZoomExtentsWithPadding(extents, margin);
+         DrawExtentsOutline(extents, margin);
       }
 
       public static void RunExtentsZoom()
@@ -277,7 +276,7 @@ namespace CadDrawingSamples
 
       public static void RunTransactionDemo()
       {
-         RunQuinarySample();
+         DrawHatchedShapes2();
       }
 
       /// <summary>
@@ -357,7 +356,7 @@ namespace CadDrawingSamples
 
       public static void RunTextDemo3()
       {
-         RunQuindenarySample();
+         AddTextToModelSpace3();
       }
 
       /// <summary>
@@ -371,11 +370,11 @@ namespace CadDrawingSamples
             return;
          }
          Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-         Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[20];
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-169, GetTagOpen()), 70);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(220, GetTextTag()), 254);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(218, GetUtf7Token()), 85);
-         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-49, GetSeparatorText()), 59);
+         Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetTagOpen()), 0);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextTag()), 1);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUtf7Token()), 2);
+         filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetSeparatorText()), 3);
          // The filter is built from the whole TypedValue array.
          Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
@@ -383,7 +382,7 @@ namespace CadDrawingSamples
          // message is shown instead of a count.
          if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Dkf8Fr1jbTo() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUnitsMessage() + selection.Count.ToString());
             return;
          }
          Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage2());
@@ -391,7 +390,7 @@ namespace CadDrawingSamples
 
       public static void RunSelectionCountDemo2()
       {
-         RunQuattuordenarySample();
+         CountImpliedAndSetSelection();
       }
 
       public static Autodesk.AutoCAD.Geometry.Point3d GetOrigin(Autodesk.AutoCAD.Geometry.Point3d point)
@@ -417,11 +416,11 @@ namespace CadDrawingSamples
          Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.SelectImplied();
          if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
             selection = result.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(vOP8CWDobSZ() + selection.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePagePrompt() + selection.Count.ToString());
          } else {
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildSecondTextBlock());
          }
-         Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[242];
+         Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
          // Replaces the implied selection before prompting, so the next GetSelection does not
          // simply reuse the earlier pickfirst set.
          editor.SetImpliedSelection(ids);
@@ -452,7 +451,7 @@ namespace CadDrawingSamples
             } else {
                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf8Message2());
             }
-            Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[133];
+            Autodesk.AutoCAD.DatabaseServices.ObjectId[] ids = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
             editor.SetImpliedSelection(ids);
             result = editor.GetSelection();
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
@@ -619,7 +618,7 @@ namespace CadDrawingSamples
             Autodesk.AutoCAD.DatabaseServices.Database database = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
             using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction()) {
                Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-               string layerName = GetUtf8Label();
+               string layerName = GetEncodedTextTen();
                // LayerTable.Add throws on a duplicate name. A repeat run therefore reuses the
                // existing layer and does not add it again.
                if (!layerTable.Has(layerName)) {

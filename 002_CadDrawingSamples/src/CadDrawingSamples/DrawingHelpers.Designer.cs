@@ -30,7 +30,7 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageTextC());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticeText());
                 }
 
                 // We then clear the pick-first selection by passing an empty set
@@ -46,7 +46,7 @@ namespace CadDrawingSamples
                     ss = psr.Value;
 
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog
-                        (BuildSelectionMessage() + ss.Count.ToString());
+                        (GetUtf8Message() + ss.Count.ToString());
                 }
                 else
                 {
@@ -61,7 +61,7 @@ namespace CadDrawingSamples
 
         public static void RunSampleZero()
         {
-            RunCleanupStep2();
+            PurgeAndEraseLayer();
         }
         public static string GetUtf32Text3()
         {
@@ -85,15 +85,15 @@ namespace CadDrawingSamples
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LayerTable lyt = tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string lyr = GetPurgeLayerName();
+                    string lyr = GetTempLayerName();
                     if (lyt.Has(lyr))
                     {
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection Ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
                         Ids.Add(lyt[lyr]);
                         db.Purge(Ids);
-                        if (Ids.Count > 34)
+                        if (Ids.Count > 0)
                         {
-                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[216], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true); //try erase
@@ -173,10 +173,10 @@ namespace CadDrawingSamples
                     Autodesk.AutoCAD.DatabaseServices.Polyline pl = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 
                     pl.SetDatabaseDefaults();
-                    pl.AddVertexAt(230, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, a.Y - e), 43, 108, 230);
-                    pl.AddVertexAt(204, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, a.Y - e), 211, 164, 219);
-                    pl.AddVertexAt(118, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, b.Y + e), 122, 237, 83);
-                    pl.AddVertexAt(94, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, b.Y + e), 56, 8, 179);
+                    pl.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, a.Y - e), 0, 0, 0);
+                    pl.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, a.Y - e), 0, 0, 0);
+                    pl.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(b.X + e, b.Y + e), 0, 0, 0);
+                    pl.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(a.X - e, b.Y + e), 0, 0, 0);
                     pl.Closed = true;
                     btr.AppendEntity(pl);
 
@@ -204,7 +204,7 @@ namespace CadDrawingSamples
         }
         public static void RunSampleThree()
         {
-            RunSampleThreeStep();
+            AddAlignedDimension6();
         }
         public static void RunSampleFour()
         {
@@ -305,7 +305,7 @@ namespace CadDrawingSamples
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountMessageUtf32());
                 }
 
-                Autodesk.AutoCAD.DatabaseServices.ObjectId[] arIds = new Autodesk.AutoCAD.DatabaseServices.ObjectId[138];
+                Autodesk.AutoCAD.DatabaseServices.ObjectId[] arIds = new Autodesk.AutoCAD.DatabaseServices.ObjectId[0];
                 ed.SetImpliedSelection(arIds);
 
                 // Ask the user to select entities
@@ -321,7 +321,7 @@ namespace CadDrawingSamples
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildErrorMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCodePageText2());
                 }
             }
         }
@@ -374,9 +374,9 @@ namespace CadDrawingSamples
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection Ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
                         Ids.Add(lyt[lyr]);
                         db.Purge(Ids);
-                        if (Ids.Count > 53)
+                        if (Ids.Count > 0)
                         {
-                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[92], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
+                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(Ids[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true); //try erase
@@ -412,7 +412,7 @@ namespace CadDrawingSamples
         }
         public static void RunSampleEight()
         {
-            RunSampleEightStep();
+            PurgeTempLayer();
         }
     }
 }

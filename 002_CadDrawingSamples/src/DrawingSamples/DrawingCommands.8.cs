@@ -109,7 +109,7 @@ namespace DrawingSamples {
         }
         
         public static void RunEighthActionStep() {
-            TriggerEighthAction();
+            AddRotatedDimension();
         }
         
         /// <summary>
@@ -171,7 +171,7 @@ namespace DrawingSamples {
         }
         
         public static void RunWelcomeStep() {
-            RunSaveSettings();
+            SaveLayerStateIfMissing();
         }
         
         public static void RunLayerStateStep() {
@@ -316,7 +316,7 @@ namespace DrawingSamples {
         }
         
         public static void RunExportStep() {
-            RunExportTask();
+            SaveLayerStateIfMissing3();
         }
         
         public void RunRefreshStep2() {
@@ -345,7 +345,7 @@ namespace DrawingSamples {
         }
         
         public static void RunCheckStep() {
-            TriggerSixthAction();
+            SaveLayerStateIfMissing4();
         }
         
         public static void RunPurgeStep() {
@@ -366,12 +366,12 @@ namespace DrawingSamples {
                     polyline.SetDatabaseDefaults();
                     // The values after the point are the bulge, start width and end width of the
                     // segment that begins at that vertex.
-                    polyline.AddVertexAt(178, new Point2d(40.1d, 236.222d), 219.246d, 114.23d, 86.249d);
-                    polyline.AddVertexAt(56, new Point2d(191.15d, 199.198d), 48.233d, 77.233d, 79.8d);
-                    polyline.AddVertexAt(117, new Point2d(130.68d, 235.52d), 64.6d, 65.172d, 27.137d);
-                    polyline.AddVertexAt(144, new Point2d(172.62d, 73.155d), 86.184d, 157.34d, 217.59d);
+                    polyline.AddVertexAt(0, new Point2d(40.1d, 236.222d), 219.246d, 114.23d, 86.249d);
+                    polyline.AddVertexAt(1, new Point2d(191.15d, 199.198d), 48.233d, 77.233d, 79.8d);
+                    polyline.AddVertexAt(2, new Point2d(130.68d, 235.52d), 64.6d, 65.172d, 27.137d);
+                    polyline.AddVertexAt(3, new Point2d(172.62d, 73.155d), 86.184d, 157.34d, 217.59d);
                     polyline.AddVertexAt(4, new Point2d(51.15d, 145.235d), 104.218d, 213.2d, 168.17d);
-                    polyline.AddVertexAt(170, new Point2d(178.226d, 169.242d), 167.183d, 54.213d, 169.222d);
+                    polyline.AddVertexAt(5, new Point2d(178.226d, 169.242d), 167.183d, 54.213d, 169.222d);
                     // Closing adds a segment from the last vertex back to the first, and the last
                     // vertex's bulge and widths apply to that segment.
                     polyline.Closed = true;
@@ -388,7 +388,7 @@ namespace DrawingSamples {
         }
         
         public static void RunDimensionStep() {
-            RunSetupStepTwo();
+            DrawRadialDimension();
         }
         
         /// <summary>
@@ -450,11 +450,11 @@ namespace DrawingSamples {
         }
         
         public static void RunCircleArrayStep() {
-            RunLayerStep();
+            CreateLayerAndCircle();
         }
         
         public static void RunStyleStep() {
-            TriggerFifthAction();
+            AddLinetypeCircle();
         }
         
         public static void RunSaveStep() {
@@ -480,7 +480,7 @@ namespace DrawingSamples {
         }
         
         public static void RunLoadStep() {
-            RunDeferredCommand();
+            RunSecondCommandBatch();
         }
         
         /// <summary>
@@ -551,29 +551,9 @@ namespace DrawingSamples {
         /// Runs only when gate 30692 is enabled. The measured radius is the distance from Center to
         /// ChordPoint, about 276.44 here.
         /// </summary>
-        public static void AddRadialDimension() {
-            if (FeatureFlags2.FeatureGate.IsEnabled(30692)) {
-                Database acCurDb = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database;
-                using (Transaction t = acCurDb.TransactionManager.StartTransaction()) {
-                    BlockTable bt = (BlockTable)t.GetObject(acCurDb.BlockTableId, OpenMode.ForRead);
-                    BlockTableRecord btr = (BlockTableRecord)t.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
-                    RadialDimension dimension = new RadialDimension();
-                    dimension.SetDatabaseDefaults();
-                    dimension.Center = new Point3d(6.126d, 248.156d, 59.246d);
-                    dimension.ChordPoint = new Point3d(84.143d, 16.161d, 187.75d);
-                    dimension.LeaderLength = 112.138d;
-                    // Uses the database's current dimension style, so text and arrows follow
-                    // whatever style is current when the command runs.
-                    dimension.DimensionStyle = acCurDb.Dimstyle;
-                    btr.AppendEntity(dimension);
-                    t.AddNewlyCreatedDBObject(dimension, true);
-                    t.Commit();
-                }
-            }
-        }
         
         public static void RunUpdateStep() {
-            RunLeaderStep();
+            AddMTextWithLeader3();
         }
         
         /// <summary>
@@ -759,7 +739,7 @@ namespace DrawingSamples {
         }
         
         public static void RunUnlockStep() {
-            RunCircleSample();
+            CreateCircles();
         }
         
         /// <summary>
