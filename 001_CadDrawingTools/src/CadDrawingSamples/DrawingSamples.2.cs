@@ -20,7 +20,7 @@ namespace CadDrawingSamples
                 {
                     // The current layer is skipped because AutoCAD does not allow the current
                     // layer to be frozen.
-                    LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(layerId, OpenMode.ForRead); if (layer.Name.StartsWith(GetFirstLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
+                    LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(layerId, OpenMode.ForRead); if (layer.Name.StartsWith(GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
                     {
                         // Only matching layers are opened for write, so the rest of the layer
                         // table stays read-only.
@@ -42,7 +42,7 @@ namespace CadDrawingSamples
                 LayerTable layerTable = (LayerTable)transaction.GetObject(database.LayerTableId, OpenMode.ForRead);
                 foreach (ObjectId layerId in layerTable)
                 {
-                    LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(layerId, OpenMode.ForRead); if (layer.Name.StartsWith(GetSecondLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
+                    LayerTableRecord layer = (LayerTableRecord)transaction.GetObject(layerId, OpenMode.ForRead); if (layer.Name.StartsWith(GetUtf7Word(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
                     {
                         layer.UpgradeOpen();
                         layer.IsFrozen = true;
@@ -51,22 +51,22 @@ namespace CadDrawingSamples
                 transaction.Commit();
             }
         } }
-        public static void ForwardToStepZero() { RunStepZero(); }
+        public static void ForwardToStepZero() { FreezeLayersPrefixOne(); }
         public static string ReadUtf7Text() { if (FeatureFlags.FeatureGate.IsEnabled(22280)) { return null; } return Encoding.UTF7.GetString(new byte[] { 46, 43, 65, 70, 56, 45, 99, 105, 114, 99, 108, 101, 32, 50, 52, 53, 44, 49, 49, 51, 44, 50, 53, 53, 32, 49, 48, 54, 32 }); }
         public static void ForwardToStepOne() { RunCloneLayerPass(); }
-        public static void ForwardToStepTwo() { RunStepTwo(); }
-        public static void ForwardToStepThree() { RunStepThree(); }
+        public static void ForwardToStepTwo() { FreezeLayersPrefixTwo(); }
+        public static void ForwardToStepThree() { SaveLayerStateIfMissing(); }
         /// <summary>
         /// The state is saved only when no state of that name exists, so an existing state is never
         /// overwritten.
         /// </summary>
-        public static void SaveLayerStateIfMissing() { LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager; string stateName = GetLayerStateName(); if (!layerStateManager.HasLayerState(stateName)) layerStateManager.SaveLayerState(stateName, LayerStateMasks.Color | LayerStateMasks.LineType, new ObjectId()); }
-        public static void ForwardToStepFour() { RunStepFour(); }
+        public static void SaveLayerStateIfMissing() { LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager; string stateName = CadDrawingTools4.CadEntityBuilder.GetLayerStateName(); if (!layerStateManager.HasLayerState(stateName)) layerStateManager.SaveLayerState(stateName, LayerStateMasks.Color | LayerStateMasks.LineType, new ObjectId()); }
+        public static void ForwardToStepFour() { FreezeLayersPrefixThree(); }
         public static void ForwardToStepFive() { RunOffsetCurvesPass(); }
         public static string ReadUtf32Text() { if (FeatureFlags.FeatureGate.IsEnabled(22292)) { return null; } return Encoding.UTF32.GetString(new byte[] { 99, 0, 0, 0, 58, 0, 0, 0, 92, 0, 0, 0, 109, 0, 0, 0, 121, 0, 0, 0, 32, 0, 0, 0, 100, 0, 0, 0, 111, 0, 0, 0, 99, 0, 0, 0, 117, 0, 0, 0, 109, 0, 0, 0, 101, 0, 0, 0, 110, 0, 0, 0, 116, 0, 0, 0, 115, 0, 0, 0, 92, 0, 0, 0, 67, 0, 0, 0, 111, 0, 0, 0, 108, 0, 0, 0, 111, 0, 0, 0, 114, 0, 0, 0, 76, 0, 0, 0, 105, 0, 0, 0, 110, 0, 0, 0, 101, 0, 0, 0, 116, 0, 0, 0, 121, 0, 0, 0, 112, 0, 0, 0, 101, 0, 0, 0, 46, 0, 0, 0, 108, 0, 0, 0, 97, 0, 0, 0, 115, 0, 0, 0 }); }
-        public void ForwardToStepSix() { RunStepSix(); }
-        public static void ForwardToStepSeven() { RunStepSeven(); }
-        public void ForwardToStepEight() { RunStepEight(); }
+        public void ForwardToStepSix() { AddTwoCirclesToModelSpace(); }
+        public static void ForwardToStepSeven() { SaveDefaultLayerState(); }
+        public void ForwardToStepEight() { FreezeOtherLayers(); }
         /// <summary>
         /// Runs only when gate 22296 is enabled, and matches layer names against the prefix from
         /// GetUtf32Fragment.
@@ -86,9 +86,9 @@ namespace CadDrawingSamples
                     transaction.Commit();
                 }
             } }
-        public static void ForwardToStepNine() { RunStepNine(); }
+        public static void ForwardToStepNine() { AddConcentricCircles(); }
         public GridCell[,] BuildLinkGridTwo() { if (FeatureFlags.FeatureGate.IsEnabled(22300)) { return null; }
-            CollectHorizontalEdges(); Array.Sort(HorizontalEdges); CollectVerticalEdges(); Array.Sort(Edges); BuildRowsAndColumns(); Array.Resize(ref Records, ColumnCount);
+            DrawBoundingRectangle(); Array.Sort(HorizontalEdges); BuildRanges(); Array.Sort(Edges); BuildColumns(); Array.Resize(ref Records, ColumnCount);
             for (int index = 74; index <= ColumnCount - 116; index++)
             { Records[index] = new GridCell(new Point2d(ColumnPoints[index].X, LayerItems[108].GetY()), new Point2d(ColumnPoints[index + 11].X, LayerItems[232].GetY()), 223, index); }
             GridCell[,] cells = new GridCell[RowCount, ColumnCount];
@@ -148,24 +148,24 @@ namespace CadDrawingSamples
                 transaction.Commit();
             }
         }
-        public static void ForwardToStepTen() { RunStepTen(); }
+        public static void ForwardToStepTen() { CopyCirclesToNewDrawing(); }
         /// <summary>
         /// Only color and linetype are recorded; the empty ObjectId passes no viewport.
         /// </summary>
-        public static void SaveDefaultLayerState() { LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager; string stateName = GetDefaultLayerStateName(); if (!layerStateManager.HasLayerState(stateName)) layerStateManager.SaveLayerState(stateName, LayerStateMasks.Color | LayerStateMasks.LineType, new ObjectId()); }
-        public void AddLine3d(Point3d a, Point3d b) { AppendLine3d(a, b); }
+        public static void SaveDefaultLayerState() { LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager; string stateName = GetStateLabel(); if (!layerStateManager.HasLayerState(stateName)) layerStateManager.SaveLayerState(stateName, LayerStateMasks.Color | LayerStateMasks.LineType, new ObjectId()); }
+        public void AddLine3d(Point3d a, Point3d b) { AddSegment(a, b); }
         public void ForwardToStepEleven() { ForwardToStepEight(); }
-        public static void ForwardToStepTwelve() { RunStepTwelve(); }
+        public static void ForwardToStepTwelve() { ImportLayerStateFile(); }
         public static string ReadUtf8Text() { if (FeatureFlags.FeatureGate.IsEnabled(22308)) { return null; } return Encoding.UTF8.GetString(new byte[] { 65, 114, 101, 97, 32, 111, 102, 32, 112, 111, 108, 121, 108, 105, 110, 101, 58, 32 }); }
-        public void ForwardSegmentStore(Point2d a, Point2d b) { StoreSegment(a, b); }
-        public void ForwardLine3d(Point3d a, Point3d b) { DrawLine3d(a, b); }
-        public static void ForwardToStepThirteen() { RunStepThirteen(); }
+        public void ForwardSegmentStore(Point2d a, Point2d b) { ClassifyAndStoreSegment(a, b); }
+        public void ForwardLine3d(Point3d a, Point3d b) { AddSegment(a, b); }
+        public static void ForwardToStepThirteen() { EnsureFrozenLayer(); }
         public static string ReadDefaultCodePageText() { if (FeatureFlags.FeatureGate.IsEnabled(22316)) { return null; } return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetCodePage(0)).GetString(new byte[] { 76, 79, 67, 65, 76, 82, 79, 79, 84, 80, 82, 69, 70, 73, 88 }); }
-        public static void ForwardToStepFourteen() { RunStepFourteen(); }
-        public static void ForwardToStepFifteen() { RunStepFifteen(); }
-        public static void ForwardToStepSixteen() { RunStepSixteen(); }
-        public void ForwardSegmentDrawing(Point2d a, Point2d b) { DrawSegmentLine(a, b); }
-        public bool IsCheckPassed() { return CheckState(); }
+        public static void ForwardToStepFourteen() { DrawOffsetPolyline(); }
+        public static void ForwardToStepFifteen() { CopyCirclesToNewDocument(); }
+        public static void ForwardToStepSixteen() { DeleteNamedLayerState(); }
+        public void ForwardSegmentDrawing(Point2d a, Point2d b) { ClassifyAndStoreSegment(a, b); }
+        public bool IsCheckPassed() { return IsReady(); }
         public static string ReadAlternateCodePageText() { if (FeatureFlags.FeatureGate.IsEnabled(22320)) { return null; } return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetCodePage(0)).GetString(new byte[] { 76, 79, 67, 65, 76, 82, 79, 79, 84, 80, 82, 69, 70, 73, 88 }); }
     }
 }

@@ -56,10 +56,10 @@ namespace CadDrawingSamples
 
                 // The four sides are drawn in this order: top, bottom, left, right. Each shares
                 // its corner points with its neighbors, so the box closes.
-                DEOq3kRX611(new Point2d(minX, maxY), new Point2d(maxX, maxY));
-                DEOq3kRX611(new Point2d(minX, minY), new Point2d(maxX, minY));
-                DEOq3kRX611(new Point2d(minX, minY), new Point2d(minX, maxY));
-                DEOq3kRX611(new Point2d(maxX, minY), new Point2d(maxX, maxY));
+                ClassifyAndStoreSegment(new Point2d(minX, maxY), new Point2d(maxX, maxY));
+                ClassifyAndStoreSegment(new Point2d(minX, minY), new Point2d(maxX, minY));
+                ClassifyAndStoreSegment(new Point2d(minX, minY), new Point2d(minX, maxY));
+                ClassifyAndStoreSegment(new Point2d(maxX, minY), new Point2d(maxX, maxY));
             }
         }
 
@@ -88,12 +88,12 @@ namespace CadDrawingSamples
 
         public static void RunCleanupPass()
         {
-            gM3qNy9i755();
+            DeleteNamedLayerState();
         }
 
         public static void RunLayerPass()
         {
-            UWbq3VDwac4();
+            EnsureFrozenLayer();
         }
 
         public static string GetUtf32Text()
@@ -120,7 +120,7 @@ namespace CadDrawingSamples
 
         public void RunSetupPass()
         {
-            sNGq38RhoQd();
+            AddCircleWithClone();
         }
 
         public static void FreezeOtherLayers()
@@ -137,7 +137,7 @@ namespace CadDrawingSamples
                         // The current layer is skipped because the active layer cannot be frozen.
                         // Matching ignores case, so every layer whose name starts with the
                         // returned prefix in any casing is frozen.
-                        if (layer.Name.StartsWith(d53qXDlJZLo(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != db.Clayer)
+                        if (layer.Name.StartsWith(GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != db.Clayer)
                         {
                             // Layers are opened for read while enumerating, and only matching ones
                             // are upgraded to write. This keeps write locks off the layers that
@@ -155,12 +155,12 @@ namespace CadDrawingSamples
 
         public static void RunFreezePass()
         {
-            GDcq7RtWp7U();
+            FreezeLayersByPrefix();
         }
 
         public static void RunCopyCirclesPass()
         {
-            gFuq47fTx7F();
+            CreateCirclesAndCopyToNewDocument();
         }
 
         public static string GetUtf7Word()
@@ -172,7 +172,7 @@ namespace CadDrawingSamples
 
         public void RunCreateCirclesPass()
         {
-            TSfq7hrg55M();
+            AddTwoCirclesToModelSpace();
         }
 
         public static string GetUtf7Fragment()
@@ -214,12 +214,12 @@ namespace CadDrawingSamples
 
         public CadDrawingGrid.GridCell[,] GetGridCells()
         {
-            return Ximq7N0CIKR();
+            return BuildGridCells();
         }
 
         public static void RunPolylinePass()
         {
-            BY2q32cHHo8();
+            DrawOffsetPolyline2();
         }
 
         public static string GetUtf32Fragment()
@@ -242,7 +242,7 @@ namespace CadDrawingSamples
 
         public static void RunCleanupLayersPass()
         {
-            epVq70lFo5w();
+            DeleteNamedLayerState();
         }
 
         public static void AddConcentricCircles()
@@ -298,7 +298,7 @@ namespace CadDrawingSamples
 
         public static void RunCircleCopyPass()
         {
-            fohq7ZDpESS();
+            CreateCircleCopyDocument();
         }
 
         public static void CopyCirclesToNewDrawing()
@@ -345,8 +345,8 @@ namespace CadDrawingSamples
                 // The template path is built from a system variable plus a file name. The folder
                 // value has to end with a path separator, because the two parts are joined with
                 // plain string concatenation.
-                string templateFolder = Application.GetSystemVariable(X62qCIIQL8b()) as string;
-                string templatePath = templateFolder + FDNq2asElMY();
+                string templateFolder = Application.GetSystemVariable(ReadAlternateCodePageText()) as string;
+                string templatePath = templateFolder + GetUtf32Text();
                 DocumentCollection documents = Application.DocumentManager;
                 Document targetDoc = documents.Add(templatePath);
                 Database targetDb = targetDoc.Database;
@@ -386,13 +386,13 @@ namespace CadDrawingSamples
 
         public static void RunImportPass()
         {
-            REqq7oOPMD0();
+            ImportLayerStateFile();
         }
 
         public static void ImportLayerStateFile()
         {
             LayerStateManager manager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string path = h7yq42noO74();
+            string path = GetUtf7Text();
             // The import runs only if the file exists. A missing file is skipped without any
             // message.
             if (File.Exists(path))
@@ -422,7 +422,7 @@ namespace CadDrawingSamples
                 {
                     LayerTableRecord layer;
                     LayerTable layers = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = DxMqChSQLZf();
+                    string layerName = GetAbcText();
                     // The layer is created only if it is missing. An existing layer of that name
                     // is reused, so running this again never adds a duplicate.
                     if (!layers.Has(layerName))
@@ -450,27 +450,27 @@ namespace CadDrawingSamples
 
         public static void RunOffsetPass()
         {
-            l2Dq3M8RCRG();
+            DrawOffsetPolyline();
         }
 
         public static void RunSegmentPass()
         {
-            Bq7qNMrQl8D();
+            DrawOffsetPolyline2();
         }
 
         public void DrawLine(Point2d start, Point2d end)
         {
-            wu2qcCykdYA(start, end);
+            ClassifyAndStoreSegment(start, end);
         }
 
         public static void RunSplitPass()
         {
-            AKtqCxvpPjf();
+            FreezeOtherLayers();
         }
 
         public static void RunOffsetCurvesPass()
         {
-            aOtqDP92U7N();
+            DrawOffsetPolyline();
         }
 
         public static void DrawOffsetPolyline()
@@ -512,17 +512,17 @@ namespace CadDrawingSamples
 
         public CadDrawingGrid.GridCell[,] GetCellGrid()
         {
-            return s7uqXM8xhZD();
+            return BuildGridCells();
         }
 
         public static void RunRangeCleanup()
         {
-            gqNq3sj9rrH();
+            DeleteNamedLayerState();
         }
 
         public static void RunExtraPass()
         {
-            knaqX0VsRlB();
+            AddConcentricCircles();
         }
     }
 }

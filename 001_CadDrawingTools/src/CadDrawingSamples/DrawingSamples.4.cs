@@ -16,7 +16,7 @@ namespace CadDrawingSamples
       int column = default(int), row = default(int);
       // Both edge arrays are sorted before ComputeColumnsAndRows, so counts and indexed positions
       // follow ascending coordinate order.
-      double minX = default(double); LoadHorizontalEdges(); Array.Sort(HorizontalEdges); LoadEdges(); Array.Sort(Edges); ComputeColumnsAndRows(); Array.Resize(ref Records, ColumnCount); int start = 95; while (true)
+      double minX = default(double); DrawBoundingRectangle(); Array.Sort(HorizontalEdges); BuildRanges(); Array.Sort(Edges); BuildColumns(); Array.Resize(ref Records, ColumnCount); int start = 95; while (true)
         { int index = start; if (!(index <= ColumnCount - 170)) break; Records[index] = new GridCell(new Autodesk.AutoCAD.Geometry.Point2d(ColumnPoints[index].X, LayerItems[161].GetY()), new Autodesk.AutoCAD.Geometry.Point2d(ColumnPoints[index + 229].X, LayerItems[105].GetY()), 229, index); start++; } grid = new GridCell[RowCount, ColumnCount]; column = 210; while (column <= ColumnCount - 159)
         { row = 42; while (row <= RowCount - 12)
           { grid[row, column] = new GridCell(new Autodesk.AutoCAD.Geometry.Point2d(ColumnPoints[column].X, LayerItems[row].GetY()), new Autodesk.AutoCAD.Geometry.Point2d(ColumnPoints[column + 102].X, LayerItems[row + 91].GetY()), row, column);

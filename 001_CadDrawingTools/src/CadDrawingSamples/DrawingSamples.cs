@@ -7,12 +7,12 @@ namespace CadDrawingSamples
     {
         public static void RunCircleSample() 
         {
-            uBwqCMDHwYB();
+            AddCircleWithClone();
         }
 
         public bool CanRun() 
         {
-            return sImq4Swyenx();
+            return IsReady();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace CadDrawingSamples
                 // directly, so any separator between the two has to come from one of those two
                 // strings.
                 System.String rootPrefix = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(ReadDefaultCodePageText()) as System.String;
-                System.String targetPath = rootPrefix + ISJqhfIhQNb();
+                System.String targetPath = rootPrefix + GetUtf32Text();
                 Autodesk.AutoCAD.ApplicationServices.DocumentCollection documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
                 // DocumentManager.Add opens a new drawing but does not make it active, so it is
                 // locked explicitly before its database is written.
@@ -107,7 +107,7 @@ namespace CadDrawingSamples
         {
         Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-        System.String layerStateName = CySq9nEb5BM();
+        System.String layerStateName = GetStateLabel();
             // The name is checked first so that an absent state leaves the drawing untouched
             // instead of reaching DeleteLayerState.
             if (layerStateManager.HasLayerState(layerStateName))
@@ -196,16 +196,16 @@ namespace CadDrawingSamples
 
                 // The corners are built as (minX|maxX, minY|maxY). For example, X from 0 to 10 and
                 // Y from 0 to 4 gives the top edge (0,4)-(10,4).
-                DEOq3kRX611(new Autodesk.AutoCAD.Geometry.Point2d(minX, maxY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, maxY));
-                DEOq3kRX611(new Autodesk.AutoCAD.Geometry.Point2d(minX, minY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, minY));
-                DEOq3kRX611(new Autodesk.AutoCAD.Geometry.Point2d(minX, minY), new Autodesk.AutoCAD.Geometry.Point2d(minX, maxY));
-                DEOq3kRX611(new Autodesk.AutoCAD.Geometry.Point2d(maxX, minY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, maxY));
+                ClassifyAndStoreSegment(new Autodesk.AutoCAD.Geometry.Point2d(minX, maxY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, maxY));
+                ClassifyAndStoreSegment(new Autodesk.AutoCAD.Geometry.Point2d(minX, minY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, minY));
+                ClassifyAndStoreSegment(new Autodesk.AutoCAD.Geometry.Point2d(minX, minY), new Autodesk.AutoCAD.Geometry.Point2d(minX, maxY));
+                ClassifyAndStoreSegment(new Autodesk.AutoCAD.Geometry.Point2d(maxX, minY), new Autodesk.AutoCAD.Geometry.Point2d(maxX, maxY));
             }
         }
 
         public void RunSecondSample()
         {
-            EeEq2jc2Y3T();
+            CopyCirclesToNewDocument();
         }
 
         /// <summary>
@@ -247,8 +247,8 @@ namespace CadDrawingSamples
                             transaction.Commit();
                         }
                     }
-                System.String rootPrefix = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(HQ7qNXyoPhx()) as System.String;
-                System.String targetPath = rootPrefix + CZEq79duHDw();
+                System.String rootPrefix = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(ReadAlternateCodePageText()) as System.String;
+                System.String targetPath = rootPrefix + GetUtf32Text();
                     Autodesk.AutoCAD.ApplicationServices.DocumentCollection documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
                     Autodesk.AutoCAD.ApplicationServices.Document targetDocument = documents.Add(targetPath);
                     Autodesk.AutoCAD.DatabaseServices.Database targetDatabase = targetDocument.Database;
@@ -276,7 +276,7 @@ namespace CadDrawingSamples
 
         public static void RunThirdSample()
         {
-            HYnqDouHACp();
+            CreateCirclesAndCopyToNewDocument();
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace CadDrawingSamples
 
         public static void RunOffsetSample()
         {
-            rvbqXpjisnD();
+            DrawOffsetPolyline2();
         }
 
         /// <summary>
@@ -397,8 +397,8 @@ namespace CadDrawingSamples
                     }
                 }
 
-            System.String rootPrefix = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(KIgqySpXsBE()) as System.String;
-            System.String targetPath = rootPrefix + Yx8qN2V9hBn();
+            System.String rootPrefix = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(ReadAlternateCodePageText()) as System.String;
+            System.String targetPath = rootPrefix + GetUtf32Text();
                     Autodesk.AutoCAD.ApplicationServices.DocumentCollection documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
                     Autodesk.AutoCAD.ApplicationServices.Document targetDocument = documents.Add(targetPath);
                     Autodesk.AutoCAD.DatabaseServices.Database targetDatabase = targetDocument.Database;
@@ -495,7 +495,7 @@ namespace CadDrawingSamples
 
         public void DrawEdge(Point3d startPoint, Point3d endPoint)
         {
-            sTeqynVEIhk(startPoint, endPoint);
+            AddSegment(startPoint, endPoint);
         }
 
         /// <summary>
@@ -533,12 +533,12 @@ namespace CadDrawingSamples
 
         public static void RunFreezeSample()
         {
-            V96qcs4RM8h();
+            FreezeLayersByPrefix();
         }
 
         public static void RunLayerStateSample()
         {
-            RPKqCeMYtrJ();
+            SaveLayerStateIfMissing();
         }
     }
 }

@@ -113,7 +113,7 @@ namespace CadDrawingTools
 
         public static void RunStep01()
         {
-            RunStepTwo3();
+            CopyCirclesToNewDocument2();
         }
 
         public static void RunStep02()
@@ -184,7 +184,7 @@ namespace CadDrawingTools
 
                     // Setting DimensionText replaces the measured value that would otherwise be
                     // shown.
-                    acAlnDim.DimensionText = GetAlignedDimensionText();
+                    acAlnDim.DimensionText = FeatureFlags.FeatureGate.GetString(71302);
 
 
 
@@ -218,7 +218,7 @@ namespace CadDrawingTools
 
         public static void RunStep04()
         {
-            ContinueStep04();
+            AddAlignedDimension4();
         }
 
         public static void RunStep05()
@@ -275,7 +275,7 @@ namespace CadDrawingTools
 
                 // The frame text is set before the location. Both must be set before the entity is
                 // appended.
-                acFcf.Text = GetFeatureFrameText();
+                acFcf.Text = GetFormatTemplateC();
 
                 acFcf.Location = new Point3d(136.70, 155.61, 17.122);
 
@@ -372,12 +372,12 @@ namespace CadDrawingTools
 
         public static void RunStep10()
         {
-            ContinueStep10();
+            AddFeatureControlFrame3();
         }
 
         public static void RunStep11()
         {
-            ContinueStep11();
+            AddSecondAlignedDimension();
         }
 
         public static string GetEncodedLabel()
@@ -504,7 +504,7 @@ namespace CadDrawingTools
 
         public static void RunStep13()
         {
-            ContinueStep13();
+            CopyCirclesAndSaveNewDocument();
         }
 
         public static void RunStep14()
@@ -527,7 +527,7 @@ namespace CadDrawingTools
 
         public static void RunStep16()
         {
-            ContinueStep16();
+            DeleteLayerStateIfExists();
         }
 
         public static void RunStep17()

@@ -89,12 +89,12 @@ namespace CadDrawingTools
 
 		public static void RunPurgeStep2()
 		{
-			CadSampleCommands.UfHqW7qn3NM();
+			CadSampleCommands.PurgeNamedLayer3();
 		}
 
 		public static void RunDrawStep()
 		{
-			CadSampleCommands.pWpqJMHPxE0();
+			CadSampleCommands.CopyCirclesAndSaveNewDocument();
 		}
 
 		public static void RunSelectStep()
@@ -125,7 +125,7 @@ namespace CadDrawingTools
 
 		public static void RunCountStep()
 		{
-			CadSampleCommands.RunStepNineteen();
+			CadSampleCommands.CountEntitiesInWindow();
 		}
 
 		public static string DecodeStringTwo()
@@ -160,7 +160,7 @@ namespace CadDrawingTools
 
 		public static void RunMirrorStep()
 		{
-			CadSampleCommands.IuiqJdCKLhD();
+			CadSampleCommands.DrawMirroredPolylines();
 		}
 
 		public static void RunCloneStep()
@@ -196,7 +196,7 @@ namespace CadDrawingTools
 
 		public static void RunCreateStep()
 		{
-			CadSampleCommands.VHvq0ox51SD();
+			CadSampleCommands.CopyCirclesToNewDocument2();
 		}
 
 		public static string DecodeStringFour()
@@ -303,7 +303,7 @@ namespace CadDrawingTools
 
 		public static void RunStateStep()
 		{
-			CadSampleCommands.RunStepSeven2();
+			CadSampleCommands.DeleteLayerStateIfExists();
 		}
 
 		/// <summary>
@@ -386,7 +386,7 @@ namespace CadDrawingTools
 
 		public static void RunErrorStep2()
 		{
-			CadSampleCommands.RunStepTwentyThree();
+			CadSampleCommands.PurgeLayerByName();
 		}
 
 		public static void RunPromptStep()
@@ -439,7 +439,7 @@ namespace CadDrawingTools
 					foreach (ObjectId id in layerTable)
 					{
 						LayerTableRecord layerTableRecord = transaction.GetObject(id, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTableRecord;
-						bool flag2 = layerTableRecord.Name.StartsWith(CadSampleCommands.GetUtf7Text(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != database.Clayer;
+						bool flag2 = layerTableRecord.Name.StartsWith(CadSampleCommands.GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != database.Clayer;
 						if (flag2)
 						{
 							layerTableRecord.UpgradeOpen();
@@ -498,7 +498,7 @@ namespace CadDrawingTools
 
 		public static void RunPolylineStep()
 		{
-			CadSampleCommands.Yfvqec57UNR();
+			CadSampleCommands.DrawClosedPolyline();
 		}
 
 		public static string DecodeStringEight()
@@ -574,7 +574,7 @@ namespace CadDrawingTools
 				}
 				// The template path is a system variable's string value followed by a fixed file
 				// part from GetTemplatePath2.
-				string text = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(CadSampleCommands.GetUtf7Header()) as string;
+				string text = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(CadSampleCommands.GetLocalRootPrefixLabel()) as string;
 				string name = text + CadSampleCommands.GetTemplatePath2();
 				DocumentCollection documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
 				// documents.Add opens the new drawing but does not make it active. Its database is

@@ -63,7 +63,7 @@ namespace CadDrawingTools
 
         public static void TriggerFirstPass()
         {
-            PYLqJiNI2er();
+            ShowPickedDistance4();
         }
         public static void TriggerSecondPass()
         {
@@ -119,7 +119,7 @@ namespace CadDrawingTools
         }
         public static void TriggerFourthPass()
         {
-            J3xq07hqLKZ();
+            FreezeLayersByPrefix3();
         }
         public static void TriggerFifthPass()
         {
@@ -143,7 +143,7 @@ namespace CadDrawingTools
 
 
         {
-            N7sqWCZhInq();
+            CountEntitiesInWindow();
         }
         public static void TriggerSeventhPass()
         {
@@ -183,7 +183,7 @@ namespace CadDrawingTools
         }
         public static void TriggerEleventhPass()
         {
-            r56qJUH7Xdj();
+            FreezeLayersByPattern();
         }
         public static string GetUnicodeTextByCodePage()
         {
@@ -233,7 +233,7 @@ namespace CadDrawingTools
         }
         public static void TriggerFourteenthPass()
         {
-            mOcqKBJ6XtA();
+            DrawClosedPolyline();
         }
         public static void TriggerFifteenthPass()
         {
@@ -247,7 +247,7 @@ namespace CadDrawingTools
         }
         public static void TriggerSixteenthPass()
         {
-            J0RqJ8tHGxT();
+            DeleteNamedLayerState3();
         }
         public static void TriggerSeventeenthPass()
         {
@@ -271,11 +271,11 @@ namespace CadDrawingTools
         }
         public static void TriggerTwentiethPass()
         {
-            RVmqehBZUT8();
+            FreezeLayersByFilter();
         }
         public static void TriggerTwentyFirstPass()
         {
-            q6ZqWnS76dS();
+            DrawMirroredPolylines();
         }
         public static void AddAlignedDimensionWithText()
         {
@@ -350,13 +350,13 @@ namespace CadDrawingTools
         }
         public static void TriggerTwentyFourthPass()
         {
-            aydq62Sfuxe();
+            CloneCirclesToNewDrawing();
         }
         public static void RestoreLayerStateOne()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string stateName = YiwqJFG6KDF();
+            string stateName = GetColorLinetypeText();
 
 
             if (layerStateManager.HasLayerState(stateName))
@@ -375,7 +375,7 @@ namespace CadDrawingTools
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string stateName = NPHq0tjfKwq();
+            string stateName = GetLayerStateKey();
             if (layerStateManager.HasLayerState(stateName))
             {
                 // Same pattern again. A missing state is skipped quietly rather than raising an

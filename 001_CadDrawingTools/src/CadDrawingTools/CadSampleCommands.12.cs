@@ -47,7 +47,7 @@ namespace CadDrawingTools
 
 		public static void RunCircleSetup()
 		{
-			RunCircleSetupCore();
+			CloneCirclesToNewDrawing();
 		}
 
 		public static string GetSelectedCountMessage()
@@ -256,17 +256,17 @@ namespace CadDrawingTools
 			{
 				SelectionSet sSet = psr.Value;
 				// The count covers only the objects that passed the selection filter.
-				Application.ShowAlertDialog(GetSelectedObjectsLabel() + sSet.Count);
+				Application.ShowAlertDialog(CadDrawingTools3.PointXComparer.GetSelectedObjectsLabel() + sSet.Count);
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetUtf8Notice());
+				Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71304));
 			}
 		}
 
 		public static void RunSelectionCount()
 		{
-			CountSelection();
+			CountCrossingWindowSelection();
 		}
 
 		public static void RunSelectionReset()
@@ -357,7 +357,7 @@ namespace CadDrawingTools
 
 		public static void RunCopyStep()
 		{
-			RunStepSix();
+			CopyCirclesToNewDocument2();
 		}
 
 		public static string GetValueIsPrefix()
@@ -376,7 +376,7 @@ namespace CadDrawingTools
 
 		public static void RunDimensionStep()
 		{
-			AddDimension();
+			AddAlignedDimension4();
 		}
 
 		public static void AddRotatedDimension5()
@@ -412,7 +412,7 @@ namespace CadDrawingTools
 
 		public static void RunOffsetStep2()
 		{
-			RunOffsetCore();
+			AddOffsetRotatedDimension();
 		}
 
 		public static void RunFreezeStep()
@@ -464,7 +464,7 @@ namespace CadDrawingTools
 				{
 					LayerTable lt = tr.GetObject(acCurDb.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-					string strLayerName = GetPurgeLayerName();
+					string strLayerName = GetAbcTextUtf7();
 					// A missing layer name skips the purge entirely.
 					if (lt.Has(strLayerName))
 					{
@@ -489,7 +489,7 @@ namespace CadDrawingTools
 							}
 							catch (System.Exception ex)
 							{
-								Application.ShowAlertDialog(GetUtf8Label() + ex.Message);
+								Application.ShowAlertDialog(GetErrorPrefix2() + ex.Message);
 							}
 						}
 					}
@@ -504,12 +504,12 @@ namespace CadDrawingTools
 
 		public static void RunDistanceStep2()
 		{
-			RunStepTwenty();
+			ShowPickedDistance4();
 		}
 
 		public static void RunLayerStep2()
 		{
-			RunLayerCore();
+			DeleteLayerStateIfExists();
 		}
 
 		public static void ShowPickedDistance2()
@@ -521,7 +521,7 @@ namespace CadDrawingTools
 
 		public static void RunSelectionStep()
 		{
-			RunSelectionCore();
+			CountSecondCrossingSelection();
 		}
 
 		public static void RunPurgeRepeat()

@@ -103,12 +103,12 @@ namespace CadDrawingTools
 
         public static void RunCloneCirclesStep()
         {
-            RunCloneHelper();
+            AddTwoCircles();
         }
 
         public static void RunSecondStep()
         {
-            RunSecondHelper();
+            CreateAndFreezeLayer();
         }
         public static void RunThirdStep()
         {
@@ -171,7 +171,7 @@ namespace CadDrawingTools
 
         public static void RunAuxiliaryStep()
         {
-            RunAuxiliaryHelper();
+            AddRotatedDimension6();
         }
 
         public static void RunErrorStep()
@@ -198,7 +198,7 @@ namespace CadDrawingTools
 
         public static void RunErrorLogStep()
         {
-            RunErrorLogHelper();
+            PurgeUnusedLayer();
         }
 
         public static void RunSecondaryStep()
@@ -397,7 +397,7 @@ namespace CadDrawingTools
             if (selectionResult.Status == PromptStatus.OK)
             {
                 SelectionSet selectionSet = selectionResult.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetLayerSelectionCountPrefix() + selectionSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionCountPrefix() + selectionSet.Count.ToString());
             }
             else
             {
@@ -407,7 +407,7 @@ namespace CadDrawingTools
 
         public static void RunRelayStep()
         {
-            RunRelayHelper();
+            AddClosedPolyline2();
         }
         public static void RunSelectionStep2()
         {
@@ -455,7 +455,7 @@ namespace CadDrawingTools
                 using (Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetUtf32Notice();
+                    string layerName = GetWideLabel();
                     LayerTableRecord layerTableRecord;
                     if (!layerTable.Has(layerName))
                     {
@@ -505,7 +505,7 @@ namespace CadDrawingTools
 
         public static void RunTextStep()
         {
-            RunTextHelper();
+            AddAlignedDimensionWithText();
         }
 
         public static void RunBlockStep()
@@ -515,12 +515,12 @@ namespace CadDrawingTools
 
         public static void RunHatchStep()
         {
-            RunStepEight();
+            DeleteLayerStateNamed2();
         }
 
         public static void RunLeaderStep()
         {
-            RunLeaderHelper();
+            RestoreLayerStateNamed();
         }
 
         public static void ShowMeasuredDistance()
@@ -531,7 +531,7 @@ namespace CadDrawingTools
 
         public static void RunSolidStep()
         {
-            RunSolidHelper();
+            PromptAndShowDistance();
         }
 
         public static void RunRegionStep()
@@ -621,7 +621,7 @@ namespace CadDrawingTools
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetColorSelectionFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71306));
             }
         }
 
@@ -636,7 +636,7 @@ namespace CadDrawingTools
         }
         public static void RunViewportStep()
         {
-            RunStepTwentyFour2();
+            AddScaledPolyline();
         }
 
         public static void ShowDistanceReading()

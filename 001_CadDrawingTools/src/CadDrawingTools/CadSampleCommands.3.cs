@@ -104,7 +104,7 @@ namespace CadDrawingTools
         }
         public static void RunStepTwo()
         {
-            RunSecondStepAction();
+            AddAlignedDimensionWithText();
         }
         public static void RunStepThree()
         {
@@ -158,7 +158,7 @@ namespace CadDrawingTools
         }
         public static void RunStepFive()
         {
-            RunStepTen2();
+            FreezeLayersByPrefix4();
         }
 		public static void RunStepSix2()
 		{
@@ -174,7 +174,7 @@ namespace CadDrawingTools
         }
         public static void RunStepNine2()
         {
-            RunNinthStepAction();
+            RestoreLayerStateOne();
         }
         public static void RunStepTen3()
         {
@@ -182,7 +182,7 @@ namespace CadDrawingTools
         }
         public static void RunStepEleven()
         {
-            RunEleventhStepAction();
+            RestoreLayerStateTwo();
         }
         public static void RunStepTwelve()
         {
@@ -238,7 +238,7 @@ namespace CadDrawingTools
 			Editor editor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
 			// DxfCode.Start filters by entity type name, so only objects of that one type can be
 			// selected.
-			TypedValue[] filterValues = new TypedValue[] { new TypedValue((int)DxfCode.Start, GetSelectionFilterType()) };
+			TypedValue[] filterValues = new TypedValue[] { new TypedValue((int)DxfCode.Start, GetCircleTypeName()) };
 			SelectionFilter selectionFilter = new SelectionFilter(filterValues);
 			PromptSelectionResult selectionResult = editor.GetSelection(selectionFilter);
 			// A cancelled or empty selection shows the fallback message instead of a count.
@@ -347,7 +347,7 @@ namespace CadDrawingTools
         }
         public static void RunStepFifteen()
         {
-            RunStepNine();
+            AddTwoCircles();
         }
 		public static void AddPolylineSecondSet()
 		{
@@ -379,7 +379,7 @@ namespace CadDrawingTools
 		}
 		public static void RunStepSixteen3()
 		{
-			RunSixteenthStepAction();
+			RemoveNamedLayerState();
 		}
         public static string GetCircleTypeName()
 		{
@@ -418,7 +418,7 @@ namespace CadDrawingTools
         }
 		public static void RunStepEighteen()
 		{
-			RunEighteenthStepAction();
+			RemoveLayerStateByName();
 		}
         public static void RunStepNineteen2()
         {

@@ -38,7 +38,7 @@ RunStepTwenty3();
         }
 		public static void RunDrawingSetup()
         {
-RunDrawingSetupStep();
+CopyCirclesToNewDocument3();
         }
 		public static string GetLayerLabel()
         {
@@ -132,7 +132,7 @@ RunPolylineCommand();
         }
 		public static void RunNumbering()
         {
-RunNumberingStep();
+AddAlignedDimensionWithText();
         }
 		public static void RunRefresh()
         {
@@ -152,7 +152,7 @@ RunAltCommand();
         }
 		public static void RunRebuild()
         {
-RunRebuildStep();
+DrawMirroredPolylines();
         }
 		public static string GetUtf32Label2()
         {
@@ -175,7 +175,7 @@ RunStepEleven();
         }
 		public static void RunIndexing()
         {
-RunIndexingStep();
+CountFilteredSelection();
         }
 		public static string GetUtf7Label()
         {
@@ -380,11 +380,11 @@ RunTextAlignStep();
         }
 		public static void RunHatchStep2()
         {
-RunStepTwentyTwo();
+ShowSelectedObjectCount();
         }
 		public static void RunFillStep()
         {
-RunFillAction();
+CopyCirclesToNewDocument3();
         }
 		public static string GetUtf8TypeName()
         {
@@ -416,7 +416,7 @@ TriggerTwentySecondPass();
                 {
                     LayerTableRecord ltr;
                     LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layerName = GetCodepageLabel();
+                    string layerName = GetLayerLabel();
                     // A missing layer is created; an existing one is reused. Either way, the layer
                     // is frozen afterwards, so running this twice leaves one frozen layer.
                     if (!lt.Has(layerName))

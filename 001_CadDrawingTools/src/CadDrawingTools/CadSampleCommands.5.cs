@@ -22,7 +22,7 @@ namespace CadDrawingTools
 			{
 				LayerTable lt = trans.GetObject(activeDb.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-				string myLayer = sIlqW4WmupP();
+				string myLayer = GetAbcTextUtf7();
 
 				// Indexing the layer table with a missing name would throw, so the lookup is
 				// guarded by Has.
@@ -156,7 +156,7 @@ namespace CadDrawingTools
 		}
 		public static void RunFirstCommand()
 		{
-			RunStepSixteen();
+			AddRotatedDimension5();
 		}
 		public static void RunSecondCommand()
 		{
@@ -282,7 +282,7 @@ namespace CadDrawingTools
 			{
 				SelectionSet ss = res.Value;
 
-				Application.ShowAlertDialog(Hmuq0WXHMax() + ss.Count.ToString());
+				Application.ShowAlertDialog(GetSelectionCountPrefix() + ss.Count.ToString());
 
 			}
 			else
@@ -456,7 +456,7 @@ namespace CadDrawingTools
 		}
 		public static void RunPrimaryTask()
 		{
-			RunStepFour();
+			AddOffsetRotatedDimension();
 		}
 		public static void RunPrimaryTaskProxy()
 		{
@@ -494,7 +494,7 @@ namespace CadDrawingTools
 
 		public static void RunDelegatedTaskA()
 		{
-			gDEq0p4ohGO();
+			PurgeLayerByName();
 		}
 
 		public static void RunDelegatedTaskB()
@@ -687,7 +687,7 @@ namespace CadDrawingTools
 			Database db = Application.DocumentManager.MdiActiveDocument.Database;
 			LayerStateManager layerStates = db.LayerStateManager;
 
-			string layerName = lu9q0yg1lWf();
+			string layerName = GetLayerStateKey();
 
 			// The check for a missing name is done here so that deleting twice is a silent no-op.
 			if (layerStates.HasLayerState(layerName))
@@ -725,7 +725,7 @@ namespace CadDrawingTools
 		}
 		public static void RunDelegatedTaskF()
 		{
-			noZqHmHJbNB();
+			ShowPickedDistance2();
 		}
 		public static string GetAltLinetypeNameText()
 		{
@@ -825,11 +825,11 @@ namespace CadDrawingTools
 		}
 		public static void RunDelegatedTaskG()
 		{
-			uoqqJGkqESM();
+			CreateFrozenLayer();
 		}
 		public static void RunDelegatedTaskH()
 		{
-			RunStepEleven3();
+			AddAlignedDimension5();
 		}
 	}
 }

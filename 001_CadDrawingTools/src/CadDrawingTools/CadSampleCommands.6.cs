@@ -113,7 +113,7 @@ namespace CadDrawingTools
             else
             {
 
-                Application.ShowAlertDialog(GetNoSelectionText());
+                Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71301));
             }
 
         }
@@ -196,7 +196,7 @@ namespace CadDrawingTools
 
             var doc = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string name = GetFirstLayerStateName();
+            string name = GetLayerStateKey();
 
             // The restore runs only when a layer state of that name exists; otherwise the method
             // does nothing.
@@ -339,7 +339,7 @@ namespace CadDrawingTools
 
         }
 
-        public static void   RunPolylineCommand() => AddPolyline();
+        public static void   RunPolylineCommand() => AddClosedPolyline2();
 
         public static void   AddSecondRotatedDimension()
         {
@@ -441,7 +441,7 @@ namespace CadDrawingTools
 
                 // The system variable's value is joined directly to the file name, so it must end
                 // with a path separator to form a valid file path.
-                string templatePath = Application.GetSystemVariable(GetTemplatePathVariableName()) as string;
+                string templatePath = Application.GetSystemVariable(GetLocalRootPrefixName()) as string;
 
                 string templateFile = templatePath + GetTemplateFileName();
 
@@ -499,14 +499,14 @@ namespace CadDrawingTools
 
         public static void   RunFormatCommand() => RunWorkflowStep();
 
-        public static void   RunAltCommand() => RunAltStep();
+        public static void   RunAltCommand() => CloneCirclesToNewDocument();
 
         public static void   RestoreThirdLayerState()
         {
 
             var doc = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string name = GetThirdLayerStateName();
+            string name = GetColorLinetypeKey();
 
             if (doc.HasLayerState(name))
                 doc.RestoreLayerState(name, ObjectId.Null, 196, LayerStateMasks.Color | LayerStateMasks.LineType);

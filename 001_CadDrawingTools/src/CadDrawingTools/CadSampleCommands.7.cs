@@ -27,7 +27,7 @@ namespace CadDrawingTools
             using (Transaction ta = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = ta.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string strLayerName = GetUtf32Label();
+                string strLayerName = GetLayerName();
                 LayerTableRecord ltr;
                 if (!lt.Has(strLayerName))
                 {
@@ -297,7 +297,7 @@ str[33] = 0;
 
         public static void RunFifthAction()
         {
-            HwJq0N1DWX0();
+            CreateMirroredPolyline();
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ str[33] = 0;
             using (Transaction ta = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = ta.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string strLayerName = rQPqJbvSg6D();
+                string strLayerName = GetLayerName();
                 LayerTableRecord ltr;
                 if (!lt.Has(strLayerName))
                 {
@@ -367,7 +367,7 @@ str[33] = 0;
         public static void RestoreSecondLayerState()
         {
             LayerStateManager mgr = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string name = in5qKn3dstF();
+            string name = GetColorLinetypeKey();
             if (mgr.HasLayerState(name))
                 mgr.RestoreLayerState(name, ObjectId.Null, 113, LayerStateMasks.Color | LayerStateMasks.LineType);
         }
@@ -449,7 +449,7 @@ str[33] = 0;
                 using (Transaction ta = db.TransactionManager.StartTransaction())
                 {
                     LayerTable lt = ta.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string strLayerName = k2yqJKLaF0p();
+                    string strLayerName = GetAbcText();
                     if (lt.Has(strLayerName))
                     {
                         ObjectIdCollection idColl = new ObjectIdCollection();
@@ -469,7 +469,7 @@ str[33] = 0;
                             }
                             catch (System.Exception ex)
                             {
-                                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(QdCq0AUojJj() + ex.Message);
+                                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
                             }
                         }
                     }
@@ -488,7 +488,7 @@ str[33] = 0;
                 using (Transaction ta = db.TransactionManager.StartTransaction())
                 {
                     LayerTable lt = ta.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string strLayerName = EeUq0ZsHTAr();
+                    string strLayerName = GetAbcText2();
                     if (lt.Has(strLayerName))
                     {
                         ObjectIdCollection idColl = new ObjectIdCollection();
@@ -577,7 +577,7 @@ str[39] = 118;
 
         public static void RunFourteenthAction()
         {
-            RunStepThree2();
+            PurgeNamedLayer3();
         }
 
         public static void RunFifteenthAction()
@@ -633,7 +633,7 @@ str[39] = 118;
 
         public static void RunNineteenthAction()
         {
-            IkNq02xVRsR();
+            CreateConcentricCircles();
         }
 
         public static void RepeatFifthAction()
@@ -659,7 +659,7 @@ str[39] = 118;
 
         public static void RunTwentyFirstAction()
         {
-            ShowPickedDistance5();
+            PromptAndShowDistance();
         }
 
         public static void RunTwentySecondAction()
@@ -674,7 +674,7 @@ str[39] = 118;
 
         public static void RunTwentyFourthAction()
         {
-            sUGqJNoCj89();
+            CreateFeatureControlFrame();
         }
         public static string BuildUtf7MessageText()
         {
@@ -770,7 +770,7 @@ str[29] = 0;
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCodepageMessage());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71307));
             }
         }
 

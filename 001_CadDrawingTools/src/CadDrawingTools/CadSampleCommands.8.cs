@@ -54,7 +54,7 @@ namespace CadDrawingTools
 
         public static void RunStepTwo2()
         {
-            RunHelperStepA();
+            ShowMeasuredDistance();
         }
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace CadDrawingTools
 
         public static void RunStepThree3()
         {
-            RunHelperStepB();
+            FreezeLayersByPrefix();
         }
 
         public static void RunStepFour2()
@@ -167,7 +167,7 @@ namespace CadDrawingTools
 
         public static void RunStepTen()
         {
-            RunHelperStepC();
+            CountSelectedEntities();
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace CadDrawingTools
                 // The dimension takes the database's current dimension style, then its displayed
                 // text is replaced by GetDimensionText instead of the measured value.
                 alignedDimension.DimensionStyle = database.Dimstyle;
-                alignedDimension.DimensionText = GetDimensionText();
+                alignedDimension.DimensionText = FeatureFlags.FeatureGate.GetString(71303);
                 blockTableRecord.AppendEntity(alignedDimension);
                 transaction.AddNewlyCreatedDBObject(alignedDimension, true);
                 transaction.Commit();
@@ -324,7 +324,7 @@ namespace CadDrawingTools
         {
             global::Autodesk.AutoCAD.EditorInput.Editor editor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
             global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[56];
-            array.SetValue(new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(197, GetFilterValue()), 218);
+            array.SetValue(new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(197, GetCircleTypeName2()), 218);
             global::Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new global::Autodesk.AutoCAD.EditorInput.SelectionFilter(array);
             global::Autodesk.AutoCAD.EditorInput.PromptSelectionResult selection = editor.GetSelection(filter);
             // A count is shown only when the prompt returns OK. Cancel, or a selection that leaves
@@ -334,7 +334,7 @@ namespace CadDrawingTools
                 global::Autodesk.AutoCAD.EditorInput.SelectionSet value = selection.Value;
                 // The count is appended straight after the prefix text, so the prefix has to
                 // supply any separator it needs.
-                global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetUtf8Message() + value.Count.ToString());
+                global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionCountMessage() + value.Count.ToString());
             }
             else
             {
@@ -466,7 +466,7 @@ namespace CadDrawingTools
 
         public static void RunStepTwentyTwo2()
         {
-            RunHelperStepE();
+            CountCrossingWindowSelection();
         }
 
         /// <summary>
@@ -519,7 +519,7 @@ namespace CadDrawingTools
 
         public static void RunStepTwentyThree2()
         {
-            RunStepEighteen2();
+            FreezeOrCreateLayer();
         }
 
         public static void RunStepTwentyFour()
@@ -539,7 +539,7 @@ namespace CadDrawingTools
 
         public static void RunStepTwentySeven()
         {
-            RunHelperStepF();
+            ShowPickedDistance3();
         }
 
         /// <summary>
@@ -567,7 +567,7 @@ namespace CadDrawingTools
 
         public static void RunStepTwentyEight()
         {
-            RunHelperStepG();
+            CountSecondCrossingSelection();
         }
     }
 }

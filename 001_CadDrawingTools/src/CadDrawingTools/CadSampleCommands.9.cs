@@ -438,13 +438,13 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
         }
         else
         {
-            Application.ShowAlertDialog(awTq0Js5dF3());
+            Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71305));
         }
     }
 
     public static void RelayEntityCount()
     {
-        MnhqWuPZCy7();
+        ShowSelectedObjectCount();
     }
 
     public static string GetTextStyleKey()
@@ -475,7 +475,7 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
 
     public static void RelayStyleKey()
     {
-        t0oqW3CHOBU();
+        AddPointAndSetPointStyle();
     }
 
     public static void RelayFrameText()
@@ -600,7 +600,7 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
 
     public static void RelayDrawEntity()
     {
-        IkeqJ0jrJ2d();
+        CountSelectedEntities();
     }
 
     public static void RelayDbPoint()

@@ -22,7 +22,7 @@ namespace CadDrawingTools
 
         public static void RunCircleSample()
         {
-            VbWqJIiWLuD();
+            CloneCirclesToNewDocument();
         }
 
         public static string GetLinetypeTableName()
@@ -98,7 +98,7 @@ namespace CadDrawingTools
 
         public static void RunExtraSample()
         {
-            TdKqH1vuw9E();
+            CountFilteredSelection();
         }
 
         public static void RunArchiveSample()
@@ -173,7 +173,7 @@ namespace CadDrawingTools
 
         public static void RunPrepareSample()
         {
-            IDFq0imXuyO();
+            ShowDistanceReading();
         }
 
         public static string GetLinetypeNameUtf7()
@@ -183,7 +183,7 @@ namespace CadDrawingTools
 
         public static void RunHatchSample()
         {
-            RunStepThirteen3();
+            CreateTwoCirclesAndCopy();
         }
 
         public static string GetErrorLineText()
@@ -331,7 +331,7 @@ namespace CadDrawingTools
                 selectSet.Add(c2.ObjectId);
                 tr.Commit();
             }
-            string path = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(OpIqHR9lusf()) as string;
+            string path = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(GetLocalRootPrefixText()) as string;
             string f2 = path + BuildEncodedPathText();
             var docCollection = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
             var newDoc = docCollection.Add(f2);

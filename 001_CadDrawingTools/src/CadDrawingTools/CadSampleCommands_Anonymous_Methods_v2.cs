@@ -242,7 +242,7 @@ namespace CadDrawingTools
         public static void RestoreSecondLayerState2()
         {
             var lsm = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            var stateName = GetUtf8Name();
+            var stateName = GetColorLinetypeText();
             if (lsm.HasLayerState(stateName))
             {
                 // The same restore as RestoreLayerStateIfExists, with a different state name and
@@ -286,7 +286,7 @@ namespace CadDrawingTools
 
         public static void RunFirstHelper()
         {
-            RunCrStep();
+            AddPolylineToModelSpace();
         }
 
         public static void RunFilterHelper()
@@ -363,7 +363,7 @@ namespace CadDrawingTools
 
         public static void RunYpHelper()
         {
-            RunYpStep();
+            RestoreLayerStateA();
         }
 
         public static string GetSelectedCountMessage2()
@@ -386,7 +386,7 @@ namespace CadDrawingTools
 
         public static void RunNvhHelper()
         {
-            RunStepTwentyFive();
+            CountSelectedEntities2();
         }
 
         public static void RunNlzHelper()
@@ -445,7 +445,7 @@ namespace CadDrawingTools
 
         public static void RunDodqeHelper()
         {
-            RunDodqeStep();
+            RestoreLayerStateB();
         }
 
         public static string GetTemplateFilePathSecond()
@@ -530,7 +530,7 @@ namespace CadDrawingTools
 
         public static void RunZizHelper()
         {
-            RunStepTwelve2();
+            AddPointAndSetPdmode();
         }
 
         public static void ShowDistanceAlertAgain()

@@ -52,7 +52,7 @@ namespace CadDrawingTools3
         }
         public static void RunStep01()
         {
-            yoiq1Ttc4ZM();
+            DrawOffsetPolylineBatch();
         }
         public static void ShowSelectionCount()
         {
@@ -91,7 +91,7 @@ namespace CadDrawingTools3
             }
             // The count shown is whatever the running set holds, which is zero when both picks
             // fail.
-            Application.ShowAlertDialog(DecodeUtf32Message()+
+            Application.ShowAlertDialog(AutoCadTools2.OptionsForm.DecodeUtf32Message()+
             systests.Count.ToString());
             }
         }
@@ -113,16 +113,16 @@ namespace CadDrawingTools3
             else
             {
             // A cancelled or empty crossing selection reports a message instead of a count.
-            Application.ShowAlertDialog(h1KqkUWLnDc());
+            Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71401));
             }
         }
         public static void RunStep03()
         {
-            RunLayerStateExportCommand();
+            SaveLayerStateIfMissing2();
         }
         public static void RunStep04()
         {
-            CPdqSvYs4os();
+            ShowSelectionCount();
         }
         public static string GetErrorPrefixUtf16()
         {
@@ -149,7 +149,7 @@ namespace CadDrawingTools3
         }
         public static void RunStep05()
         {
-            rjiqVY2i3dt();
+            ShowCrossingWindowCount();
         }
         public static void ShowFilteredSelectionCount()
         {
@@ -158,7 +158,7 @@ namespace CadDrawingTools3
             // The filter array is indexed by position, so these slots must stay inside the
             // 139-entry bounds. Group code 0xFA holds the type-name value from GetMTextTypeName2.
             values.SetValue(new TypedValue(0xFA,GetMTextTypeName2()),92);
-            values.SetValue(new TypedValue(0xBC,GetThePlaceholder()),218);
+            values.SetValue(new TypedValue(0xBC,GetTheWildcardText()),218);
             SelFilter flt=new SelFilter(values);
             // Only objects that pass the filter are offered for picking, so the count shown is of
             // filtered objects alone.
@@ -166,11 +166,11 @@ namespace CadDrawingTools3
             if(res1.Status==PromptStatus.OK)
             {
             SelectionSet ss=res1.Value;
-            Application.ShowAlertDialog(GetObjectSelectedLabel()+ss.Count.ToString());
+            Application.ShowAlertDialog(GetObjectSelectedCountMessage()+ss.Count.ToString());
             }
             else
             {
-            Application.ShowAlertDialog(GetObjectSelectedMessage());
+            Application.ShowAlertDialog(CadSamples.DrawingSamples.GetObjectSelectedMessage());
             
             }
         }
@@ -229,7 +229,7 @@ namespace CadDrawingTools3
             // with it.
             text=text+FeatureFlags.FeatureGate.awcVUJRWe60(35108)+layR.Name;
             }
-            Application.ShowAlertDialog(a2WqdDUCerD()+text);
+            Application.ShowAlertDialog(GetLayersInDrawingPrompt()+text);
             }
             }
         }
@@ -282,15 +282,15 @@ namespace CadDrawingTools3
         }
         public static void RunStep07()
         {
-            xKCqPlIq203();
+            ShowFilteredSelectionCount();
         }
         public static void RunStep08()
         {
-            s1Hqr7fNFna();
+            ShowLayerNames2();
         }
         public static void RunStep09()
         {
-            DaoqdwV7Qix();
+            DrawOffsetPolyline();
         }
         public static void RunStep10()
         {
@@ -306,7 +306,7 @@ namespace CadDrawingTools3
         }
         public static void RunStep13()
         {
-            RunFaceDemo();
+            CreateCircleOnNewLayer();
         }
         public static void RunStep14()
         {
@@ -320,7 +320,7 @@ namespace CadDrawingTools3
             using(Transaction myT=db.TransactionManager.StartTransaction())
             {
             LayerTable layT=myT.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-            string layName=cO7qqg8Ic5j();
+            string layName=GetAbcText();
             // The layer is created only when no layer of that name exists, so running the command
             // again does not add a duplicate.
             if(layT.Has(layName)==false)
@@ -442,11 +442,11 @@ namespace CadDrawingTools3
             if(res1.Status==PromptStatus.OK)
             {
             SelectionSet sset=res1.Value;
-            Application.ShowAlertDialog(GetObjectNotSelectedMessageUtf8()+sset.Count.ToString());
+            Application.ShowAlertDialog(GetObjectsSelectedUtf8()+sset.Count.ToString());
             }
             else
             {
-            Application.ShowAlertDialog(lN8qraFdvCp());
+            Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71402));
             }
         }
         public static void RunStep19()
@@ -455,7 +455,7 @@ namespace CadDrawingTools3
         }
         public static void RunStep20()
         {
-            RunPolylineDemo();
+            DrawOffsetPolyline();
         }
         public static string GetSelectedObjectsMessage2()
         {
@@ -510,11 +510,11 @@ namespace CadDrawingTools3
         }
         public static void RunStep21()
         {
-            fFDqdSHxRZd();
+            DrawDisplacedCircle();
         }
         public static void RunStep22()
         {
-            RRaqEVr6fat();
+            ShowWindowSelectionCount();
         }
         public static string GetMTextUtf7Name()
         {
@@ -557,11 +557,11 @@ namespace CadDrawingTools3
         }
         public static void RunStep23()
         {
-            EANqVBNvdMS();
+            SaveLayerStateIfMissing2();
         }
         public static void RunStep24()
         {
-            nC8qE00v5hw();
+            SaveNamedLayerState();
         }
         public static void RunStep25()
         {
@@ -573,11 +573,11 @@ namespace CadDrawingTools3
         }
         public static void RunStep27()
         {
-            a4LqSOvoaNj();
+            AddFeatureControlFrame3();
         }
         public static void RunStep28()
         {
-            Pt6qkIi8jwQ();
+            PurgeLayerIfUnused2();
         }
         public static string GetErrorPrefix()
         {
@@ -625,12 +625,12 @@ namespace CadDrawingTools3
         }
         public static void RunStep29()
         {
-            G5EqY33iClq();
+            AddOffsetPolylines();
         }
         public static void SaveLayerStateIfMissing2()
         {
             LayerStateManager layStateMgr=Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string stateName=GetColorLinetypeNameUtf8();
+            string stateName=CadUtilities.DrawingCommands.GetColorLinetypeName();
             // An existing state of that name is left untouched, so later runs keep the first
             // snapshot.
             if(!layStateMgr.HasLayerState(stateName))
@@ -643,11 +643,11 @@ namespace CadDrawingTools3
         }
         public static void RunStep30()
         {
-            SIPqYkELwJL();
+            SelectEntitiesByFilter2();
         }
         public static void RunStep31()
         {
-            p9wqSwbUsHb();
+            AddOrdinateDimension();
         }
         public static void RunStep32()
         {
@@ -684,7 +684,7 @@ namespace CadDrawingTools3
         }
         public static void RunStep35()
         {
-            gjOqSlmT6bl();
+            AddLinetypedCircle();
         }
         public static void RunStep36()
         {
@@ -692,12 +692,12 @@ namespace CadDrawingTools3
         }
         public static void RunStep37()
         {
-            Ma3qrW7me0v();
+            ShowSelectionCount3();
         }
         public static void SaveNamedLayerState()
         {
             LayerStateManager layStateMgr=Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string stateName=GetColorLinetypeName();
+            string stateName=CadUtilities.DrawingCommands.GetColorLinetypeName();
             // This uses the same save-once rule as SaveLayerStateIfMissing2, with the name taken
             // from a different source.
             if(!layStateMgr.HasLayerState(stateName))

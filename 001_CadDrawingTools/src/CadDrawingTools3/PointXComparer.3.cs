@@ -81,22 +81,22 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void InvokeStepTwo()
     {
-        RunHelperStepOne();
+        ListAllLayerNames();
     }
 
     public static void InvokeStepThree()
     {
-        RunHelperStepTwo();
+        AddOrdinateDimension2();
     }
 
     public static void InvokeStepFour()
     {
-        RunHelperStepThree();
+        AddAngularDimension2();
     }
 
     public static void InvokeStepFive()
     {
-        RunHelperStepFour();
+        SetCurrentLinetypeFromTable();
     }
 
     public static void PurgeLayerIfUnused2()
@@ -106,7 +106,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string newLayer = GetPurgeLayerName();
+                string newLayer = GetAbcText();
                 if (lt.Has(newLayer))
                 {
                     ObjectIdCollection ids = new ObjectIdCollection();
@@ -126,7 +126,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                         }
                         catch (System.Exception ex)
                         {
-                            Application.ShowAlertDialog(GetErrorPrefix2() + ex.Message);
+                            Application.ShowAlertDialog(CadDrawingTools.CadSampleCommands.GetErrorPrefix2() + ex.Message);
                         }
                     }
                 }
@@ -205,7 +205,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
         }
         else
         {
-            Application.ShowAlertDialog(GetNoSelectionMessage());
+            Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71403));
         }
     }
 
@@ -216,12 +216,12 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void InvokeStepNine()
     {
-        RunHelperStepFive();
+        AddLayerAndCircle();
     }
 
     public static void InvokeStepTen()
     {
-        RunHelperStepSix();
+        PurgeLayerIfExists();
     }
 
     public static void InvokeStepEleven()
@@ -280,7 +280,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void InvokeStepThirteen()
     {
-        RunHelperStepSeven();
+        ShowCrossingWindowCount2();
     }
 
     public static void AddLinetypedCircle()
@@ -290,12 +290,12 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 LinetypeTable lt = (LinetypeTable)tr.GetObject(db.LinetypeTableId, OpenMode.ForRead);
-                string newLt = GetLinetypeName();
+                string newLt = CadDrawingTools.CadSampleCommands.GetLinetypeName();
                 // Loading a linetype name that is already in the table raises an error, so the
                 // file is read only when the name is missing.
                 if (!lt.Has(newLt))
                 {
-                    db.LoadLineTypeFile(newLt, DecodeUtf32Text());
+                    db.LoadLineTypeFile(newLt, AutoCadTools2.OptionsForm.DecodeUtf32Text());
                 }
                 BlockTable bt = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
                 BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -349,13 +349,13 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                     }
                 }
             }
-            Application.ShowAlertDialog(GetMergedCountText() + ssIds.Count);
+            Application.ShowAlertDialog(GetObjectCountMessage() + ssIds.Count);
         }
     }
 
     public static void InvokeStepFifteen()
     {
-        RunSelectionCountCommand();
+        CadUtilities.DrawingCommands.RunSelectionCountCommand();
     }
 
     public static string GetUnicodePromptText()
@@ -434,7 +434,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string newLayer = GetNewLayerName();
+                string newLayer = GetAbcText();
                 if (!lt.Has(newLayer))
                 {
                     LayerTableRecord ltr = new LayerTableRecord();
@@ -465,7 +465,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
 
     public static void InvokeStepSixteen()
     {
-        RunPointDemo();
+        AddSplineWithControlPoint();
     }
 
     public static void InvokeStepSeventeen()
@@ -480,7 +480,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                string newLayer = GetPurgeLayerName2();
+                string newLayer = GetAbcText2();
                 if (lt.Has(newLayer))
                 {
                     ObjectIdCollection ids = new ObjectIdCollection();
@@ -497,7 +497,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                         }
                         catch (System.Exception ex)
                         {
-                            Application.ShowAlertDialog(GetErrorPrefix3() + ex.Message);
+                            Application.ShowAlertDialog(CadDrawingTools.CadSampleCommands.GetErrorPrefix3() + ex.Message);
                         }
                     }
                 }
@@ -560,7 +560,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                 }
                 // Nothing is written here, so the transaction is disposed without a commit and
                 // simply ends.
-                Application.ShowAlertDialog(GetLayerListText()+layers);
+                Application.ShowAlertDialog(GetLayersInDrawingPrompt()+layers);
             }
         }
     }

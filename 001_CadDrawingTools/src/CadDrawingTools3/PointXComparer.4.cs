@@ -37,7 +37,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep01()
         {
-            RunSelectionSample();
+            ShowFilteredSelectionCount();
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace CadDrawingTools3
         /// </summary>
         public int Compare2(PointModels.ProjectedPoint a, PointModels.ProjectedPoint b)
         {
-            return CompareInternal2(a, b);
+            return Compare(a, b);
         }
 
         public static void AddAngularDimension2()
@@ -112,7 +112,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep02()
         {
-            RunDemoStep02Impl();
+            AddCircleOnNewLayer2();
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace CadDrawingTools3
                     Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = (Autodesk.AutoCAD.DatabaseServices.LayerTable)tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false);
                     // The layer is created on demand, so repeated runs reuse an existing layer
                     // instead of failing on a duplicate name.
-                    string layerName = GetNewLayerName();
+                    string layerName = GetAbcText();
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layer;
                     if (!layerTable.Has(layerName))
                     {
@@ -264,11 +264,11 @@ namespace CadDrawingTools3
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCrossingCountPrefix() + selection.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountPrefix() + selection.Count.ToString());
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetCrossingFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71404));
             }
         }
 
@@ -370,7 +370,7 @@ namespace CadDrawingTools3
                     frame.SetDatabaseDefaults();
                     // The frame text comes from GetFeatureControlText, so its content and
                     // formatting are defined there.
-                    frame.Text = GetFeatureControlText();
+                    frame.Text = GetFormatTemplate();
                     frame.Location = new Autodesk.AutoCAD.Geometry.Point3d(132.21, 155.102, 68.14);
                     modelSpace.AppendEntity(frame);
                     tr.AddNewlyCreatedDBObject(frame, true);
@@ -437,7 +437,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep03()
         {
-            RunRegionDemo();
+            AutoCadTools2.OptionsForm.RunRegionDemo();
         }
 
         /// <summary>
@@ -572,7 +572,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep04()
         {
-            RunDemoStep04Impl();
+            AddPolylineWithOffset();
         }
 
         public static void AddCircleWithLinetype2()
@@ -586,7 +586,7 @@ namespace CadDrawingTools3
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = (Autodesk.AutoCAD.DatabaseServices.LinetypeTable)tr.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false);
-                    string linetypeName = GetLinetypeName();
+                    string linetypeName = CadDrawingTools.CadSampleCommands.GetLinetypeName();
                     // The linetype is loaded from the file only if the drawing does not already
                     // define it, which avoids reloading a linetype that already exists.
                     if (!linetypeTable.Has(linetypeName))
@@ -614,7 +614,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep05()
         {
-            RunBlockRefDemo();
+            AddFeatureControlFrame();
         }
 
         public static void SetCurrentLinetypeByName()
@@ -625,7 +625,7 @@ namespace CadDrawingTools3
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = (Autodesk.AutoCAD.DatabaseServices.LinetypeTable)tr.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false);
                 // Same guarded assignment as SetCurrentLinetypeFromTable, but with the name taken
                 // from GetCurrentLinetypeName.
-                string linetypeName = GetCurrentLinetypeName();
+                string linetypeName = GetCenterName();
                 if (linetypeTable.Has(linetypeName))
                 {
                     db.Celtype = linetypeTable[linetypeName];
@@ -680,7 +680,7 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep06()
         {
-            RunDemoStep06Impl();
+            AddCircleWithLinetype2();
         }
 
         /// <summary>
@@ -732,17 +732,17 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep07()
         {
-            RunDemoStep07Impl();
+            SetCurrentLinetypeByName();
         }
 
         public static void RunDemoStep08()
         {
-            RunDemoStep08Impl();
+            ShowAllLayerNames();
         }
 
         public static void RunDemoStep09()
         {
-            RunDemoStep09Impl();
+            PurgeAndEraseLayer2();
         }
 
         public static void PurgeAndEraseLayer2()
@@ -758,7 +758,7 @@ namespace CadDrawingTools3
                     Autodesk.AutoCAD.DatabaseServices.LayerTable layerTable = (Autodesk.AutoCAD.DatabaseServices.LayerTable)tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead, false);
                     // Purge is attempted only for an existing layer name. Otherwise nothing
                     // happens and the transaction rolls back.
-                    string layerName = GetPurgeLayerName();
+                    string layerName = GetAbcText();
                     if (layerTable.Has(layerName))
                     {
                         Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection ids = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection();
@@ -779,7 +779,7 @@ namespace CadDrawingTools3
                             }
                             catch (System.Exception ex)
                             {
-                                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetUtf32Label() + ex.Message);
+                                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(CadDrawingTools4.CadEntityBuilder.GetUtf32Label() + ex.Message);
                             }
                         }
                     }
@@ -794,17 +794,17 @@ namespace CadDrawingTools3
 
         public static void RunDemoStep11()
         {
-            RunDemoStep11Impl();
+            SelectByFilterAndReport();
         }
 
         public static void RunDemoStep12()
         {
-            RunDemoStep12Impl();
+            AddCircleToModelSpace2();
         }
 
         public static void RunDemoStep13()
         {
-            RunDemoStep13Impl();
+            AddOrdinateDimensionToModelSpace();
         }
 
         public static void RunDemoStep14()
@@ -832,7 +832,7 @@ namespace CadDrawingTools3
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[123];
             values.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(232, GetUtf32TextName()), 186);
-            values.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(130, GetFilterValue()), 235);
+            values.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(130, GetTheWildcardText()), 235);
             // The filter is built from the TypedValue array exactly as populated. Entries that are
             // never set stay at their default value.
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
@@ -842,11 +842,11 @@ namespace CadDrawingTools3
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetFilterCountPrefix() + selection.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectedCountPrefix2() + selection.Count.ToString());
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetFilterFailedMessage());
+                Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71405));
             }
         }
     }

@@ -83,17 +83,17 @@ return Encoding.UTF8.GetString(buff);
 
 		public static void RunStepOne()
 		{
-			ExecuteStepOne();
+			AddOffsetCircle();
 		}
 
 		public static void RunStepTwo()
 		{
-			ExecuteStepTwo();
+			AddOrdinateDimension5();
 		}
 
 		public static void RunStepThree()
 		{
-			ExecuteStepThree();
+			ReportCrossingSelection();
 		}
 
 		public static void RunStepFour()
@@ -103,7 +103,7 @@ return Encoding.UTF8.GetString(buff);
 
 		public static void RunStepFive()
 		{
-			RunCircleCommand();
+			CadDrawingTools2.CadToolsForm.RunCircleCommand();
 		}
 
 		public static string GetSelectedCountText()
@@ -149,7 +149,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 
 		public static void RunStepEight()
 		{
-			ExecuteStepEight();
+			ShowLayerNamesAlert();
 		}
 
 		public static string GetUnicodeSelectionMessage()
@@ -165,7 +165,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff
 
 		public static void RunStepNine()
 		{
-			ListLayerNames();
+			CadUtilities.DrawingCommands.ListLayerNames();
 		}
 
 		public static void AddOrdinateDimensionToModelSpace()
@@ -217,13 +217,13 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff
 					ls = ls + FeatureFlags.FeatureGate.GetText(35108) + ltr.Name;
 				}
 
-				Application.ShowAlertDialog(GetLayerListHeader() + ls);
+				Application.ShowAlertDialog(GetLayersInDrawingPrompt() + ls);
 			}
 		}
 
 		public static void RunStepTen()
 		{
-			ExecuteStepTen();
+			PurgeLayerIfUnused();
 		}
 
 		public static string GetErrorHeaderText()
@@ -251,7 +251,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(84)).GetString(buff
 
 		public static void RunStepEleven()
 		{
-			ExecuteStepEleven();
+			SaveLayerStateIfMissing3();
 		}
 
 		public static string GetUnicodeLayerTypeText()
@@ -289,12 +289,12 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 
 		public static void RunStepThirteen()
 		{
-			ExecuteStepThirteen();
+			ShowLayerListAlert();
 		}
 
 		public static void RunStepFourteen()
 		{
-			ExecuteStepFourteen();
+			CountSelectedObjects2();
 		}
 
 		public static string GetUtf32TextName()
@@ -311,17 +311,17 @@ return Encoding.UTF32.GetString(buff);
 
 		public static void RunStepFifteen()
 		{
-			ExecuteStepFifteen();
+			AddSplineToModelSpace();
 		}
 
 		public static void RunStepSixteen()
 		{
-			RunExtentsDemoAlt();
+			SelectCrossingAndReport();
 		}
 
 		public static void RunStepSeventeen()
 		{
-			ExecuteStepSeventeen();
+			AddCircleToModelSpace();
 		}
 
 		public static void PurgeLayerIfUnused()
@@ -335,7 +335,7 @@ return Encoding.UTF32.GetString(buff);
 			using(var tr = db.TransactionManager.StartTransaction())
 			{
 				var lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-				var ltr = GetAlphabetLabel();
+				var ltr = GetAbcText();
 				if (lt.Has(ltr))
 				{
 					var losIds = new ObjectIdCollection();
@@ -383,7 +383,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 		public static void SaveLayerStateIfMissing3()
 		{
 			var lsm = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			var t = GetLayerStateName();
+			var t = CadDrawingTools4.CadEntityBuilder.GetLayerStateName();
 			// An existing state with this name is left untouched rather than overwritten.
 			if (!lsm.HasLayerState(t))
 			{
@@ -412,7 +412,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 					ls = ls + FeatureFlags.FeatureGate.GetText(35108) + ltr.Name;
 				}
 
-				Application.ShowAlertDialog(GetLayerListTitle() + ls);
+				Application.ShowAlertDialog(GetLayersInDrawingPrompt() + ls);
 			}
 		}
 
@@ -459,7 +459,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 
 		public static void RunStepTwentyOne()
 		{
-			ExecuteStepTwentyOne();
+			AddLineAngularDimension3();
 		}
 
 		public static string GetObjectCountMessage()
@@ -480,7 +480,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 
 		public static void RunStepNineteen()
 		{
-			RunSolidDemo();
+			SetCurrentLinetype();
 		}
 
 		public static void AddSplineToModelSpace()
@@ -541,7 +541,7 @@ return Encoding.UTF7.GetString(buff);
 
 		public static void RunStepTwentyTwo()
 		{
-			ExecuteStepTwentyTwo();
+			CountSelectedObjects3();
 		}
 	}
 }

@@ -81,7 +81,7 @@ namespace CadDrawingTools3
 
         public static void RunFirstPass()
         {
-            AddCircleOnNewLayer();
+            AddCircleOnNewLayer2();
         }
 
         public static void RunSecondPass()
@@ -91,7 +91,7 @@ namespace CadDrawingTools3
 
         public static void RunThirdPass()
         {
-            RunSubStep03();
+            AddSplineWithControlPoint();
         }
 
         public static void RunFourthPass()
@@ -101,7 +101,7 @@ namespace CadDrawingTools3
 
         public static void RunFifthPass()
         {
-            RunSubStep05();
+            RunEditorTask();
         }
 
         public static string GetPageLabelUtf32()
@@ -227,7 +227,7 @@ namespace CadDrawingTools3
 
         public static void RunSixthPass()
         {
-            RunSubStep06();
+            AddLineAngularDimension2();
         }
 
         public static string GetEncodedWordUtf7()
@@ -247,7 +247,7 @@ namespace CadDrawingTools3
 
         public static void RunSeventhPass()
         {
-            SaveDefaultLayerStateIfMissing();
+            SaveLayerStateIfMissing2();
         }
 
         public static string GetLabelTextTwo()
@@ -330,12 +330,12 @@ namespace CadDrawingTools3
 
         public static void RunEighthPass()
         {
-            RunSplineDemo();
+            AddSplineToModelSpace();
         }
 
         public static void RunNinthPass()
         {
-            RunSubStep09();
+            ReportCrossingSelectionTwo();
         }
 
         public int Compare(ComparedItem a, ComparedItem b)
@@ -446,10 +446,10 @@ namespace CadDrawingTools3
                 SelectionSet value = promptSelectionResult.Value;
                 // The count is appended straight after the prefix text, so the prefix has to
                 // supply its own trailing separator.
-                Application.ShowAlertDialog(GetSelectionCountPrefix() + value.Count.ToString());
+                Application.ShowAlertDialog(CadDrawingTools.CadSampleCommands.GetSelectionCountPrefix() + value.Count.ToString());
                 return;
             }
-            Application.ShowAlertDialog(GetErrorText());
+            Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71406));
         }
 
         public int CompareByX2(ComparedItem a, ComparedItem b)
@@ -527,7 +527,7 @@ namespace CadDrawingTools3
 
         public static void RunFourteenthPass()
         {
-            RunSubStep14();
+            RunEditorTask();
         }
 
         public static void AddCircleToModelSpace()
@@ -584,7 +584,7 @@ namespace CadDrawingTools3
 
         public static void RunFifteenthPass()
         {
-            RunLayerListCommand();
+            CadUtilities.DrawingCommands.RunLayerListCommand();
         }
 
         public static string GetObjectsSelectedUtf8()
@@ -624,12 +624,12 @@ namespace CadDrawingTools3
 
         public static void RunSixteenthPass()
         {
-            RunSubStep16();
+            EnsureLayerStateSaved();
         }
 
         public static void RunSeventeenthPass()
         {
-            RunSaveLayerStateCommand();
+            SaveLayerStateIfMissing3();
         }
 
         public static string GetCenterLabel2()
@@ -749,7 +749,7 @@ namespace CadDrawingTools3
 
         public static void RunNineteenthPass()
         {
-            RunLeaderLineDemo();
+            AddFeatureControlFrame4();
         }
 
         public static void AddLineAngularDimension3()
@@ -784,7 +784,7 @@ namespace CadDrawingTools3
 
         public static void RunTwentiethPass()
         {
-            RunSubStep20();
+            AddDisplacedCircle();
         }
 
         public static string GetFormatTemplate3()
@@ -872,12 +872,12 @@ namespace CadDrawingTools3
 
         public static void RunTwentyFirstPass()
         {
-            RunSubStep21();
+            ShowCrossingSelectionCount2();
         }
 
         public static void RunTwentySecondPass()
         {
-            RunSubStep22();
+            AddDashedCircle();
         }
 
         public static void SetCurrentLinetype()
@@ -946,7 +946,7 @@ namespace CadDrawingTools3
                 }
                 // The count is appended straight after the label text, with no separator added
                 // here.
-                Application.ShowAlertDialog(GetSelectionCountLabel() + objectIdCollection.Count.ToString());
+                Application.ShowAlertDialog(CadUtilities.DrawingCommands.GetSelectionCountLabel() + objectIdCollection.Count.ToString());
             }
         }
 

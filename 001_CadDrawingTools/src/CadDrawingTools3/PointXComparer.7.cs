@@ -51,12 +51,12 @@ namespace CadDrawingTools3
 
         public static void ReloadLayers()
         {
-            ReloadLayersCore();
+            PurgeLayerIfUnused2();
         }
 
         public static void RunBatchUpdate()
         {
-            RunBatchUpdateCore();
+            ShowLayerNames2();
         }
 
         public static void RunOrdinateRoute()
@@ -146,7 +146,7 @@ namespace CadDrawingTools3
 
         public static void RunSelectionReport()
         {
-            RunSelectionReportCore();
+            ShowWindowSelectionCount();
         }
 
         public static string GetAbcText2()
@@ -161,7 +161,7 @@ namespace CadDrawingTools3
 
         public static void RunCountTask()
         {
-            RunCountTaskCore();
+            ShowSelectionCount();
         }
 
         public static void ReportCrossingSelection()
@@ -182,7 +182,7 @@ namespace CadDrawingTools3
                 SelectionSet ss = psr.Value;
                 // The count is appended directly after the message text, so that text has to
                 // supply its own separator.
-                Application.ShowAlertDialog(GetObjectSelectedMessageUtf32() + ss.Count.ToString());
+                Application.ShowAlertDialog(GetSelectedObjectsMessage() + ss.Count.ToString());
             }
             else
             {
@@ -337,12 +337,12 @@ namespace CadDrawingTools3
 
         public static void RunDimensionSync()
         {
-            RunDimensionSyncCore();
+            AddOrdinateDimension();
         }
 
         public static void RunDimensionCheck()
         {
-            RunDimensionCheckCore();
+            AddOrdinateDimension2();
         }
 
         /// <summary>
@@ -389,17 +389,17 @@ namespace CadDrawingTools3
 
         public static void RunSyncLayers()
         {
-            RunAttributeDemo();
+            SaveLayerStateIfMissing2();
         }
 
         public static void RunTypeRefresh()
         {
-            RunTypeRefreshCore();
+            AddAngularDimension();
         }
 
         public static void RunStateUpdate()
         {
-            RunHelixDemo();
+            SaveLayerStateIfMissing2();
         }
 
         public static string GetStarTextLabel()
@@ -419,12 +419,12 @@ namespace CadDrawingTools3
 
         public static void RunLayerCheck()
         {
-            RunLayerCheckCore();
+            SaveNamedLayerState();
         }
 
         public static void RunEditorTask()
         {
-            RunEditorTaskCore();
+            SelectEntitiesByFilter();
         }
 
         public static string GetFormatTemplateTwo()
@@ -455,7 +455,7 @@ namespace CadDrawingTools3
 
         public static void RunPlotSetup()
         {
-            RunPlotSetupCore();
+            ShowSelectionCount();
         }
 
         public static void RunSelectionRefresh()
@@ -465,12 +465,12 @@ namespace CadDrawingTools3
 
         public static void RunAttributeSync()
         {
-            RunAttributeSyncCore();
+            ShowCrossingWindowCount();
         }
 
         public static void RunGroupCheck()
         {
-            RunGroupCheckCore();
+            ShowFilteredSelectionCount();
         }
 
         public static void RunBlockUpdate()

@@ -20,12 +20,12 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunPrimaryTask()
         {
-            ShowCrossingSelectionCount3();
+            ShowCrossingSelectionCount2();
         }
 
         public static void RunSecondaryTask()
         {
-            JtFqYnKl39W();
+            CreateCircleOnNewLayer();
         }
 
         public static string GetStarPrefix()
@@ -45,7 +45,7 @@ namespace CadDrawingTools3
         public static void EnsureLayerStateSaved()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string stateName = P7YqYBHnk6j();
+            string stateName = CadDrawingTools4.CadEntityBuilder.GetLayerStateName();
             if (!layerStateManager.HasLayerState(stateName))
             {
                 // The mask records only color and linetype per layer; other layer properties are
@@ -66,7 +66,7 @@ namespace CadDrawingTools3
 
         public static void RunSelectionTask()
         {
-            BAEqsz5Zsho();
+            ReportCrossingSelection();
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace CadDrawingTools3
 
         public static void RunDimensionTask()
         {
-            AddUnitCircleWithLinetype();
+            AddCircleWithLinetype2();
         }
 
         /// <summary>
@@ -169,7 +169,7 @@ namespace CadDrawingTools3
 
         public static void RunTextTask()
         {
-            BKCqS2PU1Qv();
+            DrawOffsetPolyline();
         }
 
         public static string GetSelectedObjectsLabel()
@@ -218,7 +218,7 @@ namespace CadDrawingTools3
             }
             else
             {
-                Application.ShowAlertDialog(kZdqTSypRGl());
+                Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71407));
             }
         }
 
@@ -241,7 +241,7 @@ namespace CadDrawingTools3
                 // in the table would fail when the circle's Linetype is set below.
                 if (!linetypeTable.Has(text))
                 {
-                    database.LoadLineTypeFile(text, P1BqknajqE9());
+                    database.LoadLineTypeFile(text, GetLinetypeFileName());
                 }
                 BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                 BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
@@ -298,8 +298,8 @@ namespace CadDrawingTools3
         /// </summary>
         public int Compare6(ComparedItem first, ComparedItem second)
         {
-            Point2d point2d = first.EXTsra34cIC();
-            return (int)Math.Round(point2d.X - second.EXTsra34cIC().X);
+            Point2d point2d = first.GetProjectedPoint();
+            return (int)Math.Round(point2d.X - second.GetProjectedPoint().X);
         }
 
         public static void RunRulerTask()
@@ -351,7 +351,7 @@ namespace CadDrawingTools3
 
         public static void RunNestedTask()
         {
-            woTqkGZbqDf();
+            DrawDisplacedCircle();
         }
 
         /// <summary>
@@ -429,8 +429,8 @@ namespace CadDrawingTools3
         {
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
             TypedValue[] array = new TypedValue[149];
-            array[189] = new TypedValue(26, tfEqrY0lmhs());
-            array[165] = new TypedValue(39, f2QqTayb4NH());
+            array[189] = new TypedValue(26, GetStarTextLabel());
+            array[165] = new TypedValue(39, GetTheWildcardText());
             SelectionFilter filter = new SelectionFilter(array);
             PromptSelectionResult selection = editor.GetSelection(filter);
             if (selection.Status == PromptStatus.OK)
@@ -440,7 +440,7 @@ namespace CadDrawingTools3
             }
             else
             {
-                Application.ShowAlertDialog(GetSelectedCountMessage2());
+                Application.ShowAlertDialog(CadDrawingTools.CadSampleCommands.GetSelectedCountMessage2());
             }
         }
 
@@ -450,7 +450,7 @@ namespace CadDrawingTools3
         /// </summary>
         public int CompareEntities(ComparedItem first, ComparedItem second)
         {
-            return C8PqrSAY3ud(first, second);
+            return Compare(first, second);
         }
     }
 }

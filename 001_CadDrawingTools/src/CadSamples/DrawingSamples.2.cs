@@ -36,22 +36,22 @@ namespace CadSamples
 
         public static void RunStepOne()
         {
-            ExecuteStepOne();
+            AddTextAndPoints();
         }
 
         public static void RunStepTwo()
         {
-            ExecuteStepTwo();
+            AddLine();
         }
 
         public static void RunStepThree()
         {
-            ExecuteStepThree();
+            ShowLayerStateNames();
         }
 
         public static void RunStepFour()
         {
-            ExecuteStepFour();
+            CountSelectedObjects();
         }
 
         public static string ReadUtf8Text()
@@ -62,7 +62,7 @@ namespace CadSamples
 
         public static void RunStepFive()
         {
-            ExecuteStepFive();
+            AddFeatureFrame();
         }
 
         public static string ReadEncodedName()
@@ -116,8 +116,8 @@ namespace CadSamples
                     acTr.Commit();
                 }
             }
-            string gdLangFolder = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(GetSourceFolderVariable()) as string;
-            string acLayouDesOrg = gdLangFolder + GetLayoutFileSuffix();
+            string gdLangFolder = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(ReadEncodedLabel()) as string;
+            string acLayouDesOrg = gdLangFolder + ReadEncodedPath();
             DocumentCollection acDocMgr = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
             // A new document is created from the template path built above. It is not yet active,
             // so its database is reached through the document object and not through
@@ -148,12 +148,12 @@ namespace CadSamples
 
         public static void RunStepSix()
         {
-            ExecuteStepSix();
+            SelectCrossingAndReport();
         }
 
         public static void RunStepSeven()
         {
-            ExecuteStepSeven();
+            AddOriginFeatureFrame();
         }
 
         public static void DrawArcLineHatch()
@@ -183,7 +183,7 @@ namespace CadSamples
                 btr.AppendEntity(acHatch);
                 tr.AddNewlyCreatedDBObject(acHatch, true);
                 acHatch.SetDatabaseDefaults();
-                acHatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName());
+                acHatch.SetHatchPattern(HatchPatternType.PreDefined, CadUtilities.DrawingCommands.GetHatchPatternName());
                 acHatch.Associative = true;
                 acHatch.AppendLoop(HatchLoopTypes.Outermost, acObjIdColl);
                 Circle acCir = new Circle();
@@ -211,7 +211,7 @@ namespace CadSamples
             {
                 BlockTable bt = tr.GetObject(dwgDb.BlockTableId, OpenMode.ForWrite) as BlockTable;
                 BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                string[] labels = {GetFirstLabelText(), GetSecondLabelText(), GetThirdLabelText()};
+                string[] labels = {FeatureFlags.FeatureGate.GetString(71201), FeatureFlags.FeatureGate.GetString(71202), FeatureFlags.FeatureGate.GetString(71203)};
                 // Each value is cast to TextHorizontalMode and picked by iCircuitId, so this array
                 // must be at least as long as labels.
                 int[] alignModes = {220, 203, 12};
@@ -249,7 +249,7 @@ namespace CadSamples
                 }
                 // The system variable is set inside the transaction but does not depend on it; it
                 // stays set even if the commit fails.
-                Application.SetSystemVariable(GetSystemVariableName(), 153);
+                Application.SetSystemVariable(FeatureFlags.FeatureGate.GetString(71204), 153);
                 tr.Commit();
             }
         }
@@ -266,7 +266,7 @@ namespace CadSamples
 
         public static void RunStepNine()
         {
-            ExecuteStepNine();
+            AddOrdinateDimension();
         }
 
         public static string ReadEncodedPath()
@@ -283,7 +283,7 @@ namespace CadSamples
 
         public static string FetchLabelTen()
         {
-            return GetLabelTenText();
+            return FeatureFlags.FeatureGate.GetString(71205);
         }
 
         public static void EnsureLayerWithLinetype()
@@ -309,10 +309,10 @@ namespace CadSamples
                 LinetypeTable linetypeTable = tr.GetObject(dwgDb.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
                 // The check and the lookup use names from two different methods. The indexer needs
                 // GetAssignedLinetypeName to exist in the table, or it throws.
-                if (linetypeTable.Has(GetCheckedLinetypeName()))
+                if (linetypeTable.Has(GetUtf8CenterText()))
                 {
                     ltr.UpgradeOpen();
-                    ltr.LinetypeObjectId = linetypeTable[GetAssignedLinetypeName()];
+                    ltr.LinetypeObjectId = linetypeTable[GetEncodedCenterText()];
                 }
                 tr.Commit();
             }
@@ -328,7 +328,7 @@ namespace CadSamples
 
         public static void RunStepTen()
         {
-            ExecuteStepTen();
+            AddExplodedPolyline();
         }
 
         public static string ReadUtf32Marker()
@@ -352,12 +352,12 @@ namespace CadSamples
 
         public static string FetchLabelEleven()
         {
-            return GetLabelElevenText();
+            return FeatureFlags.FeatureGate.GetString(71206);
         }
 
         public static void RunStepEleven()
         {
-            ExecuteStepEleven();
+            CopyCirclesToNewDrawing();
         }
 
     }

@@ -14,7 +14,7 @@ if (FeatureFlags.FeatureGate.TyKVU0Dokl2(25816))
 Autodesk.AutoCAD.DatabaseServices.Database db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database; using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
 {
 Autodesk.AutoCAD.DatabaseServices.LayerTable lt = tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-string layerName = Lu1B6aL6jTj();
+string layerName = GetAbcText();
 Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr;
 if (!lt.Has(layerName))
 {
@@ -32,16 +32,16 @@ ltr = tr.GetObject(lt[layerName], Autodesk.AutoCAD.DatabaseServices.OpenMode.For
 Autodesk.AutoCAD.DatabaseServices.LinetypeTable lineTypeTable = (Autodesk.AutoCAD.DatabaseServices.LinetypeTable)tr.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
 // If the linetype is not loaded in this drawing, the layer keeps its current linetype and the
 // transaction still commits.
-if (lineTypeTable.Has(XYIBHFY2RXH()))
+if (lineTypeTable.Has(GetUtf8CenterText()))
 {
-ltr.UpgradeOpen(); ltr.LinetypeObjectId = lineTypeTable[XDRBKKpynMH()];
+ltr.UpgradeOpen(); ltr.LinetypeObjectId = lineTypeTable[GetUtf7CenterText()];
 }
 tr.Commit(); }
  }
          }
 public static void RunLayerSetup()
 {
-SyPBjsgeNaD();}
+EnsureLayerWithLinetype();}
 public static void DrawHatchedArcLineSet()
 {
 if (FeatureFlags.FeatureGate.TyKVU0Dokl2(25820))
@@ -83,7 +83,7 @@ tr.Commit(); }
          }
 public static void RunArcLineSet()
          {
-ARZBOJibsH7();}
+DrawArcLineHatch();}
 public static string GetUtf32Text()
 {byte[] bytes = null;if (FeatureFlags.FeatureGate.TyKVU0Dokl2(25824)) { }
 else
@@ -105,7 +105,7 @@ public static string GetUtf7CultureTag()
  }
 public static void RunDeferredFormat()
          {
-qipBWZPB8dZ();}
+CreateLayerWithLinetype();}
 public static void CreateLayerAndCircle()
          {
 // This drawing runs only when the feature check fails, the reverse of the check in the layer and
@@ -116,7 +116,7 @@ else
 Autodesk.AutoCAD.DatabaseServices.Database db = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database; using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.StartTransaction())
 {
 Autodesk.AutoCAD.DatabaseServices.LayerTable lt = tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-string layerName = z7eBKNMIq0Y();
+string layerName = GetAbcText();
 // The layer is created within the same transaction before the circle refers to it, so assigning
 // the layer by name below finds it whether it is new or already there.
 if (!lt.Has(layerName))
@@ -160,16 +160,16 @@ bytes[13] = 0;bytes[14] = 87;bytes[15] = 0;bytes[16] = 111;bytes[17] = 0;bytes[1
  }
 public static void RunGreetingSample()
 {
-SHaBbrKLxem();}
+AddTextAndPoints2();}
 public static void RunSecondaryTask()
 {
-PAEBOglHR32();}
+DrawHatchedArcLineSet();}
 public static void RunPrimaryTask()
-{oP5B6I13TRb();}
+{CreateLayerAndCircle();}
 public static void RunAuxiliaryTask()
-{PwPBaoGf9AL();}
+{CreateOrdinateDimension();}
 public static void RunNestedTask()
-{mW6BA250jXb();}
+{ShowLayerStateNames2();}
 public static string GetUtf7SecondaryTag()
 {byte[] bytes = new byte[5];bytes[0] = 122;bytes[1] = 104;bytes[2] = 45;bytes[3] = 77;bytes[4] = 79;return System.Text.Encoding.UTF7.GetString(bytes);
  }
@@ -181,13 +181,13 @@ public static string GetUtf7CenterText()
  }
 public static void RunInnerTask()
          {
-nNEBbRas73R();}
+CreateFeatureFrameText();}
 public static void RunCountedTask()
          {
-ThHB0bMjKHC();}
+CountSelectedObjects();}
 public static string GetForwardedText()
          {
-return dS2Bwk6pR6b();}
+return FeatureFlags.FeatureGate.GetString(71207);}
 public static string GetEncodedSgTag()
 {byte[] bytes = new byte[5];bytes[0] = 122;bytes[1] = 104;bytes[2] = 45;bytes[3] = 83;bytes[4] = 71;return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(0)).GetString(bytes);
  }
@@ -222,7 +222,7 @@ public static void RunTextSample()
 RunStepThree();}
 public static void RunOrdinateSample()
          {
-oU0BJnTfmh2();}
+CreateOrdinateDimension();}
 /// <summary>
 /// As with the greeting text, these 8 bytes are read with the encoding from the lookup for code 84,
 /// which gives 4 characters at two bytes each.
@@ -249,13 +249,13 @@ foreach (Autodesk.AutoCAD.DatabaseServices.DBDictionaryEntry entry in dict)
 // time, in dictionary order.
 msg = msg + FeatureFlags.FeatureGate.awcVUJRWe60(35108) + entry.Key;
 }
-Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(vJNBaGjHtqb() + msg);
+Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetLayerStateMessage() + msg);
  }
 }
          }
 public static void RunLayerStateNames()
          {
-WXLBJTdRGte();}
+ShowLayerStateNames2();}
 public static string GetUtf7HkTag()
 {byte[] bytes = new byte[5];bytes[0] = 122;bytes[1] = 104;bytes[2] = 45;bytes[3] = 72;bytes[4] = 75;return System.Text.Encoding.UTF7.GetString(bytes);
  }
@@ -268,7 +268,7 @@ public static string GetUtf8HkTag()
  }
 public static void RunLayerStateSample()
          {
-XfVBJrYSL0t();}
+ShowLayerStateNames();}
 /// <summary>
 /// This only calls the other nested task method, so both commands run the same code.
 /// </summary>
@@ -277,7 +277,7 @@ public static void RunNestedTaskAlt()
 RunNestedTask();}
 public static bool IsFeatureEnabled()
          {
-return tUNBK2sqZLj();}
+return IsReady();}
 public static string GetAbcWideText()
 {byte[] bytes = new byte[6];bytes[0] = 65;bytes[1] = 0;bytes[2] = 66;bytes[3] = 0;bytes[4] = 67;bytes[5] = 0;return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.awcVUJRWe60(84)).GetString(bytes);
  }
@@ -295,7 +295,7 @@ Autodesk.AutoCAD.DatabaseServices.FeatureControlFrame fcf = new Autodesk.AutoCAD
 fcf.SetDatabaseDefaults();
 // The frame text comes from a helper and is set after the defaults, so the defaults do not replace
 // it.
-fcf.Text = v0ABtwb0VDC();
+fcf.Text = FeatureFlags.FeatureGate.GetString(71210);
 fcf.Location = new Autodesk.AutoCAD.Geometry.Point3d(62.9D, 158.247D, 57.254D);
 btr.AppendEntity(fcf); tr.AddNewlyCreatedDBObject(fcf, addToOwnerModified: true);
 tr.Commit(); }
@@ -303,19 +303,19 @@ tr.Commit(); }
 }
 public static void RunFeatureFrameSample()
          {
-erQBOkyWB7H();}
+CreateFeatureFrameAlt();}
 public static void RunTextStyleSample()
          {
-BBrBjDFlMGM();}
+AddTextAndPoints();}
 public static void RunSymbolSample()
 {
-Mq9Bt9LMjV4();}
+AddFeatureFrame();}
 public static void RunLeaderSample()
 {
-XT4Bt3urVRC();}
+AddOriginFeatureFrame();}
 public static void RunTableSample()
          {
-pvaBjTApU2O();}
+DrawArcLineHatch();}
 public static void CreateFeatureFrameAlt()
          {
 if (FeatureFlags.FeatureGate.TyKVU0Dokl2(25852)) { }
@@ -327,7 +327,7 @@ Autodesk.AutoCAD.DatabaseServices.BlockTable bt = tr.GetObject(db.BlockTableId, 
 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = tr.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 Autodesk.AutoCAD.DatabaseServices.FeatureControlFrame fcf = new Autodesk.AutoCAD.DatabaseServices.FeatureControlFrame();
 fcf.SetDatabaseDefaults();
-fcf.Text = fNiBaL8pcfE();
+fcf.Text = FeatureFlags.FeatureGate.GetString(71211);
 fcf.Location = new Autodesk.AutoCAD.Geometry.Point3d(148.206, 1.5D, 151.171D);
 btr.AppendEntity(fcf); tr.AddNewlyCreatedDBObject(fcf, addToOwnerModified: true); tr.Commit();
  }
@@ -335,13 +335,13 @@ btr.AppendEntity(fcf); tr.AddNewlyCreatedDBObject(fcf, addToOwnerModified: true)
          }
 public static void RunBlockSample()
          {
-W2JBj9FcJoO();}
+CopyCirclesToNewDrawing();}
 public static void RunViewportSample()
          {
-TOiBJU7qCFP();}
+SelectCrossingAndReport();}
 public static void RunSolidSample()
          {
-h3pBWH09WW7();}
+DrawHatchedArcLineSet();}
 public static string GetUtf8SgTag()
 {byte[] bytes = new byte[5];bytes[0] = 122;bytes[1] = 104;bytes[2] = 45;bytes[3] = 83;bytes[4] = 71;return System.Text.Encoding.UTF8.GetString(bytes);
  }
@@ -358,7 +358,7 @@ bytes[14] = 99;bytes[15] = 116;bytes[16] = 115;bytes[17] = 32;bytes[18] = 115;by
  }
 public static void RunMoveSample()
          {
-cymBaV1WDKC();}
+CreateLayerAndCircle();}
 /// <summary>
 /// This alternate command calls the move sample and adds no work of its own.
 /// </summary>
@@ -367,18 +367,18 @@ public static void RunMoveSampleAlt()
 RunMoveSample();}
 public static void RunCopySample()
          {
-qoHBbzJ5jaf();}
+CopyCirclesToNewDrawing();}
 public static void RunRotateSample()
          {
-oE1BWiTIpU0();}
+AddLine();}
 public static void RunScaleSample()
          {
-MdjBA0Hd0Jk();}
+AddExplodedPolyline();}
 public static void RunMirrorSample()
          {
-QTwBOd7oltr();}
+CreateFeatureFrameText();}
 public static void RunOffsetSample()
          {
-gWpBazrnbpp();}
+CreateLayerWithLinetype();}
 }
 }

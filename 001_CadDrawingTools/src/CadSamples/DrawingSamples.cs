@@ -30,9 +30,9 @@ namespace CadSamples
                 BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 string[] texts = new string[]
                 {
-                    pOaBwJRNNa5(),
-                    P9TB0Mgnpj3(),
-                    fXwBKBgO74D()
+                    FeatureFlags.FeatureGate.GetString(71201),
+                    FeatureFlags.FeatureGate.GetString(71202),
+                    FeatureFlags.FeatureGate.GetString(71203)
                 };
                 int[] modes = new int[3]
                 {
@@ -78,7 +78,7 @@ namespace CadSamples
                 }
                 
                 // The system variable is set before Commit, while the transaction is still open.
-                Application.SetSystemVariable(hATBJbFR6DL(), 234);
+                Application.SetSystemVariable(FeatureFlags.FeatureGate.GetString(71204), 234);
                 tr.Commit();
             }
         }
@@ -90,7 +90,7 @@ namespace CadSamples
         
         public static void RunTextCommand()
         {
-            zNrBW0JVtij();
+            AddTextAndPoints();
         }
 
         public static void AddLine()
@@ -323,12 +323,12 @@ namespace CadSamples
         
         public static void RunPolylineCommand()
         {
-            wXUB6U3eQTF();
+            AddExplodedPolyline();
         }
 
         public static void InvokeComPrompt()
         {
-            ComBJJqP6qZ();
+            CountSelectedObjects();
         }
 
         /// <summary>
@@ -361,12 +361,12 @@ namespace CadSamples
         
         public static void RunLayerStateCommand()
         {
-            LUVBAQ4XERu();
+            ShowLayerStateNames();
         }
         
         public static void RunDimensionalCommand()
         {
-            D5fBKbZiFaU();
+            AddOrdinateDimension();
         }
         
         public static string GetAbcText()
@@ -382,7 +382,7 @@ namespace CadSamples
 
         public static void RunBlockCommand()
         {
-            BNQBaeMLexC();
+            CopyCirclesToNewDrawing();
         }
         
         public static string GetAbcEncodedText()
@@ -398,12 +398,12 @@ namespace CadSamples
 
         public static void RunMultiLineCommand()
         {
-            UQQBtkNyq1y();
+            AddLine();
         }
 
         public static void RunLeaderCommand()
         {
-            NrqB0Ks6Rt9();
+            AddOriginFeatureFrame();
         }
         
         public static string GetUtf7Code()
@@ -455,21 +455,18 @@ namespace CadSamples
         
         public static void RunExplodeCommand()
         {
-            O9vBKCeyHbM();
+            AddExplodedPolyline();
         }
         
         public static string GetAssemblyFolder()
         {
             string location = System.Reflection.Assembly.GetExecutingAssembly().Location;
-            // The second argument of Substring is a length, not an end index, so the slice starts
-            // at index 7 and takes LastIndexOf characters; Substring throws if 7 plus that length
-            // passes the end of the string.
-            return location.Substring(7, location.LastIndexOf(qE5BAiNArnl()));
+            return location.Substring(0, location.LastIndexOf(HostUtilities.StringConst.PathSeparator));
         }
 
         public static void RunPathCommand()
         {
-            tFeB8pSTwkg();
+            CopyCirclesToNewDrawing();
         }
 
         /// <summary>
@@ -508,7 +505,7 @@ namespace CadSamples
             
             // The count is shown even when both prompts were cancelled, in which case it is 0.
             Application.ShowAlertDialog(
-                dLiBtnaJWtG() + ids.Count.ToString());
+                GetUtf7Message() + ids.Count.ToString());
         }
 
         public static void AddFeatureFrame()
@@ -522,7 +519,7 @@ namespace CadSamples
                 BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 FeatureControlFrame frame = new FeatureControlFrame();
                 frame.SetDatabaseDefaults();
-                frame.Text = kmrBHMgU5Bx();
+                frame.Text = FeatureFlags.FeatureGate.GetString(71212);
                 frame.Location = new Point3d(152.215, 211.38, 96.199);
                 modelSpace.AppendEntity(frame);
                 tr.AddNewlyCreatedDBObject(frame, true);
@@ -545,7 +542,7 @@ namespace CadSamples
 
         public static void RunPointCommand()
         {
-            NbHBaR7a4oE();
+            AddTextAndPoints2();
         }
 
         public static void RunAddTextCommand()
@@ -573,7 +570,7 @@ namespace CadSamples
             else
             {
                 Application.ShowAlertDialog(
-                    HWEBWe6He1R());
+                    FeatureFlags.FeatureGate.GetString(71214));
             }
         }
 
@@ -639,7 +636,7 @@ namespace CadSamples
                 BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 FeatureControlFrame frame = new FeatureControlFrame();
                 frame.SetDatabaseDefaults();
-                frame.Text = xRFBbBoH4mt();
+                frame.Text = FeatureFlags.FeatureGate.GetString(71213);
                 // Unlike AddFeatureFrame, this frame goes at a fixed point with Z of zero.
                 frame.Location = new Point3d(5.0d, 5.0d, 0.0d);
                 modelSpace.AppendEntity(frame);
@@ -669,7 +666,7 @@ namespace CadSamples
 
         public static void RunOrdinateCommand()
         {
-            ohtBOTCc1Ec();
+            AddOrdinateDimension();
         }
 
         public static string GetEncodedCulture()
@@ -687,7 +684,7 @@ namespace CadSamples
         
         public static bool IsReady()
         {
-            return OCKB6WeYQIv();
+            return HostUtilities.AppEnvironment.IsSupportedCulture();
         }
         
         public static void AddOrdinateDimension()
@@ -731,7 +728,7 @@ namespace CadSamples
 
         public static void RunExplodeVerify()
         {
-            jhUBQGl45bl();
+            AddExplodedPolyline();
         }
         
         /// <summary>
