@@ -11,6 +11,8 @@ using Xunit;
 
 namespace Security.Tests
 {
+    using DrawingCommands = CadUtilities.DrawingCommands;
+
     /// <summary>
     /// 001's table exporter (CadExcelExport.CadExcelExporter) and the grid classes it joins, on a
     /// ruled table of three rows and two columns: lines at x = 0, 10, 20 and y = 0, 10, 20, 30.

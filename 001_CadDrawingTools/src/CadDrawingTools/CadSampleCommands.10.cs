@@ -17,7 +17,6 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace CadDrawingTools
 {
-	[global::System.ComponentModel.LicenseProviderAttribute(typeof(global::Licensing.ResourceLicenseProvider))]
 	public partial class CadSampleCommands : IComparable<CadSampleCommands>
 	{
 		/// <summary>
@@ -90,61 +89,17 @@ namespace CadDrawingTools
 
 		public static void RunPurgeStep2()
 		{
-			CadSampleCommands.UfHqW7qn3NM();
+			CadSampleCommands.PurgeNamedLayer3();
 		}
 
 		public static void RunDrawStep()
 		{
-			CadSampleCommands.pWpqJMHPxE0();
+			CadSampleCommands.CopyCirclesAndSaveNewDocument();
 		}
 
 		public static void RunSelectStep()
 		{
 			CadSampleCommands.RunCircleSample();
-		}
-
-		/// <summary>
-		/// Erases the layer named by GetAbcTextUtf7, but only if Database.Purge leaves its id in
-		/// the collection.
-		/// </summary>
-		public static void PurgeNamedLayer()
-		{
-			bool flag = FeatureFlags.FeatureGate.TyKVU0Dokl2(20992);
-			if (!flag)
-			{
-				Database database = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Database;
-				using (Transaction transaction = database.TransactionManager.StartTransaction())
-				{
-					LayerTable layerTable = transaction.GetObject(database.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTable;
-					string name = CadSampleCommands.GetAbcTextUtf7();
-					bool flag2 = layerTable.Has(name);
-					if (flag2)
-					{
-						ObjectIdCollection objectIdCollection = new ObjectIdCollection();
-						objectIdCollection.Add(layerTable[name]);
-						// Purge removes from the collection every id that is still referenced,
-						// such as a layer in use. The ids that remain are the ones that can be
-						// erased.
-						database.Purge(objectIdCollection);
-						bool flag3 = objectIdCollection.Count > 242;
-						if (flag3)
-						{
-							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[76], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as LayerTableRecord;
-							// If Erase throws, the error is shown in an alert. Commit is then
-							// skipped, so disposing the transaction rolls the erase back.
-							try
-							{
-								layerTableRecord.Erase(true);
-								transaction.Commit();
-							}
-							catch (global::System.Exception ex)
-							{
-								Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(CadSampleCommands.GetErrorLineText() + ex.Message);
-							}
-						}
-					}
-				}
-			}
 		}
 
 		/// <summary>
@@ -170,7 +125,7 @@ namespace CadDrawingTools
 
 		public static void RunCountStep()
 		{
-			CadSampleCommands.RunStepNineteen();
+			CadSampleCommands.CountEntitiesInWindow();
 		}
 
 		public static string DecodeStringTwo()
@@ -205,7 +160,7 @@ namespace CadDrawingTools
 
 		public static void RunMirrorStep()
 		{
-			CadSampleCommands.IuiqJdCKLhD();
+			CadSampleCommands.DrawMirroredPolylines();
 		}
 
 		public static void RunCloneStep()
@@ -241,7 +196,7 @@ namespace CadDrawingTools
 
 		public static void RunCreateStep()
 		{
-			CadSampleCommands.VHvq0ox51SD();
+			CadSampleCommands.CopyCirclesToNewDocument2();
 		}
 
 		public static string DecodeStringFour()
@@ -348,7 +303,7 @@ namespace CadDrawingTools
 
 		public static void RunStateStep()
 		{
-			CadSampleCommands.RunStepSeven2();
+			CadSampleCommands.DeleteLayerStateIfExists();
 		}
 
 		/// <summary>
@@ -431,7 +386,7 @@ namespace CadDrawingTools
 
 		public static void RunErrorStep2()
 		{
-			CadSampleCommands.RunStepTwentyThree();
+			CadSampleCommands.PurgeLayerByName();
 		}
 
 		public static void RunPromptStep()
@@ -484,7 +439,7 @@ namespace CadDrawingTools
 					foreach (ObjectId id in layerTable)
 					{
 						LayerTableRecord layerTableRecord = transaction.GetObject(id, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTableRecord;
-						bool flag2 = layerTableRecord.Name.StartsWith(CadSampleCommands.GetUtf7Text(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != database.Clayer;
+						bool flag2 = layerTableRecord.Name.StartsWith(CadSampleCommands.GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != database.Clayer;
 						if (flag2)
 						{
 							layerTableRecord.UpgradeOpen();
@@ -543,7 +498,7 @@ namespace CadDrawingTools
 
 		public static void RunPolylineStep()
 		{
-			CadSampleCommands.Yfvqec57UNR();
+			CadSampleCommands.DrawClosedPolyline();
 		}
 
 		public static string DecodeStringEight()
@@ -570,11 +525,6 @@ namespace CadDrawingTools
 				};
 			}
 			return Encoding.UTF8.GetString(bytes);
-		}
-
-		public static void RunRelayStep()
-		{
-			CadSampleCommands.xn2qeIlMMvx();
 		}
 
 		public static void RunRelayTwoStep()
@@ -624,7 +574,7 @@ namespace CadDrawingTools
 				}
 				// The template path is a system variable's string value followed by a fixed file
 				// part from GetTemplatePath2.
-				string text = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(CadSampleCommands.GetUtf7Header()) as string;
+				string text = Autodesk.AutoCAD.ApplicationServices.Application.GetSystemVariable(CadSampleCommands.GetLocalRootPrefixLabel()) as string;
 				string name = text + CadSampleCommands.GetTemplatePath2();
 				DocumentCollection documents = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager;
 				// documents.Add opens the new drawing but does not make it active. Its database is

@@ -93,7 +93,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep2()
   {
-    RunLeaderSample();
+    AddMTextWithLeader();
   }
 
   public static void RunSampleStep3()
@@ -178,7 +178,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep5()
   {
-    RunCleanup();
+    SaveLayerStateIfMissing7();
   }
 
   /// <summary>
@@ -552,7 +552,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep9()
   {
-    AddCircleWithLinetype();
+    CreateLinetypeAndCircle();
   }
 
   public static void RunSampleStep10()
@@ -641,7 +641,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep11()
   {
-    RunArcHatchDemo();
+    DrawArcHatchAndCircle();
   }
 
   public static string GetCenterTag()
@@ -756,42 +756,42 @@ public partial class DrawingCommands
         double inBulgeOut1 = 173.148;
         double inBulgeOut2 = 163.151;
         double inBulgeOut3 = 145.115;
-        polyline2.AddVertexAt(136, point2d2, inBulgeOut1, inBulgeOut2, inBulgeOut3);
+        polyline2.AddVertexAt(0, point2d2, inBulgeOut1, inBulgeOut2, inBulgeOut3);
         Polyline polyline3 = polyline1;
         point2d1 = new Point2d(170.12, 169.5);
         Point2d point2d3 = point2d1;
         double inBulgeOut4 = 197.252;
         double inBulgeOut5 = 24.99;
         double inBulgeOut6 = 40.158;
-        polyline3.AddVertexAt(172, point2d3, inBulgeOut4, inBulgeOut5, inBulgeOut6);
+        polyline3.AddVertexAt(1, point2d3, inBulgeOut4, inBulgeOut5, inBulgeOut6);
         Polyline polyline4 = polyline1;
         point2d1 = new Point2d(56.84, 194.87);
         Point2d point2d4 = point2d1;
         double inBulgeOut7 = 164.57;
         double inBulgeOut8 = 95.25;
         double inBulgeOut9 = 161.162;
-        polyline4.AddVertexAt(122, point2d4, inBulgeOut7, inBulgeOut8, inBulgeOut9);
+        polyline4.AddVertexAt(2, point2d4, inBulgeOut7, inBulgeOut8, inBulgeOut9);
         Polyline polyline5 = polyline1;
         point2d1 = new Point2d(198.236, 9.147);
         Point2d point2d5 = point2d1;
         double inBulgeOut10 = 244.132;
         double inBulgeOut11 = 211.6;
         double inBulgeOut12 = 208.175;
-        polyline5.AddVertexAt(156, point2d5, inBulgeOut10, inBulgeOut11, inBulgeOut12);
+        polyline5.AddVertexAt(3, point2d5, inBulgeOut10, inBulgeOut11, inBulgeOut12);
         Polyline polyline6 = polyline1;
         point2d1 = new Point2d(228.112, 7.5);
         Point2d point2d6 = point2d1;
         double inBulgeOut13 = 124.225;
         double inBulgeOut14 = 252.193;
         double inBulgeOut15 = 3.217;
-        polyline6.AddVertexAt(187, point2d6, inBulgeOut13, inBulgeOut14, inBulgeOut15);
+        polyline6.AddVertexAt(4, point2d6, inBulgeOut13, inBulgeOut14, inBulgeOut15);
         Polyline polyline7 = polyline1;
         point2d1 = new Point2d(171.25, 82.75);
         Point2d point2d7 = point2d1;
         double inBulgeOut16 = 86.24;
         double inBulgeOut17 = 107.56;
         double inBulgeOut18 = 120.21;
-        polyline7.AddVertexAt(234, point2d7, inBulgeOut16, inBulgeOut17, inBulgeOut18);
+        polyline7.AddVertexAt(5, point2d7, inBulgeOut16, inBulgeOut17, inBulgeOut18);
         polyline1.Closed = true;
         // Scaling in 3D also moves the elevation. Starting from z = 0 with a base point at z =
         // 9.148, the new z is 9.148 + 10.14·(0 − 9.148) = −83.61272.
@@ -814,7 +814,7 @@ public partial class DrawingCommands
     // The arguments activate the document, leave inactive documents unwrapped, and suppress echo
     // of the command.
     mdiActiveDocument.SendStringToExecute(GetEncodedCommandText(), true, false, false);
-    mdiActiveDocument.SendStringToExecute(GetFollowUpCommandText(), true, false, false);
+    mdiActiveDocument.SendStringToExecute(GetZoomAllCommand(), true, false, false);
   }
 
   /// <summary>
@@ -822,7 +822,7 @@ public partial class DrawingCommands
   /// </summary>
   public void RunSampleStep13()
   {
-    RunInstanceHelper();
+    RemoveProductRegistryKey();
   }
 
   public static void RunSampleStep14()
@@ -851,42 +851,42 @@ public partial class DrawingCommands
         double inBulgeOut1 = 152.107;
         double inBulgeOut2 = 221.254;
         double inBulgeOut3 = 80.81;
-        polyline2.AddVertexAt(65, point2d2, inBulgeOut1, inBulgeOut2, inBulgeOut3);
+        polyline2.AddVertexAt(0, point2d2, inBulgeOut1, inBulgeOut2, inBulgeOut3);
         Polyline polyline3 = polyline1;
         point2d1 = new Point2d(89.1, 10.39);
         Point2d point2d3 = point2d1;
         double inBulgeOut4 = 40.108;
         double inBulgeOut5 = 6.28;
         double inBulgeOut6 = 88.3;
-        polyline3.AddVertexAt(23, point2d3, inBulgeOut4, inBulgeOut5, inBulgeOut6);
+        polyline3.AddVertexAt(1, point2d3, inBulgeOut4, inBulgeOut5, inBulgeOut6);
         Polyline polyline4 = polyline1;
         point2d1 = new Point2d(125.134, 183.78);
         Point2d point2d4 = point2d1;
         double inBulgeOut7 = 103.138;
         double inBulgeOut8 = 181.175;
         double inBulgeOut9 = 166.191;
-        polyline4.AddVertexAt(232, point2d4, inBulgeOut7, inBulgeOut8, inBulgeOut9);
+        polyline4.AddVertexAt(2, point2d4, inBulgeOut7, inBulgeOut8, inBulgeOut9);
         Polyline polyline5 = polyline1;
         point2d1 = new Point2d(118.191, 25.102);
         Point2d point2d5 = point2d1;
         double inBulgeOut10 = 113.68;
         double inBulgeOut11 = 198.173;
         double inBulgeOut12 = 241.168;
-        polyline5.AddVertexAt(210, point2d5, inBulgeOut10, inBulgeOut11, inBulgeOut12);
+        polyline5.AddVertexAt(3, point2d5, inBulgeOut10, inBulgeOut11, inBulgeOut12);
         Polyline polyline6 = polyline1;
         point2d1 = new Point2d(195.75, 130.26);
         Point2d point2d6 = point2d1;
         double inBulgeOut13 = 131.43;
         double inBulgeOut14 = 161.1;
         double inBulgeOut15 = 126.43;
-        polyline6.AddVertexAt(80, point2d6, inBulgeOut13, inBulgeOut14, inBulgeOut15);
+        polyline6.AddVertexAt(4, point2d6, inBulgeOut13, inBulgeOut14, inBulgeOut15);
         Polyline polyline7 = polyline1;
         point2d1 = new Point2d(75.126, 228.124);
         Point2d point2d7 = point2d1;
         double inBulgeOut16 = 74.4;
         double inBulgeOut17 = 84.74;
         double inBulgeOut18 = 160.17;
-        polyline7.AddVertexAt(35, point2d7, inBulgeOut16, inBulgeOut17, inBulgeOut18);
+        polyline7.AddVertexAt(5, point2d7, inBulgeOut16, inBulgeOut17, inBulgeOut18);
         polyline1.Closed = true;
         Matrix3d matrix3d = Matrix3d.Scaling(88.135, new Point3d(147.75, 15.194, 251.193));
         ((Entity) polyline1).TransformBy(matrix3d);
@@ -899,7 +899,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep15()
   {
-    AddOriginRadialDimension();
+    DrawRadialDimension2();
   }
 
   public static void RunSampleStep16()
@@ -917,7 +917,7 @@ public partial class DrawingCommands
   /// </summary>
   public void RunSampleStep18()
   {
-    RunViewportSample();
+    DrawingTools.AutoCadCommands.ZoomToDrawingLimits2();
   }
 
   /// <summary>
@@ -947,7 +947,7 @@ public partial class DrawingCommands
 
   public static void RunSampleStep19()
   {
-    RunLastSample();
+    FreezeLayersWithPrefix();
   }
 
   /// <summary>
