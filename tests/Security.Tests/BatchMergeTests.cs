@@ -44,8 +44,7 @@ namespace Security.Tests
             string output = RunWithServer("0.0.0.1", Settings002(drawings),
                 "call " + Helper002 + ".CheckForUpdate", "call " + Helper002 + ".RunLayout");
 
-            // CADToExcel, loaded with the 002 plug-in, is refused by the licence engine when the host initializes it.
-            Assert.DoesNotContain("Error:", output.Replace("Error: System.ComponentModel.LicenseException: k48964\nLoaded CadDrawingSamples.dll", ""));
+            Assert.DoesNotContain("Error:", output);
             Assert.Contains("Answered ", output);
             string merged = Assert.Single(Directory.GetFiles(folder).Except(drawings));
             string text = File.ReadAllText(merged);
@@ -140,7 +139,7 @@ namespace Security.Tests
                     Runner runner = (Runner)domain.CreateInstanceFromAndUnwrap(typeof(Runner).Assembly.Location, typeof(Runner).FullName);
                     string output = runner.Run(HostRun.Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe"), HostRun.Plugin002, settings, lines);
                     server.StandardInput.Close();
-                    return output + server.StandardOutput.ReadToEnd();
+                    return HostRun.WithoutLoadRefusal(output) + server.StandardOutput.ReadToEnd();
                 }
                 finally
                 {

@@ -11,8 +11,7 @@ namespace Security.Tests
 
             Assert.Contains("CadDrawingTools", output);
             Assert.Contains("CadDrawingSamples", output);
-            // CADToExcel (002) is guarded by the licence engine, which refuses it when the host initializes it.
-            Assert.DoesNotContain("Error:", output.Replace("Error: System.ComponentModel.LicenseException: k48964\nLoaded CadDrawingSamples.dll", ""));
+            Assert.DoesNotContain("Error:", output);
         }
     }
 }

@@ -18,11 +18,12 @@ namespace Security.Tests
     /// </summary>
     public class MagicTableTests
     {
-        private const string Refusal = "Error: System.ComponentModel.LicenseException: k48964";
+        private const string Refusal = HostRun.LoadRefusal;
 
         /// <summary>
         /// The licence engine guards CADToExcel: on a clean machine the host's Initialize of it
-        /// and the command both end in the engine's refusal, before any selection is asked for.
+        /// (a line HostRun leaves out) and the commands end in the engine's refusal, before any
+        /// selection is asked for.
         /// </summary>
         [Fact]
         public void MagicTableEndsInTheLicenceAnswer()
@@ -41,7 +42,7 @@ namespace Security.Tests
 
             string output = HostRun.Run("MagicTable\nall\n\nMTb\n", drawing, HostRun.Plugin002);
 
-            Assert.Contains(Refusal + "\nLoaded CadDrawingSamples.dll: MTb MagicTable", output);
+            Assert.Contains("Loaded CadDrawingSamples.dll: MTb MagicTable", output);
             Assert.Contains("Command: MagicTable\n" + Refusal, output);
             Assert.Contains("Command: MTb\n" + Refusal, output);
             Assert.DoesNotContain("found", output);
