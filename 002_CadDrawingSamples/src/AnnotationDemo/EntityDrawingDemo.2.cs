@@ -73,15 +73,15 @@ namespace AnnotationDemo
                             {
                                 Message = FeatureFlags2.FeatureGate.GetCodePage(42260)
                             };
-                            options.Keywords.Add(VAwA1bhTgpA());
-                            options.Keywords.Add(ekCA2ZJyJs3());
-                            options.Keywords.Default = D77AnorDdQg();
+                            options.Keywords.Add(CadDrawingCommands.DrawingCommands.GetYesLabel());
+                            options.Keywords.Add(GetNoKeyword());
+                            options.Keywords.Default = CadDrawingCommands.DrawingCommands.GetYesLabel();
                             // With no input allowed, pressing Enter returns a result that does not
                             // match the rollback keyword, so the change is committed.
                             options.AllowNone = true;
                             // Only the keyword returned by this call leads to rollback. Every
                             // other result, including an empty one, commits.
-                            if (mdiActiveDocument.Editor.GetKeywords(options).StringResult == FsnA5dnVblj())
+                            if (mdiActiveDocument.Editor.GetKeywords(options).StringResult == GetNoKeyword())
                             {
                                 // Aborting the innermost transaction rolls back only what changed
                                 // while it was the newest one, so the circle goes back to color
@@ -128,7 +128,7 @@ namespace AnnotationDemo
         public static void DeleteNamedLayerState()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string text = C3PAJjrbs1W();
+            string text = GetLinetypeName();
             // The check avoids asking the manager to delete a state that does not exist. When the
             // name is absent, nothing happens.
             if (layerStateManager.HasLayerState(text))
@@ -152,9 +152,9 @@ namespace AnnotationDemo
                     {
                         Message = FeatureFlags2.FeatureGate.GetCodePage(42398)
                     };
-                    options.Keywords.Add(f32A34jR3iq());
-                    options.Keywords.Add(zksAYwMoQuh());
-                    options.Keywords.Add(CB0A23NFqOW());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetModelKeyword());
+                    options.Keywords.Add(GetPaperSpaceKeyword());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.ReadCodePageCaption());
                     // Here a keyword is required instead of an empty reply. Any result that does
                     // not match the first two keywords still goes to the current space.
                     options.AllowNone = false;
@@ -163,7 +163,7 @@ namespace AnnotationDemo
                     BlockTableRecord space;
                     // The reply is compared by exact string. A keyword that does not match either
                     // comparison falls through to the current space.
-                    if (keywords.StringResult == TMPA2FWZLTN())
+                    if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
@@ -191,11 +191,11 @@ namespace AnnotationDemo
         /// </summary>
         public static void StartCircleAndLineCommand()
         {
-            guIAG34XcNG();
+            CreateCircleAndLineWithKeywordPrompt();
         }
         public static void RunSecondaryCommand()
         {
-            NZYAb7o1K89();
+            CreateCirclesWithKeywordPrompt();
         }
         public static string GetLinetypeName()
         {
@@ -264,18 +264,18 @@ namespace AnnotationDemo
                     {
                         Message = FeatureFlags2.FeatureGate.GetCodePage(42398)
                     };
-                    options.Keywords.Add(ADTAnwyFuq2());
-                    options.Keywords.Add(S8VA1wOBUHg());
-                    options.Keywords.Add(aawAJI9Ocxc());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetModelKeyword());
+                    options.Keywords.Add(GetPaperSpaceKeyword());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.ReadCodePageCaption());
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
                     BlockTableRecord space;
-                    if (keywords.StringResult == fKVA2PcJFog())
+                    if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
-                    else if (keywords.StringResult == PwBAoK2yY4P())
+                    else if (keywords.StringResult == GetPaperSpaceKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
@@ -311,18 +311,18 @@ namespace AnnotationDemo
                     {
                         Message = FeatureFlags2.FeatureGate.GetCodePage(42398)
                     };
-                    options.Keywords.Add(DhLAYfx0kBs());
-                    options.Keywords.Add(vCqALrCiqmb());
-                    options.Keywords.Add(N6UAYeNUGhZ());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetModelKeyword());
+                    options.Keywords.Add(GetPaperSpaceKeyword());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.ReadCodePageCaption());
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
                     BlockTableRecord space;
-                    if (keywords.StringResult == C6vA3fDCVmd())
+                    if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
-                    else if (keywords.StringResult == uacAqb00O2R())
+                    else if (keywords.StringResult == GetPaperSpaceKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
@@ -340,8 +340,8 @@ namespace AnnotationDemo
         }
         public static void CountSelectedEntities()
         {
-            TypedValue[] filterList = new TypedValue[41];
-            filterList.SetValue(new TypedValue(217, WaJAMaUa8I4()), 159);
+            TypedValue[] filterList = new TypedValue[1];
+            filterList.SetValue(new TypedValue(0, CadDrawingTools2.MainForm.GetCircleTypeName()), 0);
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
             SelectionFilter filter = new SelectionFilter(filterList);
             // Only entities that pass the filter can be picked. A cancelled or empty pick goes to
@@ -352,11 +352,11 @@ namespace AnnotationDemo
                 SelectionSet value = selection.Value;
                 // The count is appended to the prefix text. For example, three picked objects give
                 // the prefix followed by "3".
-                Application.ShowAlertDialog(JnLA3dd16hO() + value.Count);
+                Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + value.Count);
             }
             else
             {
-                Application.ShowAlertDialog(NetAYDFkxXm());
+                Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         public static void AddLineAtOriginWithSpaceChoice()
@@ -375,18 +375,18 @@ namespace AnnotationDemo
                     {
                         Message = FeatureFlags2.FeatureGate.GetCodePage(42398)
                     };
-                    options.Keywords.Add(EDfAGshemx0());
-                    options.Keywords.Add(IetA2HyW5cp());
-                    options.Keywords.Add(eshAdLAPOkU());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetModelKeyword());
+                    options.Keywords.Add(GetPaperSpaceKeyword());
+                    options.Keywords.Add(CadDrawingTools4.CadDrawingHelper.ReadCodePageCaption());
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
                     BlockTableRecord space;
-                    if (keywords.StringResult == nEfA3aCOsdK())
+                    if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
-                    else if (keywords.StringResult == J4vA1seaUMZ())
+                    else if (keywords.StringResult == GetPaperSpaceKeyword())
                     {
                         space = transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }
@@ -406,13 +406,13 @@ namespace AnnotationDemo
         }
         public static void RunOriginLineCommand()
         {
-            nUeAYVIaQaG();
+            AddLineAtOriginWithSpaceChoice();
         }
         public static void RenameLayerStateIfUnused()
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string name = uPLA2NTVHdW();
-            string name2 = gXiALb1uIYP();
+            string name = GetColorLinetypeKeyword();
+            string name2 = CadSampleCommands.CadSampleCommands2.GetLinetypeLabelUtf8();
             // The rename happens only when the source exists and the target name is free. This
             // keeps an existing state from being replaced or duplicated.
             if (layerStateManager.HasLayerState(name) && !layerStateManager.HasLayerState(name2))
@@ -437,7 +437,7 @@ namespace AnnotationDemo
                     // The height is in drawing units. The text string is set after the defaults,
                     // so it is not reset by them.
                     dBText.Height = 60.28;
-                    dBText.TextString = XBhA2gsmkaJ();
+                    dBText.TextString = GetGreetingUnicodeText();
                     modelSpace.AppendEntity(dBText);
                     transaction.AddNewlyCreatedDBObject(dBText, add: true);
                     transaction.Commit();

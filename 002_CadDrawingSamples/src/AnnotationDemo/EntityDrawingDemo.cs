@@ -25,7 +25,7 @@ namespace AnnotationDemo
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				MText text = new MText();
 				text.SetDatabaseDefaults();
-				text.Contents = zeLAMgABDZV();
+				text.Contents = GetHelloWorldText();
 				text.Location = new Point3d(67.224, 239.49, 131.31);
 				// The width makes the multiline text wrap at 95.15 drawing units. With a width of
 				// zero it would not wrap.
@@ -66,7 +66,7 @@ namespace AnnotationDemo
 				// The height is in drawing units and is set after the defaults so it overrides the
 				// current text style height.
 				dbtext.Height = 170.147;
-				dbtext.TextString = qYUAd76HJHh();
+				dbtext.TextString = GetGreetingText();
 				blockTableRecord.AppendEntity(dbtext);
 				transaction.AddNewlyCreatedDBObject(dbtext, true);
 				transaction.Commit();
@@ -84,7 +84,7 @@ namespace AnnotationDemo
 
         
         public static void InvokeHatchStep() {
-            IGUAdvkaYWX();
+            CreateArcLineHatch();
         }
 
         
@@ -152,9 +152,9 @@ namespace AnnotationDemo
 						{
 							Message = FeatureGate.GetCodePage(42260)
 						};
-						promptKeywordOptions.Keywords.Add(Lt6AnDAEOII());
-						promptKeywordOptions.Keywords.Add(gpeALpX0D0h());
-						promptKeywordOptions.Keywords.Default = aRDA5rT4MxU();
+						promptKeywordOptions.Keywords.Add(CadDrawingCommands.DrawingCommands.GetYesLabel());
+						promptKeywordOptions.Keywords.Add(GetNoKeyword());
+						promptKeywordOptions.Keywords.Default = CadDrawingCommands.DrawingCommands.GetYesLabel();
 						// Lets the user press Enter instead of typing a keyword, so the prompt
 						// does not insist on an entry.
 						promptKeywordOptions.AllowNone = true;
@@ -162,7 +162,7 @@ namespace AnnotationDemo
 						// undoes just the 204 colour, so the circle falls back to 164 from the
 						// middle transaction. The line and the circle were added in outer
 						// transactions, so they survive either way.
-						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == vioAMBlGx65())
+						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == GetNoKeyword())
 						{
 							transaction3.Abort();
 						}
@@ -185,7 +185,7 @@ namespace AnnotationDemo
 
         
         public static void InvokeLineStep() {
-            G7JAv3u72LU();
+            AddLineToChosenSpace();
         }
 
         
@@ -262,7 +262,7 @@ namespace AnnotationDemo
 				blockTableRecord.AppendEntity(hatch);
 				transaction.AddNewlyCreatedDBObject(hatch, true);
 				hatch.SetDatabaseDefaults();
-				hatch.SetHatchPattern(HatchPatternType.PreDefined, jWnA5i0v18Q());
+				hatch.SetHatchPattern(HatchPatternType.PreDefined, DrawingSamples.DrawingCommands.GetHatchPatternName2());
 				// Associative is set before the loops are appended so the hatch keeps following
 				// the arc, line and circle when they are edited.
 				hatch.Associative = true;
@@ -287,7 +287,7 @@ namespace AnnotationDemo
 
         
         public static void InvokeArcStep() {
-            dA8AYpNDA0b();
+            CreateArcLineHatch();
         }
 
         
@@ -308,7 +308,7 @@ namespace AnnotationDemo
 
         
         public static void InvokeSelectionStep() {
-            VxrAvgOs6EK();
+            CountSelectedEntities();
         }
 
         
@@ -336,12 +336,12 @@ namespace AnnotationDemo
 
         
         public static void InvokeKeywordStep() {
-            j0CAL3TKnx4();
+            CreateCirclesWithKeywordPrompt();
         }
 
         
         public static void InvokeCircleKeywordStep() {
-            O3oAJudgX0P();
+            CreateCircleAndLineWithKeywords();
         }
 
         
@@ -383,13 +383,13 @@ namespace AnnotationDemo
 						{
 							Message = FeatureGate.GetCodePage(42260)
 						};
-						promptKeywordOptions.Keywords.Add(BroAMbamxUJ());
-						promptKeywordOptions.Keywords.Add(WkKAbFsNl3i());
-						promptKeywordOptions.Keywords.Default = pDDAng0DPM5();
+						promptKeywordOptions.Keywords.Add(CadDrawingCommands.DrawingCommands.GetYesLabel());
+						promptKeywordOptions.Keywords.Add(GetNoKeyword());
+						promptKeywordOptions.Keywords.Default = CadDrawingCommands.DrawingCommands.GetYesLabel();
 						promptKeywordOptions.AllowNone = true;
 						// Works like the first keyword method: a matching answer aborts only the
 						// innermost colour change (125), leaving 60 and the line in place.
-						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == KltALM0hNNi())
+						if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == GetNoKeyword())
 						{
 							transaction3.Abort();
 						}
