@@ -278,7 +278,7 @@ namespace CadSampleCommands
                         pko.Message = "\nKeep changes: ";
                         pko.Keywords.Add(ReadEncodedTextThird());
                         pko.Keywords.Add(GetNoText());
-                        pko.Keywords.Default = ReadEncodedTextFourth();
+                        pko.Keywords.Default = GetNoTextUtf32();
                         // Lets the user press Enter instead of typing a keyword.
                         pko.AllowNone = true;
 

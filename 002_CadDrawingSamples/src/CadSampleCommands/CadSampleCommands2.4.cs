@@ -268,7 +268,7 @@ namespace CadSampleCommands
                             keyOpt.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             keyOpt.Keywords.Add(GetYesLabel());
                             keyOpt.Keywords.Add(GetLocaleTagTwo());
-                            keyOpt.Keywords.Default = ReadEncodedTextFourth();
+                            keyOpt.Keywords.Default = GetNoTextUtf32();
                             keyOpt.AllowNone = true;
                                             if (acDoc.Editor.GetKeywords(keyOpt).StringResult == ReadEncodedTextFifth())
                                 {

@@ -108,7 +108,7 @@ namespace CadSampleCommands
                             opts.Keywords.Add(GetNoText());
                             // Default must be one of the keywords added above. Otherwise the
                             // options are invalid when GetKeywords runs.
-                            opts.Keywords.Default = ReadEncodedTextFourth();
+                            opts.Keywords.Default = GetNoTextUtf32();
                             // Lets the user press Enter without typing a keyword.
                             opts.AllowNone = true;
 

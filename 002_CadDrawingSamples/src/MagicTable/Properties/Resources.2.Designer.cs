@@ -49,7 +49,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunPrimaryAction() {
-            RunAlphaStep();
+            AddScaledPolyline();
         }
         
         public static string GetUtf7Label() {
@@ -96,12 +96,12 @@ namespace MagicTable.Properties {
 
                     Autodesk.AutoCAD.DatabaseServices.Polyline pline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     pline.SetDatabaseDefaults();
-                    pline.AddVertexAt(0xaf, new Autodesk.AutoCAD.Geometry.Point2d(160.144, 17.33), 2.238, 248.76, 113.98);
-                    pline.AddVertexAt(0xbb, new Autodesk.AutoCAD.Geometry.Point2d(49.114, 51.234), 116.211, 204.219, 116.193);
-                    pline.AddVertexAt(0x1b, new Autodesk.AutoCAD.Geometry.Point2d(136.139, 64.36), 192.162, 153.75, 63.83);
-                    pline.AddVertexAt(0x67, new Autodesk.AutoCAD.Geometry.Point2d(192.165, 205.4), 5.183, 177.213, 106.64);
-                    pline.AddVertexAt(0x95, new Autodesk.AutoCAD.Geometry.Point2d(231.238, 24.243), 117.37, 134.234, 50.237);
-                    pline.AddVertexAt(0xed, new Autodesk.AutoCAD.Geometry.Point2d(133.9, 133.224), 222.47, 87.178, 39.35);
+                    pline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(160.144, 17.33), 2.238, 248.76, 113.98);
+                    pline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(49.114, 51.234), 116.211, 204.219, 116.193);
+                    pline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(136.139, 64.36), 192.162, 153.75, 63.83);
+                    pline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(192.165, 205.4), 5.183, 177.213, 106.64);
+                    pline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(231.238, 24.243), 117.37, 134.234, 50.237);
+                    pline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(133.9, 133.224), 222.47, 87.178, 39.35);
                     btr.AppendEntity(pline);
                     tr.AddNewlyCreatedDBObject(pline, true);
 
@@ -150,7 +150,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunTertiaryAction() {
-            RunBetaStep();
+            ShowFirstVectorAngle();
         }
         
         public static string GetUtf32Token() {
@@ -179,20 +179,6 @@ namespace MagicTable.Properties {
         
         public static void RunQuaternaryAction() {
             RunStepSix();
-        }
-        
-        /// <summary>
-        ///   Returns the cached ResourceManager instance used by this class.
-        /// </summary>
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-        public static global::System.Resources.ResourceManager ResourceManagerInstance {
-            get {
-                if (object.ReferenceEquals(CachedResourceManager, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(GetResourceBaseName(), typeof(Resources).Assembly);
-                    CachedResourceManager = temp;
-                }
-                return CachedResourceManager;
-            }
         }
         
         public static string GetUtf16Code() {
@@ -248,19 +234,19 @@ namespace MagicTable.Properties {
         }
 
         public static void RunQuinaryAction() {
-            RunGammaStep();
+            SetCurrentLinetypeIfExists();
         }
 
         public static void RunSenaryAction() {
-            RunDeltaStep();
+            ShowFilteredSelectionCount();
         }
 
         public static void RunSeptenaryAction() {
-            RunEpsilonStep();
+            AddLeaderToModelSpace();
         }
 
         public static void RunOctonaryAction() {
-            RunZetaStep();
+            AddCircleAndLineWithKeywords();
         }
         
         public static void DrawScaledClosedPolyline() {
@@ -273,12 +259,12 @@ namespace MagicTable.Properties {
 
                     Autodesk.AutoCAD.DatabaseServices.Polyline pline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     pline.SetDatabaseDefaults();
-                    pline.AddVertexAt(0xc9, new Autodesk.AutoCAD.Geometry.Point2d(174.125, 105.92), 61.81, 233.8, 31.86);
-                    pline.AddVertexAt(200, new Autodesk.AutoCAD.Geometry.Point2d(134.9, 237.77), 38.255, 6.118, 203.177);
-                    pline.AddVertexAt(0xe1, new Autodesk.AutoCAD.Geometry.Point2d(89.133, 246.99), 125.219, 234.222, 162.241);
-                    pline.AddVertexAt(0x85, new Autodesk.AutoCAD.Geometry.Point2d(219.152, 155.49), 17.109, 203.16, 92.213);
-                    pline.AddVertexAt(0xaf, new Autodesk.AutoCAD.Geometry.Point2d(8.227, 6.27), 76.1, 67.188, 243.118);
-                    pline.AddVertexAt(0x19, new Autodesk.AutoCAD.Geometry.Point2d(204.36, 228.102), 218.212, 14.101, 64.18);
+                    pline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(174.125, 105.92), 61.81, 233.8, 31.86);
+                    pline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(134.9, 237.77), 38.255, 6.118, 203.177);
+                    pline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(89.133, 246.99), 125.219, 234.222, 162.241);
+                    pline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(219.152, 155.49), 17.109, 203.16, 92.213);
+                    pline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(8.227, 6.27), 76.1, 67.188, 243.118);
+                    pline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(204.36, 228.102), 218.212, 14.101, 64.18);
                     pline.Closed = true;
                     pline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(214.2, new Autodesk.AutoCAD.Geometry.Point3d(127.86, 177.244, 239.152)));
                     btr.AppendEntity(pline);
@@ -353,7 +339,7 @@ namespace MagicTable.Properties {
             {
                 //access linetype table
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTable lt = tr.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                string ltName = GetDefaultLinetypeName();
+                string ltName = GetLinetypeNameA();
                 
                 if (lt.Has(ltName))
                 {
@@ -369,7 +355,7 @@ namespace MagicTable.Properties {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[] {
-                new Autodesk.AutoCAD.DatabaseServices.TypedValue(1,GetFilterText()),
+                new Autodesk.AutoCAD.DatabaseServices.TypedValue(1,FeatureFlags2.FeatureGate.GetCodePage(80201)),
             };
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterList);
 
@@ -382,7 +368,7 @@ namespace MagicTable.Properties {
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNothingSelectedText());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         
@@ -437,11 +423,11 @@ namespace MagicTable.Properties {
                             Autodesk.AutoCAD.EditorInput.PromptKeywordOptions pko = new Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
                             pko.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             pko.Keywords.Add(GetKeywordOption1());
-                            pko.Keywords.Add(GetKeywordOption2());
-                            pko.Keywords.Default = GetDefaultKeyword();
+                            pko.Keywords.Add(GetNoKeywordWide());
+                            pko.Keywords.Default = GetNoKeywordDefault();
                             pko.AllowNone = true;
 
-                            if (doc.Editor.GetKeywords(pko).StringResult == GetRejectKeyword())
+                            if (doc.Editor.GetKeywords(pko).StringResult == GetNoTextEncoded())
                             {
                                 tr3.Abort();
                             }
@@ -462,11 +448,11 @@ namespace MagicTable.Properties {
         }
 
         public static void RunNonaryAction() {
-            RunEtaStep();
+            CountSelectedEntities();
         }
 
         public static void RunDenaryAction() {
-            RunThetaStep();
+            RenameLayerStateIfAbsent();
         }
 
         public static void ShowLayerNames() {
@@ -482,20 +468,20 @@ namespace MagicTable.Properties {
                         Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr = tr.GetObject(layer, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                         layers += FeatureFlags2.FeatureGate.GetCodePage(36828) + ltr.Name; 
                     }
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLayersLabel() + layers);
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLayersInDrawingMessageWide() + layers);
                 }}
         }
 
         public static void RunUndenaryAction() {
-            RunIotaStep();
+            DrawSampleGeometry();
         }
 
         public static void RunDuodenaryAction() {
-            RunKappaStep();
+            DrawSecondSampleGeometry();
         }
 
         public static void RunTredenaryAction() {
-            RunLambdaStep();
+            DrawOffsetPolyline();
         }
         
         public static string GetLinetypeNameB() {
@@ -522,7 +508,7 @@ namespace MagicTable.Properties {
             {
                 //access linetype table
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTable lt = tr.GetObject(db.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                string ltName = GetLinetypeName();
+                string ltName = GetLinetypeNameB();
                 
                 if (lt.Has(ltName))
                 {
@@ -535,31 +521,31 @@ namespace MagicTable.Properties {
         }
         
         public static void RunQuattuordenaryAction() {
-            RunMuStep();
+            CreateFrozenLayer();
         }
 
         public static void RunQuindenaryAction() {
-            RunNuStep();
+            CreateAndFreezeLayer();
         }
 
         public static void RunSexdenaryAction() {
-            RunXiStep();
+            SaveLayerStateIfAbsent();
         }
 
         public static void RunSeptendenaryAction() {
-            RunOmicronStep();
+            DrawPolylineFromPoints();
         }
 
         public static void RunOctodenaryAction() {
-            RunPiStep();
+            AddMTextAnnotation();
         }
 
         public static void RunNovendenaryAction() {
-            RunRhoStep();
+            SetCurrentLinetypeDefault();
         }
 
         public static void RunVigenaryAction() {
-            RunSigmaStep();
+            DrawCircleAndLineWithKeywords();
         }
 
         public static void RelayToSexdenaryAction() {
@@ -571,7 +557,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunUnvigenaryAction() {
-            RunTauStep();
+            SendTwoCommands();
         }
 
         public static void SendTwoCommands() {
@@ -579,7 +565,7 @@ namespace MagicTable.Properties {
             
             doc.SendStringToExecute(GetCircleCommand(), true, false, false);
             
-            doc.SendStringToExecute(GetSecondCommand(), true, false, false);
+            doc.SendStringToExecute(GetZoomCommand(), true, false, false);
         }
 
         public static string GetKeywordOption1() {
@@ -597,7 +583,7 @@ namespace MagicTable.Properties {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[] {
-                new Autodesk.AutoCAD.DatabaseServices.TypedValue(217,GetXDataFilterValue()),
+                new Autodesk.AutoCAD.DatabaseServices.TypedValue(217,FeatureFlags2.FeatureGate.GetCodePage(80202)),
                 new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName,GetAppNameKey()),
             };
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterList);
@@ -607,20 +593,20 @@ namespace MagicTable.Properties {
             if (psr.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
                 Autodesk.AutoCAD.EditorInput.SelectionSet ss = psr.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetXDataCountText() + ss.Count);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountPrompt() + ss.Count);
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetXDataEmptyText());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
 
         public static void RunTrigenaryAction() {
-            RunUpsilonStep();
+            DrawSecondCircleAndLineWithKeywordPrompt();
         }
 
         public static void RunQuadragenaryAction() {
-            RunPhiStep();
+            AddMTextToModelSpace();
         }
     }
 }

@@ -9,7 +9,7 @@ namespace MagicTable.Properties
 	{
 		public static void RunDeferredSetup()
 		{
-			NAhEcXKEyI();
+			AddRotatedPolyline();
 		}
 
 		public static string GetColorLinetypeName()
@@ -29,7 +29,7 @@ namespace MagicTable.Properties
 
 		public static void RunSecondarySetup()
 		{
-			zAHtqCFXvt();
+			AddLeaderToModelSpace();
 		}
 
 		public static string GetMtlAverageText()
@@ -71,8 +71,8 @@ namespace MagicTable.Properties
 		public static void RenameLayerStateIfAbsent()
 		{
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string primaryLayer = u0HbaCRyK3();
-			string secondaryLayer = SDgYlDlMka();
+			string primaryLayer = GetColorLinetypeKeyName();
+			string secondaryLayer = GetUtf8LabelB();
 			if (layerStateManager.HasLayerState(primaryLayer) && !layerStateManager.HasLayerState(secondaryLayer))
 			{
 				layerStateManager.RenameLayerState(primaryLayer, secondaryLayer);
@@ -142,15 +142,15 @@ namespace MagicTable.Properties
 							mdiActiveDocument.Editor.Regen();
 							Autodesk.AutoCAD.EditorInput.PromptKeywordOptions promptKeywordOptions = new Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
 							promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
-							promptKeywordOptions.Keywords.Add(mGR1N7oc3G());
-							promptKeywordOptions.Keywords.Add(xeEZvoVK10());
+							promptKeywordOptions.Keywords.Add(GetUtf32Label());
+							promptKeywordOptions.Keywords.Add(GetUtf32Token());
 							promptKeywordOptions.Keywords.Default = GetNoKeyword();
 							// AllowNone lets the user press Enter and get the default keyword
 							// instead of having to type one.
 							promptKeywordOptions.AllowNone = true;
 							// Only a result equal to this keyword aborts transaction3, which
 							// undoes colour 170. Any other result, including Enter, commits it.
-							if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == kHBoWxhJDU())
+							if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == GetNoText())
 							{
 								// Abort rolls back only changes made since transaction3 started.
 								// Work done in the outer transactions stays pending.
@@ -190,12 +190,12 @@ namespace MagicTable.Properties
 
 		public static void RunDrawingSampleOne()
 		{
-			FKvsBUDdIh();
+			DrawSampleGeometry();
 		}
 
 		public static void RunDrawingSampleTwo()
 		{
-			athbqLscAf();
+			DrawSecondSampleGeometry();
 		}
 
 		public static string GetNoKeywordDefault()
@@ -205,7 +205,7 @@ namespace MagicTable.Properties
 
 		public static void RunPolylineSample()
 		{
-			do00grOWws();
+			DrawOffsetPolyline();
 		}
 
 		public static void RunMiscSample()
@@ -230,7 +230,7 @@ namespace MagicTable.Properties
 
 		public static void RunEntityTransaction()
 		{
-			WwnUSllLHUV();
+			DrawCircleAndLineWithKeywordPrompt();
 		}
 
 		public static void DrawSecondCircleAndLineWithKeywordPrompt()
@@ -275,13 +275,13 @@ namespace MagicTable.Properties
 							mdiActiveDocument.Editor.Regen();
 							Autodesk.AutoCAD.EditorInput.PromptKeywordOptions promptKeywordOptions = new Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
 							promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
-							promptKeywordOptions.Keywords.Add(DqPY195RJj());
-							promptKeywordOptions.Keywords.Add(MFwxJYAyJ0());
-							promptKeywordOptions.Keywords.Default = pIGb8RA8mD();
+							promptKeywordOptions.Keywords.Add(GetCodePageKeywordA());
+							promptKeywordOptions.Keywords.Add(GetNegativeLabel());
+							promptKeywordOptions.Keywords.Default = GetNoLabel();
 							promptKeywordOptions.AllowNone = true;
 							// A match with this keyword aborts transaction3. Every other answer
 							// commits it.
-							if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == Si8EjABHkQ())
+							if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions).StringResult == GetUtf32NoLabel())
 							{
 								transaction3.Abort();
 							}
@@ -315,12 +315,12 @@ namespace MagicTable.Properties
 
 		public static void RunFinalSample()
 		{
-			oAFxXiCMfO();
+			ShowLayerNameList();
 		}
 
 		public static void RunSetupSample()
 		{
-			dSHohq0q7b();
+			AddArrowLeader();
 		}
 
 		public static string GetLayersInDrawingMessage()
@@ -339,12 +339,12 @@ namespace MagicTable.Properties
 
 		public static void RunMiscDelegate()
 		{
-			z1ZEqBFk6X();
+			ShowFilteredSelectionCount();
 		}
 
 		public static void RunLayerSetupDelegate()
 		{
-			Xy3xz1mPHd();
+			CreateFrozenLayer();
 		}
 
 		public static string GetObjectCountPrompt()
@@ -379,7 +379,7 @@ namespace MagicTable.Properties
 		public static void SaveLayerStateIfAbsent()
 		{
 			Autodesk.AutoCAD.DatabaseServices.LayerStateManager layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string name = N88ZJe0KEj();
+			string name = GetColorLinetypeKey();
 			if (!layerStateManager.HasLayerState(name))
 			{
 				// The masks record only layer colour and linetype. ObjectId.Null means the state
@@ -420,12 +420,12 @@ namespace MagicTable.Properties
 					Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 					Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(241, new Autodesk.AutoCAD.Geometry.Point2d(54.47, 122.107), 254.152, 22.237, 195.188);
-					polyline.AddVertexAt(234, new Autodesk.AutoCAD.Geometry.Point2d(63.119, 37.204), 133.16, 197.214, 16.65);
-					polyline.AddVertexAt(36, new Autodesk.AutoCAD.Geometry.Point2d(214.224, 81.218), 8.126, 34.229, 41.6);
-					polyline.AddVertexAt(204, new Autodesk.AutoCAD.Geometry.Point2d(215.159, 59.77), 46.59, 108.31, 152.69);
-					polyline.AddVertexAt(9, new Autodesk.AutoCAD.Geometry.Point2d(49.71, 13.139), 113.125, 153.96, 40.2);
-					polyline.AddVertexAt(176, new Autodesk.AutoCAD.Geometry.Point2d(19.88, 154.26), 37.145, 151.203, 221.148);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(54.47, 122.107), 254.152, 22.237, 195.188);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(63.119, 37.204), 133.16, 197.214, 16.65);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(214.224, 81.218), 8.126, 34.229, 41.6);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(215.159, 59.77), 46.59, 108.31, 152.69);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(49.71, 13.139), 113.125, 153.96, 40.2);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(19.88, 154.26), 37.145, 151.203, 221.148);
 					// Closing the polyline adds a segment from the last vertex back to the first.
 					polyline.Closed = true;
 					// The rotation axis is the Z axis of the current UCS, not of the world system,
@@ -451,12 +451,12 @@ namespace MagicTable.Properties
 
 		public static void RunRotateSample()
 		{
-			LPooK4mV9T();
+			DrawRotatedPolyline();
 		}
 
 		public static void RunPromptSample()
 		{
-			InV1rPGEld();
+			DrawCircleWithLinesAndPrompt();
 		}
 
 		public static string GetMtextRtfSample()
@@ -487,12 +487,12 @@ namespace MagicTable.Properties
 
 		public static void RunTextSample()
 		{
-			RsPzl02StR();
+			AddMTextAnnotation();
 		}
 
 		public static void RunOtherSample()
 		{
-			nG31vaDoQq();
+			DrawCircleAndLineWithPrompt();
 		}
 
 		public static string GetPolylineAreaPrompt()
@@ -511,7 +511,7 @@ namespace MagicTable.Properties
 
 		public static void RunAreaSample()
 		{
-			RCaL76bXtE();
+			DrawPolylineFromPoints();
 		}
 
 		public static string GetClipboardTableText()

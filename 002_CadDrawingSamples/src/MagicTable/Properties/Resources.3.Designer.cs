@@ -83,11 +83,11 @@ namespace MagicTable.Properties
 							document.Editor.Regen();
 							PromptKeywordOptions options = new PromptKeywordOptions("");
 							options.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
-							options.Keywords.Add(Fau0qJ2GJc());
-							options.Keywords.Add(XQ4tk6AVgM());
-							options.Keywords.Default = LmMbT7U8VP();
+							options.Keywords.Add(GetYesText());
+							options.Keywords.Add(GetShortNoLabel());
+							options.Keywords.Default = GetNoLabelUnicode();
 							options.AllowNone = true;
-							if (document.Editor.GetKeywords(options).StringResult == OKGtMHmjbr())
+							if (document.Editor.GetKeywords(options).StringResult == GetNoLabelUtf32())
 							{
 								innerTransaction.Abort();
 							}
@@ -328,12 +328,12 @@ namespace MagicTable.Properties
 
 		public static void RunStepOne()
 		{
-			LiuEI1p0hr();
+			AddCircleAndLineWithKeywords();
 		}
 
 		public static void RunStepTwo()
 		{
-			zGWWOtZhIG();
+			SaveLayerStateIfMissing();
 		}
 
 		/// <summary>
@@ -370,12 +370,12 @@ namespace MagicTable.Properties
 
 		public static void RunStepThree()
 		{
-			ySgLiIGYby();
+			CreateAndFreezeNamedLayer();
 		}
 
 		public static void RunStepFour()
 		{
-			Ce40D68chK();
+			SetCurrentLinetypeDefault();
 		}
 
 		/// <summary>
@@ -392,12 +392,12 @@ namespace MagicTable.Properties
 					BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(99, new Point2d(217.118, 243.156), 121.208, 116.184, 231.23);
-					polyline.AddVertexAt(160, new Point2d(104.238, 133.126), 26.81, 76.16, 120.17);
-					polyline.AddVertexAt(231, new Point2d(17.204, 78.84), 197.3, 153.8, 225.251);
-					polyline.AddVertexAt(253, new Point2d(93.121, 77.56), 77.32, 166.175, 182.104);
-					polyline.AddVertexAt(223, new Point2d(251.113, 52.76), 215.213, 121.255, 97.22);
-					polyline.AddVertexAt(185, new Point2d(241.102, 39.79), 38.12, 87.31, 152.54);
+					polyline.AddVertexAt(0, new Point2d(217.118, 243.156), 121.208, 116.184, 231.23);
+					polyline.AddVertexAt(1, new Point2d(104.238, 133.126), 26.81, 76.16, 120.17);
+					polyline.AddVertexAt(2, new Point2d(17.204, 78.84), 197.3, 153.8, 225.251);
+					polyline.AddVertexAt(3, new Point2d(93.121, 77.56), 77.32, 166.175, 182.104);
+					polyline.AddVertexAt(4, new Point2d(251.113, 52.76), 215.213, 121.255, 97.22);
+					polyline.AddVertexAt(5, new Point2d(241.102, 39.79), 38.12, 87.31, 152.54);
 					polyline.Closed = true;
 					polyline.TransformBy(Matrix3d.Scaling(164.106, new Point3d(146.12, 49.225, 4.45)));
 					modelSpace.AppendEntity(polyline);
@@ -409,7 +409,7 @@ namespace MagicTable.Properties
 
 		public static void RunStepFive()
 		{
-			CWXWi1Ecn4();
+			DrawScaledClosedPolyline();
 		}
 
 		/// <summary>
@@ -508,12 +508,12 @@ namespace MagicTable.Properties
 					BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(93, new Point2d(86.199, 127.141), 181.5, 154.64, 186.23);
-					polyline.AddVertexAt(146, new Point2d(50.213, 137.97), 91.27, 64.76, 223.33);
-					polyline.AddVertexAt(90, new Point2d(72.135, 166.99), 125.119, 88.178, 82.17);
-					polyline.AddVertexAt(140, new Point2d(35.1, 17.19), 77.6, 41.55, 236.13);
-					polyline.AddVertexAt(216, new Point2d(116.241, 137.19), 211.32, 169.15, 246.97);
-					polyline.AddVertexAt(61, new Point2d(252.128, 248.231), 82.135, 35.232, 8.196);
+					polyline.AddVertexAt(0, new Point2d(86.199, 127.141), 181.5, 154.64, 186.23);
+					polyline.AddVertexAt(1, new Point2d(50.213, 137.97), 91.27, 64.76, 223.33);
+					polyline.AddVertexAt(2, new Point2d(72.135, 166.99), 125.119, 88.178, 82.17);
+					polyline.AddVertexAt(3, new Point2d(35.1, 17.19), 77.6, 41.55, 236.13);
+					polyline.AddVertexAt(4, new Point2d(116.241, 137.19), 211.32, 169.15, 246.97);
+					polyline.AddVertexAt(5, new Point2d(252.128, 248.231), 82.135, 35.232, 8.196);
 					polyline.Closed = true;
 					CoordinateSystem3d coordinateSystem = document.Editor.CurrentUserCoordinateSystem.CoordinateSystem3d;
 					polyline.TransformBy(Matrix3d.Rotation(231.7857, coordinateSystem.Zaxis, new Point3d(179.136, 80.73, 206.59)));
@@ -526,22 +526,22 @@ namespace MagicTable.Properties
 
 		public static void RunStepSix()
 		{
-			Vyl0vPW5je();
+			AddScaledPolyline2();
 		}
 
 		public static void RunStepSeven()
 		{
-			xQKbGh2YLS();
+			ShowLayerNamesAlert();
 		}
 
 		public static void RunStepEight()
 		{
-			MCHWNTWa46();
+			AddScaledPolyline2();
 		}
 
 		public static void RunStepNine()
 		{
-			KPQvoFmW3H();
+			DrawSecondCircleAndLineWithKeywordPrompt();
 		}
 
 		/// <summary>
@@ -579,7 +579,7 @@ namespace MagicTable.Properties
 
 		public static void RunStepTen()
 		{
-			jPLbpjjYHG();
+			ShowSecondVectorAngle();
 		}
 
 		/// <summary>
@@ -595,27 +595,27 @@ namespace MagicTable.Properties
 
 		public static void RunStepEleven()
 		{
-			zjE1QxYpdk();
+			ListLayerNames();
 		}
 
 		public static void RunStepTwelve()
 		{
-			A1UzvMGkw3();
+			FreezeNamedLayer();
 		}
 
 		public static void RunStepThirteen()
 		{
-			KhQbQRlUfD();
+			SaveLayerStateIfAbsent();
 		}
 
 		public static void RunStepFourteen()
 		{
-			H27wQuMmOL();
+			SendTwoCommands();
 		}
 
 		public static void RunStepFifteen()
 		{
-			sOFsLG3fGe();
+			DrawCircleAndLineWithOptions();
 		}
 
 		/// <summary>
@@ -645,13 +645,7 @@ namespace MagicTable.Properties
 
 		public static void RunStepSixteen()
 		{
-			ygEWKkJjqw();
-		}
-
-		public static System.Drawing.Bitmap GetBitmapResource()
-		{
-			object obj = ResourceManagerInstance.GetObject(QNKzZFGwas(), Culture);
-			return (System.Drawing.Bitmap)(obj);
+			SendStartupCommands();
 		}
 
 		/// <summary>
@@ -702,7 +696,7 @@ namespace MagicTable.Properties
 
 		public static void RunStepSeventeen()
 		{
-			HsZb1bCxYf();
+			CountXDataSelection();
 		}
 
 		/// <summary>
@@ -740,12 +734,12 @@ namespace MagicTable.Properties
 
 		public static void RunStepEighteen()
 		{
-			drL0zT7nKE();
+			AddScaledPolyline();
 		}
 
 		public static void RunStepNineteen()
 		{
-			DJix99yYtP();
+			DrawCircleAndLineWithKeywords();
 		}
 
 		/// <summary>
@@ -783,7 +777,7 @@ namespace MagicTable.Properties
 
 		public static void RunStepTwenty()
 		{
-			CrM0eOvQE9();
+			CountSelectedByFilter();
 		}
 	}
 }

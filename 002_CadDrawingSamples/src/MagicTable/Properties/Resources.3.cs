@@ -119,9 +119,9 @@ namespace MagicTable.Properties {
                                 Autodesk.AutoCAD.EditorInput.PromptKeywordOptions pKeys
                                     = new Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
                                 pKeys.Message = "\nWould you like to delete the objects (the change is undone)?";
-                                pKeys.Keywords.Add(kRyEpkeN6S());
-                                pKeys.Keywords.Add(FiSLbTRMCv());
-                                pKeys.Keywords.Default = YKlbw8UjUG();
+                                pKeys.Keywords.Add(GetUtf32Text());
+                                pKeys.Keywords.Add(GetNoOption());
+                                pKeys.Keywords.Default = GetNoReply();
                                 // Only StringResult is compared; the prompt status is never
                                 // checked. Any result that does not equal the keyword returned
                                 // below commits the inner transaction.
@@ -129,7 +129,7 @@ namespace MagicTable.Properties {
                                 // Abort undoes only what was done inside remDrawer, here the
                                 // colour change to 151. The circle and line stay once par and tr
                                 // commit.
-                                if (doc.Editor.GetKeywords(pKeys).StringResult == pL2x3kxMpA())
+                                if (doc.Editor.GetKeywords(pKeys).StringResult == GetNoChoice())
                                     remDrawer.Abort();
                                 else
                                     remDrawer.Commit();
@@ -202,12 +202,12 @@ namespace MagicTable.Properties {
                             Autodesk.AutoCAD.EditorInput.PromptKeywordOptions pKeys = new
                                 Autodesk.AutoCAD.EditorInput.PromptKeywordOptions("");
                             pKeys.Message = "\nWould you like to delete the objects (the change is undone)?";
-                            pKeys.Keywords.Add(rZl1HRU21D());
-                            pKeys.Keywords.Add(jRMLQu4o0H());
-                            pKeys.Keywords.Default = zwXxcsljht();
+                            pKeys.Keywords.Add(GetYesKeyword());
+                            pKeys.Keywords.Add(GetNoAnswer());
+                            pKeys.Keywords.Default = GetNoKeywordDefault();
                             pKeys.AllowNone = true;
                             // Aborting remDrawer reverts only the colour change to 56.
-                            if (doc.Editor.GetKeywords(pKeys).StringResult == xexYXL62c1())
+                            if (doc.Editor.GetKeywords(pKeys).StringResult == GetNoKeyword())
                                 remDrawer.Abort();
                             else
                                 remDrawer.Commit();
@@ -239,23 +239,23 @@ namespace MagicTable.Properties {
         }
 
         public static void RunLayerCommand() {
-            DeWUSFlGN5p();
+            ShowLayerNames();
         }
 
         public static void RunSelectionCommand() {
-            XnEb6IfT6r();
+            ShowSelectionCount();
         }
         
         public static void RunUnitsCommand() {
-            DOJoxrq4S1();
+            SetCurrentLinetypeFromName();
         }
         
         public static void RunCleanupCommand() {
-            c3CY0CMGn7();
+            AddRotatedPolyline();
         }
 
         public static void RunPurgeCommand() {
-            zCYzIYPHXW();
+            CountSelectedEntities();
         }
 
         public static string GetUtf32Text() {
@@ -274,7 +274,7 @@ namespace MagicTable.Properties {
         }
 
         public static void RunAuditCommand() {
-            hIBswEx8NG();
+            ShowFirstVectorAngle();
         }
 
         public static string GetAreaLabel() {
@@ -304,21 +304,13 @@ namespace MagicTable.Properties {
         }
 
         public static void RunStatusCommand() {
-            JKkbsYD6GO();
+            RenameLayerStateIfAbsent();
         }
 
         public static void RunRegenCommand() {
-            OaIotgVYrg();
+            AddArrowLeader();
         }
 
 
-        /// <summary>
-        /// Runs once, before the first member of this class is used. If Validate throws, the type
-        /// fails to initialise and every later access to Resources in this application domain
-        /// throws TypeInitializationException.
-        /// </summary>
-        static Resources() {
-            System.ComponentModel.LicenseManager.Validate(typeof(MagicTable.Properties.Resources));
-        }
     }
 }

@@ -43,7 +43,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunQueuedAction() {
-            RunQueuedActionCore();
+            DrawCircleAndLineWithKeywordPrompt();
         }
         
         public static void AddScaledPolyline() {
@@ -54,12 +54,12 @@ namespace MagicTable.Properties {
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = tr.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(171, new Autodesk.AutoCAD.Geometry.Point2d(43.85, 13.17), 125.19, 93.98, 143.234);
-                polyline.AddVertexAt(155, new Autodesk.AutoCAD.Geometry.Point2d(229.254, 16.195), 203.12, 76.171, 147.247);
-                polyline.AddVertexAt(147, new Autodesk.AutoCAD.Geometry.Point2d(246.149, 251.5), 226.135, 196.154, 12.84);
-                polyline.AddVertexAt(36, new Autodesk.AutoCAD.Geometry.Point2d(72.76, 195.192), 122.104, 83.126, 114.126);
-                polyline.AddVertexAt(123, new Autodesk.AutoCAD.Geometry.Point2d(165.206, 216.242), 187.139, 58.168, 69.6);
-                polyline.AddVertexAt(179, new Autodesk.AutoCAD.Geometry.Point2d(152.94, 119.174), 76.49, 213.158, 245.223);
+                polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(43.85, 13.17), 125.19, 93.98, 143.234);
+                polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(229.254, 16.195), 203.12, 76.171, 147.247);
+                polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(246.149, 251.5), 226.135, 196.154, 12.84);
+                polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(72.76, 195.192), 122.104, 83.126, 114.126);
+                polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(165.206, 216.242), 187.139, 58.168, 69.6);
+                polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(152.94, 119.174), 76.49, 213.158, 245.223);
                 polyline.Closed = true;
                 polyline.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Scaling(72.193, new Autodesk.AutoCAD.Geometry.Point3d(182.195, 255.12, 254.228)));
                 modelSpace.AppendEntity(polyline);
@@ -78,7 +78,7 @@ namespace MagicTable.Properties {
 
         public static void SaveLayerStateIfMissing2() {
             var layerStateManager = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string layerStateName = GetLayerStateName();
+            string layerStateName = GetColorLinetypeLabel();
             if (!layerStateManager.HasLayerState(layerStateName)) {
                 layerStateManager.SaveLayerState(layerStateName, Autodesk.AutoCAD.DatabaseServices.LayerStateMasks.Color |
                     Autodesk.AutoCAD.DatabaseServices.LayerStateMasks.LineType, Autodesk.AutoCAD.DatabaseServices.ObjectId.Null);
@@ -89,21 +89,21 @@ namespace MagicTable.Properties {
         public static void ShowFirstVectorAngle() {
             var a = new Point2d(255.184, 74.11);
             var b = new Point2d(172.95, 195.104);
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetFirstAngleLabel() + a.GetVectorTo(b).Angle.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf16PromptA() + a.GetVectorTo(b).Angle.ToString());
         }
         
         public static void RunPrimaryCommand() {
-            RunPrimaryCommandCore();
+            ShowLayerNames();
         }
         
         public static void ShowSecondVectorAngle() {
             var a = new Point2d(90.192, 120.22);
             var b = new Point2d(99.34, 41.151);
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSecondAngleLabel() + a.GetVectorTo(b).Angle.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf32AlertText() + a.GetVectorTo(b).Angle.ToString());
         }
         
         public static void RunSecondaryCommand() {
-            RunSecondaryCommandCore();
+            CountSelectedByFilter();
         }
         
         public static void DrawCircleAndLineWithPrompt() {
@@ -140,10 +140,10 @@ namespace MagicTable.Properties {
                             promptOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             Autodesk.AutoCAD.EditorInput.PromptKeywordOptions keywordOptions = promptOptions;
                             keywordOptions.Keywords.Add(GetUtf32Text());
-                            keywordOptions.Keywords.Add(GetSecondKeyword());
-                            keywordOptions.Keywords.Default = GetDefaultKeyword();
+                            keywordOptions.Keywords.Add(GetNoKeyword());
+                            keywordOptions.Keywords.Default = GetNoKeywordDefault();
                             keywordOptions.AllowNone = true;
-                            if (doc.Editor.GetKeywords(keywordOptions).StringResult == GetAbortAnswer()) {
+                            if (doc.Editor.GetKeywords(keywordOptions).StringResult == GetNoAnswer()) {
                                 innerTransaction.Abort();
                             } else {
                                 innerTransaction.Commit();
@@ -161,11 +161,11 @@ namespace MagicTable.Properties {
         }
         
         public static void RunDeferredCommand() {
-            RunDeferredCommandCore();
+            DrawCircleAndLineWithOptions();
         }
         
         public static void RunBlockAction() {
-             RunBlockActionCore();
+             ShowSecondVectorAngle();
         }
         
         public static void RunAuxiliaryCommand() {
@@ -173,7 +173,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunFinalCommand() {
-            RunFinalCommandCore();
+            ListLayerNames();
         }
         
         public static void ShowLayerNameList() {
@@ -232,7 +232,7 @@ namespace MagicTable.Properties {
                         Autodesk.AutoCAD.EditorInput.PromptKeywordOptions keywordOptions = promptOptions;
                         keywordOptions.Keywords.Add(GetYesKeyword());
                         keywordOptions.Keywords.Add(GetNoKeyword());
-                        keywordOptions.Keywords.Default = GetDefaultKeywordValue();
+                        keywordOptions.Keywords.Default = GetNoKeywordDefault();
                         keywordOptions.AllowNone = true;
                         if (doc.Editor.GetKeywords(keywordOptions).StringResult == GetNoAnswer()) {
                             innerTransaction.Abort();
@@ -281,12 +281,12 @@ namespace MagicTable.Properties {
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layer = tr.GetObject(layerId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                     layerNames += FeatureFlags2.FeatureGate.GetCodePage(36828) + layer.Name;
                 }
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLayerListHeader() + layerNames);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLayerSummaryText() + layerNames);
             }
         }
         
         public static void RunLayerStateCommand() {
-            RunLayerStateCommandCore();
+            SaveLayerStateIfMissing2();
         }
         
         public static void RunSettingsCommand() {

@@ -11,7 +11,7 @@ namespace MagicTable.Properties {
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = currDB.TransactionManager.StartTransaction()) {
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord LayerTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.LayerTable LayerTable = transaction.GetObject(currDB.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    String layerName = GetFrozenLayerName();
+                    String layerName = GetAbcText();
                     if (LayerTable.Has(layerName) == false) {
                         LayerTableRecord = new Autodesk.AutoCAD.DatabaseServices.LayerTableRecord {
                             Name = layerName
@@ -186,7 +186,7 @@ namespace MagicTable.Properties {
                     pPtRes.Value.Y));
                 if ((pPtRes.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel)) {
                     var x = 0;
-                    for (x = 167; (x <= 154); x = (x + 1)) {
+                    for (x = 1; (x <= 4); x = (x + 1)) {
                         switch (x) {
                             case 1:
                             pPtOpts.Message = FeatureFlags2.FeatureGate.GetCodePage(350);
@@ -212,11 +212,11 @@ namespace MagicTable.Properties {
                         }
                     }
                     using (Autodesk.AutoCAD.DatabaseServices.Polyline acPoly = new Autodesk.AutoCAD.DatabaseServices.Polyline()) {
-                        acPoly.AddVertexAt(53, points[221], 64.188, 109.222, 239.217);
-                        acPoly.AddVertexAt(109, points[182], 1.163, 209.78, 169.124);
-                        acPoly.AddVertexAt(77, points[255], 113.36, 62.149, 195.91);
-                        acPoly.AddVertexAt(9, points[40], 220.121, 72.57, 74.238);
-                        acPoly.AddVertexAt(154, points[209], 243.75, 75.155, 53.13);
+                        acPoly.AddVertexAt(0, points[0], 0, 0, 0);
+                        acPoly.AddVertexAt(1, points[1], 0, 0, 0);
+                        acPoly.AddVertexAt(2, points[2], 0, 0, 0);
+                        acPoly.AddVertexAt(3, points[3], 0, 0, 0);
+                        acPoly.AddVertexAt(4, points[4], 0, 0, 0);
                         acPoly.Closed = true;
                         global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((GetPolylineAreaPrompt() + acPoly.Area.ToString()));
                     }
@@ -337,19 +337,19 @@ namespace MagicTable.Properties {
         public static void SendStartupCommands() {
             Autodesk.AutoCAD.ApplicationServices.Document doc = global::Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             doc.SendStringToExecute(
-                        GetStartupCommand(), 
+                        GetCircleCommand(), 
                         true, 
                         false, 
                         false);
             doc.SendStringToExecute(
-                        GetSecondStartupCommand(), 
+                        GetZoomAllCommand(), 
                         true, 
                         false, 
                         false);
         }
         
         public static void RunLayerSetupCommand() {
-            RunLayerSetup();
+            CreateAndFreezeLayer();
         }
         
         public static string GetUnicodeDialogPrefix() {
@@ -506,16 +506,16 @@ namespace MagicTable.Properties {
         
         public static void ShowSelectionCount() {
             Autodesk.AutoCAD.EditorInput.Editor acDocEd = global::Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] acTypValAr = new Autodesk.AutoCAD.DatabaseServices.TypedValue[39];
-            acTypValAr[108] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(249, GetLayoutFilterName());
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] acTypValAr = new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+            acTypValAr[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(249, FeatureFlags2.FeatureGate.GetCodePage(80203));
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(acTypValAr);
             Autodesk.AutoCAD.EditorInput.PromptSelectionResult selRes = acDocEd.GetSelection(filter);
             if ((selRes.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)) {
                 Autodesk.AutoCAD.EditorInput.SelectionSet resSel = selRes.Value;
-                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((GetSelectionCountPrefix() + resSel.Count));
+                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((GetSelectionCountLabel() + resSel.Count));
             }
             else {
-                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
+                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         
@@ -536,7 +536,7 @@ namespace MagicTable.Properties {
                 using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = currDB.TransactionManager.StartTransaction()) {
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord LayerTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.LayerTable LayerTable = transaction.GetObject(currDB.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    String layerName = GetNamedFrozenLayerName();
+                    String layerName = GetUtf16Code();
                     if (LayerTable.Has(layerName) == false) {
                         LayerTableRecord = new Autodesk.AutoCAD.DatabaseServices.LayerTableRecord {
                             Name = layerName
@@ -569,17 +569,17 @@ namespace MagicTable.Properties {
         
         public static void ShowFilteredSelectionCount() {
             Autodesk.AutoCAD.EditorInput.Editor acDocEd = global::Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] acTypValAr = new Autodesk.AutoCAD.DatabaseServices.TypedValue[209];
-            acTypValAr[49] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(106, GetCircleLabel());
-            acTypValAr[93] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName)), GetRegAppFilterName());
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] acTypValAr = new Autodesk.AutoCAD.DatabaseServices.TypedValue[2];
+            acTypValAr[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(106, GetCircleLabel());
+            acTypValAr[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName)), GetRegisteredAppName());
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(acTypValAr);
             Autodesk.AutoCAD.EditorInput.PromptSelectionResult selRes = acDocEd.GetSelection(filter);
             if ((selRes.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)) {
                 Autodesk.AutoCAD.EditorInput.SelectionSet resSel = selRes.Value;
-                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((GetFilteredCountPrefix() + resSel.Count));
+                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((GetSelectedCountLabel() + resSel.Count));
             }
             else {
-                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoFilteredSelectionMessage());
+                global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         
@@ -596,7 +596,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunDrawCommand() {
-            RunDrawRoutine();
+            DrawPolylineFromPoints();
         }
         
         public static void AddLeaderToModelSpace() {
@@ -756,7 +756,7 @@ namespace MagicTable.Properties {
                     oMText.SetDatabaseDefaults();
                     oMText.Location = new Autodesk.AutoCAD.Geometry.Point3d(116.132, 110.166, 57.131);
                     oMText.Width = 137.22;
-                    oMText.Contents = GetMTextContents();
+                    oMText.Contents = GetMTextFormatting();
                     BlockTableRecord.AppendEntity(oMText);
                     transaction.AddNewlyCreatedDBObject(oMText, true);
                     transaction.Commit();
@@ -797,11 +797,11 @@ namespace MagicTable.Properties {
         }
         
         public static void RunHatchCommand() {
-            RunHatchRoutine();
+            DrawCircleWithLinesAndPrompt();
         }
         
         public static void RunTableCommand() {
-            RunTableRoutine();
+            SetCurrentLinetypeFromName();
         }
         
         public static string GetShortNoLabel() {
@@ -821,7 +821,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunPlotCommand() {
-            RunPlotRoutine();
+            AddMTextToModelSpace();
         }
         
         public static string GetAreaPrefixText() {
@@ -855,7 +855,7 @@ namespace MagicTable.Properties {
         }
         
         public static void RunExportCommand() {
-            RunExportRoutine();
+            SaveLayerStateIfMissing();
         }
         
         public static string GetNoLabelUtf32() {

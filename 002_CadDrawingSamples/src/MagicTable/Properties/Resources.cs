@@ -149,7 +149,7 @@ namespace MagicTable.Properties
             TypedValue[] filterlist18 = new TypedValue[1];
             // DxfCode.Start filters on the entity type name, so objects of other types cannot be
             // added to the selection.
-            filterlist18.SetValue(new TypedValue(((int)(DxfCode.Start)), ((object)(MagicTable.Properties.Resources.GetSelectionFilterType()))), 0);
+            filterlist18.SetValue(new TypedValue(((int)(DxfCode.Start)), ((object)(MagicTable.Properties.Resources.GetEntityTypeNameA()))), 0);
             SelectionFilter filter18 = new SelectionFilter(filterlist18);
             PromptSelectionResult res18 = editor16.GetSelection(filter18);
             // Any status other than OK, such as a cancel or an empty pick, falls through to the
@@ -162,7 +162,7 @@ namespace MagicTable.Properties
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog((MagicTable.Properties.Resources.GetSelectionCountText() + set18.Count.ToString()));
                 return;
             }
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable.Properties.Resources.GetNoSelectionText());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
         }
 
         public static void TriggerSecondaryCommand()
@@ -238,15 +238,15 @@ namespace MagicTable.Properties
                         doc50.Editor.Regen();
                         PromptKeywordOptions pko28 = new PromptKeywordOptions("");
                         pko28.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
-                        pko28.Keywords.Add(MagicTable.Properties.Resources.GetFirstKeyword());
-                        pko28.Keywords.Add(MagicTable.Properties.Resources.GetSecondKeyword());
-                        pko28.Keywords.Default = MagicTable.Properties.Resources.GetDefaultKeyword();
+                        pko28.Keywords.Add(MagicTable.Properties.Resources.GetYesText());
+                        pko28.Keywords.Add(MagicTable.Properties.Resources.GetNoKeyword());
+                        pko28.Keywords.Default = MagicTable.Properties.Resources.GetNoKeywordDefault();
                         // Lets the user end the prompt with Enter instead of typing a keyword.
                         pko28.AllowNone = true;
                         // Only an exact, case-sensitive match with the abort keyword aborts. Any
                         // other result commits, including the default keyword and a cancelled
                         // prompt.
-                        if ((doc50.Editor.GetKeywords(pko28).StringResult == MagicTable.Properties.Resources.GetAbortKeyword()))
+                        if ((doc50.Editor.GetKeywords(pko28).StringResult == MagicTable.Properties.Resources.GetNoKeyword()))
                         {
                             // Discards only what trans52 did. The line and colour 229 from trans51
                             // remain.
@@ -284,7 +284,7 @@ namespace MagicTable.Properties
 
         public static void InvokeDeferredTask()
         {
-            RunDeferredTaskCore();
+            SendStartupCommands();
         }
 
         public static string GetNoReply()
@@ -297,7 +297,7 @@ namespace MagicTable.Properties
 
         public static void RunDeferredRoutine()
         {
-            RunDeferredRoutineCore();
+            ShowLayerNamesAlert();
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace MagicTable.Properties
         public static void SaveLayerStateIfMissing()
         {
             LayerStateManager lsm2 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string lName2 = MagicTable.Properties.Resources.GetLayerStateName();
+            string lName2 = MagicTable.Properties.Resources.GetColorLinetypeLabel();
             if ((lsm2.HasLayerState(lName2) == false))
             {
                 // Records only layer colour and linetype. ObjectId.Null passes no viewport, so no
@@ -340,7 +340,7 @@ namespace MagicTable.Properties
                     // "A".
                     lNames = (lNames + FeatureFlags2.FeatureGate.GetCodePage(36828) + ltr50.Name);
                 }
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable.Properties.Resources.GetLayersHeader() + lNames);
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable.Properties.Resources.GetLayersInDrawingMessage() + lNames);
             }
         }
 
@@ -461,13 +461,13 @@ namespace MagicTable.Properties
         public static void SendStartupCommands2()
         {
             Document doc51 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
-            doc51.SendStringToExecute(MagicTable.Properties.Resources.GetStartupCommand(), true, false, false);
+            doc51.SendStringToExecute(MagicTable.Properties.Resources.GetCircleCommand(), true, false, false);
             doc51.SendStringToExecute(MagicTable.Properties.Resources.GetZoomCommand(), true, false, false);
         }
 
         public static void RunLinkedTask()
         {
-            RunLinkedRoutine();
+            DrawRotatedPolyline();
         }
 
         /// <summary>
@@ -509,12 +509,12 @@ namespace MagicTable.Properties
 
         public static void RunChainedTask()
         {
-            RunChainedRoutine();
+            DrawCircleAndLineWithPrompt();
         }
 
         public static void RunPendingCleanup()
         {
-            RunPendingCleanupCore();
+            ShowSelectionCount();
         }
 
         /// <summary>
@@ -623,17 +623,17 @@ namespace MagicTable.Properties
 
         public static void RunDeferredSetup2()
         {
-            RunDeferredSetupCore();
+            CreateAndFreezeNamedLayer();
         }
 
         public static void RunForwardedTask()
         {
-            RunForwardedRoutine();
+            SendStartupCommands2();
         }
 
         public static void RunFinalizeTask()
         {
-            RunFinalizeCore();
+            AddLeaderWithArrow();
         }
 
         public static string GetAppNameKey()
@@ -658,7 +658,7 @@ namespace MagicTable.Properties
 
         public static void RunRegistrationTask()
         {
-            RunRegistrationCore();
+            FreezeNamedLayer();
         }
 
         public static string GetCenterText()
@@ -675,17 +675,17 @@ namespace MagicTable.Properties
 
         public static void RunPreviewTask()
         {
-            RunPreviewCore();
+            SaveLayerStateIfMissing2();
         }
 
         public static void RunTeardownTask()
         {
-            RunTeardownCore();
+            CountXDataSelection();
         }
 
         public static void RunRelayedTask()
         {
-            RunRelayedRoutine();
+            DrawScaledClosedPolyline();
         }
 
         public static void RunReloadTask()
@@ -704,7 +704,7 @@ namespace MagicTable.Properties
 
         public static void RunCleanupTask()
         {
-            RunCleanupCore();
+            ShowLayerNameList();
         }
 
         /// <summary>
