@@ -86,5 +86,37 @@ namespace Security.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void OptionsFormSavesForTheNextReadAndRefusesANegativeTolerance()
+        {
+            Assembly plugin = Assembly.LoadFrom(HostRun.Plugin002);
+            Type loader = plugin.GetType("MagicTable.SettingsLoader", true);
+            plugin.GetType("MagicTable.StartupChecks", true).GetMethod("Run").Invoke(null, null);
+            string path = (string)loader.GetProperty("FilePath").GetValue(null);
+            string before = System.IO.File.ReadAllText(path);
+            Form form = Show(HostRun.Plugin002, "App.Options.OptionsForm");
+            try
+            {
+                Assert.Equal(3, Field<TabControl>(form, "mainTabs").TabCount);
+                TextBox rowGap = Field<TextBox>(form, "hostTextBox");
+                rowGap.Text = "0.75";
+                Field<Button>(form, "commandButton3").PerformClick();
+                Assert.Contains("RowGapFactor=0.75", System.IO.File.ReadAllLines(path));
+                loader.GetMethod("ReadSettings").Invoke(null, null);
+                Assert.Equal(0.75, (double)Setting(plugin, "Settings.Tolerances", "RowGapFactor"));
+
+                rowGap.Text = "-1";
+                Assert.False(form.ValidateChildren(ValidationConstraints.None));
+                Field<Button>(form, "applyButton").PerformClick();
+                Assert.True(form.Visible);
+                Assert.Contains("RowGapFactor=0.75", System.IO.File.ReadAllLines(path));
+            }
+            finally
+            {
+                form.Dispose();
+                System.IO.File.WriteAllText(path, before);
+            }
+        }
     }
 }

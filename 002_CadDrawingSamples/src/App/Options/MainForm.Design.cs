@@ -32,7 +32,7 @@ using DataObject = System.Windows.Forms.DataObject;
 
 namespace App.Options
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
+    [LicenseProvider(typeof(global::Licensing.LicenseKeyProvider))]
     public partial class OptionsForm : System.Windows.Forms.Form
     {
         private System.Windows.Forms.TabControl mainTabs;

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
 using System.Windows.Forms;
 using MagicTable.Properties;
+using ExportOptions = Settings.Tolerances;
 
 namespace App.Options
 {
@@ -471,18 +475,38 @@ namespace App.Options
             this.InitializeComponent3();
         }
 
+        /// <summary>
+        /// Shows the values the settings file holds; each edit of the dialog stands for one setting
+        /// that MagicTable.SettingsLoader reads for the exporter.
+        /// </summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
+            global::MagicTable.SettingsLoader.ReadSettings();
+            this.hostTextBox.Text = ExportOptions.RowGapFactor.ToString(CultureInfo.InvariantCulture);
+            this.identityBox2.Text = ExportOptions.AlignmentTolerance.ToString(CultureInfo.InvariantCulture);
+            this.identityBox3.Text = ExportOptions.MinLength.ToString(CultureInfo.InvariantCulture);
+            this.clientNameTextBox.Text = ExportOptions.Separator.Replace("\n", "\\n");
+            this.clientPortTextBox.Text = ExportOptions.WidthFactor.ToString(CultureInfo.InvariantCulture);
+            this.modeCombo.SelectedIndex = (int)ExportOptions.Target;
+            this.formatCombo.SelectedIndex = (int)ExportOptions.CurrentDrawingMode;
+            this.levelCombo.SelectedIndex = ExportOptions.TextFormat;
+            this.enableLoggingCheck.Checked = ExportOptions.ReportEnabled;
+            this.cacheModeComboBox.SelectedIndex = (int)ExportOptions.HAlign;
+            this.cacheSizeComboBox.SelectedIndex = (int)ExportOptions.VAlign;
+            this.cacheEnabledCheckBox.Checked = ExportOptions.DrawBorders;
+            this.cacheSizeCombo.SelectedIndex = (int)ExportOptions.Mode;
+            this.cacheRetentionCombo.SelectedIndex = (int)ExportOptions.Append;
             this.commandButton3.Enabled = false;
         }
 
         /// <summary>
-        /// A tolerance or distance is a number not below zero.
+        /// A tolerance or distance is a number not below zero, written with a point as the
+        /// settings file holds it.
         /// </summary>
         private static bool IsDistance(string text)
         {
             double value;
-            return double.TryParse(text, out value) && value >= 0.0;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) && value >= 0.0;
         }
 
         private void hostTextBox_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
@@ -552,9 +576,64 @@ namespace App.Options
             }
         }
 
+        /// <summary>
+        /// Writes every edit to the settings file and reads the settings back from it.
+        /// </summary>
         private void SaveSettings()
         {
+            CultureInfo c = CultureInfo.InvariantCulture;
+            ExportOptions.RowGapFactor = Convert.ToDouble(this.hostTextBox.Text, c);
+            ExportOptions.AlignmentTolerance = Convert.ToDouble(this.identityBox2.Text, c);
+            ExportOptions.MinLength = Convert.ToDouble(this.identityBox3.Text, c);
+            ExportOptions.Separator = this.clientNameTextBox.Text.Replace("\\n", "\n");
+            ExportOptions.WidthFactor = Convert.ToDouble(this.clientPortTextBox.Text, c);
+            ExportOptions.Target = (ExportOptions.OutputTarget)this.modeCombo.SelectedIndex;
+            ExportOptions.CurrentDrawingMode = (ExportOptions.DrawingMode)this.formatCombo.SelectedIndex;
+            ExportOptions.TextFormat = this.levelCombo.SelectedIndex;
+            ExportOptions.ReportEnabled = this.enableLoggingCheck.Checked;
+            ExportOptions.HAlign = (ExportOptions.HorizontalAlign)this.cacheModeComboBox.SelectedIndex;
+            ExportOptions.VAlign = (ExportOptions.VerticalAlign)this.cacheSizeComboBox.SelectedIndex;
+            ExportOptions.DrawBorders = this.cacheEnabledCheckBox.Checked;
+            ExportOptions.Mode = (ExportOptions.ExcelMode)this.cacheSizeCombo.SelectedIndex;
+            ExportOptions.Append = (ExportOptions.AppendAxis)this.cacheRetentionCombo.SelectedIndex;
+            WriteSettings();
+            global::MagicTable.SettingsLoader.ReadSettings();
             this.commandButton3.Enabled = false;
+        }
+
+        /// <summary>
+        /// Puts the settings' values into the settings file that SettingsLoader.ReadSettings
+        /// reads, in its own form: each "name=value" line gets its new value, every other line
+        /// stays as it is.
+        /// </summary>
+        private static void WriteSettings()
+        {
+            CultureInfo c = CultureInfo.InvariantCulture;
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            values["Target"] = ((int)ExportOptions.Target).ToString(c);
+            values["DrawingMode"] = ((int)ExportOptions.CurrentDrawingMode).ToString(c);
+            values["RowGapFactor"] = ExportOptions.RowGapFactor.ToString(c);
+            values["AlignmentTolerance"] = ExportOptions.AlignmentTolerance.ToString(c);
+            values["MinLength"] = ExportOptions.MinLength.ToString(c);
+            values["Separator"] = ExportOptions.Separator.Replace("\n", "\\n");
+            values["ExcelMode"] = ((int)ExportOptions.Mode).ToString(c);
+            values["Append"] = ((int)ExportOptions.Append).ToString(c);
+            values["WidthFactor"] = ExportOptions.WidthFactor.ToString(c);
+            values["TextFormat"] = ExportOptions.TextFormat.ToString(c);
+            values["HAlign"] = ((int)ExportOptions.HAlign).ToString(c);
+            values["VAlign"] = ((int)ExportOptions.VAlign).ToString(c);
+            values["DrawBorders"] = ExportOptions.DrawBorders.ToString();
+            values["ReportEnabled"] = ExportOptions.ReportEnabled.ToString();
+            string[] lines = File.ReadAllLines(global::MagicTable.SettingsLoader.FilePath);
+            for (int n = 0; n < lines.Length; n++)
+            {
+                int i = lines[n].IndexOf('=');
+                if (i > 0 && !lines[n].StartsWith(";") && values.ContainsKey(lines[n].Substring(0, i).Trim()))
+                {
+                    lines[n] = lines[n].Substring(0, i) + "=" + values[lines[n].Substring(0, i).Trim()];
+                }
+            }
+            File.WriteAllLines(global::MagicTable.SettingsLoader.FilePath, lines);
         }
     }
 }
