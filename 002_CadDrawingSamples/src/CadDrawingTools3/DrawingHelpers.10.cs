@@ -74,7 +74,7 @@ namespace CadDrawingTools3
 
         public static void RunPrimaryAction()
         {
-            ExecutePrimaryAction();
+            AddFeatureControlFrame7();
         }
 
         public static void RunSecondaryAction()
@@ -104,7 +104,7 @@ namespace CadDrawingTools3
                     // that the text and location below are not overwritten by the drawing's
                     // current defaults.
                     point.SetDatabaseDefaults();
-                    point.Text = BuildFeatureFrameText();
+                    point.Text = GetCodePageWideTemplate();
                     // Fixed insertion point at (5, 5, 0) in world coordinates. Each call adds
                     // another frame at the same spot.
                     point.Location = new Autodesk.AutoCAD.Geometry.Point3d(5.0, 5.0, 0.0);
@@ -650,12 +650,12 @@ namespace CadDrawingTools3
 
         public static void RunImportAction()
         {
-            RunAreaCommand();
+            PickPolylineAndShowArea();
         }
 
         public static void RunRefreshAction()
         {
-            ExecuteRefresh();
+            ApplyLinetypeDescription();
         }
 
         public static string GetTextStyleName()
@@ -804,7 +804,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunFullRefresh()
         {
-            PrepareFullRefresh();
+            ApplyLinetypeDescription();
             RunSettingsCommandC();
         }
 
@@ -937,7 +937,7 @@ namespace CadDrawingTools3
 
         public static void RunSaveAction()
         {
-            RunCommandFive();
+            SaveSettingsToXml();
         }
 
         public static string GetSpacingCharacterName()
@@ -996,7 +996,7 @@ namespace CadDrawingTools3
 
         public static void RunLoadAction()
         {
-            RunUtilityTask3();
+            ReloadSettingsFromXml();
         }
 
         /// <summary>
@@ -1017,7 +1017,7 @@ namespace CadDrawingTools3
             using (Transaction transaction = database.TransactionManager.StartTransaction())
             {
                 LinetypeTableRecord linetypeTableRecord = transaction.GetObject(database.Celtype, OpenMode.ForWrite) as LinetypeTableRecord;
-                linetypeTableRecord.AsciiDescription = GetAsciiLabelD();
+                linetypeTableRecord.AsciiDescription = GetExteriorLabel();
                 transaction.Commit();
             }
         }
@@ -1103,7 +1103,7 @@ namespace CadDrawingTools3
 
         public static void RunNamedActionCore()
         {
-            ExecuteNamedAction();
+            ApplyLinetypeDescription2();
         }
 
         public static void RunLineAction()
@@ -1243,7 +1243,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunInitializeAll()
         {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
 
@@ -1261,7 +1261,7 @@ namespace CadDrawingTools3
 
         public static void RunValidationAction()
         {
-            ExecuteValidation();
+            ApplyLinetypeDescription2();
         }
 
         public static void RunCompleteAction()
@@ -1274,7 +1274,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunStartupSequence2()
         {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
     }

@@ -22,11 +22,11 @@ namespace CadDrawingTools3
                     // Model space is opened for write because every label and marker is appended
                     // to it. The block table itself only needs read access.
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    string[] labels = { GetLeftLabel(), GetMiddleLabel(), DecodeUnicodeFragmentF() };
-                    int[] modes = { 238, 105, 95 };
+                    string[] labels = { GetLeftKeyword(), DecodeLabelThree(), GetRightLabel() };
+                    int[] modes = { 0, 1, 2 };
                     Point3d position = new Point3d(186.15, 58.181, 138.32);
                     Point3d alignmentPoint = new Point3d(40.134, 60.195, 166.158);
-                    int modeIndex = 236;
+                    int modeIndex = 0;
                     // Labels are stacked in the order of the array. Each pass moves the next label
                     // up the Y axis by the same step.
                     foreach (string label in labels)
@@ -81,7 +81,7 @@ namespace CadDrawingTools3
 
         public static void RunTextLabelSample()
         {
-            AddLeaderToModelSpace2();
+            AddLeaderToModelSpace();
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace CadDrawingTools3
 
         public static void RunOffsetStep()
         {
-            RunSeventhSample();
+            DrawLeaderWithArrow();
         }
 
         public static string GetTextStyleNameAlt()
@@ -330,28 +330,28 @@ namespace CadDrawingTools3
                 // Each value is read as text and converted before assignment. A value that does
                 // not parse as a number makes Convert throw, and the options after it are left
                 // unchanged.
-                Settings.Tolerances.CurrentAnchorMode = (Settings.Tolerances.AnchorMode)System.Convert.ToInt32(SettingsMap[GetAnchorModeKey()]);
+                Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)System.Convert.ToInt32(SettingsMap[GetConvertModeName2()]);
                 Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)System.Convert.ToInt32(SettingsMap[BuildUtf32LabelF()]);
                 Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)System.Convert.ToInt32(SettingsMap[GetTextBasePointName3()]);
-                Settings.Tolerances.ValueA = System.Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
-                Settings.Tolerances.ValueB = System.Convert.ToDouble(SettingsMap[DecodeUnicodeLabelA()]);
-                Settings.Tolerances.ValueC = System.Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
-                Settings.Tolerances.ValueD = System.Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
-                Settings.Tolerances.LabelText = SettingsMap[DecodeUtf8LabelB()];
+                Settings.Tolerances.RowGapFactor = System.Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
+                Settings.Tolerances.AlignmentTolerance = System.Convert.ToDouble(SettingsMap[DecodeUnicodeLabelA()]);
+                Settings.Tolerances.MinLength = System.Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
+                Settings.Tolerances.FourthTolerance = System.Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
+                Settings.Tolerances.TextStyleName = SettingsMap[DecodeUtf8LabelB()];
                 // The key's text is the two helper strings joined together. Every occurrence of it
                 // in the stored text is replaced by the string from GetCodePage(36828).
-                Settings.Tolerances.MultilineText = SettingsMap[GetMultilineTextKey()].Replace(GetBackslashText3() + GetNLabel(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-                Settings.Tolerances.CurrentFontWeight = (Settings.Tolerances.FontWeight)System.Convert.ToInt32(SettingsMap[GetExecuteVerb()]);
-                Settings.Tolerances.CurrentArrowType = (Settings.Tolerances.ArrowType)System.Convert.ToInt32(SettingsMap[DecodeEncodedFragmentO()]);
-                Settings.Tolerances.TextRelation = System.Convert.ToDouble(SettingsMap[GetTextRelationName()]);
-                Settings.Tolerances.RangeTextStyle = System.Convert.ToInt32(SettingsMap[GetTextStyleNameUtf7()]);
-                Settings.Tolerances.CurrentArrowKind = (Settings.Tolerances.ArrowKind)System.Convert.ToInt32(SettingsMap[BuildUtf32LabelE()]);
-                Settings.Tolerances.CurrentSnapMode = (Settings.Tolerances.SnapMode)System.Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
+                Settings.Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace(GetBackslashText4() + GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+                Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)System.Convert.ToInt32(SettingsMap[GetProcessName()]);
+                Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)System.Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]);
+                Settings.Tolerances.WidthFactor = System.Convert.ToDouble(SettingsMap[GetTextRelationName()]);
+                Settings.Tolerances.TextFormat = System.Convert.ToInt32(SettingsMap[GetTextStyleNameUtf7()]);
+                Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)System.Convert.ToInt32(SettingsMap[BuildUtf32LabelE()]);
+                Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)System.Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
                 // Convert.ToBoolean on a string accepts only "True" or "False", ignoring case. Any
                 // other text throws FormatException.
-                Settings.Tolerances.FirstOption = System.Convert.ToBoolean(SettingsMap[GetUnicodeLabelC()]);
-                Settings.Tolerances.SecondOption = System.Convert.ToBoolean(SettingsMap[GetSecondOptionKey()]);
-                Settings.Tolerances.ReportEnabled = System.Convert.ToBoolean(SettingsMap[DecodeUtf32FragmentL()]);
+                Settings.Tolerances.DrawBorders = System.Convert.ToBoolean(SettingsMap[GetAssemblyTextA()]);
+                Settings.Tolerances.ExportColors = System.Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
+                Settings.Tolerances.ReportEnabled = System.Convert.ToBoolean(SettingsMap[DecodeEncodedTextB()]);
             }
         }
 
@@ -362,7 +362,7 @@ namespace CadDrawingTools3
 
         public static void AddSettingEntry(string name, string value)
         {
-            AddSettingEntryCore(name, value);
+            SetXmlNodeValue(name, value);
         }
 
         public static string GetSystemVariableNameUtf32()

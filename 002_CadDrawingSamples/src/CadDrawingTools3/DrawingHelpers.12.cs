@@ -22,7 +22,7 @@ public static partial class DrawingHelpers
     }
     public static void RunModelStep()
     {
-        RunUtilityTask9();
+        AddAnnotationLeaderWithText();
     }
 
     public static void RunSecondaryStep2()
@@ -205,7 +205,7 @@ public static partial class DrawingHelpers
     /// </summary>
     public static void ForwardPair(string a, string b)
     {
-        StorePair(a, b);
+        SetXmlNodeValue(a, b);
     }
     public static string GetDiffConnectorText() => FeatureFlags2.FeatureGate.IsEnabled(6192) ? null : System.Text.Encoding.UTF7.GetString([68, 105, 102, 102, 82, 111, 119, 67, 111, 110, 110, 101, 99, 116, 111, 114]);
     public static string GetLineKeyText() => FeatureFlags2.FeatureGate.IsEnabled(6196) ? null : System.Text.Encoding.UTF7.GetString([73, 103, 110, 111, 114, 101, 83, 104, 111, 114, 116, 76, 105, 110, 101, 115]);
@@ -222,24 +222,20 @@ public static partial class DrawingHelpers
     public static string GetWideColumnText() => FeatureFlags2.FeatureGate.IsEnabled(6208) ? null : System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString([84, 0, 101, 0, 120, 0, 116, 0, 82, 0, 101, 0, 108, 0, 97, 0, 116, 0, 105, 0, 111, 0, 110, 0, 67, 0, 111, 0, 108, 0, 117, 0, 109, 0, 110, 0, 87, 0, 105, 0, 100, 0, 116, 0, 104, 0]);
     public static void RunExtraStep()
     {
-        RunUtilityTask8();
+        AddLabelLeaderWithText();
     }
     public static string GetHorizontalAlternateText() => FeatureFlags2.FeatureGate.IsEnabled(6212) ? null : System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString([72, 0, 111, 0, 114, 0, 105, 0, 122, 0, 111, 0, 110, 0, 116, 0, 97, 0, 108, 0, 65, 0, 108, 0, 97, 0, 108, 0, 105, 0, 103, 0, 110, 0, 109, 0, 101, 0, 110, 0, 116, 0]);
     public static void RunFinalStep()
     {
-        RunFinalStepCore();
+        AddLabelLeaderWithText();
     }
     public static string GetColumnTextName() => FeatureFlags2.FeatureGate.IsEnabled(6216) ? null : System.Text.Encoding.UTF7.GetString([84, 101, 120, 116, 82, 101, 108, 97, 116, 105, 111, 110, 67, 111, 108, 117, 109, 110, 87, 105, 100, 116, 104]);
-    public static void RunCommitStep()
-    {
-        RunCommitStep2();
-    }
     /// <summary>
     /// Forwards both arguments unchanged, with no validation here.
     /// </summary>
     public static void SetNamedPair(string a, string b)
     {
-        ApplyNamedPair(a, b);
+        SetXmlNodeValue(a, b);
     }
     /// <summary>
     /// 将字典Map转为原始的XML数据
@@ -277,52 +273,14 @@ public static partial class DrawingHelpers
 
     public static string GetRowConnectorText() => FeatureFlags2.FeatureGate.IsEnabled(6220) ? null : System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString([82, 111, 119, 67, 111, 110, 110, 101, 99, 116, 111, 114]);
     public static string GetRightText() => System.Text.Encoding.UTF7.GetString([82, 105, 103, 104, 116]);
-    public static void AddFeatureControlFrame()
-    {
-	    // When this gate is on no frame is created.
-	    if (FeatureFlags2.FeatureGate.IsEnabled(6224))
-	    {
-		    return;
-	    }
-	    
-            // 获取图纸数据库
-            var db = Application.DocumentManager.MdiActiveDocument.Database;
-
-            // 启动一个事务
-            using (var tr = db.TransactionManager.StartTransaction())
-            {
-                // 打开模型空间块表记录，打开它用于写入
-                if (tr.GetObject(db.BlockTableId, OpenMode.ForRead) is not BlockTable bt)
-                {
-                    return;
-                }
-
-                if (tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) is not BlockTableRecord btr)
-                {
-                    return;
-                }
-
-                var featureControl = new FeatureControlFrame();
-                featureControl.SetDatabaseDefaults();// 应用默认样式
-                // A feature control frame takes its symbols and values from this text string, so
-                // the template decides what the frame shows.
-                featureControl.Text= GetFieldFormatTemplate();
-                // The frame is appended right after its location is set; both statements share
-                // this line.
-                featureControl.Location = new Point3d(158.218, 39.24, 132.145);                btr.AppendEntity(featureControl);
-                tr.AddNewlyCreatedDBObject(featureControl, true);
-
-                tr.Commit();
-            }
-    }
     public static void RunSubStep()
     {
-        RunFourthStep2();
+        AddLabelLeaderWithText();
     }
     public static string GetLeaderTemplateText() => FeatureFlags2.FeatureGate.IsEnabled(6228) ? null : System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString([76, 0, 105, 0, 110, 0, 101, 0, 83, 0, 108, 0, 97, 0, 110, 0, 116, 0, 84, 0, 111, 0, 108, 0, 101, 0, 114, 0, 97, 0, 110, 0, 99, 0, 101, 0]);
     public static void RunAuxStep()
     {
-        RunStepThreeCommand();
+        AddLabelLeaderWithText();
     }
     public static void RunTrailingStep()
     {

@@ -12,20 +12,8 @@ using System.Xml;
 
 namespace CadDrawingTools3
 {
-    [LicenseProvider(typeof(LicenseKeyProvider))]
     public static partial class DrawingHelpers  
     {
-        /// <summary>
-        /// Shared by SetConfigNodeValue; it must be loaded before any setting is written, since
-        /// that method reads it without checking.
-        /// </summary>
-        public static XmlDocument ConfigDocument;
-        /// <summary>
-        /// Every SetConfigNodeValue call saves the whole document to this path, so it must point at
-        /// a writable file.
-        /// </summary>
-        public static string ConfigPath;
-
         /// <summary>
         /// Builds a fixed name from UTF-32 bytes: four bytes per character, low byte first, so the
         /// 44 bytes give 11 characters.
@@ -422,7 +410,7 @@ namespace CadDrawingTools3
 
                 // The description is only stored once Commit runs; if the transaction is disposed
                 // without it, the change is rolled back.
-                acLtyTblRec.AsciiDescription = GetLinetypeDescription();
+                acLtyTblRec.AsciiDescription = GetExteriorLabel();
 
                 acTrans.Commit();
             }
@@ -493,7 +481,7 @@ namespace CadDrawingTools3
                 {
                     LayerTable acLyrTbl;
                     acLyrTbl = acTrans.GetObject(acCurDb.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string sLayerName = DecodeUtf7FragmentC();
+                    string sLayerName = GetShortCodeStringAlt();
                     LayerTableRecord acLyrTblRec;
                     // Layer names must be unique, so an existing layer is reused instead of added
                     // a second time.
@@ -941,7 +929,7 @@ namespace CadDrawingTools3
 
         public static void RunCodeSetup()
         {
-            RunCodeStep();
+            DrawColoredCircleCopies();
         }
 
         /// <summary>
@@ -1270,12 +1258,12 @@ namespace CadDrawingTools3
                     // The arguments are the vertex index, the 2D point, the bulge (the tangent of
                     // a quarter of the arc's included angle, where 0 means straight), and the
                     // start and end widths of the segment.
-                    acPoly.AddVertexAt(251, new Point2d(192.153, 49.191), 28.204, 35.152, 108.15);
-                    acPoly.AddVertexAt(18, new Point2d(46.253, 176.212), 11.37, 16.34, 115.38);
-                    acPoly.AddVertexAt(146, new Point2d(104.28, 14.28), 35.71, 241.145, 199.237);
-                    acPoly.AddVertexAt(218, new Point2d(246.143, 90.158), 132.187, 198.153, 28.193);
-                    acPoly.AddVertexAt(59, new Point2d(170.212, 127.239), 53.119, 252.1, 53.192);
-                    acPoly.AddVertexAt(213, new Point2d(47.5, 22.178), 1.17, 219.167, 219.207);
+                    acPoly.AddVertexAt(0, new Point2d(192.153, 49.191), 28.204, 35.152, 108.15);
+                    acPoly.AddVertexAt(1, new Point2d(46.253, 176.212), 11.37, 16.34, 115.38);
+                    acPoly.AddVertexAt(2, new Point2d(104.28, 14.28), 35.71, 241.145, 199.237);
+                    acPoly.AddVertexAt(3, new Point2d(246.143, 90.158), 132.187, 198.153, 28.193);
+                    acPoly.AddVertexAt(4, new Point2d(170.212, 127.239), 53.119, 252.1, 53.192);
+                    acPoly.AddVertexAt(5, new Point2d(47.5, 22.178), 1.17, 219.167, 219.207);
                     // Closing adds the segment from the last vertex back to the first; its bulge
                     // and widths come from that last vertex.
                     acPoly.Closed = true;

@@ -76,7 +76,7 @@ namespace CadDrawingTools3
     }
     public static void ApplySetup()
     {
-      ApplyConfiguration();
+      ApplySettingsFromConfig();
     }
     /// <summary>
     /// UTF-32 here is little-endian with 4 bytes per character, so the 84 bytes give 21 characters.
@@ -233,33 +233,33 @@ namespace CadDrawingTools3
       {
         // A missing key throws before any later setting is assigned, so the settings assigned
         // before it keep their new values and the rest keep their old ones.
-        Settings.Tolerances.Anchor = (Settings.Tolerances.AnchorMode)(System.Convert.ToInt32(SettingsMap[GetConvertModeName2()]));
-        Settings.Tolerances.Mode = (Settings.Tolerances.DrawingMode)(System.Convert.ToInt32(SettingsMap[GetCoordinateSystemName()]));
-        Settings.Tolerances.Hatch = (Settings.Tolerances.HatchStyle)(System.Convert.ToInt32(SettingsMap[BuildUtf32LabelB()]));
-        Settings.Tolerances.LinesSpacing = System.Convert.ToDouble(SettingsMap[GetLinesSpacingLabel()]);
-        Settings.Tolerances.Distance2 = System.Convert.ToDouble(SettingsMap[BuildUtf32StringFour()]);
-        Settings.Tolerances.Distance3 = System.Convert.ToDouble(SettingsMap[GetThirdDistanceKey()]);
-        Settings.Tolerances.Distance4 = System.Convert.ToDouble(SettingsMap[DecodeUtf32Text03()]);
-        Settings.Tolerances.StyleName = SettingsMap[BuildCodePageLabelC()];
+        Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)(System.Convert.ToInt32(SettingsMap[GetConvertModeName2()]));
+        Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)(System.Convert.ToInt32(SettingsMap[GetCoordinateSystemName()]));
+        Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)(System.Convert.ToInt32(SettingsMap[BuildUtf32LabelB()]));
+        Settings.Tolerances.RowGapFactor = System.Convert.ToDouble(SettingsMap[GetLinesSpacingLabel()]);
+        Settings.Tolerances.AlignmentTolerance = System.Convert.ToDouble(SettingsMap[BuildUtf32StringFour()]);
+        Settings.Tolerances.MinLength = System.Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
+        Settings.Tolerances.FourthTolerance = System.Convert.ToDouble(SettingsMap[DecodeUtf32Text03()]);
+        Settings.Tolerances.TextStyleName = SettingsMap[BuildCodePageLabelC()];
         // Every occurrence of the two-part key text is replaced; the text is built by joining the
         // two helper results.
-        Settings.Tolerances.ConnectorText = SettingsMap[GetConnectorLabel()].Replace((GetBackslashText4() + CreateTwelfthLabel()), FeatureFlags2.FeatureGate.GetCodePage(36828));
-        Settings.Tolerances.Weight = (Settings.Tolerances.FontWeight)(System.Convert.ToInt32(SettingsMap[GetCreateExecuteKey()]));
-        Settings.Tolerances.Arrow = (Settings.Tolerances.ArrowType)(System.Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]));
-        Settings.Tolerances.TextRelationWidth = System.Convert.ToDouble(SettingsMap[GetTextRelationWidthKey()]);
-        Settings.Tolerances.Count = System.Convert.ToInt32(SettingsMap[DecodeUnicodeFragmentD()]);
-        Settings.Tolerances.Arrowhead = (Settings.Tolerances.ArrowKind)(System.Convert.ToInt32(SettingsMap[GetUtf32LabelB()]));
-        Settings.Tolerances.Snap = (Settings.Tolerances.SnapMode)(System.Convert.ToInt32(SettingsMap[GetSnapModeKey()]));
+        Settings.Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace((GetBackslashText4() + GetSingleCharText()), FeatureFlags2.FeatureGate.GetCodePage(36828));
+        Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)(System.Convert.ToInt32(SettingsMap[GetProcessName()]));
+        Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)(System.Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]));
+        Settings.Tolerances.WidthFactor = System.Convert.ToDouble(SettingsMap[GetTextRelationWidthKey()]);
+        Settings.Tolerances.TextFormat = System.Convert.ToInt32(SettingsMap[GetTextStyleNameUtf7()]);
+        Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)(System.Convert.ToInt32(SettingsMap[BuildUtf32LabelE()]));
+        Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)(System.Convert.ToInt32(SettingsMap[GetUnicodeLabel()]));
         // Convert.ToBoolean accepts only "True" or "False", in any letter case; other text throws
         // FormatException.
-        Settings.Tolerances.FirstOption = System.Convert.ToBoolean(SettingsMap[GetAssemblyTextA()]);
-        Settings.Tolerances.SecondOption = System.Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
+        Settings.Tolerances.DrawBorders = System.Convert.ToBoolean(SettingsMap[GetAssemblyTextA()]);
+        Settings.Tolerances.ExportColors = System.Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
         Settings.Tolerances.ReportEnabled = System.Convert.ToBoolean(SettingsMap[DecodeEncodedTextB()]);
       }
     }
     public static void InitializeAndStart()
     {
-      InitializeServices();
+      LoadSettingsFromXml();
       RunSettingsCommandC();
     }
     /// <summary>
@@ -280,7 +280,7 @@ namespace CadDrawingTools3
         points.Add(new Point2d(result.Value.X, result.Value.Y));
         if (result.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel)
         {
-          for (int index = 99; index <= 214; index++)
+          for (int index = 1; index <= 4; index++)
           {
             int step = index;
             switch (step)
@@ -314,11 +314,11 @@ namespace CadDrawingTools3
           // The polyline is never added to the database, so the using block is what disposes it.
           using (Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline())
           {
-            polyline.AddVertexAt(224, points[198], 241.252, 91.143, 251.81);
-            polyline.AddVertexAt(54, points[81], 11.174, 65.249, 154.74);
-            polyline.AddVertexAt(161, points[205], 175.9, 108.193, 212.57);
-            polyline.AddVertexAt(214, points[136], 205.95, 247.59, 254.57);
-            polyline.AddVertexAt(240, points[101], 93.92, 98.182, 73.228);
+            polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+            polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+            polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+            polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+            polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
             // Closed adds the segment from the last vertex back to the first, and Area includes
             // that segment.
             polyline.Closed = true;
@@ -369,7 +369,7 @@ namespace CadDrawingTools3
     }
     public static void StopServices()
     {
-      StopHandlers();
+      NoOperation();
     }
     public static string GetRangeStyleName()
     {
@@ -387,7 +387,7 @@ namespace CadDrawingTools3
     }
     public static void ShutdownHandlers()
     {
-      RunCommandSeven();
+      NoOperation();
     }
     public static void ProcessQueue()
     {
@@ -395,7 +395,7 @@ namespace CadDrawingTools3
     }
     public static void FlushLog()
     {
-      WriteLog();
+      NoOperation();
     }
     public static string GetListName()
     {
@@ -447,14 +447,7 @@ namespace CadDrawingTools3
     }
     public static void ReleaseResources()
     {
-      DisposeResources();
-    }
-    public static void NoOperation()
-    {
-    }
-    public static void RunFinalStep()
-    {
-      FinalStep();
+      NoOperation();
     }
     public static string GetDecorationName()
     {

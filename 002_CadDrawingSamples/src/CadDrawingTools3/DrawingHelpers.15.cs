@@ -20,27 +20,27 @@ namespace CadDrawingTools3
             {
                 // Every key read below must be present in SettingsMap, or the indexer throws and
                 // the rest of the settings keep their old values.
-                Tolerances.ConvertMode = (Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[DecodeGbkLabelA()]);
+                Tolerances.Target = (Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[DecodeGbkLabelA()]);
                 Tolerances.CurrentDrawingMode = (Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[DecodeLabelK()]);
                 Tolerances.CurrentHatchStyle = (Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextLabelOne()]);
-                Tolerances.RowTolerance = Convert.ToDouble(SettingsMap[GetUnicodeLabelB()]);
-                Tolerances.LineSlantTolerance = Convert.ToDouble(SettingsMap[GetLineSlantToleranceName()]);
-                Tolerances.SheetTolerance = Convert.ToDouble(SettingsMap[DecodeSheetLabelA()]);
-                Tolerances.CharacterSpacing = Convert.ToDouble(SettingsMap[GetSpacingCharacterName()]);
+                Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
+                Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[GetLineSlantToleranceName()]);
+                Tolerances.MinLength = Convert.ToDouble(SettingsMap[DecodeSheetLabelA()]);
+                Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[GetSpacingCharacterName()]);
                 Tolerances.TextStyleName = SettingsMap[DecodeEncodedText01()];
                 // The stored template holds a two-part token that is replaced on load. The
                 // original token text is never written back to the map here.
-                Tolerances.TemplateText = SettingsMap[GetTemplateTextKey()].Replace(GetUtf8SingleChar() + GetNullLabel(), FeatureGate.GetCodePage(36828));
-                Tolerances.CurrentFontWeight = (Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetFontWeightKey()]);
-                Tolerances.CurrentArrowType = (Tolerances.ArrowType)Convert.ToInt32(SettingsMap[DecodeLongTextC()]);
-                Tolerances.WideColumnWidth = Convert.ToDouble(SettingsMap[GetWideColumnText()]);
-                Tolerances.RangeStyle = Convert.ToInt32(SettingsMap[GetRangeStyleName()]);
-                Tolerances.CurrentArrowKind = (Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetAlignmentKeyText()]);
-                Tolerances.CurrentSnapMode = (Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetAssemblyTextB()]);
+                Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace(GetUtf8SingleChar() + GetNullLabel(), FeatureGate.GetCodePage(36828));
+                Tolerances.Mode = (Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetProcessName()]);
+                Tolerances.Append = (Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[DecodeLongTextC()]);
+                Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetWideColumnText()]);
+                Tolerances.TextFormat = Convert.ToInt32(SettingsMap[GetRangeStyleName()]);
+                Tolerances.HAlign = (Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[GetAlignmentKeyText()]);
+                Tolerances.VAlign = (Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetAssemblyTextB()]);
                 // Convert.ToBoolean accepts only "True" or "False" (case-insensitive) and throws
                 // on anything else, including "1" or "0".
-                Tolerances.ExtraOptionEnabled = Convert.ToBoolean(SettingsMap[DecodeUtf32FragmentG()]);
-                Tolerances.ApplyTextColor = Convert.ToBoolean(SettingsMap[GetApplyTextColorName()]);
+                Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[GetAssemblyTextA()]);
+                Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetApplyTextColorName()]);
                 Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetResponseLabel()]);
             }
         }
@@ -61,12 +61,12 @@ namespace CadDrawingTools3
                     // SetDatabaseDefaults gives the entity the drawing's current layer, color and
                     // linetype before it is added.
                     pline.SetDatabaseDefaults();
-                    pline.AddVertexAt(169, new Point2d(89.115, 203.176), 235.163, 170.172, 157.16);
-                    pline.AddVertexAt(37, new Point2d(81.205, 187.116), 164.104, 62.125, 239.167);
-                    pline.AddVertexAt(98, new Point2d(131.107, 45.71), 39.29, 30.141, 252.5);
-                    pline.AddVertexAt(209, new Point2d(193.1, 95.222), 184.14, 28.96, 247.56);
-                    pline.AddVertexAt(70, new Point2d(39.91, 75.78), 59.181, 245.206, 213.8);
-                    pline.AddVertexAt(3, new Point2d(246.239, 97.132), 164.124, 141.143, 16.164);
+                    pline.AddVertexAt(0, new Point2d(89.115, 203.176), 235.163, 170.172, 157.16);
+                    pline.AddVertexAt(1, new Point2d(81.205, 187.116), 164.104, 62.125, 239.167);
+                    pline.AddVertexAt(2, new Point2d(131.107, 45.71), 39.29, 30.141, 252.5);
+                    pline.AddVertexAt(3, new Point2d(193.1, 95.222), 184.14, 28.96, 247.56);
+                    pline.AddVertexAt(4, new Point2d(39.91, 75.78), 59.181, 245.206, 213.8);
+                    pline.AddVertexAt(5, new Point2d(246.239, 97.132), 164.124, 141.143, 16.164);
                     // Closed adds the segment from the last vertex back to the first, so the first
                     // vertex does not need to be repeated.
                     pline.Closed = true;
@@ -267,7 +267,7 @@ namespace CadDrawingTools3
                     fcf.SetDatabaseDefaults();
                     // The frame text comes from CreateSecondLabel and is shown as the feature
                     // control frame's content.
-                    fcf.Text = CreateSecondLabel();
+                    fcf.Text = GetCodePageWideTemplate();
                     fcf.Location = new Point3d(75.187, 208.39, 230.4);
                     btr.AppendEntity(fcf);
                     Xtran.AddNewlyCreatedDBObject(fcf, true);
@@ -395,7 +395,7 @@ namespace CadDrawingTools3
             if (ppRes.Status != PromptStatus.Cancel)
             {
 
-                for (int i = 91; i <= 140; i++)
+                for (int i = 1; i <= 4; i++)
                 {
                     int i2 = i;
                     switch (i2)
@@ -434,18 +434,18 @@ namespace CadDrawingTools3
                 // and is disposed afterwards.
                 using (Polyline pline = new Polyline())
                 {
-                    pline.AddVertexAt(223, p2Col[22], 37.161, 224.77, 158.238);
-                    pline.AddVertexAt(195, p2Col[87], 176.31, 66.86, 253.216);
-                    pline.AddVertexAt(132, p2Col[140], 13.183, 210.165, 91.97);
-                    pline.AddVertexAt(198, p2Col[30], 184.109, 198.17, 142.204);
-                    pline.AddVertexAt(186, p2Col[87], 38.126, 120.159, 34.154);
+                    pline.AddVertexAt(0, p2Col[0], 0.0, 0.0, 0.0);
+                    pline.AddVertexAt(1, p2Col[1], 0.0, 0.0, 0.0);
+                    pline.AddVertexAt(2, p2Col[2], 0.0, 0.0, 0.0);
+                    pline.AddVertexAt(3, p2Col[3], 0.0, 0.0, 0.0);
+                    pline.AddVertexAt(4, p2Col[4], 0.0, 0.0, 0.0);
                     // Area is measured on the closed outline. Arc segments count with their bulge,
                     // and self-intersecting outlines give a result that is not the area the user
                     // sees.
                     pline.Closed = true;
                     // The area is in drawing units squared and is shown as a plain number with no
                     // formatting.
-                    Application.ShowAlertDialog(GetAreaPrefix() + pline.Area);
+                    Application.ShowAlertDialog(GetAreaLabelPrefix2() + pline.Area);
 
                 }
             }
@@ -492,12 +492,12 @@ namespace CadDrawingTools3
 
         public static void InvokeFinalizeStep()
         {
-            RunCommandOne();
+            PickPolylinePointsAndShowArea();
         }
 
         public static void InvokeOutlineStep()
         {
-            RunStepSix();
+            PickPolylinePointsAndShowArea();
         }
 
         public static void InvokeAuxiliaryStep()
@@ -520,7 +520,7 @@ namespace CadDrawingTools3
 
         public static void InvokeEntityStep()
         {
-            RunStepSeven();
+            PickPolylinePointsAndShowArea();
         }
 
         public static string DecodeUtf32Label()
@@ -611,12 +611,12 @@ namespace CadDrawingTools3
 
         public static void InvokeSubStep()
         {
-            RunSubCommand();
+            AddTextRowsAndPointsToModelSpace();
         }
 
         public static void RunPairedSteps()
         {
-            RunPairedFirstStep();
+            AddTextRowsAndPointsToModelSpace();
             RunSettingsCommandC();
         }
 
@@ -659,18 +659,18 @@ namespace CadDrawingTools3
 
         public static void RunTwoStages()
         {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
 
         public static void InvokeGateStep()
         {
-            RunTenthSample();
+            AddTextRowsAndPointsToModelSpace();
         }
 
         public static void InvokeRelayStep()
         {
-            RunRelayCommand();
+            AddTextRowsAndPointsToModelSpace();
         }
 
         public static void AddTextRowsAndPointsToModelSpace()
@@ -688,18 +688,18 @@ namespace CadDrawingTools3
                     string[] array = new string[]
                     {
                     DecodeLabelW(),
-                    GetMiddleLabel(),
+                    DecodeLabelThree(),
                     GetRightLabel()
                     };
                     int[] array2 = new int[]
                     {
-                    84,
-                    3,
-                    246
+                    0,
+                    1,
+                    2
                     };
                     Point3d point = new Point3d(100.219, 199.179, 165.14);
                     Point3d point2 = new Point3d(250.223, 162.201, 39.102);
-                    int modeIndex = 201;
+                    int modeIndex = 0;
 
                     foreach (string text in array)
                     {
@@ -733,7 +733,7 @@ namespace CadDrawingTools3
                     }
                     // The system variable is set before Commit, and it stays changed even if the
                     // commit does not happen.
-                    Application.SetSystemVariable(GetSystemVariableName(), 68);
+                    Application.SetSystemVariable(GetPointModeVariableName(), 68);
                     Xtran.Commit();
                 }
             }
@@ -741,7 +741,7 @@ namespace CadDrawingTools3
 
         public static void InvokeCommitStep()
         {
-            RunLayerTableCommand();
+            CreateLockedLayer();
         }
 
         public static string DecodeUnicodeWordB()

@@ -28,21 +28,8 @@ using Licensing;
 
 namespace CadDrawingTools3
 {
-    [LicenseProvider(typeof(LicenseKeyProvider))]
     public static partial class DrawingHelpers
     {
-        /// <summary>
-        /// Setting name to value, filled by the load methods and read back by SaveXmlSettings. It
-        /// is null until a load has run.
-        /// </summary>
-        public static Dictionary<string, string> SettingsMap;
-        /// <summary>
-        /// Must be loaded and have a root element before any load or save call, since both read
-        /// DocumentElement directly.
-        /// </summary>
-        public static System.Xml.XmlDocument ConfigDocument;
-        public static string ConfigPath;
-
         public static string BuildUtf32LabelA()
         {
             byte[] bytes = default;
@@ -169,7 +156,7 @@ namespace CadDrawingTools3
                 if (pointResult.Status != PromptStatus.Cancel)
                 {
 
-                    for (int j = 212; j <= 63; j++)
+                    for (int j = 1; j <= 4; j++)
                     {
                         int step = j;
                         switch (step)
@@ -194,11 +181,11 @@ namespace CadDrawingTools3
                     using (Polyline polyline = new Polyline())
                     {
 
-                        polyline.AddVertexAt(91, points[15], 168.213, 68.231, 13.226);
-                        polyline.AddVertexAt(198, points[127], 58.38, 179.132, 89.11);
-                        polyline.AddVertexAt(93, points[188], 117.64, 22.216, 57.149);
-                        polyline.AddVertexAt(81, points[239], 94.21, 45.129, 55.155);
-                        polyline.AddVertexAt(169, points[111], 12.3, 10.1, 251.225);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         // Closing the polyline joins the last vertex to the first, so Area covers
                         // the whole outline.
                         polyline.Closed = true;
@@ -243,7 +230,7 @@ namespace CadDrawingTools3
         }
         public static void RunSetupStepsD()
         {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
         /// <summary>
@@ -303,7 +290,7 @@ namespace CadDrawingTools3
         /// <summary>
         /// Writes SettingsMap back into the element children of the root and saves to ConfigPath.
         /// Only elements already in the document are written, so keys added to the map but absent
-        /// from the file are dropped. ConfigDocument and ConfigPath must be set first.
+        /// from the file are dropped.
         /// </summary>
         public static void SaveXmlSettings()
         {
@@ -419,7 +406,7 @@ namespace CadDrawingTools3
         }
         public static void RunSetupStepE()
         {
-            RunSetupTaskE();
+            CreateOrLockDefaultLayer();
         }
 
         public static string GetUnicodeMessageA()
@@ -614,7 +601,7 @@ namespace CadDrawingTools3
         }
         public static void RunSetupStepH()
         {
-            RunUtilityTask5();
+            AddDisplacedCircle2();
         }
         /// <summary>
         /// Adds one circle to Model space, but only when feature 6568 is not enabled. The circle is
@@ -695,7 +682,7 @@ namespace CadDrawingTools3
                 if (pointResult.Status != PromptStatus.Cancel)
                 {
 
-                    for (int j = 89; j <= 207; j++)
+                    for (int j = 1; j <= 4; j++)
                     {
                         int step = j;
                         switch (step)
@@ -716,14 +703,14 @@ namespace CadDrawingTools3
                     using (Polyline polyline = new Polyline())
                     {
 
-                        polyline.AddVertexAt(47, points[82], 252.118, 233.77, 24.103);
-                        polyline.AddVertexAt(217, points[12], 158.99, 71.189, 50.23);
-                        polyline.AddVertexAt(130, points[103], 16.236, 255.77, 22.193);
-                        polyline.AddVertexAt(22, points[83], 255.61, 60.183, 225.62);
-                        polyline.AddVertexAt(83, points[16], 98.157, 254.68, 55.243);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         polyline.Closed = true;
 
-                        ACAD.Application.ShowAlertDialog(GetEncodedPrefixLabel() + polyline.Area.ToString());
+                        ACAD.Application.ShowAlertDialog(GetAreaLabelPrefix2() + polyline.Area.ToString());
                     }
                 }
             }
@@ -741,7 +728,7 @@ namespace CadDrawingTools3
         }
         public static void RunSetupStepI()
         {
-            RunExecuteSteps();
+            AddFeatureControlFrame4();
         }
         public static void RunSetupStepJ()
         {
@@ -797,7 +784,7 @@ namespace CadDrawingTools3
         }
         public static void RunSetupStepL()
         {
-            RunSetupTaskL();
+            AddFeatureControlFrame4();
         }
         public static string GetUtf32MessageB()
         {

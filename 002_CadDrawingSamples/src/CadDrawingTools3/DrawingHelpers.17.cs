@@ -27,7 +27,7 @@ namespace CadDrawingTools3
 
         public static void RunStartupCommand()
         {
-            RunStepFour();
+            AddLeaderToModelSpace();
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace CadDrawingTools3
 
         public static void RunThirdStage()
         {
-            RunThirdStageCore();
+            ShowPolylineArea2();
         }
 
         public static string DecodeUtf32Text02()
@@ -171,7 +171,7 @@ namespace CadDrawingTools3
 
         public static void RunFourthStage()
         {
-            RunFourthStageCore();
+            ShowPolylineArea2();
         }
 
         public static void RunFifthStage()
@@ -181,7 +181,7 @@ namespace CadDrawingTools3
 
         public static void RunSixthStage()
         {
-            RunSixthStageCore();
+            ShowPolylineArea2();
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace CadDrawingTools3
                 // If the user cancels the first prompt, nothing is built and no dialog appears.
                 if (result.Status != PromptStatus.Cancel)
                 {
-                    for (int x = 156; x <= 147; x++)
+                    for (int x = 1; x <= 4; x++)
                     {
                         switch (x)
                         {
@@ -234,11 +234,11 @@ namespace CadDrawingTools3
                     // the area is computed on a temporary object only.
                     using (Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline())
                     {
-                        polyline.AddVertexAt(150, points[69], 211.9600D, 99.8800D, 184.2470D);
-                        polyline.AddVertexAt(56, points[134], 82.1630D, 186.5800D, 186.1950D);
-                        polyline.AddVertexAt(219, points[194], 149.5000D, 41.2600D, 201.2270D);
-                        polyline.AddVertexAt(101, points[234], 49.1280D, 96.2280D, 107.1140D);
-                        polyline.AddVertexAt(27, points[64], 15.2300D, 141.1020D, 186.9600D);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         // Closing the polyline makes Area include the segment from the last vertex
                         // back to the first.
                         polyline.Closed = true;
@@ -275,7 +275,7 @@ namespace CadDrawingTools3
                 points.Add(new Point2d(result.Value.X, result.Value.Y));
                 if (result.Status != PromptStatus.Cancel)
                 {
-                    for (int x = 186; x <= 47; x++)
+                    for (int x = 1; x <= 4; x++)
                     {
                         switch (x)
                         {
@@ -303,11 +303,11 @@ namespace CadDrawingTools3
                     }
                     using (Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline())
                     {
-                        polyline.AddVertexAt(44, points[127], 36.1770D, 31.1190D, 43.1260D);
-                        polyline.AddVertexAt(229, points[90], 61.1470D, 123.1720D, 85.1040D);
-                        polyline.AddVertexAt(235, points[103], 133.3200D, 90.8600D, 94.1160D);
-                        polyline.AddVertexAt(227, points[253], 76.3400D, 250.7500D, 25.1820D);
-                        polyline.AddVertexAt(11, points[154], 10.4500D, 114.7800D, 247.1780D);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         polyline.Closed = true;
                         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DecodeLabelEight() + polyline.Area.ToString());
                     }
@@ -363,31 +363,31 @@ namespace CadDrawingTools3
                 // Casting an int to an enum does not check range. Any integer in the table is
                 // accepted even if no enum member has that value. Convert.ToInt32 throws
                 // FormatException on non-numeric text.
-                Settings.Tolerances.CurrentAnchorMode = (Settings.Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[GetUnicodeTextA()]);
+                Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[GetUnicodeTextA()]);
                 Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[GetSystemVariableNameUtf32()]);
                 Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[DecodeLabelTwelve()]);
-                Settings.Tolerances.LineSpacingTolerance = Convert.ToDouble(SettingsMap[GetLineSpacingKey()]);
-                Settings.Tolerances.LineSlantTolerance = Convert.ToDouble(SettingsMap[DecodeUtf7Text02()]);
-                Settings.Tolerances.RowSpacingTolerance = Convert.ToDouble(SettingsMap[DecodeEncodedFragmentN()]);
-                Settings.Tolerances.ColumnSpacingTolerance = Convert.ToDouble(SettingsMap[GetColumnSpacingKey()]);
+                Settings.Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
+                Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[DecodeUtf7Text02()]);
+                Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
+                Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
                 // Assignments run in order. If one conversion throws, the settings assigned before
                 // it keep their new values and the rest keep their old ones.
-                Settings.Tolerances.TextStyleName = SettingsMap[GetTextStyleKey()];
+                Settings.Tolerances.TextStyleName = SettingsMap[DecodeUtf8LabelB()];
                 // Replace swaps every occurrence of the two-part separator, not only the first.
                 // The map value itself is left unchanged because strings are immutable.
-                Settings.Tolerances.TemplatePath = SettingsMap[GetTemplatePathKey()].Replace(GetPathSeparatorWide() + GetSeparatorSuffix(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-                Settings.Tolerances.TextFontWeight = (Settings.Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetProcessName()]);
-                Settings.Tolerances.CurrentArrowType = (Settings.Tolerances.ArrowType)Convert.ToInt32(SettingsMap[GetUtf32LabelOne()]);
-                Settings.Tolerances.TextHeight = Convert.ToDouble(SettingsMap[GetTextHeightKey()]);
-                // DecimalPlaces is read as an integer, so a value like "2.5" throws
+                Settings.Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace(GetBackslashText4() + GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+                Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetProcessName()]);
+                Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]);
+                Settings.Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetTextRelationName()]);
+                // TextFormat is read as an integer, so a value like "2.5" throws
                 // FormatException instead of rounding.
-                Settings.Tolerances.DecimalPlaces = Convert.ToInt32(SettingsMap[GetDecimalPlacesKey()]);
-                Settings.Tolerances.CurrentArrowKind = (Settings.Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetArrowKindKey()]);
-                Settings.Tolerances.CurrentSnapMode = (Settings.Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetLabelTextF()]);
+                Settings.Tolerances.TextFormat = Convert.ToInt32(SettingsMap[GetTextStyleNameUtf7()]);
+                Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[BuildUtf32LabelE()]);
+                Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetLabelTextF()]);
                 // Convert.ToBoolean on a string accepts "True" or "False" in any letter case. Any
                 // other text, including "1" or "0", throws FormatException.
-                Settings.Tolerances.FirstOptionEnabled = Convert.ToBoolean(SettingsMap[GetCodePageWideName()]);
-                Settings.Tolerances.SecondOptionEnabled = Convert.ToBoolean(SettingsMap[GetUtf7TextA2()]);
+                Settings.Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[GetCodePageWideName()]);
+                Settings.Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetUtf7TextA2()]);
                 Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetUtf8Literal()]);
             }
         }
@@ -403,12 +403,12 @@ namespace CadDrawingTools3
 
         public static void RunTenthStage()
         {
-            RunTenthStageCore();
+            SetLinetypeDescription3();
         }
 
         public static void RunEleventhStage()
         {
-            RunEleventhStageCore();
+            SetLinetypeDescription3();
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace CadDrawingTools3
 
         public static void RunTwelfthStage()
         {
-            StartPhaseTwo();
+            SetLinetypeDescription3();
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace CadDrawingTools3
 
         public static void RunThirteenthStage()
         {
-            RunThirteenthStageCore();
+            SetLinetypeDescription3();
         }
     }
 }

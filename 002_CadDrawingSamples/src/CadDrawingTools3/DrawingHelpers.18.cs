@@ -92,15 +92,11 @@ namespace CadDrawingTools3
 
                 if (pointResult.Status != PromptStatus.Cancel)
                 {
-                    // With i running from 2 to 206 the loop asks for 205 more points, so a full
-                    // run holds 206 points (indices 0 to 205).
-                    for (int i = 2; i <= 206; i++)
+                    // The loop asks for four more points, so a full run holds five points.
+                    for (int i = 1; i <= 4; i++)
                     {
                         switch (i)
                         {
-                            // i never equals 1 in this loop, so this message is never set; cases 3
-                            // and 4 change the prompt on the second and third loop passes, and
-                            // later passes keep the last message.
                             case 1:
                                 promptPointOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(350);
                                 break;
@@ -133,14 +129,12 @@ namespace CadDrawingTools3
                     // block table record, so disposal frees it.
                     using (Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline())
                     {
-                        // Vertices are taken from fixed indices of the collected points; the
-                        // highest used is 150, which needs at least 151 points, and a completed
-                        // loop supplies 206.
-                        polyline.AddVertexAt(189, pointCollection[40], 103.147, 201.187, 71.177);
-                        polyline.AddVertexAt(71, pointCollection[120], 98.108, 208.226, 60.59);
-                        polyline.AddVertexAt(97, pointCollection[150], 78.219, 44.35, 43.97);
-                        polyline.AddVertexAt(16, pointCollection[55], 91.149, 232.62, 49.28);
-                        polyline.AddVertexAt(235, pointCollection[49], 143.238, 90.13, 138.69);
+                        // One vertex for each collected point, in pick order.
+                        polyline.AddVertexAt(0, pointCollection[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, pointCollection[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, pointCollection[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, pointCollection[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, pointCollection[4], 0.0, 0.0, 0.0);
                         // Closing the polyline makes Area include the segment from the last vertex
                         // back to the first.
                         polyline.Closed = true;
@@ -152,7 +146,7 @@ namespace CadDrawingTools3
 
         public static void RunLayerSetup2()
         {
-            RunThirdSample();
+            CollectPolylineVertices();
         }
 
         public static string GetLabelOne()
@@ -303,7 +297,7 @@ namespace CadDrawingTools3
 
         public static void RunDeferredRefresh()
         {
-            RunCommandSix();
+            AppendFeatureControlFrame();
         }
 
         /// <summary>
@@ -369,27 +363,27 @@ namespace CadDrawingTools3
             {
                 // The integer is cast to the enum without a range check, so any number stored in
                 // the file becomes the enum value as is.
-                Settings.Tolerances.Anchor = (Settings.Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[GetModeKey()]);
-                Settings.Tolerances.Drawing = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf32LabelC()]);
-                Settings.Tolerances.Hatch = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextPointNameAscii()]);
-                Settings.Tolerances.LineSpacing = Convert.ToDouble(SettingsMap[GetLineSpacingLabel()]);
-                Settings.Tolerances.TextHeight = Convert.ToDouble(SettingsMap[GetUtf8TextA2()]);
-                Settings.Tolerances.Margin = Convert.ToDouble(SettingsMap[GetMarginKey()]);
-                Settings.Tolerances.Gap = Convert.ToDouble(SettingsMap[GetGapKey()]);
-                Settings.Tolerances.TextStyleName = SettingsMap[GetTextStyleKey()];
+                Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[GetModeKey()]);
+                Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf32LabelC()]);
+                Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextPointNameAscii()]);
+                Settings.Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetLineSpacingLabel()]);
+                Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[GetUtf8TextA2()]);
+                Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
+                Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
+                Settings.Tolerances.TextStyleName = SettingsMap[DecodeUtf8LabelB()];
                 // Every occurrence of the two joined labels is replaced with the text from
                 // GetCodePage(36828) before it is stored.
-                Settings.Tolerances.DiffRowConnector = SettingsMap[GetDiffRowConnectorName()].Replace(DecodeLabelF() + GetLabelN(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-                Settings.Tolerances.Weight = (Settings.Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetCreateExtentLabel()]);
-                Settings.Tolerances.Arrow = (Settings.Tolerances.ArrowType)Convert.ToInt32(SettingsMap[GetCreateVerb()]);
-                Settings.Tolerances.ArrowSize = Convert.ToDouble(SettingsMap[GetArrowSizeKey()]);
-                Settings.Tolerances.Precision = Convert.ToInt32(SettingsMap[DecodeEncodedText05()]);
-                Settings.Tolerances.ArrowStyle = (Settings.Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetUtf32TextC2()]);
-                Settings.Tolerances.Snap = (Settings.Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetUtf8LabelOne()]);
+                Settings.Tolerances.Separator = SettingsMap[GetDiffRowConnectorName()].Replace(DecodeLabelF() + GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+                Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetCreateExtentLabel()]);
+                Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]);
+                Settings.Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetTextRelationName()]);
+                Settings.Tolerances.TextFormat = Convert.ToInt32(SettingsMap[DecodeEncodedText05()]);
+                Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[GetUtf32TextC2()]);
+                Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
                 // Convert.ToBoolean on a string accepts only "True" or "False", in any case, with
                 // optional surrounding white space.
-                Settings.Tolerances.ShowLabels = Convert.ToBoolean(SettingsMap[DecodeLabelI()]);
-                Settings.Tolerances.AutoNumber = Convert.ToBoolean(SettingsMap[CreateNinthLabel()]);
+                Settings.Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[DecodeLabelI()]);
+                Settings.Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
                 Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetReportName()]);
             }
         }
@@ -406,7 +400,7 @@ namespace CadDrawingTools3
 
         public static void RunPostProcess()
         {
-            RunPostStep();
+            AppendFeatureControlFrame();
         }
 
         public static string GetAlignmentLabel() 
@@ -450,7 +444,7 @@ namespace CadDrawingTools3
 
         public static void RunInitStep()
         {
-            RunSixthSample();
+            AppendOrdinateDimension();
         }
 
         public static void RunFinalStep2()

@@ -31,7 +31,7 @@ namespace CadDrawingTools3
 				// before any property is set so those settings are not overwritten by the
 				// defaults.
 				mText.SetDatabaseDefaults();
-				mText.Contents = GetAsciiLabelC();
+				mText.Contents = GetUnicodeMessageA();
 				mText.Location = new Point3d(5, 5, 0);
 				// Width 2 sets how far the MText wraps, measured in drawing units.
 				mText.Width = 2;
@@ -232,7 +232,7 @@ namespace CadDrawingTools3
 
 		public static void RunFormatSample()
 		{
-			RunStepThree2();
+			AddModelOrdinateDimension();
 		}
 
 		public static string GetSeparatorText()
@@ -349,7 +349,7 @@ namespace CadDrawingTools3
 
 		public static void RunOrdinateSample()
 		{
-			RunOrdinateStep();
+			AddModelOrdinateDimension();
 		}
 
 		public static string GetInnerLinesKey()
@@ -404,12 +404,12 @@ namespace CadDrawingTools3
 
 		public static void RunConvertSample()
 		{
-			RunConvertStep();
+			AddModelOrdinateDimension();
 		}
 
 		public static void RunBwpSample()
 		{
-			RunBwpStep();
+			AddModelOrdinateDimension();
 		}
 
 		public static string GetRightHandTabName()
@@ -450,7 +450,7 @@ namespace CadDrawingTools3
 
 		public static void RunYaSample()
 		{
-			RunYaStep();
+			AddFixedOrdinateDimension();
 		}
 
 		public static void DoNothing3()
@@ -595,7 +595,7 @@ namespace CadDrawingTools3
 
 		public static void RunFixedOrdinateSample()
 		{
-			AppendCircleToModelSpace();
+			AddCircleToModelSpace2();
 		}
 
 		public static string GetBackslashText2()
@@ -690,7 +690,7 @@ namespace CadDrawingTools3
 
 				// The description text comes from GetLinetypeDescriptionText and replaces any
 				// existing description.
-				ltr.AsciiDescription = GetLinetypeDescriptionText();
+				ltr.AsciiDescription = GetExteriorLabel();
 
 				tr.Commit();
 			}

@@ -187,26 +187,26 @@ public static partial class DrawingHelpers
 			{
 				// Casting an int to an enum does not check that the value is a defined member; any
 				// integer in the file is accepted as it stands.
-				Settings.Tolerances.Anchor = (Settings.Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[GetAnchorModeKey()]);
-				Settings.Tolerances.Drawing = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf7LabelB()]);
-				Settings.Tolerances.Hatch = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetHatchStyleKey()]);
-				Settings.Tolerances.PrimaryTolerance = Convert.ToDouble(SettingsMap[GetPrimaryToleranceKey()]);
-				Settings.Tolerances.SecondaryTolerance = Convert.ToDouble(SettingsMap[GetCodePageTableName()]);
-				Settings.Tolerances.IgnoreTolerance = Convert.ToDouble(SettingsMap[GetIgnoreSettingName()]);
-				Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[GetFourthToleranceKey()]);
-				Settings.Tolerances.TextSetting = SettingsMap[DecodeUtf7Text01()];
+				Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[GetConvertModeName2()]);
+				Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf7LabelB()]);
+				Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextBasePointName3()]);
+				Settings.Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
+				Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[GetCodePageTableName()]);
+				Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetIgnoreSettingName()]);
+				Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
+				Settings.Tolerances.TextStyleName = SettingsMap[DecodeUtf7Text01()];
 				// The stored connector name has a two-part separator replaced before use, so the
 				// saved form and the in-memory form differ.
-				Settings.Tolerances.ConnectorName = SettingsMap[GetConnectorNameText()].Replace(DecodeUtf32Separator() + 
-GetSeparatorSuffix(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-				Settings.Tolerances.Weight = (Settings.Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetUtf7LabelC()]);
-				Settings.Tolerances.Arrow = (Settings.Tolerances.ArrowType)Convert.ToInt32(SettingsMap[GetLabelTextM()]);
-				Settings.Tolerances.LabelSpacing = Convert.ToDouble(SettingsMap[GetUtf7LabelTwo()]);
-				Settings.Tolerances.RangeCount = Convert.ToInt32(SettingsMap[GetRangeTextLabel()]);
-				Settings.Tolerances.ArrowStyle = (Settings.Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetHorizontalLabel()]);
-				Settings.Tolerances.Snap = (Settings.Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetAsciiLabelB()]);
-				Settings.Tolerances.TextEnabled = Convert.ToBoolean(SettingsMap[DecodeUtf32Text()]);
-				Settings.Tolerances.SecondaryEnabled = Convert.ToBoolean(SettingsMap[GetUtf32LabelC()]);
+				Settings.Tolerances.Separator = SettingsMap[GetConnectorNameText()].Replace(DecodeUtf32Separator() + 
+GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+				Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetProcessName()]);
+				Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[GetLabelTextM()]);
+				Settings.Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetTextRelationName()]);
+				Settings.Tolerances.TextFormat = Convert.ToInt32(SettingsMap[GetTextStyleNameUtf7()]);
+				Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[GetHorizontalLabel()]);
+				Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
+				Settings.Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[DecodeUtf32Text()]);
+				Settings.Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
 				Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetReportTitle()]);
 			}
 		}
@@ -279,7 +279,7 @@ transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRec
 
 		public static void RunTertiaryStep()
 		{
-			RunFourthSample();
+			AddOrdinateDimension2();
 		}
 
 		public static string DecodeLabelSeven()
@@ -315,7 +315,7 @@ transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRec
 
 		public static void AssignSettingPair(string key, string value)
 		{
-			WriteSettingPair(key, value);
+			SetXmlNodeValue(key, value);
 		}
 
 		public static string DecodeLabelNine()
@@ -381,7 +381,7 @@ transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRec
 
 		public static void RunBuildStep()
 		{
-			RunBuildCommand();
+			CreatePolylineFromPoints();
 		}
 
 		/// <summary>
@@ -440,18 +440,17 @@ transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRec
 					try
 					{
 						// The three numbers after each point are the bulge of the segment leaving
-						// that vertex, then its start and end width; a non-zero bulge makes the
-						// segment an arc, so the area includes arc segments rather than straight
-						// edges.
-						polyline.AddVertexAt(0, point2dCollection[0], 60.62, 105.61, 5.142);
-						polyline.AddVertexAt(1, point2dCollection[1], 187.12, 24.226, 175.88);
-						polyline.AddVertexAt(2, point2dCollection[2], 237.207, 39.215, 252.159);
-						polyline.AddVertexAt(3, point2dCollection[3], 26.64, 197.24, 255.38);
-						polyline.AddVertexAt(4, point2dCollection[4], 185.73, 28.53, 93.95);
+						// that vertex, then its start and end width; a bulge of 0 keeps the
+						// segment straight.
+						polyline.AddVertexAt(0, point2dCollection[0], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(1, point2dCollection[1], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(2, point2dCollection[2], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(3, point2dCollection[3], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(4, point2dCollection[4], 0.0, 0.0, 0.0);
 						// Closing adds the segment from the last vertex back to the first; Area is
 						// measured over that closed outline.
 						polyline.Closed = true;
-						Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CreateSixthLabel() + polyline.Area.ToString());
+						Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaLabelPrefix2() + polyline.Area.ToString());
 					}
 					finally
 					{						

@@ -210,7 +210,7 @@ namespace CadDrawingTools3 {
         /// The order is fixed: RunEleventhSample finishes before ShowGreeting is called.
         /// </summary>
         public static void RunStartupTasks() {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
         #endregion
@@ -282,7 +282,7 @@ namespace CadDrawingTools3 {
                     // database-resident object before the leader can point to its ObjectId.
                     MText mText = new MText();
                     mText.SetDatabaseDefaults();
-                    mText.Contents = GetLeaderNoteText();
+                    mText.Contents = GetUnicodeMessageA();
                     mText.Location = new Point3d(62.18, 115.189, 15.27);
                     // The width limits how the text wraps. A value of 0 would mean no wrapping.
                     mText.Width = 138.6;
@@ -373,41 +373,6 @@ namespace CadDrawingTools3 {
 
         #region 方法M
 
-        /// <summary>
-        /// There are 24 bytes, which is 12 two-byte units. The first six units are set only when
-        /// feature 6896 is off.
-        /// </summary>
-        public static string DecodeUnicodeLabelC() {
-            Byte[] bytes = null;
-            if (!FeatureGate.IsEnabled(6896)) {
-                bytes = new Byte[24];
-                bytes[0] = 82;
-                bytes[1] = 0;
-                bytes[2] = 111;
-                bytes[3] = 0;
-                bytes[4] = 119;
-                bytes[5] = 0;
-                bytes[6] = 67;
-                bytes[7] = 0;
-                bytes[8] = 111;
-                bytes[9] = 0;
-                bytes[10] = 110;
-                bytes[11] = 0;
-            }
-            bytes[12] = 110;
-            bytes[13] = 0;
-            bytes[14] = 101;
-            bytes[15] = 0;
-            bytes[16] = 99;
-            bytes[17] = 0;
-            bytes[18] = 116;
-            bytes[19] = 0;
-            bytes[20] = 111;
-            bytes[21] = 0;
-            bytes[22] = 114;
-            bytes[23] = 0;
-            return Encoding.GetEncoding(FeatureGate.GetCodePage(52)).GetString(bytes);
-        }
         #endregion
 
         #region 方法N
@@ -495,7 +460,7 @@ namespace CadDrawingTools3 {
                 // Pressing Escape on the first pick ends the command without drawing or reporting
                 // anything.
                 if (pr.Status != PromptStatus.Cancel) {
-                    for (Int32 i = 88; i <= 67; i++) {
+                    for (Int32 i = 1; i <= 4; i++) {
                         switch (i) {
                         case 1:
                             pto.Message = FeatureGate.GetCodePage(350);
@@ -525,11 +490,11 @@ namespace CadDrawingTools3 {
                     // The polyline is never added to the database. It exists only to compute Area
                     // and is disposed at the end of the using block.
                     using (Polyline pl = new Polyline()) {
-                        pl.AddVertexAt(225, points[255], 253.234, 125.174, 134.151);
-                        pl.AddVertexAt(196, points[129], 3.92, 226.66, 30.157);
-                        pl.AddVertexAt(79, points[3], 35.196, 200.54, 171.149);
-                        pl.AddVertexAt(254, points[23], 42.103, 61.111, 35.142);
-                        pl.AddVertexAt(120, points[228], 246.252, 162.5, 233.108);
+                        pl.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        pl.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        pl.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        pl.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        pl.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         // Closing the outline adds the segment from the last vertex back to the
                         // first, so Area covers the full enclosed region.
                         pl.Closed = true;
@@ -903,7 +868,7 @@ namespace CadDrawingTools3 {
         #region 方法AA
 
         public static void RunSetupStepA() {
-            RunStepFive2();
+            AddLeaderEntityB();
         }
         #endregion
 
@@ -917,7 +882,7 @@ namespace CadDrawingTools3 {
         #region 方法AC
 
         public static void RunSetupStepC() {
-            RunSetupStepCCore();
+            AddLeaderEntityB();
         }
         #endregion
 

@@ -47,7 +47,7 @@ namespace CadDrawingTools3
         }
         public static void Initialize()
         {
-            RunUtilityTask6();
+            LoadSettingsFromXml();
         }
         /// <summary>
         /// Builds the second setting-key name from a 16-byte buffer, decoded with the same code
@@ -96,25 +96,25 @@ namespace CadDrawingTools3
             {
                 // Each lookup throws if its key is absent from SettingsMap, and Convert throws on
                 // text it cannot parse, so one bad entry stops the rest of the load.
-                Tolerances.CurrentAnchorMode = (Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[GetConvertLabel()]);
+                Tolerances.Target = (Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[GetConvertLabel()]);
                 Tolerances.CurrentDrawingMode = (Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf7LabelC()]);
                 Tolerances.CurrentHatchStyle = (Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextBasePointLabel()]);
-                Tolerances.CellSpacing = Convert.ToDouble(SettingsMap[GetCodePageSpacing()]);
-                Tolerances.TextHeight = Convert.ToDouble(SettingsMap[GetUnicodeLabelA()]);
-                Tolerances.RowHeight = Convert.ToDouble(SettingsMap[GetCodePageTextB()]);
-                Tolerances.ColumnWidth = Convert.ToDouble(SettingsMap[GetSpacingLabel()]);
+                Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetCodePageSpacing()]);
+                Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[DecodeUnicodeLabelA()]);
+                Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetCodePageTextB()]);
+                Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[BuildCodePageStringThree()]);
                 Tolerances.TextStyleName = SettingsMap[GetLabelTextI()];
                 // Every occurrence of the joined two-part text is replaced with the text that
                 // FeatureGate.GetCodePage(36828) returns before it is stored as the separator.
-                Tolerances.Separator = SettingsMap[GetUtf7LabelA()].Replace(GetUtf8LabelC() + GetSingleCharText(), FeatureGate.GetCodePage(36828));
-                Tolerances.CurrentFontWeight = (Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetUtf8TextC()]);
-                Tolerances.CurrentArrowType = (Tolerances.ArrowType)Convert.ToInt32(SettingsMap[GetUtf32TextA()]);
-                Tolerances.ArrowSize = Convert.ToDouble(SettingsMap[CreateEleventhLabel()]);
-                Tolerances.ColorIndex = Convert.ToInt32(SettingsMap[GetRangeStyleNameUtf8()]);
-                Tolerances.CurrentArrowKind = (Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetAlignmentLabel()]);
-                Tolerances.CurrentSnapMode = (Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetUnicodeLabelE()]);
-                Tolerances.AutoFit = Convert.ToBoolean(SettingsMap[BuildUtf8StringOne()]);
-                Tolerances.ShowBorders = Convert.ToBoolean(SettingsMap[DecodeLabelE()]);
+                Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace(GetUtf8SingleChar() + GetSingleCharText(), FeatureGate.GetCodePage(36828));
+                Tolerances.Mode = (Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetUtf8TextC()]);
+                Tolerances.Append = (Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[GetUtf32TextA()]);
+                Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetTextRelationName()]);
+                Tolerances.TextFormat = Convert.ToInt32(SettingsMap[GetRangeStyleNameUtf8()]);
+                Tolerances.HAlign = (Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[GetAlignmentLabel()]);
+                Tolerances.VAlign = (Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
+                Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[BuildUtf8StringOne()]);
+                Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[DecodeLabelE()]);
                 Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetCodePageTextA2()]);
             }
         }

@@ -184,7 +184,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunCircleCommand2()
         {
-            RunStepTen();
+            AddCircleToModelSpace2();
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunLeaderCommand()
         {
-            RunLeaderStep();
+            AddLeader();
         }
 
         public static void DoNothing()
@@ -545,7 +545,7 @@ namespace CadDrawingTools3
 
         public static void RunSettingsCommandC()
         {
-            RunTwelfthSample();
+            AddCircleToModelSpace2();
         }
 
         public static string DecodeLabelK()
@@ -625,7 +625,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunAllSettingsCommands()
         {
-            RunSettingsStep();
+            LoadXmlSettings();
             RunSettingsCommandC();
         }
 
@@ -636,7 +636,7 @@ namespace CadDrawingTools3
 
         public static void RunCommandF()
         {
-            RunCommandFStep();
+            AddLeaderToModelSpace4();
         }
 
         public static string DecodeLabelM()
@@ -710,7 +710,7 @@ namespace CadDrawingTools3
 
         public static void RunCommandH()
         {
-            RunCommandHStep();
+            AddLeaderToModelSpace4();
         }
 
         public static void RunCommandI()
@@ -803,7 +803,7 @@ namespace CadDrawingTools3
 
         public static void RunCommandJ()
         {
-            RunStepOneCommand();
+            AddLeaderToModelSpace4();
         }
 
         public static void ApplySettingPair(string key, string value)
@@ -934,7 +934,7 @@ namespace CadDrawingTools3
 
         public static void RunCommandL()
         {
-            RunCommandLStep();
+            AddLeaderToModelSpace4();
         }
 
         public static string DecodeLabelS()

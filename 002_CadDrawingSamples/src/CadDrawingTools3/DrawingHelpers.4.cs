@@ -76,12 +76,12 @@ namespace CadDrawingTools3
                     btd.SetDatabaseDefaults();
                     // In AddVertexAt the arguments are the vertex index, the 2D point, the bulge,
                     // the start width and the end width, in that order.
-                    btd.AddVertexAt(131, new Point2d(194.251, 41.650), 176.440, 23.370, 240.255);
-                    btd.AddVertexAt(128, new Point2d(170.202, 216.176), 188.110, 200.220, 222.186);
-                    btd.AddVertexAt(233, new Point2d(103.237, 176.370), 229.530, 101.224, 85.231);
-                    btd.AddVertexAt(228, new Point2d(247.500, 199.148), 7.830, 113.400, 210.206);
-                    btd.AddVertexAt(61, new Point2d(62.205, 136.184), 12.149, 99.128, 168.132);
-                    btd.AddVertexAt(200, new Point2d(216.149, 59.145), 140.700, 226.192, 16.170);
+                    btd.AddVertexAt(0, new Point2d(194.251, 41.650), 176.440, 23.370, 240.255);
+                    btd.AddVertexAt(1, new Point2d(170.202, 216.176), 188.110, 200.220, 222.186);
+                    btd.AddVertexAt(2, new Point2d(103.237, 176.370), 229.530, 101.224, 85.231);
+                    btd.AddVertexAt(3, new Point2d(247.500, 199.148), 7.830, 113.400, 210.206);
+                    btd.AddVertexAt(4, new Point2d(62.205, 136.184), 12.149, 99.128, 168.132);
+                    btd.AddVertexAt(5, new Point2d(216.149, 59.145), 140.700, 226.192, 16.170);
                     // Closed adds the segment from the last vertex back to the first, so the six
                     // vertices give six segments rather than five.
                     btd.Closed = true;
@@ -543,12 +543,12 @@ namespace CadDrawingTools3
 
                 Polyline btd = new Polyline();
                 btd.SetDatabaseDefaults();
-                btd.AddVertexAt(92, new Point2d(217.110, 208.460), 113.580, 157.520, 18.122);
-                btd.AddVertexAt(148, new Point2d(99.185, 27.340), 96.410, 137.210, 187.280);
-                btd.AddVertexAt(190, new Point2d(117.229, 108.135), 129.120, 206.187, 11.920);
-                btd.AddVertexAt(17, new Point2d(216.230, 203.950), 4.164, 121.990, 119.201);
-                btd.AddVertexAt(45, new Point2d(71.108, 106.570), 229.193, 81.227, 206.152);
-                btd.AddVertexAt(64, new Point2d(28.149, 234.193), 234.184, 37.102, 87.112);
+                btd.AddVertexAt(0, new Point2d(217.110, 208.460), 113.580, 157.520, 18.122);
+                btd.AddVertexAt(1, new Point2d(99.185, 27.340), 96.410, 137.210, 187.280);
+                btd.AddVertexAt(2, new Point2d(117.229, 108.135), 129.120, 206.187, 11.920);
+                btd.AddVertexAt(3, new Point2d(216.230, 203.950), 4.164, 121.990, 119.201);
+                btd.AddVertexAt(4, new Point2d(71.108, 106.570), 229.193, 81.227, 206.152);
+                btd.AddVertexAt(5, new Point2d(28.149, 234.193), 234.184, 37.102, 87.112);
                 btd.Closed = true;
                 // The scaling is again about a base point, with factor 57.820. A vertex 2 units
                 // from the base ends up 115.64 units away.
@@ -598,11 +598,11 @@ namespace CadDrawingTools3
         }
         public static void RunSenaryDrawing()
         {
-            RunBlockSetup2();
+            AddPolylineAlt();
         }
         public static void RunSeptenaryDrawing()
         {
-            RunSecondStep2();
+            AddPolylineAlt();
         }
         public static string BuildAreaLabelB()
         {
@@ -833,12 +833,12 @@ namespace CadDrawingTools3
 
                 Polyline btd = new Polyline();
                 btd.SetDatabaseDefaults();
-                btd.AddVertexAt(175, new Point2d(45.241, 68.146), 128.199, 92.142, 197.198);
-                btd.AddVertexAt(81, new Point2d(39.245, 167.460), 67.141, 241.244, 143.220);
-                btd.AddVertexAt(130, new Point2d(136.750, 211.117), 35.135, 168.122, 27.560);
-                btd.AddVertexAt(30, new Point2d(71.780, 208.550), 60.250, 75.550, 105.182);
-                btd.AddVertexAt(216, new Point2d(96.480, 203.119), 234.800, 86.201, 106.990);
-                btd.AddVertexAt(210, new Point2d(170.105, 249.190), 11.164, 212.229, 75.171);
+                btd.AddVertexAt(0, new Point2d(45.241, 68.146), 128.199, 92.142, 197.198);
+                btd.AddVertexAt(1, new Point2d(39.245, 167.460), 67.141, 241.244, 143.220);
+                btd.AddVertexAt(2, new Point2d(136.750, 211.117), 35.135, 168.122, 27.560);
+                btd.AddVertexAt(3, new Point2d(71.780, 208.550), 60.250, 75.550, 105.182);
+                btd.AddVertexAt(4, new Point2d(96.480, 203.119), 234.800, 86.201, 106.990);
+                btd.AddVertexAt(5, new Point2d(170.105, 249.190), 11.164, 212.229, 75.171);
                 btd.Closed = true;
                 // The scaling factor is 25.900 about the given base point. A vertex 10 units from
                 // the base ends up 259 units away.

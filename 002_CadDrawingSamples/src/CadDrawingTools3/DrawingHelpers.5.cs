@@ -23,30 +23,30 @@ namespace CadDrawingTools3
             if (FeatureFlags2.FeatureGate.IsEnabled(5184)) return;
             // Enum casts do not check range, so a stored integer with no matching member still
             // gets assigned.
-            Settings.Tolerances.AnchorModeValue = (Settings.Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[GetAnchorModeKey()]);
-            Settings.Tolerances.DrawingModeValue = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[GetDrawingModeKey()]);
-            Settings.Tolerances.HatchStyleValue = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextBasePointName2()]);
-            Settings.Tolerances.ToleranceA = Convert.ToDouble(SettingsMap[BuildCodePageLabelA()]);
-            Settings.Tolerances.ToleranceB = Convert.ToDouble(SettingsMap[DecodeUtf7Text()]);
-            Settings.Tolerances.ToleranceC = Convert.ToDouble(SettingsMap[GetCodePageSheetName()]);
-            Settings.Tolerances.ToleranceD = Convert.ToDouble(SettingsMap[GetTitleLabelUtf32()]);
-            Settings.Tolerances.PathValue = SettingsMap[GetPathKey()];
+            Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[GetConvertModeName2()]);
+            Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf32LabelF()]);
+            Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextBasePointName2()]);
+            Settings.Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[BuildCodePageLabelA()]);
+            Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[DecodeUtf7Text()]);
+            Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetCodePageSheetName()]);
+            Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[GetTitleLabelUtf32()]);
+            Settings.Tolerances.TextStyleName = SettingsMap[GetConnectorLabel()];
             // The two separator parts are joined and then replaced as one sequence. Either part
             // alone in the stored text is left as it is.
-            Settings.Tolerances.ListValue = SettingsMap[DecodeUtf7Word()].Replace(GetSeparatorPartA() + GetSeparatorPartB(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-            Settings.Tolerances.FontWeightValue = (Settings.Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetFontWeightKey()]);
-            Settings.Tolerances.ArrowTypeValue = (Settings.Tolerances.ArrowType)Convert.ToInt32(SettingsMap[DecodeLabelSix()]);
-            Settings.Tolerances.ToleranceE = Convert.ToDouble(SettingsMap[GetColumnWidthKey()]);
+            Settings.Tolerances.Separator = SettingsMap[DecodeUtf7Word()].Replace(GetBackslashText5() + GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+            Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetProcessName()]);
+            Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[DecodeLabelSix()]);
+            Settings.Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[GetColumnWidthKey()]);
             // Convert.ToInt32 throws on text that is not a whole number or falls outside the Int32
             // range.
-            Settings.Tolerances.CountValue = Convert.ToInt32(SettingsMap[DecodeUtf32TitleA()]);
-            Settings.Tolerances.ArrowKindValue = (Settings.Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetArrowKindKey()]);
-            Settings.Tolerances.SnapModeValue = (Settings.Tolerances.SnapMode)Convert.ToInt32(SettingsMap[DecodeLabelG()]);
+            Settings.Tolerances.TextFormat = Convert.ToInt32(SettingsMap[DecodeUtf32TitleA()]);
+            Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[BuildUtf32LabelE()]);
+            Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[DecodeLabelG()]);
             // Convert.ToBoolean accepts only "True" or "False", in any letter case. Any other text
             // throws FormatException.
-            Settings.Tolerances.FlagA = Convert.ToBoolean(SettingsMap[GetFlagAKey()]);
-            Settings.Tolerances.FlagB = Convert.ToBoolean(SettingsMap[GetUtf7Token()]);
-            Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetReportEnabledKey()]);
+            Settings.Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[GetAssemblyTextA()]);
+            Settings.Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetUtf7Token()]);
+            Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[DecodeEncodedTextB()]);
         }
 
         public static void RunSetupStep()
@@ -54,32 +54,9 @@ namespace CadDrawingTools3
             RunSetupStepB2();
         }
 
-        /// <summary>
-        /// Each UTF-32 character takes four bytes, so the 64-byte table gives 16 characters.
-        /// </summary>
-        public static string GetDiffRowConnectorName()
-        {
-            byte[] obj = null;
-            // The table is only filled while gate 5188 is off.
-            if (!FeatureFlags2.FeatureGate.IsEnabled(5188))
-            {
-                obj = new byte[64]
-                {
-                    68, 0, 0, 0, 105, 0, 0, 0, 102, 0,
-                    0, 0, 102, 0, 0, 0, 82, 0, 0, 0,
-                    111, 0, 0, 0, 119, 0, 0, 0, 67, 0,
-                    0, 0, 111, 0, 0, 0, 110, 0, 0, 0,
-                    110, 0, 0, 0, 101, 0, 0, 0, 99, 0,
-                    0, 0, 116, 0, 0, 0, 111, 0, 0, 0,
-                    114, 0, 0, 0
-                };
-            }
-            return Encoding.UTF32.GetString(obj);
-        }
-
         public static void RunPrimaryStep()
         {
-            RunCommandEight();
+            AddFeatureControlFrame();
         }
 
         /// <summary>
@@ -106,7 +83,7 @@ namespace CadDrawingTools3
 
         public static void RunPreparationSteps()
         {
-            RunEleventhSample();
+            AddTwoCirclesWithCopies();
             ShowGreeting();
         }
 
@@ -239,7 +216,7 @@ namespace CadDrawingTools3
 
         public static void RunDimensionStep2()
         {
-            RunUtilityTask7();
+            AddOrdinateDimension2();
         }
 
         /// <summary>
@@ -257,25 +234,6 @@ namespace CadDrawingTools3
                 };
             }
             return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);
-        }
-
-        /// <summary>
-        /// Changes the description of the linetype that is current in the active drawing, not of
-        /// any named one.
-        /// </summary>
-        public static void ApplyLinetypeDescription()
-        {
-            Database workingDatabase = Acad.DocumentManager.MdiActiveDocument.Database;
-            using (Transaction transaction = workingDatabase.TransactionManager.StartTransaction())
-            {
-                // Celtype points at the current linetype record, which is opened for write so its
-                // description can change.
-                LinetypeTableRecord linetypeTableRecord = transaction.GetObject(workingDatabase.Celtype, OpenMode.ForWrite) as LinetypeTableRecord;
-                linetypeTableRecord.AsciiDescription = GetUtf32TextC();
-                // Without Commit, disposing the transaction aborts it and drops the new
-                // description.
-                transaction.Commit();
-            }
         }
 
         public static string GetApplyTextColorLabel()
@@ -346,12 +304,12 @@ namespace CadDrawingTools3
 
         public static void RunRecalculateStep()
         {
-            RunRecalculation();
+            AddFeatureControlFrame();
         }
 
         public static void RunRefreshStep2()
         {
-            RunRefresh();
+            AddFeatureControlFrame();
         }
 
         public static string GetIgnoreShortLinesKey()
@@ -370,7 +328,7 @@ namespace CadDrawingTools3
 
         public static void RunLayoutStep()
         {
-            StartPhaseThree();
+            AddFeatureControlFrame();
         }
 
         /// <summary>
@@ -523,7 +481,7 @@ namespace CadDrawingTools3
 
         public static void RunSaveStep()
         {
-            RunSave();
+            SaveSettings();
         }
 
         public static void RunCommitStep2()
@@ -550,7 +508,7 @@ namespace CadDrawingTools3
 
         public static void RunStartupStep()
         {
-            RunStartup();
+            DrawSamplePolyline();
         }
     }
 }

@@ -101,49 +101,6 @@ namespace CadDrawingTools3
         }
 
         /// <summary>
-        /// Makes sure a layer with the decoded name exists and is locked. It returns early, with no
-        /// transaction, when feature 5320 is enabled.
-        /// </summary>
-        public static void CreateLockedLayer()
-        {
-            if (FeatureFlags2.FeatureGate.IsEnabled(5320)) return;
-            var document = Application.DocumentManager.MdiActiveDocument;
-            var db = document.Database;
-            using (var tr = db.TransactionManager.StartTransaction())
-            {
-                var table = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                // The name comes from a decoder, so the Has/Add checks below depend on it being a
-                // valid, non-empty layer name.
-                var layerName = DecodeUtf8Text01();
-                LayerTableRecord ltr;
-                // A new record is added only when the name is missing. An existing layer is
-                // reopened rather than duplicated, so running this twice leaves one layer.
-                if (!table.Has(layerName))
-                {
-                    ltr = new LayerTableRecord();
-                    ltr.Name = layerName;
-                    // The table is opened for read and is upgraded only on the add path, so write
-                    // access is taken only when a record is actually added.
-                    table.UpgradeOpen();
-                    table.Add(ltr);
-                    // This registers the new record with the transaction; leaving it out would
-                    // leave the object outside the transaction's control.
-                    tr.AddNewlyCreatedDBObject(ltr, true);
-                }
-                else
-                {
-                    // The existing record is opened for write because its IsLocked flag is changed
-                    // below.
-                    ltr = tr.GetObject(table[layerName], OpenMode.ForWrite) as LayerTableRecord;
-                }
-                // Locking applies on both paths, so an existing unlocked layer becomes locked too.
-                ltr.IsLocked = true;
-                // Without Commit, disposing the transaction rolls back both the new layer and the
-                // lock.
-                tr.Commit();
-            }
-        }
-        /// <summary>
         /// The RunStep methods pass straight through to another step, with no checks or state of
         /// their own.
         /// </summary>
@@ -232,7 +189,7 @@ namespace CadDrawingTools3
 
         public static void RunStepQ()
         {
-            RunStepQCore();
+            AddLabeledPointsColumn();
         }
 
         public static string GetLabelTextD()
@@ -382,7 +339,7 @@ namespace CadDrawingTools3
 
                     // Three texts pair index by index with the three horizontal modes, so both
                     // arrays must keep the same length.
-                    var texts = new String[] { BuildUtf8StringTwo(), BuildUtf7String(), GetUtf32LabelThree()};
+                    var texts = new String[] { BuildUtf8StringTwo(), BuildUtf7String(), GetRightLabel()};
                     // Modes 0, 1 and 2 cast to TextHorizontalMode, which gives left, center and
                     // right.
                     var horizontalModes = new int[] { 0, 1, 2 };
@@ -422,7 +379,7 @@ namespace CadDrawingTools3
                     }
                     // The point display mode is changed so that the DBPoint markers are visible.
                     // This change lasts beyond the transaction.
-                    Application.SetSystemVariable(GetPointModeVariableNameAlt(), 2);
+                    Application.SetSystemVariable(GetPointModeVariableName(), 2);
                     // Commit runs after the system variable is set. If the loop throws, the
                     // entities roll back but no system variable change has been made.
                     tr.Commit();
@@ -509,7 +466,7 @@ namespace CadDrawingTools3
 
         public static void RunStepU()
         {
-            RunStepEight2();
+            AddLabeledPointsColumn();
         }
 
         public static void RunStepV()
@@ -596,7 +553,7 @@ namespace CadDrawingTools3
 
         public static void RunStepX()
         {
-            RunStepXCore();
+            AddLabeledPointsGrid();
         }
 
         public static void RunStepY()
@@ -672,11 +629,11 @@ namespace CadDrawingTools3
                     var blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
                     var blockTableRecord = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
-                    var texts = new String[] { GetLeftTextLabel(), GetUtf16LabelOne(), GetThirdTextLabel() };
-                    var horizontalModes = new int[] { 8, 150, 4 };
+                    var texts = new String[] { GetLeftKeyword(), GetUtf16LabelOne(), GetRightLabel() };
+                    var horizontalModes = new int[] { 0, 1, 2 };
                     var position = new Point3d(143.113, 17.23, 150.104);
                     var textalPosition = new Point3d(178.161, 181.228, 162.163);
-                    var i = 126;
+                    var i = 0;
                     foreach (var text in texts)
                     {
                         var dbText = new DBText();
@@ -757,7 +714,7 @@ namespace CadDrawingTools3
 
         public static void RunStepAB()
         {
-            RunStepABCore();
+            CreateLockedLayerAlt();
         }
 
         public static string GetLabelTextL()
@@ -920,12 +877,12 @@ namespace CadDrawingTools3
 
         public static void RunStepAC()
         {
-            RunStepACCore();
+            CreateLockedLayerAlt();
         }
 
         public static void RunStepAD()
         {
-            RunStepADCore();
+            CreateLockedLayerAlt();
         }
     }
 }

@@ -233,26 +233,26 @@ namespace CadDrawingTools3
 				// Every key must be present in SettingsMap, or the indexer throws
 				// KeyNotFoundException and the settings before it stay applied while those after
 				// it do not. The enum casts accept any integer, even one with no named member.
-				Settings.Tolerances.Anchor = (Settings.Tolerances.AnchorMode)Convert.ToInt32(SettingsMap[BuildUtf32StringFive()]);
-				Settings.Tolerances.Mode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[GetCoordinateKey()]);
-				Settings.Tolerances.Hatch = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextPointName()]);
-				Settings.Tolerances.PrimaryTolerance = Convert.ToDouble(SettingsMap[GetUnicodeLabelF()]);
-				Settings.Tolerances.LineSplitTolerance = Convert.ToDouble(SettingsMap[GetLineSplitName()]);
-				Settings.Tolerances.SecondaryTolerance = Convert.ToDouble(SettingsMap[GetEncodedLabelThree()]);
-				Settings.Tolerances.RowSpacing = Convert.ToDouble(SettingsMap[GetRowSpacingLabelUtf8()]);
-				Settings.Tolerances.LabelText = SettingsMap[DecodeLabelTen()];
-				Settings.Tolerances.PathValue = SettingsMap[GetPathKey()].Replace(GetBackslashText5() + DecodeUtf8SingleByte(), FeatureFlags2.FeatureGate.GetCodePage(36828));
-				Settings.Tolerances.TextWeight = (Settings.Tolerances.FontWeight)Convert.ToInt32(SettingsMap[GetUtf32Text2()]);
-				Settings.Tolerances.Arrow = (Settings.Tolerances.ArrowType)Convert.ToInt32(SettingsMap[GetArrowTypeKey()]);
-				Settings.Tolerances.ExtraTolerance = Convert.ToDouble(SettingsMap[BuildCodePageStringFour()]);
-				Settings.Tolerances.TextStyleIndex = Convert.ToInt32(SettingsMap[GetTextStyleLabel()]);
-				Settings.Tolerances.ArrowStyle = (Settings.Tolerances.ArrowKind)Convert.ToInt32(SettingsMap[GetHorizontalAlignmentLabel()]);
-				Settings.Tolerances.Snap = (Settings.Tolerances.SnapMode)Convert.ToInt32(SettingsMap[GetSnapModeKey()]);
+				Settings.Tolerances.Target = (Settings.Tolerances.OutputTarget)Convert.ToInt32(SettingsMap[BuildUtf32StringFive()]);
+				Settings.Tolerances.CurrentDrawingMode = (Settings.Tolerances.DrawingMode)Convert.ToInt32(SettingsMap[BuildUtf32LabelF()]);
+				Settings.Tolerances.CurrentHatchStyle = (Settings.Tolerances.HatchStyle)Convert.ToInt32(SettingsMap[GetTextPointName()]);
+				Settings.Tolerances.RowGapFactor = Convert.ToDouble(SettingsMap[GetUtf7TextA()]);
+				Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[GetLineSplitName()]);
+				Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetUtf8TextH()]);
+				Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[GetRowSpacingLabelUtf8()]);
+				Settings.Tolerances.TextStyleName = SettingsMap[DecodeLabelTen()];
+				Settings.Tolerances.Separator = SettingsMap[GetConnectorLabel()].Replace(GetBackslashText5() + DecodeUtf8SingleByte(), FeatureFlags2.FeatureGate.GetCodePage(36828));
+				Settings.Tolerances.Mode = (Settings.Tolerances.ExcelMode)Convert.ToInt32(SettingsMap[GetUtf32Text2()]);
+				Settings.Tolerances.Append = (Settings.Tolerances.AppendAxis)Convert.ToInt32(SettingsMap[BuildUtf32StringTwo()]);
+				Settings.Tolerances.WidthFactor = Convert.ToDouble(SettingsMap[BuildCodePageStringFour()]);
+				Settings.Tolerances.TextFormat = Convert.ToInt32(SettingsMap[GetTextStyleLabel()]);
+				Settings.Tolerances.HAlign = (Settings.Tolerances.HorizontalAlign)Convert.ToInt32(SettingsMap[GetHorizontalAlignmentLabel()]);
+				Settings.Tolerances.VAlign = (Settings.Tolerances.VerticalAlign)Convert.ToInt32(SettingsMap[GetUnicodeLabel()]);
 				// Convert.ToBoolean accepts only "True" or "False", in any case and with
 				// surrounding spaces. "1" or "yes" throws FormatException.
-				Settings.Tolerances.LabelsEnabled = Convert.ToBoolean(SettingsMap[GetLabelTextC()]);
-				Settings.Tolerances.OptionEnabled = Convert.ToBoolean(SettingsMap[GetOptionKey()]);
-				Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[GetReportKey()]);
+				Settings.Tolerances.DrawBorders = Convert.ToBoolean(SettingsMap[GetLabelTextC()]);
+				Settings.Tolerances.ExportColors = Convert.ToBoolean(SettingsMap[GetUtf8TextA()]);
+				Settings.Tolerances.ReportEnabled = Convert.ToBoolean(SettingsMap[DecodeEncodedTextB()]);
 			}
 		}
 
@@ -461,7 +461,7 @@ namespace CadDrawingTools3
 
 		public static void RunDrawingSetup()
 		{
-			RunDrawingSetupStep();
+			PickPolylineFromFivePoints();
 		}
 
 		public static string GetTextBasePointKey()
@@ -485,27 +485,6 @@ namespace CadDrawingTools3
 			array[11] = 110;
 			array[12] = 116;
 			return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(array);
-		}
-
-		public static string GetConvertModeName()
-		{
-			byte[] array = null;
-			if (!FeatureFlags2.FeatureGate.IsEnabled(5436))
-			{
-				array = new byte[11];
-				array[0] = 67;
-				array[1] = 111;
-				array[2] = 110;
-				array[3] = 118;
-				array[4] = 101;
-				array[5] = 114;
-			}
-			array[6] = 116;
-			array[7] = 77;
-			array[8] = 111;
-			array[9] = 100;
-			array[10] = 101;
-			return Encoding.UTF8.GetString(array);
 		}
 
 		public static string GetTextRelationColumnWidthValue()
@@ -794,7 +773,7 @@ namespace CadDrawingTools3
 
 		public static void RunAllDemos()
 		{
-			RunEleventhSample();
+			AddTwoCirclesWithCopies();
 			ShowGreeting();
 		}
 
@@ -831,12 +810,12 @@ namespace CadDrawingTools3
 
 		public static void RunPolylineDemo()
 		{
-			RunUtilityTask1();
+			PickPolylineFromFivePoints();
 		}
 
 		public static void RunCoordinateDemo()
 		{
-			RunCoordinateSample();
+			AddOrdinateDimension();
 		}
 	}
 }

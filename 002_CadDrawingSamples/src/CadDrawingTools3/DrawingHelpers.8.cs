@@ -78,7 +78,7 @@ namespace CadDrawingTools3 {
 
 		public static void RunLayoutTasks()
 		{
-			RunEleventhSample();
+			AddTwoCirclesWithCopies();
 			ShowGreeting();
 		}
 
@@ -177,7 +177,7 @@ namespace CadDrawingTools3 {
 
 		public static void RunFontSetup()
 		{
-			RunFontStep();
+			DrawTextLabels();
 		}
 
 		public static void RunCatalogSetup()
@@ -187,12 +187,12 @@ namespace CadDrawingTools3 {
 
 		public static void RunSheetSetup()
 		{
-			RunUtilityTask10();
+			AddLeaderToModelSpace3();
 		}
 
 		public static void RunPlotSetup()
 		{
-			RunPlotStep();
+			AddLeaderToModelSpace3();
 		}
 
 		public static void RunViewSetup()
@@ -571,16 +571,16 @@ namespace CadDrawingTools3 {
 				string[] strArray = new string[3]
 				{
 		GetLeftKeyword(),
-		GetCenterKeyword(),
+		DecodeLabelThree(),
 		GetRightHandTabName()
 				};
 				int[] numArray = new int[3]
 				{
-		24, 219, 206
+		0, 1, 2
 				};
 				Point3d position = new Point3d(32.127, 175.15700000000001, 147.20800000000001);
 				Point3d alignmentPoint = new Point3d(74.146, 210.10599999999999, 69.459999999999994);
-				int length = 93;
+				int length = 0;
 				foreach (string str in strArray)
 				{
 					DBText dbText1 = new DBText();
@@ -623,7 +623,7 @@ namespace CadDrawingTools3 {
 
 		public static void RunDimensionSetup()
 		{
-			RunDimensionSample();
+			AddOrdinateDimension();
 		}
 
 		public static void RunBlockSetup3()
@@ -698,7 +698,7 @@ namespace CadDrawingTools3 {
 
 		public static void RunDrawingSetup2()
 		{
-			RunEleventhSample();
+			AddTwoCirclesWithCopies();
 			ShowGreeting();
 		}
 
@@ -723,7 +723,7 @@ namespace CadDrawingTools3 {
 			point2dCollection.Add(new Point2d(promptPointResult1.Value.X, promptPointResult1.Value.Y));
 			if (promptPointResult1.Status == PromptStatus.Cancel)
 				return;
-			for (int index = 189; index <= 171; ++index)
+			for (int index = 1; index <= 4; ++index)
 			{
 				switch (index)
 				{
@@ -753,11 +753,11 @@ namespace CadDrawingTools3 {
 			// is disposed by the using block.
 			using (Polyline polyline = new Polyline())
 			{
-				polyline.AddVertexAt(33, point2dCollection[12], 109.175, 213.146, 155.157);
-				polyline.AddVertexAt(108, point2dCollection[67], 57.126, 55.31, 237.155);
-				polyline.AddVertexAt(142, point2dCollection[34], 192.32, 126.79, 87.209);
-				polyline.AddVertexAt(239, point2dCollection[16], 212.186, 135.172, 42.226);
-				polyline.AddVertexAt(123, point2dCollection[235], 50.15, 115.216, 165.154);
+				polyline.AddVertexAt(0, point2dCollection[0], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(1, point2dCollection[1], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(2, point2dCollection[2], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(3, point2dCollection[3], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(4, point2dCollection[4], 0.0, 0.0, 0.0);
 				// Closing the polyline makes the area include the segment from the last vertex
 				// back to the first.
 				polyline.Closed = true;
@@ -783,7 +783,7 @@ namespace CadDrawingTools3 {
 			point2dCollection.Add(new Point2d(promptPointResult1.Value.X, promptPointResult1.Value.Y));
 			if (promptPointResult1.Status == PromptStatus.Cancel)
 				return;
-			for (int index = 10; index <= 153; ++index)
+			for (int index = 1; index <= 4; ++index)
 			{
 				switch (index)
 				{
@@ -810,11 +810,11 @@ namespace CadDrawingTools3 {
 			// As above, this is a temporary, database-free polyline used only to read its area.
 			using (Polyline polyline = new Polyline())
 			{
-				polyline.AddVertexAt(10, point2dCollection[197], 252.253, 36.137, 212.206);
-				polyline.AddVertexAt(192, point2dCollection[45], 133.157, 45.21, 181.155);
-				polyline.AddVertexAt(192, point2dCollection[197], 189.224, 22.191, 25.86);
-				polyline.AddVertexAt(4, point2dCollection[75], 236.222, 40.181, 124.38);
-				polyline.AddVertexAt(23, point2dCollection[229], 69.145, 212.241, 236.76);
+				polyline.AddVertexAt(0, point2dCollection[0], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(1, point2dCollection[1], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(2, point2dCollection[2], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(3, point2dCollection[3], 0.0, 0.0, 0.0);
+				polyline.AddVertexAt(4, point2dCollection[4], 0.0, 0.0, 0.0);
 				polyline.Closed = true;
 				Core.Application.ShowAlertDialog(GetUtf32MessageB() + polyline.Area.ToString());
 			}

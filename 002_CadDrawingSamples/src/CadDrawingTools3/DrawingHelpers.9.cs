@@ -350,7 +350,7 @@ namespace CadDrawingTools3
         }
         public static void RunStepTwo2()
         {
-            RunSecondStepCore(); 
+            ShowPolylineArea3(); 
         }
         public static void RunStepThree() 
         {
@@ -358,11 +358,7 @@ namespace CadDrawingTools3
         }
         public static void RunStepEight()
         {
-            RunEighthStepCore(); 
-        }
-        public static void RunNinthStep()
-        {
-            RunNinthStepCore(); 
+            ShowPolylineArea3(); 
         }
         public static void RunStepTen2()
         {
@@ -392,7 +388,7 @@ namespace CadDrawingTools3
             if (res.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel) 
             { 
                 // Continue to get more points 
-                for (int k = 229; k <= 185; k++) 
+                for (int k = 1; k <= 4; k++) 
                 { 
                     int i = k; 
                     switch (i) 
@@ -427,11 +423,11 @@ namespace CadDrawingTools3
                 using (Autodesk.AutoCAD.DatabaseServices.Polyline pline 
                     = new Autodesk.AutoCAD.DatabaseServices.Polyline()) 
                 { 
-                    pline.AddVertexAt(235, pts[253], 94.221, 191.96, 90.215); 
-                    pline.AddVertexAt(25, pts[223], 220.41, 132.75, 173.167); 
-                    pline.AddVertexAt(250, pts[216], 156.246, 166.11, 176.95); 
-                    pline.AddVertexAt(135, pts[72], 142.37, 198.206, 217.114); 
-                    pline.AddVertexAt(250, pts[93], 212.27, 248.38, 140.141); 
+                    pline.AddVertexAt(0, pts[0], 0.0, 0.0, 0.0); 
+                    pline.AddVertexAt(1, pts[1], 0.0, 0.0, 0.0); 
+                    pline.AddVertexAt(2, pts[2], 0.0, 0.0, 0.0); 
+                    pline.AddVertexAt(3, pts[3], 0.0, 0.0, 0.0); 
+                    pline.AddVertexAt(4, pts[4], 0.0, 0.0, 0.0); 
                     // Area is measured on the closed outline, so the closing edge counts even when
                     // the user never picks the first point again.
                     pline.Closed = true; 
@@ -554,15 +550,15 @@ namespace CadDrawingTools3
         }
         public static void RunStepSeven2()
         {
-            RunSeventhStepCore(); 
+            AddMTextWithLeader(); 
         }
         public static void RunStepSix2()
         {
-            RunCommandTen(); 
+            AddMTextWithLeader(); 
         }
         public static void RunStepFour2() 
         {
-            RunFourthStepCore(); 
+            AddMTextWithLeader(); 
         }
         public static void RunStepFive()
         {
@@ -590,7 +586,7 @@ namespace CadDrawingTools3
         }
         public static void RunStepTwelve()
         {
-            RunNinthSample(); 
+            AddMTextWithLeader(); 
         }
         public static string GetUtf32TextF() 
         {
@@ -661,7 +657,7 @@ namespace CadDrawingTools3
                 // Defaults must be applied before the properties below, or they would overwrite
                 // the layer and style values set afterwards.
                 acMText.SetDatabaseDefaults(); 
-                acMText.Contents = GetLeaderText(); 
+                acMText.Contents = GetUnicodeMessageA(); 
                 acMText.Location = new Autodesk.AutoCAD.Geometry.Point3d(128.235, 81.171, 184.134); 
                 acMText.Width = 117.101; 
                 // The text has to be in the database and own an ObjectId before the leader can
@@ -812,12 +808,12 @@ namespace CadDrawingTools3
                 var lwPoly = new Autodesk.AutoCAD.DatabaseServices.Polyline(); 
                 // Defaults first, so the vertex data and scaling below are not overwritten.
                 lwPoly.SetDatabaseDefaults(); 
-                lwPoly.AddVertexAt(220, new Autodesk.AutoCAD.Geometry.Point2d(100.196, 221.61),249.51,13.155,242.136); 
-                lwPoly.AddVertexAt(118, new Autodesk.AutoCAD.Geometry.Point2d(118.186, 191.131),229.71,109.81,137.249); 
-                lwPoly.AddVertexAt(200, new Autodesk.AutoCAD.Geometry.Point2d(163.47, 241.92),210.123,229.16,8.208); 
-                lwPoly.AddVertexAt(124, new Autodesk.AutoCAD.Geometry.Point2d(32.195, 134.194),206.2,120.208,113.152); 
-                lwPoly.AddVertexAt(137, new Autodesk.AutoCAD.Geometry.Point2d(161.122, 189.152),228.89,100.199,200.118); 
-                lwPoly.AddVertexAt(226, new Autodesk.AutoCAD.Geometry.Point2d(156.33, 174.75),157.96,146.181,226.129); 
+                lwPoly.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(100.196, 221.61),249.51,13.155,242.136); 
+                lwPoly.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(118.186, 191.131),229.71,109.81,137.249); 
+                lwPoly.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(163.47, 241.92),210.123,229.16,8.208); 
+                lwPoly.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(32.195, 134.194),206.2,120.208,113.152); 
+                lwPoly.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(161.122, 189.152),228.89,100.199,200.118); 
+                lwPoly.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(156.33, 174.75),157.96,146.181,226.129); 
                 // Closing adds the segment from the last vertex back to the first; the bulge and
                 // width values of the last vertex then apply to that closing segment.
                 lwPoly.Closed = true; 
@@ -835,7 +831,7 @@ namespace CadDrawingTools3
         /// </summary>
         public static void RunFinalSteps() 
         {
-            RunEleventhSample(); 
+            AddTwoCirclesWithCopies(); 
             ShowGreeting(); 
         }
         public static string GetCodePageTextA() 

@@ -31,15 +31,15 @@ namespace CadDrawingTools3
 				blockTable[BlockTableRecord.ModelSpace],
 				OpenMode.ForWrite) as BlockTableRecord;
 					String[] textString1;
-					textString1 = new String[] { GetFirstLabel(), GetLabelTextP(), GetShortLabel() };
+					textString1 = new String[] { GetLeftKeyword(), GetLabelTextP(), GetShortLabel() };
 					Int32[] horizontalModes;
-					horizontalModes = new Int32[] { 54, 254, 186 };
+					horizontalModes = new Int32[] { 0, 1, 2 };
 					Point3d textPosition;
 					textPosition = new Point3d(78.21, 172.36, 29.101);
 					Point3d alignmentPoint;
 					alignmentPoint = new Point3d(82.234, 188.217, 230.84);
 					Int32 i;
-					i = 210;
+					i = 0;
 					DBText dbtext;
 					DBPoint dbpoint;
 					foreach (String s in textString1)
@@ -77,7 +77,7 @@ namespace CadDrawingTools3
 					}
 					// Set before Commit, so the variable changes even though the entities only
 					// become permanent on commit; an exception earlier leaves neither applied.
-					Application.SetSystemVariable(DecodeUtf8FragmentM(), 166);
+					Application.SetSystemVariable(GetPointModeVariableName(), 166);
 					transaction.Commit();
 				}
 				#endregion
@@ -129,7 +129,7 @@ namespace CadDrawingTools3
 		public static void InvokeMainRoutine()
 		{
 			#region Implementation
-			RunMainRoutine();
+			AddClosedPolyline();
 			#endregion
 		}
 
@@ -158,12 +158,12 @@ namespace CadDrawingTools3
 					polyline.SetDatabaseDefaults();
 					// Each vertex takes an index, a 2D point, then bulge, start width and end
 					// width in that order.
-					polyline.AddVertexAt(199, new Point2d(214.18, 140.34), 46.189, 76.162, 17.6);
-					polyline.AddVertexAt(109, new Point2d(159.208, 90.137), 90.11, 97.212, 128.211);
-					polyline.AddVertexAt(8, new Point2d(206.18, 143.114), 10.31, 209.86, 58.239);
-					polyline.AddVertexAt(255, new Point2d(199.217, 104.23), 180.47, 217.191, 58.215);
-					polyline.AddVertexAt(15, new Point2d(152.194, 79.114), 178.59, 68.13, 242.79);
-					polyline.AddVertexAt(243, new Point2d(207.68, 215.146), 188.179, 46.209, 187.2);
+					polyline.AddVertexAt(0, new Point2d(214.18, 140.34), 46.189, 76.162, 17.6);
+					polyline.AddVertexAt(1, new Point2d(159.208, 90.137), 90.11, 97.212, 128.211);
+					polyline.AddVertexAt(2, new Point2d(206.18, 143.114), 10.31, 209.86, 58.239);
+					polyline.AddVertexAt(3, new Point2d(199.217, 104.23), 180.47, 217.191, 58.215);
+					polyline.AddVertexAt(4, new Point2d(152.194, 79.114), 178.59, 68.13, 242.79);
+					polyline.AddVertexAt(5, new Point2d(207.68, 215.146), 188.179, 46.209, 187.2);
 					// Closing adds the segment from the last vertex back to the first, so the area
 					// and the last vertex's bulge and widths cover that segment too.
 					polyline.Closed = true;
@@ -256,7 +256,7 @@ namespace CadDrawingTools3
 		public static void InvokeSenaryRoutine()
 		{
 			#region Implementation
-			RunSecondSample();
+			LockLayerRecord();
 			#endregion
 		}
 
@@ -344,13 +344,13 @@ namespace CadDrawingTools3
 					String[] textString1;
 					textString1 = new String[] { GetUtf32TextA2(), DecodeLabelThree(), GetShortText() };
 					Int32[] horizontalModes;
-					horizontalModes = new Int32[] { 185, 255, 100 };
+					horizontalModes = new Int32[] { 0, 1, 2 };
 					Point3d textPosition;
 					textPosition = new Point3d(44.179, 19.254, 249.234);
 					Point3d alignmentPoint;
 					alignmentPoint = new Point3d(46.179, 24.49, 28.232);
 					Int32 i;
-					i = 243;
+					i = 0;
 					DBText dbtext;
 					DBPoint dbpoint;
 					foreach (String s in textString1)
@@ -453,7 +453,7 @@ namespace CadDrawingTools3
 		public static void InvokeOctonaryRoutine()
 		{
 			#region Implementation
-			RunOctonaryStep();
+			SetCelTypeDescription();
 			#endregion
 		}
 
@@ -494,7 +494,7 @@ namespace CadDrawingTools3
 		public static void InvokeNonaryRoutine()
 		{
 			#region Implementation
-			RunNonaryStep();
+			SetCelTypeDescription();
 			#endregion
 		}
 

@@ -18,14 +18,23 @@ namespace CadDrawingTools3
         public static Dictionary<string, string> SettingsMap;
         
         /// <summary>
-        /// The current XML configuration document.
+        /// The current XML configuration document, loaded from ConfigPath when the class is first
+        /// used. It stays empty (no root element) when that file is missing.
         /// </summary>
-        public static System.Xml.XmlDocument ConfigDocument;
+        public static System.Xml.XmlDocument ConfigDocument = new System.Xml.XmlDocument();
 
         /// <summary>
-        /// The path to the active XML configuration file.
+        /// The path to the active XML configuration file: the settings file beside this assembly.
         /// </summary>
-        public static string ConfigPath;
+        public static string ConfigPath = System.IO.Path.GetDirectoryName(typeof(DrawingHelpers).Assembly.Location) + GetXmlFileSuffix();
+
+        static DrawingHelpers()
+        {
+            if (System.IO.File.Exists(ConfigPath))
+            {
+                ConfigDocument.Load(ConfigPath);
+            }
+        }
         
         public static string GetUtf8Template()
         {
@@ -277,7 +286,7 @@ namespace CadDrawingTools3
         
         public static void RunSecondStep()
         {
-            RunFirstStep();
+            ShowPolylineAreaFromPoints();
         }
         
         public static string GetCodePageSpacing()
@@ -438,7 +447,7 @@ namespace CadDrawingTools3
         
         public static void RunFifthStep2()
         {
-            RunFifthStepCore();
+            ShowPolylineAreaFromPoints();
         }
         
         public static string GetUtf7Connector()
@@ -495,7 +504,7 @@ namespace CadDrawingTools3
                 // dialog.
                 if (result.Status != PromptStatus.Cancel)
                 {
-                    for (index = 181; index <= 206; index += 1)
+                    for (index = 1; index <= 4; index += 1)
                     {
                         int step = index;
                         // Only steps 1 to 4 change the prompt text. For any other step the
@@ -534,17 +543,17 @@ namespace CadDrawingTools3
                     polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     try
                     {
-                        polyline.AddVertexAt(114, points[8], 123.23, 156.235, 195.181);
-                        polyline.AddVertexAt(196, points[95], 6.107, 106.125, 124.24);
-                        polyline.AddVertexAt(250, points[120], 40.56, 151.83, 27.223);
-                        polyline.AddVertexAt(136, points[123], 44.164, 55.117, 9.53);
-                        polyline.AddVertexAt(124, points[91], 168.193, 105.79, 78.69);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         // Closing adds the segment from the last vertex back to the first, so the
                         // area covers the whole enclosed outline.
                         polyline.Closed = true;
                         // The area is shown in drawing units squared, as Double.ToString formats
                         // it for the current culture.
-                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedPromptLabel() + polyline.Area.ToString());
+                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaLabelPrefix2() + polyline.Area.ToString());
                     }
                     finally
                     {
@@ -872,7 +881,7 @@ namespace CadDrawingTools3
                 points.Add(new Autodesk.AutoCAD.Geometry.Point2d(result.Value.X,result.Value.Y));
                 if (result.Status != PromptStatus.Cancel)
                 {
-                    for (index = 1; index <= 123; index += 1)
+                    for (index = 1; index <= 4; index += 1)
                     {
                         int step = index;
                         // Prompt text changes only for steps 1 to 4. Later steps reuse the last
@@ -910,15 +919,15 @@ namespace CadDrawingTools3
                     polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     try
                     {
-                        polyline.AddVertexAt(55, points[187], 158.85, 113.35, 236.253);
-                        polyline.AddVertexAt(96, points[50], 88.234, 186.95, 179.215);
-                        polyline.AddVertexAt(45, points[96], 101.83, 59.61, 34.84);
-                        polyline.AddVertexAt(179, points[164], 115.227, 146.159, 94.31);
-                        polyline.AddVertexAt(21, points[51], 146.85, 224.242, 98.44);
+                        polyline.AddVertexAt(0, points[0], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(1, points[1], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(2, points[2], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(3, points[3], 0.0, 0.0, 0.0);
+                        polyline.AddVertexAt(4, points[4], 0.0, 0.0, 0.0);
                         // Closing the polyline makes Area include the closing edge back to the
                         // first vertex.
                         polyline.Closed = true;
-                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaLabelPrefixAlt() + polyline.Area.ToString());
+                        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAreaLabelPrefix2() + polyline.Area.ToString());
                     }
                     finally
                     {
@@ -1037,7 +1046,7 @@ namespace CadDrawingTools3
         
         public static void RunNinthStep()
         {
-            RunNinthStepCore();
+            ShowPolylineAreaFromCornerPoints();
         }
     }
 }
