@@ -46,6 +46,35 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void SettingsMapIsCopiedIntoTolerancesByEveryVariant()
+        {
+            // The element names are the library's own keys, asked from its getters (those of
+            // LoadSettingsFromValues, in slot order); the values fit each slot's type.
+            string[] keys = { "DecodeGbkLabelA", "DecodeLabelK", "GetTextLabelOne", "GetUtf7TextA", "GetLineSlantToleranceName",
+                "DecodeSheetLabelA", "GetSpacingCharacterName", "DecodeEncodedText01", "GetConnectorLabel", "GetProcessName",
+                "DecodeLongTextC", "GetWideColumnText", "GetRangeStyleName", "GetAlignmentKeyText", "GetAssemblyTextB",
+                "GetAssemblyTextA", "GetApplyTextColorName", "GetResponseLabel" };
+            string[] values = { "1", "1", "0", "2", "2", "2", "2", "x", "a\\nb", "2", "1", "2", "1", "2", "1", "True", "False", "True" };
+            string[] lines = HostRun.Run(string.Concat(keys.Select(k => Class + k + "\n")), HostRun.Plugin002).Split('\n');
+            string xml = "<Settings>";
+            for (int i = 0; i < keys.Length; i++)
+            {
+                string name = lines[Array.FindIndex(lines, l => l.EndsWith("." + keys[i])) + 1].Trim();
+                xml += "<" + name + ">" + values[i] + "</" + name + ">";
+            }
+            string dir = PluginCopy("fullsettings", xml + "</Settings>");
+            string[] variants = { "LoadSettingsFromDictionary", "LoadSettings3", "LoadSettingsFromValues", "LoadSettingsFromTable",
+                "LoadSettingsFromConfig", "LoadSettingsIntoOptions", "LoadSettings2", "LoadConfiguration", "ApplySettingsFromConfig" };
+
+            string full = HostRun.Run(Class + "LoadSettingsFromXml\n" + string.Concat(variants.Select(v => Class + v + "\n")),
+                Path.Combine(dir, "CadDrawingSamples.dll"));
+            string shipped = HostRun.Run(Class + "LoadSettingsFromXml\n" + Class + "LoadSettingsFromValues\n", HostRun.Plugin002);
+
+            Assert.DoesNotContain("Error:", full);
+            Assert.Contains("Error: System.Collections.Generic.KeyNotFoundException", shipped);
+        }
+
+        [Fact]
         public void MissingSettingsFileLeavesAnEmptyDocumentAndTheSamplesWork()
         {
             string dir = PluginCopy("nosettings", null);

@@ -30,7 +30,7 @@ namespace CadDrawingTools3
             Settings.Tolerances.AlignmentTolerance = Convert.ToDouble(SettingsMap[DecodeUtf7Text()]);
             Settings.Tolerances.MinLength = Convert.ToDouble(SettingsMap[GetCodePageSheetName()]);
             Settings.Tolerances.FourthTolerance = Convert.ToDouble(SettingsMap[GetTitleLabelUtf32()]);
-            Settings.Tolerances.TextStyleName = SettingsMap[GetConnectorLabel()];
+            Settings.Tolerances.TextStyleName = SettingsMap[DecodeUtf8LabelB()];
             // The two separator parts are joined and then replaced as one sequence. Either part
             // alone in the stored text is left as it is.
             Settings.Tolerances.Separator = SettingsMap[DecodeUtf7Word()].Replace(GetBackslashText5() + GetSingleCharText(), FeatureFlags2.FeatureGate.GetCodePage(36828));
