@@ -12,11 +12,23 @@ namespace Security.Tests
     {
         internal static readonly string Root = FindRoot();
 
-        internal static string Plugin001 => Built("001_CadDrawingTools", "CadDrawingTools.dll");
-        internal static string Plugin002 => Built("002_CadDrawingSamples", "CadDrawingSamples.dll");
+        // The plug-ins as the tests reference them (copied beside the tests), so that a test that
+        // loads a plug-in from its path and a test that uses its types get the same assembly.
+        internal static string Plugin001 => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CadDrawingTools.dll");
+        internal static string Plugin002 => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CadDrawingSamples.dll");
 
         internal static string Built(string folder, string file) =>
             Path.Combine(Root, folder, "bin", "Debug", "net48", file);
+
+        internal const string LoadRefusal = "Error: System.ComponentModel.LicenseException: k48964";
+
+        /// <summary>
+        /// The 002 plug-in's extension (MagicTable.CADToExcel) is guarded by the licence engine:
+        /// the host's Initialize of it ends in the engine's refusal, printed before the plug-in's
+        /// line. Tests look at what their input runs, so that line is left out.
+        /// </summary>
+        internal static string WithoutLoadRefusal(string output) =>
+            output.Replace(LoadRefusal + "\nLoaded CadDrawingSamples.dll", "Loaded CadDrawingSamples.dll");
 
         /// <summary>Runs the host with the given arguments (drawing, plug-ins) and input lines.</summary>
         internal static string Run(string input, params string[] args)
@@ -40,7 +52,7 @@ namespace Security.Tests
                 {
                     process.Kill();
                 }
-                return output + error;
+                return WithoutLoadRefusal(output) + error;
             }
         }
 
