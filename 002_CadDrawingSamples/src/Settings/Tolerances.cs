@@ -65,12 +65,23 @@ namespace Settings
             PlanAndProfile = 1
         }
 
+        /// <summary>
+        /// The third mode of the settings. The sample library's settings copies
+        /// (CadDrawingTools3.DrawingHelpers) read it; the exporter does not.
+        /// </summary>
+        public enum HatchStyle
+        {
+        }
+
         // Read from the settings file.
         public static OutputTarget Target;
         public static DrawingMode CurrentDrawingMode;
+        public static HatchStyle CurrentHatchStyle;
         public static double RowGapFactor;
         public static double AlignmentTolerance;
         public static double MinLength;
+        public static double FourthTolerance;
+        public static string TextStyleName;
         public static string Separator;
         public static ExcelMode Mode;
         public static AppendAxis Append;
@@ -79,6 +90,7 @@ namespace Settings
         public static HorizontalAlign HAlign;
         public static VerticalAlign VAlign;
         public static bool DrawBorders;
+        public static bool ExportColors;
         public static bool ReportEnabled;
 
         // Set by the command.
