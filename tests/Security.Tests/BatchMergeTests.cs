@@ -139,7 +139,7 @@ namespace Security.Tests
                     Runner runner = (Runner)domain.CreateInstanceFromAndUnwrap(typeof(Runner).Assembly.Location, typeof(Runner).FullName);
                     string output = runner.Run(HostRun.Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe"), HostRun.Plugin002, settings, lines);
                     server.StandardInput.Close();
-                    return output + server.StandardOutput.ReadToEnd();
+                    return HostRun.WithoutLoadRefusal(output) + server.StandardOutput.ReadToEnd();
                 }
                 finally
                 {
