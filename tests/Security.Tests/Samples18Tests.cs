@@ -2,7 +2,9 @@ using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
 using Xunit;
+using Columns = CadDrawingSamples2.CadDrawingTools5;
 using Edges = AnnotationDemo.EntityDrawingDemo;
 
 namespace Security.Tests
@@ -93,6 +95,103 @@ namespace Security.Tests
             Assert.False(db.LayerStateManager.HasLayerState(name));
         }
 
+        [Fact]
+        public void ColumnSamplesDrawHatchOffsetPolylineAndLeaderButEraseTheShownPolyline()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.RunHatchSample\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.AddOffsetPolylines\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.RunTextCommand\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.DrawPolylineDemo\nDUMP\n");
+
+            Assert.DoesNotContain("Error:", output);
+            Assert.Single(Lines(output, "HATCH "));
+            Assert.Equal(2, Lines(output, "LWPOLYLINE ").Length);
+            Assert.Single(Lines(output, "LEADER "));
+            Assert.EndsWith("text=" + Columns.GetGreeting(), Assert.Single(Lines(output, "MTEXT ")).TrimEnd('\r'));
+            Assert.Contains(Columns.GetNoticePart1(), output);
+        }
+
+        [Fact]
+        public void ColumnDimensionsAreAdded()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.RunRadiusWrapper\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.RunDimensionWrapper\nDUMP\n");
+
+            Assert.Equal(2, Lines(output, "DIMENSION ").Select(l => l.Split(' ').First(w => w.StartsWith("kind="))).Distinct().Count());
+        }
+
+        [Fact]
+        public void ColumnFilterCountsLargeCirclesAndAnEmptyPickShowsItsMessage()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.RunFilterSample\nall\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.SelectByFilter\nwindow 900,900 950,950\n",
+                TwoCirclesAndALine + "CIRCLE layer=0 center=500,5,0 radius=300\n");
+
+            Assert.Contains(Columns.GetObjectsSelectedPrompt() + "1", output);
+            Assert.Contains(Columns.GetSelectedCountMessageUtf7(), output);
+        }
+
+        [Fact]
+        public void ColumnDistancePromptShowsTheDistanceOrZeroWhenCancelled()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.RunAuxiliaryCommand\n12.5\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.RunAuxiliaryCommand\n\n");
+
+            Assert.Contains("k42342" + "12.5", output);
+            Assert.Contains("k42342" + "0", output);
+        }
+
+        [Fact]
+        public void ColumnLayersAreLockedHiddenAndCloned()
+        {
+            Database db = OpenDrawing("LAYER name=247 color=3\n");
+
+            Columns.ExecuteLayerSetup();
+            Columns.CreateHiddenLayerCircle();
+            Columns.CloneLayer();
+
+            Assert.True(Layer(db, Columns.GetAsciiCode()).IsLocked);
+            Assert.True(Layer(db, Columns.GetAbcUnicode()).IsOff);
+            Assert.NotNull(Layer(db, "k42532"));
+            Assert.NotNull(Layer(db, "247"));
+        }
+
+        [Fact]
+        public void ColumnTextStyleGetsTheNewTypefaceAndLayerStateIsDeleted()
+        {
+            Database db = OpenDrawing("LAYERSTATE name=" + Columns.GetLayerTypeName() + " mask=0\n");
+
+            Columns.RunStep02();
+            Columns.RunStep13();
+
+            string saved = Path.Combine(Path.GetTempPath(), "samples18-saved.dwg");
+            db.SaveAs(saved, DwgVersion.Current);
+            Assert.Contains(" font=" + Columns.GetFontName() + ";", File.ReadAllText(saved));
+            Assert.False(db.LayerStateManager.HasLayerState(Columns.GetLayerTypeName()));
+        }
+
+        [Fact]
+        public void ColumnRemoveAtVariantsDropOneEdgeAndKeepTheRest()
+        {
+            var edges = new[] { 1.0, 2.0, 3.0 }.Select(x => new Edges(new Point2d(x, 0), new Point2d(x, 5))).ToArray();
+            var removals = new System.Action<Columns, int>[]
+            {
+                (c, i) => c.RemoveEntryAt(i), (c, i) => c.RemoveEntriesFrom(i), (c, i) => c.RemovePointsFrom(i),
+                (c, i) => c.RemovePointsAt(i), (c, i) => c.RemoveRange(i), (c, i) => c.RemoveVertexRange(i),
+            };
+            foreach (var remove in removals)
+            {
+                var column = new Columns(edges, 0, 2);
+                remove(column, 1);
+                Assert.Equal(1, column.LastIndex);
+                Assert.Equal(new[] { 1.0, 3.0 }, column.lZwRcArvcem.Select(e => e.X));
+            }
+        }
+
         /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
         private static Database OpenDrawing(string drawingText)
         {
@@ -101,6 +200,15 @@ namespace Security.Tests
             File.WriteAllText(drawing, drawingText);
             StandInHost.OpenDrawing(drawing);
             return Application.DocumentManager.MdiActiveDocument.Database;
+        }
+
+        private static LayerTableRecord Layer(Database db, string name)
+        {
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                LayerTable table = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
+                return table.Has(name) ? (LayerTableRecord)tr.GetObject(table[name], OpenMode.ForRead) : null;
+            }
         }
     }
 }

@@ -26,11 +26,11 @@ namespace CadDrawingSamples2
 				Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
 				// Each TypedValue pairs a DXF group code with a value, and the SelectionFilter
 				// built from the array limits which entities the user can pick.
-				TypedValue[] array = new TypedValue[198];
-				array.SetValue(new TypedValue(-77, GetFilterText1()), 168);
-				array.SetValue(new TypedValue(174, GetFilterText2()), 204);
-				array.SetValue(new TypedValue(37, GetFilterText3()), 207);
-				array.SetValue(new TypedValue(-26, GetFilterText4()), 59);
+				TypedValue[] array = new TypedValue[4];
+				array.SetValue(new TypedValue(-4, GetUtf7Prefix()), 0);
+				array.SetValue(new TypedValue(0, GetLabelPart2()), 1);
+				array.SetValue(new TypedValue(0, GetTextTypeName3()), 2);
+				array.SetValue(new TypedValue(-4, GetTagCloseText()), 3);
 				SelectionFilter filter = new SelectionFilter(array);
 				// Any status other than OK, such as a cancelled prompt, goes to the failure
 				// message below.
@@ -42,14 +42,14 @@ namespace CadDrawingSamples2
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetSelectionFailedMessage());
+					Application.ShowAlertDialog(GetLabelPart6());
 				}
 			}
 		}
 
 		public static void RunFilteredSelection()
 		{
-			RunFilteredSelectionCore();
+			SelectFilteredEntities();
 		}
 
 		public static void SelectImpliedAndReport()
@@ -65,28 +65,28 @@ namespace CadDrawingSamples2
 			if (selection.Status == PromptStatus.OK)
 			{
 				SelectionSet value = selection.Value;
-				Application.ShowAlertDialog(GetImpliedCountMessage() + value.Count);
+				Application.ShowAlertDialog(GetPickfirstMessage() + value.Count);
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetNoImpliedSelectionMessage());
+				Application.ShowAlertDialog(GetMessagePart2());
 			}
-			ObjectId[] returnValue = new ObjectId[57];
+			ObjectId[] returnValue = new ObjectId[0];
 			// This replaces the pickfirst set before the user is prompted again.
 			editor.SetImpliedSelection(returnValue);
 			selection = editor.GetSelection();
 			if (selection.Status != PromptStatus.OK)
 			{
-				Application.ShowAlertDialog(GetNoSelectionMessage());
+				Application.ShowAlertDialog(GetMessagePart1());
 				return;
 			}
 			SelectionSet value2 = selection.Value;
-			Application.ShowAlertDialog(GetSelectionCountMessage() + value2.Count);
+			Application.ShowAlertDialog(GetSelectedCountUtf7Message() + value2.Count);
 		}
 
 		public static void RunImpliedSelection2()
 		{
-			RunImpliedSelectionCore();
+			SelectImpliedAndReport();
 		}
 
 		public static string GetNumberText2()
@@ -99,12 +99,12 @@ namespace CadDrawingSamples2
 
 		public static void RunPolylineDemo2()
 		{
-			RunPolylineDemoCore();
+			DrawOffsetPolyline();
 		}
 
 		public static void RunAuxiliaryCommand()
 		{
-			RunAuxiliaryCommandCore();
+			ShowDistanceAlert();
 		}
 
 		public static string GetSelectedCountMessage2()
@@ -148,12 +148,12 @@ namespace CadDrawingSamples2
 				entity.SetDatabaseDefaults();
 				// The arguments are the vertex index, the position, the bulge, the start width and
 				// the end width.
-				entity.AddVertexAt(6, new Point2d(69.234, 10.138), 63.238, 165.239, 173.199);
-				entity.AddVertexAt(225, new Point2d(5.111, 104.103), 100.43, 24.225, 199.208);
-				entity.AddVertexAt(190, new Point2d(198.95, 119.176), 139.29, 143.164, 216.13);
-				entity.AddVertexAt(24, new Point2d(33.114, 113.86), 202.155, 198.195, 124.248);
-				entity.AddVertexAt(56, new Point2d(47.126, 110.183), 99.97, 160.13, 147.104);
-				entity.AddVertexAt(53, new Point2d(134.37, 170.19), 142.1, 137.96, 9.238);
+				entity.AddVertexAt(0, new Point2d(69.234, 10.138), 63.238, 165.239, 173.199);
+				entity.AddVertexAt(1, new Point2d(5.111, 104.103), 100.43, 24.225, 199.208);
+				entity.AddVertexAt(2, new Point2d(198.95, 119.176), 139.29, 143.164, 216.13);
+				entity.AddVertexAt(3, new Point2d(33.114, 113.86), 202.155, 198.195, 124.248);
+				entity.AddVertexAt(4, new Point2d(47.126, 110.183), 99.97, 160.13, 147.104);
+				entity.AddVertexAt(5, new Point2d(134.37, 170.19), 142.1, 137.96, 9.238);
 				owner.AppendEntity(entity);
 				// Without this call the transaction does not track the new entity, and it is not
 				// committed with the others.
@@ -173,14 +173,14 @@ namespace CadDrawingSamples2
 
 		public static void RunLayerCommand2()
 		{
-			RunLayerCommandCore();
+			CreateLayerAndDrawCircle();
 		}
 
 		public static void DeleteNamedLayerState3()
 		{
 			Database database = Application.DocumentManager.MdiActiveDocument.Database;
 			LayerStateManager layerStateManager = database.LayerStateManager;
-			string stateName = GetLayerStateName3();
+			string stateName = GetLayerTypeName2();
 			// Checking first skips DeleteLayerState when the named state does not exist.
 			if (layerStateManager.HasLayerState(stateName))
 			{
@@ -264,12 +264,12 @@ namespace CadDrawingSamples2
 
 		public static void RunSecondFilterCommand()
 		{
-			RunSecondFilterCore();
+			SelectWithSecondFilter();
 		}
 
 		public static void RunHatchCommand()
 		{
-			RunHatchCommandCore();
+			DrawArcLineHatchCircle();
 		}
 
 		public static void DrawArcLineHatchCircle()
@@ -305,7 +305,7 @@ namespace CadDrawingSamples2
 				owner.AppendEntity(hatch);
 				transaction.AddNewlyCreatedDBObject(hatch, true);
 				hatch.SetDatabaseDefaults();
-				hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName());
+				hatch.SetHatchPattern(HatchPatternType.PreDefined, GetCodePart1());
 				hatch.Associative = true;
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
@@ -328,7 +328,7 @@ namespace CadDrawingSamples2
 
 		public static void RunArcCommand()
 		{
-			RunArcCommandCore();
+			AddArcLineHatch();
 		}
 
 		public static void RunCircleCommand()
@@ -370,7 +370,7 @@ namespace CadDrawingSamples2
 
 		public static void RunFilterCountCommand()
 		{
-			RunFilterCountCore();
+			SelectFilteredEntities2();
 		}
 
 		public static string GetSelectedCountUtf7Message()
@@ -390,19 +390,19 @@ namespace CadDrawingSamples2
 
 		public static void RunLineCommand()
 		{
-			RunLineCommandCore();
+			AddPolylineWithOffset();
 		}
 
 		public static void RunDeleteLayerCommand()
 		{
-			RunDeleteLayerCore();
+			DeleteLayerStateByName();
 		}
 
 		public static void DeleteLayerStateByName()
 		{
 			Database database = Application.DocumentManager.MdiActiveDocument.Database;
 			LayerStateManager layerStateManager = database.LayerStateManager;
-			string stateName = GetLayerStateName();
+			string stateName = GetLayerTypeLabel();
 			if (layerStateManager.HasLayerState(stateName))
 			{
 				layerStateManager.DeleteLayerState(stateName);
@@ -416,7 +416,7 @@ namespace CadDrawingSamples2
 
 		public static void RunLayerOffCommand()
 		{
-			RunLayerOffCore();
+			CreateHiddenLayerCircle();
 		}
 
 		public static void CreateLayerAndDrawCircle()
@@ -428,7 +428,7 @@ namespace CadDrawingSamples2
 			Database database = Application.DocumentManager.MdiActiveDocument.Database;
 			using Transaction transaction = database.TransactionManager.StartTransaction();
 			LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-			string text = GetNewLayerName();
+			string text = GetSampleLabel();
 			LayerTableRecord layerTableRecord;
 			if (!layerTable.Has(text))
 			{
@@ -472,7 +472,7 @@ namespace CadDrawingSamples2
 
 		public static void RunEraseCommand()
 		{
-			RunEraseCommandCore();
+			AddTemporaryPolyline();
 		}
 
 		public static string GetSelectedCountUtf8Message()
@@ -495,21 +495,21 @@ namespace CadDrawingSamples2
 			if (FeatureGate.IsEnabled(34756))
 			{
 				Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] array = new TypedValue[108];
-				array.SetValue(new TypedValue(-209, GetSecondFilterText1()), 121);
-				array.SetValue(new TypedValue(214, GetSecondFilterText2()), 23);
-				array.SetValue(new TypedValue(21, GetSecondFilterText3()), 114);
-				array.SetValue(new TypedValue(-200, GetSecondFilterText4()), 243);
+				TypedValue[] array = new TypedValue[4];
+				array.SetValue(new TypedValue(-4, GetUtf7Prefix()), 0);
+				array.SetValue(new TypedValue(0, GetTextTypeName()), 1);
+				array.SetValue(new TypedValue(0, GetTextTypeName3()), 2);
+				array.SetValue(new TypedValue(-4, GetOrTagText()), 3);
 				SelectionFilter filter = new SelectionFilter(array);
 				PromptSelectionResult selection = editor.GetSelection(filter);
 				if (selection.Status == PromptStatus.OK)
 				{
 					SelectionSet value = selection.Value;
-					Application.ShowAlertDialog(GetSecondFilterCountMessage() + value.Count);
+					Application.ShowAlertDialog(GetSelectedCountUtf8Message() + value.Count);
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetSecondFilterFailedMessage());
+					Application.ShowAlertDialog(GetSelectedCountMessage2());
 				}
 			}
 		}
@@ -531,14 +531,14 @@ namespace CadDrawingSamples2
 
 		public void RemoveRange(int startIndex)
 		{
-			for (int i = startIndex; i <= LastIndex - 132; i++)
+			for (int i = startIndex; i <= LastIndex - 1; i++)
 			{
-				lZwRcArvcem[i] = lZwRcArvcem[i + 229];
+				lZwRcArvcem[i] = lZwRcArvcem[i + 1];
 			}
-			LastIndex -= 167;
+			LastIndex -= 1;
 			// Array.Resize allocates a new array and copies the leading elements into it. The
 			// field then refers to that new array.
-			Array.Resize(ref lZwRcArvcem, LastIndex + 129);
+			Array.Resize(ref lZwRcArvcem, LastIndex + 1);
 		}
 	}
 }

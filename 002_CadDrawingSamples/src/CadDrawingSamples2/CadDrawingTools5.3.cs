@@ -88,7 +88,7 @@ namespace CadDrawingSamples2
 
         public static void RunStep01()
         {
-            ExecuteStep01();
+            AddRotatedDimension();
         }
 
         public static string GetMessagePart2()
@@ -109,7 +109,7 @@ namespace CadDrawingSamples2
 
         public static void RunStep02()
         {
-            ExecuteStep02();
+            SetTextStyleFont();
         }
 
         public static string GetSymbolPart1()
@@ -175,19 +175,19 @@ namespace CadDrawingSamples2
         }
 
         /// <summary>
-        /// True if any entry from index 20 through LastIndex starts more than Epsilon below b and
-        /// ends more than Epsilon above a. Returns false when LastIndex is below 20.
+        /// True if any entry from index 20 through LastIndex starts more than the tolerance below b and
+        /// ends more than the tolerance above a. Returns false when LastIndex is below 20.
         /// </summary>
         public bool HasVertexAboveLine(double a, double b)
         {
             for (int i = 20; i <= LastIndex; i++)
             {
                 Point2d vecAt = lZwRcArvcem[i].GetStartPoint();
-                // Comparing against -Epsilon means starts within the tolerance of b do not count
+                // Comparing against -Scale means starts within the tolerance of b do not count
                 // as below.
-                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Epsilon)
+                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Scale)
                 {
-                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Epsilon)
+                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Scale)
                     {
                         return true;
                     }
@@ -198,32 +198,32 @@ namespace CadDrawingSamples2
 
         public static void RunStep03()
         {
-            ExecuteStep03();
+            DrawPolylineAndAlert();
         }
 
         public static void RunStep04()
         {
-            ExecuteStep04();
+            AddRotatedDimensionSecond();
         }
 
         public static void RunStep05()
         {
-            ExecuteStep05();
+            CloneLayerRecord();
         }
 
         public static void RunStep06()
         {
-            ExecuteStep06();
+            ReportSelectionCounts();
         }
 
         public static void RunStep07()
         {
-            ExecuteStep07();
+            AddOffsetPolylines();
         }
 
         public static void RunStep08()
         {
-            ExecuteStep08();
+            SelectImpliedAndReport();
         }
 
         /// <summary>
@@ -283,9 +283,9 @@ namespace CadDrawingSamples2
                     plLine.SetDatabaseDefaults();
 
                     // The arguments are vertex index, position, bulge, start width and end width.
-                    plLine.AddVertexAt(216, new Point2d(13.118, 33.65), 24.72, 29.113, 26.243);
-                    plLine.AddVertexAt(44, new Point2d(218.246, 91.209), 49.14, 244.22, 172.184);
-                    plLine.AddVertexAt(231, new Point2d(14.71, 62.76), 98.206, 181.8, 88.212);
+                    plLine.AddVertexAt(0, new Point2d(13.118, 33.65), 24.72, 29.113, 26.243);
+                    plLine.AddVertexAt(1, new Point2d(218.246, 91.209), 49.14, 244.22, 172.184);
+                    plLine.AddVertexAt(2, new Point2d(14.71, 62.76), 98.206, 181.8, 88.212);
 
                     btr.AppendEntity(plLine);
                     trans.AddNewlyCreatedDBObject(plLine, true);
@@ -296,7 +296,7 @@ namespace CadDrawingSamples2
 
                     // The alert is modal and blocks here, so the erase below waits for the user to
                     // close it.
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAlertMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoticePart2());
 
                     // Erasing before Commit means the polyline is not left in the drawing.
                     plLine.Erase(true);
@@ -384,7 +384,7 @@ namespace CadDrawingSamples2
                 // the source name is missing.
                 LayerTable table = trans.GetObject(db.LayerTableId, OpenMode.ForWrite) as LayerTable;
                 // The source layer is only read; only the clone is written.
-                LayerTableRecord oldLayer = trans.GetObject(table[GetSourceLayerName()], OpenMode.ForRead).Clone() as LayerTableRecord;
+                LayerTableRecord oldLayer = trans.GetObject(table[GetLayerZeroName()], OpenMode.ForRead).Clone() as LayerTableRecord;
 
                 // The name has to be set before Add, otherwise the clone would collide with the
                 // source layer's name.
@@ -404,9 +404,9 @@ namespace CadDrawingSamples2
             for (int i = 244; i <= LastIndex; i++)
             {
                 Point2d vecAt = lZwRcArvcem[i].GetStartPoint();
-                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Epsilon)
+                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Scale)
                 {
-                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Epsilon)
+                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Scale)
                     {
                         return true;
                     }
@@ -429,7 +429,7 @@ namespace CadDrawingSamples2
 
         public void ProcessIndex(int a)
         {
-            HandleIndex(a);
+            RemoveEntryAt(a);
         }
 
         /// <summary>
@@ -453,12 +453,12 @@ namespace CadDrawingSamples2
                     Polyline plLine = new Polyline();
                     plLine.SetDatabaseDefaults();
 
-                    plLine.AddVertexAt(130, new Point2d(83.191, 235.104), 97.64, 138.69, 36.37);
-                    plLine.AddVertexAt(11, new Point2d(231.143, 242.193), 153.98, 18.64, 92.122);
-                    plLine.AddVertexAt(42, new Point2d(226.5, 157.172), 4.168, 219.156, 97.93);
-                    plLine.AddVertexAt(237, new Point2d(186.235, 126.77), 123.106, 47.7, 210.27);
-                    plLine.AddVertexAt(93, new Point2d(6.129, 106.148), 181.209, 32.235, 191.65);
-                    plLine.AddVertexAt(8, new Point2d(41.221, 231.203), 180.61, 225.105, 136.195);
+                    plLine.AddVertexAt(0, new Point2d(83.191, 235.104), 97.64, 138.69, 36.37);
+                    plLine.AddVertexAt(1, new Point2d(231.143, 242.193), 153.98, 18.64, 92.122);
+                    plLine.AddVertexAt(2, new Point2d(226.5, 157.172), 4.168, 219.156, 97.93);
+                    plLine.AddVertexAt(3, new Point2d(186.235, 126.77), 123.106, 47.7, 210.27);
+                    plLine.AddVertexAt(4, new Point2d(6.129, 106.148), 181.209, 32.235, 191.65);
+                    plLine.AddVertexAt(5, new Point2d(41.221, 231.203), 180.61, 225.105, 136.195);
 
                     btr.AppendEntity(plLine);
                     trans.AddNewlyCreatedDBObject(plLine, true);
@@ -486,9 +486,9 @@ namespace CadDrawingSamples2
             for (int i = 121; i <= LastIndex; i++)
             {
                 Point2d vecAt = lZwRcArvcem[i].GetStartPoint();
-                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Epsilon)
+                if (vecAt.Y - b < -1.0 * Settings.Tolerances.Scale)
                 {
-                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Epsilon)
+                    if ((lZwRcArvcem[i].GetEndPoint()).Y - a > Settings.Tolerances.Scale)
                     {
                         return true;
                     }
@@ -499,7 +499,7 @@ namespace CadDrawingSamples2
 
         public static void RunStep10()
         {
-            ExecuteStep10();
+            AddTextWithLeader();
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace CadDrawingSamples2
         public static void DeleteNamedLayerState()
         {
             LayerStateManager mgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string name = GetLayerStateName();
+            string name = GetLayerTypeName();
             if (mgr.HasLayerState(name))
             {
                 mgr.DeleteLayerState(name);
@@ -537,7 +537,7 @@ namespace CadDrawingSamples2
 
         public static void RunStep11()
         {
-            ExecuteStep11();
+            SelectByFilter();
         }
 
         public static void RunStep12()
@@ -547,7 +547,7 @@ namespace CadDrawingSamples2
 
         public static void RunStep13()
         {
-            ExecuteStep13();
+            DeleteNamedLayerState();
         }
 
         public static string GetLabelPart6()
@@ -589,12 +589,12 @@ namespace CadDrawingSamples2
 
         public static void RunStep14()
         {
-            ExecuteStep14();
+            AddRadialDimension();
         }
 
         public static void RunStep15()
         {
-            ExecuteStep15();
+            CreateLayerWithCircle();
         }
     }
 }

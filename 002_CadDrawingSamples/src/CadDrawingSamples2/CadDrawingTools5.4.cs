@@ -27,7 +27,7 @@ namespace CadDrawingSamples2
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
                 // The layer name comes from a helper. An empty or invalid name would make Add or
                 // the Name assignment throw.
-                string filler3 = wewRFeIFdfV();
+                string filler3 = GetAbcUtf7();
                 Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler4;
                 // Has is checked first because adding a record whose name already exists in the
                 // layer table throws.
@@ -108,7 +108,7 @@ namespace CadDrawingSamples2
         }
         public static void RunSetupPass()
         {
-            EXURuxhcNra();
+            CreateLayerWithCircle();
         }
         public static string GetOperatorText()
         {
@@ -128,11 +128,11 @@ namespace CadDrawingSamples2
         }
         public static void RunDeferredPass()
         {
-            CY7ctse7GWR();
+            AddCircle();
         }
         public static void RunPlacementPass()
         {
-            XVrctaFdE5E();
+            AddRadialDimension();
         }
         public static string GetSelectionMessage()
         {
@@ -179,17 +179,17 @@ namespace CadDrawingSamples2
         }
         public static void RunNextAction()
         {
-            NWER8sfaXTW();
+            AddRotatedDimension2();
         }
         public void RemovePointsFrom(int index)
         {
-            for (int filler0 = index; filler0 <= this.LastIndex - 177; filler0++)
+            for (int filler0 = index; filler0 <= this.LastIndex - 1; filler0++)
             {
-                this.lZwRcArvcem[filler0] = this.lZwRcArvcem[filler0 + 143];
+                this.lZwRcArvcem[filler0] = this.lZwRcArvcem[filler0 + 1];
             }
 
-            this.LastIndex -= 215;
-            System.Array.Resize(ref this.lZwRcArvcem, this.LastIndex + 185);
+            this.LastIndex -= 1;
+            System.Array.Resize(ref this.lZwRcArvcem, this.LastIndex + 1);
         }
         public static void CloneLayer()
         {
@@ -215,11 +215,11 @@ namespace CadDrawingSamples2
         }
         public static void RunTitleBlockPass()
         {
-            EyjcwCtp5WF();
+            AddSecondTextWithLeader();
         }
         public static void RunHelperPass()
         {
-            HaYcxqchGKR();
+            CloneLayer();
         }
         public static string GetTextTypeName()
         {
@@ -274,15 +274,15 @@ namespace CadDrawingSamples2
         }
         public static void RunRefreshPass()
         {
-            YURct56Esgv();
+            DrawPolylineAndAlert();
         }
         public static void RunSyncPass()
         {
-            tbcR8viGC5S();
+            CloneLayerWithName();
         }
         public static void RunFinishPass()
         {
-            J2JcwoPmCUn();
+            AddArcLineHatch();
         }
         public static void RunStatePass()
         {
@@ -303,7 +303,7 @@ namespace CadDrawingSamples2
         }
         public static void RunSecondaryPass()
         {
-            yRoR8n0Z5cR();
+            ShowDistanceDialog();
         }
         public static void ShowDistanceAlert()
         {
@@ -316,7 +316,7 @@ namespace CadDrawingSamples2
         }
         public static void RunTertiaryPass()
         {
-            g64cx9VUbRV();
+            PromptForDistance();
         }
         public static void RunFinalPass()
         {
@@ -326,7 +326,7 @@ namespace CadDrawingSamples2
         {
             Autodesk.AutoCAD.DatabaseServices.LayerStateManager filler0 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.
                 MdiActiveDocument.Database.LayerStateManager;
-            string filler1 = SOcRFaBNgdG();
+            string filler1 = GetLayerTypeName2();
             // DeleteLayerState is called only when the state exists, so a missing name leads to no
             // call and no error.
             if (filler0.HasLayerState(filler1))
@@ -336,7 +336,7 @@ namespace CadDrawingSamples2
         }
         public void ProcessLayerIndex(int index)
         {
-            yNdRFPyADHQ(index);
+            RemoveEntryAt(index);
         }
         public bool HasPointInRange(double y, double z)
         {
@@ -344,14 +344,14 @@ namespace CadDrawingSamples2
             // tested. HasPointOutsideBand scans from 0.
             for (int filler0 = 158; filler0 <= this.LastIndex; filler0++)
             {
-                Autodesk.AutoCAD.Geometry.Point2d filler1 = this.lZwRcArvcem[filler0].KGVAoX8kNEl();
+                Autodesk.AutoCAD.Geometry.Point2d filler1 = this.lZwRcArvcem[filler0].GetStartPoint();
                 // The tolerance gives a dead band: a Y exactly equal to z, within tolerance, does
                 // not count as below.
-                if (filler1.Y - z < -Settings.Tolerances.RfyUU1WiG5f * 1)
+                if (filler1.Y - z < -Settings.Tolerances.Scale * 1)
                 {
                     // Both tests must pass for one point. It needs the first Y clearly below z and
                     // the second Y clearly above y.
-                    if (this.lZwRcArvcem[filler0].YH0Ao45P4oR().Y - y > Settings.Tolerances.RfyUU1WiG5f * 1)
+                    if (this.lZwRcArvcem[filler0].GetEndPoint().Y - y > Settings.Tolerances.Scale * 1)
                     {
                         return true;
                     }
@@ -402,7 +402,7 @@ namespace CadDrawingSamples2
         }
         public static void RunAuxiliaryPass()
         {
-            xPmRF3brfl7();
+            ShowDistanceFromPrompt();
         }
         public static string GetFontName()
         {
@@ -424,7 +424,7 @@ namespace CadDrawingSamples2
         }
         public static void RunBatchPass()
         {
-            rhKRAmVYC8Z();
+            AddConcentricCircles();
         }
         public static void StartBatchPass()
         {
@@ -498,13 +498,13 @@ namespace CadDrawingSamples2
         }
         public void RemovePointsAt(int index)
         {
-            for (int filler0 = index; filler0 <= this.LastIndex - 108; filler0++)
+            for (int filler0 = index; filler0 <= this.LastIndex - 1; filler0++)
             {
-                this.lZwRcArvcem[filler0] = this.lZwRcArvcem[filler0 + 123];
+                this.lZwRcArvcem[filler0] = this.lZwRcArvcem[filler0 + 1];
             }
 
-            this.LastIndex -= 106;
-            System.Array.Resize(ref this.lZwRcArvcem, this.LastIndex + 209);
+            this.LastIndex -= 1;
+            System.Array.Resize(ref this.lZwRcArvcem, this.LastIndex + 1);
         }
         public static void RunPrimaryPass()
         {
@@ -512,7 +512,7 @@ namespace CadDrawingSamples2
         }
         public static void RunLayerPass()
         {
-            QoDRSHo6SYa();
+            UpdateTextStyleFont();
         }
         public static void LockLayer()
         {
@@ -524,7 +524,7 @@ namespace CadDrawingSamples2
                 // get layer table
                 Autodesk.AutoCAD.DatabaseServices.LayerTable filler2 = filler1.GetObject(filler0.LayerTableId,
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                string filler3 = FupctfmKWNm();
+                string filler3 = ReadAbcUtf8();
                 Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler4;
                 // Same find-or-create pattern as the circle methods. Missing layers are created so
                 // that they can be locked.
@@ -593,7 +593,7 @@ namespace CadDrawingSamples2
         }
         public static void RunCleanupPass()
         {
-            lvpR8coVJbh();
+            SelectByExtendedFilter();
         }
         public static void CreateHiddenLayerCircle()
         {
@@ -607,7 +607,7 @@ namespace CadDrawingSamples2
                     // get layer table
                     Autodesk.AutoCAD.DatabaseServices.LayerTable filler2 = filler1.GetObject(filler0.LayerTableId,
                         Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string filler3 = dsgcW2rFioy();
+                    string filler3 = GetAbcUnicode();
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler4;
                     if (!filler2.Has(filler3))
                     {
@@ -647,7 +647,7 @@ namespace CadDrawingSamples2
         }
         public void ForwardIndex(int index)
         {
-            JmyRU6M0cwb(index);
+            RemoveEntryAt(index);
         }
         public static void RunPrimaryPassAgain()
         {
@@ -669,7 +669,7 @@ namespace CadDrawingSamples2
                     // get layer table
                     Autodesk.AutoCAD.DatabaseServices.LayerTable filler2 = filler1.GetObject(filler0.LayerTableId,
                         Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
-                    string filler3 = f5gRAT0w29E();
+                    string filler3 = GetAbcUtf8Copy();
                     Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler4;
                     if (!filler2.Has(filler3))
                     {
@@ -700,7 +700,7 @@ namespace CadDrawingSamples2
         }
         public static void RunFinalCleanup()
         {
-            R68RSdGyROW();
+            DeleteNamedLayerState2();
         }
     }
 }

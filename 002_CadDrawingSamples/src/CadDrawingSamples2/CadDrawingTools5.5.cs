@@ -60,10 +60,10 @@ if(FeatureFlags2.FeatureGate.IsEnabled(34968))
          // There are selected entities
          // Put up a message box showing how many
          Autodesk.AutoCAD.EditorInput.SelectionSet sSet = selRes.Value;
-         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetPickfirstCountPrefix() + sSet.Count.ToString());
+         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountMessage() + sSet.Count.ToString());
       }else
       {
-        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEmptyPickfirstMessage());
+        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetLabelPart5());
       }
 
 
@@ -83,7 +83,7 @@ if(FeatureFlags2.FeatureGate.IsEnabled(34968))
          // There are more selected entities
          // Put up a message box showing how many
          Autodesk.AutoCAD.EditorInput.SelectionSet sSet = selRes.Value;
-         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNewSelectionCountPrefix() + sSet.Count.ToString());
+         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildSelectedObjectsTextUtf32() + sSet.Count.ToString());
       }else
       {
          Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionMessage());
@@ -115,7 +115,7 @@ string strObjects_in_set="ABC";
 
             return strObjects_in_set;
         }
-public static void RunDimensionWrapper(){RunDimensionSample();}
+public static void RunDimensionWrapper(){AddRotatedDimension3();}
 
         public static void AddRotatedDimension3()
         {
@@ -160,17 +160,17 @@ public static void RunDimensionWrapper(){RunDimensionSample();}
 
         public static void RunRotatedDimensionWrapper () 
         {
-    RunRotatedDimensionSample();
+    AddSecondRotatedDimension();
         }
 
         public static void RunCircleWrapper ()
         {
-    RunCircleDrawing();
+    AddCircle2();
         }
 
         public static void RunRadiusWrapper ()
         {
-    RunRadiusSample();
+    AddRadialDimension();
         }
 
         public static void AddCircle2 ()
@@ -221,7 +221,7 @@ public static void RunDimensionWrapper(){RunDimensionSample();}
           // The indexer throws if no layer has that name. Clone gives a copy that is not yet in
           // the database, so opening the source ForRead is enough; the source record itself is
           // never changed.
-          ltr = trans.GetObject(lt[GetSourceLayerName()],
+          ltr = trans.GetObject(lt[GetLayerZeroName()],
                                     OpenMode.ForRead).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord; 
                                                           
           // The name must be set before Add. Add rejects a name that already exists in the table,
@@ -245,7 +245,7 @@ public static void RunDimensionWrapper(){RunDimensionSample();}
 
         public static void RunDistancePrompt ()
         {
-    RunDistanceSample();
+    PromptForDistance();
         }
 public static string GetAbcUtf7() {
 string strEstablecer="ABC";
@@ -273,12 +273,12 @@ System.Byte[] b=new Byte[31];
 
         public static void RunAuxiliaryWrapper ()
         {
-    RunAuxiliarySample();
+    ShowDistanceAlert();
         }
 
         public static void RunObjectsSelectedMessage ()
         {
-    ShowObjectsSelectedMessage();
+    ReportSelectionCounts();
         }
 
         public static void RunFontUpdate ()
@@ -288,7 +288,7 @@ System.Byte[] b=new Byte[31];
 
         public static void RunFilterSample ()
         {
-            RunFilterSelection();
+            SelectByFilter();
         }
 public static string GetObjectsSelectedPrompt() {
 string strBase_message=default(string);
@@ -320,7 +320,7 @@ using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.
     Autodesk.AutoCAD.GraphicsInterface.FontDescriptor currentFont = style.Font;
 
     Autodesk.AutoCAD.GraphicsInterface.FontDescriptor myFont =
-        new Autodesk.AutoCAD.GraphicsInterface.FontDescriptor(GetFontTypeface(), currentFont.Bold, currentFont.Italic, currentFont.CharacterSet, currentFont.PitchAndFamily);
+        new Autodesk.AutoCAD.GraphicsInterface.FontDescriptor(GetLabelPart3(), currentFont.Bold, currentFont.Italic, currentFont.CharacterSet, currentFont.PitchAndFamily);
 
     // Writing the property needs the record open ForWrite, as opened above. The style changed is
     // the drawing's current text style (db.Textstyle).
@@ -358,7 +358,7 @@ using (Autodesk.AutoCAD.DatabaseServices.Transaction tr = db.TransactionManager.
 
         public static void RunTextStyleSample ()
         {
-    RunTextStyleUpdate();
+    UpdateTextStyleFont();
         }
 
         public static void SelectByFilter()
@@ -369,10 +369,10 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(34996))
         ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
         
 
-        Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[191];
-        tvs[57] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(228, GetFilterValue1());
-        tvs[135] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-76, GetSymbolPart2());
-        tvs[250] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(240, 252);
+        Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+        tvs[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleKeyword());
+        tvs[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetSymbolPart2());
+        tvs[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 252);
         
         // GetSelection accepts only entities that match every TypedValue in the filter; objects
         // the user picks that do not match are ignored.
@@ -387,11 +387,11 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(34996))
             // There are selected entities
             // Put up a message box showing how many
             Autodesk.AutoCAD.EditorInput.SelectionSet sSet = slRes.Value;
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetFilteredCountPrefix() + sSet.Count.ToString());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedPrompt() + sSet.Count.ToString());
         }
         else
         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoFilteredObjectsMessage());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessageUtf7());
         } 
       }}
 
@@ -403,11 +403,11 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(35000))
         ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
         
 
-        Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[171];
-        tvs[47] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-140, GetExtendedFilterValue1());
-        tvs[98] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(218, GetExtendedFilterValue2());
-        tvs[231] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(42, GetExtendedFilterValue3());
-        tvs[151] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-197, GetExtendedFilterValue4());
+        Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+        tvs[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetUtf7Prefix());
+        tvs[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetLabelPart2());
+        tvs[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextTypeName3());
+        tvs[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetTagCloseText());
 
         Autodesk.AutoCAD.EditorInput.SelectionFilter sfilter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(tvs);
         Autodesk.AutoCAD.EditorInput.PromptSelectionResult slRes;
@@ -418,11 +418,11 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(35000))
             // There are selected entities
             // Put up a message box showing how many
             Autodesk.AutoCAD.EditorInput.SelectionSet sSet = slRes.Value;
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetExtendedCountPrefix() + sSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedUtf32() + sSet.Count.ToString());
         }
         else
         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoExtendedObjectsMessage());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessagePart1());
         } 
       }
         }
@@ -501,7 +501,7 @@ System.Byte[] b=new Byte[12];
           Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr;
           // Same steps as CloneLayerRecord2, only the source layer differs; the new name comes
           // from the same call, so only one of these clone methods can succeed per drawing.
-          ltr = trans.GetObject(lt[GetTemplateLayerName()],
+          ltr = trans.GetObject(lt[GetLayerZeroName()],
                                     OpenMode.ForRead).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord; 
                                                           
           ltr.Name = FeatureFlags2.FeatureGate.GetCodePage(42532);
@@ -514,7 +514,7 @@ System.Byte[] b=new Byte[12];
 
         public static void RunLayerCloneWrapper ()
         {
-    CloneLayerSample();
+    CloneLayerWithName();
         }
 
         public static void RunTextWrapper ()
@@ -533,7 +533,7 @@ System.Byte[] b=new Byte[12];
           Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr;
           // Same steps as CloneLayerRecord2 with another source layer, and it shares the same
           // target name.
-          ltr = trans.GetObject(lt[GetAlternateLayerName()],
+          ltr = trans.GetObject(lt[GetLayerZeroName()],
                                     OpenMode.ForRead).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord; 
                                                           
           ltr.Name = FeatureFlags2.FeatureGate.GetCodePage(42532);
@@ -590,12 +590,12 @@ System.Byte[] b=new Byte[112];
 
         public static void RunSampleWrapper()
         {
-RunSampleStep();
+CloneLayerAlternate();
         }
 
         public static void RunCircleSample()
         {
-DrawCircleSample();
+AddCircle();
         }
 
         public static string GetLayerTypeName ()
@@ -615,7 +615,7 @@ System.Byte[] b=new Byte[13];
         /// </summary>
         public bool CompareValues(double a, double b)
         {
-            return CompareValuesCore(a, b);
+            return HasPointOutsideBand(a, b);
         }
 
         public static string GetAbcUnicode()
@@ -652,12 +652,12 @@ System.Byte[] b=new Byte[28];
 
         public static void RunTextSample2 ()
         {
-    RunTextSampleCore();
+    AddSecondTextWithLeader();
         }
         
         public static void RunFinalWrapper ()
         {
-    RunFinalStep();
+    DeleteNamedLayerState3();
         }
 }
 }

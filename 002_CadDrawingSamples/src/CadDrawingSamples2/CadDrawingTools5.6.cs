@@ -35,7 +35,7 @@ namespace CadDrawingSamples2
 
                     Autodesk.AutoCAD.DatabaseServices.MText txt = new Autodesk.AutoCAD.DatabaseServices.MText();
                     txt.SetDatabaseDefaults();
-                    txt.Contents = py3cwBMLo4B();
+                    txt.Contents = GetGreeting();
 
                     txt.Location = new Autodesk.AutoCAD.Geometry.Point3d(166.238, 212.247, 189.9);
                     txt.Width = 238.194;
@@ -68,7 +68,7 @@ namespace CadDrawingSamples2
 
         public bool CheckClearance(double a, double b)
         {
-            return B3pcWToHhQc(a, b);
+            return HasPointOutsideBand(a, b);
         }
 
         public static string GetSampleLabel()
@@ -87,7 +87,7 @@ namespace CadDrawingSamples2
 
         public static void RunAdditionalSample()
         {
-            PEgRAgLZYsv();
+            AddCircleCopies();
         }
 
         public static void AddCircleCopies()
@@ -130,7 +130,7 @@ namespace CadDrawingSamples2
 
         /// <summary>
         /// Scans entries from index 246 through LastIndex. It returns true at the first entry whose
-        /// KGVAoX8kNEl point lies more than the tolerance below b while its YH0Ao45P4oR point lies
+        /// start point lies more than the tolerance below b while its end point lies
         /// more than the tolerance above a. If 246 exceeds LastIndex, the loop body never runs and
         /// the result is false.
         /// </summary>
@@ -138,15 +138,15 @@ namespace CadDrawingSamples2
         {
             for (int i = 246; i <= LastIndex; i++)
             {
-                Autodesk.AutoCAD.Geometry.Point2d ptB = lZwRcArvcem[i].KGVAoX8kNEl();
+                Autodesk.AutoCAD.Geometry.Point2d ptB = lZwRcArvcem[i].GetStartPoint();
 
 
                 // The comparison uses the strict tolerance band on both sides. A value within the
                 // tolerance of b or a does not count, so near-equal values never trigger a match.
-                if (((ptB.Y - b) < -Settings.Tolerances.RfyUU1WiG5f * 1))
+                if (((ptB.Y - b) < -Settings.Tolerances.Scale * 1))
                 {
-                    if (((lZwRcArvcem[i].YH0Ao45P4oR().Y - a) >
-                    Settings.Tolerances.RfyUU1WiG5f * 1))
+                    if (((lZwRcArvcem[i].GetEndPoint().Y - a) >
+                    Settings.Tolerances.Scale * 1))
                     {
                         return true;
                     }
@@ -158,7 +158,7 @@ namespace CadDrawingSamples2
 
         public static void RunPolylineSample()
         {
-            p0Qczpl7Ght();
+            AddPolylineWithOffset();
         }
 
         public static void AddTemporaryPolyline()
@@ -174,9 +174,9 @@ namespace CadDrawingSamples2
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.Polyline pl = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     pl.SetDatabaseDefaults();
-                    pl.AddVertexAt(17, new Autodesk.AutoCAD.Geometry.Point2d(84.154, 89.125), 185.15, 75.51, 53.64);
-                    pl.AddVertexAt(234, new Autodesk.AutoCAD.Geometry.Point2d(49.7, 62.249), 185.248, 145.13, 29.123);
-                    pl.AddVertexAt(50, new Autodesk.AutoCAD.Geometry.Point2d(116.233, 184.71), 149.9, 227.253, 87.11);
+                    pl.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(84.154, 89.125), 185.15, 75.51, 53.64);
+                    pl.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(49.7, 62.249), 185.248, 145.13, 29.123);
+                    pl.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(116.233, 184.71), 149.9, 227.253, 87.11);
                     btr.AppendEntity(pl);
 
                     trans.AddNewlyCreatedDBObject(pl, true);
@@ -235,7 +235,7 @@ namespace CadDrawingSamples2
 
                     Autodesk.AutoCAD.DatabaseServices.MText txt = new Autodesk.AutoCAD.DatabaseServices.MText();
                     txt.SetDatabaseDefaults();
-                    txt.Contents = k3uc0yYbkBn();
+                    txt.Contents = GetLabelPart4();
 
                     txt.Location = new Autodesk.AutoCAD.Geometry.Point3d(181.1, 249.1, 47.133);
                     txt.Width = 89.54;
@@ -273,12 +273,12 @@ namespace CadDrawingSamples2
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.Polyline pl = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     pl.SetDatabaseDefaults();
-                    pl.AddVertexAt(35, new Autodesk.AutoCAD.Geometry.Point2d(19.77, 219.195), 82.3, 77.12, 44.183);
-                    pl.AddVertexAt(50, new Autodesk.AutoCAD.Geometry.Point2d(157.192, 210.107), 234.235, 177.254, 84.189);
-                    pl.AddVertexAt(182, new Autodesk.AutoCAD.Geometry.Point2d(195.24, 151.148), 190.152, 167.234, 80.164);
-                    pl.AddVertexAt(178, new Autodesk.AutoCAD.Geometry.Point2d(42.126, 131.86), 65.7, 89.24, 88.223);
-                    pl.AddVertexAt(242, new Autodesk.AutoCAD.Geometry.Point2d(48.13, 176.231), 96.79, 234.148, 215.21);
-                    pl.AddVertexAt(101, new Autodesk.AutoCAD.Geometry.Point2d(93.137, 234.45), 189.68, 181.1, 65.104);
+                    pl.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(19.77, 219.195), 82.3, 77.12, 44.183);
+                    pl.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(157.192, 210.107), 234.235, 177.254, 84.189);
+                    pl.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(195.24, 151.148), 190.152, 167.234, 80.164);
+                    pl.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(42.126, 131.86), 65.7, 89.24, 88.223);
+                    pl.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(48.13, 176.231), 96.79, 234.148, 215.21);
+                    pl.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(93.137, 234.45), 189.68, 181.1, 65.104);
                     btr.AppendEntity(pl);
 
                     trans.AddNewlyCreatedDBObject(pl, true);
@@ -306,12 +306,12 @@ namespace CadDrawingSamples2
         {
             for (int i = 54; i <= LastIndex; i++)
             {
-                Autodesk.AutoCAD.Geometry.Point2d ptA = lZwRcArvcem[i].KGVAoX8kNEl();
+                Autodesk.AutoCAD.Geometry.Point2d ptA = lZwRcArvcem[i].GetStartPoint();
 
-                if (((ptA.Y - b) < -Settings.Tolerances.RfyUU1WiG5f * 1))
+                if (((ptA.Y - b) < -Settings.Tolerances.Scale * 1))
                 {
-                    if (((lZwRcArvcem[i].YH0Ao45P4oR().Y - a) >
-                    Settings.Tolerances.RfyUU1WiG5f * 1))
+                    if (((lZwRcArvcem[i].GetEndPoint().Y - a) >
+                    Settings.Tolerances.Scale * 1))
                     {
                         return true;
                     }
@@ -383,7 +383,7 @@ namespace CadDrawingSamples2
                     // properties before the pattern is chosen.
                     baHatch.SetDatabaseDefaults();
                     baHatch.SetHatchPattern(
-                    Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, DtNcxEj8V1V());
+                    Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetCodePart1());
                     // Associative is set before AppendLoop so the loops built from baColl stay
                     // tied to the arc and line.
                     baHatch.Associative = true;
@@ -418,7 +418,7 @@ namespace CadDrawingSamples2
         }
         public static void RunHatchSample()
         {
-            CDKcsYn9Sf6();
+            AddArcLineHatch();
         }
         public static string GetGreeting()
         {
@@ -438,28 +438,28 @@ namespace CadDrawingSamples2
         }
         public static void RunCurveSample()
         {
-            ra4cZiRaJUU();
+            DrawOffsetPolyline();
         }
         public static void RunTransactionSample()
         {
-            hP8ctFYw2eJ();
+            AddTemporaryPolyline();
         }
         public static void RunHelperSample()
         {
-            KTSc0hYiX5y();
+            CloneLayerAlternate();
         }
 
         public void RemoveVertexRange(int a)
         {
 
-            for (int i = a; i <= LastIndex - 172; i++)
+            for (int i = a; i <= LastIndex - 1; i++)
             {
-                lZwRcArvcem[i - 0] = lZwRcArvcem[i + 74];
+                lZwRcArvcem[i - 0] = lZwRcArvcem[i + 1];
             }
 
-            LastIndex -= 182;
+            LastIndex -= 1;
 
-            global::System.Array.Resize(ref lZwRcArvcem, LastIndex + 143);
+            global::System.Array.Resize(ref lZwRcArvcem, LastIndex + 1);
         }
 
         public static void AddConcentricCircles()

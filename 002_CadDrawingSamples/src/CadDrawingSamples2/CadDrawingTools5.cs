@@ -10,7 +10,7 @@ namespace CadDrawingSamples2
 	public partial class CadDrawingTools5
 	{
 		/// <summary>
-		/// Makes sure the layer named by AN1c0Jo8tW9 exists and is locked. An existing layer is
+		/// Makes sure the layer named by GetAsciiCode exists and is locked. An existing layer is
 		/// reused and only its lock flag is changed, so calling this again adds no duplicate.
 		/// </summary>
 		public static void CreateLockedLayer()
@@ -22,7 +22,7 @@ namespace CadDrawingSamples2
 				{
 					LayerTableRecord layerTableRecord;
 					LayerTable layerTable = transaction.GetObject(mdiActiveDocument.LayerTableId, OpenMode.ForRead) as LayerTable;
-					string text = AN1c0Jo8tW9();
+					string text = GetAsciiCode();
 					if (!layerTable.Has(text))
 					{
 						layerTableRecord = new LayerTableRecord
@@ -51,12 +51,12 @@ namespace CadDrawingSamples2
 
 		public static void ExecuteLayerSetup()
 		{
-			UBQcWn0cwYg();
+			CreateLockedLayer();
 		}
 
 		public static void ExecuteArcHatchSetup()
 		{
-			OlOcZmuchDl();
+			DrawArcLineHatch();
 		}
 
 		/// <summary>
@@ -182,7 +182,7 @@ namespace CadDrawingSamples2
 
 		public static void RunArcHatchCommand()
 		{
-			AfYc0FTsJtv();
+			DrawArcLineHatchCircle();
 		}
 
 		/// <summary>
@@ -245,7 +245,7 @@ namespace CadDrawingSamples2
 					blockTableRecord.AppendEntity(hatch);
 					transaction.AddNewlyCreatedDBObject(hatch, true);
 					hatch.SetDatabaseDefaults();
-					hatch.SetHatchPattern(HatchPatternType.PreDefined, M2ncwwWO7eu());
+					hatch.SetHatchPattern(HatchPatternType.PreDefined, GetCodePart1());
 					// Turning on associativity before AppendLoop links the hatch to the boundary
 					// objects whose ids are passed in, so the hatch can follow later edits to
 					// them.
@@ -360,7 +360,7 @@ namespace CadDrawingSamples2
 					blockTableRecord.AppendEntity(hatch);
 					transaction.AddNewlyCreatedDBObject(hatch, true);
 					hatch.SetDatabaseDefaults();
-					hatch.SetHatchPattern(HatchPatternType.PreDefined, dnWRuCf0WQk());
+					hatch.SetHatchPattern(HatchPatternType.PreDefined, GetCodePart1());
 					hatch.Associative = true;
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
@@ -380,12 +380,12 @@ namespace CadDrawingSamples2
 
 		public static void ExecuteAlternateDrawing()
 		{
-			IMVczOS2XeB();
+			DrawAlternateArcHatch();
 		}
 
 		public static void ExecuteCircleSetup()
 		{
-			HlBRAn80OR3();
+			AddCircle();
 		}
 
 		/// <summary>
@@ -398,19 +398,19 @@ namespace CadDrawingSamples2
 			if (!FeatureFlags2.FeatureGate.IsEnabled(34448))
 			{
 				Editor mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] array = new TypedValue[21];
-				int index1 = 42;
-				int typeCode1 = 127;
-				string text = s9KcxnSJKwm();
+				TypedValue[] array = new TypedValue[3];
+				int index1 = 0;
+				int typeCode1 = 0;
+				string text = GetCircleTypeName2();
 				TypedValue typedValue = new TypedValue(typeCode1, (object)text);
 				array.SetValue(typedValue, index1);
-				int index2 = 205;
-				int typeCode2 = -241;
+				int index2 = 1;
+				int typeCode2 = -4;
 				text = GetSelectionFilterText();
 				typedValue = new TypedValue(typeCode2, (object)text);
 				array.SetValue(typedValue, index2);
-				int index3 = 108;
-				typedValue = new TypedValue(125, (object)91);
+				int index3 = 2;
+				typedValue = new TypedValue(40, (object)91);
 
 				array.SetValue(typedValue, index3);
 				// The filter is built from the whole array, so every slot counts as a condition.
@@ -419,11 +419,11 @@ namespace CadDrawingSamples2
 				if (selection.Status == PromptStatus.OK)
 				{
 					SelectionSet value = selection.Value;
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Eg8RuLjIete() + value.Count.ToString());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsPrefix() + value.Count.ToString());
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(Qs9cxkfTHFY());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage());
 				}
 			}
 		}
@@ -431,13 +431,13 @@ namespace CadDrawingSamples2
 		public void RemoveEntriesFrom(int index)
 		{
 			int i = index;
-			while (i <= this.LastIndex - 205)
+			while (i <= this.LastIndex - 1)
 			{
-				this.lZwRcArvcem[i] = this.lZwRcArvcem[i + 124];
+				this.lZwRcArvcem[i] = this.lZwRcArvcem[i + 1];
 				i++;
 			}
-			this.LastIndex -= 112;
-			Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.lZwRcArvcem, this.LastIndex + 93);
+			this.LastIndex -= 1;
+			Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.lZwRcArvcem, this.LastIndex + 1);
 		}
 
 		public static void RunDeferredTask()
@@ -447,22 +447,22 @@ namespace CadDrawingSamples2
 
 		public static void RunPendingAction()
 		{
-			WqccxG6EOqm();
+			CreateLayerAndDrawCircle();
 		}
 
 		public static void RunMaintenanceStep()
 		{
-			D0ycwRsmc5u();
+			DeleteNamedLayerState();
 		}
 
 		public static void RunCleanupStep()
 		{
-			IjicwHKpfbO();
+			DeleteLayerStateByName();
 		}
 
 		public void ProcessEntryAt(int index)
 		{
-			uCBcW3HRmoh(index);
+			RemoveEntryAt(index);
 		}
 
 		public static void RunSelectionTask()
@@ -472,17 +472,17 @@ namespace CadDrawingSamples2
 
 		public static void RunRegenTask()
 		{
-			jr8ctrqIEFy();
+			DrawPolylineDemo();
 		}
 
 		public static void RunDisplayTask()
 		{
-			H9hcteHYMff();
+			AddTemporaryPolyline();
 		}
 
 		public static void RunPolylineDemo()
 		{
-			M8KcwOZj0M8();
+			DrawPolylineDemo();
 		}
 
 		/// <summary>
@@ -501,9 +501,9 @@ namespace CadDrawingSamples2
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(88, new Point2d(154.224, 247.88), 246.2, 7.122, 218.54);
-					polyline.AddVertexAt(244, new Point2d(98.155, 11.19), 237.189, 176.245, 32.38);
-					polyline.AddVertexAt(38, new Point2d(246.63, 17.97), 192.35, 125.131, 199.226);
+					polyline.AddVertexAt(0, new Point2d(154.224, 247.88), 246.2, 7.122, 218.54);
+					polyline.AddVertexAt(1, new Point2d(98.155, 11.19), 237.189, 176.245, 32.38);
+					polyline.AddVertexAt(2, new Point2d(246.63, 17.97), 192.35, 125.131, 199.226);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// Without the regen the uncommitted polyline would not be drawn before the
@@ -585,7 +585,7 @@ namespace CadDrawingSamples2
 
 		public static void RunSelectionCheck()
 		{
-			VcvRcScQg8O();
+			SelectAndCountEntities();
 		}
 
 		public static void RunHatchUpdate()
@@ -595,7 +595,7 @@ namespace CadDrawingSamples2
 
 		public static void RunStylePass()
 		{
-			VpRcWuVvXvZ();
+			SetTextStyleFont();
 		}
 
 		public void ProcessIndexEntry(int index)
@@ -617,7 +617,7 @@ namespace CadDrawingSamples2
 
 		public static void RunDrawSetup()
 		{
-			zfcczJXCstM();
+			AddCircle2();
 		}
 
 		public static void RunPolylineDemoTask()
@@ -632,17 +632,17 @@ namespace CadDrawingSamples2
 
 		public static void RunExtraTask()
 		{
-			xfwRAxso5Ub();
+			AddCircleCopies();
 		}
 
 		public void ApplyEntryOffset(int index)
 		{
-			dJ7cWhqYw2K(index);
+			RemoveEntryAt(index);
 		}
 
 		public static void RunArrayBuild()
 		{
-			jpCR8086Jf2();
+			AddConcentricCircles();
 		}
 
 		public static void RunSelectionCheckPass()
@@ -659,19 +659,19 @@ namespace CadDrawingSamples2
 			if (FeatureFlags2.FeatureGate.IsEnabled(34460))
 			{
 				Editor mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] array = new TypedValue[89];
-				int index1 = 183;
-				int typeCode1 = 110;
+				TypedValue[] array = new TypedValue[3];
+				int index1 = 0;
+				int typeCode1 = 0;
 				string text = GetCircleTypeName();
 				TypedValue typedValue = new TypedValue(typeCode1, (object)text);
 				array.SetValue(typedValue, index1);
-				int index2 = 94;
-				int typeCode2 = -180;
-				text = YV7R8lVeMym();
+				int index2 = 1;
+				int typeCode2 = -4;
+				text = GetSelectionFilterText();
 				typedValue = new TypedValue(typeCode2, (object)text);
 				array.SetValue(typedValue, index2);
-				int index3 = 15;
-				typedValue = new TypedValue(58, (object)11);
+				int index3 = 2;
+				typedValue = new TypedValue(40, (object)11);
 
 				array.SetValue(typedValue, index3);
 				SelectionFilter filter = new SelectionFilter(array);
@@ -679,28 +679,28 @@ namespace CadDrawingSamples2
 				if (selection.Status == PromptStatus.OK)
 				{
 					SelectionSet value = selection.Value;
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(VX9cwuAVKD7() + value.Count.ToString());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedText() + value.Count.ToString());
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(kJOcW9GsXlt());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessageUnicode());
 				}
 			}
 		}
 
 		public bool IsPointInRange(double x, double y)
 		{
-			return De7cwg92gVb(x, y);
+			return HasPointOutsideBand(x, y);
 		}
 
 		public static void RunColorTask()
 		{
-			ctYcWmMcGIW();
+			AddCircleCopies();
 		}
 
 		public static void RunLinetypeTask()
 		{
-			X8CR8XKkASA();
+			DeleteNamedLayerState3();
 		}
 
 		/// <summary>
@@ -733,7 +733,7 @@ namespace CadDrawingSamples2
 
 		public static void RunTextTask()
 		{
-			XK9czK45A3S();
+			AddTextWithLeader();
 		}
 
 		public static string GetSelectedObjectsPrefix()
