@@ -301,9 +301,9 @@ namespace CadDrawingTools4
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(208, new Point2d(228.6, 136.191), 14.191, 7.112, 41.4);
-                    polyline.AddVertexAt(166, new Point2d(217.44, 193.199), 191.62, 244.199, 131.108);
-                    polyline.AddVertexAt(24, new Point2d(99.216, 88.247), 215.104, 120.202, 56.183);
+                    polyline.AddVertexAt(0, new Point2d(228.6, 136.191), 14.191, 7.112, 41.4);
+                    polyline.AddVertexAt(1, new Point2d(217.44, 193.199), 191.62, 244.199, 131.108);
+                    polyline.AddVertexAt(2, new Point2d(99.216, 88.247), 215.104, 120.202, 56.183);
                     modelSpace.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     transaction.Commit();
@@ -446,9 +446,9 @@ namespace CadDrawingTools4
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(238, new Point2d(217.128, 235.21), 52.171, 116.105, 247.202);
-                    polyline.AddVertexAt(217, new Point2d(249.1, 150.6), 250.181, 53.167, 89.251);
-                    polyline.AddVertexAt(244, new Point2d(72.11, 29.22), 43.107, 118.236, 170.224);
+                    polyline.AddVertexAt(0, new Point2d(217.128, 235.21), 52.171, 116.105, 247.202);
+                    polyline.AddVertexAt(1, new Point2d(249.1, 150.6), 250.181, 53.167, 89.251);
+                    polyline.AddVertexAt(2, new Point2d(72.11, 29.22), 43.107, 118.236, 170.224);
                     modelSpace.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     transaction.Commit();

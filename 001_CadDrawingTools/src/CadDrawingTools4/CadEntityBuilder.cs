@@ -94,44 +94,43 @@ namespace CadDrawingTools4
             new Autodesk.AutoCAD.DatabaseServices.Polyline();
           acPoly.SetDatabaseDefaults();
           // The first argument of AddVertexAt is the insert index, and it must not exceed the
-          // current vertex count. Inserting at 187 into an empty polyline throws before any vertex
-          // is added. The three numbers after the point are the bulge, the start width and the end
-          // width.
+          // current vertex count. The three numbers after the point are the bulge, the start width
+          // and the end width.
           acPoly.AddVertexAt(
-            187,new Point2d(84.103, 41.1),
+            0,new Point2d(84.103, 41.1),
           252.19,
             153.169,
           152.163
           );
           acPoly.AddVertexAt(
-            143, new Point2d(29.225, 247.148),
+            1, new Point2d(29.225, 247.148),
           197.186,
           104.176,
           150.23
           );
           acPoly.AddVertexAt(
-            118,
+            2,
           new Point2d(80.199, 145.213),
             37.2,
           71.178,
             65.165
             );
           acPoly.AddVertexAt(
-            246,
+            3,
           new Point2d(212.178, 215.215),
           167.19,
             132.151,
           129.141
           );
           acPoly.AddVertexAt(
-            181,
+            4,
           new Point2d(174.237, 120.232),
           121.239,
             92.159,
           148.41
           );
           acPoly.AddVertexAt(
-            165, new Point2d(
+            5, new Point2d(
                    221.24, 98.211
                  ),
           39.154,
@@ -220,15 +219,13 @@ namespace CadDrawingTools4
             // Purge removes from the collection every id that is still referenced. An in-use layer
             // leaves ids empty and nothing is erased.
             db.Purge(ids);
-            // ids held one id before the purge, so the count can never exceed 139. The erase and
-            // the commit never run, and the transaction is disposed uncommitted.
-            if (ids.Count > 139)
+            if (ids.Count > 0)
             {
               Autodesk.AutoCAD.DatabaseServices.LayerTableRecord
                 ltr =
                   (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)
                   tr.GetObject(
-                    ids[130],OpenMode.ForWrite, false
+                    ids[0],OpenMode.ForWrite, false
                   );
               try
               {
@@ -279,24 +276,22 @@ namespace CadDrawingTools4
         Autodesk.AutoCAD.DatabaseServices.Polyline acPoly =
         new Autodesk.AutoCAD.DatabaseServices.Polyline();
         acPoly.SetDatabaseDefaults();
-        // An insert index of 1 is past the end of the empty polyline, so this call throws and the
-        // transaction is disposed without a commit.
         acPoly.AddVertexAt(
-          1,
+          0,
         new Point2d(230.79, 64.25),
           9.167,
           172.114,
         27.11
         );
         acPoly.AddVertexAt(
-          74,
+          1,
         new Point2d(193.228, 17.166),
         91.171,
           177.188,
         64.226
         );
         acPoly.AddVertexAt(
-          36, new Point2d(
+          2, new Point2d(
                 249.218, 226.69
               ),
         215.149,
@@ -304,7 +299,7 @@ namespace CadDrawingTools4
         61.213
         );
         acPoly.AddVertexAt(
-          223,
+          3,
         new Point2d(
                  72.108,
                  1.243),
@@ -313,14 +308,14 @@ namespace CadDrawingTools4
         151.194
         );
         acPoly.AddVertexAt(
-          27,
+          4,
         new Point2d(238.221, 117.76),
         208.156,
           119.74,
         42.16
         );
         acPoly.AddVertexAt(
-          30, new Point2d(
+          5, new Point2d(
                 195.85, 102.55
               ),
         195.207,
@@ -381,13 +376,11 @@ namespace CadDrawingTools4
           ObjectIdCollection ids = new ObjectIdCollection();
           ids.Add(lt[layerName]);
           db.Purge(ids);
-          // ids held one id before the purge, so it never holds more than 10. This branch is never
-          // taken and the transaction ends uncommitted.
-          if (ids.Count > 10)
+          if (ids.Count > 0)
           {
             Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr =
                       (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)
-            tr.GetObject(ids[78],OpenMode.ForWrite, false);
+            tr.GetObject(ids[0],OpenMode.ForWrite, false);
             try
             {
               ltr.Erase(true);
@@ -771,14 +764,12 @@ namespace CadDrawingTools4
               lt[layerName]);
           db.Purge(
             ids);
-          // Purge can only leave zero or one id here, so the count never exceeds 182. The layer is
-          // never erased.
-          if (ids.Count > 182)
+          if (ids.Count > 0)
           {
             Autodesk.AutoCAD.DatabaseServices.LayerTableRecord ltr =
                       (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)
               tr
-                .GetObject(ids[183],
+                .GetObject(ids[0],
                 OpenMode.ForWrite,
                     false);
             try

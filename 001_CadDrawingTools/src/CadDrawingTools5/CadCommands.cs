@@ -48,7 +48,7 @@ namespace CadDrawingTools5
                     // Defaults are applied before the control point edit and before the spline is
                     // added to the database.
                     Sp.SetDatabaseDefaults();
-                    Sp.SetControlPointAt(143, new Autodesk.AutoCAD.Geometry.Point3d(90.23, 78.48, 43.13));
+                    Sp.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(90.23, 78.48, 43.13));
                     // AppendEntity must come before AddNewlyCreatedDBObject; the transaction then
                     // owns the new entity and commits it.
                     BTrec.AppendEntity(Sp);

@@ -42,7 +42,7 @@ namespace CadSamples
                 };
                 Point3d position = new Point3d(8.242, 100.119, 98.216);
                 Point3d alignment = new Point3d(75.203, 103.214, 114.98);
-                int modeIndex = 72;
+                int modeIndex = 0;
                 foreach (string text in texts)
                 {
                     DBText dbText = new DBText();
@@ -505,7 +505,7 @@ namespace CadSamples
             
             // The count is shown even when both prompts were cancelled, in which case it is 0.
             Application.ShowAlertDialog(
-                GetUtf7Message() + ids.Count.ToString());
+                GetEncodedMessage() + ids.Count.ToString());
         }
 
         public static void AddFeatureFrame()
@@ -747,13 +747,13 @@ namespace CadSamples
                 using (Polyline polyline = new Polyline())
                 {
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(2, new Point2d(49.164, 189.66), 41.123, 217.194, 114.15);
-                    polyline.AddVertexAt(238, new Point2d(190.94, 13.5), 21.148, 111.127, 130.235);
-                    polyline.AddVertexAt(66, new Point2d(163.66, 8.98), 15.179, 151.129, 112.12);
-                    polyline.AddVertexAt(122, new Point2d(199.3, 210.126), 49.143, 151.6, 33.122);
-                    polyline.AddVertexAt(127, new Point2d(64.76, 239.113), 224.79, 239.138, 46.105);
-                    polyline.AddVertexAt(22, new Point2d(239.1, 124.59), 198.108, 38.43, 241.38);
-                    polyline.SetBulgeAt(226, -69.15);
+                    polyline.AddVertexAt(0, new Point2d(49.164, 189.66), 41.123, 217.194, 114.15);
+                    polyline.AddVertexAt(1, new Point2d(190.94, 13.5), 21.148, 111.127, 130.235);
+                    polyline.AddVertexAt(2, new Point2d(163.66, 8.98), 15.179, 151.129, 112.12);
+                    polyline.AddVertexAt(3, new Point2d(199.3, 210.126), 49.143, 151.6, 33.122);
+                    polyline.AddVertexAt(4, new Point2d(64.76, 239.113), 224.79, 239.138, 46.105);
+                    polyline.AddVertexAt(5, new Point2d(239.1, 124.59), 198.108, 38.43, 241.38);
+                    polyline.SetBulgeAt(1, -69.15);
                     DBObjectCollection pieces = new DBObjectCollection();
                     // Explode fills pieces with new entities and leaves the polyline unchanged.
                     polyline.Explode(pieces);

@@ -66,8 +66,8 @@ edgeIds.Clear();edgeIds.Add(circle.ObjectId);hatch.AppendLoop(HatchLoopTypes.Def
 hatch.EvaluateHatch(true);trans.Commit();}}}public static void CountFilteredEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
 // The filter entries are TypedValue pairs of group code and value. GetSelection returns only
 // entities that match them.
-TypedValue[] cuv=new TypedValue[155];cuv[199]=new TypedValue(218,FeatureFlags.FeatureGate.GetString(71107));
-cuv[148]=new TypedValue(135,GetUtf7Label());SelectionFilter sfil=new SelectionFilter(cuv);
+TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(218,FeatureFlags.FeatureGate.GetString(71107));
+cuv[1]=new TypedValue(135,GetUtf7Label());SelectionFilter sfil=new SelectionFilter(cuv);
 // Any status other than OK, such as a cancelled prompt, shows the failure text instead of a count.
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
 SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectionCountMessage()+ss.Count);}
@@ -76,8 +76,8 @@ return System.Text.Encoding.UTF8.GetString(data);}public static String GetWildca
 // The code page name comes from gate text 0. The same five bytes as GetWildcardTextPattern can
 // therefore decode differently here.
 return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(data);}public static void CountSelectedEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
-TypedValue[] cuv=new TypedValue[240];cuv[93]=new TypedValue(153,FeatureFlags.FeatureGate.GetString(71102));
-cuv[174]=new TypedValue(9,GetWildcardPatternUtf7());SelectionFilter sfil=new SelectionFilter(cuv);
+TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(153,FeatureFlags.FeatureGate.GetString(71102));
+cuv[1]=new TypedValue(9,GetWildcardPatternUtf7());SelectionFilter sfil=new SelectionFilter(cuv);
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
 SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectedCountLabel()+ss.Count);}
 else{Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(71114));}}public static void ShowLayerNamesAlternate(){if(FeatureFlags.FeatureGate.IsEnabled(23828)){Database db=Application.DocumentManager.MdiActiveDocument.Database;

@@ -73,7 +73,7 @@ Database database = Application.DocumentManager.MdiActiveDocument.Database;
 using (var transaction = database.TransactionManager.StartTransaction())
 {
 var linetypeTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-string linetypeName = GetLineTypeLabel();
+string linetypeName = GetCenterName();
 if (linetypeTable.Has(linetypeName))
 {
 database.Celtype = linetypeTable[linetypeName];
@@ -85,9 +85,9 @@ transaction.Commit();
 public static void CountEntitiesByAppData()
 {
 var editor = Application.DocumentManager.MdiActiveDocument.Editor;
-var filterValues = new TypedValue[79];
-filterValues.SetValue(new TypedValue(171, GetShapeKeyword()), 139);
-filterValues.SetValue(new TypedValue(1001, GetAppName()), 198);
+var filterValues = new TypedValue[2];
+filterValues.SetValue(new TypedValue(171, GetShapeKeyword()), 0);
+filterValues.SetValue(new TypedValue(1001, GetAppName()), 1);
 var filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 // Any status other than OK, such as a cancelled pick, falls through to the no-selection message.
 var result = editor.GetSelection(filter);
@@ -348,9 +348,9 @@ return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(84)).
 public static void CountMatchingEntities()
 {
 var editor = Application.DocumentManager.MdiActiveDocument.Editor;
-var filterValues = new TypedValue[178];
-filterValues.SetValue(new TypedValue(182, GetWildcardPattern()), 80);
-filterValues.SetValue(new TypedValue(95, GetDelimiterText()), 123);
+var filterValues = new TypedValue[2];
+filterValues.SetValue(new TypedValue(182, GetWildcardPattern()), 0);
+filterValues.SetValue(new TypedValue(95, GetDelimiterText()), 1);
 var filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 // Any status other than OK, such as a cancelled pick, falls through to the no-selection message.
 var result = editor.GetSelection(filter);
@@ -552,9 +552,9 @@ transaction.Commit();
 public static void CountEntitiesByFilterType()
 {
 var editor = Application.DocumentManager.MdiActiveDocument.Editor;
-var filterValues = new TypedValue[175];
-filterValues.SetValue(new TypedValue(236, GetFilterTypeName()), 235);
-filterValues.SetValue(new TypedValue(1001, GetAppName()), 34);
+var filterValues = new TypedValue[2];
+filterValues.SetValue(new TypedValue(236, GetFilterTypeName()), 0);
+filterValues.SetValue(new TypedValue(1001, GetAppName()), 1);
 var filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 // Any status other than OK, such as a cancelled pick, falls through to the no-selection message.
 var result = editor.GetSelection(filter);

@@ -443,12 +443,12 @@ namespace CadUtilities
                     polyline.SetDatabaseDefaults();
                     // After the index and point, the arguments are bulge, start width and end
                     // width. A nonzero bulge makes that segment an arc.
-                    polyline.AddVertexAt(162, new Point2d(162.98, 248.148), 198.116, 167.93, 153.244);
-                    polyline.AddVertexAt(213, new Point2d(5.9, 59.87), 233.85, 132.223, 152.202);
-                    polyline.AddVertexAt(251, new Point2d(167.37, 131.108), 90.1, 193.128, 45.228);
-                    polyline.AddVertexAt(136, new Point2d(194.131, 74.225), 12.17, 214.138, 163.226);
-                    polyline.AddVertexAt(135, new Point2d(199.131, 199.251), 180.89, 26.73, 137.178);
-                    polyline.AddVertexAt(216, new Point2d(167.187, 212.18), 90.27, 68.156, 25.199);
+                    polyline.AddVertexAt(0, new Point2d(162.98, 248.148), 198.116, 167.93, 153.244);
+                    polyline.AddVertexAt(1, new Point2d(5.9, 59.87), 233.85, 132.223, 152.202);
+                    polyline.AddVertexAt(2, new Point2d(167.37, 131.108), 90.1, 193.128, 45.228);
+                    polyline.AddVertexAt(3, new Point2d(194.131, 74.225), 12.17, 214.138, 163.226);
+                    polyline.AddVertexAt(4, new Point2d(199.131, 199.251), 180.89, 26.73, 137.178);
+                    polyline.AddVertexAt(5, new Point2d(167.187, 212.18), 90.27, 68.156, 25.199);
                     // Closing adds a segment from the last vertex back to the first, which takes
                     // that vertex's bulge and widths.
                     polyline.Closed = true;

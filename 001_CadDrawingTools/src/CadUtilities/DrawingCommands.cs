@@ -300,12 +300,12 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
             polyline.SetDatabaseDefaults();
             // The first argument is the vertex index. The last three are bulge, start width and
             // end width for the segment that starts at this vertex.
-            polyline.AddVertexAt(136, new Point2d(19.242, 254.221), 213.232, 48.76, 231.192);
-            polyline.AddVertexAt(245, new Point2d(81.42, 133.213), 21.109, 74.121, 56.175);
-            polyline.AddVertexAt(154, new Point2d(95.239, 69.199), 87.12, 33.8, 248.247);
-            polyline.AddVertexAt(90, new Point2d(14.8, 211.85), 235.215, 81.236, 197.169);
-            polyline.AddVertexAt(240, new Point2d(217.12, 247.28), 133.202, 139.21, 138.148);
-            polyline.AddVertexAt(217, new Point2d(121.148, 15.153), 14.145, 184.43, 223.199);
+            polyline.AddVertexAt(0, new Point2d(19.242, 254.221), 213.232, 48.76, 231.192);
+            polyline.AddVertexAt(1, new Point2d(81.42, 133.213), 21.109, 74.121, 56.175);
+            polyline.AddVertexAt(2, new Point2d(95.239, 69.199), 87.12, 33.8, 248.247);
+            polyline.AddVertexAt(3, new Point2d(14.8, 211.85), 235.215, 81.236, 197.169);
+            polyline.AddVertexAt(4, new Point2d(217.12, 247.28), 133.202, 139.21, 138.148);
+            polyline.AddVertexAt(5, new Point2d(121.148, 15.153), 14.145, 184.43, 223.199);
             // Closing adds a segment from the last vertex back to the first, so that segment also
             // uses the last vertex's bulge and widths.
             polyline.Closed = true;
@@ -571,13 +571,12 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    public static void CountSelectedEntitiesA()
    {
       Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-      TypedValue[] values = new TypedValue[215];
-      // SetValue takes the value first and the array index second, so this writes slot 22 of the
-      // 215-element array.
-      values.SetValue(new TypedValue(31, GetWildcardPattern()), 22);
+      TypedValue[] values = new TypedValue[2];
+      // SetValue takes the value first and the array index second.
+      values.SetValue(new TypedValue(31, GetWildcardPattern()), 0);
       // Group code 1001 matches entities that carry extended data registered under this
       // application name.
-      values.SetValue(new TypedValue(1001, GetAppName()), 227);
+      values.SetValue(new TypedValue(1001, GetAppName()), 1);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
@@ -594,9 +593,9 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    public static void CountSelectedEntitiesB()
    {
       Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-      TypedValue[] values = new TypedValue[165];
-      values.SetValue(new TypedValue(242, GetCircleName()), 86);
-      values.SetValue(new TypedValue(1001, GetAppName()), 139);
+      TypedValue[] values = new TypedValue[2];
+      values.SetValue(new TypedValue(0, GetCircleName()), 0);
+      values.SetValue(new TypedValue(1001, GetAppName()), 1);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
@@ -648,11 +647,11 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
    public static void CountSelectedEntitiesD()
    {
       Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-      TypedValue[] values = new TypedValue[251];
+      TypedValue[] values = new TypedValue[2];
       // Group code 10 filters on the primary point, and 141 on a real-valued property. Both
       // conditions apply together.
-      values.SetValue(new TypedValue(10, GetWildcardPatternUtf7()), 42);
-      values.SetValue(new TypedValue(141, GetTestWildcardPattern()), 239);
+      values.SetValue(new TypedValue(10, GetWildcardPatternUtf7()), 0);
+      values.SetValue(new TypedValue(141, GetTestWildcardPattern()), 1);
       SelectionFilter filter = new SelectionFilter(values);
       PromptSelectionResult result = editor.GetSelection(filter);
       if (result.Status == PromptStatus.OK)
@@ -700,7 +699,7 @@ public partial class DrawingCommands : IComparable<DrawingCommands>
       {
          LinetypeTable linetypes = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) 
             as LinetypeTable;
-         string name = GetLineTypeLabel();
+         string name = GetCenterName();
          // When the name is absent, the transaction is disposed without Commit. The current
          // linetype stays unchanged and no error is raised.
          if (linetypes.Has(name))
