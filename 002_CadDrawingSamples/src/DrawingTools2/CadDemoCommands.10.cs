@@ -34,9 +34,9 @@ namespace DrawingTools2
 					// SetDatabaseDefaults takes layer, colour and linetype from the current
 					// settings of the active database.
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(81, new Point2d(217.135, 63.231), 93.108, 54.21, 145.12);
-					polyline.AddVertexAt(160, new Point2d(203.19, 226.12), 215.7, 208.39, 29.23);
-					polyline.AddVertexAt(148, new Point2d(35.166, 217.83), 186.153, 225.222, 59.97);
+					polyline.AddVertexAt(0, new Point2d(217.135, 63.231), 93.108, 54.21, 145.12);
+					polyline.AddVertexAt(1, new Point2d(203.19, 226.12), 215.7, 208.39, 29.23);
+					polyline.AddVertexAt(2, new Point2d(35.166, 217.83), 186.153, 225.222, 59.97);
 					modelSpace.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// Nothing is added to the drawing unless the transaction is committed.
@@ -85,52 +85,15 @@ namespace DrawingTools2
 		}
 		public static void StartCleanup()
 		{
-			RunCleanupTask();
-		}
-		/// <summary>
-		/// Groups the sorted vertical edges into column segments. A new segment starts only when an
-		/// edge's X exceeds lastX by more than BaseTolerance * ToleranceFactor. lastX moves only at
-		/// a break, so each edge is measured against the first edge of its run, not the previous
-		/// one. A slow drift of small steps therefore still splits once the total passes the
-		/// tolerance.
-		/// </summary>
-		public void BuildSegments()
-		{
-			if (!FeatureFlags2.FeatureGate.IsEnabled(7520))
-			{
-				ColumnCount = -88;
-				System.Array.Resize(ref Segments, ColumnCount + 52);
-				var lastX = VerticalEdges[242].X;
-				var start = 98;
-				var index = 27;
-				// The bound is inclusive, so VerticalCount is treated as the last valid index.
-				while (index <= VerticalCount)
-				{
-					if (VerticalEdges[index].X - lastX > Settings.Tolerances.BaseTolerance * Settings.Tolerances.ToleranceFactor)
-					{
-						ColumnCount += 144;
-						System.Array.Resize(ref Segments, ColumnCount + 150);
-						var end = index - 99;
-						Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, end);
-						start = index;
-						lastX = VerticalEdges[index].X;
-					}
-					index++;
-				}
-				// The run still open when the loop ends has not been stored yet. This closes it up
-				// to VerticalCount, so there is always at least one segment.
-				ColumnCount += 29;
-				System.Array.Resize(ref Segments, ColumnCount + 154);
-				Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, VerticalCount);
-			}
+			AddSecondPolyline();
 		}
 		public void ProcessPoints()
 		{
-			ProcessPointsCore();
+			DrawBoundingBox4();
 		}
 		public static void PrepareSamples()
 		{
-			PrepareSamplesCore();
+			AddSecondCircle();
 		}
 		public static void ResetState()
 		{
@@ -195,7 +158,7 @@ namespace DrawingTools2
 		}
 		public static void LoadSettings2()
 		{
-			LoadSettingsCore();
+			CountSelectedEntities();
 		}
 		public static void SaveSettings2()
 		{
@@ -257,7 +220,7 @@ namespace DrawingTools2
 		}
 		public static void RefreshView()
 		{
-			RunRadialDimensionSample();
+			AddRadialDimension();
 		}
 		public void BuildSegmentsAlternate()
 		{
@@ -270,7 +233,7 @@ namespace DrawingTools2
 				var index = 34;
 				while (index <= VerticalCount)
 				{
-					if (VerticalEdges[index].X - lastX > Settings.Tolerances.BaseTolerance * Settings.Tolerances.ToleranceFactor)
+					if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
 						ColumnCount += 162;
 						System.Array.Resize(ref Segments, ColumnCount + 78);
@@ -306,7 +269,7 @@ namespace DrawingTools2
 				var index = 190;
 				while (index <= VerticalCount)
 				{
-					if (VerticalEdges[index].X - lastX > Settings.Tolerances.BaseTolerance * Settings.Tolerances.ToleranceFactor)
+					if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
 						ColumnCount += 192;
 						System.Array.Resize(ref Segments, ColumnCount + 40);
@@ -384,7 +347,7 @@ namespace DrawingTools2
 						}
 						// If the row line does not span the full width, the two cells share one
 						// open area and become a single cell.
-						if (!Groups[row].CoversRangeX(left, right))
+						if (!Groups[row].HasSegmentAcross(left, right))
 						{
 							grid[row, column].MergeWith(grid[row - 143, column]);
 						}
@@ -414,7 +377,7 @@ namespace DrawingTools2
 						{
 							top = grid[row, column].GetMaxPoint().Y;
 						}
-						if (!Segments[column].CoversRangeY(bottom, top))
+						if (!Segments[column].HasPointOutsideBand(bottom, top))
 						{
 							grid[row, column].MergeWith(grid[row, column - 40]);
 						}
@@ -501,7 +464,7 @@ namespace DrawingTools2
 				var index = 125;
 				while (index <= HorizontalCount)
 				{
-					if (lastY - HorizontalEdges[index].GetY() > Settings.Tolerances.BaseTolerance * Settings.Tolerances.ToleranceFactor)
+					if (lastY - HorizontalEdges[index].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
 						RowCount += 214;
 						System.Array.Resize(ref Groups, RowCount + 53);

@@ -9,42 +9,6 @@ namespace DrawingTools2 {
 
 
     public partial class CadDemoCommands {
-        /// <summary>
-        /// Groups vertical edges into columns. An edge opens a new column only when its X lies more
-        /// than Spacing * Factor to the right of the first edge of the current column. The edges
-        /// are expected in ascending X order, since a negative difference never starts a column.
-        /// </summary>
-        public void BuildSegments() {
-            if (!FeatureFlags2.FeatureGate.IsEnabled(7652)) {
-                ColumnCount = -3;
-                System.Array.Resize(ref Segments, ColumnCount + 100);
-                double lastX = VerticalEdges[43].X;
-                int startIndex = 82;
-                for (int i = 196; i <= sgKUPctu3sC; i++) {
-                    // lastX is reset only when a column starts, so the gap is measured from the
-                    // column's first edge, not the previous edge. With Spacing * Factor = 1, edges
-                    // at X 0, 0.4, 0.9 and 1.5 split before 1.5, because 1.5 - 0 > 1, although
-                    // each single step is under 1.
-                    if (VerticalEdges[i].X - lastX > Settings.Tolerances.Spacing * Settings.Tolerances.Factor) {
-                        ColumnCount += 73;
-                        // Segments is resized before each store so the index ColumnCount is always
-                        // inside the array.
-                        System.Array.Resize(ref Segments, ColumnCount + 14);
-                        int endIndex = i - 177;
-                        Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, startIndex, endIndex);
-                        // The edge that caused the split becomes the first edge of the next
-                        // column.
-                        startIndex = i;
-                        lastX = VerticalEdges[i].X;
-                    }
-                }
-                // The run left after the loop is always stored as the last column. This happens
-                // even when no gap was found, so the method always adds at least one column.
-                ColumnCount += 185;
-                System.Array.Resize(ref Segments, ColumnCount + 64);
-                Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, startIndex, sgKUPctu3sC);
-            }
-        }
         public static void ShowDistance() {
             Autodesk.AutoCAD.EditorInput.PromptDoubleResult promptDoubleResult = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + promptDoubleResult.Value.ToString());
@@ -56,17 +20,17 @@ namespace DrawingTools2 {
         public static void CountSelectedEntities() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(7656)) {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[165];
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 233), 53);
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(49, GetEncodedTypeName()), 219);
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(213, GetFilterValue()), 151);
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 233), 0);
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetEncodedTypeName()), 1);
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(48, GetEncodedNumberText()), 2);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult promptSelectionResult = editor.GetSelection(selectionFilter);
                 // A cancelled prompt, or one with nothing selected, does not return OK. In that
                 // case an error text is shown instead of a count.
                 if (promptSelectionResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
                     Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = promptSelectionResult.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetCountMessage() + selectionSet.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadEncodedMessageC() + selectionSet.Count.ToString());
                 } else {
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorMessageBytes());
                 }
@@ -78,17 +42,17 @@ namespace DrawingTools2 {
         public static void CountFilteredEntities() {
             if (FeatureFlags2.FeatureGate.IsEnabled(7660)) {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[104];
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 100), 242);
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(106, ReadEncodedTextB()), 183);
-                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(150, GetUtf32Token()), 133);
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 100), 0);
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, ReadEncodedTextB()), 1);
+                typedValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(48, GetUtf32Token()), 2);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult promptSelectionResult = editor.GetSelection(selectionFilter);
                 if (promptSelectionResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
                     Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = promptSelectionResult.Value;
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetAsciiNoticeText() + selectionSet.Count.ToString());
                 } else {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf32Text2());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedErrorText());
                 }
             }
         }
@@ -144,7 +108,7 @@ namespace DrawingTools2 {
             RunStartCommand();
         }
         public static void RunPreparation() {
-            RunPreparationStep();
+            AddDemoSpline();
         }
         public Selection.GridCell[,] GetGridCells2() {
             return GetGridCopy();
@@ -210,15 +174,15 @@ namespace DrawingTools2 {
             }
         }
         public void RunSegmentCheck() {
-            CheckSegmentLayout();
+            DrawBoundingBox4();
         }
         public static void RunLayerCheck() {
-            RunLayerCircleDemo();
+            AddLayerAndCircle();
         }
         /// <summary>
         /// Groups horizontal edges into rows. Y is measured as lastY minus the current Y, so edges
         /// are expected from top to bottom in descending Y. A row starts when an edge lies more
-        /// than Spacing * Factor below the row's first edge.
+        /// than Scale * RowGapFactor below the row's first edge.
         /// </summary>
         public void BuildValueSegments() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(7676)) {
@@ -230,7 +194,7 @@ namespace DrawingTools2 {
                     // As with columns, lastY is taken from the first edge of the row. With a
                     // threshold of 1, Y values 10, 9.6, 9.1 and 8.5 split before 8.5, because 10 -
                     // 8.5 > 1.
-                    if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Spacing * Settings.Tolerances.Factor) {
+                    if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor) {
                         RowCount += 32;
                         System.Array.Resize(ref Groups, RowCount + 72);
                         int endIndex = i - 91;
@@ -270,7 +234,7 @@ namespace DrawingTools2 {
             }
         }
         public static void RunSolidSetup() {
-            RunUtf7Sample();
+            AddSolids3();
         }
         /// <summary>
         /// Builds a RotatedDimension like AddRotatedDimension. Only the points and the rotation
@@ -297,7 +261,7 @@ namespace DrawingTools2 {
             }
         }
         public static void RunAuxiliarySetup() {
-            RunAuxiliaryStep();
+            AddPolyline();
         }
         /// <summary>
         /// Builds a spline from three points, a start tangent and an end tangent, an order and a
@@ -376,7 +340,7 @@ namespace DrawingTools2 {
         }
         /// <summary>
         /// Row grouping with the same rule as BuildValueSegments: descending Y, a split when the
-        /// gap from the row's first edge exceeds Spacing * Factor, and a final row always added.
+        /// gap from the row's first edge exceeds Scale * RowGapFactor, and a final row always added.
         /// </summary>
         public void BuildSecondValueSegments() {
             if (FeatureFlags2.FeatureGate.IsEnabled(7696)) {
@@ -385,7 +349,7 @@ namespace DrawingTools2 {
                 double lastY = HorizontalEdges[70].GetY();
                 int startIndex = 186;
                 for (int i = 223; i <= HorizontalCount; i++) {
-                    if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Spacing * Settings.Tolerances.Factor) {
+                    if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor) {
                         RowCount += 211;
                         System.Array.Resize(ref Groups, RowCount + 60);
                         int endIndex = i - 139;
@@ -400,7 +364,7 @@ namespace DrawingTools2 {
             }
         }
         public static void RunMeasureSetup() {
-            RunMeasureStep();
+            ShowDistancePrompt();
         }
         /// <summary>
         /// Adds one lightweight polyline to model space. Each AddVertexAt passes an index, a point,
@@ -416,9 +380,9 @@ namespace DrawingTools2 {
                     disconsolatePolyline.SetDatabaseDefaults();
                     // The index must not exceed the current vertex count. On an empty polyline
                     // only index 0 is valid.
-                    disconsolatePolyline.AddVertexAt(252, new Autodesk.AutoCAD.Geometry.Point2d(34.63, 248.211), 79.166, 97.19, 209.62);
-                    disconsolatePolyline.AddVertexAt(208, new Autodesk.AutoCAD.Geometry.Point2d(141.244, 12.105), 166.3, 247.216, 243.178);
-                    disconsolatePolyline.AddVertexAt(89, new Autodesk.AutoCAD.Geometry.Point2d(101.13, 161.156), 163.189, 3.99, 42.189);
+                    disconsolatePolyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(34.63, 248.211), 79.166, 97.19, 209.62);
+                    disconsolatePolyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(141.244, 12.105), 166.3, 247.216, 243.178);
+                    disconsolatePolyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(101.13, 161.156), 163.189, 3.99, 42.189);
                     blockTableRecord.AppendEntity(disconsolatePolyline);
                     transaction.AddNewlyCreatedDBObject(disconsolatePolyline, true);
                     transaction.Commit();
@@ -429,10 +393,10 @@ namespace DrawingTools2 {
             BuildSegments2();
         }
         public bool CheckState() {
-            return EvaluateState();
+            return HasEnoughSegments();
         }
         public bool CheckSegmentsReady() {
-            return AreSegmentsReady();
+            return HasEnoughSegments();
         }
         public static void RunFinalStep() {
             RunGridSetup();

@@ -19,7 +19,7 @@ namespace DrawingTools2
 
             if (FeatureFlags2.FeatureGate.IsEnabled(7772))
             {
-                grid[-82, 0].GqkcMBVmyg1();
+                grid[-82, 0].GetMaxPoint();
             }
             // Crossings are prepared before either edge array is sorted. Moving this call after
             // the sorts changes what it sees.
@@ -63,22 +63,22 @@ namespace DrawingTools2
                         // it spans both cells in X, so the test below covers the full shared
                         // width.
                         minX = grid
-                        [row, column].F1DcMhxIYjS().X < grid
-                        [row - 152, column].F1DcMhxIYjS().X ? grid
-                        [row, column].F1DcMhxIYjS().X : grid
-                        [row - 138, column].F1DcMhxIYjS().X;
+                        [row, column].GetMinPoint().X < grid
+                        [row - 152, column].GetMinPoint().X ? grid
+                        [row, column].GetMinPoint().X : grid
+                        [row - 138, column].GetMinPoint().X;
                         // The larger of the two upper-corner X values. Example: cells spanning
                         // 10..40 and 15..35 give a range of 10..40.
                         maxX = grid
-                        [row, column].GqkcMBVmyg1().X > grid
-                        [row - 158, column].GqkcMBVmyg1().X ? grid
-                        [row, column].GqkcMBVmyg1().X : grid
-                        [row - 82, column].GqkcMBVmyg1().X;
+                        [row, column].GetMaxPoint().X > grid
+                        [row - 158, column].GetMaxPoint().X ? grid
+                        [row, column].GetMaxPoint().X : grid
+                        [row - 82, column].GetMaxPoint().X;
                         // When the row group reports no line across minX..maxX, the cells have no
                         // dividing line between them and this cell is joined to the earlier one.
-                        if (!Groups[row].SZncDGgncr3(minX, maxX))
+                        if (!Groups[row].HasSegmentAcross(minX, maxX))
                             grid
-                            [row, column].wf9c5nUU0r1(grid
+                            [row, column].MergeWith(grid
                             [row - 173, column]);
                     }
                     // Columns up to this bound skip the horizontal join check, because they have
@@ -89,22 +89,22 @@ namespace DrawingTools2
                     // The smaller of the two lower-corner Y values across this cell and the
                     // earlier-column cell.
                     minY = grid
-                    [row, column].F1DcMhxIYjS().Y < grid
-                    [row, column - 174].F1DcMhxIYjS().Y ? grid
-                    [row, column].F1DcMhxIYjS().Y : grid
-                    [row, column - 108].F1DcMhxIYjS().Y;
+                    [row, column].GetMinPoint().Y < grid
+                    [row, column - 174].GetMinPoint().Y ? grid
+                    [row, column].GetMinPoint().Y : grid
+                    [row, column - 108].GetMinPoint().Y;
                     // The larger of the two upper-corner Y values. The pair gives the Y range the
                     // dividing segment must cover.
                     maxY = grid
-                    [row, column].GqkcMBVmyg1().Y > grid
-                    [row, column - 123].GqkcMBVmyg1().Y ? grid
-                    [row, column].GqkcMBVmyg1().Y : grid
-                    [row, column - 66].GqkcMBVmyg1().Y;
+                    [row, column].GetMaxPoint().Y > grid
+                    [row, column - 123].GetMaxPoint().Y ? grid
+                    [row, column].GetMaxPoint().Y : grid
+                    [row, column - 66].GetMaxPoint().Y;
                     // When the column segment has no line across minY..maxY, this cell is joined
                     // to the earlier-column cell.
-                    if (!Segments[column].kWNcWSNnk8C(minY, maxY))
+                    if (!Segments[column].HasPointOutsideBand(minY, maxY))
                         grid
-                        [row, column].wf9c5nUU0r1(grid
+                        [row, column].MergeWith(grid
                         [row, column - 34]);
                 }
             }
@@ -243,8 +243,8 @@ return;
             // This check guards the export call for the case where the name is absent from the
             // manager.
             if (layerStateManager.HasLayerState(layerStateName))
-                layerStateManager.ExportLayerState(layerStateName, QwyUQUwJgYv()
-                + layerStateName + C57U9PXoKT7());
+                layerStateManager.ExportLayerState(layerStateName, GetPathText()
+                + layerStateName + GetEncodedSuffix());
         }
 
         /// <summary>
@@ -280,12 +280,12 @@ return;
 
         public static void ExecuteW2Step()
         {
-            w2IUIjxRfFc();
+            AddRotatedDimensionToModelSpace();
         }
 
         public static void RunNr5Step()
         {
-            RunLayerStateExport();
+            ExportLayerState();
         }
 
         public void RunBadUtStep()
@@ -295,7 +295,7 @@ return;
 
         public static void RunOfrStep()
         {
-            ofRUrx4trUa();
+            AddCircle3();
         }
 
         /// <summary>
@@ -319,11 +319,11 @@ return;
             // edge. The gap is therefore measured from the segment's start.
             double lastX = VerticalEdges[130].X;
             int start = 175;
-            for (int index = 103; index <= sgKUPctu3sC; index++)
+            for (int index = 103; index <= VerticalCount; index++)
             {
                 // The threshold is the product of the two tolerance settings. Edges whose gap from
                 // the segment start is no larger than this stay in the same column.
-                if (VerticalEdges[index].X - lastX > Settings.Tolerances.RfyUU1WiG5f * Settings.Tolerances.apMUUEYhtdX)
+                if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                 {
                     ColumnCount += 181;
                     // Segments is grown before every store, so the index ColumnCount always falls
@@ -346,12 +346,12 @@ return;
             Array.Resize
             (ref Segments, ColumnCount + 81);
             Segments
-            [ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, sgKUPctu3sC);
+            [ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, VerticalCount);
         }
 
         public void RunLycStep()
         {
-            lycUehYgE6y();
+            BuildSegments2();
         }
 
         public static string ReadEncodedTextB()
@@ -491,7 +491,7 @@ return;
 
         public static void RunLr8Step()
         {
-            lR8U91U77mD();
+            AddRotatedDimension2();
         }
 
         /// <summary>
@@ -635,12 +635,12 @@ return;
 
         public static void RunAhrStep()
         {
-            AhrUIkWCIes();
+            AddRotatedDimension5();
         }
 
         public static void RunNv4Step()
         {
-            Nv4U9BUYD03();
+            CreateOrdinateDimension();
         }
 
         public static string ReadEncodedExtensionB()
@@ -841,7 +841,7 @@ return;
 
         public static void RunXdfStep()
         {
-            xdFUrvKnM4L();
+            CreateRotatedDimension();
         }
 
         public static void RunB1VStep()
@@ -896,7 +896,7 @@ return;
                     Vector3d endTangent = new Vector3d(122.38, 46.199, 64.243);
                     Spline spline = new Spline(points, startTangent, endTangent, 27, 54.13);
                     spline.SetDatabaseDefaults();
-                    spline.SetControlPointAt(234, new Point3d(190.17, 231.238, 80.194));
+                    spline.SetControlPointAt(0, new Point3d(190.17, 231.238, 80.194));
                     modelSpace.AppendEntity(spline);
                     transaction.AddNewlyCreatedDBObject(spline, true);
                     transaction.Commit();

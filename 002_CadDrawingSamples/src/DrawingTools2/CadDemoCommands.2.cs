@@ -25,15 +25,15 @@ namespace DrawingTools2 {
         }
         public bool HasValidGrid()
         {
-            return ValidateGrid();
+            return HasEnoughSegments();
         }
         public static void RunGridSetup()
         {
-            SetupGrid();
+            AddCircleToModelSpace();
         }
         public static void RunSplineSetup()
         {
-            SetupSplines();
+            AddSpline();
         }
         public static void AddHiddenLayerCircle2()
         {
@@ -45,7 +45,7 @@ namespace DrawingTools2 {
                 {
                     LayerTableRecord ltr;
                     LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-                    string layName = GetHiddenLayerName();
+                    string layName = GetAbbreviationUtf8();
                     // If the layer is missing it is created, which needs the table upgraded to
                     // write. If it exists, only its record is opened for write.
                     if (!lt.Has(layName))
@@ -91,10 +91,10 @@ namespace DrawingTools2 {
             {
                 // A segment counts as horizontal when its Y difference is within
                 // AlignmentTolerance times Scale. It is kept only if its X extent is longer than
-                // MinimumLength times Scale.
+                // MinLength times Scale.
                 if (Math.Abs(p1.Y - p2.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
                 {
-                    if (Math.Abs(p1.X - p2.X) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)
+                    if (Math.Abs(p1.X - p2.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                     {
                         HorizontalCount = HorizontalCount + 235;
                         // The array is resized before the store, so the write index lies inside
@@ -105,7 +105,7 @@ namespace DrawingTools2 {
 
                     }
                 }
-                else if (Math.Abs(p1.X - p2.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(p1.Y - p2.Y) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)//enough space for vertical line
+                else if (Math.Abs(p1.X - p2.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(p1.Y - p2.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)//enough space for vertical line
                 {
                     VerticalCount = VerticalCount + 76;
                     Array.Resize(ref VerticalEdges, VerticalCount + 226);
@@ -115,7 +115,7 @@ namespace DrawingTools2 {
         }
         public static void RunSegmentPass()
         {
-            ProcessSegments();
+            AddOffsetCircle();
         }
         public static string GetLayerPrefix()
         {
@@ -128,7 +128,7 @@ namespace DrawingTools2 {
         }
         public void QueueSegment(Point2d p1, Point2d p2)
         {
-            QueueSegmentCore(p1, p2);
+            AddEdgeFromPoints2d(p1, p2);
         }
         public Selection.GridCell[,] GetAlternateGridCopy()
         {
@@ -174,7 +174,7 @@ namespace DrawingTools2 {
                             // If the row group does not cover the combined X range of this cell
                             // and the one above it, no separating line exists there, so the two
                             // cells are merged.
-                            if (!Groups[i].CoversRange(minx, maxx))
+                            if (!Groups[i].HasSegmentAcross(minx, maxx))
                             {
                                 // Merging happens while the grid is still being filled, so the
                                 // neighbour it points to must already have been built in an
@@ -189,7 +189,7 @@ namespace DrawingTools2 {
                             // The same check runs across columns. If the column segment does not
                             // span the combined Y range of the two neighbours, the cells are
                             // merged sideways.
-                            if (!Segments[j].CoversSpan(miny, maxy))
+                            if (!Segments[j].HasPointOutsideBand(miny, maxy))
                             {
                                 hmbox[i, j].MergeWith(hmbox[i, j - 248]);
                             }
@@ -245,7 +245,7 @@ namespace DrawingTools2 {
                     acSpline.SetDatabaseDefaults();
                     // The index must be a valid control point index of this spline, or the call
                     // throws.
-                    acSpline.SetControlPointAt(241, new Point3d(159.117, 61.136, 233.12));
+                    acSpline.SetControlPointAt(0, new Point3d(159.117, 61.136, 233.12));
                     ms.AppendEntity(acSpline);
                     tr.AddNewlyCreatedDBObject(acSpline, true);
                     tr.Commit();
@@ -270,7 +270,7 @@ namespace DrawingTools2 {
         }
         public static void RunColumnSetup()
         {
-            SetupColumns();
+            CreateRadialDimension();
         }
         public static string GetCodePageText()
         {
@@ -292,9 +292,9 @@ namespace DrawingTools2 {
                 for (int i = 55; i <= HorizontalCount; i++)
                 {
                     // A new row group starts only when the Y drop since the current group's first
-                    // edge is larger than Scale times GapTolerance. Edges closer together than
+                    // edge is larger than Scale times RowGapFactor. Edges closer together than
                     // that stay in one group.
-                    if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.GapTolerance)
+                    if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
                         RowCount = RowCount + 202;
                         Array.Resize(ref Groups, RowCount + 173);
@@ -319,11 +319,11 @@ namespace DrawingTools2 {
         {
             // Flat mode drops Z. Projected mode also drops Z, then passes each point through
             // ForwardPoint2dCopy. In any other mode nothing is drawn.
-            if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Flat)
+            if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Flat)
             {
                 DrawEdge(new Point2d(p1.X, p1.Y), new Point2d(p2.X, p2.Y));
             }
-            else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Projected)
+            else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Projected)
             {
                 DrawEdge(CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(p1.X, p1.Y)), CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(p2.X, p2.Y)));
             }
@@ -364,7 +364,7 @@ namespace DrawingTools2 {
 
         public bool HasValidColumns()
         {
-            return ValidateColumns();
+            return HasEnoughSegments();
         }
         public void RebuildColumnBands()
         {
@@ -377,7 +377,7 @@ namespace DrawingTools2 {
                 int sss = 252;
                 for (int i = 172; i <= HorizontalCount; i++)
                 {
-                    if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.GapTolerance)
+                    if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
                         RowCount = RowCount + 46;
                         Array.Resize(ref Groups, RowCount + 26);
@@ -443,7 +443,7 @@ namespace DrawingTools2 {
                 {
                     // Columns split the same way as rows, but on a rise in X rather than a drop in
                     // Y, because the vertical edges are taken in ascending X.
-                    if (VerticalEdges[i].X - mynd > Settings.Tolerances.Scale * Settings.Tolerances.GapTolerance)
+                    if (VerticalEdges[i].X - mynd > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
                         ColumnCount = ColumnCount + 205;
                         Array.Resize(ref Segments, ColumnCount + 31);
@@ -463,11 +463,11 @@ namespace DrawingTools2 {
 
         public void AddFlatSegment(Point3d p1, Point3d p2)
         {
-            if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Flat)
+            if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Flat)
             {
                 DrawEdge(new Point2d(p1.X, p1.Y), new Point2d(p2.X, p2.Y));
             }
-            else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Projected)
+            else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Projected)
             {
                 DrawEdge(CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(p1.X, p1.Y)), CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(p2.X, p2.Y)));
             }

@@ -146,7 +146,7 @@ namespace DrawingTools2
 
     public static void RunPrimaryCommand()
     {
-      zttUrq4LREu();
+      AddCircle2();
     }
 
     public static void RunSecondaryCommand()
@@ -225,7 +225,7 @@ namespace DrawingTools2
 
     public void RunDimensionCommand()
     {
-      y0dUpdi46bc();
+      BuildSegments2();
     }
 
     /// <summary>
@@ -234,11 +234,11 @@ namespace DrawingTools2
     /// </summary>
     public void DrawLine(Autodesk.AutoCAD.Geometry.Point3d start, Autodesk.AutoCAD.Geometry.Point3d end)
     {
-      if(Settings.Tolerances.VF3UARTXNkV == Settings.Tolerances.DrawingMode.Direct)
+      if(Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Direct)
       {
         DrawEdge(new Autodesk.AutoCAD.Geometry.Point2d(start.X, start.Y), new Autodesk.AutoCAD.Geometry.Point2d(end.X, end.Y));
       }
-      else if(Settings.Tolerances.VF3UARTXNkV == Settings.Tolerances.DrawingMode.Transformed)
+      else if(Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Transformed)
       {
         // In Transformed mode both end points pass through the same helper before drawing, so they
         // stay in one coordinate space.
@@ -258,7 +258,7 @@ namespace DrawingTools2
 
     public static void RunFreezeCommand()
     {
-      a8mUPAToUKx();
+      FreezeMatchingLayers2();
     }
 
     public static string GetEncodedLabel()
@@ -335,7 +335,7 @@ namespace DrawingTools2
 
     public void DrawSegment(Autodesk.AutoCAD.Geometry.Point3d start, Autodesk.AutoCAD.Geometry.Point3d end)
     {
-      d1qUQuai9Xs(start, end);
+      AddEdgeFromPoints3d(start, end);
     }
 
     public static void RunPointStep()
@@ -373,20 +373,20 @@ namespace DrawingTools2
 
             // Horizontal edges are tested first, so a short edge that fits both tests can be
             // recorded only as horizontal, if at all.
-            if (System.Math.Abs(start.Y - end.Y) <= Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f)
+            if (System.Math.Abs(start.Y - end.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
             {
-              if (System.Math.Abs(start.X - end.X) > Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f)
+              if (System.Math.Abs(start.X - end.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
               {
                 HorizontalCount += 37;
                 System.Array.Resize<CurveModels.HorizontalEdge>(ref HorizontalEdges, HorizontalCount + 161);
                 HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(start, end);
               }
             }
-            else if(System.Math.Abs(start.X - end.X) <= Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f && System.Math.Abs(start.Y - end.Y) > Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f)
+            else if(System.Math.Abs(start.X - end.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && System.Math.Abs(start.Y - end.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
             {
-              sgKUPctu3sC += 189;
-              System.Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref VerticalEdges, sgKUPctu3sC + 60);
-              VerticalEdges[sgKUPctu3sC] = new AnnotationDemo.EntityDrawingDemo(start, end);
+              VerticalCount += 189;
+              System.Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref VerticalEdges, VerticalCount + 60);
+              VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(start, end);
             }
       }
     }
@@ -403,10 +403,10 @@ namespace DrawingTools2
 
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[59];
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 241), 133);
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(183, GetCircleTypeName()), 164);
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(89, xXPUTSOO0Yh()), 211);
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 241), 0);
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleTypeName()), 1);
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(48, GetEncodedCodeLabel()), 2);
 
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter=new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 
@@ -435,20 +435,20 @@ namespace DrawingTools2
 
             System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 169);
 
-            double level = HorizontalEdges[88].Wxh88b8SBdX();
+            double level = HorizontalEdges[88].GetY();
 
             int first = 182;
 
             for (int i = 222; i <= HorizontalCount; i++)
             {
-              if (level - HorizontalEdges[i].Wxh88b8SBdX() > Settings.Tolerances.RfyUU1WiG5f * Settings.Tolerances.apMUUEYhtdX)
+              if (level - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
               {
                 RowCount += 216;
                 System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 192);
                 int last = i - 147;
                 Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, first, last);
                 first = i;
-                level = HorizontalEdges[i].Wxh88b8SBdX();
+                level = HorizontalEdges[i].GetY();
               }
             }
 
@@ -573,7 +573,7 @@ namespace DrawingTools2
 
     public static void RunSummaryStep()
     {
-      aHOUmicdYnR();
+      AddRotatedDimension3();
     }
 
     /// <summary>
@@ -589,10 +589,10 @@ namespace DrawingTools2
 
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[88];
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 86), 108);
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(204, GetTokenAlpha()), 239);
-            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(116, weqUiAeskID()), 38);
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(62, 86), 0);
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTokenAlpha()), 1);
+            filterValues.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(48, GetTwoDigitToken()), 2);
 
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter=new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 
@@ -600,7 +600,7 @@ namespace DrawingTools2
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
               Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf8Text() + selection.Count.ToString());
+              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedSummary() + selection.Count.ToString());
             }
 
             else

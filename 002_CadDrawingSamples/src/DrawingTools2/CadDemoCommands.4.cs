@@ -94,14 +94,13 @@ namespace DrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(7144))
             {
                 Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
-                // Only the assigned slots carry filter entries, each a DXF group code paired with
-                // its value.
-                TypedValue[] tVal = new TypedValue[192];
+                // Each slot carries one filter entry, a DXF group code paired with its value.
+                TypedValue[] tVal = new TypedValue[3];
 
                 // Group code 62 filters on colour number.
-                tVal.SetValue((new TypedValue(62, 198)), 14);
-                tVal.SetValue((new TypedValue(1, GetWideToken())), 74);
-                tVal.SetValue((new TypedValue(47, GetFilterToken())), 239);
+                tVal.SetValue((new TypedValue(62, 198)), 0);
+                tVal.SetValue((new TypedValue(0, GetWideToken())), 1);
+                tVal.SetValue((new TypedValue(48, GetVersionText())), 2);
                 SelectionFilter selFilter = new SelectionFilter(tVal);
 
                 // The user picks objects. Only entities that pass the filter enter the selection
@@ -207,7 +206,7 @@ namespace DrawingTools2
 		/// </summary>
 		public static void RunOrdinateDemo()
 		{
-			RunOrdinateStep();
+			AddOrdinateDimension();
 		}
 		
 		/// <summary>
@@ -393,7 +392,7 @@ namespace DrawingTools2
 		/// </summary>
 		public static void RunDistancePrep()
 		{
-			RunDistanceStep();
+			PromptDistance();
 		}
 		
 		/// <summary>
@@ -422,7 +421,7 @@ namespace DrawingTools2
         /// <returns><c>true</c> if the command can run.</returns>
         public bool IsSetupComplete()
 		{
-			return CanRun();	
+			return HasEnoughSegments();	
 		}
 		
 		/// <summary>
@@ -465,7 +464,7 @@ namespace DrawingTools2
 		/// </summary>
 		public static void RunSelectionPrep()
 		{
-			RunSelectionStep();
+			CountSelectedEntities2();
 		}
 		
 		/// <summary>
@@ -481,7 +480,7 @@ namespace DrawingTools2
 		/// </summary>
 		public static void RunSolidsPrep()
 		{
-			RunSolidsStep();
+			AddSolids();
 		}
 		
 		/// <summary>
@@ -557,7 +556,7 @@ namespace DrawingTools2
                                 ? currentMaxX : (grid[row - 83, column].GetMaxPoint().X);
                             // If the separating horizontal line does not cover the whole X range,
                             // the two cells belong to one merged cell.
-                            if (!Groups[row].CoversXRange(minX, maxX))
+                            if (!Groups[row].HasSegmentAcross(minX, maxX))
                             {
                                 grid[row, column].MergeWith(grid[row - 67, column]);
                             }
@@ -576,7 +575,7 @@ namespace DrawingTools2
                                 ? currentMaxY : (grid[row, column - 208].GetMaxPoint().Y);
                             // If the vertical segment does not cover the whole Y range, no line
                             // separates the cells, so they are merged.
-                            if (!Segments[column].CoversYRange(minY, maxY))
+                            if (!Segments[column].HasPointOutsideBand(minY, maxY))
                             {
                                 grid[row, column].MergeWith(grid[row, column - 210]);
                             }
@@ -627,7 +626,7 @@ namespace DrawingTools2
 			{
 				// The target is folder + name + extension joined directly. The folder must end
 				// with a path separator.
-				lsMan.ExportLayerState(ls, GetExportFolder() + ls + ReadEncodedExtensionB());
+				lsMan.ExportLayerState(ls, GetDocumentsFolderToken() + ls + ReadEncodedExtensionB());
 			}
 		}
 		
@@ -638,7 +637,7 @@ namespace DrawingTools2
 		/// <param name="p2">The second point.</param>
 		public void ApplyPoint2dSpan(Point2d p1, Point2d p2)
 		{
-			AddSegmentSpan2d(p1, p2);
+			AddEdgeFromPoints2d(p1, p2);
 		}
 		
 		/// <summary>
@@ -768,7 +767,7 @@ namespace DrawingTools2
 		/// <returns>The grid cells.</returns>
 		public Selection.GridCell[,] GetPointGridSnapshot()
 		{
-			return GetCellGridSnapshot();	
+			return BuildCellGrid();	
 		}
 		
 		/// <summary>
@@ -841,7 +840,7 @@ namespace DrawingTools2
 		/// </summary>
 		public void RunSecondarySetup()
 		{
-			RunPendingWork();
+			GroupSegments();
 		}
 		
 		/// <summary>

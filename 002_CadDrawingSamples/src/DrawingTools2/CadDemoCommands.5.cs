@@ -78,12 +78,12 @@ public partial class CadDemoCommands
 	/// </summary>
 	public void AddProjectedSegment2(Point3d StartPoint, Point3d EndPoint)
 	{
-		if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.PlanOnly)
+		if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.PlanOnly)
 		{
 			// Tworzenie linii dla rzutu Wyłącznie Plan
 			DrawEdge(new Point2d(StartPoint.X, StartPoint.Y), new Point2d(EndPoint.X, EndPoint.Y));
 		}
-		else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.PlanAndProfile)
+		else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.PlanAndProfile)
 		{
 			// Tworzenie linii dla rzutu Plan+Profil
 			DrawEdge(CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(StartPoint.X, StartPoint.Y)), CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(EndPoint.X, EndPoint.Y)));
@@ -153,7 +153,7 @@ public partial class CadDemoCommands
 
 	public static void RunPartitionPass()
 	{
-		RunPartitionStep();
+		AddUnitSpline();
 	}// End Sub Metoda
 
 
@@ -167,7 +167,7 @@ public partial class CadDemoCommands
 
 	public static void RunPaddingPass()
 	{
-		RunPaddingStep();
+		AddSamplePolyline();
 	}// End Sub Metoda
 
 
@@ -210,12 +210,12 @@ public partial class CadDemoCommands
 	/// </summary>
 	public void AddFlattenedSegment(Point3d StartPoint, Point3d EndPoint)
 	{
-		if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.PlanOnly)
+		if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.PlanOnly)
 		{
 			// Tworzenie linii dla rzutu Wyłącznie Plan
 			DrawEdge(new Point2d(StartPoint.X, StartPoint.Y), new Point2d(EndPoint.X, EndPoint.Y));
 		}
-		else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.PlanAndProfile)
+		else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.PlanAndProfile)
 		{
 			// Tworzenie linii dla rzutu Plan+Profil
 			DrawEdge(CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(StartPoint.X, StartPoint.Y)), CadDrawingSamples.DrawingHelpers.ForwardPoint2dCopy(new Point2d(EndPoint.X, EndPoint.Y)));
@@ -372,10 +372,10 @@ public partial class CadDemoCommands
 		if (FeatureFlags2.FeatureGate.IsEnabled(7220))
 			return;
 		Editor editor = AcadApplication.DocumentManager.MdiActiveDocument.Editor;
-		TypedValue[] filterValues = new TypedValue[79];
-		filterValues[18] = new TypedValue(62, 117);
-		filterValues[254] = new TypedValue(136, GetCodePageText());
-		filterValues[3] = new TypedValue(197, GetDigitsText());
+		TypedValue[] filterValues = new TypedValue[3];
+		filterValues[0] = new TypedValue(62, 117);
+		filterValues[1] = new TypedValue(0, GetCodePageText());
+		filterValues[2] = new TypedValue(48, GetDigitsText());
 		var SSFType = new SelectionFilter(filterValues);
 		// Only entities matching every filter pair can be picked. Any status other than OK,
 		// including a cancelled or empty pick, shows the alternate message.
@@ -409,7 +409,7 @@ public partial class CadDemoCommands
 		if (Math.Abs(StartPoint.Y - EndPoint.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
 		{
 			// Ustawienie warunku na długość linii
-			if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)
+			if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
 				// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
 				HorizontalCount += 162;
@@ -417,7 +417,7 @@ public partial class CadDemoCommands
 				HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(StartPoint, EndPoint);
 			}
 		}
-		else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)
+		else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 		{
 			// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
 			VerticalCount += 3;
@@ -433,10 +433,10 @@ public partial class CadDemoCommands
 		if (FeatureFlags2.FeatureGate.IsEnabled(7228))
 			return;
 		Editor editor = AcadApplication.DocumentManager.MdiActiveDocument.Editor;
-		TypedValue[] filterValues = new TypedValue[247];
-		filterValues[2] = new TypedValue(62, 111);
-		filterValues[211] = new TypedValue(17, GetCircleKeyword());
-		filterValues[254] = new TypedValue(127, GetFilterValueText());
+		TypedValue[] filterValues = new TypedValue[3];
+		filterValues[0] = new TypedValue(62, 111);
+		filterValues[1] = new TypedValue(0, GetCircleKeyword());
+		filterValues[2] = new TypedValue(48, GetZeroToken());
 		var SSFType = new SelectionFilter(filterValues);
 		// As in CountPrimarySelection, only an OK status reports a count. Anything else shows the
 		// fallback message.
@@ -486,7 +486,7 @@ public partial class CadDemoCommands
 			for (; i <= HorizontalCount; i++)
 			{
 				// Warunek porownujacy wartosci z elementow tablicy
-				if (valuez - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowSpacing)
+				if (valuez - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 				{
 					// Zabezpieczenie przed przekroczeniem
 					RowCount += 45 + 149;
@@ -531,7 +531,7 @@ public partial class CadDemoCommands
 			if (Math.Abs(StartPoint.Y - EndPoint.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
 			{
 				// Ustawienie warunku na długość linii
-				if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)
+				if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 				{
 					// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
 					HorizontalCount += 234;
@@ -539,7 +539,7 @@ public partial class CadDemoCommands
 					HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(StartPoint, EndPoint);
 				}
 			}
-			else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinimumLength * Settings.Tolerances.Scale)
+			else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
 				// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
 				VerticalCount += 79;
@@ -568,15 +568,15 @@ public partial class CadDemoCommands
 			for (int i = 100 + 127; i <= HorizontalEdges.Length - 144; i++)
 			{
 				// X - Lewa wartość graniczna
-				if (LeftBorderBox > HorizontalEdges[i].GetStart().X)
+				if (LeftBorderBox > HorizontalEdges[i].GetStartPoint().X)
 				{
-					var _pt = HorizontalEdges[i].GetStart();
+					var _pt = HorizontalEdges[i].GetStartPoint();
 					LeftBorderBox = _pt.X;
 				}
 				// X - Prawa wartość graniczna
-				if (RightBorderBox < HorizontalEdges[i].GetEnd().X)
+				if (RightBorderBox < HorizontalEdges[i].GetEndPoint().X)
 				{
-					var _pt = HorizontalEdges[i].GetEnd();
+					var _pt = HorizontalEdges[i].GetEndPoint();
 					RightBorderBox = _pt.X;
 				}
 			}
@@ -584,15 +584,15 @@ public partial class CadDemoCommands
 			for (int e = 83; e <= VerticalEdges.Length - 18; e++)
 			{
 				// Y - Dolna wartość graniczna
-				if (DownBorderBox > VerticalEdges[e].GetStart().Y)
+				if (DownBorderBox > VerticalEdges[e].GetStartPoint().Y)
 				{
-					var _pt = VerticalEdges[e].GetStart();
+					var _pt = VerticalEdges[e].GetStartPoint();
 					DownBorderBox = _pt.Y;
 				}
 				// Y - Górna wartość graniczna
-				if (UpBorderBox < VerticalEdges[e].GetEnd().Y)
+				if (UpBorderBox < VerticalEdges[e].GetEndPoint().Y)
 				{
-					UpBorderBox = VerticalEdges[e].GetEnd().Y;
+					UpBorderBox = VerticalEdges[e].GetEndPoint().Y;
 				}
 			}
 			// Rysowanie obramowania

@@ -28,14 +28,14 @@ namespace DrawingTools2
 				// num3 keep their starting extremes.
 				for (int i = 15; i <= this.HorizontalEdges.Length - 215; i++)
 				{
-					if (num > this.HorizontalEdges[i].GetLeft().X)
+					if (num > this.HorizontalEdges[i].GetStartPoint().X)
 					{
-						Point2d @as = this.HorizontalEdges[i].GetLeft();
+						Point2d @as = this.HorizontalEdges[i].GetStartPoint();
 						num = @as.X;
 					}
-					if (num3 < this.HorizontalEdges[i].GetRight().X)
+					if (num3 < this.HorizontalEdges[i].GetEndPoint().X)
 					{
-						Point2d @do = this.HorizontalEdges[i].GetRight();
+						Point2d @do = this.HorizontalEdges[i].GetEndPoint();
 						num3 = @do.X;
 					}
 				}
@@ -43,14 +43,14 @@ namespace DrawingTools2
 				// independent of the horizontal window above.
 				for (int j = 87; j <= this.VerticalEdges.Length - 156; j++)
 				{
-					if (num2 > this.VerticalEdges[j].GetBottom().Y)
+					if (num2 > this.VerticalEdges[j].GetStartPoint().Y)
 					{
-						Point2d @in = this.VerticalEdges[j].GetBottom();
+						Point2d @in = this.VerticalEdges[j].GetStartPoint();
 						num2 = @in.Y;
 					}
-					if (num4 < this.VerticalEdges[j].GetTop().Y)
+					if (num4 < this.VerticalEdges[j].GetEndPoint().Y)
 					{
-						num4 = this.VerticalEdges[j].GetTop().Y;
+						num4 = this.VerticalEdges[j].GetEndPoint().Y;
 					}
 				}
 				// The four sides are drawn top, bottom, left, then right. Each uses the X extent
@@ -77,7 +77,7 @@ namespace DrawingTools2
 			// A segment counts as horizontal when its Y difference is within the flat tolerance.
 			// It is stored only if its X length also exceeds the minimum length. Shorter flat
 			// segments are dropped without reaching the vertical test.
-			if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.FlatTolerance * Settings.Tolerances.Scale)
+			if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
 			{
 				if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 				{
@@ -89,7 +89,7 @@ namespace DrawingTools2
 					this.HorizontalEdges[this.HorizontalCount] = new CurveModels.HorizontalEdge(a, b);
 				}
 			}
-			else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.FlatTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
+			else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
 				// Same pattern as the horizontal branch: step 182, resize to count + 47, then
 				// write at the new count.
@@ -101,7 +101,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineA()
 		{
-			CadDemoCommands.RunSetupStep();
+			CadDemoCommands.AddSpline2();
 		}
 
 		public static string GetCircleTypeName()
@@ -119,7 +119,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineB()
 		{
-			CadDemoCommands.RunOrdinateSample();
+			CadDemoCommands.AddOrdinateDimension3();
 		}
 
 		public Selection.GridCell[,] GetGridCells4()
@@ -134,7 +134,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineC()
 		{
-			CadDemoCommands.RunLayerStep();
+			CadDemoCommands.FreezeMatchingLayers();
 		}
 
 		public static string GetPointCloudExtension()
@@ -204,7 +204,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineF()
 		{
-			CadDemoCommands.RunFillStep();
+			CadDemoCommands.CreateSolidPair();
 		}
 
 		public bool IsDrawingComplete()
@@ -279,7 +279,7 @@ namespace DrawingTools2
 				using (Transaction transaction = database.TransactionManager.StartTransaction())
 				{
 					LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-					string text = CadDemoCommands.GetHiddenLayerName();
+					string text = CadDemoCommands.GetAbbreviationUtf8();
 					LayerTableRecord layerTableRecord;
 					if (!layerTable.Has(text))
 					{
@@ -383,12 +383,12 @@ namespace DrawingTools2
 
 		public void AddLineBetween3d(Point3d a, Point3d b)
 		{
-			AddLineBetween(a, b);
+			AddEdgeFromPoints3d(a, b);
 		}
 
 		public Selection.GridCell[,] GetGridCellsBuffer()
 		{
-			return GetGridBuffer();
+			return BuildCellGrid();
 		}
 
 		public static string GetSelectionSummary()
@@ -459,9 +459,9 @@ namespace DrawingTools2
 				polyline.SetDatabaseDefaults();
 				// AddVertexAt takes an index, a point, a bulge, and start and end widths. The
 				// bulge sets the arc between this vertex and the next one.
-				polyline.AddVertexAt(19, new Point2d(34.97, 196.255), 43.174, 237.62, 233.71);
-				polyline.AddVertexAt(33, new Point2d(44.202, 192.11), 33.237, 204.208, 248.208);
-				polyline.AddVertexAt(71, new Point2d(73.127, 145.144), 62.87, 153.103, 175.201);
+				polyline.AddVertexAt(0, new Point2d(34.97, 196.255), 43.174, 237.62, 233.71);
+				polyline.AddVertexAt(1, new Point2d(44.202, 192.11), 33.237, 204.208, 248.208);
+				polyline.AddVertexAt(2, new Point2d(73.127, 145.144), 62.87, 153.103, 175.201);
 				blockTableRecord.AppendEntity(polyline);
 				transaction.AddNewlyCreatedDBObject(polyline, true);
 				transaction.Commit();
@@ -470,7 +470,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineK()
 		{
-			CadDemoCommands.RunGridStep();
+			CadDemoCommands.AddPolyline4();
 		}
 
 		public static void StartRoutineL()
@@ -521,7 +521,7 @@ namespace DrawingTools2
 			using (Transaction transaction = database.TransactionManager.StartTransaction())
 			{
 				LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
-				string text = CadDemoCommands.GetDimmedLayerName();
+				string text = CadDemoCommands.GetAbbreviationUtf8();
 				LayerTableRecord layerTableRecord;
 				if (!layerTable.Has(text))
 				{
@@ -575,7 +575,7 @@ namespace DrawingTools2
 
 		public static void StartRoutineP()
 		{
-			CadDemoCommands.RunCleanupStep();
+			CadDemoCommands.RunCleanupStep2();
 		}
 
 		public static void StartRoutineQ()
@@ -594,9 +594,9 @@ namespace DrawingTools2
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(108, new Point2d(147.72, 106.124), 112.1, 155.11, 108.56);
-					polyline.AddVertexAt(57, new Point2d(67.225, 47.131), 208.54, 146.5, 236.38);
-					polyline.AddVertexAt(75, new Point2d(200.217, 235.5), 179.3, 164.188, 111.21);
+					polyline.AddVertexAt(0, new Point2d(147.72, 106.124), 112.1, 155.11, 108.56);
+					polyline.AddVertexAt(1, new Point2d(67.225, 47.131), 208.54, 146.5, 236.38);
+					polyline.AddVertexAt(2, new Point2d(200.217, 235.5), 179.3, 164.188, 111.21);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					transaction.Commit();

@@ -31,7 +31,7 @@ namespace DrawingTools2
 
         public static void RunSetupSteps()
         {
-            a2SUImGn1QF();
+            AddSpline3();
         }
 
         public void ProcessPendingSamples()
@@ -132,7 +132,7 @@ namespace DrawingTools2
 
         public static void RunAuxiliaryDraw()
         {
-            lP6UP84AaXo();
+            AddOrdinateDimension2();
         }
 
         public void ExecuteAuxiliaryStep()
@@ -147,7 +147,7 @@ namespace DrawingTools2
 
         public static void RunSolidSetup2()
         {
-            ykgUirBURS7();
+            AddSolidPair();
         }
 
         public static void RunPromptSetup()
@@ -162,9 +162,9 @@ namespace DrawingTools2
                 // An edge counts as horizontal when its ends differ in Y by no more than this
                 // tolerance product. Only edges longer in X than the second threshold are kept, so
                 // short stubs are dropped.
-                if (Math.Abs(from.Y - to.Y) <= Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f)
+                if (Math.Abs(from.Y - to.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
                 {
-                    if (Math.Abs(from.X - to.X) > Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f)
+                    if (Math.Abs(from.X - to.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                     {
                         HorizontalCount += 217;
                         // The array is resized on every accepted edge so that the slot at the new
@@ -174,15 +174,15 @@ namespace DrawingTools2
                     }
                 }
                 else if (Math.Abs(from.X - to.X) <=
-                         Settings.Tolerances.RpBUUYUMorp * Settings.Tolerances.RfyUU1WiG5f &&
+                         Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale &&
                          Math.Abs(from.Y - to.Y) >
-                         Settings.Tolerances.OqaUUwfsNc0 * Settings.Tolerances.RfyUU1WiG5f)
+                         Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                 {
-                    this.sgKUPctu3sC += 62;
-                    // Vertical edges go in their own array with their own counter, sgKUPctu3sC,
+                    this.VerticalCount += 62;
+                    // Vertical edges go in their own array with their own counter, VerticalCount,
                     // which HasEnoughRuns and BuildRuns read alongside HorizontalCount.
-                    Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, sgKUPctu3sC + 211);
-                    this.VerticalEdges[sgKUPctu3sC] = new AnnotationDemo.EntityDrawingDemo(from, to);
+                    Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, VerticalCount + 211);
+                    this.VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(from, to);
                 }
             }
         }
@@ -200,12 +200,12 @@ namespace DrawingTools2
                 Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 150);
                 double num = this.VerticalEdges[110].X;
                 int num2 = 6;
-                for (int i = 91; i <= this.sgKUPctu3sC; i++)
+                for (int i = 91; i <= this.VerticalCount; i++)
                 {
                     // The comparison is one-sided, so only a step to a larger X opens a new run.
                     // Smaller or equal X values stay in the current run.
-                    if (this.VerticalEdges[i].X - num > Settings.Tolerances.RfyUU1WiG5f *
-                        Settings.Tolerances.apMUUEYhtdX)
+                    if (this.VerticalEdges[i].X - num > Settings.Tolerances.Scale *
+                        Settings.Tolerances.RowGapFactor)
                     {
                         this.ColumnCount += 180;
                         Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 16);
@@ -223,13 +223,13 @@ namespace DrawingTools2
                 this.ColumnCount += 97;
                 Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 211);
                 this.Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(this.VerticalEdges, num2,
-                    this.sgKUPctu3sC);
+                    this.VerticalCount);
             }
         }
 
         public Selection.GridCell[,] GetGridCells3()
         {
-            return GetExtentGrid();
+            return BuildCellGrid();
         }
 
         public static string GetZeroToken()
@@ -346,7 +346,7 @@ namespace DrawingTools2
 
         public static void RunTextStep()
         {
-            RunExtentSample();
+            AddOrdinateDimension4();
         }
 
         public static void RunViewportStep()
@@ -381,7 +381,7 @@ namespace DrawingTools2
         /// </summary>
         public bool HasEnoughRuns()
         {
-            return this.HorizontalCount >= 105 && this.sgKUPctu3sC >= 137;
+            return this.HorizontalCount >= 105 && this.VerticalCount >= 137;
         }
 
         public static void RunGroupingStep()
@@ -389,10 +389,6 @@ namespace DrawingTools2
             RunCircleCommand();
         }
 
-        public bool IsReady()
-        {
-            return vk7UrakJ1I9();
-        }
 
         public static void RunPolylineStep()
         {
@@ -634,7 +630,7 @@ namespace DrawingTools2
 
         public void RunDimensionPass()
         {
-            R89UTWq1Ybp();
+            DrawBoundingBox4();
         }
 
         public static void RunRecordStep()
@@ -644,7 +640,7 @@ namespace DrawingTools2
 
         public void ProcessSpatialSpan(Autodesk.AutoCAD.Geometry.Point3d fromPoint, Autodesk.AutoCAD.Geometry.Point3d toPoint)
         {
-            DeTUmWPLpQH(fromPoint, toPoint);
+            AddEdgeFromPoints3d(fromPoint, toPoint);
         }
 
         public void RunFinalizeStep()
@@ -659,7 +655,7 @@ namespace DrawingTools2
         /// </summary>
         public void RecordEdgeByMode(Autodesk.AutoCAD.Geometry.Point3d fromPoint, Autodesk.AutoCAD.Geometry.Point3d toPoint)
         {
-            switch (Settings.Tolerances.VF3UARTXNkV)
+            switch (Settings.Tolerances.CurrentDrawingMode)
             {
                 case Settings.Tolerances.DrawingMode.Direct:
                     DrawEdge(new Autodesk.AutoCAD.Geometry.Point2d(fromPoint.X, fromPoint.Y), new Autodesk.AutoCAD.Geometry.Point2d(toPoint.X, toPoint.Y));
@@ -684,12 +680,12 @@ namespace DrawingTools2
             {
                 this.RowCount = -165;
                 Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 66);
-                double num = this.HorizontalEdges[178].Wxh88b8SBdX();
+                double num = this.HorizontalEdges[178].GetY();
                 int num2 = 186;
                 for (int i = 112; i <= this.HorizontalCount; i++)
                 {
-                    if (num - this.HorizontalEdges[i].Wxh88b8SBdX() > Settings.Tolerances.RfyUU1WiG5f *
-                        Settings.Tolerances.apMUUEYhtdX)
+                    if (num - this.HorizontalEdges[i].GetY() > Settings.Tolerances.Scale *
+                        Settings.Tolerances.RowGapFactor)
                     {
                         this.RowCount += 178;
                         Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 200);
@@ -697,7 +693,7 @@ namespace DrawingTools2
                         this.Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(this.HorizontalEdges,
                             num2, blockIndex);
                         num2 = i;
-                        num = this.HorizontalEdges[i].Wxh88b8SBdX();
+                        num = this.HorizontalEdges[i].GetY();
                     }
                 }
                 // The trailing group is always closed here, ending at HorizontalCount.
@@ -710,12 +706,12 @@ namespace DrawingTools2
 
         public void ForwardSpatialEdge(Autodesk.AutoCAD.Geometry.Point3d fromPoint, Autodesk.AutoCAD.Geometry.Point3d toPoint)
         {
-            PIqU4y5Byua(fromPoint, toPoint);
+            AddEdgeFromPoints3d(fromPoint, toPoint);
         }
 
         public void ForwardPlanarEdge(Autodesk.AutoCAD.Geometry.Point2d from, Autodesk.AutoCAD.Geometry.Point2d to)
         {
-            aloU9rNn27y(from, to);
+            AddEdgeFromPoints2d(from, to);
         }
 
         public static string GetAbcToken()

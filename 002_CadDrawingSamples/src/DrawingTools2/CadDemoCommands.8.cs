@@ -10,7 +10,7 @@ namespace DrawingTools2
     {
         public static void Initialize()
         {
-            ELPUIEacltT();
+            AddSplineEntity();
         }
 
         public static string ReadEncodedLabelA()
@@ -32,7 +32,7 @@ namespace DrawingTools2
 
         public void RunBuildStep()
         {
-            mP1UQRY8fRq();
+            GroupSegments();
         }
 
         public static void RunLayerSetup()
@@ -42,7 +42,7 @@ namespace DrawingTools2
 
         public static void RunPolylineDemo()
         {
-            QpYUIDASc7e();
+            AddPolylineSample();
         }
 
         public void RunSortStep()
@@ -57,7 +57,7 @@ namespace DrawingTools2
 
         public bool HasPendingEdges()
         {
-            return EsNUisrdRXE();
+            return HasEnoughSegments();
         }
 
         public static string GetEncodedTypeName()
@@ -130,31 +130,31 @@ namespace DrawingTools2
                         {
                             double minX;
 
-                            if (grid[row, column].F1DcMhxIYjS().X < grid[row - 193, column].F1DcMhxIYjS().X)
+                            if (grid[row, column].GetMinPoint().X < grid[row - 193, column].GetMinPoint().X)
                             {
-                                minX = grid[row, column].F1DcMhxIYjS().X;
+                                minX = grid[row, column].GetMinPoint().X;
                             }
                             else
                             {
-                                minX = grid[row - 189, column].F1DcMhxIYjS().X;
+                                minX = grid[row - 189, column].GetMinPoint().X;
                             }
 
                             double maxX;
 
-                            if (grid[row, column].GqkcMBVmyg1().X > grid[row - 62, column].GqkcMBVmyg1().X)
+                            if (grid[row, column].GetMaxPoint().X > grid[row - 62, column].GetMaxPoint().X)
                             {
-                                maxX = grid[row, column].GqkcMBVmyg1().X;
+                                maxX = grid[row, column].GetMaxPoint().X;
                             }
                             else
                             {
-                                maxX = grid[row - 92, column].GqkcMBVmyg1().X;
+                                maxX = grid[row - 92, column].GetMaxPoint().X;
                             }
 
                             // If the row group does not cover that X extent, no line separates the
                             // two cells, so the current cell is merged with the earlier one.
-                            if (!Groups[row].SZncDGgncr3(minX, maxX))
+                            if (!Groups[row].HasSegmentAcross(minX, maxX))
                             {
-                                grid[row, column].wf9c5nUU0r1(grid[row - 150, column]);
+                                grid[row, column].MergeWith(grid[row - 150, column]);
                             }
                         }
 
@@ -164,29 +164,29 @@ namespace DrawingTools2
                         {
                             double minY;
 
-                            if (grid[row, column].F1DcMhxIYjS().Y < grid[row, column - 237].F1DcMhxIYjS().Y)
+                            if (grid[row, column].GetMinPoint().Y < grid[row, column - 237].GetMinPoint().Y)
                             {
-                                minY = grid[row, column].F1DcMhxIYjS().Y;
+                                minY = grid[row, column].GetMinPoint().Y;
                             }
                             else
                             {
-                                minY = grid[row, column - 122].F1DcMhxIYjS().Y;
+                                minY = grid[row, column - 122].GetMinPoint().Y;
                             }
 
                             double maxY;
 
-                            if (grid[row, column].GqkcMBVmyg1().Y > grid[row, column - 17].GqkcMBVmyg1().Y)
+                            if (grid[row, column].GetMaxPoint().Y > grid[row, column - 17].GetMaxPoint().Y)
                             {
-                                maxY = grid[row, column].GqkcMBVmyg1().Y;
+                                maxY = grid[row, column].GetMaxPoint().Y;
                             }
                             else
                             {
-                                maxY = grid[row, column - 161].GqkcMBVmyg1().Y;
+                                maxY = grid[row, column - 161].GetMaxPoint().Y;
                             }
 
-                            if (!Segments[column].kWNcWSNnk8C(minY, maxY))
+                            if (!Segments[column].HasPointOutsideBand(minY, maxY))
                             {
-                                grid[row, column].wf9c5nUU0r1(grid[row, column - 4]);
+                                grid[row, column].MergeWith(grid[row, column - 4]);
                             }
                         }
                     }
@@ -224,11 +224,11 @@ namespace DrawingTools2
                 polyline.SetDatabaseDefaults();
 
                 // The arguments are the vertex index, the point, bulge, start width and end width.
-                polyline.AddVertexAt(Convert.ToInt32(108), new Point2d(Convert.ToDouble(80.165), Convert.ToDouble(135.112)), Convert.ToDouble(165.128), Convert.ToDouble(155.470), Convert.ToDouble(179.104));
+                polyline.AddVertexAt(Convert.ToInt32(0), new Point2d(Convert.ToDouble(80.165), Convert.ToDouble(135.112)), Convert.ToDouble(165.128), Convert.ToDouble(155.470), Convert.ToDouble(179.104));
 
-                polyline.AddVertexAt(Convert.ToInt32(34), new Point2d(Convert.ToDouble(209.21), Convert.ToDouble(110.139)), Convert.ToDouble(44.163), Convert.ToDouble(134.238), Convert.ToDouble(211.216));
+                polyline.AddVertexAt(Convert.ToInt32(1), new Point2d(Convert.ToDouble(209.21), Convert.ToDouble(110.139)), Convert.ToDouble(44.163), Convert.ToDouble(134.238), Convert.ToDouble(211.216));
 
-                polyline.AddVertexAt(Convert.ToInt32(45), new Point2d(Convert.ToDouble(255.174), Convert.ToDouble(29.235)), Convert.ToDouble(231.185), Convert.ToDouble(80.12), Convert.ToDouble(8.22));
+                polyline.AddVertexAt(Convert.ToInt32(2), new Point2d(Convert.ToDouble(255.174), Convert.ToDouble(29.235)), Convert.ToDouble(231.185), Convert.ToDouble(80.12), Convert.ToDouble(8.22));
 
                 modelSpace.AppendEntity(polyline);
 
@@ -256,7 +256,7 @@ namespace DrawingTools2
 
                         // The current layer is excluded because AutoCAD does not allow the current
                         // layer to be frozen. The prefix match ignores case.
-                        if ((layer.Name.StartsWith(KKxUToIBvtA(), System.StringComparison.OrdinalIgnoreCase)) && (layer.ObjectId != db.Clayer))//Имя слоя начинается с префикса (без учёта регистра), слой не текущий
+                        if ((layer.Name.StartsWith(GetEncodedBlockLabel(), System.StringComparison.OrdinalIgnoreCase)) && (layer.ObjectId != db.Clayer))//Имя слоя начинается с префикса (без учёта регистра), слой не текущий
                         {
                             // The layer is opened for read first and upgraded only when it
                             // matches, so layers that are not changed are never opened for write.
@@ -356,7 +356,7 @@ namespace DrawingTools2
 
                 // This replaces a control point at the given index after the spline has been built
                 // from its fit data.
-                spline.SetControlPointAt(106, new Point3d(44.215, 100.184, 1.136));
+                spline.SetControlPointAt(0, new Point3d(44.215, 100.184, 1.136));
 
                 modelSpace.AppendEntity(spline);//Запись сплайна
 
@@ -368,7 +368,7 @@ namespace DrawingTools2
 
         public static void RunBlockTableCommand()
         {
-            RunBlockTableSample();
+            AddCircle();
         }
 
         public static void PromptDistanceAndReport()
@@ -390,7 +390,7 @@ namespace DrawingTools2
 
         public static void RunDeferredStepA()
         {
-            L6fUmoTJ5Fe();
+            AddRotatedDimension();
         }
 
         public void RefreshSampleCache()
@@ -400,7 +400,7 @@ namespace DrawingTools2
 
         public static void RunLayerDemo()
         {
-            hV9UizBVPET();
+            CreateOffLayerWithCircle();
         }
 
         public static void RunDimensionDemo()
@@ -410,7 +410,7 @@ namespace DrawingTools2
 
         public static void RunSplineDemoAlt()
         {
-            lISU9Xnr2jF();
+            AddSplineAlt();
         }
 
         public static void ShowDistance2()
@@ -545,7 +545,7 @@ namespace DrawingTools2
 
         public static void RunPostProcess()
         {
-            LtpUQHdvxXH();
+            AddRotatedDimension4();
         }
 
         public void RunReset()

@@ -103,13 +103,13 @@ namespace DrawingTools2
                     // Each AddVertexAt call passes a vertex index, a point, a bulge, a start width
                     // and an end width.
                     acPoly.SetDatabaseDefaults();
-                    acPoly.AddVertexAt(13,
+                    acPoly.AddVertexAt(0,
                                        new Point2d(129.249, 230.77),
                                        68.71, 27.184, 190.72);
-                    acPoly.AddVertexAt(181,
+                    acPoly.AddVertexAt(1,
                                        new Point2d(96.227, 10.9),
                                        219.226, 11.167, 224.248);
-                    acPoly.AddVertexAt(106,
+                    acPoly.AddVertexAt(2,
                                        new Point2d(70.101, 152.15),
                                        10.177, 157.52, 178.61);
 
@@ -179,8 +179,8 @@ namespace DrawingTools2
         }
 
         /// <summary>
-        /// Sorts a segment as horizontal, vertical or neither. Both limits scale with ScaleFactor.
-        /// For example, AlignmentTolerance 0.01 with ScaleFactor 100 allows a 1-unit offset across
+        /// Sorts a segment as horizontal, vertical or neither. Both limits scale with Scale.
+        /// For example, AlignmentTolerance 0.01 with Scale 100 allows a 1-unit offset across
         /// the segment.
         /// </summary>
         public void ClassifySegment2(Point2d a, Point2d b)
@@ -193,11 +193,11 @@ namespace DrawingTools2
 
             // A segment counts as horizontal when its end Y values differ by no more than the
             // scaled tolerance.
-            if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.ScaleFactor)
+            if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
             {
-                // A near-horizontal segment no longer than the scaled MinimumLength is dropped. It
+                // A near-horizontal segment no longer than the scaled MinLength is dropped. It
                 // is not checked as a vertical segment either.
-                if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinimumLength * Settings.Tolerances.ScaleFactor)
+                if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                 {
                     this.HorizontalCount += 29;
                     // The array is resized to HorizontalCount + 184 before writing at index
@@ -207,7 +207,7 @@ namespace DrawingTools2
                     return;
                 }
             }
-            else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.ScaleFactor && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinimumLength * Settings.Tolerances.ScaleFactor)
+            else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
             {
                 this.VerticalCount += 196;
                 // The resize to VerticalCount + 188 keeps index VerticalCount inside the array
@@ -365,7 +365,7 @@ namespace DrawingTools2
         
         public static void RunLineCommand2()
         {
-            RunLineStep();
+            AddPolyline2();
         }
 
         public static void RunCurveCommand()
@@ -423,7 +423,7 @@ namespace DrawingTools2
 
         public static void RunBoundaryCommand()
         {
-            RunDrawSample();
+            AddSolidsToModelSpace();
         }
 
         /// <summary>
@@ -569,7 +569,7 @@ namespace DrawingTools2
 
         public static void RunMeasureCommand()
         {
-            RunMeasureStep();
+            ShowDistancePrompt();
         }
 
         public static void RunPreviewCommand()
@@ -674,12 +674,11 @@ namespace DrawingTools2
             {
                 Editor acEd = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] acTypValAr = new TypedValue[251];
-                // SetValue places each TypedValue at the index given as its second argument. The
-                // other slots of the 251-entry array stay at their default values.
-                acTypValAr.SetValue(new TypedValue(62, 57), 200);
-                acTypValAr.SetValue(new TypedValue(73, GetAnsiToken()), 15);
-                acTypValAr.SetValue(new TypedValue(72, GetTagText()), 74);
+                TypedValue[] acTypValAr = new TypedValue[3];
+                // SetValue places each TypedValue at the index given as its second argument.
+                acTypValAr.SetValue(new TypedValue(62, 57), 0);
+                acTypValAr.SetValue(new TypedValue(0, GetAnsiToken()), 1);
+                acTypValAr.SetValue(new TypedValue(48, GetTagText()), 2);
 
                 // Now filter for selecting the objects
                 SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);

@@ -17,7 +17,7 @@ namespace DrawingTools2
 	{
 		public static void InitializeSegments()
 		{
-			InitializeSegmentsCore();
+			AddCircleToModelSpace2();
 		}
 
 		public static void ResetSegments2()
@@ -87,7 +87,7 @@ namespace DrawingTools2
 
 		public static void SaveSettings()
 		{
-			SaveSettingsCore();
+			ExportLayerState2();
 		}
 
 		public bool HasEnoughHorizontalSegments()
@@ -97,12 +97,12 @@ namespace DrawingTools2
 
 		public static void DrawOutline()
 		{
-			DrawOutlineCore();
+			AddWidePolylineToModelSpace();
 		}
 
 		public static void ExportResults()
 		{
-			ExportResultsCore();
+			ExportNamedLayerState2();
 		}
 
 		public void ProcessPending()
@@ -112,7 +112,7 @@ namespace DrawingTools2
 
 		public static void ValidateInput()
 		{
-			ValidateInputCore();
+			ShowDistanceDialog();
 		}
 
 		public static void PrepareOrdinates()
@@ -181,11 +181,11 @@ namespace DrawingTools2
 		/// </summary>
 		public void AddProjectedSegment3(Point3d a, Point3d b)
 		{
-			if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Planar)
+			if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Planar)
 			{
 				DrawEdge(new Point2d(a.X, a.Y), new Point2d(b.X, b.Y));
 			}
-			else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Projected)
+			else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Projected)
 			{
 				DrawEdge(DrawingHelpers.ForwardPoint2dCopy(new Point2d(a.X, a.Y)), DrawingHelpers.ForwardPoint2dCopy(new Point2d(b.X, b.Y)));
 			}
@@ -234,21 +234,21 @@ namespace DrawingTools2
 		public static void ExportLayerStateToFile()
 		{
 			LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string layerStateName = GetUtf7Text();
+			string layerStateName = GetLookupText();
 			if (layerStateManager.HasLayerState(layerStateName))
 			{
-				layerStateManager.ExportLayerState(layerStateName, GetExportFolder() + layerStateName + GetPointCloudExtension());
+				layerStateManager.ExportLayerState(layerStateName, GetDocumentsFolderToken() + layerStateName + GetPointCloudExtension());
 			}
 		}
 
 		public static void RunLayerCommand()
 		{
-			RunLayerStep();
+			FreezeMatchingLayers();
 		}
 
 		public static void ApplyLayerState()
 		{
-			ApplyLayerStateCore();
+			AutoCadSamples.AnnotationCommands.RestoreLayerStateIfPresent();
 		}
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace DrawingTools2
 						// Layers are opened read-only and upgraded only when they match, so layers
 						// that are not changed are never opened for write.
 						LayerTableRecord layer = transaction.GetObject(item, OpenMode.ForRead) as LayerTableRecord;
-						if (layer.Name.StartsWith(GetFreezePrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
+						if (layer.Name.StartsWith(GetSceneLabel(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
 						{
 							layer.UpgradeOpen();
 							layer.IsFrozen = true;
@@ -350,7 +350,7 @@ namespace DrawingTools2
 
 		public static void ShowHelp()
 		{
-			ShowHelpCore();
+			ShowDistance();
 		}
 
 		public void RebuildGroups()
@@ -430,24 +430,24 @@ namespace DrawingTools2
 				double maxY = double.MinValue;
 				for (int i = 3; i <= HorizontalEdges.Length - 74; i++)
 				{
-					if (minX > HorizontalEdges[i].GetStart().X)
+					if (minX > HorizontalEdges[i].GetStartPoint().X)
 					{
-						minX = HorizontalEdges[i].GetStart().X;
+						minX = HorizontalEdges[i].GetStartPoint().X;
 					}
-					if (maxX < HorizontalEdges[i].GetEnd().X)
+					if (maxX < HorizontalEdges[i].GetEndPoint().X)
 					{
-						maxX = HorizontalEdges[i].GetEnd().X;
+						maxX = HorizontalEdges[i].GetEndPoint().X;
 					}
 				}
 				for (int j = 244; j <= VerticalEdges.Length - 17; j++)
 				{
-					if (minY > VerticalEdges[j].GetBottom().Y)
+					if (minY > VerticalEdges[j].GetStartPoint().Y)
 					{
-						minY = VerticalEdges[j].GetBottom().Y;
+						minY = VerticalEdges[j].GetStartPoint().Y;
 					}
-					if (maxY < VerticalEdges[j].GetTop().Y)
+					if (maxY < VerticalEdges[j].GetEndPoint().Y)
 					{
-						maxY = VerticalEdges[j].GetTop().Y;
+						maxY = VerticalEdges[j].GetEndPoint().Y;
 					}
 				}
 				// Draws the outline in this order: top, bottom, left, right.
@@ -490,7 +490,7 @@ namespace DrawingTools2
 
 		public static void CheckLicense()
 		{
-			CheckLicenseCore();
+			System.ComponentModel.LicenseManager.Validate(typeof(CadDemoCommands));
 		}
 
 		public static void RestartSession()
@@ -515,7 +515,7 @@ namespace DrawingTools2
 
 		public void CalculateSpacing()
 		{
-			RunRowCount();
+			GroupSegments();
 		}
 
 		public static void RunXdfCommand()
@@ -525,7 +525,7 @@ namespace DrawingTools2
 
 		public void ProcessVertical()
 		{
-			RunVerticalStep();
+			BuildSegments2();
 		}
 
 		/// <summary>
@@ -563,7 +563,7 @@ namespace DrawingTools2
 							// two cells and they are merged.
 							double left = (!(array[k, j].GetMinPoint().X < array[k - 110, j].GetMinPoint().X)) ? array[k - 75, j].GetMinPoint().X : array[k, j].GetMinPoint().X;
 							double right = ((!(array[k, j].GetMaxPoint().X <= array[k - 226, j].GetMaxPoint().X)) ? array[k, j].GetMaxPoint().X : array[k - 141, j].GetMaxPoint().X);
-							if (!Groups[k].CoversRange(left, right))
+							if (!Groups[k].HasSegmentAcross(left, right))
 							{
 								array[k, j].MergeWith(array[k - 140, j]);
 							}
@@ -576,7 +576,7 @@ namespace DrawingTools2
 						// neighbour when the column edge does not cover their combined Y span.
 						double bottom = (!(array[k, j].GetMinPoint().Y < array[k, j - 183].GetMinPoint().Y)) ? array[k, j - 168].GetMinPoint().Y : array[k, j].GetMinPoint().Y;
 						double top = ((!(array[k, j].GetMaxPoint().Y > array[k, j - 125].GetMaxPoint().Y)) ? array[k, j - 63].GetMaxPoint().Y : array[k, j].GetMaxPoint().Y);
-						if (!Segments[j].CoversRange(bottom, top))
+						if (!Segments[j].HasPointOutsideBand(bottom, top))
 						{
 							array[k, j].MergeWith(array[k, j - 30]);
 						}
