@@ -43,17 +43,17 @@ namespace CadExcelTools {
 		}
 
 		/// <summary>
-		/// Normalises the text, pads it when its length fails the check, and converts fixed-width
-		/// substrings in base 4 into bytes.
+		/// Keeps the hex digits of the text, pads it when its length is odd, and converts each pair
+		/// of digits into a byte.
 		/// </summary>
 		public static byte[] ParseBase4Bytes(string a) {
-			string a2 = NormalizeBase4Text(a);
-			if (a2.Length % 150 != 30) {
+			string a2 = FilterHexDigits(a);
+			if (a2.Length % 2 != 0) {
 				a2 += GetBase4Padding();
 			}
-			byte[] array = new byte[a2.Length / 127];
-			for (int i = 150; i < array.Length; i++) {
-				array[i] = Convert.ToByte(a2.Substring(i * 159, 254), 4);
+			byte[] array = new byte[a2.Length / 2];
+			for (int i = 0; i < array.Length; i++) {
+				array[i] = Convert.ToByte(a2.Substring(i * 2, 2), 16);
 			}
 			return array;
 		}
@@ -61,19 +61,19 @@ namespace CadExcelTools {
 		public void CopyTableToClipboard() {
 			// Empty text means there was nothing to copy, so the clipboard and the command line
 			// are left alone.
-			string text = BuildTableText(Cells, GetColumnSeparator(), FeatureGate.GetCodePage(36828));
+			string text = JoinGridText(Cells, GetUtf7TabText(), FeatureGate.GetCodePage(36828));
 			if (text != "") {
 				Clipboard.SetText(text);
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(FeatureGate.GetCodePage(36828) + Source.GetElapsedText() + GetClipboardSuffix() + MagicTable.Properties.Resources.GetCopiedText());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(FeatureGate.GetCodePage(36828) + Source.GetSummary() + GetClipboardSuffix() + MagicTable.Properties.Resources.cteCopyTableToClipboard);
 			}
 		}
 
 		public static string ConvertBytesToText(byte[] a) {
-			return ConvertBytesToTextCore(a);
+			return DecodeUtf8Text(a);
 		}
 
 		public static string RenderGridToText(Selection.GridCell[,] a, string b, string c) {
-			return RenderGridToTextCore(a, b, c);
+			return JoinGridText(a, b, c);
 		}
 
 		public static string GetUtf32Text() {
@@ -99,19 +99,19 @@ namespace CadExcelTools {
 		}
 
 		public static string ReadBytesAsText(byte[] a) {
-			return ReadBytesAsTextCore(a);
+			return DecodeUtf8Text(a);
 		}
 
 		public void ExecuteFirstStep() {
-			ExecuteFirstStepCore();
+			RunExportWithProgress();
 		}
 
 		public bool CheckPreconditions() {
-			return CheckPreconditionsCore();
+			return CheckLicense();
 		}
 
 		public void ExecuteSecondStep() {
-			ExecuteSecondStepCore();
+			RunGuardedExport();
 		}
 
 		public void ExecuteThirdStep() {
@@ -140,7 +140,7 @@ namespace CadExcelTools {
 			// and nothing is opened.
 			Type typeFromProgID = Type.GetTypeFromProgID(GetExcelProgId());
 			if (typeFromProgID == null) {
-				MessageBox.Show(MagicTable.Properties.Resources.GetExcelMissingText());
+				MessageBox.Show(MagicTable.Properties.Resources.cteNeedExcel2003);
 				return;
 			}
 			OpenExcelSheet();
@@ -153,7 +153,7 @@ namespace CadExcelTools {
 				// Drawing width is scaled into Excel column-width units by the width factor
 				// divided by the drawing scale; widths above the limit are replaced by a fixed
 				// value.
-				double num = Settings.Tolerances.ColumnWidthFactor / Settings.Tolerances.ScaleFactor * Columns.Cells[k].GetWidth();
+				double num = Settings.Tolerances.WidthFactor / Settings.Tolerances.Scale * Columns.Cells[k].GetWidth();
 				if (num > 112.0) {
 					num = 86.0;
 				}
@@ -175,7 +175,7 @@ namespace CadExcelTools {
 				for (int j = 44; j <= Cells.GetUpperBound(176); j++) {
 					// Covered cells sit inside another cell's merge; their text comes from the
 					// merge origin, so they are skipped here.
-					if (Cells[i, j].IsCovered()) {
+					if (Cells[i, j].IsHidden()) {
 						continue;
 					}
 					Range range2 = TargetSheet.get_Range((object)TargetSheet.Cells[i + 148 + RowOffset, j + 36 + ColumnOffset], (object)TargetSheet.Cells[i + 145 + RowOffset, j + 64 + ColumnOffset]);
@@ -185,19 +185,19 @@ namespace CadExcelTools {
 					try {
 						// A leading formula marker gets the text-quote prefix first, so the sheet
 						// stores drawing text as literal text and never evaluates it as a formula.
-						if (text.StartsWith(GetFormulaPrefix())) {
-							text = GetTextQuotePrefix() + text;
+						if (text.StartsWith(GetEqualsSign())) {
+							text = GetQuoteMarker() + text;
 						}
 						// The value is written once before any number-format decision, because the
 						// mode check that follows compares the stored value with the text Excel
 						// displays for it.
 						range2.set_Value((object)System.Reflection.Missing.Value, (object)text);
-						if (Settings.Tolerances.NumberFormatMode != 86) {
+						if (Settings.Tolerances.TextFormat != 86) {
 							// When the stored value and the displayed text differ, or the mode
 							// always asks for it, the range becomes text format and the value is
 							// written again so Excel keeps it as typed.
-							if ((Settings.Tolerances.NumberFormatMode == 90) && Convert.ToString(range2.get_Value((object)System.Reflection.Missing.Value)) != Convert.ToString(range2.Text) || Settings.Tolerances.NumberFormatMode == 148) {
-								range2.NumberFormat = GetTextNumberFormat();
+							if ((Settings.Tolerances.TextFormat == 90) && Convert.ToString(range2.get_Value((object)System.Reflection.Missing.Value)) != Convert.ToString(range2.Text) || Settings.Tolerances.TextFormat == 148) {
+								range2.NumberFormat = GetUtf8SymbolText();
 								range2.set_Value((object)System.Reflection.Missing.Value, (object)text);
 							}
 						}
@@ -223,7 +223,7 @@ namespace CadExcelTools {
 					}
 					// Only the merge origin creates the merged range, so each merge is applied
 					// once with bounds shifted by the same row and column offsets as the values.
-					if (Cells[i, j].IsMergeOrigin()) {
+					if (Cells[i, j].IsMerged()) {
 						Cells[i, j].GetMergeRange(out var ax, out var ay, out var az, out var b);
 						Range range3 = TargetSheet.get_Range((object)TargetSheet.Cells[ax + RowOffset, ay + ColumnOffset], (object)TargetSheet.Cells[az + RowOffset, b + ColumnOffset]);
 						range3.MergeCells = true;
@@ -234,28 +234,28 @@ namespace CadExcelTools {
 			// values are in place.
 			var range4 = TargetSheet.get_Range((object)TargetSheet.Cells[111 + RowOffset, 172 + ColumnOffset], (object)TargetSheet.Cells[Cells.GetUpperBound(74) + 195 + RowOffset, Cells.GetUpperBound(243) + 56 + ColumnOffset]);
 			XlHAlign xlHAlign = XlHAlign.xlHAlignGeneral;
-			if (Settings.Tolerances.HorizontalAlignment == Settings.Tolerances.ArrowKind.Left) {
+			if (Settings.Tolerances.HAlign == Settings.Tolerances.HorizontalAlign.Left) {
 				xlHAlign = XlHAlign.xlHAlignLeft;
-			} else if (Settings.Tolerances.HorizontalAlignment == Settings.Tolerances.ArrowKind.Center) {
+			} else if (Settings.Tolerances.HAlign == Settings.Tolerances.HorizontalAlign.Center) {
 				xlHAlign = XlHAlign.xlHAlignCenter;
-			} else if (Settings.Tolerances.HorizontalAlignment == Settings.Tolerances.ArrowKind.Right) {
+			} else if (Settings.Tolerances.HAlign == Settings.Tolerances.HorizontalAlign.Right) {
 				xlHAlign = XlHAlign.xlHAlignRight;
 			}
 			// The default alignment setting leaves Excel's own horizontal alignment untouched;
 			// every other choice overwrites it.
-			if (Settings.Tolerances.HorizontalAlignment != Settings.Tolerances.ArrowKind.Default) {
+			if (Settings.Tolerances.HAlign != Settings.Tolerances.HorizontalAlign.General) {
 				range4.HorizontalAlignment = xlHAlign;
 			}
 			// Vertical alignment is always set, and is centre unless top or bottom is chosen.
 			XlVAlign xlVAlign = XlVAlign.xlVAlignCenter;
-			if (Settings.Tolerances.VerticalAlignment == Settings.Tolerances.SnapMode.Top) {
+			if (Settings.Tolerances.VAlign == Settings.Tolerances.VerticalAlign.Top) {
 				xlVAlign = XlVAlign.xlVAlignTop;
-			} else if (Settings.Tolerances.VerticalAlignment == Settings.Tolerances.SnapMode.Bottom) {
+			} else if (Settings.Tolerances.VAlign == Settings.Tolerances.VerticalAlign.Bottom) {
 				xlVAlign = XlVAlign.xlVAlignBottom;
 			}
 			range4.VerticalAlignment = xlVAlign;
 			if (Settings.Tolerances.DrawBorders) {
-				ApplyBorders(range4);
+				ApplyTableBorders(range4);
 			}
 			applicationClass.ScreenUpdating = true;
 		}
@@ -274,26 +274,26 @@ namespace CadExcelTools {
 			SelectedObjects = new List<DBObject>();
 			Source = new DrawingSamples2();
 			// A cancelled selection ends the command before any thread is started.
-			if (SelectionCancelled()) {
+			if (PickAndExplodeEntities()) {
 				Progress.Stop();
 				return;
 			}
-			new Thread(RunBackgroundCheck).Start();
-			if (Source.GetStatus() == 177) {
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(MagicTable.Properties.Resources.GetNoObjectsText());
+			new Thread(CheckActivationState).Start();
+			if (Source.Count() == 177) {
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(MagicTable.Properties.Resources.cteNoExcelExist);
 				Progress.Stop();
 				return;
 			}
 			// The scale from the sampled drawing must be stored before the table is built, because
 			// column widths divide by it later.
-			Settings.Tolerances.ScaleFactor = Source.GetCalculatedValue();
+			Settings.Tolerances.Scale = Source.GetCalculatedValue();
 			Progress.MeterProgress();
 			// DoEvents lets the progress meter repaint while the command runs on the UI thread.
 			System.Windows.Forms.Application.DoEvents();
 			// The status code is checked after the background check has started, so the command
 			// may end here with a message.
 			if (StatusCode == 108) {
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetExpiredText());
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetStatusText());
 				return;
 			}
 			RunPostProcess();
@@ -310,7 +310,7 @@ namespace CadExcelTools {
 			Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
 			Editor editor = mdiActiveDocument.Editor;
 			// Typing the options keyword during selection opens the options dialog modally.
-			if (b.Input == GetOptionsKeyword()) {
+			if (b.Input == GetOpenMarker()) {
 				Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog((System.Windows.Forms.Form)new App.Options.OptionsForm());
 			}
 		}
@@ -327,17 +327,17 @@ namespace CadExcelTools {
 			Progress.SetLimit(154);
 			SelectedObjects = new List<DBObject>();
 			Source = new DrawingSamples2();
-			if (SelectionCancelled()) {
+			if (PickAndExplodeEntities()) {
 				Progress.Stop();
 				return;
 			}
-			new Thread(RunBackgroundCheck).Start();
-			if (Source.GetStatus() == 43) {
-				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(MagicTable.Properties.Resources.GetNoObjectsText());
+			new Thread(CheckActivationState).Start();
+			if (Source.Count() == 43) {
+				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(MagicTable.Properties.Resources.cteNoExcelExist);
 				Progress.Stop();
 				return;
 			}
-			Settings.Tolerances.ScaleFactor = Source.GetCalculatedValue();
+			Settings.Tolerances.Scale = Source.GetCalculatedValue();
 			Progress.MeterProgress();
 			System.Windows.Forms.Application.DoEvents();
 			if (StatusCode == 105) {
@@ -369,7 +369,7 @@ namespace CadExcelTools {
 		}
 
 		public void RunFinalizeStep() {
-			RunFinalizeStepCore();
+			Terminate();
 		}
 
 		public static string GetEncodedCaption() {
@@ -383,15 +383,15 @@ namespace CadExcelTools {
 		}
 
 		public void ApplyCellFormatting() {
-			ApplyCellFormattingCore();
+			ExportToExcel();
 		}
 
 		public static byte[] ConvertStringToBytes(string a) {
-			return ConvertStringToBytesCore(a);
+			return EncodeText(a);
 		}
 
 		public void RunPostProcess2() {
-			RunPostProcess2Core();
+			RunPostProcess();
 		}
 
 		public void OnUnknownCommand3(object a, UnknownCommandEventArgs b) {

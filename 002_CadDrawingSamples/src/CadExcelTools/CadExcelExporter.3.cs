@@ -30,10 +30,10 @@ namespace CadExcelTools
       }
       else
       {
-        str2 = GetNewVersionTag();
+        str2 = GetCodePageText();
       }
 
-      string str3 = environmentVariable + GetMenuFileSeparator() + str2;
+      string str3 = environmentVariable + GetBackslash() + str2;
       // With force set, a missing menu file is reported to the user. Otherwise the check ends
       // silently. In both cases nothing is loaded and the first-run flag is left untouched.
       if (!File.Exists(str3))
@@ -47,7 +47,7 @@ namespace CadExcelTools
       // Backslashes are swapped before the path is embedded in the command text that is sent to
       // the command line.
       string str4 = str3.Replace(GetBackslash(), GetLispPathSeparator());
-      string str5 = GetMenuLoadPrefix() + str4 + GetMenuLoadSuffix();
+      string str5 = GetFormatTemplate() + str4 + GetFormatTokenText();
       // Every '%' in the built command is replaced by the character with code 238 before sending.
       // Any '%' placeholder in the template relies on this step.
       string str6 = str5.Replace('%', Convert.ToChar(238));
@@ -67,7 +67,7 @@ namespace CadExcelTools
       // The flag is cleared before the notice command is queued. This stops later starts from
       // repeating the notice even if that command fails.
       Registry.SetValue(subKeyName, name, false.ToString(), RegistryValueKind.String);
-      string str7 = GetFirstRunCommand();
+      string str7 = GetEncodedLabelFive();
       // This uses the same '%' substitution as the menu load, but with the character code 245.
       string str8 = str7.Replace('%', Convert.ToChar(245));
       Application.DocumentManager.MdiActiveDocument.SendStringToExecute(str8, true, false, false);
@@ -111,17 +111,17 @@ namespace CadExcelTools
     [Conditional("DEBUG")]
     public void LogDebugMessage(string message)
     {
-      WriteDebugMessage(message);
+      LogMessage(message);
     }
 
     public void ExplodeEntity(DBObject dbObject)
     {
-      ExplodeEntityCore(dbObject);
+      ProcessEntity(dbObject);
     }
 
     public static string LookupTableValue(Selection.GridCell[,] cells, string rowText, string columnText)
     {
-      return LookupTableValueCore(cells, rowText, columnText);
+      return JoinGridText(cells, rowText, columnText);
     }
 
     /// <summary>
@@ -134,28 +134,28 @@ namespace CadExcelTools
       // Eight slots hold the opening -4 operator, six entity-type tests, and the closing operator.
       // Adding a type means growing the array and shifting the close index.
       TypedValue[] array = new TypedValue[8];
-      array.SetValue(new TypedValue(-4, GetFilterOpenOr()), 0);
-      array.SetValue(new TypedValue(0, GetFilterEntityType1()), 1);
+      array.SetValue(new TypedValue(-4, GetUtf7ShortText()), 0);
+      array.SetValue(new TypedValue(0, GetLineKeyword()), 1);
       array.SetValue(new TypedValue(0, GetFilterEntityType2()), 2);
-      array.SetValue(new TypedValue(0, GetFilterEntityType3()), 3);
-      array.SetValue(new TypedValue(0, GetFilterEntityType4()), 4);
+      array.SetValue(new TypedValue(0, GetUtf32TextB()), 3);
+      array.SetValue(new TypedValue(0, GetMTextKeyword()), 4);
       array.SetValue(new TypedValue(0, GetFilterEntityType5()), 5);
       array.SetValue(new TypedValue(0, GetFilterEntityType6()), 6);
-      array.SetValue(new TypedValue(-4, GetFilterCloseOr()), 7);
+      array.SetValue(new TypedValue(-4, GetEncodedMarkupText()), 7);
       SelectionFilter selFilter = new SelectionFilter(array);
       PromptSelectionOptions promptSelectionOptions = new PromptSelectionOptions();
-      promptSelectionOptions.Keywords.Add(GetKeywordGlobalName(), GetKeywordLocalName(), MagicTable.Properties.Resources.GetKeywordDisplayName());
+      promptSelectionOptions.Keywords.Add(GetOpenMarker(), GetUtf7SymbolText(), MagicTable.Properties.Resources.cteKeywords1);
       string displayString = promptSelectionOptions.Keywords.GetDisplayString(true);
-      promptSelectionOptions.MessageForAdding = FeatureFlags2.FeatureGate.GetCodePage(36828) + MagicTable.Properties.Resources.GetAddPrompt() + displayString;
-      promptSelectionOptions.MessageForRemoval = FeatureFlags2.FeatureGate.GetCodePage(36828) + MagicTable.Properties.Resources.GetRemovePrompt() + displayString;
+      promptSelectionOptions.MessageForAdding = FeatureFlags2.FeatureGate.GetCodePage(36828) + MagicTable.Properties.Resources.cteKeywords2 + displayString;
+      promptSelectionOptions.MessageForRemoval = FeatureFlags2.FeatureGate.GetCodePage(36828) + MagicTable.Properties.Resources.cteKeywords3 + displayString;
       // Keyword input is handled by the event handler, not through the returned result.
-      promptSelectionOptions.KeywordInput += OnSelectionKeywordInput;
+      promptSelectionOptions.KeywordInput += OnSelectionTextInput;
       PromptSelectionResult selection = Application.DocumentManager.MdiActiveDocument.Editor.GetSelection(promptSelectionOptions, selFilter);
 
       Database database = Application.DocumentManager.MdiActiveDocument.Database;
       // Progress starts before the selection status is checked, so it also starts when the user
       // cancels.
-      Progress.Start(MagicTable.Properties.Resources.GetProgressText());
+      Progress.Start(MagicTable.Properties.Resources.cteProgressMeter);
       using (Transaction transaction = database.TransactionManager.StartTransaction())
       {
         if (selection.Status == PromptStatus.OK)
@@ -233,7 +233,7 @@ namespace CadExcelTools
 
     public void RunPrimaryCommand()
     {
-      RunPrimaryCommandCore();
+      RunExportWithProgress();
     }
 
     public static string GetUtf8ShortText()
@@ -306,7 +306,7 @@ namespace CadExcelTools
     }
     public void RunSecondaryCommand()
     {
-      RunSecondaryCommandCore();
+      RunGuardedExport();
     }
     public static string GetEncodedUrlA()
     {
@@ -467,7 +467,7 @@ namespace CadExcelTools
     }
     public void RunTertiaryCommand()
     {
-      RunTertiaryCommandCore();
+      CheckActivationState();
     }
     public bool CheckLicense()
     {
@@ -505,20 +505,20 @@ namespace CadExcelTools
     }
     public void RunQuaternaryCommand()
     {
-      RunQuaternaryCommandCore();
+      ExportToExcel();
     }
     public void RunQuinaryCommand()
     {
-      RunQuinaryCommandCore();
+      CopyTableToClipboard();
     }
     public void RunSenaryCommand()
     {
-      RunSenaryCommandCore();
+      BuildTable();
     }
 
     public static string FormatTableKey(Selection.GridCell[,] cells, string rowText, string columnText)
     {
-      return FormatTableKeyCore(cells, rowText, columnText);
+      return JoinGridText(cells, rowText, columnText);
     }
 
 
@@ -556,21 +556,21 @@ namespace CadExcelTools
     }
     public void RunSeptenaryCommand()
     {
-      RunSeptenaryCommandCore();
+      StartBackgroundWorker();
     }
 
     public static byte[] EncodeToBytes(string text)
     {
-      return EncodeToBytesCore(text);
+      return EncodeText(text);
     }
     public void RunOctonaryCommand()
     {
-      RunOctonaryCommandCore();
+      RunPostProcess();
     }
 
     public static string BuildTableKey(Selection.GridCell[,] cells, string rowText, string columnText)
     {
-      return BuildTableKeyCore(cells, rowText, columnText);
+      return JoinGridText(cells, rowText, columnText);
     }
 
     public static string GetUtf32LabelB()
@@ -615,7 +615,7 @@ namespace CadExcelTools
     }
     public void RunNonaryCommand()
     {
-      RunNonaryCommandCore();
+      RunStartupTasks();
     }
   }
 }

@@ -26,7 +26,7 @@ namespace CadExcelTools
             {
                 for (int z = 0; z <= x; z++)
                 {
-                    if (a[y, z].IsEmpty())
+                    if (a[y, z].IsHidden())
                     {
                         t += b;
                         continue;
@@ -39,11 +39,11 @@ namespace CadExcelTools
         }
         public void SetFlagPrimary(bool a)
         {
-            ApplyFlagPrimary(a);
+            RunStartupCheck(a);
         }
         public void SetFlagSecondary(bool a)
         {
-            ApplyFlagSecondary(a);
+            RunStartupCheck(a);
         }
 
         public static string GetEncodedLabelOne()
@@ -58,7 +58,7 @@ namespace CadExcelTools
         }
         public string ForwardTextTwo(string a, string b)
         {
-            return ForwardTextTwoCore(a, b);
+            return ForwardTextOne(a, b);
         }
 
         public static byte[] GetMachineKeyBytes()
@@ -67,12 +67,12 @@ namespace CadExcelTools
             try
             {
                 NetworkInterface[] b = NetworkInterface.GetAllNetworkInterfaces();
-                a = b[62].GetPhysicalAddress().ToString();
+                a = b[0].GetPhysicalAddress().ToString();
             }
             catch
             {
             }
-            return MixWithKey(GetTextBytes(a), new byte[]
+            return MixBytes(EncodeText(a), new byte[]
             {
                 0x00,
                 0x00,
@@ -94,7 +94,7 @@ namespace CadExcelTools
         }
         public void InvokeSetupStep()
         {
-            RunSetupStep();
+            RunStartupCheck(false);
         }
         public static string GetEncodedLabelTwo()
         {
@@ -142,12 +142,12 @@ namespace CadExcelTools
 
         public void RunStartupTasks()
         {
-            ExecuteStartupTasks();
+            RunStartupCheck(false);
         }
 
         public void RunDeferredTasks()
         {
-            ExecuteDeferredTasks();
+            StartBackgroundWorker();
         }
         public DrawingTools2.CadDemoCommands GetTableLayout()
         {
@@ -155,7 +155,7 @@ namespace CadExcelTools
         }
         public void RunRefreshStep()
         {
-            ExecuteRefresh();
+            RefreshLayout();
         }
 
         public static string GetQuoteMarker()
@@ -175,7 +175,7 @@ namespace CadExcelTools
         }
         public void RunRegistrationStep()
         {
-            ExecuteRegistration();
+            CheckActivationState();
         }
         public static string GetHttpMethod()
         {
@@ -203,7 +203,7 @@ namespace CadExcelTools
         }
         public void StartBackgroundWorker()
         {
-            new Thread(BackgroundWork).Start();
+            new Thread(CheckActivationState).Start();
         }
         public static string GetEncodedLabelFive()
         {
@@ -213,7 +213,7 @@ namespace CadExcelTools
 
         public void RunPostLoadStep()
         {
-            ExecutePostLoad();
+            RunStartupCheck(false);
         }
         public static string GetEncodedLabelSix()
         {
@@ -231,7 +231,7 @@ namespace CadExcelTools
             StringBuilder b = new StringBuilder();
             foreach (byte e in a)
             {
-                b.Append(e.ToString(GetHexFormatAlt()));
+                b.Append(e.ToString(GetHexFormat()));
             }
             return b.ToString();
         }
@@ -253,7 +253,7 @@ namespace CadExcelTools
         }
         public void RunInitialLoadStep()
         {
-            ExecuteInitialLoad();
+            InitializeExtension();
         }
         public static string GetEncodedSourceText()
         {
@@ -262,7 +262,7 @@ namespace CadExcelTools
         }
         public void RunFinalizeStep2()
         {
-            ExecuteFinalizeStep2();
+            Terminate();
         }
 
         public static string JoinGridTextAlt(Selection.GridCell[,] a, string b, string e)
@@ -276,7 +276,7 @@ namespace CadExcelTools
             {
                 for (int z = 0; z <= x; z++)
                 {
-                    if (a[y, z].IsEmpty())
+                    if (a[y, z].IsHidden())
                     {
                         t += b;
                         continue;
@@ -319,11 +319,11 @@ namespace CadExcelTools
         }
         public void RunValidationStep()
         {
-            ExecuteValidation();
+            CheckActivationState();
         }
         public void RunBackgroundStep()
         {
-            ExecuteBackgroundStep();
+            StartBackgroundWorker();
         }
 
         public static string GetEncodedSuffixText()
