@@ -8,8 +8,8 @@ using ExportOptions = Settings.Tolerances;
 namespace MagicTable
 {
     /// <summary>
-    /// Reads the settings file into Settings.Tolerances, and keeps what the licence engine says
-    /// about this copy (Current).
+    /// Reads the settings file into Settings.Tolerances (and writes it back for the settings
+    /// screen), and keeps what the licence engine says about this copy (Current).
     /// </summary>
     public class SettingsLoader
     {
@@ -58,6 +58,41 @@ namespace MagicTable
             ExportOptions.VAlign = (ExportOptions.VerticalAlign)Convert.ToInt32(values["VAlign"], c);
             ExportOptions.DrawBorders = Convert.ToBoolean(values["DrawBorders"]);
             ExportOptions.ReportEnabled = Convert.ToBoolean(values["ReportEnabled"]);
+        }
+
+        /// <summary>
+        /// Puts the settings' values into the settings file that ReadSettings reads, in its own
+        /// form (the settings screen saves this way): each "name=value" line gets its new value,
+        /// every other line stays as it is.
+        /// </summary>
+        public static void WriteSettings()
+        {
+            CultureInfo c = CultureInfo.InvariantCulture;
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            values["Target"] = ((int)ExportOptions.Target).ToString(c);
+            values["DrawingMode"] = ((int)ExportOptions.CurrentDrawingMode).ToString(c);
+            values["RowGapFactor"] = ExportOptions.RowGapFactor.ToString(c);
+            values["AlignmentTolerance"] = ExportOptions.AlignmentTolerance.ToString(c);
+            values["MinLength"] = ExportOptions.MinLength.ToString(c);
+            values["Separator"] = ExportOptions.Separator.Replace("\n", "\\n");
+            values["ExcelMode"] = ((int)ExportOptions.Mode).ToString(c);
+            values["Append"] = ((int)ExportOptions.Append).ToString(c);
+            values["WidthFactor"] = ExportOptions.WidthFactor.ToString(c);
+            values["TextFormat"] = ExportOptions.TextFormat.ToString(c);
+            values["HAlign"] = ((int)ExportOptions.HAlign).ToString(c);
+            values["VAlign"] = ((int)ExportOptions.VAlign).ToString(c);
+            values["DrawBorders"] = ExportOptions.DrawBorders.ToString();
+            values["ReportEnabled"] = ExportOptions.ReportEnabled.ToString();
+            string[] lines = File.ReadAllLines(FilePath);
+            for (int n = 0; n < lines.Length; n++)
+            {
+                int i = lines[n].IndexOf('=');
+                if (i > 0 && !lines[n].StartsWith(";") && values.ContainsKey(lines[n].Substring(0, i).Trim()))
+                {
+                    lines[n] = lines[n].Substring(0, i) + "=" + values[lines[n].Substring(0, i).Trim()];
+                }
+            }
+            File.WriteAllLines(FilePath, lines);
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
-using System.IO;
 using System.Windows.Forms;
 using MagicTable.Properties;
 using ExportOptions = Settings.Tolerances;
@@ -596,44 +594,9 @@ namespace App.Options
             ExportOptions.DrawBorders = this.cacheEnabledCheckBox.Checked;
             ExportOptions.Mode = (ExportOptions.ExcelMode)this.cacheSizeCombo.SelectedIndex;
             ExportOptions.Append = (ExportOptions.AppendAxis)this.cacheRetentionCombo.SelectedIndex;
-            WriteSettings();
+            global::MagicTable.SettingsLoader.WriteSettings();
             global::MagicTable.SettingsLoader.ReadSettings();
             this.commandButton3.Enabled = false;
-        }
-
-        /// <summary>
-        /// Puts the settings' values into the settings file that SettingsLoader.ReadSettings
-        /// reads, in its own form: each "name=value" line gets its new value, every other line
-        /// stays as it is.
-        /// </summary>
-        private static void WriteSettings()
-        {
-            CultureInfo c = CultureInfo.InvariantCulture;
-            Dictionary<string, string> values = new Dictionary<string, string>();
-            values["Target"] = ((int)ExportOptions.Target).ToString(c);
-            values["DrawingMode"] = ((int)ExportOptions.CurrentDrawingMode).ToString(c);
-            values["RowGapFactor"] = ExportOptions.RowGapFactor.ToString(c);
-            values["AlignmentTolerance"] = ExportOptions.AlignmentTolerance.ToString(c);
-            values["MinLength"] = ExportOptions.MinLength.ToString(c);
-            values["Separator"] = ExportOptions.Separator.Replace("\n", "\\n");
-            values["ExcelMode"] = ((int)ExportOptions.Mode).ToString(c);
-            values["Append"] = ((int)ExportOptions.Append).ToString(c);
-            values["WidthFactor"] = ExportOptions.WidthFactor.ToString(c);
-            values["TextFormat"] = ExportOptions.TextFormat.ToString(c);
-            values["HAlign"] = ((int)ExportOptions.HAlign).ToString(c);
-            values["VAlign"] = ((int)ExportOptions.VAlign).ToString(c);
-            values["DrawBorders"] = ExportOptions.DrawBorders.ToString();
-            values["ReportEnabled"] = ExportOptions.ReportEnabled.ToString();
-            string[] lines = File.ReadAllLines(global::MagicTable.SettingsLoader.FilePath);
-            for (int n = 0; n < lines.Length; n++)
-            {
-                int i = lines[n].IndexOf('=');
-                if (i > 0 && !lines[n].StartsWith(";") && values.ContainsKey(lines[n].Substring(0, i).Trim()))
-                {
-                    lines[n] = lines[n].Substring(0, i) + "=" + values[lines[n].Substring(0, i).Trim()];
-                }
-            }
-            File.WriteAllLines(global::MagicTable.SettingsLoader.FilePath, lines);
         }
     }
 }
