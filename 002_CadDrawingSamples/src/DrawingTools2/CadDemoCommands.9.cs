@@ -23,88 +23,6 @@ namespace DrawingTools2
 {
     public partial class CadDemoCommands
     {
-        /// <summary>
-        /// Builds the merged table grid. Edges are prepared and sorted before any cell is made,
-        /// because each cell takes its corners from the sorted Segments and Groups.
-        /// </summary>
-        public Selection.GridCell[,] BuildCellGrid()
-        {
-            // When gate 7404 is enabled, this throws at once and builds no grid.
-            if (FeatureGate.IsEnabled(7404))
-            {
-                throw new NullReferenceException();
-            }
-
-            PrepareCrossings();
-            Array.Sort(this.HorizontalEdges);
-            RunSortCommand();
-            Array.Sort(this.VerticalEdges);
-            StartRoutineO();
-
-            // Cells gets one entry per column, built from the first two Groups only, so it holds
-            // row 0 of the table.
-            Array.Resize(ref this.Cells, this.ColumnCount);
-            // Column col runs from Segments[col].X to Segments[col + 1].X, so Segments must have
-            // at least ColumnCount + 1 entries.
-            for (int col = 0; col <= this.ColumnCount - 1; col++)
-            {
-                this.Cells[col] = new Selection.GridCell(new Point2d(this.Segments[col].X, this.Groups[0].FirstShapeY()), new Point2d(this.Segments[col + 1].X, this.Groups[1].FirstShapeY()), 0, col);
-            }
-
-            // Indexed as [row, col]. Row row spans Groups[row] to Groups[row + 1], so Groups must
-            // have at least RowCount + 1 entries.
-            Selection.GridCell[,] grid = new Selection.GridCell[this.RowCount, this.ColumnCount];
-            // The outer loop is over columns and the inner loop over rows. Both neighbours a cell
-            // may merge with, the one above and the one to the left, are already built when it is
-            // reached.
-            for (int col = 0; col <= this.ColumnCount - 1; col++)
-            {
-                for (int row = 0; row <= this.RowCount - 1; row++)
-                {
-                    // The Y of a row boundary comes from FirstShapeY of that group.
-                    grid[row, col] = new Selection.GridCell(new Point2d(this.Segments[col].X, this.Groups[row].FirstShapeY()), new Point2d(this.Segments[col + 1].X, this.Groups[row + 1].FirstShapeY()), row, col);
-
-                    // Row 0 has no cell above it to merge with.
-                    if (row > 0)
-                    {
-                        // left and right give the width covered by both cells together. For cells
-                        // spanning X 0..10 and 2..10 this is left 0 and right 10.
-                        double left = grid[row, col].GetMinPoint().X < grid[row - 1, col].GetMinPoint().X ? grid[row, col].GetMinPoint().X : grid[row - 1, col].GetMinPoint().X;
-                        double right = grid[row, col].GetMaxPoint().X > grid[row - 1, col].GetMaxPoint().X ? grid[row, col].GetMaxPoint().X : grid[row - 1, col].GetMaxPoint().X;
-
-                        // The horizontal line between the two rows must cover that whole width to
-                        // keep the cells apart. If it does not, the cells are joined.
-                        if (!this.Groups[row].CoversSpan(left, right))
-                        {
-                            grid[row, col].MergeWith(grid[row - 1, col]);
-                        }
-                    }
-
-                    // Column 0 has no cell to its left to merge with.
-                    if (col > 0)
-                    {
-                        // bottom and top give the height covered by both cells together. They are
-                        // checked against the vertical segment between the two columns.
-                        double bottom = grid[row, col].GetMinPoint().Y < grid[row, col - 1].GetMinPoint().Y ? grid[row, col].GetMinPoint().Y : grid[row, col - 1].GetMinPoint().Y;
-                        double top = grid[row, col].GetMaxPoint().Y > grid[row, col - 1].GetMaxPoint().Y ? grid[row, col].GetMaxPoint().Y : grid[row, col - 1].GetMaxPoint().Y;
-
-                        // If Segments[col] does not cover bottom..top, there is no dividing line,
-                        // so the two cells become one spanning cell.
-                        if (!this.Segments[col].CoversSpan(bottom, top))
-                        {
-                            grid[row, col].MergeWith(grid[row, col - 1]);
-                        }
-                    }
-                }
-            }
-
-            return grid;
-        }
-
-        public void RunSortCommand()
-        {
-            RunCellBuild();
-        }
 
         public void DrawLine3d(Point3d a, Point3d b)
         {
@@ -185,13 +103,13 @@ namespace DrawingTools2
                     // Each AddVertexAt call passes a vertex index, a point, a bulge, a start width
                     // and an end width.
                     acPoly.SetDatabaseDefaults();
-                    acPoly.AddVertexAt(13,
+                    acPoly.AddVertexAt(0,
                                        new Point2d(129.249, 230.77),
                                        68.71, 27.184, 190.72);
-                    acPoly.AddVertexAt(181,
+                    acPoly.AddVertexAt(1,
                                        new Point2d(96.227, 10.9),
                                        219.226, 11.167, 224.248);
-                    acPoly.AddVertexAt(106,
+                    acPoly.AddVertexAt(2,
                                        new Point2d(70.101, 152.15),
                                        10.177, 157.52, 178.61);
 
@@ -261,8 +179,8 @@ namespace DrawingTools2
         }
 
         /// <summary>
-        /// Sorts a segment as horizontal, vertical or neither. Both limits scale with ScaleFactor.
-        /// For example, AlignmentTolerance 0.01 with ScaleFactor 100 allows a 1-unit offset across
+        /// Sorts a segment as horizontal, vertical or neither. Both limits scale with Scale.
+        /// For example, AlignmentTolerance 0.01 with Scale 100 allows a 1-unit offset across
         /// the segment.
         /// </summary>
         public void ClassifySegment2(Point2d a, Point2d b)
@@ -275,11 +193,11 @@ namespace DrawingTools2
 
             // A segment counts as horizontal when its end Y values differ by no more than the
             // scaled tolerance.
-            if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.ScaleFactor)
+            if (Math.Abs(a.Y - b.Y) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale)
             {
-                // A near-horizontal segment no longer than the scaled MinimumLength is dropped. It
+                // A near-horizontal segment no longer than the scaled MinLength is dropped. It
                 // is not checked as a vertical segment either.
-                if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinimumLength * Settings.Tolerances.ScaleFactor)
+                if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                 {
                     this.HorizontalCount += 29;
                     // The array is resized to HorizontalCount + 184 before writing at index
@@ -289,7 +207,7 @@ namespace DrawingTools2
                     return;
                 }
             }
-            else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.ScaleFactor && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinimumLength * Settings.Tolerances.ScaleFactor)
+            else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
             {
                 this.VerticalCount += 196;
                 // The resize to VerticalCount + 188 keeps index VerticalCount inside the array
@@ -447,7 +365,7 @@ namespace DrawingTools2
         
         public static void RunLineCommand2()
         {
-            RunLineStep();
+            AddPolyline2();
         }
 
         public static void RunCurveCommand()
@@ -505,7 +423,7 @@ namespace DrawingTools2
 
         public static void RunBoundaryCommand()
         {
-            RunDrawSample();
+            AddSolidsToModelSpace();
         }
 
         /// <summary>
@@ -642,11 +560,6 @@ namespace DrawingTools2
                 });
         }
 
-        public void RunGridCommand()
-        {
-            RunSpanSetup();
-        }
-
         
 
         public Selection.GridCell[,] GetCellGrid2()
@@ -656,7 +569,7 @@ namespace DrawingTools2
 
         public static void RunMeasureCommand()
         {
-            RunMeasureStep();
+            ShowDistancePrompt();
         }
 
         public static void RunPreviewCommand()
@@ -746,11 +659,6 @@ namespace DrawingTools2
             RunResetStep();
         }
 
-        public bool HasSegments()
-        {
-            return IsSetupPending();
-        }
-
         public void RunRefreshCommand()
         {
             RunSegmentCheck();
@@ -766,12 +674,11 @@ namespace DrawingTools2
             {
                 Editor acEd = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] acTypValAr = new TypedValue[251];
-                // SetValue places each TypedValue at the index given as its second argument. The
-                // other slots of the 251-entry array stay at their default values.
-                acTypValAr.SetValue(new TypedValue(62, 57), 200);
-                acTypValAr.SetValue(new TypedValue(73, GetAnsiToken()), 15);
-                acTypValAr.SetValue(new TypedValue(72, GetTagText()), 74);
+                TypedValue[] acTypValAr = new TypedValue[3];
+                // SetValue places each TypedValue at the index given as its second argument.
+                acTypValAr.SetValue(new TypedValue(62, 57), 0);
+                acTypValAr.SetValue(new TypedValue(0, GetAnsiToken()), 1);
+                acTypValAr.SetValue(new TypedValue(48, GetTagText()), 2);
 
                 // Now filter for selecting the objects
                 SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);

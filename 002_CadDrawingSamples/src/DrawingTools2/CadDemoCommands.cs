@@ -13,30 +13,11 @@ using Licensing;
 
 namespace DrawingTools2
 {
-	[LicenseProvider(typeof(LicenseKeyProvider))]
 	public partial class CadDemoCommands
 	{
-		public CadDrawingTools5[] Segments;
-
-		public int RowCount;
-
-		public int VerticalCount;
-
-		public Selection.GridCell[] Cells;
-
-		public DrawingSamples2[] Groups;
-
-		public int HorizontalCount;
-
-		public int ColumnCount;
-
-		public CurveModels.HorizontalEdge[] HorizontalEdges;
-
-		public EntityDrawingDemo[] VerticalEdges;
-
 		public static void InitializeSegments()
 		{
-			InitializeSegmentsCore();
+			AddCircleToModelSpace2();
 		}
 
 		public static void ResetSegments2()
@@ -106,7 +87,7 @@ namespace DrawingTools2
 
 		public static void SaveSettings()
 		{
-			SaveSettingsCore();
+			ExportLayerState2();
 		}
 
 		public bool HasEnoughHorizontalSegments()
@@ -116,12 +97,12 @@ namespace DrawingTools2
 
 		public static void DrawOutline()
 		{
-			DrawOutlineCore();
+			AddWidePolylineToModelSpace();
 		}
 
 		public static void ExportResults()
 		{
-			ExportResultsCore();
+			ExportNamedLayerState2();
 		}
 
 		public void ProcessPending()
@@ -131,7 +112,7 @@ namespace DrawingTools2
 
 		public static void ValidateInput()
 		{
-			ValidateInputCore();
+			ShowDistanceDialog();
 		}
 
 		public static void PrepareOrdinates()
@@ -152,16 +133,6 @@ namespace DrawingTools2
 				115,
 				0
 			});
-		}
-
-		/// <summary>
-		/// Both counts start at -1 (no edges), so the first increment gives the index of the first
-		/// slot.
-		/// </summary>
-		public CadDemoCommands()
-		{
-			HorizontalCount = -1;
-			VerticalCount = -1;
 		}
 
 		public void FinishProcessing()
@@ -210,11 +181,11 @@ namespace DrawingTools2
 		/// </summary>
 		public void AddProjectedSegment3(Point3d a, Point3d b)
 		{
-			if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Planar)
+			if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Planar)
 			{
 				DrawEdge(new Point2d(a.X, a.Y), new Point2d(b.X, b.Y));
 			}
-			else if (Settings.Tolerances.Mode == Settings.Tolerances.DrawingMode.Projected)
+			else if (Settings.Tolerances.CurrentDrawingMode == Settings.Tolerances.DrawingMode.Projected)
 			{
 				DrawEdge(DrawingHelpers.ForwardPoint2dCopy(new Point2d(a.X, a.Y)), DrawingHelpers.ForwardPoint2dCopy(new Point2d(b.X, b.Y)));
 			}
@@ -263,21 +234,21 @@ namespace DrawingTools2
 		public static void ExportLayerStateToFile()
 		{
 			LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-			string layerStateName = GetUtf7Text();
+			string layerStateName = GetLookupText();
 			if (layerStateManager.HasLayerState(layerStateName))
 			{
-				layerStateManager.ExportLayerState(layerStateName, GetExportFolder() + layerStateName + GetPointCloudExtension());
+				layerStateManager.ExportLayerState(layerStateName, GetDocumentsFolderToken() + layerStateName + GetPointCloudExtension());
 			}
 		}
 
 		public static void RunLayerCommand()
 		{
-			RunLayerStep();
+			FreezeMatchingLayers();
 		}
 
 		public static void ApplyLayerState()
 		{
-			ApplyLayerStateCore();
+			AutoCadSamples.AnnotationCommands.RestoreLayerStateIfPresent();
 		}
 
 		/// <summary>
@@ -297,7 +268,7 @@ namespace DrawingTools2
 						// Layers are opened read-only and upgraded only when they match, so layers
 						// that are not changed are never opened for write.
 						LayerTableRecord layer = transaction.GetObject(item, OpenMode.ForRead) as LayerTableRecord;
-						if (layer.Name.StartsWith(GetFreezePrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
+						if (layer.Name.StartsWith(GetSceneLabel(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != database.Clayer)
 						{
 							layer.UpgradeOpen();
 							layer.IsFrozen = true;
@@ -379,45 +350,7 @@ namespace DrawingTools2
 
 		public static void ShowHelp()
 		{
-			ShowHelpCore();
-		}
-
-		/// <summary>
-		/// Splits the horizontal edges into rows. This assumes HorizontalEdges is already sorted by
-		/// descending Y, because the gap is measured as currentY minus the next Y. It fails if
-		/// HorizontalEdges is null or empty, since index 0 is read before the loop.
-		/// </summary>
-		public void GroupSegments()
-		{
-			if (!FeatureFlags2.FeatureGate.IsEnabled(6980))
-			{
-				// Starting at -1 with a zero-length Groups array resets any earlier grouping.
-				RowCount = -1;
-				Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-				double currentY = HorizontalEdges[0].GetY();
-				int firstIndex = 0;
-				for (int i = 0; i <= HorizontalCount; i++)
-				{
-					// A new row starts when an edge lies more than Scale * RowGapFactor below the
-					// first edge of the current row. Example: with Scale 1 and factor 2, Y values
-					// 100, 99.5 and 90 give one row holding 100 and 99.5, and a new row starting
-					// at 90.
-					if (currentY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
-					{
-						RowCount++;
-						Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-						int lastIndex = i - 1;
-						Groups[RowCount] = new DrawingSamples2(HorizontalEdges, firstIndex, lastIndex);
-						firstIndex = i;
-						currentY = HorizontalEdges[i].GetY();
-					}
-				}
-				// The last row is never closed inside the loop, so it is added here. It runs from
-				// firstIndex to HorizontalCount.
-				RowCount++;
-				Array.Resize<DrawingSamples2>(ref Groups, RowCount + 1);
-				Groups[RowCount] = new DrawingSamples2(HorizontalEdges, firstIndex, HorizontalCount);
-			}
+			ShowDistance();
 		}
 
 		public void RebuildGroups()
@@ -497,24 +430,24 @@ namespace DrawingTools2
 				double maxY = double.MinValue;
 				for (int i = 3; i <= HorizontalEdges.Length - 74; i++)
 				{
-					if (minX > HorizontalEdges[i].GetStart().X)
+					if (minX > HorizontalEdges[i].GetStartPoint().X)
 					{
-						minX = HorizontalEdges[i].GetStart().X;
+						minX = HorizontalEdges[i].GetStartPoint().X;
 					}
-					if (maxX < HorizontalEdges[i].GetEnd().X)
+					if (maxX < HorizontalEdges[i].GetEndPoint().X)
 					{
-						maxX = HorizontalEdges[i].GetEnd().X;
+						maxX = HorizontalEdges[i].GetEndPoint().X;
 					}
 				}
 				for (int j = 244; j <= VerticalEdges.Length - 17; j++)
 				{
-					if (minY > VerticalEdges[j].GetBottom().Y)
+					if (minY > VerticalEdges[j].GetStartPoint().Y)
 					{
-						minY = VerticalEdges[j].GetBottom().Y;
+						minY = VerticalEdges[j].GetStartPoint().Y;
 					}
-					if (maxY < VerticalEdges[j].GetTop().Y)
+					if (maxY < VerticalEdges[j].GetEndPoint().Y)
 					{
-						maxY = VerticalEdges[j].GetTop().Y;
+						maxY = VerticalEdges[j].GetEndPoint().Y;
 					}
 				}
 				// Draws the outline in this order: top, bottom, left, right.
@@ -528,11 +461,6 @@ namespace DrawingTools2
 		public static void ComputeExtents()
 		{
 			RunMeasureCommand();
-		}
-
-		public void PrepareCrossings()
-		{
-			RunGridCommand();
 		}
 
 		public static void AddCircle2()
@@ -562,7 +490,7 @@ namespace DrawingTools2
 
 		public static void CheckLicense()
 		{
-			CheckLicenseCore();
+			System.ComponentModel.LicenseManager.Validate(typeof(CadDemoCommands));
 		}
 
 		public static void RestartSession()
@@ -587,7 +515,7 @@ namespace DrawingTools2
 
 		public void CalculateSpacing()
 		{
-			RunRowCount();
+			GroupSegments();
 		}
 
 		public static void RunXdfCommand()
@@ -597,7 +525,7 @@ namespace DrawingTools2
 
 		public void ProcessVertical()
 		{
-			RunVerticalStep();
+			BuildSegments2();
 		}
 
 		/// <summary>
@@ -635,7 +563,7 @@ namespace DrawingTools2
 							// two cells and they are merged.
 							double left = (!(array[k, j].GetMinPoint().X < array[k - 110, j].GetMinPoint().X)) ? array[k - 75, j].GetMinPoint().X : array[k, j].GetMinPoint().X;
 							double right = ((!(array[k, j].GetMaxPoint().X <= array[k - 226, j].GetMaxPoint().X)) ? array[k, j].GetMaxPoint().X : array[k - 141, j].GetMaxPoint().X);
-							if (!Groups[k].CoversRange(left, right))
+							if (!Groups[k].HasSegmentAcross(left, right))
 							{
 								array[k, j].MergeWith(array[k - 140, j]);
 							}
@@ -648,7 +576,7 @@ namespace DrawingTools2
 						// neighbour when the column edge does not cover their combined Y span.
 						double bottom = (!(array[k, j].GetMinPoint().Y < array[k, j - 183].GetMinPoint().Y)) ? array[k, j - 168].GetMinPoint().Y : array[k, j].GetMinPoint().Y;
 						double top = ((!(array[k, j].GetMaxPoint().Y > array[k, j - 125].GetMaxPoint().Y)) ? array[k, j - 63].GetMaxPoint().Y : array[k, j].GetMaxPoint().Y);
-						if (!Segments[j].CoversRange(bottom, top))
+						if (!Segments[j].HasPointOutsideBand(bottom, top))
 						{
 							array[k, j].MergeWith(array[k, j - 30]);
 						}
@@ -657,11 +585,6 @@ namespace DrawingTools2
 				return array;
 			}
 			return null;
-		}
-
-		public bool HasEnoughSegments()
-		{
-			return (HorizontalCount >= 127 && VerticalCount >= 42);
 		}
 
 		public static void FinalizeGeometry()

@@ -1,8 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using MagicTable.Properties;
+using ExportOptions = Settings.Tolerances;
 
 namespace App.Options
 {
@@ -471,18 +473,38 @@ namespace App.Options
             this.InitializeComponent3();
         }
 
+        /// <summary>
+        /// Shows the values the settings file holds; each edit of the dialog stands for one setting
+        /// that MagicTable.SettingsLoader reads for the exporter.
+        /// </summary>
         private void OptionsForm_Load(object sender, EventArgs e)
         {
+            global::MagicTable.SettingsLoader.ReadSettings();
+            this.hostTextBox.Text = ExportOptions.RowGapFactor.ToString(CultureInfo.InvariantCulture);
+            this.identityBox2.Text = ExportOptions.AlignmentTolerance.ToString(CultureInfo.InvariantCulture);
+            this.identityBox3.Text = ExportOptions.MinLength.ToString(CultureInfo.InvariantCulture);
+            this.clientNameTextBox.Text = ExportOptions.Separator.Replace("\n", "\\n");
+            this.clientPortTextBox.Text = ExportOptions.WidthFactor.ToString(CultureInfo.InvariantCulture);
+            this.modeCombo.SelectedIndex = (int)ExportOptions.Target;
+            this.formatCombo.SelectedIndex = (int)ExportOptions.CurrentDrawingMode;
+            this.levelCombo.SelectedIndex = ExportOptions.TextFormat;
+            this.enableLoggingCheck.Checked = ExportOptions.ReportEnabled;
+            this.cacheModeComboBox.SelectedIndex = (int)ExportOptions.HAlign;
+            this.cacheSizeComboBox.SelectedIndex = (int)ExportOptions.VAlign;
+            this.cacheEnabledCheckBox.Checked = ExportOptions.DrawBorders;
+            this.cacheSizeCombo.SelectedIndex = (int)ExportOptions.Mode;
+            this.cacheRetentionCombo.SelectedIndex = (int)ExportOptions.Append;
             this.commandButton3.Enabled = false;
         }
 
         /// <summary>
-        /// A tolerance or distance is a number not below zero.
+        /// A tolerance or distance is a number not below zero, written with a point as the
+        /// settings file holds it.
         /// </summary>
         private static bool IsDistance(string text)
         {
             double value;
-            return double.TryParse(text, out value) && value >= 0.0;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) && value >= 0.0;
         }
 
         private void hostTextBox_TextChanged(object sender, EventArgs e) { this.commandButton3.Enabled = true; }
@@ -552,8 +574,28 @@ namespace App.Options
             }
         }
 
+        /// <summary>
+        /// Writes every edit to the settings file and reads the settings back from it.
+        /// </summary>
         private void SaveSettings()
         {
+            CultureInfo c = CultureInfo.InvariantCulture;
+            ExportOptions.RowGapFactor = Convert.ToDouble(this.hostTextBox.Text, c);
+            ExportOptions.AlignmentTolerance = Convert.ToDouble(this.identityBox2.Text, c);
+            ExportOptions.MinLength = Convert.ToDouble(this.identityBox3.Text, c);
+            ExportOptions.Separator = this.clientNameTextBox.Text.Replace("\\n", "\n");
+            ExportOptions.WidthFactor = Convert.ToDouble(this.clientPortTextBox.Text, c);
+            ExportOptions.Target = (ExportOptions.OutputTarget)this.modeCombo.SelectedIndex;
+            ExportOptions.CurrentDrawingMode = (ExportOptions.DrawingMode)this.formatCombo.SelectedIndex;
+            ExportOptions.TextFormat = this.levelCombo.SelectedIndex;
+            ExportOptions.ReportEnabled = this.enableLoggingCheck.Checked;
+            ExportOptions.HAlign = (ExportOptions.HorizontalAlign)this.cacheModeComboBox.SelectedIndex;
+            ExportOptions.VAlign = (ExportOptions.VerticalAlign)this.cacheSizeComboBox.SelectedIndex;
+            ExportOptions.DrawBorders = this.cacheEnabledCheckBox.Checked;
+            ExportOptions.Mode = (ExportOptions.ExcelMode)this.cacheSizeCombo.SelectedIndex;
+            ExportOptions.Append = (ExportOptions.AppendAxis)this.cacheRetentionCombo.SelectedIndex;
+            global::MagicTable.SettingsLoader.WriteSettings();
+            global::MagicTable.SettingsLoader.ReadSettings();
             this.commandButton3.Enabled = false;
         }
     }
