@@ -10,7 +10,8 @@ namespace Security.Tests
     /// <summary>
     /// The sample pieces of DrawingTools2.CadDemoCommands (002): one public call per purpose, run
     /// from the host on a drawing made for it; the layer table, which the host's listing does not
-    /// show, is read in this process.
+    /// show, is read in this process. CadDrawingTools.CadDrawingHelper, guarded by its static
+    /// constructor, ends in the licence engine's refusal.
     /// </summary>
     public class Samples18bTests
     {
@@ -162,6 +163,17 @@ namespace Security.Tests
 
             Assert.DoesNotContain("Error:", output);
             Assert.StartsWith("LAYERSTATE name=" + Demo.GetLookupText(), File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void TextItemSamplesEndInTheEnginesRefusalAndLeaveTheDrawing()
+        {
+            string output = Run(OneLine, "call CadDrawingTools.CadDrawingHelper.CreateDocumentWithCircle",
+                "call CadDrawingTools.CadDrawingHelper.AddCircleWithLinetype", "DUMP");
+
+            Assert.Equal(2, output.Split(new[] { "Error: System.ComponentModel.LicenseException: k48964" }, System.StringSplitOptions.None).Length - 1);
+            Assert.Empty(Lines(output, "CIRCLE"));
+            Assert.Single(Lines(output, "LINE"));
         }
 
         [Fact]

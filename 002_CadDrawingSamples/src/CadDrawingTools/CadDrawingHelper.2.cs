@@ -9,7 +9,6 @@ using AcadApp = Autodesk.AutoCAD.ApplicationServices.Application;
 
 namespace CadDrawingTools
 {
-    [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public partial class CadDrawingHelper
     {
         public static string DecodeUtf7Text()
@@ -65,12 +64,12 @@ namespace CadDrawingTools
 
         public static void InvokeStepA()
         {
-            qa7upExEde0();
+            AddPolylineToModelSpace3();
         }
 
         public static void InvokeStepB()
         {
-            pDnuOVUd0nt();
+            AddSolidPair();
         }
 
         public static string DecodeBackslash()
@@ -108,22 +107,22 @@ namespace CadDrawingTools
 
         public static void InvokeStepC()
         {
-            r3CuO3egUi8();
+            CreateDocumentWithLargeCircle();
         }
 
         public string ResolveText(String text)
         {
-            return PMCu7BRqZF7(text);
+            return StripFormattingCodes(text);
         }
 
         public static void InvokeStepD()
         {
-            dCfuOKPJtYC();
+            AddLayerCopy();
         }
 
         public static void InvokeStepE()
         {
-            NpFug9uEb1S();
+            AddSolidPairB();
         }
 
         public static void InvokeStepF()
@@ -138,7 +137,7 @@ namespace CadDrawingTools
 
         public static void InvokeStepG()
         {
-            ge1ufmJRGCK();
+            CreateDocumentWithCircle3();
         }
 
         public static void InvokeStepH()
@@ -178,12 +177,12 @@ namespace CadDrawingTools
 
         public static void InvokeStepI()
         {
-            B8MuOUJ4VoZ();
+            AddArcDimension();
         }
 
         public static void InvokeStepJ()
         {
-            AjkuiG75Pgr();
+            AddHatchedCircle();
         }
 
         public static string DecodeCenterLabel()
@@ -205,22 +204,22 @@ namespace CadDrawingTools
 
         public string ConvertTextOne(string text)
         {
-            return EZtuDRSuxYG(text);
+            return CleanTextSegments(text);
         }
 
         public string ConvertTextTwo(string text)
         {
-            return vXMuNbgEd8o(text);
+            return ProcessSplitText(text);
         }
 
         public static void RunNestedCommand()
         {
-            m3nu7JHcyyy();
+            AddCirclesAndDisplacedCopies();
         }
 
         public static void InvokeStepK()
         {
-            YFHufdnaVff();
+            CloneLayerWithNewName();
         }
 
         /// <summary>
@@ -259,22 +258,22 @@ namespace CadDrawingTools
 
         public static void InvokeStepL()
         {
-            rJiufVVOE1k();
+            AddCircleWithLinetype();
         }
 
         public static void InvokeStepM()
         {
-            ItmuQjpECJf();
+            AddSolidPairA();
         }
 
         public static void InvokeStepN()
         {
-            LcVuXcDaPib();
+            AddLinetypeCircle();
         }
 
         public static void InvokeStepO()
         {
-            PNpukLJAR1F();
+            CreateDocumentWithCircle2();
         }
 
         /// <summary>
@@ -286,7 +285,7 @@ namespace CadDrawingTools
             if (FeatureGate.IsEnabled(0x6820))
             {
                 DocumentCollection documents = AcadApp.DocumentManager;
-                Document document = DocumentCollectionExtension.Add(documents, kyxuQKwsnBN());
+                Document document = DocumentCollectionExtension.Add(documents, GetSeventhSampleText());
                 Database database = document.Database;
                 using (DocumentLock documentLock = document.LockDocument())
                 {
@@ -323,7 +322,7 @@ namespace CadDrawingTools
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     // Arguments are centre, first and second extension-line points, arc point,
                     // dimension text and dimension style; the current database dimstyle is used.
-                    ArcDimension arcDimension = new ArcDimension(new Point3d(133.67d, 163.234d, 195.36d), new Point3d(36.3d, 24.7d, 72.222d), new Point3d(213.187d, 162.81d, 13.231d), new Point3d(51.77d, 10.2d, 197.198d), Xh7uQrNYlcM(), database.Dimstyle);
+                    ArcDimension arcDimension = new ArcDimension(new Point3d(133.67d, 163.234d, 195.36d), new Point3d(36.3d, 24.7d, 72.222d), new Point3d(213.187d, 162.81d, 13.231d), new Point3d(51.77d, 10.2d, 197.198d), GetEleventhSampleText(), database.Dimstyle);
                     // SetDatabaseDefaults is applied after construction and fills layer, colour
                     // and similar properties from the current database settings.
                     arcDimension.SetDatabaseDefaults();
@@ -353,7 +352,7 @@ namespace CadDrawingTools
                 {
                     BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    ArcDimension arcDimension = new ArcDimension(new Point3d(110.94d, 242.63d, 109.65d), new Point3d(202.92d, 199.18d, 63.4d), new Point3d(104.106d, 56.6d, 12.105d), new Point3d(149.134d, 213.169d, 195.175d), h93upoDMcnF(), database.Dimstyle);
+                    ArcDimension arcDimension = new ArcDimension(new Point3d(110.94d, 242.63d, 109.65d), new Point3d(202.92d, 199.18d, 63.4d), new Point3d(104.106d, 56.6d, 12.105d), new Point3d(149.134d, 213.169d, 195.175d), GetEighteenthSampleText(), database.Dimstyle);
                     arcDimension.SetDatabaseDefaults();
                     modelSpace.AppendEntity(arcDimension);
                     transaction.AddNewlyCreatedDBObject(arcDimension, true);
@@ -370,12 +369,12 @@ namespace CadDrawingTools
 
         public static void InvokeStepP()
         {
-            MQjuDZ2WwWf();
+            DeleteNamedLayerState();
         }
 
         public static void InvokeStepQ()
         {
-            KnCuiXgMbQ7();
+            AddConcentricCircles();
         }
 
         public static string DecodeDegreeSign()
@@ -414,7 +413,7 @@ namespace CadDrawingTools
                     modelSpace.AppendEntity(hatch);
                     transaction.AddNewlyCreatedDBObject(hatch, true);
                     hatch.SetDatabaseDefaults();
-                    hatch.SetHatchPattern(HatchPatternType.PreDefined, mnSu7h7aYeT());
+                    hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternText());
                     hatch.Associative = true;
                     // The single outermost loop is the circle alone, so the whole disc is filled.
                     hatch.AppendLoop(HatchLoopTypes.Outermost, boundaryIds);
@@ -428,7 +427,7 @@ namespace CadDrawingTools
 
         public static void InvokeStepR()
         {
-            Bywufl48Mmj();
+            CloneLayerRecord();
         }
 
         public static string DecodeUtf7Token()
@@ -443,7 +442,7 @@ namespace CadDrawingTools
 
         public static void InvokeStepS()
         {
-            wO9uX7rIlp4();
+            CreateDocumentWithSmallCircle();
         }
 
         public static string DecodeSingleCharacter()

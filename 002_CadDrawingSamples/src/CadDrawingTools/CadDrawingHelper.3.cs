@@ -20,7 +20,7 @@ namespace CadDrawingTools
             {
                 // The new document is not the active one, so it has to be locked before its
                 // database is written from this context.
-                Document document = Application.DocumentManager.Add(GetTemplatePath());
+                Document document = Application.DocumentManager.Add(DecodeTemplateName());
                 Database database = document.Database;
                 using (document.LockDocument())
                 {
@@ -62,7 +62,7 @@ namespace CadDrawingTools
 
         public static void RunSampleZero()
         {
-            RunStepZero();
+            AddPolylineToModelSpace();
         }
 
         public static string GetSecondSampleText()
@@ -91,7 +91,7 @@ namespace CadDrawingTools
 
         public static void RunSampleOne()
         {
-            RunStepOne();
+            CreateCircleDocument();
         }
 
         public static string GetThirdSampleText()
@@ -180,12 +180,12 @@ namespace CadDrawingTools
 
         public static void RunSampleTwo()
         {
-            RunStepTwelve();
+            AddArcDimensionAlt();
         }
 
         public static void RunSampleThree()
         {
-            RunStepThree();
+            CreateSampleCircleDocument();
         }
 
         /// <summary>
@@ -256,17 +256,17 @@ namespace CadDrawingTools
 
         public static void RunSampleFour()
         {
-            RunStepFour();
+            PurgeLayerByName();
         }
 
         public static void RunSampleFive()
         {
-            RunStepFive();
+            EraseLayerByName();
         }
 
         public static void RunSampleSix()
         {
-            RunStepSix();
+            PurgeNamedLayer();
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace CadDrawingTools
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                    string layerName = GetPurgeLayerName();
+                    string layerName = GetFirstSampleText();
 
                     // A name that is not in the layer table ends the method with nothing changed,
                     // because the indexer on the next lines would fail for a missing name.
@@ -307,7 +307,7 @@ namespace CadDrawingTools
                                 // Shows the error in an alert instead of rethrowing it. The
                                 // transaction is then disposed without a commit, so the erase does
                                 // not take effect.
-                                Application.ShowAlertDialog(GetErrorPrefix() + ex.Message);
+                                Application.ShowAlertDialog(ErrorPrefix() + ex.Message);
                             }
                         }
                     }
@@ -373,7 +373,7 @@ namespace CadDrawingTools
 
         public static void RunSampleSeven()
         {
-            RunStepSeven();
+            AddLinetypeCircle2();
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace CadDrawingTools
                 using(Transaction transaction = database.TransactionManager.StartTransaction())
                 {
                     LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                    string linetypeName = GetLinetypeName();
+                    string linetypeName = DecodeCenterLabel();
 
                     // Loads the linetype from the file only if the drawing does not already have
                     // it. The load must happen before the assignment on the Linetype line, because
@@ -536,7 +536,7 @@ namespace CadDrawingTools
 
         public static void RunSampleEight()
         {
-            RunStepEight();
+            AddPolylineSampleTwo();
         }
 
         public static void RunSampleNine()
@@ -674,7 +674,7 @@ namespace CadDrawingTools
                 {
                     LayerTable layerTable = transaction.GetObject(database.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                    string layerName = GetEraseLayerName();
+                    string layerName = GetTenthSampleText();
 
                     if (layerTable.Has(layerName))
                     {
@@ -742,7 +742,7 @@ namespace CadDrawingTools
 
         public static void RunSampleEleven()
         {
-            RunStepEleven();
+            CreateDocumentWithCircleTwo();
         }
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace CadDrawingTools
         {
             if(FeatureFlags2.FeatureGate.IsEnabled(26836))
             {
-                Document document = Application.DocumentManager.Add(GetTemplatePathTwo());
+                Document document = Application.DocumentManager.Add(GetSeventhSampleText());
                 Database database = document.Database;
                 using (document.LockDocument())
                 {
@@ -777,17 +777,17 @@ namespace CadDrawingTools
 
         public string ResolveAlias(string input)
         {
-            return DecodeAlias(input);
+            return CleanTextSegments(input);
         }
 
         public static void RunSampleTwelve()
         {
-            RunStepFourteen();
+            AddPolylineSample();
         }
 
         public static void RunSampleThirteen()
         {
-            RunStepFifteen();
+            AddSolidPair2();
         }
 
         /// <summary>
@@ -799,7 +799,7 @@ namespace CadDrawingTools
         {
             LayerStateManager layerStateManager = Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
 
-            string lsName = GetLayerStateName();
+            string lsName = GetColorLinetypeName();
 
             // The existence check comes first so that a missing name leaves the drawing unchanged
             // rather than reaching DeleteLayerState.
@@ -820,12 +820,12 @@ namespace CadDrawingTools
 
         public static void RunSampleFourteen()
         {
-            RunStepSixteen();
+            AddCircleWithHatch();
         }
 
         public static void RunSampleFifteen()
         {
-            RunStepSeventeen();
+            CreateDocumentWithCircle();
         }
 
         public static string GetTwentiethSampleText()

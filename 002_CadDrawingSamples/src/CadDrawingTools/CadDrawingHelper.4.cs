@@ -48,7 +48,7 @@ namespace CadDrawingTools
 				tr.AddNewlyCreatedDBObject(acHatch, true);
 
 				acHatch.SetDatabaseDefaults();
-				acHatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName());
+				acHatch.SetHatchPattern(HatchPatternType.PreDefined, HatchPatternName());
 				acHatch.Associative = true;
 				// AppendLoop reads the circle by ObjectId, so the circle has to be appended and
 				// added to the transaction first; before that its ObjectId is null.
@@ -69,7 +69,7 @@ namespace CadDrawingTools
         }
         public static void RunGG5Wrapper()
         {
-			RunGG5();
+			AddPolylineSample();
 
         }
         public static string GetBackslash()
@@ -111,7 +111,7 @@ namespace CadDrawingTools
 				using (var tr = db.TransactionManager.StartTransaction())
 				{
 				  var lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-				  var layerName = DecodeUtf32Label1();
+				  var layerName = AbcLabel();
 				  if (lt.Has(layerName))
 				  {
 					var collection = new ObjectIdCollection();
@@ -137,7 +137,7 @@ namespace CadDrawingTools
 					  {
 						// The error is shown as a dialog rather than rethrown, so the command ends
 						// quietly after the rollback.
-						Application.ShowAlertDialog(GetErrorPrefix() + e.Message);
+						Application.ShowAlertDialog(ErrorPrefix() + e.Message);
 					  }
 					}
 				  }
@@ -202,12 +202,12 @@ namespace CadDrawingTools
         }
         public static void ForwardToOdu()
         {
-			RunOdu();
+			PurgeLayerByName();
 
         }
         public static void ForwardToEzm()
         {
-			 RunEzm();
+			 CreateCircleDocument();
         }
         public static string GetPercentPString()
         {
@@ -215,7 +215,7 @@ namespace CadDrawingTools
         }
         public static void ForwardToK7n()
         {
-			RunK7n();
+			AddPolylineToModelSpace();
 
         }
         
@@ -238,7 +238,7 @@ namespace CadDrawingTools
         }
         public static void ForwardToAfd()
         {
-			RunAfd();
+			AddPolylineToModelSpace2();
 
         }
         public static string GetAbcAlternate()
@@ -261,7 +261,7 @@ namespace CadDrawingTools
 			  if(!FeatureFlags2.FeatureGate.IsEnabled(26904))
 			  {
 			  var acDocMgr = Application.DocumentManager;
-			  var acDoc = acDocMgr.Add(GetSmallCircleTemplateName());
+			  var acDoc = acDocMgr.Add(DecodeTemplateName());
 			  var acCurDb = acDoc.Database;
 
 			  // Start a transaction
@@ -408,7 +408,7 @@ namespace CadDrawingTools
         }
         public static void ForwardToO7r()
         {
-			 RunO7r();
+			 CreateSampleCircleDocument();
         }
         /// <summary>
         /// Adds two four-corner solids to model space; runs only when switch 26916 is on.
@@ -467,7 +467,7 @@ namespace CadDrawingTools
         }
         public static void ForwardToR8r()
         {
-			RunR8r();
+			EraseLayerByName();
         }
         public static string GetOneUtf32()
         {
@@ -496,7 +496,7 @@ namespace CadDrawingTools
 
 				// The source layer must exist, or the indexer throws; cloning gives a record
 				// outside the database that carries over the source layer's settings.
-				var ltr = tr.GetObject(lt[GetSourceLayerName()], OpenMode.ForRead).Clone() as LayerTableRecord;
+				var ltr = tr.GetObject(lt[GetOneUtf32()], OpenMode.ForRead).Clone() as LayerTableRecord;
 				// The new name must not match an existing layer, or Add throws and the transaction
 				// ends without a commit.
 				ltr.Name = FeatureFlags2.FeatureGate.GetCodePage(42532);
@@ -513,7 +513,7 @@ namespace CadDrawingTools
         }
         public static void ForwardToXdx()
         {
-		 RunXdx();
+		 PurgeNamedLayer();
         }
         public static void CreateDocumentWithLargeCircle()
         {
@@ -522,7 +522,7 @@ namespace CadDrawingTools
 			  {
 			  
 			  var acDocMgr = Application.DocumentManager;
-			  var acDoc = acDocMgr.Add(DecodeUtf16Label1());
+			  var acDoc = acDocMgr.Add(GetAcadTemplateName());
 			  var acCurDb = acDoc.Database;
 
 			  using (var acDocLock = acDoc.LockDocument())

@@ -27,23 +27,21 @@ namespace CadDrawingTools
 
         public string ProcessSplitText(string a)
         {
-            string[] strArr = a.Split(new string[] { LineSeparator() }, global::System.StringSplitOptions.None);
-            // Only entries from index 149 up to Length - 40 are touched, so with fewer than 190
-            // lines nothing changes and the text is rejoined as it came in; the first 149 and the
-            // last 39 lines always pass through untouched.
-            for (int num = 149; num <= strArr.Length - 40; num++)
+            string[] strArr = a.Split(new string[] { GetDoubleBackslashText() }, global::System.StringSplitOptions.None);
+            // Every entry is touched, from the first line to the last.
+            for (int num = 0; num <= strArr.Length - 1; num++)
             {
                 // The three replacements run in a fixed order on each line, so each pattern sees
                 // the output of the one before it; reordering them can change the result.
-                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], StripPattern(), "", global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], GetEncodedPatternC(), GetReplacementC(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], GetRegexEscapeChars(), "", global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], GetEncodedPatternC(), GetSecondSampleText(), global::System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 // This replacement has no IgnoreCase option, unlike the two above, so it matches
                 // case-sensitively.
-                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], GetDollarPattern(), GetDollarCode2());
+                strArr[num] = global::System.Text.RegularExpressions.Regex.Replace(strArr[num], BracketCharacters(), GetDollarCode2());
             }
             // Lines are rejoined with JoinSeparator rather than the separator used to split, so
             // the output's line breaks can differ from the input's.
-            a = string.Join(JoinSeparator(), strArr);
+            a = string.Join(DecodeBackslash(), strArr);
             return a;
         }
 
@@ -67,12 +65,12 @@ namespace CadDrawingTools
             using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
             {
                 Autodesk.AutoCAD.DatabaseServices.LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.LinetypeTable;
-                string linType = LinetypeName();
+                string linType = DecodeCenterLabel();
                 // The linetype has to be in the linetype table before it is assigned to the
                 // circle, so the file is loaded only when the name is missing.
                 if (!linetypeTable.Has(linType))
                 {
-                    database.LoadLineTypeFile(linType, LinetypeFileName());
+                    database.LoadLineTypeFile(linType, AcadLinetypeFile());
                 }
                 Autodesk.AutoCAD.DatabaseServices.BlockTable blockTable = transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
@@ -91,7 +89,7 @@ namespace CadDrawingTools
 
         public static void RunSetupRoutine()
         {
-            RunSetupCore();
+            AddPolylineToModelSpace2();
         }
 
         public static void AddLayerCopy()
@@ -117,7 +115,7 @@ namespace CadDrawingTools
 
         public static void RunLayerSetup2()
         {
-            RunLayerSetupCore();
+            CloneLayerRecord();
         }
 
         public static string AbcLabel() => System.Text.Encoding.UTF32.GetString(new byte[]
@@ -125,7 +123,7 @@ namespace CadDrawingTools
 
         public static void RunNestedSetup()
         {
-            RunNestedSetupCore();
+            CreateDocumentWithSmallCircle();
         }
 
         public static string HatchPatternName() => System.Text.Encoding.GetEncoding(global::FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(new byte[]
@@ -139,7 +137,7 @@ namespace CadDrawingTools
 
         public static void RunPlacementSetup()
         {
-            RunPlacementSetupCore();
+            AddCirclesAndDisplacedCopies();
         }
 
         public static string AcadLinetypeFilePath() => System.Text.Encoding.UTF32.GetString(new byte[]

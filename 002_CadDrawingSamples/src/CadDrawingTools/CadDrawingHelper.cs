@@ -27,7 +27,7 @@ namespace CadDrawingTools
 
         public static void RunLayerSetup()
         {
-            CreateSampleLayer();
+            CloneLayerWithNewName();
         }
 
         public static string GetUtf32Text()
@@ -49,7 +49,7 @@ namespace CadDrawingTools
 
         public static void RunLinetypeSetup()
         {
-            CreateSampleLinetype();
+            AddCircleWithLinetype();
         }
 
         public static string GetColorLinetypeName()
@@ -122,7 +122,7 @@ namespace CadDrawingTools
 
         public string DecodeRawText(string a)
         {
-            return DecodeRawTextCore(a);
+            return ProcessSplitText(a);
         }
 
         public string StripFormattingCodes(string a)
@@ -130,20 +130,18 @@ namespace CadDrawingTools
             // StringSplitOptions.None keeps empty segments, so index positions still match the
             // original separators when the string is joined again.
             string[] array = a.Split(new string[1] { GetDoubleBackslashTextTwo() }, StringSplitOptions.None);
-            // Only segments from index 145 through Length - 42 are rewritten. With fewer than 187
-            // segments the loop body never runs, and the input is only split and rejoined with the
-            // join separator.
-            for (int i = 145; i <= array.Length - 42; i++)
+            // Every segment is rewritten, from the first to the last.
+            for (int i = 0; i <= array.Length - 1; i++)
             {
                 // The three replacements run in a fixed order. The first two ignore case, and the
                 // bracket replacement does not. Each works on the output of the step before.
-                array[i] = Regex.Replace(array[i], GetFormatCodePattern(), "", RegexOptions.IgnoreCase);
-                array[i] = Regex.Replace(array[i], GetReplacePatternA(), GetSecondSampleText(), RegexOptions.IgnoreCase);
-                array[i] = Regex.Replace(array[i], BracketCharacters(), GetBracketReplacement());
+                array[i] = Regex.Replace(array[i], GetRegexMetaChars(), "", RegexOptions.IgnoreCase);
+                array[i] = Regex.Replace(array[i], GetSpecialCharPattern(), GetSecondSampleText(), RegexOptions.IgnoreCase);
+                array[i] = Regex.Replace(array[i], BracketCharacters(), GetDollarCode());
             }
             // Joining uses GetJoinSeparator, not the split token. If the two differ, the result
             // differs from the input even when no segment is rewritten.
-            a = string.Join(GetJoinSeparator(), array);
+            a = string.Join(GetBackslash2(), array);
             return a;
         }
 
@@ -170,17 +168,16 @@ namespace CadDrawingTools
             // Empty segments are kept here too, so indexes line up with the separators in the
             // input.
             string[] array = a.Split(new string[1] { DoubleBackslash() }, StringSplitOptions.None);
-            // Only indexes 50 through Length - 88 are rewritten. Inputs with fewer than 138
-            // segments are only split and rejoined.
-            for (int i = 50; i <= array.Length - 88; i++)
+            // Every segment is rewritten, from the first to the last.
+            for (int i = 0; i <= array.Length - 1; i++)
             {
                 array[i] = Regex.Replace(array[i], GetTwelfthSampleText(), "", RegexOptions.IgnoreCase);
-                array[i] = Regex.Replace(array[i], GetReplacePatternB(), GetReplacementB(), RegexOptions.IgnoreCase);
-                array[i] = Regex.Replace(array[i], GetBracketPatternB(), GetBracketReplacementB());
+                array[i] = Regex.Replace(array[i], GetEncodedPatternA(), GetSecondSampleText(), RegexOptions.IgnoreCase);
+                array[i] = Regex.Replace(array[i], BracketCharacters(), GetDollarCode());
             }
             // The join separator comes from its own getter, so the output separator can differ
             // from the split token.
-            a = string.Join(GetJoinSeparatorB(), array);
+            a = string.Join(GetBackslash(), array);
             return a;
         }
 
@@ -197,12 +194,12 @@ namespace CadDrawingTools
 
         public static void RunViewportSetup()
         {
-            CreateSampleViewport();
+            CreateDocumentWithCircle2();
         }
 
         public static void RunStyleSetup()
         {
-            CreateSampleStyle();
+            AddLinetypeCircle();
         }
 
         public static string GetEncodedPatternA()
@@ -219,7 +216,7 @@ namespace CadDrawingTools
 
         public static void RunDimensionSetup()
         {
-            CreateSampleDimension();
+            AddArcDimension();
         }
 
         public static void CloneLayerWithNewName()
@@ -231,7 +228,7 @@ namespace CadDrawingTools
             var symbolTable = transaction.GetObject(database.LayerTableId, OpenMode.ForWrite) as LayerTable;
             // The indexer throws if the source layer name is absent. Clone gives a copy that is
             // not yet in the database, so the source record stays ForRead and unchanged.
-            var record = transaction.GetObject(symbolTable[GetSourceLayerName()], OpenMode.ForRead).Clone() as LayerTableRecord;
+            var record = transaction.GetObject(symbolTable[GetOneUtf32()], OpenMode.ForRead).Clone() as LayerTableRecord;
             // The new name comes from FeatureGate.GetCodePage. Add fails if a layer with that name
             // already exists.
             record.Name = FeatureGate.GetCodePage(42532);
@@ -253,7 +250,7 @@ namespace CadDrawingTools
                 Database database = Application.DocumentManager.MdiActiveDocument.Database;
                 using Transaction transaction = database.TransactionManager.StartTransaction();
                 var symbolTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                string text = GetLinetypeName();
+                string text = DecodeCenterLabel();
                 // The linetype is loaded from file only when missing. This avoids reloading a
                 // linetype the drawing already has.
                 if (!symbolTable.Has(text))
@@ -309,7 +306,7 @@ namespace CadDrawingTools
 
         public static void RunHatchSetup()
         {
-            CreateSampleHatch();
+            AddHatchedCircle();
         }
 
         public static string GetSpecialCharPattern()
@@ -320,17 +317,17 @@ namespace CadDrawingTools
 
         public static void RunMiscSetup()
         {
-            RunMiscSample();
+            AddConcentricCircles();
         }
 
         public static void RunSolidSetup()
         {
-            CreateSampleSolid();
+            AddSolidPairA();
         }
 
         public string NormalizeText(string a)
         {
-            return NormalizeTextCore(a);
+            return StripFormattingCodes(a);
         }
 
         public static string GetRegexMetaChars()
@@ -341,7 +338,7 @@ namespace CadDrawingTools
 
         public static void RunExportSetup()
         {
-            ExportSample();
+            DeleteNamedLayerState();
         }
 
         public static string GetDiameterSymbolCode()
