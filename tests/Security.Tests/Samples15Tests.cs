@@ -129,9 +129,12 @@ namespace Security.Tests
         [Fact]
         public void LicenceCheckRelayEndsInTheEnginesRefusal()
         {
-            string output = Run("call DrawingSamples.DrawingCommands.RunSaveCommand\n");
+            string output = Run("call DrawingSamples.DrawingCommands.RunSaveCommand\n" +
+                "call DrawingSamples.DrawingCommands.RunSaveCommand\n");
 
-            Assert.Contains("Error: System.ComponentModel.LicenseException: k48964", output);
+            int first = output.IndexOf("Error: System.ComponentModel.LicenseException: k48964");
+            Assert.True(first >= 0, output);
+            Assert.True(output.IndexOf("Error: System.ComponentModel.LicenseException: k48964", first + 1) > first, output);
         }
 
         [Fact]

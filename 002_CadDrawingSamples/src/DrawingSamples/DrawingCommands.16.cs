@@ -353,7 +353,7 @@ namespace DrawingSamples
         }
         public static void RunSaveCommand()
         {
-            Licensing.LicenseKeyProvider.EnsureLicenseValidated();
+            global::CadSampleCommands.CadSampleCommands2.RunLicenseCheck();
         }
         static public void DrawRotatedDimension()
         {
