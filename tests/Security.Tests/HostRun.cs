@@ -46,13 +46,15 @@ namespace Security.Tests
             {
                 process.StandardInput.Write(input);
                 process.StandardInput.Close();
-                string error = process.StandardError.ReadToEndAsync().Result;
-                string output = process.StandardOutput.ReadToEnd();
+                var error = process.StandardError.ReadToEndAsync();
+                var output = process.StandardOutput.ReadToEndAsync();
                 if (!process.WaitForExit(120000))
                 {
+                    // A host that waits for a click on a message box ends here instead of hanging.
                     process.Kill();
+                    process.WaitForExit();
                 }
-                return WithoutLoadRefusal(output) + error;
+                return WithoutLoadRefusal(output.Result) + error.Result;
             }
         }
 
