@@ -6,6 +6,7 @@ using Autodesk.AutoCAD.Geometry;
 using Xunit;
 using Columns = CadDrawingSamples2.CadDrawingTools5;
 using Edges = AnnotationDemo.EntityDrawingDemo;
+using Rows = AutoCadSamples2.DrawingSamples2;
 
 namespace Security.Tests
 {
@@ -189,6 +190,77 @@ namespace Security.Tests
                 remove(column, 1);
                 Assert.Equal(1, column.LastIndex);
                 Assert.Equal(new[] { 1.0, 3.0 }, column.lZwRcArvcem.Select(e => e.X));
+            }
+        }
+
+        [Fact]
+        public void RowSamplesDrawHatchedCircleSolidsOffsetPolylineAndTexts()
+        {
+            string output = Run(
+                "call AutoCadSamples2.DrawingSamples2.DrawCircleWithHatch\n" +
+                "call AutoCadSamples2.DrawingSamples2.DrawSolids\n" +
+                "call AutoCadSamples2.DrawingSamples2.RunFinalCommand\n" +
+                "call AutoCadSamples2.DrawingSamples2.DrawMText\n" +
+                "call AutoCadSamples2.DrawingSamples2.AddTextEntity\nDUMP\n");
+
+            Assert.DoesNotContain("Error:", output);
+            Assert.Single(Lines(output, "HATCH "));
+            Assert.Equal(2, Lines(output, "SOLID ").Length);
+            Assert.Equal(2, Lines(output, "LWPOLYLINE ").Length);
+            Assert.EndsWith("text=" + Rows.GetMTextSampleString(), Assert.Single(Lines(output, "MTEXT ")).TrimEnd('\r'));
+            Assert.EndsWith("text=" + Rows.GetHelloWorldText2(), Assert.Single(Lines(output, "TEXT ")).TrimEnd('\r'));
+        }
+
+        [Fact]
+        public void RowTextFilterCountsTextsAndMTextsAndAnEmptyPickShowsItsMessage()
+        {
+            string output = Run(
+                "call AutoCadSamples2.DrawingSamples2.CountTextEntities\nall\n" +
+                "call AutoCadSamples2.DrawingSamples2.CountTextEntities\nwindow 900,900 950,950\n",
+                TwoCirclesAndALine + "TEXT layer=0 position=1,1,0 height=2.5 text=A1\nMTEXT layer=0 location=5,5,0 height=2.5 width=10 text=B2\n");
+
+            Assert.Contains(Columns.GetSelectedObjectsPrefix() + "2", output);
+            Assert.Contains(Rows.GetNoSelectionMessage(), output);
+        }
+
+        [Fact]
+        public void RowLineGoesIntoTheSpaceTheKeywordNames()
+        {
+            string output = Run(
+                "call AutoCadSamples2.DrawingSamples2.PromptKeywordAndAddLine\nPaper\n" +
+                "call AutoCadSamples2.DrawingSamples2.RunPromptCommand\nModel\nDUMP\n");
+
+            Assert.Single(Lines(output, "LINE "));
+        }
+
+        [Fact]
+        public void RowLayersAreMadeCurrentFrozenByPrefixAndHidden()
+        {
+            string door = DrawingTools2.CadDemoCommands.GetLayerPrefix();
+            Database db = OpenDrawing(
+                "LAYER name=" + Rows.GetUtf7ByteLabelCenter() + " color=1\nLAYER name=" + door + "1 color=7\n" +
+                "LAYER name=" + door + "2 color=7\nHEADER clayer=" + door + "2\n");
+
+            Rows.FreezeLayersStartingWith();
+            Assert.True(Layer(db, door + "1").IsFrozen);
+            Assert.False(Layer(db, door + "2").IsFrozen);
+
+            Rows.SetCurrentLayerByName();
+            Rows.DrawCircleOnHiddenLayer();
+            Assert.Equal(Layer(db, Rows.GetUtf7ByteLabelCenter()).ObjectId, db.Clayer);
+            Assert.True(Layer(db, Rows.GetAbcText()).IsOff);
+        }
+
+        [Fact]
+        public void RowCurrentLinetypeGetsItsDescription()
+        {
+            Database db = OpenDrawing("");
+
+            Rows.SetLinetypeDescription2();
+
+            using (Transaction tr = db.TransactionManager.StartTransaction())
+            {
+                Assert.Equal(Rows.GetExteriorWallText(), ((LinetypeTableRecord)tr.GetObject(db.Celtype, OpenMode.ForRead)).AsciiDescription);
             }
         }
 

@@ -123,7 +123,7 @@ AddHatchedCircle()
                 ms.AppendEntity(hatch);
                 tr.AddNewlyCreatedDBObject(hatch, true);
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
+                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetCodePageName());
                 // Associative must be set before AppendLoop so that the loop records the reactor
                 // link to the circle. Editing the circle then updates the fill.
                 hatch.Associative = true;
@@ -162,7 +162,7 @@ GetUnicodeTextB()
         {byte[]bytes;bytes = new byte[10];bytes[0]=77;bytes[1]=0;bytes[2]=84;bytes[3]=0;bytes[4]=69;bytes[5]=0;bytes[6]=88;bytes[7]=0;bytes[8]=84;bytes[9]=0;return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);}
 public static void
 RunUnicodeTextBCommand()
-        { RunUnicodeTextBCore(); }
+        { AddTextEntity3(); }
         public static string
 GetUnicodeTextC()
         {
@@ -224,10 +224,10 @@ ShowSelectionCount2()
 
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core
                 .Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] filList = new TypedValue[14];
-            filList[45] = new TypedValue(67, GetSelectionFilterText());
-            filList[170] = new TypedValue(-245, GetPromptSeparator());
-            filList[1] = new TypedValue(32, 90);
+            TypedValue[] filList = new TypedValue[3];
+            filList[0] = new TypedValue(0, GetCircleTypeName2());
+            filList[1] = new TypedValue(-4, GetPromptSeparator());
+            filList[2] = new TypedValue(40, 90);
             SelectionFilter filter = new SelectionFilter(filList);
             // A status other than OK, such as a cancelled or empty pick, falls through to the
             // no-selection message.
@@ -314,12 +314,12 @@ AddScaledPolyline()
                 Autodesk.AutoCAD.DatabaseServices.Polyline
                    pline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 pline.SetDatabaseDefaults();
-                pline.AddVertexAt(32, new Point2d(245.182, 188.170), 121.1, 22.23, 34.158);
-                pline.AddVertexAt(239, new Point2d(14.242, 11.12), 201.116, 40.39, 115.25);
-                pline.AddVertexAt(4, new Point2d(239.41, 230.221), 125.255, 221.73, 253.211);
-                pline.AddVertexAt(94, new Point2d(165.113, 95.51), 199.48, 136.17, 139.14);
-                pline.AddVertexAt(229, new Point2d(224.5, 226.13), 87.107, 90.143, 61.27);
-                pline.AddVertexAt(8, new Point2d(241.198, 147.42), 156.132, 23.1, 216.16);
+                pline.AddVertexAt(0, new Point2d(245.182, 188.170), 121.1, 22.23, 34.158);
+                pline.AddVertexAt(1, new Point2d(14.242, 11.12), 201.116, 40.39, 115.25);
+                pline.AddVertexAt(2, new Point2d(239.41, 230.221), 125.255, 221.73, 253.211);
+                pline.AddVertexAt(3, new Point2d(165.113, 95.51), 199.48, 136.17, 139.14);
+                pline.AddVertexAt(4, new Point2d(224.5, 226.13), 87.107, 90.143, 61.27);
+                pline.AddVertexAt(5, new Point2d(241.198, 147.42), 156.132, 23.1, 216.16);
                 // Closing adds the segment from the last vertex back to the first. The scaled
                 // shape is therefore a closed ring rather than an open chain.
                 pline.Closed = true;
@@ -337,10 +337,10 @@ AddScaledPolyline()
         }
         public static void
 RunScaledPolylineCommand()
-        { RunScaledPolylineCore(); }
+        { DrawScaledPolyline3(); }
         public static void
 RunPolylineCommand()
-        { RunPolylineCore(); }
+        { DrawRandomPolyline(); }
         public static void
 RunCircleLayerCommand()
         { RunOffLayerCommand(); }
@@ -359,11 +359,11 @@ HasGapAtPoint(double a, double b)
             for (int i = 123; i <= LastIndex; i++)
             {
                 Point2d p = Segments[i].GetStartPoint();
-                // Multiplying Epsilon by 1e0 leaves it unchanged. The comparison is strict, so a
+                // Multiplying Scale by 1e0 leaves it unchanged. The comparison is strict, so a
                 // start point within the tolerance of b does not count.
-                if (p.X - b < -Settings.Tolerances.Epsilon * 1e0)
+                if (p.X - b < -Settings.Tolerances.Scale * 1e0)
                 {
-                    if (Segments[i].GetEndPoint().X - a > Settings.Tolerances.Epsilon * 1e0)
+                    if (Segments[i].GetEndPoint().X - a > Settings.Tolerances.Scale * 1e0)
                     {
                         return true;
                     }
@@ -373,7 +373,7 @@ HasGapAtPoint(double a, double b)
         }
         public static void
 RunHatchedCircleStep()
-        { RunHatchedCircleCore(); }
+        { AddHatchedCircle2(); }
         public static void
 AddOffLayerCircle()
         {
@@ -434,10 +434,10 @@ AddOffLayerCircle()
         }
         public static void
 RunLayerCommand()
-        { RunLayerCore(); }
+        { SetCurrentLayerByName(); }
         public static void
 RunOffLayerCommand()
-        { RunOffLayerCore(); }
+        { DrawCircleOnHiddenLayer(); }
         public static void
 AddHatchedCircleB()
         {
@@ -471,7 +471,7 @@ AddHatchedCircleB()
                 ms.AppendEntity(hatch);
                 tr.AddNewlyCreatedDBObject(hatch, true);
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternNameB());
+                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetAnsiLabel());
                 hatch.Associative = true;
                 hatch.AppendLoop(Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, idc);
                 hatch.EvaluateHatch(true); tr.Commit();
@@ -482,10 +482,10 @@ RunHatchedCircleCommandB()
         { InvokeCommandN(); }
         public static void
 RunCircleCommand()
-        { RunCircleCore(); }
+        { DrawCircle(); }
         public static void
 RunFreezeCommand()
-        { RunFreezeCore(); }
+        { FreezeLayersByPrefix(); }
         public static string
 GetSolidStatusTextC()
         {byte[]bytes = null;if (!FeatureFlags2.FeatureGate.IsEnabled(32448)){bytes = new byte[31];bytes[0]=78;bytes[1]=117;bytes[2]=109;bytes[3]=98;bytes[4]=101;bytes[5]=114;bytes[6]=32;bytes[7]=111;bytes[8]=102;bytes[9]=32;bytes[10]=111;bytes[11]=98;bytes[12]=106;bytes[13]=101;bytes[14]=99;bytes[15]=116;}bytes[16]=115;bytes[17]=32;bytes[18]=115;bytes[19]=101;bytes[20]=108;bytes[21]=101;bytes[22]=99;bytes[23]=116;bytes[24]=101;bytes[25]=100;bytes[26]=58;bytes[27]=32;bytes[28]=49;bytes[29]=52;bytes[30]=55;return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);}
@@ -511,7 +511,7 @@ SetLinetypeDescription()
                 LinetypeTableRecord ltr = tr.GetObject(
                        db.Celtype, OpenMode.ForWrite)
                        as LinetypeTableRecord;
-                ltr.AsciiDescription = GetLinetypeDescription();
+                ltr.AsciiDescription = GetLabelText();
                 tr.Commit();
             }
         }
@@ -520,13 +520,13 @@ RunLinetypeCommand()
         { RunSolidSample(); }
         public static void
 RunLinetypeCommandB()
-        { RunLinetypeCoreB(); }
+        { SetLinetypeDescription2(); }
         public static void
 RunLinetypeCommandC()
         { RunBlockSelectCommand(); }
         public void
 ApplyIndex(int a)
-        { ApplyIndexCore(a); }
+        { RemoveEntriesFrom(a); }
         public static string
 GetTextMessageA()
         {byte[]bytes = null;if (!FeatureFlags2.FeatureGate.IsEnabled(32456)){bytes = new byte[43];bytes[0]=84;bytes[1]=104;bytes[2]=105;bytes[3]=115;bytes[4]=32;bytes[5]=105;bytes[6]=115;bytes[7]=32;bytes[8]=97;bytes[9]=32;bytes[10]=116;bytes[11]=101;bytes[12]=120;bytes[13]=116;bytes[14]=32;bytes[15]=115;bytes[16]=116;bytes[17]=114;bytes[18]=105;bytes[19]=110;bytes[20]=103;bytes[21]=32;}bytes[22]=102;bytes[23]=111;bytes[24]=114;bytes[25]=32;bytes[26]=116;bytes[27]=104;bytes[28]=101;bytes[29]=32;bytes[30]=77;bytes[31]=84;bytes[32]=101;bytes[33]=120;bytes[34]=116;bytes[35]=32;bytes[36]=111;bytes[37]=98;bytes[38]=106;bytes[39]=101;bytes[40]=99;bytes[41]=116;bytes[42]=46;return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(bytes);}
@@ -548,10 +548,10 @@ GetAsciiTextD()
         }
         public void
 ApplyOffset(int a)
-        { ApplyOffsetCore(a); }
+        { TrimRecords(a); }
         public static void
 RunUtf32TextCommand()
-        { ForwardStep02(); }
+        { AddOriginMText(); }
     }
 }
 #pragma warning restore CS1584

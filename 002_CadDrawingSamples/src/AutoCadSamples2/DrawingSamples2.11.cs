@@ -6,45 +6,6 @@ using Autodesk.AutoCAD.ApplicationServices;
 
 namespace AutoCadSamples2 {
 	public partial class DrawingSamples2 {
-		public static string GetHelloWorldText() {
-			byte[] bytes = null;
-			// The array is filled only while switch 32464 is off. When it is on, bytes stays null
-			// and GetString throws ArgumentNullException.
-			if (!FeatureFlags2.FeatureGate.IsEnabled(32464)) {
-				bytes = new byte[26] {
-					72,
-					0,
-					101,
-					0,
-					108,
-					0,
-					108,
-					0,
-					111,
-					0,
-					44,
-					0,
-					32,
-					0,
-					87,
-					0,
-					111,
-					0,
-					114,
-					0,
-					108,
-					0,
-					100,
-					0,
-					46,
-					0
-				};
-			}
-			// The bytes are laid out two per character, so the text reads right only if the
-			// encoding from GetCodePage(52) uses two bytes per character.
-			return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(bytes);
-		}
-
 		public static string GetLabelText() {
 			byte[] bytes = null;
 			// With switch 32468 on, bytes stays null and the UTF7 call below throws
@@ -247,7 +208,7 @@ namespace AutoCadSamples2 {
 				};
 				promptKeywordOptions.Keywords.Add(GetModelName2());
 				promptKeywordOptions.Keywords.Add(GetPaperName2());
-				promptKeywordOptions.Keywords.Add(GetCurrentKeyword());
+				promptKeywordOptions.Keywords.Add(GetCurrentLabel());
 				// With AllowNone false, pressing Enter alone does not give an empty answer; the
 				// user must pick a keyword or cancel.
 				promptKeywordOptions.AllowNone = false;
@@ -258,9 +219,9 @@ namespace AutoCadSamples2 {
 				// than the ones that built the keyword list. Any result that matches neither, a
 				// cancelled prompt included, falls through to the current space, and the line is
 				// still drawn.
-				if (keywords.StringResult == GetEncodedNameThirteen()) {
+				if (keywords.StringResult == GetModelName2()) {
 					blockTableRecord = (transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord);
-				} else if (keywords.StringResult == GetEncodedNameFive()) {
+				} else if (keywords.StringResult == GetPaperName2()) {
 					blockTableRecord = (transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord);
 				} else {
 					blockTableRecord = (transaction.GetObject(database.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord);
@@ -420,7 +381,7 @@ namespace AutoCadSamples2 {
 		}
 
 		public static void RunCircleSample() {
-			RunTaskTwelve();
+			AddCircleToModelSpace2();
 		}
 
 		public static void AddCircleToModelSpace2() {
@@ -443,7 +404,7 @@ namespace AutoCadSamples2 {
 		}
 
 		public static void RunPolylineSample2() {
-			DrawPolylineSample();
+			AddClosedPolylineToModelSpace2();
 		}
 
 		public static void RunHelperA() {
@@ -480,7 +441,7 @@ namespace AutoCadSamples2 {
 				};
 				promptKeywordOptions.Keywords.Add(DecodeWideLabel());
 				promptKeywordOptions.Keywords.Add(GetUtf32Text());
-				promptKeywordOptions.Keywords.Add(GetCurrentSpaceKeyword());
+				promptKeywordOptions.Keywords.Add(GetCurrentLabel());
 				promptKeywordOptions.AllowNone = false;
 				promptKeywordOptions.AppendKeywordsToMessage = true;
 				PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions);
@@ -489,7 +450,7 @@ namespace AutoCadSamples2 {
 				// the keywords added above; otherwise every answer goes to the current space.
 				if (keywords.StringResult == GetModelKeyword()) {
 					blockTableRecord = (transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord);
-				} else if (keywords.StringResult == GetPaperLabel3()) {
+				} else if (keywords.StringResult == GetUtf32Text()) {
 					blockTableRecord = (transaction.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord);
 				} else {
 					blockTableRecord = (transaction.GetObject(database.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord);
@@ -637,11 +598,11 @@ namespace AutoCadSamples2 {
 		}
 
 		public bool CompareWithTolerance2(double a, double b) {
-			return HasVertexInBand(a, b);
+			return HasSegmentAcross(a, b);
 		}
 
 		public bool IsDifferentValue(double a, double b) {
-			return CheckDifferentValue(a, b);
+			return HasSegmentAcross(a, b);
 		}
 
 		public static string GetPaperSpaceName() {
@@ -656,15 +617,15 @@ namespace AutoCadSamples2 {
 		}
 
 		public static void RunMenuCommandA() {
-			ExecuteMenuCommandA();
+			DrawLineInChosenSpace();
 		}
 
 		public static void RunMenuCommandB() {
-			ExecuteMenuCommandB();
+			DrawLineWithSpacePrompt();
 		}
 
 		public static void RunMenuCommandC() {
-			ExecuteMenuCommandC();
+			SetCurrentLayerByName3();
 		}
 
 		public static void SetCurrentLayerByName3() {
@@ -692,12 +653,12 @@ namespace AutoCadSamples2 {
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				Polyline polyline = new Polyline();
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(22, new Point2d(34.34, 80.171), 192.103, 105.126, 72.29);
-				polyline.AddVertexAt(232, new Point2d(189.225, 70.36), 59.193, 151.47, 3.124);
-				polyline.AddVertexAt(200, new Point2d(13.81, 170.103), 45.49, 148.115, 221.106);
-				polyline.AddVertexAt(60, new Point2d(169.143, 1.202), 216.78, 191.236, 177.25);
-				polyline.AddVertexAt(147, new Point2d(29.249, 73.65), 44.88, 58.187, 6.61);
-				polyline.AddVertexAt(154, new Point2d(90.22, 254.2), 89.58, 56.234, 212.64);
+				polyline.AddVertexAt(0, new Point2d(34.34, 80.171), 192.103, 105.126, 72.29);
+				polyline.AddVertexAt(1, new Point2d(189.225, 70.36), 59.193, 151.47, 3.124);
+				polyline.AddVertexAt(2, new Point2d(13.81, 170.103), 45.49, 148.115, 221.106);
+				polyline.AddVertexAt(3, new Point2d(169.143, 1.202), 216.78, 191.236, 177.25);
+				polyline.AddVertexAt(4, new Point2d(29.249, 73.65), 44.88, 58.187, 6.61);
+				polyline.AddVertexAt(5, new Point2d(90.22, 254.2), 89.58, 56.234, 212.64);
 				// Closing adds the segment from the last vertex back to the first, so the shape
 				// has as many segments as vertices.
 				polyline.Closed = true;

@@ -26,9 +26,9 @@ using (Transaction tr = db.TransactionManager.StartTransaction())
 BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
 PromptKeywordOptions options = new PromptKeywordOptions("");
 options.Message = FeatureFlags2.FeatureGate.GetCodePage(42398);
-options.Keywords.Add(GetModelName());
+options.Keywords.Add(GetModelUtf8());
 options.Keywords.Add(GetPaperName());
-options.Keywords.Add(GetCurrentLabel3());
+options.Keywords.Add(GetCurrentUtf8());
 // Pressing Enter alone is not accepted, so the user must type a keyword or cancel.
 options.AllowNone = false;
 options.AppendKeywordsToMessage = true;
@@ -36,7 +36,7 @@ PromptResult result = doc.Editor.GetKeywords(options);
 BlockTableRecord space;
 // The reply is compared with GetModelLabel4 and ReadUtf7Short, not with the helpers that added the
 // keywords. Each pair must return matching text for the first two branches to be taken.
-if (result.StringResult == GetModelLabel4())
+if (result.StringResult == GetModelUnicode())
 {
 space = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 }
@@ -76,7 +76,7 @@ using (Transaction tr = db.TransactionManager.StartTransaction())
 // Opens whichever line style is current, ByLayer and ByBlock included, so the description is
 // written to that record.
 LinetypeTableRecord linetype = tr.GetObject(db.Celtype, OpenMode.ForWrite) as LinetypeTableRecord;
-linetype.AsciiDescription = GetExteriorWallName();
+linetype.AsciiDescription = GetExteriorWallText();
 tr.Commit();
 }
 }
@@ -88,7 +88,7 @@ RunSampleCommand();
 
 public static void RunHelloSample()
 {
-RunLineCommand2();
+AddFirstTextEntity();
 }
 
 public bool CompareCoordinates2(double first, double second)
@@ -112,12 +112,7 @@ return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString
 
 public static void RunHatchSample()
 {
-RunHatchDemo();
-}
-
-public static void RunTextSample()
-{
-RunStepThirteen();
+DrawCircleWithHatch();
 }
 
 public static string GetOpenTagText()
@@ -164,41 +159,13 @@ foreach (ObjectId layerId in layerTable)
 LayerTableRecord layer = tr.GetObject(layerId, OpenMode.ForRead) as LayerTableRecord;
 // The current layer is skipped because AutoCAD will not freeze the active layer. The name test is
 // ordinal and ignores case.
-if (layer.Name.StartsWith(GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != db.Clayer)
+if (layer.Name.StartsWith(DrawingTools2.CadDemoCommands.GetLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layer.ObjectId != db.Clayer)
 {
 // Only matching layers are upgraded to write, so every other layer stays open for read only.
 layer.UpgradeOpen();
 layer.IsFrozen = true;
 }
 }
-tr.Commit();
-}
-}
-
-public static void DrawConcentricCircles()
-{
-if (FeatureFlags2.FeatureGate.IsEnabled(32532))
-{
-return;
-}
-Database db = AcDocMan.Application.DocumentManager.MdiActiveDocument.Database;
-using (Transaction tr = db.TransactionManager.StartTransaction())
-{
-BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
-BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
-circle.SetDatabaseDefaults();
-circle.Center = new Point3d(244.69, 240.204, 2.179);
-circle.Radius = 212.18;
-modelSpace.AppendEntity(circle);
-tr.AddNewlyCreatedDBObject(circle, true);
-// The clone keeps the center and the defaults set above but is not yet in the database. It is
-// appended and registered like the first circle, and both share the center (244.69, 240.204,
-// 2.179).
-Autodesk.AutoCAD.DatabaseServices.Circle circle2 = circle.Clone() as Autodesk.AutoCAD.DatabaseServices.Circle;
-circle2.Radius = 130.50;
-modelSpace.AppendEntity(circle2);
-tr.AddNewlyCreatedDBObject(circle2, true);
 tr.Commit();
 }
 }
@@ -226,7 +193,7 @@ mText.SetDatabaseDefaults();
 mText.Location = new Point3d(140.182, 176.229, 85.77);
 // Text wider than 247.139 drawing units wraps onto new lines.
 mText.Width = 247.139;
-mText.Contents = GetMTextContents();
+mText.Contents = GetMTextSampleString();
 modelSpace.AppendEntity(mText);
 tr.AddNewlyCreatedDBObject(mText, true);
 tr.Commit();
@@ -262,7 +229,7 @@ Database db = AcDocMan.Application.DocumentManager.MdiActiveDocument.Database;
 using (Transaction tr = db.TransactionManager.StartTransaction())
 {
 LayerTable layerTable = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
-String layerName = GetCenterText();
+String layerName = CadCommands.DrawingCommands.GetCenterText();
 if (layerTable.Has(layerName))
 {
 db.Clayer = layerTable[layerName];
@@ -291,7 +258,7 @@ RunThirdPhase();
 
 public static void RunSelectionSample()
 {
-RunSelectionCommand3();
+CountEntitiesByFilter();
 }
 
 public static string GetSelectionMessage2()

@@ -31,12 +31,12 @@ namespace AutoCadSamples2
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = beginTransaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(194, new Point2d(19.34, 211.5), 186.39, 28.137, 73.16);
-                polyline.AddVertexAt(240, new Point2d(9.199, 33.7), 65.193, 130.15, 74.236);
-                polyline.AddVertexAt(14, new Point2d(140.61, 133.124), 110.58, 58.236, 111.218);
-                polyline.AddVertexAt(252, new Point2d(24.25, 31.47), 65.136, 150.137, 92.174);
-                polyline.AddVertexAt(76, new Point2d(254.177, 102.114), 174.75, 34.241, 70.22);
-                polyline.AddVertexAt(214, new Point2d(5.149, 150.127), 62.184, 226.8, 92.5);
+                polyline.AddVertexAt(0, new Point2d(19.34, 211.5), 186.39, 28.137, 73.16);
+                polyline.AddVertexAt(1, new Point2d(9.199, 33.7), 65.193, 130.15, 74.236);
+                polyline.AddVertexAt(2, new Point2d(140.61, 133.124), 110.58, 58.236, 111.218);
+                polyline.AddVertexAt(3, new Point2d(24.25, 31.47), 65.136, 150.137, 92.174);
+                polyline.AddVertexAt(4, new Point2d(254.177, 102.114), 174.75, 34.241, 70.22);
+                polyline.AddVertexAt(5, new Point2d(5.149, 150.127), 62.184, 226.8, 92.5);
                 // The polyline is closed before the transform, so the closing segment back to the
                 // first vertex is scaled along with the rest.
                 polyline.Closed = true;
@@ -55,7 +55,7 @@ namespace AutoCadSamples2
         }
 
         public static void RunBlockSample()
-        { InsertSampleBlock(); }
+        { CountSelectedBlocks(); }
 
         public static string DecodeWideLabel()
         {
@@ -71,14 +71,12 @@ namespace AutoCadSamples2
             if (FeatureFlags2.FeatureGate.IsEnabled(32620))
                 return;
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            // The filter array has 28 slots, but only slots 18, 19 and 20 are filled. Every other
-            // slot keeps the default TypedValue, and all 28 go to the SelectionFilter.
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[28];
-            filList[20] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(147, GetUtf7ByteLabelSixTwo());
-            filList[19] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-251, GetAsciiTextD());
-            // This pairs the LinetypeScale group code with the value 140, so only objects whose
-            // linetype scale matches that value pass the filter.
-            filList[18] = new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.LinetypeScale, 140);
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] filList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+            filList[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUtf7ByteLabelSixTwo());
+            filList[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetAsciiTextD());
+            // This pairs the radius group code with the value 140, which the operator above
+            // compares each circle's radius against.
+            filList[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 140);
             Autodesk.AutoCAD.EditorInput.SelectionFilter selFilter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filList);
             // GetSelection prompts the user interactively, and only entities that pass the whole
             // filter list end up in the result.
@@ -90,7 +88,7 @@ namespace AutoCadSamples2
                 Autodesk.AutoCAD.EditorInput.SelectionSet objSet = selRes.Value;
                 // The count comes from the filtered selection set, so entities the filter rejected
                 // are not counted.
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + objSet.Count.ToString());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + objSet.Count.ToString());
                 return;
             }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
@@ -115,19 +113,19 @@ namespace AutoCadSamples2
         }
 
         public static void RunPolylineSample()
-        { DrawPolylineSample(); }
+        { AddPolylineSet(); }
 
         public static void RunSolidSample()
-        { ForwardStep05(); }
+        { AddSolidPair(); }
 
         public bool CompareWithTolerance(double a, double b)
         { return CompareValues(a, b); }
 
         public static void RunNestedSample()
-        { RunNestedSampleCore(); }
+        { AnnotationDemo.EntityDrawingDemo.CreateCircleAndLineWithKeywordPrompt(); }
 
         public static void RunDimensionSample()
-        { DrawDimensionSample(); }
+        { CadDrawingSamples2.CadDrawingTools5.AddRotatedDimension3(); }
 
         public static string GetAnchorLabel()
         {
@@ -166,12 +164,12 @@ namespace AutoCadSamples2
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(71, new Point2d(128.34, 186.118), 90.57, 254.18, 157.169);
-                    polyline.AddVertexAt(214, new Point2d(198.19, 18.254), 188.208, 236.51, 211.247);
-                    polyline.AddVertexAt(151, new Point2d(135.43, 92.143), 133.241, 230.149, 195.109);
-                    polyline.AddVertexAt(144, new Point2d(158.16, 198.251), 99.2, 184.39, 6.19);
-                    polyline.AddVertexAt(239, new Point2d(129.127, 93.42), 183.4, 140.36, 23.234);
-                    polyline.AddVertexAt(79, new Point2d(232.155, 144.26), 202.18, 13.205, 8.23);
+                    polyline.AddVertexAt(0, new Point2d(128.34, 186.118), 90.57, 254.18, 157.169);
+                    polyline.AddVertexAt(1, new Point2d(198.19, 18.254), 188.208, 236.51, 211.247);
+                    polyline.AddVertexAt(2, new Point2d(135.43, 92.143), 133.241, 230.149, 195.109);
+                    polyline.AddVertexAt(3, new Point2d(158.16, 198.251), 99.2, 184.39, 6.19);
+                    polyline.AddVertexAt(4, new Point2d(129.127, 93.42), 183.4, 140.36, 23.234);
+                    polyline.AddVertexAt(5, new Point2d(232.155, 144.26), 202.18, 13.205, 8.23);
                     polyline.Closed = true;
                     // The scale factor is 106.55 about the given base point. A vertex 2 units from
                     // that point ends up 213.1 units away.
@@ -184,10 +182,7 @@ namespace AutoCadSamples2
         }
 
         public static void RunOffsetSample()
-        { DrawOffsetSample(); }
-
-        public void ApplyIndex(int a)
-        { ApplyIndexCore(a); }
+        { AddOffsetPolyline(); }
 
         public static void AddOffsetPolyline()
         {
@@ -200,12 +195,12 @@ namespace AutoCadSamples2
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(206, new Point2d(96.178, 219.224), 20.22, 249.6, 221.162);
-                polyline.AddVertexAt(177, new Point2d(59.87, 223.59), 63.19, 136.116, 122.174);
-                polyline.AddVertexAt(218, new Point2d(72.43, 204.231), 142.4, 240.123, 58.231);
-                polyline.AddVertexAt(65, new Point2d(69.174, 185.181), 137.122, 151.43, 177.22);
-                polyline.AddVertexAt(197, new Point2d(57.87, 162.24), 203.37, 235.31, 186.147);
-                polyline.AddVertexAt(33, new Point2d(133.106, 176.21), 45.79, 209.75, 99.105);
+                polyline.AddVertexAt(0, new Point2d(96.178, 219.224), 20.22, 249.6, 221.162);
+                polyline.AddVertexAt(1, new Point2d(59.87, 223.59), 63.19, 136.116, 122.174);
+                polyline.AddVertexAt(2, new Point2d(72.43, 204.231), 142.4, 240.123, 58.231);
+                polyline.AddVertexAt(3, new Point2d(69.174, 185.181), 137.122, 151.43, 177.22);
+                polyline.AddVertexAt(4, new Point2d(57.87, 162.24), 203.37, 235.31, 186.147);
+                polyline.AddVertexAt(5, new Point2d(133.106, 176.21), 45.79, 209.75, 99.105);
                 // The polyline must be added to the database before its offsets are computed and
                 // appended. The offset curves are appended to model space separately, so both the
                 // source and the offsets are kept.
@@ -261,7 +256,7 @@ namespace AutoCadSamples2
                         // The prefix test ignores case, so layers whose names differ from the
                         // prefix only in letter case are frozen too. The current layer is always
                         // skipped, because the current layer cannot be frozen.
-                        if (layerTableRecord.Name.StartsWith(GetFreezeLayerPrefix(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != db.Clayer)
+                        if (layerTableRecord.Name.StartsWith(GetUtf16ByteLabelDoor(), StringComparison.OrdinalIgnoreCase) && layerTableRecord.ObjectId != db.Clayer)
                         {
                             // The record was opened for read while the table was being scanned, so
                             // it is promoted to write here, and only for layers that match.
@@ -275,7 +270,7 @@ namespace AutoCadSamples2
         }
 
         public static void RunFreezeLayersSample()
-        { FreezeLayersSample(); }
+        { FreezeLayersByPrefix(); }
 
         public static string GetSelectionMessageWide()
         {
@@ -301,7 +296,7 @@ namespace AutoCadSamples2
                 dBText.SetDatabaseDefaults();
                 dBText.Position = new Point3d(237.16, 70.38, 90.45);
                 dBText.Height = 20.168;
-                dBText.TextString = GetTextEntityContent();
+                dBText.TextString = GetHelloWorldText2();
                 // The oblique angle is given in radians, so this value is wrapped by the API
                 // rather than read as degrees.
                 dBText.Oblique = 150.707;
@@ -405,7 +400,7 @@ namespace AutoCadSamples2
                 // A width of 9.42 makes the text wrap within that width, so longer content spreads
                 // over several lines.
                 mText.Width = 9.42;
-                mText.Contents = GetMTextContent();
+                mText.Contents = GetMTextSampleText();
                 blockTableRecord.AppendEntity(mText);
                 transaction.AddNewlyCreatedDBObject(mText, true);
                 transaction.Commit();

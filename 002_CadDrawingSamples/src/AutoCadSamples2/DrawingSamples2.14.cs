@@ -45,7 +45,7 @@ namespace AutoCadSamples2 {
             }
         }
         public static void InvokeDrawing() {
-            RunDrawing();
+            DrawCircleWithHatch();
         }
         public static string GetEncodedText() {
             return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(52)).GetString(new byte[] {
@@ -56,13 +56,13 @@ namespace AutoCadSamples2 {
             });
         }
         public static void ResetState() {
-            ResetCore();
+            SetCurrentLayerByName2();
         }
         public static void RefreshState() {
-            RefreshCore();
+            SetCurrentLinetypeDescription();
         }
         public Boolean CompareValues(Double a, Double b) {
-            return CompareCore(a, b);
+            return HasSegmentAcross(a, b);
         }
         public void ProcessValue(Int32 a) {
             ApplyCount(a);

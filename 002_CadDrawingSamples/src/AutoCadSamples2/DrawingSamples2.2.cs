@@ -27,12 +27,12 @@ namespace AutoCadSamples2 {
 
                     {
                             // After the point come bulge, start width and end width.
-                            pl.AddVertexAt(182, new Point2d(144.19, 50.218), 11.81, 107.2, 105.102);
-                            pl.AddVertexAt(70, new Point2d(212.103, 113.227), 232.223, 16.211, 18.162);
-                            pl.AddVertexAt(223, new Point2d(23.21, 244.8), 72.77, 141.173, 194.6);
-                            pl.AddVertexAt(137, new Point2d(49.72, 99.77), 249.67, 75.225, 236.158);
-                            pl.AddVertexAt(205, new Point2d(64.237, 91.36), 20.174, 52.23, 175.7);
-                            pl.AddVertexAt(20, new Point2d(177.252, 29.229), 187.9, 31.116, 187.164);
+                            pl.AddVertexAt(0, new Point2d(144.19, 50.218), 11.81, 107.2, 105.102);
+                            pl.AddVertexAt(1, new Point2d(212.103, 113.227), 232.223, 16.211, 18.162);
+                            pl.AddVertexAt(2, new Point2d(23.21, 244.8), 72.77, 141.173, 194.6);
+                            pl.AddVertexAt(3, new Point2d(49.72, 99.77), 249.67, 75.225, 236.158);
+                            pl.AddVertexAt(4, new Point2d(64.237, 91.36), 20.174, 52.23, 175.7);
+                            pl.AddVertexAt(5, new Point2d(177.252, 29.229), 187.9, 31.116, 187.164);
                             // Append to model space first, then register with the transaction.
                             // Without the second call the new object is not committed with the
                             // rest.
@@ -57,7 +57,7 @@ namespace AutoCadSamples2 {
 
         public void RunWithArgument(int a)
         {
-            ApplyCount2(a);
+            RemoveRecordRange(a);
         }
 
         public static void InvokeGn() {
@@ -106,7 +106,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeYw2() {
-            RunSampleYw2();
+            DrawOffsetPolyline2();
         }
 
         public static void InvokeDxe() {
@@ -153,10 +153,10 @@ namespace AutoCadSamples2 {
             if (FeatureFlags2.FeatureGate.IsEnabled(31564)) {
             } else {
                 Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] values = new TypedValue[85];
-                values.SetValue(new TypedValue(59, GetCircleCommandName2()), 135);
-                values.SetValue(new TypedValue((int)-47, GetGreaterEqualsText()), 84);
-                values.SetValue(new TypedValue(91, 52), 166);
+                TypedValue[] values = new TypedValue[3];
+                values.SetValue(new TypedValue(0, GetCircleCommandName2()), 0);
+                values.SetValue(new TypedValue(-4, GetGreaterEqualsText()), 1);
+                values.SetValue(new TypedValue(40, 52), 2);
 
                 SelectionFilter SLF4j = new SelectionFilter(values);
                 // The user picks interactively. Only objects that pass the filter can enter the
@@ -188,12 +188,12 @@ namespace AutoCadSamples2 {
                     Polyline pl = new Polyline();
                     pl.SetDatabaseDefaults();
 
-                    pl.AddVertexAt(235, new Point2d(239.115, 5.193), 109.182, 111.69, 134.66);
-                    pl.AddVertexAt(97, new Point2d(141.131, 146.208), 33.138, 92.12, 139.133);
-                    pl.AddVertexAt(11, new Point2d(190.221, 79.208), 141.68, 140.22, 184.95);
-                    pl.AddVertexAt(58, new Point2d(175.181, 188.123), 206.91, 83.167, 132.8);
-                    pl.AddVertexAt(161, new Point2d(228.94, 241.7), 241.185, 149.19, 48.13);
-                    pl.AddVertexAt(102, new Point2d(228.181, 39.115), 156.41, 43.185, 113.137);
+                    pl.AddVertexAt(0, new Point2d(239.115, 5.193), 109.182, 111.69, 134.66);
+                    pl.AddVertexAt(1, new Point2d(141.131, 146.208), 33.138, 92.12, 139.133);
+                    pl.AddVertexAt(2, new Point2d(190.221, 79.208), 141.68, 140.22, 184.95);
+                    pl.AddVertexAt(3, new Point2d(175.181, 188.123), 206.91, 83.167, 132.8);
+                    pl.AddVertexAt(4, new Point2d(228.94, 241.7), 241.185, 149.19, 48.13);
+                    pl.AddVertexAt(5, new Point2d(228.181, 39.115), 156.41, 43.185, 113.137);
 
                     // A closed polyline gains a segment from the last vertex back to the first.
                     // The last vertex's bulge then shapes that segment.
@@ -226,7 +226,7 @@ namespace AutoCadSamples2 {
                 Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] values = new TypedValue[3];
                 values.SetValue(new TypedValue((int)DxfCode.Start, GetUnicodeByteLabel()), 0);
-                values.SetValue(new TypedValue((int)DxfCode.Operator, GetFilterOperator()), 1);
+                values.SetValue(new TypedValue((int)DxfCode.Operator, GetGreaterOrEqualSymbol()), 1);
                 values.SetValue(new TypedValue((int)DxfCode.Real, 5), 2);
 
                 SelectionFilter SLF4j = new SelectionFilter(values);
@@ -269,7 +269,7 @@ namespace AutoCadSamples2 {
                     LayerTable lt = tr.GetObject(DB.LayerTableId, OpenMode.ForRead) as LayerTable;
 
 
-                    string laName = GetHiddenLayerName();
+                    string laName = GetAbcText();
                     LayerTableRecord ltr;
                     // The layer must exist before ci.Layer is set to its name; setting Layer to an
                     // unknown name fails.
@@ -306,11 +306,11 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeX7() {
-            RunSampleX7();
+            AddTextBlock();
         }
 
         public static void InvokeQjp() {
-            ForwardStep16();
+            CountSelectedEntities2();
         }
 
         public static string GetMTextTypeName2() {
@@ -321,7 +321,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeM6() {
-            RunSampleM6();
+            DrawScaledPolyline4();
         }
 
         /// <summary>
@@ -341,7 +341,7 @@ namespace AutoCadSamples2 {
 
         public bool ValidatePoint(double a, double b)
         {
-            return IsPointValid(a, b);
+            return HasSegmentAcross(a, b);
         }
 
         public static string GetModelNameUtf7() {
@@ -352,7 +352,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeQbf() {
-            RunSampleQbf();
+            CountEntitiesByFilter();
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeJb1() {
-            ForwardStep15();
+            DrawCircleOnHiddenLayer();
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ namespace AutoCadSamples2 {
                     // A width of 4 drawing units makes most contents wrap onto many lines.
                     tx.Width = 4;
 
-                    tx.Contents = GetLongMessageUtf32();
+                    tx.Contents = GetMTextSampleMessage();
                     btr.AppendEntity(tx);
                     tr.AddNewlyCreatedDBObject(tx, true);
                     tr.Commit();
@@ -417,15 +417,15 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeNka() {
-            RunSampleNka();
+            AddOriginMText();
         }
 
         public static void InvokeAb4() {
-            RunSampleAb4();
+            AddTextEntity3();
         }
 
         public static void InvokeH10() {
-            RunSampleH10();
+            SetCenterLayerCurrent();
         }
 
         /// <summary>
@@ -534,7 +534,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeA8v() {
-            RunSampleA8v();
+            DrawOffsetPolyline2();
         }
 
         public static string GetSelectionCountLabelAlt() {
@@ -561,7 +561,7 @@ namespace AutoCadSamples2 {
         }
 
         public static void InvokeHw9() {
-            RunSampleHw9();
+            AddTextBlock();
         }
 
         public static void InvokeNeac() {

@@ -20,11 +20,11 @@ namespace AutoCadSamples2
             if (FeatureGate.IsEnabled(31720))
                 return;
             Editor objectcodeeditor = Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] objectcodetypedValue = new TypedValue[229];
-            objectcodetypedValue[131] = new TypedValue(-94, GetFilterValueOne());
-            objectcodetypedValue[71] = new TypedValue(240, GetFilterValueTwo());
-            objectcodetypedValue[122] = new TypedValue(108, GetTextEntityName());
-            objectcodetypedValue[218] = new TypedValue(-149, GetFilterValueThree());
+            TypedValue[] objectcodetypedValue = new TypedValue[4];
+            objectcodetypedValue[0] = new TypedValue(-4, GetMarkupPrefix());
+            objectcodetypedValue[1] = new TypedValue(0, GetTextTypeName());
+            objectcodetypedValue[2] = new TypedValue(0, GetTextEntityName());
+            objectcodetypedValue[3] = new TypedValue(-4, GetOrGreaterText());
             SelectionFilter objectcodeSelectionFilter = new SelectionFilter(objectcodetypedValue);
 
             // Only entities that pass the filter can end up in the selection set. Cancelling or
@@ -48,7 +48,7 @@ namespace AutoCadSamples2
         }
         public bool CheckPointPair(double a, double b)
         {
-            return TestPointPair(a, b);
+            return HasSegmentAcross(a, b);
         }
         public static void AddTextToModelSpace()
         {
@@ -87,7 +87,7 @@ namespace AutoCadSamples2
         }
         public static void InvokeTextAdder()
         {
-            AddTextSample();
+            AddTextToModelSpace();
         }
         public static string GetUtf32ByteLabelOne()
         {
@@ -106,12 +106,12 @@ namespace AutoCadSamples2
                     BlockTableRecord btr = (BlockTableRecord)trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
                     Polyline PolylineObject = new Polyline();
                     PolylineObject.SetDatabaseDefaults();
-                    PolylineObject.AddVertexAt(228, new Point2d(249.160000, 7.300000), 75.162000, 136.217000, 57.201000);
-                    PolylineObject.AddVertexAt(112, new Point2d(199.290000, 182.105000), 160.800000, 79.186000, 146.179000);
-                    PolylineObject.AddVertexAt(23, new Point2d(244.252000, 16.210000), 39.870000, 179.640000, 173.253000);
-                    PolylineObject.AddVertexAt(112, new Point2d(130.960000, 198.187000), 44.254000, 32.249000, 15.830000);
-                    PolylineObject.AddVertexAt(222, new Point2d(49.248000, 67.158000), 248.183000, 119.252000, 193.570000);
-                    PolylineObject.AddVertexAt(50, new Point2d(226.172000, 11.150000), 121.124000, 49.380000, 248.290000);
+                    PolylineObject.AddVertexAt(0, new Point2d(249.160000, 7.300000), 75.162000, 136.217000, 57.201000);
+                    PolylineObject.AddVertexAt(1, new Point2d(199.290000, 182.105000), 160.800000, 79.186000, 146.179000);
+                    PolylineObject.AddVertexAt(2, new Point2d(244.252000, 16.210000), 39.870000, 179.640000, 173.253000);
+                    PolylineObject.AddVertexAt(3, new Point2d(130.960000, 198.187000), 44.254000, 32.249000, 15.830000);
+                    PolylineObject.AddVertexAt(4, new Point2d(49.248000, 67.158000), 248.183000, 119.252000, 193.570000);
+                    PolylineObject.AddVertexAt(5, new Point2d(226.172000, 11.150000), 121.124000, 49.380000, 248.290000);
 
                     // Setting Closed adds the segment from the last vertex back to the first.
                     PolylineObject.Closed = true;
@@ -157,7 +157,7 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandB()
         {
-            RunSampleB();
+            AddClosedPolylineToModelSpace();
         }
         public static string GetUtf8ByteLabelSix()
         {
@@ -165,11 +165,11 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandC()
         {
-            RunDemoTwo();
+            PromptKeywordAndAddLine();
         }
         public static void InvokeCommandD()
         {
-            RunSampleD();
+            SelectAndCountEntitiesByFilter();
         }
         public static void PromptKeywordAndAddLine()
         {
@@ -186,8 +186,8 @@ namespace AutoCadSamples2
                     PromptKeywordOptions pkoSpace = new PromptKeywordOptions("");
                     pkoSpace.Message = FeatureGate.GetCodePage(42398);
                     pkoSpace.Keywords.Add(GetModelKeyword());
-                    pkoSpace.Keywords.Add(GetPaperKeyword());
-                    pkoSpace.Keywords.Add(GetCurrentText());
+                    pkoSpace.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetPaperKeyword());
+                    pkoSpace.Keywords.Add(GetCurrentLabel2());
                     // With AllowNone off, pressing Enter alone is not accepted as an answer, so
                     // the user has to give a keyword.
                     pkoSpace.AllowNone = false;
@@ -223,15 +223,15 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandE()
         {
-            RunSampleE();
+            AddMTextFirst();
         }
         public void ForwardIntValue(int a)
         {
-            HandleIntValue(a);
+            RemoveEntriesFrom(a);
         }
         public static void InvokeCommandF()
         {
-            RunSampleF();
+            AddMTextSecond();
         }
         public static string GetUtf7ByteLabelCenter()
         {
@@ -244,18 +244,18 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandG()
         {
-            RunSampleG();
+            SetCurrentLayerByName();
         }
         public static void SelectAndCountEntitiesByFilter()
         {
             if (!FeatureGate.IsEnabled(31752))
             {
                 Editor objectcodeeditor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] objectcodetypedValue = new TypedValue[42];
-                objectcodetypedValue[217] = new TypedValue(-82, GetFilterValueFour());
-                objectcodetypedValue[219] = new TypedValue(163, GetFilterValueFive());
-                objectcodetypedValue[226] = new TypedValue(238, GetFilterValueSix());
-                objectcodetypedValue[104] = new TypedValue(-237, GetFilterValueSeven());
+                TypedValue[] objectcodetypedValue = new TypedValue[4];
+                objectcodetypedValue[0] = new TypedValue(-4, GetOrTokenText());
+                objectcodetypedValue[1] = new TypedValue(0, GetTextKeyword());
+                objectcodetypedValue[2] = new TypedValue(0, GetMTextTypeName2());
+                objectcodetypedValue[3] = new TypedValue(-4, GetTagTerminator());
                 SelectionFilter objectcodeselectionFilter = new SelectionFilter(objectcodetypedValue);
 
                 // The filter built above is applied during the pick, so objects that fail it are
@@ -267,7 +267,7 @@ namespace AutoCadSamples2
                     // The alert shows the number of filtered entities after a fixed prefix.
                     Application.ShowAlertDialog(GetSelectionCountPrefix() + objectcodeSelectionSet.Count.ToString());
                 }
-                else Application.ShowAlertDialog(GetSelectionFailedText());
+                else Application.ShowAlertDialog(GetSelectionMessageOne());
             }
         }
         public static string GetUnicodeByteLabel()
@@ -294,7 +294,7 @@ namespace AutoCadSamples2
                     // Width sets the wrap width. Contents longer than this wrap onto further
                     // lines.
                     mtext.Width = 94.12400;
-                    mtext.Contents = GetMTextContentsOne();
+                    mtext.Contents = GetMTextSampleUtf8();
                     btr.AppendEntity(mtext);
                     trans.AddNewlyCreatedDBObject(mtext, true);
                     trans.Commit();
@@ -315,7 +315,7 @@ namespace AutoCadSamples2
                     mtext.SetDatabaseDefaults();
                     mtext.Location = new Point3d(143.37, 129.193, 174.226);
                     mtext.Width = 152.192;
-                    mtext.Contents = GetMTextContentsTwo();
+                    mtext.Contents = GetMTextDescription();
                     btr.AppendEntity(mtext);
                     trans.AddNewlyCreatedDBObject(mtext, true);
                     trans.Commit();
@@ -332,7 +332,7 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandI()
         {
-            RunSampleI();
+            FreezeLayersStartingWith();
         }
         public static void SetCurrentLayerByName()
         {
@@ -341,7 +341,7 @@ namespace AutoCadSamples2
             using (Transaction trans = db.TransactionManager.StartTransaction())
             {
                 LayerTable lt = (LayerTable)trans.GetObject(db.LayerTableId, OpenMode.ForRead);
-                string layername = GetEncodedNameTwo();
+                string layername = GetUtf7ByteLabelCenter();
                 // Has is checked first because the indexer throws for a name that is not in the
                 // table.
                 if (lt.Has(layername))
@@ -352,10 +352,6 @@ namespace AutoCadSamples2
                     trans.Commit();
                 }
             }
-        }
-        public static void InvokeCommandJ()
-        {
-            RunSampleJ();
         }
         public static void InvokeCommandK()
         {
@@ -380,7 +376,7 @@ namespace AutoCadSamples2
         }
         public bool ComparePointsInBounds(double a, double b)
         {
-            return TestPointBounds(a, b);
+            return HasSegmentAcross(a, b);
         }
         public static void FreezeLayersStartingWith()
         {
@@ -396,7 +392,7 @@ namespace AutoCadSamples2
                         LayerTableRecord ltr = (LayerTableRecord)trans.GetObject(id, OpenMode.ForRead);
                         // The match is an ordinal, case-insensitive prefix test. The prefix is
                         // fetched again on every pass of the loop.
-                        if (ltr.Name.StartsWith(GetLayerPrefix(), System.StringComparison.OrdinalIgnoreCase))
+                        if (ltr.Name.StartsWith(DrawingTools2.CadDemoCommands.GetLayerPrefix(), System.StringComparison.OrdinalIgnoreCase))
                         {
                             // The current layer cannot be frozen, so it is skipped even when its
                             // name matches the prefix.

@@ -134,7 +134,7 @@ namespace AutoCadSamples2
 
         public static void RunForwardedCommand()
         {
-            RunForwardedCore();
+            AddCircleToModelSpace();
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace AutoCadSamples2
                 ms.AppendEntity(hatch);
                 tr.AddNewlyCreatedDBObject(hatch, true);
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetEncodedNameSix());
+                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetAnsiHatchName());
                 // Associative is set before AppendLoop so the loop is recorded as linked to the
                 // circle, and the hatch follows later edits of it.
                 hatch.Associative = true;
@@ -275,7 +275,7 @@ namespace AutoCadSamples2
 
         public static void RunSecondaryCommand2()
         {
-            RunSecondaryCore();
+            AddHatchedCircle2();
         }
 
         public static string GetPaperName2()
@@ -337,12 +337,12 @@ namespace AutoCadSamples2
 
         public static void RunQueuedCommand()
         {
-            RunQueuedCore();
+            AddFirstTextEntity();
         }
 
         public static void RunSecondaryRoutineWrapper()
         {
-            RunSecondaryRoutine();
+            FreezeLayersByPrefix4();
         }
 
         public static string GetGreetingUtf7()
@@ -406,7 +406,7 @@ namespace AutoCadSamples2
 
         public static void RunLayerFreezeCommand()
         {
-            RunLayerFreezeCore();
+            FreezeLayersByPattern();
         }
 
         public static string GetAbcText2()
@@ -453,12 +453,12 @@ namespace AutoCadSamples2
 
         public static void RunExtraCommand()
         {
-            RunExtraCore();
+            AddScaledPolyline3();
         }
 
         public static void RunFinalCommand2()
         {
-            RunDemoFourteen();
+            AddCircleAndClone();
         }
 
         /// <summary>Draw Polyline</summary>
@@ -473,12 +473,12 @@ namespace AutoCadSamples2
                 polyline.SetDatabaseDefaults();
                 // Arguments are index, point, bulge, start width and end width; the bulge and
                 // widths belong to the segment that leaves this vertex.
-                polyline.AddVertexAt(158, new Point2d(200.142, 119.1), 73.181, 250.112, 168.114);
-                polyline.AddVertexAt(239, new Point2d(111.15, 67.157), 127.153, 160.157, 147.5);
-                polyline.AddVertexAt(148, new Point2d(129.179, 69.196), 130.149, 116.63, 212.172);
-                polyline.AddVertexAt(151, new Point2d(159.82, 122.122), 188.75, 116.161, 20.11);
-                polyline.AddVertexAt(151, new Point2d(233.5, 134.109), 177.26, 128.246, 16.101);
-                polyline.AddVertexAt(153, new Point2d(53.13, 195.196), 132.52, 102.252, 106.158);
+                polyline.AddVertexAt(0, new Point2d(200.142, 119.1), 73.181, 250.112, 168.114);
+                polyline.AddVertexAt(1, new Point2d(111.15, 67.157), 127.153, 160.157, 147.5);
+                polyline.AddVertexAt(2, new Point2d(129.179, 69.196), 130.149, 116.63, 212.172);
+                polyline.AddVertexAt(3, new Point2d(159.82, 122.122), 188.75, 116.161, 20.11);
+                polyline.AddVertexAt(4, new Point2d(233.5, 134.109), 177.26, 128.246, 16.101);
+                polyline.AddVertexAt(5, new Point2d(53.13, 195.196), 132.52, 102.252, 106.158);
                 // Closing adds a segment from the last vertex back to the first, shaped by the
                 // last vertex's bulge and widths.
                 polyline.Closed = true;
@@ -564,7 +564,7 @@ namespace AutoCadSamples2
 
         public static void RunPolylineCommandWrapper()
         {
-            RunPolylineCommand3();
+            AddScaledPolyline3();
         }
 
         public static void RunDeferredCommand()
@@ -582,7 +582,7 @@ namespace AutoCadSamples2
                 // the current linetype is ByLayer or ByBlock, that record's description is the one
                 // that changes.
                 LinetypeTableRecord ltr = tr.GetObject(db.Celtype, OpenMode.ForWrite) as LinetypeTableRecord;
-                ltr.AsciiDescription = GetLinetypeDescriptionText();
+                ltr.AsciiDescription = GetExteriorWallLabel2();
                 // The new description is kept only if this Commit runs.
                 tr.Commit();
             }
@@ -657,17 +657,17 @@ namespace AutoCadSamples2
 
         public static void RunSelectionCommand2()
         {
-            RunSelectionCore();
+            ShowSelectionCount4();
         }
 
         public static void RunStepCommand()
         {
-            RunStepCore();
+            AddSecondTextEntity();
         }
 
         public static void RunEntityCommand2()
         {
-            RunEntityCore();
+            AddCircleToModelSpace();
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace AutoCadSamples2
 
         public static void RunViewCommand()
         {
-            RunSolidsCommand2();
+            AddSolidPair2();
         }
 
         public static void RunPlotCommand()
@@ -724,7 +724,7 @@ namespace AutoCadSamples2
 
         public static void RunFinalWrapper()
         {
-            ForwardStep07();
+            SetLinetypeDescription5();
         }
     }
 }

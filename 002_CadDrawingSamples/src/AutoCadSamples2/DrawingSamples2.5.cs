@@ -26,12 +26,12 @@ namespace AutoCadSamples2
 					polyline.SetDatabaseDefaults();
 					// The arguments are the vertex index, the point, the bulge, and the start and
 					// end widths. Non-zero bulge turns the segment that follows into an arc.
-					polyline.AddVertexAt(41, new Autodesk.AutoCAD.Geometry.Point2d(242.24, 38.233), 202.2, 62.21, 228.9);
-					polyline.AddVertexAt(191, new Autodesk.AutoCAD.Geometry.Point2d(221.156, 50.6), 30.109, 183.247, 198.65);
-					polyline.AddVertexAt(60, new Autodesk.AutoCAD.Geometry.Point2d(24.5, 249.165), 90.143, 124.141, 21.163);
-					polyline.AddVertexAt(161, new Autodesk.AutoCAD.Geometry.Point2d(230.115, 169.15), 35.248, 177.71, 31.129);
-					polyline.AddVertexAt(162, new Autodesk.AutoCAD.Geometry.Point2d(171.193, 167.166), 241.211, 182.78, 228.143);
-					polyline.AddVertexAt(232, new Autodesk.AutoCAD.Geometry.Point2d(182.216, 34.24), 38.185, 175.152, 87.7);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(242.24, 38.233), 202.2, 62.21, 228.9);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(221.156, 50.6), 30.109, 183.247, 198.65);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(24.5, 249.165), 90.143, 124.141, 21.163);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(230.115, 169.15), 35.248, 177.71, 31.129);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(171.193, 167.166), 241.211, 182.78, 228.143);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(182.216, 34.24), 38.185, 175.152, 87.7);
 					polyline.Closed = true;
 					// The scaling is applied after Closed is set and before the entity is added to
 					// model space. The stored geometry is therefore already scaled when it is
@@ -130,12 +130,12 @@ namespace AutoCadSamples2
 					Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 					Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(204, new Autodesk.AutoCAD.Geometry.Point2d(162.161, 28.141), 157.162, 189.181, 250.16);
-					polyline.AddVertexAt(35, new Autodesk.AutoCAD.Geometry.Point2d(225.133, 247.219), 195.87, 163.194, 235.51);
-					polyline.AddVertexAt(248, new Autodesk.AutoCAD.Geometry.Point2d(14.163, 100.58), 145.217, 180.91, 71.69);
-					polyline.AddVertexAt(220, new Autodesk.AutoCAD.Geometry.Point2d(181.71, 237.64), 47.82, 68.207, 14.2);
-					polyline.AddVertexAt(32, new Autodesk.AutoCAD.Geometry.Point2d(3.207, 214.142), 103.223, 188.126, 125.211);
-					polyline.AddVertexAt(153, new Autodesk.AutoCAD.Geometry.Point2d(169.147, 121.41), 100.18, 227.1, 160.201);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(162.161, 28.141), 157.162, 189.181, 250.16);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(225.133, 247.219), 195.87, 163.194, 235.51);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(14.163, 100.58), 145.217, 180.91, 71.69);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(181.71, 237.64), 47.82, 68.207, 14.2);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(3.207, 214.142), 103.223, 188.126, 125.211);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(169.147, 121.41), 100.18, 227.1, 160.201);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// GetOffsetCurves returns new entities that are not yet in the database. Each
@@ -157,7 +157,7 @@ namespace AutoCadSamples2
 
 		public static void RunPolylineDemo()
 		{
-			CVacDNUQvni();
+			DrawRandomPolyline();
 		}
 
 		public static string GetSampleUtf7Text()
@@ -320,12 +320,12 @@ namespace AutoCadSamples2
 					Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 					Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(19, new Autodesk.AutoCAD.Geometry.Point2d(49.13, 138.54), 15.221, 80.252, 197.13);
-					polyline.AddVertexAt(242, new Autodesk.AutoCAD.Geometry.Point2d(117.7, 119.93), 204.144, 27.46, 174.37);
-					polyline.AddVertexAt(41, new Autodesk.AutoCAD.Geometry.Point2d(79.5, 116.77), 73.89, 103.178, 93.111);
-					polyline.AddVertexAt(93, new Autodesk.AutoCAD.Geometry.Point2d(144.23, 74.154), 182.17, 220.68, 36.192);
-					polyline.AddVertexAt(232, new Autodesk.AutoCAD.Geometry.Point2d(190.16, 230.215), 117.127, 211.78, 156.76);
-					polyline.AddVertexAt(237, new Autodesk.AutoCAD.Geometry.Point2d(8.51, 133.193), 193.149, 246.15, 19.38);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(49.13, 138.54), 15.221, 80.252, 197.13);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(117.7, 119.93), 204.144, 27.46, 174.37);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(79.5, 116.77), 73.89, 103.178, 93.111);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(144.23, 74.154), 182.17, 220.68, 36.192);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(190.16, 230.215), 117.127, 211.78, 156.76);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(8.51, 133.193), 193.149, 246.15, 19.38);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// As above, every returned curve is appended and registered inside the same
@@ -343,7 +343,7 @@ namespace AutoCadSamples2
 
 		public static void RunOffsetDemo()
 		{
-			zpMcfe5tQkB();
+			DrawOffsetPolylineSet();
 		}
 
 		public static void DrawCircle()
@@ -373,7 +373,7 @@ namespace AutoCadSamples2
 
 		public void ProcessIndex2(int a)
 		{
-			osvcOJJQr2A(a);
+			TrimRecords(a);
 		}
 
 		public static void RunCircleDemo()
@@ -450,7 +450,7 @@ namespace AutoCadSamples2
 
 		public static void RunCloneDemo()
 		{
-			Ch6cfaqd1Jf();
+			DrawCircleWithClone();
 		}
 
 		public static string GetComparisonText()
@@ -465,7 +465,7 @@ namespace AutoCadSamples2
 
 		public static void RunTextDemo()
 		{
-			cyBcN6sxMpY();
+			DrawTextLabel();
 		}
 
 		public static string GetUtf8Text()
@@ -540,7 +540,7 @@ namespace AutoCadSamples2
 
 		public static void RunConcentricDemo()
 		{
-			LyecNaQNAxi();
+			DrawConcentricCircles();
 		}
 
 		public static string GetExteriorWallText()
@@ -613,12 +613,12 @@ namespace AutoCadSamples2
 
 		public void ApplyCount(int a)
 		{
-			ForwardVertexRemoval(a);
+			RemoveRecordRange(a);
 		}
 
 		public static void RunIndexDemo()
 		{
-			rVLcfhVUN3L();
+			DrawPolylineWithOffset();
 		}
 
 		public static string GetEncodedNotice()
@@ -664,17 +664,17 @@ namespace AutoCadSamples2
 
 		public static void RunEncodingDemo()
 		{
-			aABcXUFMR4R();
+			DrawScaledPolyline3();
 		}
 
 		public static void RunSampleDemo()
 		{
-			xjtcTtSujP8();
+			DrawCircle();
 		}
 
 		public static void RunDemoSteps()
 		{
-			HaZcNckVlFc();
+			DrawPolylineWithOffset();
 		}
 
 		public static void RunFinalDemo()
@@ -699,7 +699,7 @@ namespace AutoCadSamples2
 					dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(253.85, 232.177, 206.215);
 					dBText.Height = 64.139;
 					// The label text comes from TJ2cghuld7k at draw time.
-					dBText.TextString = TJ2cghuld7k();
+					dBText.TextString = GetGreetingUtf7();
 					// Oblique is an angle in radians, so this value is taken as radians and not
 					// degrees.
 					dBText.Oblique = 79.707;

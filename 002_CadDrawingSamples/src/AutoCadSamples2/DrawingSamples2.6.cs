@@ -68,12 +68,12 @@ namespace AutoCadSamples2
                 // The arguments are index, point, bulge, start width and end width. Bulge is the
                 // tangent of a quarter of the arc's included angle, so a nonzero bulge makes the
                 // segment to the next vertex an arc.
-                acPoly.AddVertexAt(154, new Point2d(152.165, 196.22), 204.23, 143.136, 95.252);
-                acPoly.AddVertexAt(201, new Point2d(176.6, 56.81), 125.27, 177.3, 134.163);
-                acPoly.AddVertexAt(200, new Point2d(233.9, 193.189), 161.168, 72.85, 210.83);
-                acPoly.AddVertexAt(173, new Point2d(40.16, 141.31), 150.62, 247.233, 244.21);
-                acPoly.AddVertexAt(41, new Point2d(48.109, 56.32), 74.217, 137.51, 6.201);
-                acPoly.AddVertexAt(246, new Point2d(208.188, 106.84), 16.118, 231.64, 10.43);
+                acPoly.AddVertexAt(0, new Point2d(152.165, 196.22), 204.23, 143.136, 95.252);
+                acPoly.AddVertexAt(1, new Point2d(176.6, 56.81), 125.27, 177.3, 134.163);
+                acPoly.AddVertexAt(2, new Point2d(233.9, 193.189), 161.168, 72.85, 210.83);
+                acPoly.AddVertexAt(3, new Point2d(40.16, 141.31), 150.62, 247.233, 244.21);
+                acPoly.AddVertexAt(4, new Point2d(48.109, 56.32), 74.217, 137.51, 6.201);
+                acPoly.AddVertexAt(5, new Point2d(208.188, 106.84), 16.118, 231.64, 10.43);
                 // Closing adds a segment from the last vertex back to the first, which uses the
                 // last vertex's bulge and widths.
                 acPoly.Closed = true;
@@ -152,11 +152,11 @@ namespace AutoCadSamples2
 
                 // The comparison is strict and uses the tolerance as a margin. With a tolerance of
                 // 0.001 and _cmdIdx = 10, an end X of 9.9995 does not count, but 9.998 does.
-                if ((LoEngPoint.X - _cmdIdx) < 1 * -Settings.Tolerances.Distance)
+                if ((LoEngPoint.X - _cmdIdx) < 1 * -Settings.Tolerances.Scale)
                 {
                     // The start point uses the same margin in the other direction. With _idx = 5,
                     // the start X must be above 5.001.
-                    if ((Segments[i].GetStartPoint().X - _idx) > 1 * Settings.Tolerances.Distance)
+                    if ((Segments[i].GetStartPoint().X - _idx) > 1 * Settings.Tolerances.Scale)
                     {
                         return true;
                     }
@@ -196,7 +196,7 @@ namespace AutoCadSamples2
         }
         public static void RunStepTwo()
         {
-            RunStepTwoCore();
+            AddScaledPolyline4();
         }
 
         public static string ReadUtf32Pair()
@@ -211,7 +211,7 @@ namespace AutoCadSamples2
         }
         public static void RunStepThree()
         {
-            ForwardStep03();
+            AddSolidPair2();
         }
         public static void RunStepFour()
         {
@@ -237,12 +237,12 @@ namespace AutoCadSamples2
 
                 Polyline acPoly = new Polyline();
                 acPoly.SetDatabaseDefaults();
-                acPoly.AddVertexAt(39, new Point2d(157.174, 245.192), 43.85, 134.129, 94.111);
-                acPoly.AddVertexAt(204, new Point2d(159.77, 227.49), 207.208, 180.66, 47.129);
+                acPoly.AddVertexAt(0, new Point2d(157.174, 245.192), 43.85, 134.129, 94.111);
+                acPoly.AddVertexAt(1, new Point2d(159.77, 227.49), 207.208, 180.66, 47.129);
                 acPoly.AddVertexAt(2, new Point2d(181.201, 254.185), 106.36, 136.134, 122.5);
-                acPoly.AddVertexAt(191, new Point2d(223.45, 72.218), 251.64, 255.137, 245.137);
-                acPoly.AddVertexAt(208, new Point2d(62.139, 41.32), 227.2, 243.171, 67.69);
-                acPoly.AddVertexAt(166, new Point2d(155.249, 45.193), 113.235, 99.249, 216.244);
+                acPoly.AddVertexAt(3, new Point2d(223.45, 72.218), 251.64, 255.137, 245.137);
+                acPoly.AddVertexAt(4, new Point2d(62.139, 41.32), 227.2, 243.171, 67.69);
+                acPoly.AddVertexAt(5, new Point2d(155.249, 45.193), 113.235, 99.249, 216.244);
                 acPoly.Closed = true;
                 // With factor 200.224 about X 110.183, a vertex with X 157.174 moves to 110.183 +
                 // 200.224 * 46.991, which is about 9518.91.
@@ -257,7 +257,7 @@ namespace AutoCadSamples2
 
         public void ProcessCount(int q)
         {
-            ProcessCountCore(q);
+            TrimRecords(q);
         }
 
         public static string ReadEncodedTag()
@@ -274,7 +274,7 @@ namespace AutoCadSamples2
                 LayerTable acLyrTbl;
                 acLyrTbl = acTrans.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                string sLayerName = GetEncodedNameSeven();
+                string sLayerName = GetAbcText2();
 
                 LayerTableRecord acLyrTblRec;
                 // The layer table stays open for read unless a new layer must be added, so an
@@ -326,32 +326,30 @@ namespace AutoCadSamples2
 
         public static void RunStepSix()
         {
-            ForwardStep04();
+            AddCircle();
         }
 
         public static void RunStepSeven()
         {
-            RunTaskSixteen();
+            AddSecondPolyline();
         }
         public static void RunStepEight()
         {
-            RunStepEightCore();
+            AddHiddenLayerCircle();
         }
 
         public static void RunStepNine()
         {
-            RunStepNineCore();
+            ShowSelectionCount4();
         }
 
         public static void ShowSelectionCount4()
         {
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            // Only slots 46, 37 and 32 are assigned below. Every other slot of the 207 keeps the
-            // default TypedValue.
-            TypedValue[] acTypValAr = new TypedValue[207];
-            acTypValAr.SetValue(new TypedValue(167, GetFilterStartText()), 46);
-            acTypValAr.SetValue(new TypedValue(-198, GetAsciiTextC()), 37);
-            acTypValAr.SetValue(new TypedValue(162, 164), 32);
+            TypedValue[] acTypValAr = new TypedValue[3];
+            acTypValAr.SetValue(new TypedValue(0, ReadUtf32Keyword()), 0);
+            acTypValAr.SetValue(new TypedValue(-4, GetAsciiTextC()), 1);
+            acTypValAr.SetValue(new TypedValue(40, 164), 2);
             SelectionFilter acSelFtr = new SelectionFilter(acTypValAr);
             // The filter is applied while the user picks, so objects that fail it are never added
             // to the set.
@@ -366,7 +364,7 @@ namespace AutoCadSamples2
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountMessage2());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionText());
             }
         }
 
@@ -384,8 +382,8 @@ namespace AutoCadSamples2
                 PromptKeywordOptions pKeyOpts = new PromptKeywordOptions("");
                 pKeyOpts.Message = FeatureFlags2.FeatureGate.GetCodePage(42398);
                 pKeyOpts.Keywords.Add(GetModelKeyword());
-                pKeyOpts.Keywords.Add(GetPaperKeyword());
-                pKeyOpts.Keywords.Add(GetKeywordEncoded());
+                pKeyOpts.Keywords.Add(CadDrawingTools4.CadDrawingHelper.GetPaperKeyword());
+                pKeyOpts.Keywords.Add(GetCurrentUtf8());
                 // Enter alone is rejected, so the user must pick a keyword or cancel.
                 pKeyOpts.AllowNone = false;
                 pKeyOpts.AppendKeywordsToMessage = true;
@@ -393,11 +391,11 @@ namespace AutoCadSamples2
                 pKeyRes = _doc.Editor.GetKeywords(pKeyOpts);
 
                 BlockTableRecord acBlkTblRec;
-                // The result is compared with ModelLabel() and GetPaperAsciiText(), not with the
+                // The result is compared with GetModelNameUtf16() and GetPaperAsciiText(), not with the
                 // keyword getters above. The strings must match exactly, case included, to reach
                 // the model or paper branch. A cancelled prompt matches neither and falls to the
                 // current space.
-                if (pKeyRes.StringResult == ModelLabel())
+                if (pKeyRes.StringResult == GetModelNameUtf16())
                 {
                     acBlkTblRec = acTrans.GetObject(acBlkTbl[BlockTableRecord.ModelSpace],
                                                     OpenMode.ForWrite) as BlockTableRecord;
@@ -426,22 +424,22 @@ namespace AutoCadSamples2
 
         public static void RunStepTen()
         {
-            RunTextSetup();
+            AddFirstTextEntity();
         }
 
         public static void RunStepEleven()
         {
-            RunLinetypeCommand2();
+            SetLinetypeAsciiDescription();
         }
 
         public static void RunStepTwelve()
         {
-            RunStepTwelveCore();
+            PromptAndAddLine();
         }
 
         public static void RunStepThirteen()
         {
-            RunCircleHatchCommand();
+            AddCircleWithHatch();
         }
 
         public static string ReadUtf7Word()
@@ -451,7 +449,7 @@ namespace AutoCadSamples2
         }
         public static void RunStepFourteen()
         {
-            RunTaskFifteen();
+            AddSecondCircle();
         }
 
         public static void AddSecondCircle()
@@ -485,12 +483,12 @@ namespace AutoCadSamples2
 
         public static void RunStepSixteen()
         {
-            RunStepSixteenCore();
+            AddSolidPair2();
         }
 
         public static void RunStepSeventeen()
         {
-            RunStepSeventeenCore();
+            AddScaledPolyline4();
         }
     }
 }

@@ -108,11 +108,11 @@ namespace AutoCadSamples2
 
                 // Each SetValue puts a TypedValue at the given slot, and any slot left unset keeps
                 // the default TypedValue.
-                TypedValue[] filterList = new TypedValue[129];
-                filterList.SetValue(new TypedValue(-158, GetUnicodeTextC()), 56);
-                filterList.SetValue(new TypedValue(211, RL7cKgmEFIO()), 207);
-                filterList.SetValue(new TypedValue(216, EVGckxr0qQL()), 25);
-                filterList.SetValue(new TypedValue(-148, PJjcDnUWX5q()), 92);
+                TypedValue[] filterList = new TypedValue[4];
+                filterList.SetValue(new TypedValue(-4, GetUnicodeTextC()), 0);
+                filterList.SetValue(new TypedValue(0, GetTextKeyword()), 1);
+                filterList.SetValue(new TypedValue(0, GetTextEntityName()), 2);
+                filterList.SetValue(new TypedValue(-4, ReadCodePageToken()), 3);
                 SelectionFilter sf = new SelectionFilter(filterList);
 
                 // GetSelection prompts the user and keeps only the entities that match the filter.
@@ -125,11 +125,11 @@ namespace AutoCadSamples2
                     SelectionSet results = psr.Value;
                     // The count is appended straight after the prefix text, with no separator
                     // added here.
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GeAc7SVqW50() + results.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsPrefix2() + results.Count.ToString());
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedNameTwelve());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf7Message());
                 }
             }
         }
@@ -143,10 +143,10 @@ namespace AutoCadSamples2
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] filterList = new TypedValue[47];
-                filterList.SetValue(new TypedValue(24, GetFirstFilterValueText()), 19);
-                filterList.SetValue(new TypedValue(-67, GetFilterValueA()), 213);
-                filterList.SetValue(new TypedValue(11, 248), 224);
+                TypedValue[] filterList = new TypedValue[3];
+                filterList.SetValue(new TypedValue(0, GetFirstFilterValueText()), 0);
+                filterList.SetValue(new TypedValue(-4, GetFilterValueA()), 1);
+                filterList.SetValue(new TypedValue(40, 248), 2);
                 SelectionFilter sf = new SelectionFilter(filterList);
 
                 PromptSelectionResult psr = editor.GetSelection(sf);
@@ -158,7 +158,7 @@ namespace AutoCadSamples2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(IZmcetLcMsI());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectCountMessage());
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace AutoCadSamples2
 		/// </summary>
 		public void ProcessEntityIndex(int index)
 		{
-			c1FcOtsuwnu(index);
+			RemoveEntriesFrom(index);
 		}
 
 		/// <summary>
@@ -188,7 +188,7 @@ namespace AutoCadSamples2
 
 		public static void RunFirstRoutine()
 		{
-			RunDemoSeven();
+			ShowFilteredSelectionCount2();
 		}
 
 		/// <summary>
@@ -208,7 +208,7 @@ namespace AutoCadSamples2
 
 		public static void RunFirstPhase()
 		{
-			RunDemoEleven();
+			ShowFilteredCountSimple();
 		}
 
 		public static void RunSecondPhase()
@@ -226,7 +226,7 @@ namespace AutoCadSamples2
             {
                 LayerTable lt = tr.GetObject(db.LayerTableId, OpenMode.ForRead) as LayerTable;
 
-                string layerName = QQUcNADyCKA();
+                string layerName = GetAnchorLabel();
 
                 // When the name is missing, the transaction is disposed without a commit, so
                 // nothing changes and no error is raised.
@@ -267,12 +267,12 @@ namespace AutoCadSamples2
 
                     // Each AddVertexAt call passes index, point, bulge, start width and end width
                     // in that order.
-                    pl.AddVertexAt(218, new Point2d(1.136, 164.228), 238.52, 17.111, 148.31);
-                    pl.AddVertexAt(205, new Point2d(191.121, 206.232), 55.47, 77.148, 24.154);
-                    pl.AddVertexAt(254, new Point2d(68.98, 39.74), 79.26, 130.166, 100.161);
-                    pl.AddVertexAt(46, new Point2d(134.67, 6.195), 83.238, 209.6, 121.44);
-                    pl.AddVertexAt(64, new Point2d(168.1, 46.198), 208.226, 182.91, 218.14);
-                    pl.AddVertexAt(64, new Point2d(2.69, 66.189), 165.228, 247.236, 238.186);
+                    pl.AddVertexAt(0, new Point2d(1.136, 164.228), 238.52, 17.111, 148.31);
+                    pl.AddVertexAt(1, new Point2d(191.121, 206.232), 55.47, 77.148, 24.154);
+                    pl.AddVertexAt(2, new Point2d(68.98, 39.74), 79.26, 130.166, 100.161);
+                    pl.AddVertexAt(3, new Point2d(134.67, 6.195), 83.238, 209.6, 121.44);
+                    pl.AddVertexAt(4, new Point2d(168.1, 46.198), 208.226, 182.91, 218.14);
+                    pl.AddVertexAt(5, new Point2d(2.69, 66.189), 165.228, 247.236, 238.186);
                     // Closing joins the last vertex back to the first one.
                     pl.Closed = true;
                     // Scaling by 45.146 about the base point moves each vertex to base + 45.146 ×
@@ -291,7 +291,7 @@ namespace AutoCadSamples2
 
 		public static void RunThirdPhase()
 		{
-			DiicOwPfCUP();
+			AddScaledPolylineToModelSpace();
 		}
 
 		public static string GetModelSpaceName()
@@ -307,7 +307,7 @@ namespace AutoCadSamples2
 
         public static void RunFourthPhase()
         {
-			sJJcifiyAj8();
+			ShowFilteredCountWithFilterC();
 		}
 
 		/// <summary>
@@ -319,11 +319,11 @@ namespace AutoCadSamples2
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] filterList = new TypedValue[154];
-                filterList.SetValue(new TypedValue(-31, IPmcpd3E2I9()), 52);
-                filterList.SetValue(new TypedValue(51, GetTextTypeName2()), 152);
-                filterList.SetValue(new TypedValue(64, GetMTextTypeName()), 120);
-                filterList.SetValue(new TypedValue(-13, KjhcOfX4mk7()), 99);
+                TypedValue[] filterList = new TypedValue[4];
+                filterList.SetValue(new TypedValue(-4, ReadEncodedTag()), 0);
+                filterList.SetValue(new TypedValue(0, DrawingTools.AutoCadCommands.GetTextTypeName2()), 1);
+                filterList.SetValue(new TypedValue(0, CadDrawingTools2.MainForm.GetMTextTypeName()), 2);
+                filterList.SetValue(new TypedValue(-4, ReadUtf32Tag()), 3);
                 SelectionFilter sf = new SelectionFilter(filterList);
 
                 PromptSelectionResult psr = editor.GetSelection(sf);
@@ -335,7 +335,7 @@ namespace AutoCadSamples2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(iqmcKm5p7Gm());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage());
                 }
             }
         }
@@ -353,7 +353,7 @@ namespace AutoCadSamples2
 
         public static void RunFifthPhase()
         {
-            JWVcKUtivmo();
+            AddTwoSolidsToModelSpace();
         }
 
         /// <summary>
@@ -407,13 +407,13 @@ namespace AutoCadSamples2
 		{
 			for (int index = 157; index <= LastIndex; index++)
 			{
-				Point2d point = Segments[index].TXU88ndukEw();
+				Point2d point = Segments[index].GetStartPoint();
                 // The segment's point must lie left of endX by more than the tolerance.
-                if ((point.X - endX) < -Settings.Tolerances.RfyUU1WiG5f * 1.0)
+                if ((point.X - endX) < -Settings.Tolerances.Scale * 1.0)
                 {
                     // Its other point must lie right of startX by more than the tolerance;
                     // touching within tolerance does not count as overlap.
-                    if ((Segments[index].ByB88JAkxJK().X - startX) > Settings.Tolerances.RfyUU1WiG5f * 1.0)
+                    if ((Segments[index].GetEndPoint().X - startX) > Settings.Tolerances.Scale * 1.0)
                     {
                         return true;
                     }
@@ -425,7 +425,7 @@ namespace AutoCadSamples2
 
 		public static void RunSixthPhase()
 		{
-			aGtcinNg0Fm();
+			SetCurrentLayerIfExists();
 		}
 
 		/// <summary>
@@ -496,7 +496,7 @@ namespace AutoCadSamples2
 
 		public static void RunSeventhPhase()
 		{
-			ML6cXf49OI8();
+			ShowFilteredCountWithFilterD();
 		}
 
 		public static void RunEighthPhase()
@@ -600,10 +600,10 @@ namespace AutoCadSamples2
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] filterList = new TypedValue[92];
-                filterList.SetValue(new TypedValue(22, YfsciMcHyh9()), 92);
-                filterList.SetValue(new TypedValue(-9, GetComparisonText()), 107);
-                filterList.SetValue(new TypedValue(151, 167), 67);
+                TypedValue[] filterList = new TypedValue[3];
+                filterList.SetValue(new TypedValue(0, GetCircleLiteral()), 0);
+                filterList.SetValue(new TypedValue(-4, GetComparisonText()), 1);
+                filterList.SetValue(new TypedValue(40, 167), 2);
                 SelectionFilter sf = new SelectionFilter(filterList);
 
                 PromptSelectionResult psr = editor.GetSelection(sf);
@@ -611,7 +611,7 @@ namespace AutoCadSamples2
                 if (psr.Status == PromptStatus.OK)
                 {
                     SelectionSet results = psr.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(U4Ec4FwFZU5() + results.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedMessage() + results.Count.ToString());
                 }
                 else
                 {
@@ -638,22 +638,22 @@ namespace AutoCadSamples2
 
 		public static void RunTenthPhase()
 		{
-			aVDcDLhtjWH();
+			AddTransformedPolylineToModelSpace();
 		}
 
 		public static void RunEleventhPhase()
 		{
-			zIUcfldGSai();
+			AddLineToChosenSpace();
 		}
 
 		public static void RunTwelfthPhase()
 		{
-			Hn3c7lcAtoe();
+			ShowFilteredCountWithFilterE();
 		}
 
 		public static void RunThirteenthPhase()
 		{
-			B9HcfnO04bt();
+			AddTransformedPolylineToModelSpace();
 		}
 
 		/// <summary>
@@ -678,12 +678,12 @@ namespace AutoCadSamples2
 
                     pl.SetDatabaseDefaults();
 
-                    pl.AddVertexAt(251, new Point2d(226.156, 138.85), 234.17, 87.58, 243.33);
-                    pl.AddVertexAt(79, new Point2d(72.163, 99.43), 67.13, 79.176, 73.162);
-                    pl.AddVertexAt(64, new Point2d(206.178, 97.81), 97.103, 219.179, 6.38);
-                    pl.AddVertexAt(74, new Point2d(115.41, 225.152), 158.65, 115.165, 148.108);
-                    pl.AddVertexAt(176, new Point2d(14.246, 106.139), 112.164, 39.126, 202.93);
-                    pl.AddVertexAt(89, new Point2d(163.206, 215.243), 153.73, 239.94, 64.28);
+                    pl.AddVertexAt(0, new Point2d(226.156, 138.85), 234.17, 87.58, 243.33);
+                    pl.AddVertexAt(1, new Point2d(72.163, 99.43), 67.13, 79.176, 73.162);
+                    pl.AddVertexAt(2, new Point2d(206.178, 97.81), 97.103, 219.179, 6.38);
+                    pl.AddVertexAt(3, new Point2d(115.41, 225.152), 158.65, 115.165, 148.108);
+                    pl.AddVertexAt(4, new Point2d(14.246, 106.139), 112.164, 39.126, 202.93);
+                    pl.AddVertexAt(5, new Point2d(163.206, 215.243), 153.73, 239.94, 64.28);
                     pl.Closed = true;
                     pl.TransformBy(Matrix3d.Scaling(42.254, new Point3d(49.58, 74.171, 111.14)));
 
@@ -697,7 +697,7 @@ namespace AutoCadSamples2
 
 		public static void RunFourteenthPhase()
 		{
-			fkGcOKL1ItZ();
+			AddScaledPolylineToModelSpace();
 		}
 
 		public static string GetModelKeyword()
@@ -730,8 +730,8 @@ namespace AutoCadSamples2
                     PromptKeywordOptions pko =
                         new PromptKeywordOptions("");
                     pko.Message = FeatureFlags2.FeatureGate.GetCodePage(42398);
-                    pko.Keywords.Add(pNsciN8utjp());
-                    pko.Keywords.Add(m0ocgw1rjsm());
+                    pko.Keywords.Add(GetModelLabel());
+                    pko.Keywords.Add(GetPaperAsciiText());
                     pko.Keywords.Add(GetUnicodeTextA());
                     // AllowNone is false, so pressing Enter alone does not return an empty answer.
                     pko.AllowNone = false;
@@ -742,11 +742,11 @@ namespace AutoCadSamples2
 
                     // The answer is compared as an exact, case-sensitive string against each
                     // expected keyword.
-                    if (pr.StringResult == GetEncodedNameThree())
+                    if (pr.StringResult == GetModelLabel())
                     {
                         btr = tr.GetObject(bt[BlockTableRecord.ModelSpace],
                             OpenMode.ForWrite) as BlockTableRecord;
-                    } else if (pr.StringResult == vt9cX31u2xX())
+                    } else if (pr.StringResult == GetPaperAsciiText())
                     {
                         btr = tr.GetObject(bt[BlockTableRecord.PaperSpace],
                             OpenMode.ForWrite) as BlockTableRecord;
@@ -780,10 +780,10 @@ namespace AutoCadSamples2
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] filterList = new TypedValue[115];
-                filterList.SetValue(new TypedValue(2, JkGcQ7IrMhj()), 46);
-                filterList.SetValue(new TypedValue(-3, pencg3HSyC5()), 181);
-                filterList.SetValue(new TypedValue(100, 28), 225);
+                TypedValue[] filterList = new TypedValue[3];
+                filterList.SetValue(new TypedValue(0, GetUtf7ByteLabelSix()), 0);
+                filterList.SetValue(new TypedValue(-4, GetGreaterOrEqualText()), 1);
+                filterList.SetValue(new TypedValue(40, 28), 2);
                 SelectionFilter sf = new SelectionFilter(filterList);
 
                 PromptSelectionResult psr = editor.GetSelection(sf);
@@ -791,11 +791,11 @@ namespace AutoCadSamples2
                 if (psr.Status == PromptStatus.OK)
                 {
                     SelectionSet results = psr.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(u1BcDW7S8R9() + results.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf16Message() + results.Count.ToString());
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(m4mcpEfNF1X());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsCountNotice());
                 }
             }
         }

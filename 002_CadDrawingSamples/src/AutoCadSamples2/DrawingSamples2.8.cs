@@ -52,12 +52,10 @@ namespace AutoCadSamples2
             if (enabled)
             {
                 Editor editor = ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                // Filter slots that are never assigned keep the default TypedValue; only the three
-                // assigned slots carry explicit type codes and values.
-                TypedValue[] filterList = new TypedValue[0xff];
-                filterList[0xfa] = new TypedValue(0x8a, GetFilterValueA());
-                filterList[0xc9] = new TypedValue(-45, GetFilterValueB());
-                filterList[0xbc] = new TypedValue(0x37, 0x5f);
+                TypedValue[] filterList = new TypedValue[3];
+                filterList[1] = new TypedValue(-4, GetFilterValueA());
+                filterList[0] = new TypedValue(0, GetCircleKeyword());
+                filterList[2] = new TypedValue(40, 0x5f);
                 SelectionFilter filter = new SelectionFilter(filterList);
                 // GetSelection lets the user pick objects, but only those passing the filter end
                 // up in the set.
@@ -69,7 +67,7 @@ namespace AutoCadSamples2
                     SelectionSet set = result.Value;
                     // The count is appended to the prefix text with string concatenation, so the
                     // message shows the number as plain digits.
-                    ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountPrefix() + set.Count);
+                    ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + set.Count);
                 }else
             {
                     ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage());
@@ -79,15 +77,7 @@ namespace AutoCadSamples2
 
         public static void RunSolidsCommand()
         {
-            RunSolidsStep();
-        }
-
-        public static string GetPaperLabel()
-        {
-            byte[] bytes = new byte[] { 80, 0, 0x61, 0, 0x70, 0, 0x65, 0, 0x72, 0 };
-            // The encoding is picked by a code page from the gate, so the decoded text depends on
-            // what GetCodePage returns for this key.
-            return Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(0x34)).GetString(bytes);
+            AddSolidsToModelSpace();
         }
 
         public static void AddLineWithSpacePrompt()
@@ -108,8 +98,8 @@ namespace AutoCadSamples2
                     };
                     PromptKeywordOptions promptOptions = keywordOptions;
                     promptOptions.Keywords.Add(GetModelKeyword());
-                    promptOptions.Keywords.Add(GetEncodedNameOne());
-                    promptOptions.Keywords.Add(GetCurrentKeyword());
+                    promptOptions.Keywords.Add(GetPaperLabel());
+                    promptOptions.Keywords.Add(GetCurrentLabel());
                     // AllowNone is false, so pressing Enter alone does not finish the prompt; the
                     // user must pick a keyword or cancel.
                     promptOptions.AllowNone = false;
@@ -119,10 +109,10 @@ namespace AutoCadSamples2
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptOptions);
                     // The result is compared with plain string equality, so it is case-sensitive
                     // against the match text.
-                    if (keywords.StringResult == GetModelKeywordMatch())
+                    if (keywords.StringResult == GetModelKeyword())
                     {
                         record = transaction.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    }else if (keywords.StringResult == GetPaperKeywordMatch())
+                    }else if (keywords.StringResult == GetPaperLabel())
                     {
                         record = transaction.GetObject(table[BlockTableRecord.PaperSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }else
@@ -190,7 +180,7 @@ namespace AutoCadSamples2
 
         public static void RunGreetingDemo()
         {
-            RunGreetingStep();
+            AddMTextToModelSpace();
         }
 
         public static void CountFilteredEntities2()
@@ -199,12 +189,12 @@ namespace AutoCadSamples2
             if (!enabled)
             {
                 Editor editor = ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterList = new TypedValue[0xe5];
-                filterList[0xfd] = new TypedValue(0x4e, GetUtf8ByteLabelSix());
+                TypedValue[] filterList = new TypedValue[3];
+                filterList[0] = new TypedValue(0, GetUtf8ByteLabelSix());
                 // Negative type codes in a selection filter are used for special filter entries
                 // rather than plain DXF group values.
-                filterList[0xbc] = new TypedValue(-174, GetFilterValueC());
-                filterList[0xaf] = new TypedValue(0x98, 0x10);
+                filterList[1] = new TypedValue(-4, GetGreaterEqualWide());
+                filterList[2] = new TypedValue(40, 0x10);
                 SelectionFilter filter = new SelectionFilter(filterList);
                 PromptSelectionResult result = editor.GetSelection(filter);
                 // As in the other count actions, only an OK status shows the count; every other
@@ -212,7 +202,7 @@ namespace AutoCadSamples2
                 if (result.Status == PromptStatus.OK)
                 {
                     SelectionSet set = result.Value;
-                    ApplicationServices.Core.Application.ShowAlertDialog(GetFilteredCountPrefix() + set.Count);
+                    ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountLabelAlt() + set.Count);
                 }else
             {
                     ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
@@ -291,7 +281,7 @@ namespace AutoCadSamples2
 
         public static void RunPrimaryCommand()
         {
-            RunPrimaryStep();
+            AddCirclesWithClone();
         }
 
         public static string GetMTextDescription()
@@ -306,7 +296,7 @@ namespace AutoCadSamples2
 
         public static void RunSecondaryCommand()
         {
-            RunSecondaryStep();
+            AddCircleAtPoint();
         }
 
         public static string GetCircleKeyword()
@@ -340,7 +330,7 @@ namespace AutoCadSamples2
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptOptions);
                     // The model-space match is checked first, so a result equal to both match
                     // texts goes to model space.
-                    if (keywords.StringResult == GetModelLabelMatch())
+                    if (keywords.StringResult == GetModelLabel())
                     {
                         record = transaction.GetObject(table[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     }else if (keywords.StringResult == GetUtf32ByteLabelOne())
@@ -386,7 +376,7 @@ namespace AutoCadSamples2
                     entity.Width = 200.52;
                     // Contents is set after Location and Width so the text is laid out in the
                     // given column from the start.
-                    entity.Contents = GetMTextContents();
+                    entity.Contents = GetMTextSampleString();
                     record.AppendEntity(entity);
                     transaction.AddNewlyCreatedDBObject(entity, true);
                     transaction.Commit();
@@ -396,46 +386,22 @@ namespace AutoCadSamples2
 
         public static void RunThirdSubCommand()
         {
-            RunThirdSubStep();
+            AddLineWithKeywordPrompt();
         }
 
         public static void RunTertiarySubCommand()
         {
-            RunTertiaryStep();
-        }
-
-        public static void CountFilteredEntities3()
-        {
-            bool enabled = FeatureFlags2.FeatureGate.IsEnabled(32312);
-            if (enabled)
-            {
-                Editor editor = ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterList = new TypedValue[0x4c];
-                filterList[0xde] = new TypedValue(-102, GetFilterTextA());
-                filterList[0x90] = new TypedValue(0xaf, GetAsciiTextA());
-                filterList[60] = new TypedValue(0xfb, GetFilterTextB());
-                filterList[0x81] = new TypedValue(-90, GetTagOperatorText());
-                SelectionFilter filter = new SelectionFilter(filterList);
-                PromptSelectionResult result = editor.GetSelection(filter);
-                if (result.Status == PromptStatus.OK)
-                {
-                    SelectionSet set = result.Value;
-                    ApplicationServices.Core.Application.ShowAlertDialog(GetUtf16Message() + set.Count);
-                }else
-            {
-                    ApplicationServices.Core.Application.ShowAlertDialog(GetNoMatchMessage());
-                }
-            }
+            CountFilteredEntities2();
         }
 
         public static void RunFirstSubCommand()
         {
-            RunFirstSubStep();
+            CountSelectedEntities();
         }
 
         public static void RunSecondSubCommand()
         {
-            ForwardStep22();
+            AddLineWithSpacePrompt();
         }
 
         public static string GetGreetingText()

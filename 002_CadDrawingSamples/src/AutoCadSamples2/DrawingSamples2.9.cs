@@ -25,12 +25,12 @@ namespace AutoCadSamples2
 
 		public static void RunLayerHideDemo()
 		{
-			RunDemoThree();
+			CreateHiddenLayerWithCircle();
 		}
 
 		public static void RunTaskNineDemo()
 		{
-			RunTaskNine();
+			PromptAndAddLine2();
 		}
 
 		/// <summary>
@@ -53,7 +53,7 @@ namespace AutoCadSamples2
 					promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42398);
 					PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
 					promptKeywordOptions2.Keywords.Add(GetModelLabel3());
-					promptKeywordOptions2.Keywords.Add(PaperKeyword());
+					promptKeywordOptions2.Keywords.Add(GetPaperName());
 					promptKeywordOptions2.Keywords.Add(GetCurrentLabel());
 					// AllowNone = false means an empty Enter is not accepted, so StringResult
 					// holds a keyword when the prompt status is OK.
@@ -208,11 +208,11 @@ namespace AutoCadSamples2
 			if (!FeatureFlags2.FeatureGate.IsEnabled(32332))
 			{
 				Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] array = new TypedValue[226];
-				array[242] = new TypedValue(-66, GetOpenTagText());
-				array[10] = new TypedValue(183, GetTextTypeName());
-				array[23] = new TypedValue(58, GetUnicodeTextD());
-				array[52] = new TypedValue(-39, GetFilterValueText());
+				TypedValue[] array = new TypedValue[4];
+				array[0] = new TypedValue(-4, GetOpenTagText());
+				array[1] = new TypedValue(0, GetTextTypeName());
+				array[2] = new TypedValue(0, GetUnicodeTextD());
+				array[3] = new TypedValue(-4, GetOrGreaterToken());
 				SelectionFilter filter = new SelectionFilter(array);
 				PromptSelectionResult selection = editor.GetSelection(filter);
 				// Any status other than OK, such as a cancel, shows the alternate message instead
@@ -224,7 +224,7 @@ namespace AutoCadSamples2
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionStatusMessage());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountNotice());
 				}
 			}
 		}
@@ -311,12 +311,12 @@ namespace AutoCadSamples2
 
 		public static void RunBlockDemo()
 		{
-			RunBlockDemoStep();
+			CountSelectedBlocks();
 		}
 
 		public static void RunAuxDemo()
 		{
-			RunDemoThirteen();
+			AddCircleAndCloneToModelSpace();
 		}
 
 		public static void AddConcentricCirclesToModelSpace()
@@ -350,10 +350,10 @@ namespace AutoCadSamples2
 			if (FeatureFlags2.FeatureGate.IsEnabled(32348))
 			{
 				Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-				TypedValue[] array = new TypedValue[172];
-				array[30] = new TypedValue(124, GetFilterTypeText());
-				array[163] = new TypedValue(-151, GetComparisonText2());
-				array[88] = new TypedValue(43, 96);
+				TypedValue[] array = new TypedValue[3];
+				array[0] = new TypedValue(0, GetCircleClassName());
+				array[1] = new TypedValue(-4, GetComparisonText2());
+				array[2] = new TypedValue(40, 96);
 				SelectionFilter filter = new SelectionFilter(array);
 				PromptSelectionResult selection = editor.GetSelection(filter);
 				if (selection.Status == PromptStatus.OK)
@@ -370,7 +370,7 @@ namespace AutoCadSamples2
 
 		public static void RunSplineDemo()
 		{
-			RunSplineSample();
+			CadDrawingTools2.MainForm.RunSplineSample();
 		}
 
 		public static string GetMTextSampleText()
@@ -391,17 +391,17 @@ namespace AutoCadSamples2
 
 		public static void RunDptDemo()
 		{
-			RunDemoOne();
+			AddConcentricCirclesToModelSpace();
 		}
 
 		public static void RunJoinDemo()
 		{
-			ForwardStep12();
+			AddPolylineWithOffsetCurves();
 		}
 
 		public static void RunXdDemo()
 		{
-			RunXdSample();
+			ShowSelectionByFilterCount();
 		}
 
 		public static void RunOffsetDemo2()
@@ -416,7 +416,7 @@ namespace AutoCadSamples2
 
 		public static void RunWorkItemDemo()
 		{
-			RunWorkItemSample();
+			CreateLayerWithCircleInModelSpace();
 		}
 
 		public static void RunUqSampleDemo()
@@ -437,12 +437,12 @@ namespace AutoCadSamples2
 					polyline.SetDatabaseDefaults();
 					// AddVertexAt takes index, point, bulge, start width and end width, in that
 					// order.
-					polyline.AddVertexAt(54, new Point2d(42.129, 155.229), 204.136, 48.182, 65.74);
-					polyline.AddVertexAt(213, new Point2d(8.244, 36.58), 223.122, 172.141, 131.3);
-					polyline.AddVertexAt(150, new Point2d(102.48, 21.136), 66.195, 120.227, 41.54);
-					polyline.AddVertexAt(162, new Point2d(37.25, 146.19), 78.74, 39.214, 93.113);
-					polyline.AddVertexAt(178, new Point2d(72.221, 198.228), 228.149, 66.247, 125.2);
-					polyline.AddVertexAt(24, new Point2d(147.27, 108.209), 68.7, 109.63, 94.33);
+					polyline.AddVertexAt(0, new Point2d(42.129, 155.229), 204.136, 48.182, 65.74);
+					polyline.AddVertexAt(1, new Point2d(8.244, 36.58), 223.122, 172.141, 131.3);
+					polyline.AddVertexAt(2, new Point2d(102.48, 21.136), 66.195, 120.227, 41.54);
+					polyline.AddVertexAt(3, new Point2d(37.25, 146.19), 78.74, 39.214, 93.113);
+					polyline.AddVertexAt(4, new Point2d(72.221, 198.228), 228.149, 66.247, 125.2);
+					polyline.AddVertexAt(5, new Point2d(147.27, 108.209), 68.7, 109.63, 94.33);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// GetOffsetCurves returns new entities that are not in the database; each one
@@ -461,7 +461,7 @@ namespace AutoCadSamples2
 
 		public static void RunEacSampleDemo()
 		{
-			RunEacSample();
+			SetLinetypeAsciiDescriptionFromResource();
 		}
 
 		public static void RunRycDemo()

@@ -11,11 +11,11 @@ namespace AutoCadSamples2
             if (FeatureFlags2.FeatureGate.IsEnabled(31500))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[35];
-                filterValues[50] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-138, GetUtf32Marker());
-                filterValues[167] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(179, GetTextKeyword());
-                filterValues[105] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(176, GetFilterValueB());
-                filterValues[129] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-216, GetFilterClosing());
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+                filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetUtf32Marker());
+                filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextKeyword());
+                filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetMTextTypeNameUtf32());
+                filterValues[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetOrGreaterText());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 // GetSelection applies the filter while the user picks, so objects that fail it
                 // are never added to the set.
@@ -130,7 +130,7 @@ namespace AutoCadSamples2
         }
         public static void RunSplitCommand()
         {
-            RunSplitSample();
+            AddSampleOffsetPolyline();
         }
         public static void RunLineCommand()
         {
@@ -182,7 +182,7 @@ namespace AutoCadSamples2
                 modelSpace.AppendEntity(hatch);
                 transaction.AddNewlyCreatedDBObject(hatch, true);
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetHatchPatternName());
+                hatch.SetHatchPattern(Autodesk.AutoCAD.DatabaseServices.HatchPatternType.PreDefined, GetCodePageName());
                 // With Associative set, the hatch follows later edits to the circle it was built
                 // from.
                 hatch.Associative = true;
@@ -306,10 +306,10 @@ namespace AutoCadSamples2
             if (!FeatureFlags2.FeatureGate.IsEnabled(31520))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[225];
-                filterValues[53] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(44, GetBlockFilterValue());
-                filterValues[89] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-29, GetBlockTypeName());
-                filterValues[240] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(4, 190);
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+                filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUtf8ByteLabelSix());
+                filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetComparisonText());
+                filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 190);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult selectionResult = editor.GetSelection(filter);
                 if (selectionResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
@@ -323,36 +323,36 @@ namespace AutoCadSamples2
         }
         public static void RunBlockSelectCommand()
         {
-            SelectBlocks();
+            CountSelectedBlocks();
         }
         public static void RunPromptCommand()
         {
-            RunPromptSample();
+            AddLineToSpace();
         }
         public static void CountTextEntities()
         {
             if (!FeatureFlags2.FeatureGate.IsEnabled(31524))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[211];
-                filterValues[58] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-153, GetUtf7Tag());
-                filterValues[137] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(56, GetTextLiteral());
-                filterValues[44] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(89, GetUnicodeTextB());
-                filterValues[41] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-124, GetTextFilterClosing());
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+                filterValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetUtf7Tag());
+                filterValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetTextLiteral());
+                filterValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetUnicodeTextB());
+                filterValues[3] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, GetOrGreaterToken());
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
                 Autodesk.AutoCAD.EditorInput.PromptSelectionResult selectionResult = editor.GetSelection(filter);
                 if (selectionResult.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
                 {
                     Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = selectionResult.Value;
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedObjectsPrefix() + selectionSet.Count.ToString());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadDrawingSamples2.CadDrawingTools5.GetSelectedObjectsPrefix() + selectionSet.Count.ToString());
                 }
                 else
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoTextSelectedMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
             }
         }
         public static void RunCountLinesCommand()
         {
-            CountLines();
+            CountFilteredEntities3();
         }
         public static void RunAddCirclesCommand()
         {
@@ -364,7 +364,7 @@ namespace AutoCadSamples2
         }
         public static void RunTolerancePrompt()
         {
-            PromptTolerance();
+            AddLineToSpace();
         }
         public static System.String GetOrLabel()
         {
@@ -386,7 +386,7 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandP()
         {
-            RunCommandP();
+            AddConcentricCircles();
         }
         public static System.String GetModelLabel3()
         {
@@ -407,7 +407,7 @@ namespace AutoCadSamples2
         }
         public static void RunModelCommand()
         {
-            RunModelSample();
+            AddCircleToModelSpace();
         }
         public static void AddOffsetPolyline2()
         {
@@ -422,12 +422,12 @@ namespace AutoCadSamples2
                     Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
         
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(208, new Autodesk.AutoCAD.Geometry.Point2d(177.237, 131.4), 82.126, 29.38, 49.237);
-                    polyline.AddVertexAt(160, new Autodesk.AutoCAD.Geometry.Point2d(149.99, 3.114), 213.158, 200.2, 10.28);
-                    polyline.AddVertexAt(157, new Autodesk.AutoCAD.Geometry.Point2d(91.199, 7.237), 51.235, 13.41, 87.37);
-                    polyline.AddVertexAt(202, new Autodesk.AutoCAD.Geometry.Point2d(7.22, 122.92), 148.44, 254.182, 116.121);
-                    polyline.AddVertexAt(165, new Autodesk.AutoCAD.Geometry.Point2d(216.148, 1.15), 114.44, 2.1, 22.251);
-                    polyline.AddVertexAt(181, new Autodesk.AutoCAD.Geometry.Point2d(21.147, 188.34), 100.76, 50.25, 9.151);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(177.237, 131.4), 82.126, 29.38, 49.237);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(149.99, 3.114), 213.158, 200.2, 10.28);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(91.199, 7.237), 51.235, 13.41, 87.37);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(7.22, 122.92), 148.44, 254.182, 116.121);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(216.148, 1.15), 114.44, 2.1, 22.251);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(21.147, 188.34), 100.76, 50.25, 9.151);
                     modelSpace.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     // The offset results are new objects outside the database; each one is
@@ -497,7 +497,7 @@ namespace AutoCadSamples2
         }
         public static void InvokeCommandJ()
         {
-            RunCommandJ();
+            AddCircleWithHatch();
         }
         public static void RunLineAlias()
         {
@@ -524,7 +524,7 @@ namespace AutoCadSamples2
         
                 keywordOptions.Keywords.Add(GetModelSpaceName());
                 keywordOptions.Keywords.Add(GetPaperSpaceName());
-                keywordOptions.Keywords.Add(GetCurrentSpaceName());
+                keywordOptions.Keywords.Add(GetCurrentLabel2());
                 // With AllowNone false, pressing Enter without choosing a keyword is not accepted
                 // as a reply.
                 keywordOptions.AllowNone = false;
@@ -539,7 +539,7 @@ namespace AutoCadSamples2
                 {
                     targetSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 }
-                else if (keywordResult.StringResult == GetPaperKeyword())
+                else if (keywordResult.StringResult == CadDrawingTools4.CadDrawingHelper.GetPaperKeyword())
                 {
                     targetSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.PaperSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 }
@@ -656,7 +656,7 @@ namespace AutoCadSamples2
         }
         public void ProcessIndex3(System.Int32 a)
         {
-            ForwardVertexRemovalFrom(a);
+            RemoveRecordRange(a);
         }
         public static void RunEntityCommand()
         {
@@ -668,7 +668,7 @@ namespace AutoCadSamples2
         }
         public static void RunFinalCommand()
         {
-            RunFinalSample();
+            AddOffsetPolyline2();
         }
         public void RemoveRecordRange(System.Int32 a)
         {
