@@ -12,7 +12,6 @@ using Autodesk.AutoCAD.EditorInput;
 
 namespace App.Drawing
 {
-    [System.Reflection.DefaultMember("Item"), System.ComponentModel.LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public partial class DrawingSamples2
     {
         public static void ShowDistancePrompt3()
@@ -200,11 +199,11 @@ namespace App.Drawing
 
         public static void RunTextDemo2()
         {
-            RunTextSampleCore();
+            AddText();
         }
         public static void RunRectangleDemo()
         {
-            DrawRectangle();
+            AddClosedScaledPolyline();
         }
 
         public static void DrawScaledClosedPolyline()
@@ -267,7 +266,7 @@ namespace App.Drawing
                     // Height is in drawing units and stays fixed unless the text style sets its
                     // own height.
                     text.Height = 113.63;
-                    text.TextString = GetGreeting();
+                    text.TextString = GetGreetingText();
 
                     btr.AppendEntity(text);
                     tr.AddNewlyCreatedDBObject(text, true);
@@ -278,12 +277,12 @@ namespace App.Drawing
         }
         public static void RunTextPlacement()
         {
-            PlaceText();
+            DrawDBTextAtPosition();
         }
 
         public static void RunStyleDemo()
         {
-            RunCircleDemo();
+            DrawCircleWithKeywordPrompt();
         }
 
         public static void RunDemoOne()
@@ -331,7 +330,7 @@ namespace App.Drawing
                     tr.AddNewlyCreatedDBObject(pHatch, true);
 
                     pHatch.SetDatabaseDefaults();
-                    pHatch.SetHatchPattern(HatchPatternType.PreDefined, GetAnsiCodeText());
+                    pHatch.SetHatchPattern(HatchPatternType.PreDefined, GetEncodedLabel());
                     pHatch.Associative = true;
                     // The arc-and-chord loop is the outer boundary. The circle loop appended below
                     // is evaluated against it.
@@ -365,7 +364,7 @@ namespace App.Drawing
 
         public static void RunCircleDemo2()
         {
-            DrawCircleSample();
+            CreateCircleAndLines();
         }
 
         public static void DrawTextEntity()
@@ -384,7 +383,7 @@ namespace App.Drawing
 
                     text.Position = new Point3d(116.26, 191.236, 133.241);
                     text.Height = 17.187;
-                    text.TextString = BuildGreetingTextUtf7();
+                    text.TextString = GetGreetingUtf7();
 
                     btr.AppendEntity(text);
                     tr.AddNewlyCreatedDBObject(text, true);
@@ -437,7 +436,7 @@ namespace App.Drawing
 
         public static void RunStringDemo()
         {
-            RunLayerStep2();
+            SetCurrentLayerByName3();
         }
 
         public void ProcessDemoArgument(CadDrawingTools.CadDrawingHelper helper)
@@ -452,12 +451,12 @@ namespace App.Drawing
 
         public static void RunLineDemo()
         {
-            DrawLineSample();
+            DrawCircleAndLines();
         }
 
         public static void RunPolyArcDemo()
         {
-            RunTextSamples();
+            AddTextEntity();
         }
 
         public static void DrawPointWithPdmode()
@@ -493,15 +492,10 @@ namespace App.Drawing
                 }
             }
         }
-        public string GetDescription()
-        {
-            return GetReportText2();
-        }
-
         public static void SaveLayerStateIfMissing5()
         {
             LayerStateManager layerStateMgr = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager;
-            string layerStateName = GetLayerStateName();
+            string layerStateName = GetColorLinetypeName();
 
             // An existing state with this name is left as it is rather than overwritten.
             if (!layerStateMgr.HasLayerState(layerStateName))
@@ -562,12 +556,12 @@ namespace App.Drawing
 
         public static void RunSetCurrentLayerDemo()
         {
-            SetCurrentLayerSample();
+            SetCurrentLayerByName3();
         }
 
         public static void RunPolylineOffsetSecond()
         {
-            DrawHatchedArcAndLine();
+            DrawArcLineHatch();
         }
 
         public static void DrawOffsetPolylineWithCurves()
@@ -620,7 +614,7 @@ namespace App.Drawing
 
         public static void RunLinetypeSetDemo()
         {
-            RunDialogSetup();
+            SetCurrentLinetypeByName2();
         }
 
         public static void SetCurrentLinetypeByName2()
@@ -630,7 +624,7 @@ namespace App.Drawing
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 LinetypeTable ltt = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                String lineTypeName = GetLinetypeName();
+                String lineTypeName = GetCenterText();
 
                 // The name is checked before the indexer is used, so a missing linetype leaves the
                 // current linetype unchanged.
@@ -690,7 +684,7 @@ namespace App.Drawing
         }
         public static void RunLastDemo()
         {
-            RunLastStep();
+            DrawAlternateOffsetPolyline();
         }
     }
 }

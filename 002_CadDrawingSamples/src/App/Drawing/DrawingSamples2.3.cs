@@ -23,12 +23,8 @@ namespace App.Drawing
 			return Encoding.GetEncoding(FeatureGate.GetCodePage(52)).GetString(data);
 		}
 
-		public static void RunMTextCommand() {
-			RunMTextCommandStep();
-		}
-
 		public static void RunSecondCommand() {
-			RunSecondCommandStep();
+			AddMTextToModelSpace();
 		}
 
 		public static string GetEnterLabel() {
@@ -50,7 +46,7 @@ namespace App.Drawing
 					text.SetDatabaseDefaults();
 					text.Location = new Point3d(95.232, 75.156, 182.173);
 					text.Width = 51.174;
-					text.Contents = GetMTextContents();
+					text.Contents = GetMTextContent();
 					// AppendEntity must come before AddNewlyCreatedDBObject. The entity needs a
 					// database owner before the transaction can track it.
 					modelSpace.AppendEntity(text);
@@ -62,7 +58,7 @@ namespace App.Drawing
 		}
 
 		public void AppendEntry(CadDrawingHelper entry) {
-			AddSample(entry);
+			AddMeasurement(entry);
 		}
 
 		public static string GetNoLabel() {
@@ -74,7 +70,7 @@ namespace App.Drawing
 			Database db = Application.DocumentManager.MdiActiveDocument.Database;
 			using(Transaction tr = db.TransactionManager.StartTransaction()) {
 				LinetypeTable linetypes = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-				string linetypeName = GetLinetypeName();
+				string linetypeName = GetCenterText();
 				// The commit is reached only when the linetype exists. Otherwise the transaction
 				// is disposed uncommitted and the current linetype stays unchanged.
 				if(linetypes.Has(linetypeName))
@@ -87,11 +83,11 @@ namespace App.Drawing
 		}
 
 		public static void RunSampleCommand() {
-			RunSelectionStep();
+			ShowSelectionCount();
 		}
 
 		public static void RunEntityCommand() {
-			RunEntityStep();
+			SetCurrentLinetype2();
 		}
 
 		public static string GetUtf7EnterLabel() {
@@ -128,9 +124,9 @@ namespace App.Drawing
 			if(count > 13) {
 				average = total / count;
 			}
-			string report = MagicTable.Properties.Resources.ReportAverageText() + average.ToString() + GetReportSuffix()
-				+ MagicTable.Properties.Resources.ReportCountText() + count.ToString() + BuildSeparatorText()
-				+ MagicTable.Properties.Resources.ReportTotalText() + total.ToString() + GetPeriodSpaceWideText();
+			string report = MagicTable.Properties.Resources.edudataaverage + average.ToString() + GetUtf8ListSeparator()
+				+ MagicTable.Properties.Resources.edudatacount + count.ToString() + GetUtf7ListSeparator()
+				+ MagicTable.Properties.Resources.edudatasum + total.ToString() + GetPeriodSpace();
 			return report;
 		}
 
@@ -139,11 +135,11 @@ namespace App.Drawing
 		}
 
 		public double GetTotal() {
-			return ComputeTotal();
+			return ComputeAverage();
 		}
 
 		public static void RunTextSetup() {
-			RunTextStep();
+			DrawText();
 		}
 
 		public static void RunPolylineSetup() {
@@ -169,7 +165,7 @@ namespace App.Drawing
 					// default text size.
 					text.Position = new Point3d(2d, 2d, 0d);
 					text.Height = 0.5;
-					text.TextString = GetHelloWorldUtf7();
+					text.TextString = GetGreetingUtf7();
 					modelSpace.AppendEntity(text);
 					tr.AddNewlyCreatedDBObject(text, true);
 					tr.Commit();
@@ -186,11 +182,11 @@ namespace App.Drawing
 		}
 
 		public static void RunDefaultFlow() {
-			RunDefaultStep();
+			AddTextAtOrigin();
 		}
 
 		public static void RunFinalStep() {
-			RunFinalStepCore();
+			AddMTextEntity2();
 		}
 
 		public static string GetGreetingText() {
@@ -215,7 +211,7 @@ namespace App.Drawing
 		}
 
 		public static void RunDistanceDemo() {
-			RunStepTwentySix();
+			ShowDistancePrompt2();
 		}
 
 		public static void AddScaledPolyline() {
@@ -258,7 +254,7 @@ namespace App.Drawing
 					text.SetDatabaseDefaults();
 					text.Location = new Point3d(147.186, 153.127, 131.15);
 					text.Width = 171.223;
-					text.Contents = GetSecondMTextContents();
+					text.Contents = GetTextFormat();
 					modelSpace.AppendEntity(text);
 					tr.AddNewlyCreatedDBObject(text, true);
 					tr.Commit();
@@ -302,7 +298,7 @@ namespace App.Drawing
 		}
 
 		public static void RunOffsetSetup() {
-			RunOffsetStep();
+			AddOffsetPolyline();
 		}
 
 		public static string GetAnsiLabel() {
@@ -326,7 +322,7 @@ namespace App.Drawing
 					text.SetDatabaseDefaults();
 					text.Position = new Point3d(130.49, 178.1, 118.33);
 					text.Height = 121.47;
-					text.TextString = GetLabelText();
+					text.TextString = GetGreetingText();
 					modelSpace.AppendEntity(text);
 					tr.AddNewlyCreatedDBObject(text, true);
 					tr.Commit();
@@ -339,7 +335,7 @@ namespace App.Drawing
 		}
 
 		public static void RunLabelSetup() {
-			RunLabelStep();
+			AddLabelText();
 		}
 
 		public static void AddNoteMText() {
@@ -352,7 +348,7 @@ namespace App.Drawing
 					text.SetDatabaseDefaults();
 					text.Location = new Point3d(165.3, 8.18, 136.96);
 					text.Width = 21.42;
-					text.Contents = GetNoteContents();
+					text.Contents = GetMTextContent();
 					modelSpace.AppendEntity(text);
 					tr.AddNewlyCreatedDBObject(text, true);
 					tr.Commit();
@@ -393,7 +389,7 @@ namespace App.Drawing
 			Database db = Application.DocumentManager.MdiActiveDocument.Database;
 			using(Transaction tr = db.TransactionManager.StartTransaction()) {
 				LinetypeTable linetypes = tr.GetObject(db.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-				string linetypeName = GetCurrentLinetypeName();
+				string linetypeName = GetEnterLabel();
 				// The same rule as the other linetype setter applies: with no matching name,
 				// nothing is committed and Celtype keeps its previous value.
 				if(linetypes.Has(linetypeName))
@@ -405,7 +401,7 @@ namespace App.Drawing
 		}
 
 		public static void RunLinetypeDemo() {
-			RunNextStepThirteen();
+			SetCurrentLinetypeByName();
 		}
 
 		public static void ShowDistancePrompt2() {
@@ -439,7 +435,7 @@ namespace App.Drawing
 		}
 
 		public static void RunPolylineDemo2() {
-			RunPolylineStep();
+			AddPolyline();
 		}
 
 		public string GetReportText() {
@@ -447,7 +443,7 @@ namespace App.Drawing
 		}
 
 		public static void RunFinalSetup() {
-			RunCircleLoopDemo();
+			DrawArcLineHatch2();
 		}
 	}
 }

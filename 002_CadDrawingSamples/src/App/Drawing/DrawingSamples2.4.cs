@@ -22,7 +22,7 @@ namespace App.Drawing
 					mText.SetDatabaseDefaults();
 					mText.Location = new Autodesk.AutoCAD.Geometry.Point3d(239.141, 176.168, 15.14);
 					mText.Width = 21.119;
-					mText.Contents = BuildRtfLabelA();
+					mText.Contents = GetTextFormat();
 					// The entity is appended to the owner before AddNewlyCreatedDBObject, so the
 					// transaction tracks an object that already has an owner and id.
 					blockTableRecord.AppendEntity(mText);
@@ -67,7 +67,7 @@ namespace App.Drawing
 
 		public static void RunBlockSample()
 		{
-			RunBlockSampleCore();
+			SetCurrentLayer3();
 		}
 
 		public static string GetSelectionPrompt()
@@ -97,7 +97,7 @@ namespace App.Drawing
 
 		public static void RunPolylineSample2()
 		{
-			RunPolylineSamples();
+			AddPolyline2();
 		}
 
 		public static void AddPolyline2()
@@ -125,7 +125,7 @@ namespace App.Drawing
 
 		public static void RunCurveSample()
 		{
-			RunCurveSetup();
+			AddOffsetPolyline2();
 		}
 
 		public static void RunLinetypeSample2()
@@ -140,12 +140,12 @@ namespace App.Drawing
 
 		public static void RunStepSample()
 		{
-			RunStepSampleCore();
+			AddPolyline2();
 		}
 
 		public static void RunOffsetSample()
 		{
-			RunOffsetSampleCore();
+			AddOffsetPolyline2();
 		}
 
 		public static void AddOffsetPolyline2()
@@ -194,7 +194,7 @@ namespace App.Drawing
 					dBText.SetDatabaseDefaults();
 					dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(180.25, 1.159, 18.9);
 					dBText.Height = 46.44;
-					dBText.TextString = GetHelloWorldUtf32();
+					dBText.TextString = GetGreeting2();
 					blockTableRecord.AppendEntity(dBText);
 					transaction.AddNewlyCreatedDBObject(dBText, true);
 					transaction.Commit();
@@ -209,27 +209,27 @@ namespace App.Drawing
 
 		public static void RunLayerSample()
 		{
-			RunLayerSampleCore();
+			SetCurrentLayer3();
 		}
 
 		public static void RunTextSample2()
 		{
-			RunTextSampleCore();
+			AddText();
 		}
 
 		public static void RunAcadSample()
 		{
-			RunAcadSampleCore();
+			AddText();
 		}
 
 		public static void RunSelectionSample2()
 		{
-			RunBlockPointStep();
+			AddPointEntity();
 		}
 
 		public static void RunDimensionSample()
 		{
-			StartHatchCommand();
+			DrawArcLineHatch2();
 		}
 
 		public static void RunTextSampleCommand()
@@ -239,7 +239,7 @@ namespace App.Drawing
 
 		public static void RunHatchSample3()
 		{
-			RunStepTwentyFive();
+			AddArcWithHatch();
 		}
 
 		public static void SetCurrentLinetype4()
@@ -263,7 +263,7 @@ namespace App.Drawing
 			double num = 56.177;
 			foreach (CadDrawingHelper item in Measurements)
 			{
-				num += item.GetValue();
+				num += item.GetHeight();
 			}
 			// With no measurements the count is zero and the division is done in double
 			// arithmetic, so it yields infinity instead of throwing.
@@ -272,22 +272,17 @@ namespace App.Drawing
 
 		public static void RunSampleA()
 		{
-			RunSampleACore();
+			AddScaledPolyline();
 		}
 
 		public static void RunSampleB()
 		{
-			RunSetupEight();
-		}
-
-		public static void RunTextCommand()
-		{
-			RunTextSample2();
+			SetCurrentLinetype4();
 		}
 
 		public static void RunSampleC()
 		{
-			AddTextNote();
+			AddNoteMText();
 		}
 
 		public static void RunSampleD()
@@ -391,7 +386,7 @@ namespace App.Drawing
 
 		public static void RunSampleG()
 		{
-			RunNextStepTwentyThree();
+			AddPoint();
 		}
 
 		public static void AddPoint()
@@ -473,7 +468,7 @@ namespace App.Drawing
 
 		public static void RunSampleH()
 		{
-			RunSampleHCore();
+			AddArcWithHatch();
 		}
 
 		public static void AddLabel()
@@ -488,7 +483,7 @@ namespace App.Drawing
 					dBText.SetDatabaseDefaults();
 					dBText.Position = new Autodesk.AutoCAD.Geometry.Point3d(141.16, 75.129, 10.4);
 					dBText.Height = 190.223;
-					dBText.TextString = BuildGreetingText();
+					dBText.TextString = GetGreetingText();
 					blockTableRecord.AppendEntity(dBText);
 					transaction.AddNewlyCreatedDBObject(dBText, true);
 					transaction.Commit();
@@ -498,12 +493,12 @@ namespace App.Drawing
 
 		public void HandleDemo(CadDrawingHelper helper)
 		{
-			HandleDemoArgument(helper);
+			ProcessDemoArgument(helper);
 		}
 
 		public static void RunSampleI()
 		{
-			RunSelectionStep();
+			ShowSelectionCount();
 		}
 
 		public static string GetLinetypeKeyword()

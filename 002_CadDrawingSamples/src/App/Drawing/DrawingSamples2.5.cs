@@ -73,8 +73,8 @@ namespace App.Drawing
                             promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
                             promptKeywordOptions2.Keywords.Add(GetYesKeyword());
-                            promptKeywordOptions2.Keywords.Add(GetNoKeyword());
-                            promptKeywordOptions2.Keywords.Default = GetDefaultKeyword();
+                            promptKeywordOptions2.Keywords.Add(GetUtf8NoKeywordText());
+                            promptKeywordOptions2.Keywords.Default = GetNoKeywordDefault();
                             // With AllowNone set, pressing Enter is accepted and gives the default
                             // keyword. The default's value therefore decides what an empty reply
                             // does.
@@ -131,41 +131,7 @@ namespace App.Drawing
 
         public static void RunNextStepTenCommand()
         {
-            RunNextStepTen();
-        }
-
-        public static void DrawScaledPolyline()
-        {
-            if (!FeatureFlags2.FeatureGate.IsEnabled(34020))
-            {
-            }
-            else
-            {
-                Database database = Application.DocumentManager.MdiActiveDocument.Database;
-                using (Transaction transaction = database.TransactionManager.StartTransaction())
-                {
-                    BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
-                    BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    Polyline polyline = new Polyline();
-                    polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(231, new Point2d(216.222, 7.125), 56.71, 136.214, 75.162);
-                    polyline.AddVertexAt(115, new Point2d(116.219, 194.37), 135.166, 225.207, 123.164);
-                    polyline.AddVertexAt(205, new Point2d(118.22, 146.135), 173.114, 86.78, 190.94);
-                    polyline.AddVertexAt(5, new Point2d(129.12, 189.231), 212.215, 88.81, 74.147);
-                    polyline.AddVertexAt(210, new Point2d(185.224, 34.222), 231.249, 1.168, 168.148);
-                    polyline.AddVertexAt(67, new Point2d(12.104, 241.234), 176.153, 23.128, 253.227);
-                    // Closing the polyline adds a segment from the last vertex back to the first.
-                    // That segment takes the bulge and widths stored on the last vertex.
-                    polyline.Closed = true;
-                    // Scaling about the given base point multiplies every vertex's distance from
-                    // that point by 22.111. A vertex 10 units from it ends up 221.11 units away.
-                    // Bulges and widths also scale, so arcs keep their shape.
-                    polyline.TransformBy(Matrix3d.Scaling(22.111, new Point3d(90.75, 103.159, 209.11)));
-                    blockTableRecord.AppendEntity(polyline);
-                    transaction.AddNewlyCreatedDBObject(polyline, true);
-                    transaction.Commit();
-                }
-            }
+            DrawCircleWithKeywordPrompt();
         }
 
         public void AddRecord(CadDrawingHelper entry)
@@ -175,12 +141,12 @@ namespace App.Drawing
 
         public static void RunNextStepSevenCommand()
         {
-            RunNextStepSeven();
+            DrawCircleWithKeywordPrompt();
         }
 
         public static void RunSecondaryCommand()
         {
-            RunSecondaryStep();
+            DrawCircleWithKeywordPrompt();
         }
 
         public void StoreEntry(CadDrawingHelper entry)
@@ -197,47 +163,6 @@ namespace App.Drawing
         {
             byte[] bytes = new byte[] { 67, 101, 110, 116, 101, 114 };
             return Encoding.UTF7.GetString(bytes);
-        }
-
-        public static void DrawOffsetPolyline()
-        {
-            // The drawing branch runs only when feature 34024 is disabled, the reverse of
-            // DrawArcLineHatch and DrawText.
-            if (FeatureFlags2.FeatureGate.IsEnabled(34024))
-            {
-            }
-            else
-            {
-                Database database = Application.DocumentManager.MdiActiveDocument.Database;
-                using (Transaction transaction = database.TransactionManager.StartTransaction())
-                {
-                    BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
-                    BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-                    Polyline polyline = new Polyline();
-                    polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(200, new Point2d(73.217, 3.168), 181.127, 199.53, 38.57);
-                    polyline.AddVertexAt(29, new Point2d(50.133, 122.13), 11.198, 63.55, 212.178);
-                    polyline.AddVertexAt(147, new Point2d(233.178, 15.87), 180.43, 53.151, 46.248);
-                    polyline.AddVertexAt(196, new Point2d(133.18, 160.8), 122.17, 88.186, 183.203);
-                    polyline.AddVertexAt(111, new Point2d(76.91, 178.12), 7.81, 146.87, 140.82);
-                    polyline.AddVertexAt(22, new Point2d(181.24, 80.153), 94.203, 156.1, 142.11);
-                    blockTableRecord.AppendEntity(polyline);
-                    transaction.AddNewlyCreatedDBObject(polyline, true);
-                    // An offset distance of 37.109 sets which side the curves fall on, positive or
-                    // negative, according to the polyline's direction. The call can yield several
-                    // curves, or an empty collection when the offset cannot be built.
-                    DBObjectCollection offsetCurves = polyline.GetOffsetCurves(37.109);
-                    foreach (Entity entity in offsetCurves)
-                    {
-                        // The curves returned are new objects that are not yet in the database.
-                        // Each one must be appended and registered with the transaction, or it is
-                        // never saved.
-                        blockTableRecord.AppendEntity(entity);
-                        transaction.AddNewlyCreatedDBObject(entity, true);
-                    }
-                    transaction.Commit();
-                }
-            }
         }
 
         public static void RunPolylineSetupCommand()
@@ -276,7 +201,7 @@ namespace App.Drawing
                     blockTableRecord.AppendEntity(hatch);
                     transaction.AddNewlyCreatedDBObject(hatch, true);
                     hatch.SetDatabaseDefaults();
-                    hatch.SetHatchPattern(HatchPatternType.PreDefined, GetAnsi31PatternName());
+                    hatch.SetHatchPattern(HatchPatternType.PreDefined, GetAnsiLabel());
                     // Associative must be set before AppendLoop for the loops to keep links to the
                     // arc, line and circle. Later edits to those objects then update the hatch.
                     hatch.Associative = true;
@@ -309,7 +234,7 @@ namespace App.Drawing
 
         public static void InvokeTextCommand()
         {
-            RunTextStep();
+            DrawText();
         }
 
         public static void ExecuteTextCommand()
@@ -333,7 +258,7 @@ namespace App.Drawing
                     // Height is in drawing units, so this overrides the style height applied by
                     // SetDatabaseDefaults.
                     dbtext.Height = 195.126;
-                    dbtext.TextString = GetSampleText();
+                    dbtext.TextString = GetGreetingText();
                     blockTableRecord.AppendEntity(dbtext);
                     transaction.AddNewlyCreatedDBObject(dbtext, true);
                     transaction.Commit();
@@ -348,17 +273,17 @@ namespace App.Drawing
 
         public static void RunAuxiliaryCommand()
         {
-            RunAuxiliaryStep();
+            DrawText();
         }
 
         public static void RunLinetypeCommand()
         {
-            RunLinetypeStep();
+            SetCurrentLinetype();
         }
 
         public string GetDescription()
         {
-            return GetDescriptionText();
+            return global::DrawingSamples.DrawingCommands.GetDescriptionText();
         }
 
         /// <summary>
@@ -408,14 +333,14 @@ namespace App.Drawing
                             PromptKeywordOptions promptKeywordOptions = new PromptKeywordOptions("");
                             promptKeywordOptions.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                             PromptKeywordOptions promptKeywordOptions2 = promptKeywordOptions;
-                            promptKeywordOptions2.Keywords.Add(GetYesOption());
-                            promptKeywordOptions2.Keywords.Add(GetNoOption());
+                            promptKeywordOptions2.Keywords.Add(GetYesKeyword());
+                            promptKeywordOptions2.Keywords.Add(GetNoText());
                             promptKeywordOptions2.Keywords.Default = GetNoKeywordDefault();
                             promptKeywordOptions2.AllowNone = true;
                             // The comparison uses GetNoResult, which is a different helper from
                             // the ones that built the keyword list. The abort branch runs only if
                             // their strings match exactly.
-                            if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == GetNoResult())
+                            if (mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2).StringResult == GetNoText())
                             {
                                 transaction3.Abort();
                             }
@@ -447,14 +372,6 @@ namespace App.Drawing
             }
         }
 
-        public static void ShowDistanceAlert()
-        {
-            PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
-            // Value is read regardless of the prompt's Status. After a cancel it holds whatever
-            // the result carries by default, not a measured distance.
-            Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
-        }
-
         public static string GetNoLabel2()
         {
             byte[] bytes = new byte[] { 78, 111 };
@@ -463,17 +380,17 @@ namespace App.Drawing
 
         public static void RunDistanceCommand()
         {
-            RunDistanceStep();
+            ShowDistancePrompt();
         }
 
         public static void RunDrawingSequenceCommand()
         {
-            RunDrawingSequence();
+            DrawCircleWithKeywordPrompt2();
         }
 
         public double GetRadiusValue()
         {
-            return GetTotalSampleValue();
+            return ComputeAverage();
         }
 
         public static void RunTextCommand()
@@ -483,13 +400,7 @@ namespace App.Drawing
 
         public static void RunDistanceAlertCommand()
         {
-            RunDistanceAlertStep();
-        }
-
-        public static void ShowDistanceAlert2()
-        {
-            PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
-            Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
+            ShowDistanceAlertAlt();
         }
 
         public static string GetSeparatorText2()
@@ -516,7 +427,7 @@ namespace App.Drawing
 
         public static void RunTertiaryCommand()
         {
-            RunTertiaryStep();
+            DrawCircleWithKeywordPrompt2();
         }
 
         public void AddItem(CadDrawingHelper entry)
@@ -531,7 +442,7 @@ namespace App.Drawing
 
         public static void RunBlockCommand()
         {
-            RunHatchDemo();
+            DrawArcLineHatchCircle();
         }
 
         public static string GetNoText()
@@ -588,48 +499,27 @@ namespace App.Drawing
 
         public static void RunDisplayCommand()
         {
-            RunDisplayStep();
+            ShowDistanceAlert();
         }
 
         public static void RunLayerCommand()
         {
-            RunLayerStep();
+            SetCurrentLayerFromPrompt();
         }
 
         public static void RunCircleAlertCommand()
         {
-            RunCircleAlertStep();
-        }
-
-        public static void SetCurrentLinetype()
-        {
-            Database database = Application.DocumentManager.MdiActiveDocument.Database;
-            using (Transaction transaction = database.TransactionManager.StartTransaction())
-            {
-                LinetypeTable linetypeTable = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                // Linetype names are looked up as given. The lookup needs the linetype to be
-                // loaded in this drawing already.
-                string text = GetCenterToken();
-                // If the linetype is missing, nothing is changed and the transaction is disposed
-                // without a commit.
-                if (linetypeTable.Has(text))
-                {
-                    // Celtype sets the linetype used by entities created after this point.
-                    // Existing entities keep their own linetype.
-                    database.Celtype = linetypeTable[text];
-                    transaction.Commit();
-                }
-            }
+            DrawOffsetPolyline6();
         }
 
         public double ReadLastMeasurement()
         {
-            return GetLastMeasurement();
+            return ComputeAverage();
         }
 
         public static void RunExtraCommand()
         {
-            RunExtraStep();
+            DrawCircleWithKeywordPrompt2();
         }
 
         public void ForwardEntry(CadDrawingHelper entry)
@@ -641,7 +531,7 @@ namespace App.Drawing
 
         public static void RunAlignmentCommand()
         {
-            RunStepTen();
+            DrawDBTextAtPosition();
         }
 
         public static void RunFinalCommand()

@@ -57,16 +57,16 @@ namespace App.Drawing
             PromptKeywordOptions promptKeywordOptions = new PromptKeywordOptions("");
             ((PromptOptions) promptKeywordOptions).Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
             PromptKeywordOptions keywordOptions = promptKeywordOptions;
-            ((PromptOptions) keywordOptions).Keywords.Add(DrawingSamples2.BuildUtf7LabelA());
+            ((PromptOptions) keywordOptions).Keywords.Add(DrawingSamples2.GetUtf7YesText());
             ((PromptOptions) keywordOptions).Keywords.Add(DrawingSamples2.GetUtf32Label());
-            ((PromptOptions) keywordOptions).Keywords.Default = DrawingSamples2.GetDefaultKeyword();
+            ((PromptOptions) keywordOptions).Keywords.Default = DrawingSamples2.GetNoKeywordDefault();
             // With no keyword typed, the prompt still returns, so only a reply equal to the
             // compared keyword aborts; any other answer commits.
             keywordOptions.AllowNone = true;
             // Aborting the innermost transaction undoes only the changes made inside it, so the
             // circle falls back to the colour set in the middle transaction while the line and
             // circle stay.
-            if (mdiActiveDocument.Editor.GetKeywords(keywordOptions).StringResult == DrawingSamples2.BuildUnicodePrefix())
+            if (mdiActiveDocument.Editor.GetKeywords(keywordOptions).StringResult == DrawingSamples2.GetUnicodeLabel())
               transaction2.Abort();
             else
               transaction2.Commit();
@@ -103,7 +103,7 @@ namespace App.Drawing
 
     public static void RunLicenseValidation()
     {
-      DrawingSamples2.ValidateLicense();
+      LicenseManager.Validate(typeof(DrawingSamples2));
     }
   }
 }

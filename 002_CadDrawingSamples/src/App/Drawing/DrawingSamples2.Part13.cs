@@ -78,9 +78,9 @@ namespace App.Drawing
                             // AllowNone lets the user just press Enter instead of typing one of
                             // the keywords.
                             options2.AllowNone = true;
-                            // Only a result equal to GetNoKeyword() rolls back the innermost
+                            // Only a result equal to GetUtf8NoKeywordText() rolls back the innermost
                             // transaction. Any other result commits it.
-                            if(document.Editor.GetKeywords(options2).StringResult == GetNoKeyword())
+                            if(document.Editor.GetKeywords(options2).StringResult == GetUtf8NoKeywordText())
                             {
                                 // Aborting here throws away only the innermost changes. The line
                                 // and the color 5 change stay pending in the enclosing
@@ -143,7 +143,7 @@ namespace App.Drawing
 
         public static void RunPolylineSample()
         {
-            RunPolylineStep();
+            AddPolyline();
         }
 
         public static string ReadUtf32CenterText()
@@ -221,7 +221,7 @@ namespace App.Drawing
             }
             // The report holds the average, the count and the sum, joined by the separator and
             // terminator helpers.
-            string text = MagicTable.Properties.Resources.GetAverageLabel() + num4.ToString() + GetReportSeparator() + MagicTable.Properties.Resources.GetCountLabel() + num.ToString() + GetListSeparator() + MagicTable.Properties.Resources.GetSumLabel() + num2.ToString() + GetReportTerminator();
+            string text = MagicTable.Properties.Resources.edudataaverage + num4.ToString() + GetUtf8ListSeparator() + MagicTable.Properties.Resources.edudatacount + num.ToString() + GetListSeparator() + MagicTable.Properties.Resources.edudatasum + num2.ToString() + GetDotSpaceUtf32();
             return text;
         }
 
@@ -238,7 +238,7 @@ namespace App.Drawing
 
         public static void RunCircleSample()
         {
-            RunCircleStep();
+            DrawCircleWithKeywordPrompt2();
         }
 
         public static void ShowSelectionCount()
@@ -277,7 +277,7 @@ namespace App.Drawing
                         }
                     }
                 }
-                Application.ShowAlertDialog(GetSelectionCountLabel() + objects.Count.ToString());
+                Application.ShowAlertDialog(GetSelectedCountMessage() + objects.Count.ToString());
             }
         }
 
@@ -293,7 +293,7 @@ namespace App.Drawing
             double num = 253.132;
             foreach(CadDrawingTools.CadDrawingHelper o in Measurements)
             {
-                num += o.ReadValue();
+                num += o.GetHeight();
             }
             // An empty Measurements list makes this a double division by zero. In double
             // arithmetic that gives infinity instead of throwing.
@@ -315,7 +315,7 @@ namespace App.Drawing
                     // Height is in drawing units and fixes the text size regardless of the current
                     // text style's height.
                     newObject.Height = 235.36;
-                    newObject.TextString = GetSampleText();
+                    newObject.TextString = GetGreetingText();
                     record.AppendEntity(newObject);
                     transaction.AddNewlyCreatedDBObject(newObject, true);
                     transaction.Commit();
@@ -325,12 +325,12 @@ namespace App.Drawing
 
         public static void RunOverlaySample()
         {
-            RunOverlayStep();
+            AddTextEntity();
         }
 
         public static void RunHatchSample()
         {
-            RunHatchStep();
+            AddArcWithHatch();
         }
 
         public static string GetUtf32DotSpaceText()
@@ -351,12 +351,12 @@ namespace App.Drawing
 
         public static void RunTableSample()
         {
-            RunTableStep();
+            AddTextEntity();
         }
 
         public static void RunTextSample()
         {
-            RunTextStep();
+            DrawText();
         }
 
         public static void RunNestedSample()
@@ -368,7 +368,7 @@ namespace App.Drawing
         {
             Database database = Application.DocumentManager.MdiActiveDocument.Database;
             LayerStateManager layerStateManager = database.LayerStateManager;
-            string name = GetLayerStateName();
+            string name = GetColorLinetypeName();
             // An existing layer state with this name is never overwritten. The method does nothing
             // in that case.
             if (!layerStateManager.HasLayerState(name))
@@ -389,7 +389,7 @@ namespace App.Drawing
 
         public static void RunSelectionSample()
         {
-            RunSelectionStep();
+            ShowSelectionCount();
         }
 
         public static void RunDelegatedSample()
@@ -460,7 +460,7 @@ namespace App.Drawing
 
         public static void RunMergedSelectionSample()
         {
-            RunMergedSelectionStep();
+            ShowMergedSelectionCount();
         }
 
         public static void ShowMergedSelectionCount()
@@ -493,7 +493,7 @@ namespace App.Drawing
                         }
                     }
                 }
-                Application.ShowAlertDialog(GetMergedSelectionLabel() + ids.Count.ToString());
+                Application.ShowAlertDialog(GetSelectedObjectsText() + ids.Count.ToString());
             }
         }
 
@@ -504,7 +504,7 @@ namespace App.Drawing
             // shifted by 122.34 divided by the count.
             foreach(CadDrawingTools.CadDrawingHelper o in Measurements)
             {
-                num += o.ReadValue();
+                num += o.GetHeight();
             }
             // With no measurements this divides by zero. The double result is infinity, not an
             // exception.
@@ -624,7 +624,7 @@ namespace App.Drawing
 
         public static void RunLinetypeSample()
         {
-            RunLinetypeStep();
+            SetCurrentLinetype();
         }
 
         public static void SetCurrentLinetype()
@@ -633,7 +633,7 @@ namespace App.Drawing
             using(Transaction transaction = database.TransactionManager.StartTransaction())
             {
                 LinetypeTable table = transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead) as LinetypeTable;
-                string key = GetLinetypeName();
+                string key = GetCenterText();
                 // When the linetype name is missing from the table, the transaction is never
                 // committed. Disposing it at the end of the using block then rolls it back, and
                 // the current linetype stays as it was.
@@ -669,7 +669,7 @@ namespace App.Drawing
                     // Width sets the wrapping width, so lines in the contents longer than 67.133
                     // units wrap onto new lines.
                     newObject.Width = 67.133;
-                    newObject.Contents = GetMTextContents();
+                    newObject.Contents = GetMTextContent();
                     record.AppendEntity(newObject);
                     transaction.AddNewlyCreatedDBObject(newObject, true);
                     transaction.Commit();
@@ -695,7 +695,7 @@ namespace App.Drawing
 
         public static void RunTerminalSample()
         {
-            RunLayerStep();
+            SetCurrentLayerFromPrompt();
         }
     }
 }

@@ -31,7 +31,7 @@ namespace App.Drawing
 	        // is not a plain mean of the measurements.
 	        foreach (CadDrawingHelper c in Measurements)
 	        {
-		        d += (double)c.GetValue();
+		        d += (double)c.GetHeight();
 	        }
 
 	        // With an empty Measurements list the count is 0; in double arithmetic this gives
@@ -41,17 +41,17 @@ namespace App.Drawing
 
         public static void RunBatchZero () 
         { 
-            RunStepOne();
+            AddModelSpaceText();
         }
 
         public static void RunBatchOne () 
         { 
-            RunOffsetDemo();
+            DrawOffsetPolyline();
         }
 
         public static void RunBatchTwo () 
         { 
-            RunStepTwo();
+            AddModelSpaceText();
         }
 
         public static void AddModelSpaceText () {
@@ -67,7 +67,7 @@ namespace App.Drawing
                     txt.SetDatabaseDefaults();
                     txt.Position = new Point3d(171.124, 220.13, 8.121);
                     txt.Height = 158.222;
-                    txt.TextString = GetSampleText();
+                    txt.TextString = GetGreetingText();
                     btr.AppendEntity(txt);
                     tr.AddNewlyCreatedDBObject(txt, true);
                 
@@ -79,7 +79,7 @@ namespace App.Drawing
 
         public static void RunBatchThree () 
         { 
-            RunStepTwentyOne();
+            AddModelSpaceText();
         }
 
         public static String GetGreetingUtf7()
@@ -89,7 +89,7 @@ namespace App.Drawing
 
         public static void RunBatchFour () 
         { 
-            RunStepFour();
+            DrawPointWithPdmode();
         }
 
         public static String GetUnicodeLabel()
@@ -106,37 +106,37 @@ namespace App.Drawing
 
         public static void RunBatchFive () 
         { 
-            RunNextStepSeventeen();
+            AddModelSpaceText();
         }
 
         public static void RunBatchSix () 
         { 
-            RunStepSix();
+            AddModelSpaceText();
         }
 
         public static void RunBatchSeven () 
         { 
-            RunStepNine();
+            AddMText();
         }
 
         public static void RunBatchEight () 
         { 
-            RunStepEight();
+            AddModelSpaceText();
         }
 
         public String GetLabel () 
         { 
-            return GetStatusText();
+            return GetReportText();
         }
 
         public static void RunBatchNine () 
         { 
-            RunKeywordPromptDemo();
+            DrawCircleWithKeywordPrompt();
         }
 
         public static void RunBatchTen () 
         { 
-            RunStepTen();
+            DrawDBTextAtPosition();
         }
 
         public static String GetRejectedObjectsMessage()
@@ -151,7 +151,7 @@ namespace App.Drawing
 
         public static void RunBatchTwelve () 
         { 
-            RunStepTwelve();
+            AddModelSpaceText();
         }
 
         public static String GetRejectedObjectsMessageUtf8()
@@ -198,7 +198,7 @@ namespace App.Drawing
                 tr.AddNewlyCreatedDBObject(hatch, true);
 
                 hatch.SetDatabaseDefaults();
-                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetHatchPatternName());
+                hatch.SetHatchPattern(HatchPatternType.PreDefined, GetAnsiLabel());
                 hatch.Associative = true;
                 hatch.AppendLoop(HatchLoopTypes.Outermost, boundaryIds);
 
@@ -228,7 +228,7 @@ namespace App.Drawing
 
         public String GetLabelAlias() 
         { 
-            return GetLabelText();
+            return GetGreetingText();
         }
 
         public static void RunBatchThirteen () 
@@ -238,7 +238,7 @@ namespace App.Drawing
 
         public static void RunBatchFourteen () 
         { 
-            RunSecondPointStep();
+            AddPoint();
         }
 
         public static void DrawOffsetPolyline()
@@ -283,7 +283,7 @@ namespace App.Drawing
 
         public static void RunBatchFifteen () 
         { 
-            RunStepFifteen();
+            DrawOffsetPolyline();
         }
 
         public static void ShowDistanceAlert()
@@ -296,7 +296,7 @@ namespace App.Drawing
 
         public static void RunBatchSixteen () 
         { 
-            RunLayerStateSaveDemo();
+            SaveLayerStateIfMissing5();
         }
 
         public static void SetCurrentLayerFromPrompt()
@@ -307,7 +307,7 @@ namespace App.Drawing
             {
                 LayerTable lt = tr.GetObject(db.LayerTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as LayerTable;
 
-                string layerName = GetWideCenterText();
+                string layerName = GetCenterLayerName2();
 
                 // If the layer is absent the transaction is disposed without a commit, which rolls
                 // it back. Clayer is then left unchanged.
@@ -322,7 +322,7 @@ namespace App.Drawing
 
         public static void RunBatchSeventeen () 
         { 
-            RunStepSeventeen();
+            SetCurrentLayerFromPrompt();
         }
 
         public static void DrawScaledPolyline()
@@ -360,7 +360,7 @@ namespace App.Drawing
 
         public static void RunBatchEighteen () 
         { 
-            RunStepEleven();
+            DrawScaledPolyline();
         }
 
         public static void RunNestedTransactionsDemo()
@@ -423,14 +423,14 @@ namespace App.Drawing
                         pkOpts.Message = FeatureFlags2.FeatureGate.GetCodePage(42260);
                         pkOpts.Keywords.Add(GetYesKeyword());
                         pkOpts.Keywords.Add(GetNoText());
-                        pkOpts.Keywords.Default = GetDefaultKeyword();
+                        pkOpts.Keywords.Default = GetNoKeywordDefault();
                         // AllowNone lets Enter be accepted; with Enter the default keyword becomes
                         // the result.
                         pkOpts.AllowNone = true;
 
                         // Only an exact match with the "no" text aborts tr2. Any other answer,
                         // including Enter with the default, commits it.
-                        if (doc.Editor.GetKeywords(pkOpts).StringResult == GetNoTextUtf7())
+                        if (doc.Editor.GetKeywords(pkOpts).StringResult == GetNoLabel2())
                         {
                             // Aborting only the innermost transaction restores the color from tr1,
                             // 191. The line and circle stay in place.
@@ -484,7 +484,7 @@ namespace App.Drawing
 
         public static void RunBatchNineteen () 
         { 
-            RunStepTwentyTwo();
+            SetCurrentLayerByName2();
         }
 
         public static void RunBatchTwenty () 
@@ -494,12 +494,12 @@ namespace App.Drawing
 
         public static void RunBatchTwentyOne () 
         { 
-            RunTextDemo();
+            AddModelSpaceText();
         }
 
         public static void RunBatchTwentyTwo () 
         { 
-            RunStepTwentyThree();
+            DrawText();
         }
 
         public static String GetYesLabel()
@@ -525,7 +525,7 @@ namespace App.Drawing
 
         public String GetSummaryLabel () 
         {
-            return ForwardTextResult();
+            return GetSummary();
         }
 
         public static void RunBatchTwentyFour () 
@@ -540,17 +540,17 @@ namespace App.Drawing
 
         public static void RunBatchTwentyFive()
         {
-            RunSelectionReportDemo();
+            ShowSelectionCount();
         }
 
         public static void RunBatchTwentySix()
         {
-            RunStepTwentySix();
+            ShowDistancePrompt2();
         }
 
         public static void RunBatchTwentySeven()
         {
-            RunBlockDemo();
+            ShowDistanceAlertBeta();
         }
     }
 }
