@@ -84,6 +84,22 @@ namespace Security.Tests
             Assert.Equal(drawings.OrderBy(d => d), Directory.GetFiles(folder).OrderBy(d => d));
         }
 
+        [Fact]
+        public void BatchOf001EndsAtTheLicenceOfItsTemplateFolderGetter()
+        {
+            // 001's batch takes its template folder variable from the licence-guarded line grid
+            // class (CadDrawingSamples.DrawingSamples), as far as the licence lets it go.
+            object[] settings =
+            {
+                "FilePaths", drawings.ToList(), "OutputFolder", folder, "CoordinateText", "(0,0),(1,1)",
+                "SelectAllEntities", true, "BatchInterval", 2, "ColumnGap", 10.0, "SpacingAdjust", 5.0, "SaveFormat", 1,
+            };
+            string output = RunBatch(HostRun.Plugin001, "AutoCadTools.DrawingHelper", settings, "call AutoCadTools.DrawingHelper.ArrangeDrawingsBatch");
+
+            Assert.Contains("Error: System.ComponentModel.LicenseException: k49040", output);
+            Assert.Equal(drawings.OrderBy(d => d), Directory.GetFiles(folder).OrderBy(d => d));
+        }
+
         private object[] Settings002(params string[] files)
         {
             return new object[]
@@ -133,20 +149,33 @@ namespace Security.Tests
                 Assert.StartsWith("Listening on ", server.StandardOutput.ReadLine());
                 string proxy = Environment.GetEnvironmentVariable("http_proxy");
                 Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-                AppDomain domain = AppDomain.CreateDomain("batch", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(HostRun.Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe")) });
                 try
                 {
-                    Runner runner = (Runner)domain.CreateInstanceFromAndUnwrap(typeof(Runner).Assembly.Location, typeof(Runner).FullName);
-                    string output = runner.Run(HostRun.Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe"), HostRun.Plugin002, settings, lines);
+                    string output = RunBatch(HostRun.Plugin002, Helper002, settings, lines);
                     server.StandardInput.Close();
-                    return HostRun.WithoutLoadRefusal(output) + server.StandardOutput.ReadToEnd();
+                    return output + server.StandardOutput.ReadToEnd();
                 }
                 finally
                 {
-                    AppDomain.Unload(domain);
                     Environment.SetEnvironmentVariable("http_proxy", proxy);
                     server.WaitForExit();
                 }
+            }
+        }
+
+        /// <summary>Runs the lines in the host, in a fresh application domain, with the batch settings handed over.</summary>
+        private static string RunBatch(string plugin, string batchType, object[] settings, params string[] lines)
+        {
+            string hostExe = HostRun.Built(Path.Combine("stubs", "AcadHost"), "AcadHost.exe");
+            AppDomain domain = AppDomain.CreateDomain("batch", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(hostExe) });
+            try
+            {
+                Runner runner = (Runner)domain.CreateInstanceFromAndUnwrap(typeof(Runner).Assembly.Location, typeof(Runner).FullName);
+                return HostRun.WithoutLoadRefusal(runner.Run(hostExe, plugin, batchType, settings, lines));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
             }
         }
 
@@ -156,14 +185,14 @@ namespace Security.Tests
         /// </summary>
         private sealed class Runner : MarshalByRefObject
         {
-            public string Run(string hostExe, string plugin, object[] settings, string[] lines)
+            public string Run(string hostExe, string plugin, string batchType, object[] settings, string[] lines)
             {
                 Type hostType = Assembly.LoadFrom(hostExe).GetType("AcadHost.Host", true);
                 StringWriter output = new StringWriter();
                 Console.SetOut(output);
                 object host = Activator.CreateInstance(hostType);
                 hostType.GetMethod("Load").Invoke(host, new object[] { new[] { plugin } });
-                Type batch = Assembly.LoadFrom(plugin).GetType(Helper002, true);
+                Type batch = Assembly.LoadFrom(plugin).GetType(batchType, true);
                 for (int i = 0; i < settings.Length; i += 2)
                 {
                     batch.GetField((string)settings[i]).SetValue(null, settings[i + 1]);

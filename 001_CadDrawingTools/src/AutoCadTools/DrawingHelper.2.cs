@@ -77,7 +77,7 @@ namespace AutoCadTools
 
         public static string GetTemplateFolderVariable()
         {
-            return FeatureFlags.FeatureGate.GetCodePage(60012);
+            return CadDrawingSamples.DrawingSamples.ReadDefaultCodePageText();
         }
 
         public static void AddRadialDimension()
