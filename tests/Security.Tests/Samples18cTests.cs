@@ -30,8 +30,8 @@ namespace Security.Tests
 
             string[] afterLoad = output.Split(new[] { "Command: call App.Drawing." }, StringSplitOptions.None).Skip(1).ToArray();
             Assert.Equal(2, afterLoad.Count(part => part.Contains("Error: System.ComponentModel.LicenseException: k48964")));
-            Assert.Empty(output.Split('\n').Where(l => l.StartsWith("LWPOLYLINE ")));
-            Assert.Single(output.Split('\n').Where(l => l.StartsWith("LINE ")));
+            Assert.DoesNotContain(output.Split('\n'), l => l.StartsWith("LWPOLYLINE "));
+            Assert.Single(output.Split('\n'), l => l.StartsWith("LINE "));
         }
     }
 }
