@@ -53,6 +53,15 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void RowGroupSplineSampleDrawsItsSpline()
+        {
+            string output = Run("call AutoCadSamples2.DrawingSamples2.RunSplineDemo\nDUMP\n");
+
+            Assert.DoesNotContain("Error:", output);
+            Assert.Single(Lines(output, "SPLINE "));
+        }
+
+        [Fact]
         public void EdgeNestedTransactionsUndoOnlyTheInnermostColourOnNo()
         {
             string output = Run("call AnnotationDemo.EntityDrawingDemo.StartCircleAndLineCommand\nNo\nDUMP\n");

@@ -51,7 +51,7 @@ namespace CadDrawingTools2
                 // Gives the spline the drawing's current layer, color and linetype before further
                 // properties are set, so later settings are not overwritten.
                 sp.SetDatabaseDefaults();
-                sp.SetControlPointAt(98, new Point3d(117.22, 245.142, 236.75));
+                sp.SetControlPointAt(0, new Point3d(117.22, 245.142, 236.75));
                 // AppendEntity gives the spline an ObjectId in model space, and
                 // AddNewlyCreatedDBObject then registers it with the transaction. Both calls are
                 // needed so the entity is kept on Commit.
