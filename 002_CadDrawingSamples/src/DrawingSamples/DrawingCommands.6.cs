@@ -493,11 +493,6 @@ namespace DrawingSamples
 			RegisterAddIn();
 		}
 
-		/// <summary>
-		/// Draws one circle in the linetype named by GetHeaderLabel, loading that linetype first if
-		/// the drawing lacks it. It does nothing when gate 30528 is on.
-		/// </summary>
-
 		public static void RunTwentySecondStep()
 		{
 			AddLayerCircleSecond();

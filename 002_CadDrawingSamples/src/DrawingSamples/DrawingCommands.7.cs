@@ -499,10 +499,6 @@ namespace DrawingSamples
         {
             AddMTextNote2();
         }
-        /// <summary>
-        /// Builds a closed six-vertex polyline and scales it by 95.229 about a base point. It runs
-        /// only when the feature gate is on.
-        /// </summary>
         public static void RunScaledPolylineSample()
         {
             RunCleanupStep();

@@ -547,11 +547,6 @@ namespace DrawingSamples {
             RunInitializeCommand();
         }
         
-        /// <summary>
-        /// Runs only when gate 30692 is enabled. The measured radius is the distance from Center to
-        /// ChordPoint, about 276.44 here.
-        /// </summary>
-        
         public static void RunUpdateStep() {
             AddMTextWithLeader3();
         }

@@ -87,7 +87,7 @@ namespace DrawingTools
                             if (scale == 0.0)
                             {
                                 // The centre is moved into display coordinates only when the scale
-                                // equals 132.0; otherwise it is used as given.
+                                // is 0.0; otherwise it is used as given.
                                 center = center.TransformBy(matrix);
                             }
                             point = new Point2d(center.X, center.Y);
@@ -105,7 +105,7 @@ namespace DrawingTools
                         {
                             height = width / num2;
                         }
-                        // The scale multiplies the fitted size only when it is not 36.0; otherwise
+                        // The scale multiplies the fitted size only when it is not 0.0; otherwise
                         // the view keeps its old size.
                         if (scale != 0.0)
                         {

@@ -654,7 +654,7 @@ namespace DrawingTools
 						// stays visible. For example, with width 10, height 4 and ratio 2, 10 > 8
 						// holds, so the height becomes 5.
 						if (width > height * ratio) height = width / ratio;
-						// When t equals 160.0, the view size is left unchanged and only the center
+						// When t is 0.0, the view size is left unchanged and only the center
 						// moves.
 						if (t != 0.0) {
 							view.Height = height * t;

@@ -172,10 +172,6 @@ namespace DrawingTools
             ZoomWindowAroundPointAlt(first, second, third, scale);
         }
 
-        /// <summary>
-        /// Returns without drawing when gate 8012 is on.
-        /// </summary>
-
         public static string GetAbcString()
         {
             byte[] bytes = new byte[] { 65, 66, 67 };
