@@ -20,14 +20,7 @@ namespace Security.Tests
 
         private static string Run(string input, string drawingText = "")
         {
-            string drawing = Path.Combine(Path.GetTempPath(), "drawing-commands.dwg");
-            File.WriteAllText(drawing, drawingText);
-            return HostRun.Run(input, drawing, HostRun.Plugin002);
-        }
-
-        private static string[] Lines(string output, string prefix)
-        {
-            return output.Split('\n').Where(l => l.StartsWith(prefix)).ToArray();
+            return HostRun.RunOnDrawing(drawingText, input, HostRun.Plugin002);
         }
 
         [Fact]
@@ -35,7 +28,7 @@ namespace Security.Tests
         {
             string output = Run("call CadCommands.DrawingCommands.AddTextEntity\nDUMP\n");
 
-            string text = Assert.Single(Lines(output, "TEXT "));
+            string text = Assert.Single(HostRun.Lines(output, "TEXT "));
             Assert.Contains("position=42.206,2.6,8.29 height=122.82 oblique=32.709", text);
         }
 
@@ -44,12 +37,12 @@ namespace Security.Tests
         {
             string output = Run("call DrawingTools.DrawingCommands.AddLabelRowsWithPoints\nDUMP\n");
 
-            string[] texts = Lines(output, "TEXT ");
+            string[] texts = HostRun.Lines(output, "TEXT ");
             Assert.Equal(3, texts.Length);
             Assert.DoesNotContain("mode=", texts[0]);
             Assert.Contains("mode=1 ", texts[1]);
             Assert.Contains("mode=2 ", texts[2]);
-            Assert.Equal(3, Lines(output, "POINT ").Count(l => l.Contains("color=239")));
+            Assert.Equal(3, HostRun.Lines(output, "POINT ").Count(l => l.Contains("color=239")));
         }
 
         [Fact]
@@ -57,7 +50,7 @@ namespace Security.Tests
         {
             string output = Run("call PleoTi06ouGjxHuxGn.DrawingCommands.CreateLayerAndCircle\nDUMP\n");
 
-            Assert.Contains("layer=k71602 center=145.99,254.33,21.234 radius=207.7", Assert.Single(Lines(output, "CIRCLE ")));
+            Assert.Contains("layer=k71602 center=145.99,254.33,21.234 radius=207.7", Assert.Single(HostRun.Lines(output, "CIRCLE ")));
         }
 
         [Fact]
@@ -69,11 +62,11 @@ namespace Security.Tests
                 "call PleoTi06ouGjxHuxGn.DrawingCommands.CreateCircleWithKeywords\n" + no + "\n" +
                 "call PleoTi06ouGjxHuxGn.DrawingCommands.CreateCircleWithKeywords\n\nDUMP\n");
 
-            string[] circles = Lines(output, "CIRCLE ");
+            string[] circles = HostRun.Lines(output, "CIRCLE ");
             Assert.Equal(2, circles.Length);
             Assert.Contains("color=252 ", circles[0]);
             Assert.Contains("color=197 ", circles[1]);
-            Assert.Equal(2, Lines(output, "LINE ").Length);
+            Assert.Equal(2, HostRun.Lines(output, "LINE ").Length);
         }
 
         [Fact]
@@ -98,7 +91,7 @@ namespace Security.Tests
 
             Assert.Contains(CadCommands.DrawingCommands.GetSelectedCountPrefix() + "3", output);
             // The second run finds no pickfirst set, so it shows no pickfirst count.
-            Assert.DoesNotContain(Lines(output, prefix), l => l.Trim().Length > prefix.Trim().Length);
+            Assert.DoesNotContain(HostRun.Lines(output, prefix), l => l.Trim().Length > prefix.Trim().Length);
         }
 
         [Fact]
@@ -108,7 +101,7 @@ namespace Security.Tests
                 "call DrawingCommands.DrawPolylineAndShowArea\n0,0\n10,0\n10,5\n5,8\n0,5\n" +
                 "call DrawingCommands.DrawPolylineAndShowArea\n\n");
 
-            Assert.Single(Lines(output, "Error: "));
+            Assert.Single(HostRun.Lines(output, "Error: "));
             Assert.Contains("Error: System.ComponentModel.LicenseException: ", output);
         }
 
@@ -118,7 +111,7 @@ namespace Security.Tests
             string output = Run("call MagicTable13.DrawingCommands.AddLayerWithCircle\nDUMP\n", Shapes);
 
             Assert.Contains("Error: System.ComponentModel.LicenseException: ", output);
-            Assert.Equal(2, Lines(output, "CIRCLE ").Length);
+            Assert.Equal(2, HostRun.Lines(output, "CIRCLE ").Length);
         }
 
         [Fact]

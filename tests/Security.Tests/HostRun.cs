@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 
 namespace Security.Tests
 {
@@ -56,6 +57,30 @@ namespace Security.Tests
                 }
                 return WithoutLoadRefusal(output.Result) + error.Result;
             }
+        }
+
+        /// <summary>
+        /// Writes the drawing text to a drawing file of its own, runs the host on it with the
+        /// plug-in and the input lines, deletes the file and returns what the host printed.
+        /// </summary>
+        internal static string RunOnDrawing(string drawingText, string input, string plugin)
+        {
+            string drawing = Path.Combine(Path.GetTempPath(), "drawing-" + Guid.NewGuid().ToString("N") + ".dwg");
+            File.WriteAllText(drawing, drawingText);
+            try
+            {
+                return Run(input, drawing, plugin);
+            }
+            finally
+            {
+                File.Delete(drawing);
+            }
+        }
+
+        /// <summary>The lines of the host's output that start with the prefix (a DUMP record type, a message).</summary>
+        internal static string[] Lines(string output, string prefix)
+        {
+            return output.Split('\n').Where(l => l.StartsWith(prefix)).ToArray();
         }
 
         private static string FindRoot()

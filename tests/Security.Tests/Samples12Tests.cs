@@ -37,20 +37,10 @@ namespace Security.Tests
 
         private static string Run(string drawingText, params string[] lines)
         {
-            string drawing = Path.Combine(Path.GetTempPath(), "samples12-" + System.Guid.NewGuid().ToString("N") + ".dwg");
-            File.WriteAllText(drawing, drawingText);
-            try
-            {
-                return HostRun.Run(string.Join("\n", lines) + "\n", drawing, HostRun.Plugin001);
-            }
-            finally
-            {
-                File.Delete(drawing);
-            }
+            return HostRun.RunOnDrawing(drawingText, string.Join("\n", lines) + "\n", HostRun.Plugin001);
         }
 
-        private static string[] Lines(string output, string type) =>
-            output.Split('\n').Where(l => l.StartsWith(type + " ")).ToArray();
+        private static string[] Lines(string output, string type) => HostRun.Lines(output, type + " ");
 
         [Fact]
         public void EntitiesOfEachKindAreDrawn()

@@ -23,14 +23,7 @@ namespace Security.Tests
 
         private static string Run(string input, string drawingText = "")
         {
-            string drawing = Path.Combine(Path.GetTempPath(), "samples15.dwg");
-            File.WriteAllText(drawing, drawingText);
-            return HostRun.Run(input, drawing, HostRun.Plugin002);
-        }
-
-        private static string[] Lines(string output, string prefix)
-        {
-            return output.Split('\n').Where(l => l.StartsWith(prefix)).ToArray();
+            return HostRun.RunOnDrawing(drawingText, input, HostRun.Plugin002);
         }
 
         [Fact]
@@ -38,8 +31,8 @@ namespace Security.Tests
         {
             string output = Run("call DrawingSamples.DrawingCommands.CreateCircles\nDUMP\n");
 
-            Assert.Equal(4, Lines(output, "CIRCLE ").Length);
-            Assert.Equal(2, Lines(output, "CIRCLE ").Count(l => l.Contains(" color=144 ")));
+            Assert.Equal(4, HostRun.Lines(output, "CIRCLE ").Length);
+            Assert.Equal(2, HostRun.Lines(output, "CIRCLE ").Count(l => l.Contains(" color=144 ")));
         }
 
         [Fact]
@@ -50,7 +43,7 @@ namespace Security.Tests
                 "call DrawingTools.AutoCadCommands.AddPolylineTriangle\nDUMP\n");
 
             Assert.DoesNotContain("Error:", output);
-            string[] polylines = Lines(output, "LWPOLYLINE ");
+            string[] polylines = HostRun.Lines(output, "LWPOLYLINE ");
             Assert.Equal(2, polylines.Length);
             Assert.Contains(";39.8;-80.41;42.195;", polylines[0]);
             Assert.Contains(";6.113,146.2;", polylines[0]);
@@ -65,11 +58,11 @@ namespace Security.Tests
                 "call DrawingSamples.DrawingCommands.AddMTextWithLeader\n" +
                 "call DrawingTools.AutoCadCommands.AddTextEntity\nDUMP\n");
 
-            Assert.Single(Lines(output, "ARC "));
-            Assert.Single(Lines(output, "HATCH "));
-            Assert.Single(Lines(output, "LEADER "));
-            Assert.Single(Lines(output, "MTEXT "));
-            Assert.EndsWith("text=" + Tools.GetHelloWorldText(), Assert.Single(Lines(output, "TEXT ")).TrimEnd('\r'));
+            Assert.Single(HostRun.Lines(output, "ARC "));
+            Assert.Single(HostRun.Lines(output, "HATCH "));
+            Assert.Single(HostRun.Lines(output, "LEADER "));
+            Assert.Single(HostRun.Lines(output, "MTEXT "));
+            Assert.EndsWith("text=" + Tools.GetHelloWorldText(), Assert.Single(HostRun.Lines(output, "TEXT ")).TrimEnd('\r'));
         }
 
         [Fact]
@@ -81,7 +74,7 @@ namespace Security.Tests
                 "call DrawingTools.AutoCadCommands.AddArcDimension\n" +
                 "call DrawingTools.AutoCadCommands.AddAngularDimension\nDUMP\n");
 
-            Assert.Equal(4, Lines(output, "DIMENSION ").Select(l => l.Split(' ').First(w => w.StartsWith("kind="))).Distinct().Count());
+            Assert.Equal(4, HostRun.Lines(output, "DIMENSION ").Select(l => l.Split(' ').First(w => w.StartsWith("kind="))).Distinct().Count());
         }
 
         [Fact]
@@ -91,7 +84,7 @@ namespace Security.Tests
                 "call DrawingSamples.DrawingCommands.CreateLayerAndCircle\n" +
                 "call DrawingSamples.DrawingCommands.AddLinetypeCircle2\nDUMP\n");
 
-            string[] circles = Lines(output, "CIRCLE ");
+            string[] circles = HostRun.Lines(output, "CIRCLE ");
             Assert.Equal(2, circles.Length);
             Assert.Contains(" layer=" + Samples.GetCenterKeyword2() + " ", circles[0]);
             Assert.Contains(" linetype=" + Samples.GetCenterLabel() + " ", circles[1]);
@@ -113,8 +106,8 @@ namespace Security.Tests
         {
             string output = Run("call DrawingTools.AutoCadCommands.CreateDocumentWithCircle3\nDUMP\n", "LINE layer=0 start=0,0,0 end=10,0,0\n");
 
-            Assert.Single(Lines(output, "CIRCLE "));
-            Assert.Empty(Lines(output, "LINE "));
+            Assert.Single(HostRun.Lines(output, "CIRCLE "));
+            Assert.Empty(HostRun.Lines(output, "LINE "));
         }
 
         [Fact]

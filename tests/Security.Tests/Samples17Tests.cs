@@ -16,20 +16,10 @@ namespace Security.Tests
 
         private static string Run(string drawingText, params string[] lines)
         {
-            string drawing = Path.Combine(Path.GetTempPath(), "samples17-" + System.Guid.NewGuid().ToString("N") + ".dwg");
-            File.WriteAllText(drawing, drawingText);
-            try
-            {
-                return HostRun.Run(string.Join("\n", lines) + "\n", drawing, HostRun.Plugin002);
-            }
-            finally
-            {
-                File.Delete(drawing);
-            }
+            return HostRun.RunOnDrawing(drawingText, string.Join("\n", lines) + "\n", HostRun.Plugin002);
         }
 
-        private static string[] Lines(string output, string type) =>
-            output.Split('\n').Where(l => l.StartsWith(type + " ")).ToArray();
+        private static string[] Lines(string output, string type) => HostRun.Lines(output, type + " ");
 
         private const string OneLine = "LINE layer=0 start=0,0,0 end=10,0,0\n";
 

@@ -24,14 +24,7 @@ namespace Security.Tests
 
         private static string Run(string input, string drawingText = "")
         {
-            string drawing = Path.Combine(Path.GetTempPath(), "samples18.dwg");
-            File.WriteAllText(drawing, drawingText);
-            return HostRun.Run(input, drawing, HostRun.Plugin002);
-        }
-
-        private static string[] Lines(string output, string prefix)
-        {
-            return output.Split('\n').Where(l => l.StartsWith(prefix)).ToArray();
+            return HostRun.RunOnDrawing(drawingText, input, HostRun.Plugin002);
         }
 
         [Fact]
@@ -44,12 +37,12 @@ namespace Security.Tests
                 "call AnnotationDemo.EntityDrawingDemo.InvokeHatchStep\nDUMP\n");
 
             Assert.DoesNotContain("Error:", output);
-            string handle = Assert.Single(Lines(output, "MTEXT ")).Split(' ')[1].Substring("handle=".Length);
-            Assert.EndsWith(" annotation=" + handle, Assert.Single(Lines(output, "LEADER ")).TrimEnd('\r'));
-            Assert.Single(Lines(output, "TEXT "));
-            Assert.Equal(2, Lines(output, "CIRCLE ").Length);
-            Assert.Single(Lines(output, "ARC "));
-            Assert.Contains(" loops=", Assert.Single(Lines(output, "HATCH ")));
+            string handle = Assert.Single(HostRun.Lines(output, "MTEXT ")).Split(' ')[1].Substring("handle=".Length);
+            Assert.EndsWith(" annotation=" + handle, Assert.Single(HostRun.Lines(output, "LEADER ")).TrimEnd('\r'));
+            Assert.Single(HostRun.Lines(output, "TEXT "));
+            Assert.Equal(2, HostRun.Lines(output, "CIRCLE ").Length);
+            Assert.Single(HostRun.Lines(output, "ARC "));
+            Assert.Contains(" loops=", Assert.Single(HostRun.Lines(output, "HATCH ")));
         }
 
         [Fact]
@@ -58,7 +51,7 @@ namespace Security.Tests
             string output = Run("call AutoCadSamples2.DrawingSamples2.RunSplineDemo\nDUMP\n");
 
             Assert.DoesNotContain("Error:", output);
-            Assert.Single(Lines(output, "SPLINE "));
+            Assert.Single(HostRun.Lines(output, "SPLINE "));
         }
 
         [Fact]
@@ -66,8 +59,8 @@ namespace Security.Tests
         {
             string output = Run("call AnnotationDemo.EntityDrawingDemo.StartCircleAndLineCommand\nNo\nDUMP\n");
 
-            Assert.Contains(" color=56 ", Assert.Single(Lines(output, "CIRCLE ")));
-            Assert.Contains(" color=242 ", Assert.Single(Lines(output, "LINE ")));
+            Assert.Contains(" color=56 ", Assert.Single(HostRun.Lines(output, "CIRCLE ")));
+            Assert.Contains(" color=242 ", Assert.Single(HostRun.Lines(output, "LINE ")));
         }
 
         [Fact]
@@ -77,7 +70,7 @@ namespace Security.Tests
                 "call AnnotationDemo.EntityDrawingDemo.AddLineToChosenSpace\nPaper\n" +
                 "call AnnotationDemo.EntityDrawingDemo.RunOriginLineCommand\nModel\nDUMP\n");
 
-            Assert.Equal("LINE handle=13 layer=0 start=2,5,0 end=10,7,0", Assert.Single(Lines(output, "LINE ")).TrimEnd('\r'));
+            Assert.Equal("LINE handle=13 layer=0 start=2,5,0 end=10,7,0", Assert.Single(HostRun.Lines(output, "LINE ")).TrimEnd('\r'));
         }
 
         [Fact]
@@ -115,10 +108,10 @@ namespace Security.Tests
                 "call CadDrawingSamples2.CadDrawingTools5.DrawPolylineDemo\nDUMP\n");
 
             Assert.DoesNotContain("Error:", output);
-            Assert.Single(Lines(output, "HATCH "));
-            Assert.Equal(2, Lines(output, "LWPOLYLINE ").Length);
-            Assert.Single(Lines(output, "LEADER "));
-            Assert.EndsWith("text=" + Columns.GetGreeting(), Assert.Single(Lines(output, "MTEXT ")).TrimEnd('\r'));
+            Assert.Single(HostRun.Lines(output, "HATCH "));
+            Assert.Equal(2, HostRun.Lines(output, "LWPOLYLINE ").Length);
+            Assert.Single(HostRun.Lines(output, "LEADER "));
+            Assert.EndsWith("text=" + Columns.GetGreeting(), Assert.Single(HostRun.Lines(output, "MTEXT ")).TrimEnd('\r'));
             Assert.Contains(Columns.GetNoticePart1(), output);
         }
 
@@ -129,7 +122,7 @@ namespace Security.Tests
                 "call CadDrawingSamples2.CadDrawingTools5.RunRadiusWrapper\n" +
                 "call CadDrawingSamples2.CadDrawingTools5.RunDimensionWrapper\nDUMP\n");
 
-            Assert.Equal(2, Lines(output, "DIMENSION ").Select(l => l.Split(' ').First(w => w.StartsWith("kind="))).Distinct().Count());
+            Assert.Equal(2, HostRun.Lines(output, "DIMENSION ").Select(l => l.Split(' ').First(w => w.StartsWith("kind="))).Distinct().Count());
         }
 
         [Fact]
@@ -213,11 +206,11 @@ namespace Security.Tests
                 "call AutoCadSamples2.DrawingSamples2.AddTextEntity\nDUMP\n");
 
             Assert.DoesNotContain("Error:", output);
-            Assert.Single(Lines(output, "HATCH "));
-            Assert.Equal(2, Lines(output, "SOLID ").Length);
-            Assert.Equal(2, Lines(output, "LWPOLYLINE ").Length);
-            Assert.EndsWith("text=" + Rows.GetMTextSampleString(), Assert.Single(Lines(output, "MTEXT ")).TrimEnd('\r'));
-            Assert.EndsWith("text=" + Rows.GetHelloWorldText2(), Assert.Single(Lines(output, "TEXT ")).TrimEnd('\r'));
+            Assert.Single(HostRun.Lines(output, "HATCH "));
+            Assert.Equal(2, HostRun.Lines(output, "SOLID ").Length);
+            Assert.Equal(2, HostRun.Lines(output, "LWPOLYLINE ").Length);
+            Assert.EndsWith("text=" + Rows.GetMTextSampleString(), Assert.Single(HostRun.Lines(output, "MTEXT ")).TrimEnd('\r'));
+            Assert.EndsWith("text=" + Rows.GetHelloWorldText2(), Assert.Single(HostRun.Lines(output, "TEXT ")).TrimEnd('\r'));
         }
 
         [Fact]
@@ -239,7 +232,7 @@ namespace Security.Tests
                 "call AutoCadSamples2.DrawingSamples2.PromptKeywordAndAddLine\nPaper\n" +
                 "call AutoCadSamples2.DrawingSamples2.RunPromptCommand\nModel\nDUMP\n");
 
-            Assert.Single(Lines(output, "LINE "));
+            Assert.Single(HostRun.Lines(output, "LINE "));
         }
 
         [Fact]
