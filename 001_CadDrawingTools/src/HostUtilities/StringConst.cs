@@ -2,7 +2,8 @@ namespace HostUtilities
 {
     /// <summary>
     /// The names the settings code works with: the settings file and its folder, and the tag of
-    /// each setting under the root element of that file.
+    /// each setting under the root element of that file; and the hidden strings HardwareInfo
+    /// reads, each behind a key of its own.
     /// </summary>
     internal static class StringConst
     {
@@ -43,5 +44,11 @@ namespace HostUtilities
 
         internal static readonly string TemplateInitialDirectory = FeatureFlags.FeatureGate.GetString(70010);
         internal static readonly string TemplateFileFilter = FeatureFlags.FeatureGate.GetString(70011);
+
+        internal static string NetworkAdapterQuery { get { return FeatureFlags.FeatureGate.awcVUJRWe60(90010); } }
+
+        internal static string IpEnabledProperty { get { return FeatureFlags.FeatureGate.awcVUJRWe60(90012); } }
+
+        internal static string MacAddressProperty { get { return FeatureFlags.FeatureGate.awcVUJRWe60(90014); } }
     }
 }

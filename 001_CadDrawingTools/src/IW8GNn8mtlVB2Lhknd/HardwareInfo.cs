@@ -1,5 +1,6 @@
 using System;
 using System.Management;
+using HostUtilities;
 
 namespace IW8GNn8mtlVB2Lhknd
 {
