@@ -118,7 +118,7 @@ namespace Security.Tests
         public void DeleteNamedViewErasesTheViewItLooksFor()
         {
             string name = CadDrawingCommands.DrawingCommands.GetViewNameUtf8();
-            OpenDrawing("VIEW name=" + name + " center=5,5 width=10 height=10 target=0,0,0 direction=0,0,1 twist=0\n");
+            TestDrawing.Open("VIEW name=" + name + " center=5,5 width=10 height=10 target=0,0,0 direction=0,0,1 twist=0\n");
             CadDrawingCommands.DrawingCommands.DeleteNamedView();
 
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
@@ -132,19 +132,10 @@ namespace Security.Tests
         public void DeleteNamedLayerStateRemovesIt()
         {
             string name = DrawingTools.DrawingCommands.GetColorLinetypeName();
-            OpenDrawing("LAYERSTATE name=" + name + " mask=0\n");
+            TestDrawing.Open("LAYERSTATE name=" + name + " mask=0\n");
             PleoTi06ouGjxHuxGn.DrawingCommands.DeleteNamedLayerState();
 
             Assert.False(Application.DocumentManager.MdiActiveDocument.Database.LayerStateManager.HasLayerState(name));
-        }
-
-        /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
-        private static void OpenDrawing(string drawingText)
-        {
-            StandInHost.Reset();
-            string drawing = Path.Combine(Path.GetTempPath(), "drawing-commands-tables.dwg");
-            File.WriteAllText(drawing, drawingText);
-            StandInHost.OpenDrawing(drawing);
         }
     }
 }

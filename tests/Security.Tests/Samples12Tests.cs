@@ -116,7 +116,7 @@ namespace Security.Tests
             Assert.Equal(Samples.GetLayerStateMessage() + Separator + Builder.GetLayerStateName(), lists[0]);
             Assert.Equal(Samples.GetLayerStateMessage(), lists[1]);
 
-            Database db = OpenDrawing(Drawing);
+            Database db = TestDrawing.Open(Drawing);
             Builder.RestoreSavedLayerState();
             Assert.Contains("LAYER name=Walls color=1 linetype=" + Utilities.GetCenterName() + " ", Saved(db));
         }
@@ -124,7 +124,7 @@ namespace Security.Tests
         [Fact]
         public void CurrentTextStyleGetsItsFontFilesAndFace()
         {
-            Database db = OpenDrawing("");
+            Database db = TestDrawing.Open("");
 
             Builder.SetTextStyleFiles();
             Builder.ReplaceTextStyleFont();
@@ -205,16 +205,6 @@ namespace Security.Tests
             string path = Path.Combine(Path.GetTempPath(), "samples12-saved.dwg");
             db.SaveAs(path, DwgVersion.Current);
             return File.ReadAllText(path);
-        }
-
-        /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
-        private static Database OpenDrawing(string drawingText)
-        {
-            StandInHost.Reset();
-            string drawing = Path.Combine(Path.GetTempPath(), "samples12-tables.dwg");
-            File.WriteAllText(drawing, drawingText);
-            StandInHost.OpenDrawing(drawing);
-            return Application.DocumentManager.MdiActiveDocument.Database;
         }
     }
 }

@@ -184,37 +184,37 @@ namespace Security.Tests
         public void LayersByPrefixAreFrozenButNotTheCurrentOne()
         {
             string prefix = Samples.GetDoorName();
-            Database db = OpenDrawing(
+            Database db = TestDrawing.Open(
                 "LAYER name=" + prefix + "1 color=7\nLAYER name=" + prefix + "2 color=7\nLAYER name=Wall color=7\n" +
                 "HEADER clayer=" + prefix + "2\n");
 
             Samples.FreezeLayersByPrefix();
 
-            Assert.True(Layer(db, prefix + "1").IsFrozen);
-            Assert.False(Layer(db, prefix + "2").IsFrozen);
-            Assert.False(Layer(db, "Wall").IsFrozen);
+            Assert.True(TestDrawing.Layer(db, prefix + "1").IsFrozen);
+            Assert.False(TestDrawing.Layer(db, prefix + "2").IsFrozen);
+            Assert.False(TestDrawing.Layer(db, "Wall").IsFrozen);
         }
 
         [Fact]
         public void PurgeErasesUnusedLayersOnlyOneOrAll()
         {
             string name = Tools.GetAsciiLetters();
-            Database db = OpenDrawing("LAYER name=" + name + " color=7\nLAYER name=Unused color=7\nLINE layer=Used start=0,0,0 end=1,0,0\n");
+            Database db = TestDrawing.Open("LAYER name=" + name + " color=7\nLAYER name=Unused color=7\nLINE layer=Used start=0,0,0 end=1,0,0\n");
 
             Tools.PurgeNamedLayer();
-            Assert.Null(Layer(db, name));
-            Assert.NotNull(Layer(db, "Unused"));
+            Assert.Null(TestDrawing.Layer(db, name));
+            Assert.NotNull(TestDrawing.Layer(db, "Unused"));
 
             Tools.PurgeUnusedLayers();
-            Assert.Null(Layer(db, "Unused"));
-            Assert.NotNull(Layer(db, "Used"));
-            Assert.NotNull(Layer(db, "0"));
+            Assert.Null(TestDrawing.Layer(db, "Unused"));
+            Assert.NotNull(TestDrawing.Layer(db, "Used"));
+            Assert.NotNull(TestDrawing.Layer(db, "0"));
         }
 
         [Fact]
         public void LayerStateIsSavedOnce()
         {
-            Database db = OpenDrawing("LAYER name=Wall color=3\n");
+            Database db = TestDrawing.Open("LAYER name=Wall color=3\n");
 
             Samples.SaveLayerStateIfMissing();
             Samples.SaveLayerStateIfMissing();
@@ -225,7 +225,7 @@ namespace Security.Tests
         [Fact]
         public void CurrentTextStyleGetsBothFonts()
         {
-            Database db = OpenDrawing("");
+            Database db = TestDrawing.Open("");
 
             Tools.SetTextStyleFonts();
 
@@ -240,7 +240,7 @@ namespace Security.Tests
         [Fact]
         public void NamedViewIsCreatedAndErasedAgain()
         {
-            Database db = OpenDrawing("");
+            Database db = TestDrawing.Open("");
 
             Tools.CreateNamedView();
             Assert.True(HasView(db, Tools.GetViewOneName()));
@@ -252,7 +252,7 @@ namespace Security.Tests
         [Fact]
         public void ZoomToLimitsCentresTheViewOnTheLimits()
         {
-            Database db = OpenDrawing("HEADER limmin=100,200 limmax=140,230\n");
+            Database db = TestDrawing.Open("HEADER limmin=100,200 limmax=140,230\n");
 
             Tools.ZoomToDrawingLimits2();
 
@@ -260,25 +260,6 @@ namespace Security.Tests
             {
                 Assert.Equal(120, view.CenterPoint.X, 6);
                 Assert.Equal(215, view.CenterPoint.Y, 6);
-            }
-        }
-
-        /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
-        private static Database OpenDrawing(string drawingText)
-        {
-            StandInHost.Reset();
-            string drawing = Path.Combine(Path.GetTempPath(), "samples15-tables.dwg");
-            File.WriteAllText(drawing, drawingText);
-            StandInHost.OpenDrawing(drawing);
-            return Application.DocumentManager.MdiActiveDocument.Database;
-        }
-
-        private static LayerTableRecord Layer(Database db, string name)
-        {
-            using (Transaction tr = db.TransactionManager.StartTransaction())
-            {
-                LayerTable table = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
-                return table.Has(name) ? (LayerTableRecord)tr.GetObject(table[name], OpenMode.ForRead) : null;
             }
         }
 

@@ -88,12 +88,12 @@ namespace Security.Tests
         public void EdgeLayerStatesAreRenamedAndDeleted()
         {
             string name = Edges.GetColorLinetypeKeyword();
-            Database db = OpenDrawing("LAYERSTATE name=" + name + " mask=0\n");
+            Database db = TestDrawing.Open("LAYERSTATE name=" + name + " mask=0\n");
             Edges.RenameLayerStateIfUnused();
             Assert.False(db.LayerStateManager.HasLayerState(name));
             Assert.True(db.LayerStateManager.HasLayerState(CadSampleCommands.CadSampleCommands2.GetLinetypeLabelUtf8()));
 
-            db = OpenDrawing("LAYERSTATE name=" + name + " mask=0\n");
+            db = TestDrawing.Open("LAYERSTATE name=" + name + " mask=0\n");
             Edges.DeleteNamedLayerState();
             Assert.False(db.LayerStateManager.HasLayerState(name));
         }
@@ -151,22 +151,22 @@ namespace Security.Tests
         [Fact]
         public void ColumnLayersAreLockedHiddenAndCloned()
         {
-            Database db = OpenDrawing("LAYER name=247 color=3\n");
+            Database db = TestDrawing.Open("LAYER name=247 color=3\n");
 
             Columns.ExecuteLayerSetup();
             Columns.CreateHiddenLayerCircle();
             Columns.CloneLayer();
 
-            Assert.True(Layer(db, Columns.GetAsciiCode()).IsLocked);
-            Assert.True(Layer(db, Columns.GetAbcUnicode()).IsOff);
-            Assert.NotNull(Layer(db, "k42532"));
-            Assert.NotNull(Layer(db, "247"));
+            Assert.True(TestDrawing.Layer(db, Columns.GetAsciiCode()).IsLocked);
+            Assert.True(TestDrawing.Layer(db, Columns.GetAbcUnicode()).IsOff);
+            Assert.NotNull(TestDrawing.Layer(db, "k42532"));
+            Assert.NotNull(TestDrawing.Layer(db, "247"));
         }
 
         [Fact]
         public void ColumnTextStyleGetsTheNewTypefaceAndLayerStateIsDeleted()
         {
-            Database db = OpenDrawing("LAYERSTATE name=" + Columns.GetLayerTypeName() + " mask=0\n");
+            Database db = TestDrawing.Open("LAYERSTATE name=" + Columns.GetLayerTypeName() + " mask=0\n");
 
             Columns.RunStep02();
             Columns.RunStep13();
@@ -239,49 +239,30 @@ namespace Security.Tests
         public void RowLayersAreMadeCurrentFrozenByPrefixAndHidden()
         {
             string door = DrawingTools2.CadDemoCommands.GetLayerPrefix();
-            Database db = OpenDrawing(
+            Database db = TestDrawing.Open(
                 "LAYER name=" + Rows.GetUtf7ByteLabelCenter() + " color=1\nLAYER name=" + door + "1 color=7\n" +
                 "LAYER name=" + door + "2 color=7\nHEADER clayer=" + door + "2\n");
 
             Rows.FreezeLayersStartingWith();
-            Assert.True(Layer(db, door + "1").IsFrozen);
-            Assert.False(Layer(db, door + "2").IsFrozen);
+            Assert.True(TestDrawing.Layer(db, door + "1").IsFrozen);
+            Assert.False(TestDrawing.Layer(db, door + "2").IsFrozen);
 
             Rows.SetCurrentLayerByName();
             Rows.DrawCircleOnHiddenLayer();
-            Assert.Equal(Layer(db, Rows.GetUtf7ByteLabelCenter()).ObjectId, db.Clayer);
-            Assert.True(Layer(db, Rows.GetAbcText()).IsOff);
+            Assert.Equal(TestDrawing.Layer(db, Rows.GetUtf7ByteLabelCenter()).ObjectId, db.Clayer);
+            Assert.True(TestDrawing.Layer(db, Rows.GetAbcText()).IsOff);
         }
 
         [Fact]
         public void RowCurrentLinetypeGetsItsDescription()
         {
-            Database db = OpenDrawing("");
+            Database db = TestDrawing.Open("");
 
             Rows.SetLinetypeDescription2();
 
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 Assert.Equal(Rows.GetExteriorWallText(), ((LinetypeTableRecord)tr.GetObject(db.Celtype, OpenMode.ForRead)).AsciiDescription);
-            }
-        }
-
-        /// <summary>Opens a drawing in this process, for the tables the host's listing does not show.</summary>
-        private static Database OpenDrawing(string drawingText)
-        {
-            StandInHost.Reset();
-            string drawing = Path.Combine(Path.GetTempPath(), "samples18-tables.dwg");
-            File.WriteAllText(drawing, drawingText);
-            StandInHost.OpenDrawing(drawing);
-            return Application.DocumentManager.MdiActiveDocument.Database;
-        }
-
-        private static LayerTableRecord Layer(Database db, string name)
-        {
-            using (Transaction tr = db.TransactionManager.StartTransaction())
-            {
-                LayerTable table = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
-                return table.Has(name) ? (LayerTableRecord)tr.GetObject(table[name], OpenMode.ForRead) : null;
             }
         }
     }

@@ -26,24 +26,6 @@ namespace Security.Tests
 
         private static string[] Lines(string output, string type) => HostRun.Lines(output, type + " ");
 
-        private static Database OpenDrawing(string drawingText)
-        {
-            StandInHost.Reset();
-            string drawing = Path.Combine(Path.GetTempPath(), "samples18b-tables.dwg");
-            File.WriteAllText(drawing, drawingText);
-            StandInHost.OpenDrawing(drawing);
-            return Application.DocumentManager.MdiActiveDocument.Database;
-        }
-
-        private static LayerTableRecord Layer(Database db, string name)
-        {
-            using (Transaction tr = db.TransactionManager.StartTransaction())
-            {
-                LayerTable table = (LayerTable)tr.GetObject(db.LayerTableId, OpenMode.ForRead);
-                return table.Has(name) ? (LayerTableRecord)tr.GetObject(table[name], OpenMode.ForRead) : null;
-            }
-        }
-
         [Fact]
         public void CircleIsAddedToModelSpace()
         {
@@ -90,11 +72,11 @@ namespace Security.Tests
         [Fact]
         public void CircleGoesOnItsLayerWhichIsSwitchedOff()
         {
-            Database db = OpenDrawing(OneLine);
+            Database db = TestDrawing.Open(OneLine);
 
             Demo.AddHiddenLayerCircle();
 
-            Assert.True(Layer(db, Demo.GetAbbreviationUtf8()).IsOff);
+            Assert.True(TestDrawing.Layer(db, Demo.GetAbbreviationUtf8()).IsOff);
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
                 BlockTable bt = (BlockTable)tr.GetObject(db.BlockTableId, OpenMode.ForRead);
@@ -107,15 +89,15 @@ namespace Security.Tests
         public void LayersByPrefixAreFrozenButNotTheCurrentOne()
         {
             string prefix = Demo.GetSceneLabel();
-            Database db = OpenDrawing(
+            Database db = TestDrawing.Open(
                 "LAYER name=" + prefix + "1 color=7\nLAYER name=" + prefix + "2 color=7\nLAYER name=Wall color=7\n" +
                 "HEADER clayer=" + prefix + "2\n");
 
             Demo.FreezeLayersByPrefix();
 
-            Assert.True(Layer(db, prefix + "1").IsFrozen);
-            Assert.False(Layer(db, prefix + "2").IsFrozen);
-            Assert.False(Layer(db, "Wall").IsFrozen);
+            Assert.True(TestDrawing.Layer(db, prefix + "1").IsFrozen);
+            Assert.False(TestDrawing.Layer(db, prefix + "2").IsFrozen);
+            Assert.False(TestDrawing.Layer(db, "Wall").IsFrozen);
         }
 
         [Fact]
