@@ -104,25 +104,7 @@ namespace CadExcelTools
         public DrawingTools2.CadDemoCommands CreateTableLayout()
         {
             DrawingTools2.CadDemoCommands grid = new DrawingTools2.CadDemoCommands();
-            foreach (DBObject current in SelectedObjects)
-            {
-                if (current is Line)
-                {
-                    grid.AddEdgeFromPoints3d(((Line)current).StartPoint, ((Line)current).EndPoint);
-                }
-                else if (current is Polyline)
-                {
-                    Polyline polyline = (Polyline)current;
-                    for (int j = 0; j <= polyline.NumberOfVertices - 2; j++)
-                    {
-                        grid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(j), polyline.GetPoint3dAt(j + 1));
-                    }
-                    if (polyline.Closed)
-                    {
-                        grid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
-                    }
-                }
-            }
+            grid.AddEdgesOf(SelectedObjects);
             return grid;
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
 using AnnotationDemo;
 using AutoCadSamples2;
@@ -18,6 +20,42 @@ namespace DrawingTools2
 	[LicenseProvider(typeof(LicenseKeyProvider))]
 	public partial class CadDemoCommands
 	{
+		/// <summary>
+		/// Adds the segments of the lines and polylines among the entities. Only polyline vertices
+		/// are used, and a closed polyline gets the segment back to its first vertex.
+		/// </summary>
+		public void AddEdgesOf(List<DBObject> entities)
+		{
+			foreach (DBObject current in entities)
+			{
+				if (current is Line)
+				{
+					// Analysis line
+					AddEdgeFromPoints3d(((Line)current).StartPoint, ((Line)current).EndPoint);
+				}
+				else if (current is Polyline)
+				{
+					Polyline polyline = current as Polyline;
+					if (polyline != null)
+					{
+						// Only vertices are used, so arc segments count as straight chords. A
+						// polyline with n vertices gives n-1 segments, and none when n is below 2.
+						int upperBound = polyline.NumberOfVertices;
+						for (int j = 0; j <= upperBound - 2; j++)
+						{
+							AddEdgeFromPoints3d(polyline.GetPoint3dAt(j), polyline.GetPoint3dAt(j + 1));
+						}//for
+						// A closed polyline needs the extra segment from its last vertex back to
+						// its first.
+						if (polyline.Closed)
+						{
+							AddEdgeFromPoints3d(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
+						}
+					}//if
+				}//if
+			}
+		}
+
 		public CadDrawingTools5[] Segments;
 
 		public int RowCount;

@@ -248,34 +248,7 @@ namespace MagicTable
             lineGrid = new LineGrid();
             // Only Line and Polyline objects reach this list. Texts were already taken into
             // textTable during selection.
-            foreach (DBObject current in entities)
-            {
-                if (current is Line)
-                {
-                    // Analysis line
-                    lineGrid.AddEdgeFromPoints3d(((Line)current).StartPoint, ((Line)current).EndPoint);
-                }
-                else if (current is Polyline)
-                {
-                    Polyline polyline = current as Polyline;
-                    if (polyline != null)
-                    {
-                        // Only vertices are used, so arc segments count as straight chords. A
-                        // polyline with n vertices gives n-1 segments, and none when n is below 2.
-                        int upperBound = polyline.NumberOfVertices;
-                        for (int j = 0; j <= upperBound - 2; j++)
-                        {
-                            lineGrid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(j), polyline.GetPoint3dAt(j + 1));
-                        }//for
-                        // A closed polyline needs the extra segment from its last vertex back to
-                        // its first.
-                        if (polyline.Closed)
-                        {
-                            lineGrid.AddEdgeFromPoints3d(polyline.GetPoint3dAt(0), polyline.GetPoint3dAt(polyline.NumberOfVertices - 1));
-                        }
-                    }//if
-                }//if
-            }
+            lineGrid.AddEdgesOf(entities);
 
             if (!lineGrid.HasSegments())
             {
