@@ -32,10 +32,11 @@ namespace Security.Tests
             "TEXT layer=0 position=4,14,0 height=2 text=A2\n" +
             "TEXT layer=0 position=14,14,0 height=2 text=B2\n" +
             "TEXT layer=0 position=4,4,0 height=2 text=A3\n" +
-            "TEXT layer=0 position=14,4,0 height=2 text=B3\n";
+            "TEXT layer=0 position=14,4,0 height=2 text=B3\n" +
+            "CIRCLE layer=0 center=40,40,0 radius=2\n";
 
         [Fact]
-        public void SelectionOnTheTableEndsInTheLicenceAnswerOfTheLineGrid()
+        public void SelectionPicksTheLinesAndTextsThenEndsInTheLicenceAnswerOfTheLineGrid()
         {
             string drawing = Path.Combine(Path.GetTempPath(), "exporter001-table.dwg");
             File.WriteAllText(drawing, Table);
@@ -45,16 +46,22 @@ namespace Security.Tests
             TextWriter console = Console.Out;
             StringWriter printed = new StringWriter();
             Console.SetOut(printed);
+            CadExcelExporter exporter = new CadExcelExporter();
             Exception error;
             try
             {
-                error = Record.Exception(() => new CadExcelExporter().RunExport());
+                error = Record.Exception(() => exporter.RunExport());
             }
             finally
             {
                 Console.SetOut(console);
             }
 
+            // The filter picks the seven lines and six texts, not the circle.
+            Assert.DoesNotContain("Invalid selection filter", printed.ToString());
+            Assert.All(exporter.Entities, e => Assert.IsType<Autodesk.AutoCAD.DatabaseServices.Line>(e));
+            Assert.Equal(7, exporter.Entities.Count);
+            Assert.Equal(6, exporter.ValueSource.GetCount());
             Assert.IsType<LicenseException>(Assert.IsType<TypeInitializationException>(error).InnerException);
         }
 

@@ -82,7 +82,8 @@ namespace CadExcelExport
 
         public static string FilterType1()
         {
-            return FeatureFlags.FeatureGate.GetString(70108);
+            byte[] bytes = new byte[] { 76,73,78,69 };
+            return System.Text.Encoding.UTF8.GetString(bytes);
         }
 
         public static string FilterType2()
@@ -92,12 +93,13 @@ namespace CadExcelExport
 
         public static string FilterType3()
         {
-            return FeatureFlags.FeatureGate.GetString(70110);
+            byte[] bytes = new byte[] { 0x54,0x00,0x00,0x00,0x45,0x00,0x00,0x00,0x58,0x00,0x00,0x00,0x54,0x00,0x00,0x00 };
+            return System.Text.Encoding.UTF32.GetString(bytes);
         }
 
         public static string FilterType4()
         {
-            return FeatureFlags.FeatureGate.GetString(70111);
+            return CadUtilities.DrawingCommands.GetMTextEntityName();
         }
 
         public static string FilterType6()
@@ -107,7 +109,8 @@ namespace CadExcelExport
 
         public static string FilterOperatorClose()
         {
-            return FeatureFlags.FeatureGate.GetString(70113);
+            byte[] bytes = new byte[] { 0x4F,0x52,0x3E };
+            return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetString(0)).GetString(bytes);
         }
 
         public static byte[] TextToBytes(string text)
