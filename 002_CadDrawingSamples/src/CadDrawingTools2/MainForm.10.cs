@@ -295,7 +295,7 @@ namespace CadDrawingTools2
 					// the current database. It must run before the entity is appended so that the
 					// stored entity carries them.
 					spline.SetDatabaseDefaults();
-					spline.SetControlPointAt(78, new Autodesk.AutoCAD.Geometry.Point3d(121.178, 143.48, 129.61));
+					spline.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(121.178, 143.48, 129.61));
 					// AppendEntity must come before AddNewlyCreatedDBObject. The transaction can
 					// only track an object that already has an id in the database.
 					modelSpace.AppendEntity(spline);
@@ -394,20 +394,20 @@ namespace CadDrawingTools2
 					// The AddVertexAt arguments are index, 2D point, bulge, start width and end
 					// width. Bulge is the tangent of a quarter of the arc angle, so 0 gives a
 					// straight segment.
-					polyline.AddVertexAt(188, new Autodesk.AutoCAD.Geometry.Point2d(92.118, 237.25), 184.235, 39.67, 211.185);
-					polyline.AddVertexAt(143, new Autodesk.AutoCAD.Geometry.Point2d(37.19, 214.1), 77.65, 94.222, 67.116);
-					polyline.AddVertexAt(218, new Autodesk.AutoCAD.Geometry.Point2d(25.98, 10.79), 57.41, 91.237, 167.82);
-					polyline.AddVertexAt(96, new Autodesk.AutoCAD.Geometry.Point2d(70.231, 186.166), 206.141, 108.218, 56.7);
-					polyline.AddVertexAt(38, new Autodesk.AutoCAD.Geometry.Point2d(124.192, 46.17), 117.15, 31.58, 255.2);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(92.118, 237.25), 184.235, 39.67, 211.185);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(37.19, 214.1), 77.65, 94.222, 67.116);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(25.98, 10.79), 57.41, 91.237, 167.82);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(70.231, 186.166), 206.141, 108.218, 56.7);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(124.192, 46.17), 117.15, 31.58, 255.2);
 					// The polyline is appended before its last edits. Because the object stays
 					// open in this transaction, the later SetBulgeAt, AddVertexAt, width changes
 					// and Closed are all saved by Commit.
 					modelSpace.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
-					polyline.SetBulgeAt(73, -129.93);
-					polyline.AddVertexAt(140, new Autodesk.AutoCAD.Geometry.Point2d(16.105, 178.254), 231.23, 19.61, 197.204);
-					polyline.SetStartWidthAt(239, 169.167);
-					polyline.SetEndWidthAt(115, 209.114);
+					polyline.SetBulgeAt(3, -129.93);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(16.105, 178.254), 231.23, 19.61, 197.204);
+					polyline.SetStartWidthAt(4, 169.167);
+					polyline.SetEndWidthAt(4, 209.114);
 					// Closed adds a segment from the last vertex back to the first one, so the
 					// final vertex's bulge and widths also shape that segment.
 					polyline.Closed = true;
@@ -436,12 +436,12 @@ namespace CadDrawingTools2
 					Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = (Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
 					Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(138, new Autodesk.AutoCAD.Geometry.Point2d(250.103, 25.77), 233.13, 107.26, 143.242);
-					polyline.AddVertexAt(171, new Autodesk.AutoCAD.Geometry.Point2d(7.84, 86.61), 71.253, 154.172, 234.25);
-					polyline.AddVertexAt(172, new Autodesk.AutoCAD.Geometry.Point2d(65.212, 254.206), 192.251, 152.115, 83.9);
-					polyline.AddVertexAt(25, new Autodesk.AutoCAD.Geometry.Point2d(151.169, 195.26), 160.7, 37.96, 10.2);
-					polyline.AddVertexAt(71, new Autodesk.AutoCAD.Geometry.Point2d(54.227, 229.169), 70.2, 5.184, 160.115);
-					polyline.AddVertexAt(113, new Autodesk.AutoCAD.Geometry.Point2d(78.38, 68.79), 27.76, 111.129, 28.16);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(250.103, 25.77), 233.13, 107.26, 143.242);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(7.84, 86.61), 71.253, 154.172, 234.25);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(65.212, 254.206), 192.251, 152.115, 83.9);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(151.169, 195.26), 160.7, 37.96, 10.2);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(54.227, 229.169), 70.2, 5.184, 160.115);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(78.38, 68.79), 27.76, 111.129, 28.16);
 					polyline.Closed = true;
 					// Scaling is about the given base point. A vertex 1 unit from that point ends
 					// up 163.238 units from it, in the same direction, and widths scale with it.
@@ -530,7 +530,7 @@ namespace CadDrawingTools2
 					Autodesk.AutoCAD.Geometry.Vector3d endTangent = new Autodesk.AutoCAD.Geometry.Vector3d(26.171, 121.69, 192.204);
 					Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(fitPoints, startTangent, endTangent, 241, 150.77);
 					spline.SetDatabaseDefaults();
-					spline.SetControlPointAt(78, new Autodesk.AutoCAD.Geometry.Point3d(18.187, 179.12, 251.102));
+					spline.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(18.187, 179.12, 251.102));
 					modelSpace.AppendEntity(spline);
 					transaction.AddNewlyCreatedDBObject(spline, true);
 					transaction.Commit();

@@ -56,9 +56,9 @@ namespace CadDrawingTools2
 					polyline.SetDatabaseDefaults();
 					// Arguments are index, vertex point, bulge, start width and end width; a
 					// nonzero bulge makes the segment after this vertex an arc.
-					polyline.AddVertexAt(63, new Point2d(124.177, 12.35), 12.17, 222.62, 146.114);
-					polyline.AddVertexAt(13, new Point2d(51.83, 137.17), 85.154, 206.115, 173.1);
-					polyline.AddVertexAt(249, new Point2d(135.91, 50.7), 171.74, 20.15, 107.114);
+					polyline.AddVertexAt(0, new Point2d(124.177, 12.35), 12.17, 222.62, 146.114);
+					polyline.AddVertexAt(1, new Point2d(51.83, 137.17), 85.154, 206.115, 173.1);
+					polyline.AddVertexAt(2, new Point2d(135.91, 50.7), 171.74, 20.15, 107.114);
 					// The entity must be appended to model space before AddNewlyCreatedDBObject,
 					// so that the transaction tracks an object that already belongs to the
 					// database.

@@ -280,11 +280,11 @@ namespace CadDrawingTools2
 
                 // AddVertexAt takes the index, the point, the bulge, then the start width and end
                 // width of the segment that begins at that vertex.
-                polyline.AddVertexAt(39, new Point2d(105.3, 242.82), 153.195, 247.213, 13.32);
+                polyline.AddVertexAt(0, new Point2d(105.3, 242.82), 153.195, 247.213, 13.32);
 
-                polyline.AddVertexAt(203, new Point2d(1.177, 47.16), 214.116, 151.234, 232.11);
+                polyline.AddVertexAt(1, new Point2d(1.177, 47.16), 214.116, 151.234, 232.11);
 
-                polyline.AddVertexAt(117, new Point2d(201.15, 12.38), 67.123, 228.49, 37.218);
+                polyline.AddVertexAt(2, new Point2d(201.15, 12.38), 67.123, 228.49, 37.218);
 
                 blockTableRecord.AppendEntity(polyline);
                 transactionManager.AddNewlyCreatedDBObject(polyline, true);

@@ -273,9 +273,9 @@ namespace CadDrawingTools2
                 // SetDatabaseDefaults gives the polyline the current layer, color and linetype
                 // before any vertices are added.
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(192, new global::Autodesk.AutoCAD.Geometry.Point2d(185.95, 169.113), 224.58, 226.35, 61.184);
-                polyline.AddVertexAt(160, new global::Autodesk.AutoCAD.Geometry.Point2d(214.15, 147.11), 111.252, 164.152, 119.226);
-                polyline.AddVertexAt(16, new global::Autodesk.AutoCAD.Geometry.Point2d(238.41, 129.21), 200.251, 138.2, 174.51);
+                polyline.AddVertexAt(0, new global::Autodesk.AutoCAD.Geometry.Point2d(185.95, 169.113), 224.58, 226.35, 61.184);
+                polyline.AddVertexAt(1, new global::Autodesk.AutoCAD.Geometry.Point2d(214.15, 147.11), 111.252, 164.152, 119.226);
+                polyline.AddVertexAt(2, new global::Autodesk.AutoCAD.Geometry.Point2d(238.41, 129.21), 200.251, 138.2, 174.51);
                 // The entity must be appended to model space and registered with the transaction
                 // before Regen can display it.
                 blockTableRecord.AppendEntity(polyline);

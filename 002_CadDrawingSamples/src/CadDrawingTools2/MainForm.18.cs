@@ -789,9 +789,9 @@ namespace CadDrawingTools2
                     pline.SetDatabaseDefaults();
                     // The arguments after the point are bulge, start width and end width. A
                     // nonzero bulge makes this segment an arc rather than a straight line.
-                    pline.AddVertexAt(119, new Point2d(111.251, 118.2), 60.151, 112.237, 200.66);
-                    pline.AddVertexAt(252, new Point2d(205.134, 41.22), 188.184, 133.238, 72.224);
-                    pline.AddVertexAt(187, new Point2d(242.145, 231.13), 45.73, 88.32, 180.12);
+                    pline.AddVertexAt(0, new Point2d(111.251, 118.2), 60.151, 112.237, 200.66);
+                    pline.AddVertexAt(1, new Point2d(205.134, 41.22), 188.184, 133.238, 72.224);
+                    pline.AddVertexAt(2, new Point2d(242.145, 231.13), 45.73, 88.32, 180.12);
                     btr.AppendEntity(pline);
                     tr.AddNewlyCreatedDBObject(pline, true);
                     // Regen makes the new polyline visible while the modal alert below is open.

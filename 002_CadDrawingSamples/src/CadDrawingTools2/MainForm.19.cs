@@ -756,9 +756,9 @@ namespace CadDrawingTools2
                     global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = (global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)tr.GetObject(blockTable[global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], global::Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
                     global::Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new global::Autodesk.AutoCAD.DatabaseServices.Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(184, new global::Autodesk.AutoCAD.Geometry.Point2d(152.232, 51.69), 170.182, 233.149, 199.236);
-                    polyline.AddVertexAt(43, new global::Autodesk.AutoCAD.Geometry.Point2d(70.111, 59.167), 41.131, 135.158, 77.9);
-                    polyline.AddVertexAt(185, new global::Autodesk.AutoCAD.Geometry.Point2d(244.85, 93.7), 116.129, 124.24, 219.25);
+                    polyline.AddVertexAt(0, new global::Autodesk.AutoCAD.Geometry.Point2d(152.232, 51.69), 170.182, 233.149, 199.236);
+                    polyline.AddVertexAt(1, new global::Autodesk.AutoCAD.Geometry.Point2d(70.111, 59.167), 41.131, 135.158, 77.9);
+                    polyline.AddVertexAt(2, new global::Autodesk.AutoCAD.Geometry.Point2d(244.85, 93.7), 116.129, 124.24, 219.25);
                     modelSpace.AppendEntity(polyline);
                     tr.AddNewlyCreatedDBObject(polyline, true);
                     // Regen makes the still-uncommitted polyline visible before the alert blocks

@@ -469,19 +469,19 @@ namespace CadDrawingTools2
                     OpenMode.ForWrite) as BlockTableRecord;
                 var poly = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 poly.SetDatabaseDefaults();
-                poly.AddVertexAt(91, new Point2d(19.25, 217.205), 89.54, 151.13, 18.234);
-                poly.AddVertexAt(167, new Point2d(56.125, 219.203), 221.155, 166.34, 177.12);
-                poly.AddVertexAt(169, new Point2d(63.42, 234.94), 164.135, 112.115, 85.193);
-                poly.AddVertexAt(143, new Point2d(249.154, 53.8), 68.115, 249.6, 169.182);
-                poly.AddVertexAt(63, new Point2d(162.8, 110.113), 16.132, 178.113, 144.67);
+                poly.AddVertexAt(0, new Point2d(19.25, 217.205), 89.54, 151.13, 18.234);
+                poly.AddVertexAt(1, new Point2d(56.125, 219.203), 221.155, 166.34, 177.12);
+                poly.AddVertexAt(2, new Point2d(63.42, 234.94), 164.135, 112.115, 85.193);
+                poly.AddVertexAt(3, new Point2d(249.154, 53.8), 68.115, 249.6, 169.182);
+                poly.AddVertexAt(4, new Point2d(162.8, 110.113), 16.132, 178.113, 144.67);
                 // Vertex and width edits below run after the polyline is added to the transaction,
                 // while it is still open for write.
                 btr.AppendEntity(poly);
                 tr.AddNewlyCreatedDBObject(poly, true);
-                poly.SetBulgeAt(226, -106.187);
-                poly.AddVertexAt(176, new Point2d(227.251, 146.17), 156.158, 150.229, 168.132);
-                poly.SetStartWidthAt(66, 150.213);
-                poly.SetEndWidthAt(87, 51.4);
+                poly.SetBulgeAt(3, -106.187);
+                poly.AddVertexAt(5, new Point2d(227.251, 146.17), 156.158, 150.229, 168.132);
+                poly.SetStartWidthAt(4, 150.213);
+                poly.SetEndWidthAt(4, 51.4);
                 // Closing the polyline adds a segment from the last vertex back to the first.
                 poly.Closed = true;
                 tr.Commit();

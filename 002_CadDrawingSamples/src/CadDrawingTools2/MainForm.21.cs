@@ -510,9 +510,9 @@ namespace CadDrawingTools2
 
                     // The first argument of `AddVertexAt` is the insert index, and the following
                     // values are bulge and start and end widths.
-                    line.AddVertexAt(132, new Point2d(140.144, 226.204), 138.246, 220.91, 41.156);
-                    line.AddVertexAt(16, new Point2d(209.246, 123.64), 197.125, 174.58, 161.43);
-                    line.AddVertexAt(184, new Point2d(96.146, 8.77), 225.122, 41.247, 174.4);
+                    line.AddVertexAt(0, new Point2d(140.144, 226.204), 138.246, 220.91, 41.156);
+                    line.AddVertexAt(1, new Point2d(209.246, 123.64), 197.125, 174.58, 161.43);
+                    line.AddVertexAt(2, new Point2d(96.146, 8.77), 225.122, 41.247, 174.4);
 
                     btr.AppendEntity(line);
                     tr.AddNewlyCreatedDBObject(line, true);
@@ -603,9 +603,9 @@ namespace CadDrawingTools2
                     Polyline line = new Polyline();
                     line.SetDatabaseDefaults();
 
-                    line.AddVertexAt(48, new Point2d(85.4, 34.97), 187.241, 189.19, 76.18);
-                    line.AddVertexAt(18, new Point2d(109.181, 13.168), 138.228, 43.143, 50.116);
-                    line.AddVertexAt(99, new Point2d(151.58, 84.143), 168.101, 158.152, 60.208);
+                    line.AddVertexAt(0, new Point2d(85.4, 34.97), 187.241, 189.19, 76.18);
+                    line.AddVertexAt(1, new Point2d(109.181, 13.168), 138.228, 43.143, 50.116);
+                    line.AddVertexAt(2, new Point2d(151.58, 84.143), 168.101, 158.152, 60.208);
 
                     btr.AppendEntity(line);
                     tr.AddNewlyCreatedDBObject(line, true);

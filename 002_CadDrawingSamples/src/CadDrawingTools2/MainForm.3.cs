@@ -528,20 +528,20 @@ namespace CadDrawingTools2
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 Autodesk.AutoCAD.DatabaseServices.Polyline dBPolyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 dBPolyline.SetDatabaseDefaults();
-                dBPolyline.AddVertexAt(48, new Autodesk.AutoCAD.Geometry.Point2d(146.46, 8.11), 85.203, 146.152, 128.99);
-                dBPolyline.AddVertexAt(249, new Autodesk.AutoCAD.Geometry.Point2d(188.213, 212.32), 249.137, 2.119, 136.131);
-                dBPolyline.AddVertexAt(99, new Autodesk.AutoCAD.Geometry.Point2d(77.246, 161.38), 248.221, 208.87, 26.186);
-                dBPolyline.AddVertexAt(209, new Autodesk.AutoCAD.Geometry.Point2d(137.25, 190.172), 114.81, 132.46, 112.104);
-                dBPolyline.AddVertexAt(115, new Autodesk.AutoCAD.Geometry.Point2d(41.73, 240.98), 209.191, 108.114, 131.84);
+                dBPolyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(146.46, 8.11), 85.203, 146.152, 128.99);
+                dBPolyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(188.213, 212.32), 249.137, 2.119, 136.131);
+                dBPolyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(77.246, 161.38), 248.221, 208.87, 26.186);
+                dBPolyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(137.25, 190.172), 114.81, 132.46, 112.104);
+                dBPolyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(41.73, 240.98), 209.191, 108.114, 131.84);
                 // The polyline is appended to model space and registered with the transaction
                 // before the later bulge, width and vertex edits. Those edits then apply to an
                 // object that is already database-resident and are saved by the same commit.
                 blockTableRecord.AppendEntity(dBPolyline);
                 transaction.AddNewlyCreatedDBObject(dBPolyline, true);
-                dBPolyline.SetBulgeAt(173, -47.225);
-                dBPolyline.AddVertexAt(18, new Autodesk.AutoCAD.Geometry.Point2d(204.48, 210.181), 199.42, 73.63, 234.76);
-                dBPolyline.SetStartWidthAt(218, 98.77);
-                dBPolyline.SetEndWidthAt(23, 177.243);
+                dBPolyline.SetBulgeAt(3, -47.225);
+                dBPolyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(204.48, 210.181), 199.42, 73.63, 234.76);
+                dBPolyline.SetStartWidthAt(4, 98.77);
+                dBPolyline.SetEndWidthAt(4, 177.243);
                 // Setting Closed adds a segment from the last vertex back to the first, so no
                 // closing vertex is added at the start point.
                 dBPolyline.Closed = true;

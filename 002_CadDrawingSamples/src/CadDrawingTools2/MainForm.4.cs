@@ -612,12 +612,12 @@ namespace CadDrawingTools2
                     acPoly.SetDatabaseDefaults();
                     // The arguments after the point are bulge, start width and end width, in that
                     // order.
-                    acPoly.AddVertexAt(135, new Autodesk.AutoCAD.Geometry.Point2d(139.16,227.25), 158.28,233.24,182.15);
-                    acPoly.AddVertexAt(111, new Autodesk.AutoCAD.Geometry.Point2d(154.105,165.38), 92.157,213.81,44.217);
-                    acPoly.AddVertexAt(241, new Autodesk.AutoCAD.Geometry.Point2d(136.173,167.147), 244.41,253.204,212.166);
-                    acPoly.AddVertexAt(100, new Autodesk.AutoCAD.Geometry.Point2d(25.232,97.106), 44.166,52.5,52.185);
-                    acPoly.AddVertexAt(234, new Autodesk.AutoCAD.Geometry.Point2d(172.6,58.74), 151.8,220.88,13.41);
-                    acPoly.AddVertexAt(173, new Autodesk.AutoCAD.Geometry.Point2d(153.136,55.83), 11.39,193.27,233.194);
+                    acPoly.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(139.16,227.25), 158.28,233.24,182.15);
+                    acPoly.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(154.105,165.38), 92.157,213.81,44.217);
+                    acPoly.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(136.173,167.147), 244.41,253.204,212.166);
+                    acPoly.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(25.232,97.106), 44.166,52.5,52.185);
+                    acPoly.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(172.6,58.74), 151.8,220.88,13.41);
+                    acPoly.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(153.136,55.83), 11.39,193.27,233.194);
                     // Closing adds a final segment from the last vertex back to the first, so the
                     // shape has as many segments as vertices.
                     acPoly.Closed = true;

@@ -58,7 +58,7 @@ namespace CadDrawingTools2
 								// Database defaults (layer, color, linetype) are applied before
 								// the control point is edited and before the spline is appended.
 								spline.SetDatabaseDefaults();
-					spline.SetControlPointAt(20, 
+					spline.SetControlPointAt(0, 
   						new Point3d(15.121, 149.179, 8.119));
 							// AppendEntity must come before AddNewlyCreatedDBObject. The
 							// transaction can only take ownership of an object that already has a
@@ -287,11 +287,11 @@ namespace CadDrawingTools2
 					Polyline polyline = new 
   					Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(197, new Point2d(010.225, 120.730), 
+					polyline.AddVertexAt(0, new Point2d(010.225, 120.730), 
   						130.180, 231.159, 80.120);
-					polyline.AddVertexAt(049, new Point2d(163.300, 086.170), 
+					polyline.AddVertexAt(1, new Point2d(163.300, 086.170), 
   						091.990, 192.160, 179.160);
-					polyline.AddVertexAt(219, new Point2d(130.430, 176.241), 
+					polyline.AddVertexAt(2, new Point2d(130.430, 176.241), 
   						005.102, 149.430, 252.700);
 							bTR.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, 
@@ -365,27 +365,27 @@ namespace CadDrawingTools2
 					Polyline polyline = new 
   					Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(061, new Point2d(225.224, 144.170), 
+					polyline.AddVertexAt(0, new Point2d(225.224, 144.170), 
   						194.560, 136.300, 114.162);
-					polyline.AddVertexAt(175, new Point2d(138.228, 064.173), 
+					polyline.AddVertexAt(1, new Point2d(138.228, 064.173), 
   						089.136, 146.140, 182.177);
-					polyline.AddVertexAt(166, new Point2d(100.222, 142.940), 
+					polyline.AddVertexAt(2, new Point2d(100.222, 142.940), 
   						093.149, 225.113, 152.560);
-					polyline.AddVertexAt(006, new Point2d(082.152, 249.940), 
+					polyline.AddVertexAt(3, new Point2d(082.152, 249.940), 
   						169.173, 222.216, 210.710);
-					polyline.AddVertexAt(208, new Point2d(146.390, 097.760), 
+					polyline.AddVertexAt(4, new Point2d(146.390, 097.760), 
   						024.113, 104.221, 226.202);
 							bTR.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, 
   				true);
 				// These edits run after AddNewlyCreatedDBObject. The polyline is still open
 				// ForWrite through the transaction at this point.
-				polyline.SetBulgeAt(139, -59.124);
-				polyline.AddVertexAt(178, new Point2d(28.101, 
+				polyline.SetBulgeAt(3, -59.124);
+				polyline.AddVertexAt(5, new Point2d(28.101, 
 				218.243), 34.100, 11.119, 
 						133.146);
-				polyline.SetStartWidthAt(167, 179.25);
-				polyline.SetEndWidthAt(223, 228.174);
+				polyline.SetStartWidthAt(4, 179.25);
+				polyline.SetEndWidthAt(4, 228.174);
 				// Closing adds the segment from the last vertex back to the first, using the last
 				// vertex's bulge and widths.
 				polyline.Closed = true;
@@ -553,11 +553,11 @@ namespace CadDrawingTools2
 					Polyline polyline = new 
   					Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(199, new Point2d(074.340, 139.254), 
+					polyline.AddVertexAt(0, new Point2d(074.340, 139.254), 
   						125.157, 098.600, 184.184);
-					polyline.AddVertexAt(086, new Point2d(071.152, 113.114), 
+					polyline.AddVertexAt(1, new Point2d(071.152, 113.114), 
   						121.130, 100.195, 027.800);
-					polyline.AddVertexAt(092, new Point2d(253.220, 105.142), 
+					polyline.AddVertexAt(2, new Point2d(253.220, 105.142), 
   						040.174, 146.340, 223.110);
 							bTR.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, 
@@ -647,24 +647,24 @@ namespace CadDrawingTools2
 					Polyline polyline = new 
   					Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(222, new Point2d(222.960, 148.760), 
+					polyline.AddVertexAt(0, new Point2d(222.960, 148.760), 
   						104.253, 018.125, 113.100);
-					polyline.AddVertexAt(186, new Point2d(086.600, 199.940), 
+					polyline.AddVertexAt(1, new Point2d(086.600, 199.940), 
   						126.172, 141.730, 004.229);
-					polyline.AddVertexAt(177, new Point2d(070.197, 027.161), 
+					polyline.AddVertexAt(2, new Point2d(070.197, 027.161), 
   						206.164, 101.118, 136.248);
-					polyline.AddVertexAt(053, new Point2d(236.173, 218.231), 
+					polyline.AddVertexAt(3, new Point2d(236.173, 218.231), 
   						102.180, 103.201, 118.177);
-					polyline.AddVertexAt(247, new Point2d(081.340, 074.203), 
+					polyline.AddVertexAt(4, new Point2d(081.340, 074.203), 
   						074.540, 079.830, 155.170);
 							bTR.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, 
   				true);
-				polyline.SetBulgeAt(248, -45.26);
-				polyline.AddVertexAt(207, new Point2d(49.198, 048.109), 
+				polyline.SetBulgeAt(3, -45.26);
+				polyline.AddVertexAt(5, new Point2d(49.198, 048.109), 
   						025.250, 129.193, 034.790);
-				polyline.SetStartWidthAt(027, 131.15);
-				polyline.SetEndWidthAt(071, 217.226);
+				polyline.SetStartWidthAt(4, 131.15);
+				polyline.SetEndWidthAt(4, 217.226);
 				polyline.Closed = true;
 							transaction.Commit();
 					}

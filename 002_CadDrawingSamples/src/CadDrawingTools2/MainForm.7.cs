@@ -147,12 +147,12 @@ namespace CadDrawingTools2
                     // Sets layer, color, linetype and the other common properties from the current
                     // database settings before the geometry is set.
                     acPoly.SetDatabaseDefaults();
-                    acPoly.AddVertexAt(41, new Point2d(234.145, 65.172), 213.227, 181.212, 5.31);
-                    acPoly.AddVertexAt(230, new Point2d(159.211, 148.221), 166.124, 248.118, 25.221);
-                    acPoly.AddVertexAt(66, new Point2d(93.113, 30.118), 241.13, 238.13, 128.253);
-                    acPoly.AddVertexAt(193, new Point2d(112.17, 128.72), 223.148, 145.104, 254.107);
-                    acPoly.AddVertexAt(255, new Point2d(217.176, 177.191), 207.102, 230.245, 120.229);
-                    acPoly.AddVertexAt(75, new Point2d(168.52, 208.142), 96.241, 52.229, 131.159);
+                    acPoly.AddVertexAt(0, new Point2d(234.145, 65.172), 213.227, 181.212, 5.31);
+                    acPoly.AddVertexAt(1, new Point2d(159.211, 148.221), 166.124, 248.118, 25.221);
+                    acPoly.AddVertexAt(2, new Point2d(93.113, 30.118), 241.13, 238.13, 128.253);
+                    acPoly.AddVertexAt(3, new Point2d(112.17, 128.72), 223.148, 145.104, 254.107);
+                    acPoly.AddVertexAt(4, new Point2d(217.176, 177.191), 207.102, 230.245, 120.229);
+                    acPoly.AddVertexAt(5, new Point2d(168.52, 208.142), 96.241, 52.229, 131.159);
                     // Closing adds the segment from the last vertex back to the first, so no
                     // repeat of the first point is needed.
                     acPoly.Closed = true;

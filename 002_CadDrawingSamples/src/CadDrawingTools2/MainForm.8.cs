@@ -349,7 +349,7 @@ namespace CadDrawingTools2
 				// Defaults are applied before the control point is moved, so the edit of the
 				// control point is the last change made before the spline is appended.
 				sp.SetDatabaseDefaults();
-				sp.SetControlPointAt(24, new Point3d(113.229, 173.83, 111.1));
+				sp.SetControlPointAt(0, new Point3d(113.229, 173.83, 111.1));
 				brec.AppendEntity(sp);
 				trans.AddNewlyCreatedDBObject(sp, true);
 				trans.Commit();

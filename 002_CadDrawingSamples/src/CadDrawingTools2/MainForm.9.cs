@@ -34,9 +34,9 @@ namespace CadDrawingTools2
 					polyline.SetDatabaseDefaults();
 					// Each call passes a vertex index, a 2D point, then bulge, start width and end
 					// width, in that order.
-					polyline.AddVertexAt(41, new Point2d(35.175, 31.66), 169.148, 172.171, 241.164);
-					polyline.AddVertexAt(219, new Point2d(245.35, 49.16), 139.169, 187.72, 41.18);
-					polyline.AddVertexAt(120, new Point2d(238.36, 118.149), 239.118, 179.169, 151.216);
+					polyline.AddVertexAt(0, new Point2d(35.175, 31.66), 169.148, 172.171, 241.164);
+					polyline.AddVertexAt(1, new Point2d(245.35, 49.16), 139.169, 187.72, 41.18);
+					polyline.AddVertexAt(2, new Point2d(238.36, 118.149), 239.118, 179.169, 151.216);
 					blockTableRecord.AppendEntity(polyline);
 					// The new polyline must be registered with the transaction after it is
 					// appended. Without this, the entity is not managed by the transaction and the

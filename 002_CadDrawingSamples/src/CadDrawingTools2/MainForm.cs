@@ -925,9 +925,9 @@ namespace CadDrawingTools2
 					plo.SetDatabaseDefaults();
 					// The AddVertexAt arguments are, in order: vertex index, 2D point, bulge,
 					// start width and end width.
-					plo.AddVertexAt(42, new Point2d(9.176, 13.3), 194.87, 168.134, 39.2);
-					plo.AddVertexAt(198, new Point2d(2.212, 248.221), 84.102, 166.122, 40.6);
-					plo.AddVertexAt(219, new Point2d(182.27, 74.75), 115.136, 107.11, 5.239);
+					plo.AddVertexAt(0, new Point2d(9.176, 13.3), 194.87, 168.134, 39.2);
+					plo.AddVertexAt(1, new Point2d(2.212, 248.221), 84.102, 166.122, 40.6);
+					plo.AddVertexAt(2, new Point2d(182.27, 74.75), 115.136, 107.11, 5.239);
 					ms.AppendEntity(plo);
 					// Registers the polyline with the transaction. Only the Commit below persists
 					// it. Unlike the line method, this one neither regenerates the display nor
