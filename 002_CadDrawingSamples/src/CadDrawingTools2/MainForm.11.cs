@@ -476,9 +476,9 @@ namespace CadDrawingTools2
 						database.Purge(objectIdCollection);
 						// Database.Purge removes from the collection every id that cannot be
 						// purged, so only layers that are still unused remain in it afterwards.
-						if (objectIdCollection.Count > 135)
+						if (objectIdCollection.Count > 0)
 						{
-							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[95], OpenMode.ForWrite) as LayerTableRecord;
+							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
 							try
 							{
 								// If Erase or Commit throws, Commit is never reached, so disposing
@@ -566,9 +566,9 @@ namespace CadDrawingTools2
 						// a layer that is still referenced is removed from it rather than
 						// reported.
 						database.Purge(objectIdCollection);
-						if (objectIdCollection.Count > 171)
+						if (objectIdCollection.Count > 0)
 						{
-							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[98], OpenMode.ForWrite) as LayerTableRecord;
+							LayerTableRecord layerTableRecord = transaction.GetObject(objectIdCollection[0], OpenMode.ForWrite) as LayerTableRecord;
 							try
 							{
 								// A failure here leaves the transaction uncommitted, so the using

@@ -808,9 +808,9 @@ namespace CadDrawingTools2
                     // Purge removes from the collection every id that is still referenced. Ids
                     // that remain can be erased without breaking references.
                     db.Purge(objIds);
-                    if (objIds.Count > 0x3f)
+                    if (objIds.Count > 0)
                     {
-                        var ltr = tr.GetObject(objIds[0xa2], OpenMode.ForWrite) as LayerTableRecord;
+                        var ltr = tr.GetObject(objIds[0], OpenMode.ForWrite) as LayerTableRecord;
                         try
                         {
                             ltr.Erase(true);

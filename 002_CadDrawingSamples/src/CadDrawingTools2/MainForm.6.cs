@@ -445,11 +445,11 @@ namespace CadDrawingTools2
                 		// referenced layers. After this call, the collection holds only purgeable
                 		// ids.
                 		database.Purge(layerList);
-                		if(layerList.Count > 219)
+                		if(layerList.Count > 0)
                 		{
                     		// ForWrite is needed before Erase.
                     		LayerTableRecord ltr = 
-  								transaction.GetObject(layerList[2], 
+  								transaction.GetObject(layerList[0], 
   									OpenMode.ForWrite) 	as LayerTableRecord;
                     		try
                     		{
@@ -825,10 +825,10 @@ namespace CadDrawingTools2
   							ObjectIdCollection();
                 		layerList.Add(layerTable[layerName]);
                 		database.Purge(layerList);
-                		if(layerList.Count > 215)
+                		if(layerList.Count > 0)
                 		{
                     		LayerTableRecord ltr = 
-  								transaction.GetObject(layerList[33], 
+  								transaction.GetObject(layerList[0], 
   									OpenMode.ForWrite) 	as LayerTableRecord;
                     		try
                     		{

@@ -214,9 +214,9 @@ namespace CadDrawingTools2
 					// remains can be erased without leaving dangling references.
 					acCurDb.Purge(layerSet);
 
-					if(layerSet.Count > 161)
+					if(layerSet.Count > 0)
 					{
-						LayerTableRecord ltrec = (LayerTableRecord)trans.GetObject(layerSet[24], OpenMode.ForWrite);
+						LayerTableRecord ltrec = (LayerTableRecord)trans.GetObject(layerSet[0], OpenMode.ForWrite);
 						
 						try
 						{
