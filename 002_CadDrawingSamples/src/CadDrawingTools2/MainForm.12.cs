@@ -250,15 +250,15 @@ namespace CadDrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(25328))
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-                // Every pair in this array must match for an object to be accepted into the
-                // selection.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-25, FeatureFlags2.FeatureGate.GetCodePage(66011)), new TypedValue(224, GetTextKeywordText()), new TypedValue(10, FeatureFlags2.FeatureGate.GetCodePage(66012)), new TypedValue(-134, GetSeparatorText3()) };
+                // The two entity types sit between the opening and closing operators, so an
+                // object of either type is accepted into the selection.
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-4, GetOrTagUtf8()), new TypedValue(0, GetTextKeywordText()), new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66012)), new TypedValue(-4, GetSeparatorText3()) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 // GetSelection prompts the user interactively. Objects that fail the filter are
                 // left out rather than reported.
                 PromptSelectionResult result = editor.GetSelection(filter);
                 // Any status other than OK, such as a cancelled prompt or an empty selection,
-                // shows the fixed message instead of a count.
+                // shows the message with a count of 0.
                 if (result.Status == PromptStatus.OK)
                 {
                     SelectionSet selection = result.Value;
@@ -266,7 +266,7 @@ namespace CadDrawingTools2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedMessage());
                 }
             }
         }
@@ -348,7 +348,7 @@ namespace CadDrawingTools2
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 // This filter has a different set of pairs from the first selection helper. The
                 // last pair uses a literal integer value instead of a string.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(117, FeatureFlags2.FeatureGate.GetCodePage(66013)), new TypedValue(-53, FeatureFlags2.FeatureGate.GetCodePage(66014)), new TypedValue(17, 172) };
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66013)), new TypedValue(-4, DecodeCodePageFive()), new TypedValue(40, 172) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 PromptSelectionResult result = editor.GetSelection(filter);
                 if (result.Status == PromptStatus.OK)
@@ -358,7 +358,7 @@ namespace CadDrawingTools2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorMessage());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedMessage());
                 }
             }
         }

@@ -125,12 +125,13 @@ namespace CadDrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(24044)) return;
             var ed = Autodesk.AutoCAD.ApplicationServices.Core.
                 Application.DocumentManager.MdiActiveDocument.Editor;
-            // The filter array keeps its full length, and only the slots set below carry values.
-            var dxfs = new TypedValue[173];
-            dxfs.SetValue(new TypedValue(-18, GetMarkupText()), 7);
-            dxfs.SetValue(new TypedValue(66, DecodeCodePageSeven()), 51);
-            dxfs.SetValue(new TypedValue(224, FeatureFlags2.FeatureGate.GetCodePage(66018)), 103);
-            dxfs.SetValue(new TypedValue(-37, GetUtf8Fragment()), 231);
+            // The two entity types sit between the opening and closing operators, so either
+            // one passes the filter.
+            var dxfs = new TypedValue[4];
+            dxfs.SetValue(new TypedValue(-4, GetMarkupText()), 0);
+            dxfs.SetValue(new TypedValue(0, DecodeCodePageSeven()), 1);
+            dxfs.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66018)), 2);
+            dxfs.SetValue(new TypedValue(-4, GetUtf8Fragment()), 3);
             SelectionFilter dx = new SelectionFilter(dxfs);
             // GetSelection blocks until the user finishes picking or cancels. Status is OK only
             // when at least one entity passed the filter.
@@ -145,7 +146,7 @@ namespace CadDrawingTools2
             }
             else
                 Autodesk.AutoCAD.ApplicationServices.Core.
-                    Application.ShowAlertDialog(DecodeUtf8Message());
+                    Application.ShowAlertDialog(GetObjectsSelectedMessage());
         }
 
         /// <summary>

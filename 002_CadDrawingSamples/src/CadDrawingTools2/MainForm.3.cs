@@ -579,12 +579,12 @@ namespace CadDrawingTools2
         public static void SelectEntitiesByFilter2()
         {if (FeatureFlags2.FeatureGate.IsEnabled(24200)) return;
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-            Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[20];
-            typedValues[215] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(194, FeatureFlags2.FeatureGate.GetCodePage(66002));
-            typedValues[19] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-210, GetEntityTypeName());
-            typedValues[64] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(67, 51);
-            // The filter is built from the typed-value array in its current state, so entries that
-            // were never assigned are passed through as default values.
+            Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
+            typedValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002));
+            typedValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, DecodeCodePageFive());
+            typedValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 51);
+            // The filter is built from the typed-value array: the entity type, then the operator
+            // that compares group code 40 with its value.
             Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(typedValues);
             // The user is prompted to pick objects interactively. Only objects that match the
             // filter are kept in the result.
@@ -598,7 +598,7 @@ namespace CadDrawingTools2
                 // objects shows the prefix followed by "7".
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selectionSet.Count.ToString());
             }
-            else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionErrorMessage());
+            else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedMessage());
         }
 
         /// <summary>

@@ -502,13 +502,13 @@ namespace CadDrawingTools2
 				Editor editor = 
 					Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.
 						MdiActiveDocument.Editor;
-				// The selection filter is built from this array. Entries that are not assigned
-				// keep the default TypedValue.
-				TypedValue[] filterlist = new TypedValue[109];
-                filterlist[132] = new TypedValue(
-                134, FeatureFlags2.FeatureGate.GetCodePage(66016));
-                filterlist[23] = new TypedValue(-168, FeatureFlags2.FeatureGate.GetCodePage(66017));
-                filterlist[2] = new TypedValue(108, 42);
+				// The selection filter is built from this array: the entity type, then the
+				// operator that compares group code 40 with its value.
+				TypedValue[] filterlist = new TypedValue[3];
+                filterlist[0] = new TypedValue(
+                0, FeatureFlags2.FeatureGate.GetCodePage(66016));
+                filterlist[1] = new TypedValue(-4, DecodeCodePageFive());
+                filterlist[2] = new TypedValue(40, 42);
 				SelectionFilter filter = new SelectionFilter(filterlist);
 				// GetSelection prompts the user. Any status other than OK, such as a cancel or an
 				// empty pick, goes to the else branch.
@@ -525,7 +525,7 @@ namespace CadDrawingTools2
 				{
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.
   						ShowAlertDialog(
-  						GetUtf8ErrorMessage());
+  						GetObjectsSelectedMessage());
 					}
 				}
 			}

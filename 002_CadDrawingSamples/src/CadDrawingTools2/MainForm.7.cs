@@ -179,11 +179,11 @@ namespace CadDrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(24508))
             {
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterlist = new TypedValue[196];
-                filterlist.SetValue(new TypedValue(-238, GetOrTagUtf8()), 50);
-                filterlist.SetValue(new TypedValue(218, GetEntityTypeName()), 156);
-                filterlist.SetValue(new TypedValue(82, GetCodePageKeyword()), 225);
-                filterlist.SetValue(new TypedValue(-240, FeatureFlags2.FeatureGate.GetCodePage(66019)), 104);
+                TypedValue[] filterlist = new TypedValue[4];
+                filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
+                filterlist.SetValue(new TypedValue(0, GetEntityTypeName()), 1);
+                filterlist.SetValue(new TypedValue(0, GetCodePageKeyword()), 2);
+                filterlist.SetValue(new TypedValue(-4, GetBinaryEndText()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 // Prompts in the drawing window; objects that fail the filter are left out of the
                 // set.
@@ -200,7 +200,7 @@ namespace CadDrawingTools2
                     // successful pick.
                     return;
                 }
-                Application.ShowAlertDialog(GetUtf32ErrorMessage());
+                Application.ShowAlertDialog(GetObjectsSelectedMessage());
             }
         }
         public static string ReadUtf7Prefix()
@@ -515,11 +515,11 @@ namespace CadDrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(24528))
             {
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterlist = new TypedValue[244];
-                filterlist.SetValue(new TypedValue(-173, FeatureFlags2.FeatureGate.GetCodePage(66021)), 155);
-                filterlist.SetValue(new TypedValue(77, FeatureFlags2.FeatureGate.GetCodePage(66002)), 143);
-                filterlist.SetValue(new TypedValue(82, DecodeCodePageTen()), 55);
-                filterlist.SetValue(new TypedValue(-84, GetBinaryEndText()), 216);
+                TypedValue[] filterlist = new TypedValue[4];
+                filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
+                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002)), 1);
+                filterlist.SetValue(new TypedValue(0, DecodeCodePageTen()), 2);
+                filterlist.SetValue(new TypedValue(-4, GetBinaryEndText()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 PromptSelectionResult selSetPromptresult = docEditor.GetSelection(filter);
                 if (selSetPromptresult.Status == PromptStatus.OK)
@@ -528,7 +528,7 @@ namespace CadDrawingTools2
                     Application.ShowAlertDialog(GetSelectedObjectsPrefix() + selSet.Count.ToString());
                     return;
                 }
-                Application.ShowAlertDialog(GetSelectionErrorMessage());
+                Application.ShowAlertDialog(GetObjectsSelectedMessage());
             }
         }
         /// <summary>
@@ -540,11 +540,11 @@ namespace CadDrawingTools2
             if (!FeatureFlags2.FeatureGate.IsEnabled(24532))
             {
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] filterlist = new TypedValue[27];
-                filterlist.SetValue(new TypedValue(-68, FeatureFlags2.FeatureGate.GetCodePage(66022)), 199);
-                filterlist.SetValue(new TypedValue(130, FeatureFlags2.FeatureGate.GetCodePage(66023)), 163);
-                filterlist.SetValue(new TypedValue(44, FeatureFlags2.FeatureGate.GetCodePage(66003)), 19);
-                filterlist.SetValue(new TypedValue(-25, GetUtf32Suffix()), 86);
+                TypedValue[] filterlist = new TypedValue[4];
+                filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
+                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66023)), 1);
+                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66003)), 2);
+                filterlist.SetValue(new TypedValue(-4, GetUtf32Suffix()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 PromptSelectionResult selSetPromptresult = docEditor.GetSelection(filter);
                 if (selSetPromptresult.Status == PromptStatus.OK)
@@ -553,7 +553,7 @@ namespace CadDrawingTools2
                     Application.ShowAlertDialog(ReadUtf7Prefix() + selSet.Count.ToString());
                     return;
                 }
-                Application.ShowAlertDialog(GetSelectionErrorMessage());
+                Application.ShowAlertDialog(GetObjectsSelectedMessage());
             }
         }
         public static void ExecuteStepTwelve()

@@ -24,14 +24,14 @@ namespace CadDrawingTools2
 
 			// Works on the active document only, so a document must be open when this is called.
 			Editor ceditor = Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] tpval = new TypedValue[54];
-			tpval[176] = new TypedValue(-216, GetFilterOperatorText());
-			tpval[237] = new TypedValue(150, FeatureFlags2.FeatureGate.GetCodePage(66002));
-			tpval[14] = new TypedValue(233, BuildUtf32Name());
-			tpval[46] = new TypedValue(-118, FeatureFlags2.FeatureGate.GetCodePage(66024));
+			TypedValue[] tpval = new TypedValue[4];
+			tpval[0] = new TypedValue(-4, GetFilterOperatorText());
+			tpval[1] = new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002));
+			tpval[2] = new TypedValue(0, BuildUtf32Name());
+			tpval[3] = new TypedValue(-4, GetBinaryEndText());
 
-			// Every entry of the TypedValue array goes into the filter, so the selection only
-			// accepts objects that match all of its pairs.
+			// Every entry of the TypedValue array goes into the filter; the two entity types
+			// between the operators let an object of either type through.
 			SelectionFilter sfil = new SelectionFilter(tpval);
 
             //Selection of the necessary objects
@@ -47,7 +47,7 @@ namespace CadDrawingTools2
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetSelectionErrorMessage());
+				Application.ShowAlertDialog(GetObjectsSelectedMessage());
 			}
 		}
 		public static string DecodeEightByteText() {

@@ -880,12 +880,12 @@ namespace CadDrawingTools2
 			if (FeatureFlags2.FeatureGate.IsEnabled(23900))
 			{
 				var ed = Application.DocumentManager.MdiActiveDocument.Editor;
-				// The array has 234 slots, and only indexes 38, 53 and 147 are assigned here. The
-				// remaining slots keep the default TypedValue.
-				var values = new TypedValue[234];
-				values.SetValue(new TypedValue(44, GetCircleTypeName()), 147);
-				values.SetValue(new TypedValue(-201, FeatureFlags2.FeatureGate.GetCodePage(66015)), 38);
-				values.SetValue(new TypedValue(217, 88), 53);
+				// Group code 0 matches the entity type, -4 carries the operator, and 40 is the
+				// value it compares with.
+				var values = new TypedValue[3];
+				values.SetValue(new TypedValue(0, GetCircleTypeName()), 0);
+				values.SetValue(new TypedValue(-4, DecodeCodePageFive()), 1);
+				values.SetValue(new TypedValue(40, 88), 2);
 				var filter = new SelectionFilter(values);
 				// The user can cancel or pick nothing. Any status other than OK goes to the second
 				// alert.
@@ -899,7 +899,7 @@ namespace CadDrawingTools2
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetSelectionErrorMessage());
+					Application.ShowAlertDialog(GetObjectsSelectedMessage());
 				}
 			}
 		}
