@@ -214,7 +214,7 @@ namespace CadDrawingTools2
                         {
                             ltr.UpgradeOpen();
                         }
-                        ltr.LinetypeObjectId = ltt[GetLinetypeNameUtf16()];
+                        ltr.LinetypeObjectId = ltt[BuildLabelUtf8()];
                     }
                     tr.Commit();
                 }
