@@ -125,12 +125,13 @@ namespace CadDrawingTools2
             if (FeatureFlags2.FeatureGate.IsEnabled(24044)) return;
             var ed = Autodesk.AutoCAD.ApplicationServices.Core.
                 Application.DocumentManager.MdiActiveDocument.Editor;
-            // The filter array keeps its full length, and only the slots set below carry values.
-            var dxfs = new TypedValue[173];
-            dxfs.SetValue(new TypedValue(-18, GetMarkupText()), 7);
-            dxfs.SetValue(new TypedValue(66, DecodeCodePageSeven()), 51);
-            dxfs.SetValue(new TypedValue(224, FeatureFlags2.FeatureGate.GetCodePage(66018)), 103);
-            dxfs.SetValue(new TypedValue(-37, GetUtf8Fragment()), 231);
+            // The two entity types sit between the opening and closing operators, so either
+            // one passes the filter.
+            var dxfs = new TypedValue[4];
+            dxfs.SetValue(new TypedValue(-4, GetMarkupText()), 0);
+            dxfs.SetValue(new TypedValue(0, DecodeCodePageSeven()), 1);
+            dxfs.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66018)), 2);
+            dxfs.SetValue(new TypedValue(-4, GetUtf8Fragment()), 3);
             SelectionFilter dx = new SelectionFilter(dxfs);
             // GetSelection blocks until the user finishes picking or cancels. Status is OK only
             // when at least one entity passed the filter.
@@ -145,7 +146,7 @@ namespace CadDrawingTools2
             }
             else
                 Autodesk.AutoCAD.ApplicationServices.Core.
-                    Application.ShowAlertDialog(DecodeUtf8Message());
+                    Application.ShowAlertDialog(GetObjectsSelectedMessage());
         }
 
         /// <summary>
@@ -469,19 +470,19 @@ namespace CadDrawingTools2
                     OpenMode.ForWrite) as BlockTableRecord;
                 var poly = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 poly.SetDatabaseDefaults();
-                poly.AddVertexAt(91, new Point2d(19.25, 217.205), 89.54, 151.13, 18.234);
-                poly.AddVertexAt(167, new Point2d(56.125, 219.203), 221.155, 166.34, 177.12);
-                poly.AddVertexAt(169, new Point2d(63.42, 234.94), 164.135, 112.115, 85.193);
-                poly.AddVertexAt(143, new Point2d(249.154, 53.8), 68.115, 249.6, 169.182);
-                poly.AddVertexAt(63, new Point2d(162.8, 110.113), 16.132, 178.113, 144.67);
+                poly.AddVertexAt(0, new Point2d(19.25, 217.205), 89.54, 151.13, 18.234);
+                poly.AddVertexAt(1, new Point2d(56.125, 219.203), 221.155, 166.34, 177.12);
+                poly.AddVertexAt(2, new Point2d(63.42, 234.94), 164.135, 112.115, 85.193);
+                poly.AddVertexAt(3, new Point2d(249.154, 53.8), 68.115, 249.6, 169.182);
+                poly.AddVertexAt(4, new Point2d(162.8, 110.113), 16.132, 178.113, 144.67);
                 // Vertex and width edits below run after the polyline is added to the transaction,
                 // while it is still open for write.
                 btr.AppendEntity(poly);
                 tr.AddNewlyCreatedDBObject(poly, true);
-                poly.SetBulgeAt(226, -106.187);
-                poly.AddVertexAt(176, new Point2d(227.251, 146.17), 156.158, 150.229, 168.132);
-                poly.SetStartWidthAt(66, 150.213);
-                poly.SetEndWidthAt(87, 51.4);
+                poly.SetBulgeAt(3, -106.187);
+                poly.AddVertexAt(5, new Point2d(227.251, 146.17), 156.158, 150.229, 168.132);
+                poly.SetStartWidthAt(4, 150.213);
+                poly.SetEndWidthAt(4, 51.4);
                 // Closing the polyline adds a segment from the last vertex back to the first.
                 poly.Closed = true;
                 tr.Commit();
@@ -808,9 +809,9 @@ namespace CadDrawingTools2
                     // Purge removes from the collection every id that is still referenced. Ids
                     // that remain can be erased without breaking references.
                     db.Purge(objIds);
-                    if (objIds.Count > 0x3f)
+                    if (objIds.Count > 0)
                     {
-                        var ltr = tr.GetObject(objIds[0xa2], OpenMode.ForWrite) as LayerTableRecord;
+                        var ltr = tr.GetObject(objIds[0], OpenMode.ForWrite) as LayerTableRecord;
                         try
                         {
                             ltr.Erase(true);
