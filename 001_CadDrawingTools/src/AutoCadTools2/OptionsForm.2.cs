@@ -22,12 +22,12 @@ namespace AutoCadTools2
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(44, new Point2d(17.36, 115.53), 52.214, 180.4, 38.99);
-				polyline.AddVertexAt(200, new Point2d(138.178, 241.88), 143.121, 215.22, 217.155);
-				polyline.AddVertexAt(51, new Point2d(221.112, 18.205), 61.3, 117.3, 185.54);
-				polyline.AddVertexAt(17, new Point2d(71.139, 6.31), 53.168, 4.181, 62.228);
-				polyline.AddVertexAt(6, new Point2d(69.216, 68.41), 214.93, 197.175, 131.2);
-				polyline.AddVertexAt(145, new Point2d(221.7, 4.36), 102.154, 150.143, 9.169);
+				polyline.AddVertexAt(0, new Point2d(17.36, 115.53), 52.214, 180.4, 38.99);
+				polyline.AddVertexAt(1, new Point2d(138.178, 241.88), 143.121, 215.22, 217.155);
+				polyline.AddVertexAt(2, new Point2d(221.112, 18.205), 61.3, 117.3, 185.54);
+				polyline.AddVertexAt(3, new Point2d(71.139, 6.31), 53.168, 4.181, 62.228);
+				polyline.AddVertexAt(4, new Point2d(69.216, 68.41), 214.93, 197.175, 131.2);
+				polyline.AddVertexAt(5, new Point2d(221.7, 4.36), 102.154, 150.143, 9.169);
 				// The polyline is added to model space and the transaction before its offsets are
 				// built and appended.
 				blockTableRecord.AppendEntity(polyline);

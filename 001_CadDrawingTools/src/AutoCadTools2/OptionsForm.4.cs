@@ -449,13 +449,13 @@ namespace AutoCadTools2
                     using (Polyline polyline = new Polyline())
                     {
                         polyline.SetDatabaseDefaults();
-                        polyline.AddVertexAt(235, new Point2d(200.198, 76.4), 77.218, 21.28, 57.127);
-                        polyline.AddVertexAt(51, new Point2d(113.158, 69.4), 189.163, 196.128, 49.248);
-                        polyline.AddVertexAt(225, new Point2d(133.6, 225.9), 11.146, 246.228, 155.68);
-                        polyline.AddVertexAt(116, new Point2d(41.153, 40.24), 26.199, 190.112, 27.223);
-                        polyline.AddVertexAt(24, new Point2d(135.235, 178.201), 143.242, 254.4, 233.144);
-                        polyline.AddVertexAt(242, new Point2d(230.65, 17.34), 242.208, 130.38, 84.228);
-                        polyline.SetBulgeAt(239, -253.117);
+                        polyline.AddVertexAt(0, new Point2d(200.198, 76.4), 77.218, 21.28, 57.127);
+                        polyline.AddVertexAt(1, new Point2d(113.158, 69.4), 189.163, 196.128, 49.248);
+                        polyline.AddVertexAt(2, new Point2d(133.6, 225.9), 11.146, 246.228, 155.68);
+                        polyline.AddVertexAt(3, new Point2d(41.153, 40.24), 26.199, 190.112, 27.223);
+                        polyline.AddVertexAt(4, new Point2d(135.235, 178.201), 143.242, 254.4, 233.144);
+                        polyline.AddVertexAt(5, new Point2d(230.65, 17.34), 242.208, 130.38, 84.228);
+                        polyline.SetBulgeAt(1, -253.117);
                         DBObjectCollection explodedParts = new DBObjectCollection();
                         // Explode fills the collection with new, non-database entities: lines and
                         // arcs for each segment. The polyline is left unchanged.

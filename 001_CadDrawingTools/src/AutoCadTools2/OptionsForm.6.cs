@@ -715,12 +715,12 @@ namespace AutoCadTools2
                     // Arguments are vertex index, point, bulge, start width and end width. Bulge
                     // is the tangent of a quarter of the arc's included angle, so 0 gives a
                     // straight segment.
-                    acPoly.AddVertexAt(27, new Point2d(144.54, 128.37), 5.253, 75.87, 202.167);
-                    acPoly.AddVertexAt(51, new Point2d(103.12, 137.38), 116.109, 185.29, 194.173);
-                    acPoly.AddVertexAt(20, new Point2d(189.212, 144.139), 21.185, 214.185, 213.44);
-                    acPoly.AddVertexAt(252, new Point2d(210.253, 28.1), 207.159, 118.2, 161.242);
-                    acPoly.AddVertexAt(132, new Point2d(189.173, 131.199), 80.231, 17.222, 254.251);
-                    acPoly.AddVertexAt(110, new Point2d(124.121, 172.148), 122.232, 146.129, 17.21);
+                    acPoly.AddVertexAt(0, new Point2d(144.54, 128.37), 5.253, 75.87, 202.167);
+                    acPoly.AddVertexAt(1, new Point2d(103.12, 137.38), 116.109, 185.29, 194.173);
+                    acPoly.AddVertexAt(2, new Point2d(189.212, 144.139), 21.185, 214.185, 213.44);
+                    acPoly.AddVertexAt(3, new Point2d(210.253, 28.1), 207.159, 118.2, 161.242);
+                    acPoly.AddVertexAt(4, new Point2d(189.173, 131.199), 80.231, 17.222, 254.251);
+                    acPoly.AddVertexAt(5, new Point2d(124.121, 172.148), 122.232, 146.129, 17.21);
 
                     // The polyline is appended before the offsets are computed, so the source
                     // curve is part of the drawing whatever the offset returns.

@@ -29,8 +29,8 @@ namespace CadDrawingTools2
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
 			Editor editor = mdiActiveDocument.Editor;
-			TypedValue[] filterList_ = new TypedValue[35];
-			filterList_[216] = new TypedValue(102, DecodeStoredTextG());
+			TypedValue[] filterList_ = new TypedValue[1];
+			filterList_[0] = new TypedValue(0, DecodeStoredTextG());
 			SelectionFilter filter = new SelectionFilter(filterList_);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -41,7 +41,7 @@ namespace CadDrawingTools2
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 			}
 		}
 
@@ -421,8 +421,8 @@ namespace CadDrawingTools2
 		{
 			Autodesk.AutoCAD.ApplicationServices.Document mdiActiveDocument = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument;
 			Editor editor = mdiActiveDocument.Editor;
-			TypedValue[] filterList_ = new TypedValue[153];
-			filterList_[33] = new TypedValue(176, GetAsciiTag());
+			TypedValue[] filterList_ = new TypedValue[1];
+			filterList_[0] = new TypedValue(0, GetAsciiTag());
 			SelectionFilter filter = new SelectionFilter(filterList_);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -434,7 +434,7 @@ namespace CadDrawingTools2
 			}
 			else
 			{
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 			}
 		}
 

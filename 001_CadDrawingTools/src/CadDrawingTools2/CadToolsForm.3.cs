@@ -31,10 +31,10 @@ public partial class CadToolsForm : Form
 		// A selection set is counted only when the prompt returns OK. A cancelled or empty pick
 		// goes to the else branch and shows a different message instead of a zero count.
 		global::Autodesk.AutoCAD.EditorInput.Editor mdiActiveEditor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[115];
-		// Group code 122 is matched against the text from GetAsciiLabel, so the count covers only
-		// entities that pass this filter.
-		Filter[150] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(122, GetAsciiLabel());
+		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+		// Group code 0, the entity type, is matched against the text from GetAsciiLabel, so the
+		// count covers only entities that pass this filter.
+		Filter[0] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetAsciiLabel());
 		global::Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new global::Autodesk.AutoCAD.EditorInput.SelectionFilter(Filter);
 		global::Autodesk.AutoCAD.EditorInput.PromptSelectionResult psr = mdiActiveEditor.GetSelection(selectionFilter);
 		if (psr.Status == global::Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
@@ -46,7 +46,7 @@ public partial class CadToolsForm : Form
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 		}
 	}
 
@@ -67,11 +67,10 @@ public partial class CadToolsForm : Form
 
 	public static void CountSelectedColorEntities()
 	{
-		// Same flow as CountSelectedEntities, but the filter uses group code 62, the colour code
-		// in the AutoCAD DXF convention.
+		// Same flow as CountSelectedEntities, with the entity type from GetDefaultTagName.
 		global::Autodesk.AutoCAD.EditorInput.Editor mdiActiveEditor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[246];
-		Filter[3] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(62, GetDefaultTagName());
+		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+		Filter[0] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetDefaultTagName());
 		global::Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new global::Autodesk.AutoCAD.EditorInput.SelectionFilter(Filter);
 		global::Autodesk.AutoCAD.EditorInput.PromptSelectionResult psr = mdiActiveEditor.GetSelection(selectionFilter);
 		if (psr.Status == global::Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
@@ -81,7 +80,7 @@ public partial class CadToolsForm : Form
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 		}
 	}
 
@@ -171,8 +170,8 @@ public partial class CadToolsForm : Form
 		// Same as CountSelectedColorEntities with a different filter value and different message
 		// texts. Keep the two in step if the counting flow changes.
 		global::Autodesk.AutoCAD.EditorInput.Editor mdiActiveEditor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[238];
-		Filter[136] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(62, GetCircleLabel());
+		global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] Filter = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+		Filter[0] = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleLabel());
 		global::Autodesk.AutoCAD.EditorInput.SelectionFilter selectionFilter = new global::Autodesk.AutoCAD.EditorInput.SelectionFilter(Filter);
 		global::Autodesk.AutoCAD.EditorInput.PromptSelectionResult psr = mdiActiveEditor.GetSelection(selectionFilter);
 		if (psr.Status == global::Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
@@ -182,7 +181,7 @@ public partial class CadToolsForm : Form
 		}
 		else
 		{
-			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+			global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 		}
 	}
 

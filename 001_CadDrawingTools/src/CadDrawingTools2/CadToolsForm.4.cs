@@ -145,8 +145,8 @@ namespace CadDrawingTools2
 	     public static void ShowSelectionCount()
 	     {
 		    Autodesk.AutoCAD.EditorInput.Editor editor=Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-		    Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues=new Autodesk.AutoCAD.DatabaseServices.TypedValue[119];
-		    filterValues[106]=(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.BlockName),GetBlockName()));
+		    Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterValues=new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+		    filterValues[0]=(new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)(Autodesk.AutoCAD.DatabaseServices.DxfCode.BlockName),GetBlockName()));
 		    Autodesk.AutoCAD.EditorInput.SelectionFilter filter=new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterValues);
 		    // Status is not OK when the user cancels or the prompt ends without a selection; that
 		    // case goes to the else branch, and no count is shown.
@@ -160,7 +160,7 @@ namespace CadDrawingTools2
 		    }
 		    else
 		    {
-			    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetNoObjectsMessage());
+			    Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(GetSelectionErrorText());
 		    }
 	     }
 

@@ -252,12 +252,12 @@ namespace CadDrawingTools2
                     new Polyline();
                 acPoly.SetDatabaseDefaults();
                 // The arguments are index, vertex point, bulge, start width and end width.
-                acPoly.AddVertexAt(156, new Point2d(83.214, 68.26), 19.13, 134.205, 18.9);
-                acPoly.AddVertexAt(185, new Point2d(30.12, 130.31), 131.84, 249.239, 21.234);
-                acPoly.AddVertexAt(90, new Point2d(65.177, 188.155), 232.61, 137.148, 233.98);
-                acPoly.AddVertexAt(248, new Point2d(87.37, 97.164), 231.116, 67.216, 1.1);
-                acPoly.AddVertexAt(135, new Point2d(84.79, 234.205), 114.185, 214.151, 121.129);
-                acPoly.AddVertexAt(177, new Point2d(249.15, 147.94), 120.36, 73.68, 126.113);
+                acPoly.AddVertexAt(0, new Point2d(83.214, 68.26), 19.13, 134.205, 18.9);
+                acPoly.AddVertexAt(1, new Point2d(30.12, 130.31), 131.84, 249.239, 21.234);
+                acPoly.AddVertexAt(2, new Point2d(65.177, 188.155), 232.61, 137.148, 233.98);
+                acPoly.AddVertexAt(3, new Point2d(87.37, 97.164), 231.116, 67.216, 1.1);
+                acPoly.AddVertexAt(4, new Point2d(84.79, 234.205), 114.185, 214.151, 121.129);
+                acPoly.AddVertexAt(5, new Point2d(249.15, 147.94), 120.36, 73.68, 126.113);
                 // Closing adds a final segment from the last vertex back to the first.
                 acPoly.Closed = true;
                 // Scaling is about the base point, so p becomes base + 88.37 * (p - base). For the
@@ -318,9 +318,9 @@ namespace CadDrawingTools2
                 SelectionSet ss = prSelResult.Value;
 
 
-                // When the first selection holds exactly 100 ids, the second selection replaces
-                // it. Otherwise the second selection is appended to the first.
-                if (idSet.Count == 100)
+                // When the first selection gave nothing, the second selection replaces it.
+                // Otherwise the second selection is appended to the first.
+                if (idSet.Count == 0)
                 {
                     idSet = new ObjectIdCollection(ss.GetObjectIds());
                 }

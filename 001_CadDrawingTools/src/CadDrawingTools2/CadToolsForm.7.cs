@@ -41,12 +41,12 @@ namespace CadDrawingTools2
                     // The arguments are vertex index, point, bulge, start width and end width. A
                     // bulge of 110.214 gives an arc of 4·atan(110.214) ≈ 6.247 radians, just under
                     // a full turn, and the width grows from 28.123 to 246.112 along the segment.
-                    polyline_arc_bulge.AddVertexAt(18, new Point2d(239.152, 77.17), 110.214, 28.123, 246.112);
-                    polyline_arc_bulge.AddVertexAt(2, new Point2d(103.27, 122.158), 11.243, 144.98, 46.119);
-                    polyline_arc_bulge.AddVertexAt(119, new Point2d(170.108, 179.168), 120.1, 54.68, 200.8);
-                    polyline_arc_bulge.AddVertexAt(210, new Point2d(72.57, 72.153), 193.62, 43.195, 233.43);
-                    polyline_arc_bulge.AddVertexAt(71, new Point2d(194.104, 182.134), 78.248, 245.176, 5.186);
-                    polyline_arc_bulge.AddVertexAt(155, new Point2d(121.238, 224.94), 197.94, 183.69, 179.167);
+                    polyline_arc_bulge.AddVertexAt(0, new Point2d(239.152, 77.17), 110.214, 28.123, 246.112);
+                    polyline_arc_bulge.AddVertexAt(1, new Point2d(103.27, 122.158), 11.243, 144.98, 46.119);
+                    polyline_arc_bulge.AddVertexAt(2, new Point2d(170.108, 179.168), 120.1, 54.68, 200.8);
+                    polyline_arc_bulge.AddVertexAt(3, new Point2d(72.57, 72.153), 193.62, 43.195, 233.43);
+                    polyline_arc_bulge.AddVertexAt(4, new Point2d(194.104, 182.134), 78.248, 245.176, 5.186);
+                    polyline_arc_bulge.AddVertexAt(5, new Point2d(121.238, 224.94), 197.94, 183.69, 179.167);
                     // Closing adds a segment from the last vertex back to the first, drawn with
                     // the last vertex's bulge and widths.
                     polyline_arc_bulge.Closed = true;
@@ -288,12 +288,12 @@ namespace CadDrawingTools2
                     BlockTableRecord modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(118, new Point2d(194.44, 55.71), 25.239, 251.207, 42.224);
-                    polyline.AddVertexAt(43, new Point2d(216.197, 196.207), 208.41, 48.55, 62.94);
-                    polyline.AddVertexAt(123, new Point2d(144.57, 208.119), 208.94, 209.108, 251.3);
-                    polyline.AddVertexAt(149, new Point2d(251.85, 248.248), 156.65, 185.105, 68.214);
-                    polyline.AddVertexAt(153, new Point2d(159.241, 111.226), 203.41, 164.15, 19.211);
-                    polyline.AddVertexAt(25, new Point2d(71.155, 253.118), 162.32, 157.253, 189.229);
+                    polyline.AddVertexAt(0, new Point2d(194.44, 55.71), 25.239, 251.207, 42.224);
+                    polyline.AddVertexAt(1, new Point2d(216.197, 196.207), 208.41, 48.55, 62.94);
+                    polyline.AddVertexAt(2, new Point2d(144.57, 208.119), 208.94, 209.108, 251.3);
+                    polyline.AddVertexAt(3, new Point2d(251.85, 248.248), 156.65, 185.105, 68.214);
+                    polyline.AddVertexAt(4, new Point2d(159.241, 111.226), 203.41, 164.15, 19.211);
+                    polyline.AddVertexAt(5, new Point2d(71.155, 253.118), 162.32, 157.253, 189.229);
                     polyline.Closed = true;
                     CoordinateSystem3d coordinate = document.Editor.CurrentUserCoordinateSystem.CoordinateSystem3d;
                     // 40.7855 radians is six full turns plus about 3.086 radians (≈176.8°), so the

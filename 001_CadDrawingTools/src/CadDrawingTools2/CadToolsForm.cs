@@ -73,8 +73,8 @@ namespace CadDrawingTools2
 		public static void CountSelectedEntities2()
 		{
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] array = new TypedValue[214];
-			array.SetValue(new TypedValue(164, CadToolsForm.GetSelectionTypeName()), 86);
+			TypedValue[] array = new TypedValue[1];
+			array.SetValue(new TypedValue(0, CadToolsForm.GetSelectionTypeName()), 0);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -83,7 +83,7 @@ namespace CadDrawingTools2
 				Application.ShowAlertDialog(CadToolsForm.GetSelectedCountPrefix() + value.Count.ToString());
 				return;
 			}
-			Application.ShowAlertDialog(CadToolsForm.GetNoObjectsMessage());
+			Application.ShowAlertDialog(CadToolsForm.GetSelectionErrorText());
 		}
 
 		/// <summary>
@@ -93,8 +93,8 @@ namespace CadDrawingTools2
 		public static void CountSelectedEntitiesAlt()
 		{
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] array = new TypedValue[29];
-			array.SetValue(new TypedValue(157, CadToolsForm.GetSelectionTypeName()), 59);
+			TypedValue[] array = new TypedValue[1];
+			array.SetValue(new TypedValue(0, CadToolsForm.GetSelectionTypeName()), 0);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			if (selection.Status == PromptStatus.OK)
@@ -103,7 +103,7 @@ namespace CadDrawingTools2
 				Application.ShowAlertDialog(CadToolsForm.GetObjectsNumberMessage() + value.Count.ToString());
 				return;
 			}
-			Application.ShowAlertDialog(CadToolsForm.GetNoObjectsMessage());
+			Application.ShowAlertDialog(CadToolsForm.GetSelectionErrorText());
 		}
 
 		/// <summary>

@@ -572,9 +572,9 @@ namespace CadDrawingTools5
                 {
                     Autodesk.AutoCAD.EditorInput.SelectionSet SS1 = PrS.Value;
 
-                    // With exactly two ids from the first pick, the second pick replaces them;
-                    // otherwise its ids are appended, duplicates included.
-                    if (ObID.Count==2)
+                    // With no ids from the first pick, the second pick replaces them; otherwise
+                    // its ids are appended, duplicates included.
+                    if (ObID.Count==0)
                         ObID = new Autodesk.AutoCAD.DatabaseServices.ObjectIdCollection(
                         SS1.GetObjectIds());
 

@@ -488,9 +488,9 @@ namespace CadSamples
             if (selection.Status == PromptStatus.OK)
             {
                 SelectionSet selectionSet = selection.Value;
-                // When the first selection held exactly 208 ids, the second selection replaces
-                // them; otherwise its ids are appended to the first.
-                if (ids.Count == 208)
+                // When the first selection held no ids, the second selection replaces them;
+                // otherwise its ids are appended to the first.
+                if (ids.Count == 0)
                 {
                     ids = new ObjectIdCollection(selectionSet.GetObjectIds());
                 }
