@@ -105,7 +105,7 @@ namespace CadDrawingTools5
         {
             byte[] bytes = {82,0,105,0,103,0,104,0,116,0};
             return System.Text.Encoding.GetEncoding(
-            Convert.ToInt32(FeatureFlags.FeatureGate.awcVUJRWe60(84))
+            FeatureFlags.FeatureGate.awcVUJRWe60(84)
             ).GetString(bytes);
         }
         public static void RunPhaseEleven()
@@ -291,7 +291,7 @@ namespace CadDrawingTools5
         {
             byte[] bytes = {86,0,105,0,101,0,119,0,49,0};
             return System.Text.Encoding.GetEncoding(
-            Convert.ToInt32(FeatureFlags.FeatureGate.awcVUJRWe60(84))
+            FeatureFlags.FeatureGate.awcVUJRWe60(84)
             ).GetString(bytes);
         }
         public static void RunPhaseTwentyNine()
@@ -368,7 +368,7 @@ namespace CadDrawingTools5
         {
             byte[] bytes = {68,111,111,114};
             return System.Text.Encoding.GetEncoding(
-            Convert.ToInt32(FeatureFlags.FeatureGate.awcVUJRWe60(0))
+            FeatureFlags.FeatureGate.awcVUJRWe60(0)
             ).GetString(bytes);
         }
         public static void RunPhaseThirtyThree()
@@ -485,12 +485,12 @@ namespace CadDrawingTools5
                     {GetUtf7Caption(),GetUtf7Label(),
                     GetCodePageWord()};
                     int[] modes =
-                    {24,216,222};
+                    {0,1,2};
                     Autodesk.AutoCAD.Geometry.Point3d position =
                     new Autodesk.AutoCAD.Geometry.Point3d(89.113,244.12,250.37);
                     Autodesk.AutoCAD.Geometry.Point3d alignment =
                     new Autodesk.AutoCAD.Geometry.Point3d(254.76,107.172,122.209);
-                    int modeIndex = 176;
+                    int modeIndex = 0;
                     foreach(
                     string label in
                     labels)

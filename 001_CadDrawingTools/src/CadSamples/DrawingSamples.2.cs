@@ -214,7 +214,7 @@ namespace CadSamples
                 string[] labels = {FeatureFlags.FeatureGate.GetString(71201), FeatureFlags.FeatureGate.GetString(71202), FeatureFlags.FeatureGate.GetString(71203)};
                 // Each value is cast to TextHorizontalMode and picked by iCircuitId, so this array
                 // must be at least as long as labels.
-                int[] alignModes = {220, 203, 12};
+                int[] alignModes = {0, 1, 2};
                 Point3d ptCircuit1 = new Point3d(226.226, 222.167, 56.91);
                 Point3d ptAlign = new Point3d(29.224, 251.189, 8.25);
                 int iCircuitId = 0;

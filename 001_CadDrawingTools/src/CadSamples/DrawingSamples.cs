@@ -36,9 +36,9 @@ namespace CadSamples
                 };
                 int[] modes = new int[3]
                 {
-                    55,
-                    203,
-                    108,
+                    0,
+                    1,
+                    2,
                 };
                 Point3d position = new Point3d(8.242, 100.119, 98.216);
                 Point3d alignment = new Point3d(75.203, 103.214, 114.98);
