@@ -488,15 +488,15 @@ namespace AutoCadTools2
             {
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
 
-                TypedValue[] filterValues = new TypedValue[228];
+                TypedValue[] filterValues = new TypedValue[4];
 
-                filterValues[82] = new TypedValue(-3, PaBgm8rEjhk());
+                filterValues[0] = new TypedValue(-4, PaBgm8rEjhk());
 
-                filterValues[43] = new TypedValue(251, atDgmymUqcx());
+                filterValues[1] = new TypedValue(0, atDgmymUqcx());
 
-                filterValues[153] = new TypedValue(111, QJTgjvfjRiS());
+                filterValues[2] = new TypedValue(0, QJTgjvfjRiS());
 
-                filterValues[35] = new TypedValue(-63, xiQgFZmUteS());
+                filterValues[3] = new TypedValue(-4, xiQgFZmUteS());
 
                 // The filter is built from the whole array in order, each entry being a pair of a
                 // DXF group code and a value.

@@ -479,13 +479,13 @@ namespace AutoCadTools2
             if (FeatureFlags.FeatureGate.IsEnabled(0x1640))
             {
                 Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-                // Each filter entry goes at a fixed index of this array. The group codes are −118,
-                // 30, 106 and −115.
-                Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[0xe9];
-                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-118, OptionsForm.GetFilterAppName()), 0x3b);
-                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(30, OptionsForm.GetFilterLayerName()), 9);
-                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(106, OptionsForm.GetFilterDispatchValue()), 0x23);
-                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-115, OptionsForm.GetFilterCoordinateValue()), 0xb7);
+                // Each filter entry goes at a fixed index of this array. The group codes are -4,
+                // 0, 0 and -4: an operator group around two entity types.
+                Autodesk.AutoCAD.DatabaseServices.TypedValue[] tvs = new Autodesk.AutoCAD.DatabaseServices.TypedValue[4];
+                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, OptionsForm.GetFilterAppName()), 0);
+                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, OptionsForm.GetFilterLayerName()), 1);
+                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, OptionsForm.GetFilterDispatchValue()), 2);
+                tvs.SetValue(new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, OptionsForm.GetFilterCoordinateValue()), 3);
                 Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(tvs);
                 // GetSelection prompts the user and blocks until the user picks objects or
                 // cancels. Anything other than OK, including cancel and an empty pick, goes to the
