@@ -560,7 +560,7 @@ namespace CadDrawingTools4
         LinetypeTable ltt;
         ltt = (Autodesk.AutoCAD.DatabaseServices.LinetypeTable)tr
       .GetObject(db.LinetypeTableId, OpenMode.ForRead, false);
-        string linetypeName = CadDrawingTools.CadSampleCommands.GetLinetypeName();
+        string linetypeName = CadUtilities.DrawingCommands.GetColorLinetypeName();
         if (
           ltt.Has(linetypeName)
         )
