@@ -85,19 +85,22 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BatchOf001EndsAtTheLicenceOfItsTemplateFolderGetter()
+        public void BatchOf001MergesTwoDrawingsSideBySide()
         {
-            // 001's batch takes its template folder variable from the licence-guarded line grid
-            // class (CadDrawingSamples.DrawingSamples), as far as the licence lets it go.
+            // The caller hands over the settings as 002's dialog does; two drawings a row, 10 apart.
             object[] settings =
             {
-                "FilePaths", drawings.ToList(), "OutputFolder", folder, "CoordinateText", "(0,0),(1,1)",
+                "FilePaths", drawings.Take(2).ToList(), "OutputFolder", folder, "CoordinateText", "(0,0),(1,1)",
                 "SelectAllEntities", true, "BatchInterval", 2, "ColumnGap", 10.0, "SpacingAdjust", 5.0, "SaveFormat", 1,
             };
             string output = RunBatch(HostRun.Plugin001, "AutoCadTools.DrawingHelper", settings, "call AutoCadTools.DrawingHelper.ArrangeDrawingsBatch");
 
-            Assert.Contains("Error: System.ComponentModel.LicenseException: k49040", output);
-            Assert.Equal(drawings.OrderBy(d => d), Directory.GetFiles(folder).OrderBy(d => d));
+            Assert.DoesNotContain("Error:", output);
+            string merged = Assert.Single(Directory.GetFiles(folder).Except(drawings));
+            string text = File.ReadAllText(merged);
+            Assert.Contains("layer=0 start=0,0,0 end=10,0,0", text);
+            Assert.Contains("layer=0 center=25,5,0 radius=5", text);
+            Assert.Equal(2, text.Split('\n').Count(l => l.StartsWith("LINE") || l.StartsWith("CIRCLE")));
         }
 
         private object[] Settings002(params string[] files)

@@ -77,7 +77,7 @@ namespace AutoCadTools
 
         public static string GetTemplateFolderVariable()
         {
-            return CadDrawingSamples.DrawingSamples.ReadDefaultCodePageText();
+            return CadSamples.DrawingSamples.ReadEncodedLabel();
         }
 
         public static void AddRadialDimension()
@@ -432,7 +432,7 @@ namespace AutoCadTools
                 TextStyleTableRecord obj = transaction.GetObject(database.Textstyle, OpenMode.ForWrite) as TextStyleTableRecord;
 
                 obj.BigFontFileName = GetSupportFilePath();
-                obj.FileName = ReadCodePageLiteralTwo();
+                obj.FileName = CadDrawingTools2.CadToolsForm.GetFontFilePath();
 
                 transaction.Commit();
             }
@@ -787,7 +787,7 @@ namespace AutoCadTools
 
                 //Font - TrueType and SHX, bigFont Fonts - SHX
                 obj.BigFontFileName = GetSupportFilePath();
-                obj.FileName = ReadCodePageLiteralTwo();
+                obj.FileName = CadDrawingTools2.CadToolsForm.GetFontFilePath();
 
                 transaction.Commit();
             }
