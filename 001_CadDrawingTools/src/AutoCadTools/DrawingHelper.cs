@@ -30,7 +30,7 @@ namespace AutoCadTools
         /// including an empty selection or a cancel, shows the alternate message instead of a
         /// count.
         /// </summary>
-        public static void ShowSelectionCount2() { PromptSelectionResult result = Application.DocumentManager.MdiActiveDocument.Editor.SelectCrossingWindow(new Point3d(112.208, 169.233, 215.216), new Point3d(115.28, 184.187, 141.237)); if (result.Status == PromptStatus.OK) { SelectionSet selectionSet = result.Value; Application.ShowAlertDialog(ReadUtf8LiteralFive() + selectionSet.Count.ToString()); } else Application.ShowAlertDialog(ReadUtf8LiteralTwo()); }
+        public static void ShowSelectionCount2() { PromptSelectionResult result = Application.DocumentManager.MdiActiveDocument.Editor.SelectCrossingWindow(new Point3d(112.208, 169.233, 215.216), new Point3d(115.28, 184.187, 141.237)); if (result.Status == PromptStatus.OK) { SelectionSet selectionSet = result.Value; Application.ShowAlertDialog(ReadUtf8LiteralFive() + selectionSet.Count.ToString()); } else Application.ShowAlertDialog(CadDrawingTools2.CadToolsForm.GetSelectionErrorText()); }
         public static void RunStartupCheck() { CheckForNewerVersion2(); }
         /// <summary>
         /// The text depends on the code page returned by FeatureGate.GetCodePage(0). The same bytes
