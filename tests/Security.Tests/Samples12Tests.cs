@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Xunit;
@@ -14,7 +15,8 @@ namespace Security.Tests
     /// CadUtilities.DrawingCommands, CadSamples.DrawingSamples, CadDrawingTools5.CadCommands): one
     /// public call per purpose and class, run from the host on a drawing made for it; the tables the
     /// host's listing does not show are read in this process. The guarded classes end in the 001
-    /// licence engine's refusal.
+    /// licence engine's refusal. The sample routines of CadToolsForm, OptionsForm and DrawingHelper
+    /// are unguarded too.
     /// </summary>
     public class Samples12Tests
     {
@@ -156,6 +158,28 @@ namespace Security.Tests
             Assert.Contains("k71112", output);
             Assert.Contains(" color=170 ", Lines(output, "LINE").Single());
             Assert.DoesNotContain(" color=", Lines(output, "CIRCLE").Single());
+        }
+
+        [Fact]
+        public void FormAndBatchClassesDrawTheirPolylinesAndCountOrReportEmpty()
+        {
+            string output = Run(Drawing,
+                "call AutoCadTools.DrawingHelper.ShowSelectionCount2",
+                "call CadDrawingTools2.CadToolsForm.CountSelectedColorEntities", "all",
+                "call CadDrawingTools2.CadToolsForm.CountSelectedColorEntities", "",
+                "call CadDrawingTools2.CadToolsForm.AddRotatedPolygonToModelSpace",
+                "call AutoCadTools2.OptionsForm.CreatePolylineExplodedIntoBlock",
+                "DUMP");
+
+            Assert.DoesNotContain("Error:", output);
+            // Six vertices, closed; the open six-vertex polyline explodes into five arcs.
+            string polygon = Lines(output, "LWPOLYLINE").Single();
+            Assert.Contains(" closed=1 ", polygon);
+            Assert.Equal(6, Regex.Match(polygon, " points=([^ ]*)").Groups[1].Value.Split(';').Length);
+            Assert.Equal(5, Lines(output, "ARC").Length);
+            // The type filter passes the one circle; an empty window and an empty pick report 0.
+            Assert.Contains(CadDrawingTools2.CadToolsForm.GetSelectionPromptTextFull() + "1", output);
+            Assert.Equal(2, output.Split('\n').Count(l => l == CadDrawingTools2.CadToolsForm.GetSelectionErrorText()));
         }
 
         [Fact]
