@@ -36,9 +36,9 @@ namespace CadSamples
                 };
                 int[] modes = new int[3]
                 {
-                    55,
-                    203,
-                    108,
+                    0,
+                    1,
+                    2,
                 };
                 Point3d position = new Point3d(8.242, 100.119, 98.216);
                 Point3d alignment = new Point3d(75.203, 103.214, 114.98);
@@ -488,9 +488,9 @@ namespace CadSamples
             if (selection.Status == PromptStatus.OK)
             {
                 SelectionSet selectionSet = selection.Value;
-                // When the first selection held exactly 208 ids, the second selection replaces
-                // them; otherwise its ids are appended to the first.
-                if (ids.Count == 208)
+                // When the first selection held no ids, the second selection replaces them;
+                // otherwise its ids are appended to the first.
+                if (ids.Count == 0)
                 {
                     ids = new ObjectIdCollection(selectionSet.GetObjectIds());
                 }
