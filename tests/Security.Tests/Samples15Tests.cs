@@ -98,7 +98,7 @@ namespace Security.Tests
                 "call DrawingTools.AutoCadCommands.CountFilteredEntities\nwindow 100,100 200,200\n", TextsAndCircle);
 
             Assert.Contains(Tools.GetObjectCountLabel2() + "2", output);
-            Assert.Contains(Tools.GetSelectionMessage(), output);
+            Assert.Contains(Tools.GetSelectionNoticeText(), output);
         }
 
         [Fact]

@@ -352,7 +352,7 @@ namespace CadSampleCommands
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadEncodedTextFourteenth());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
         }
         public static string GetLinetypeLabelUtf8()

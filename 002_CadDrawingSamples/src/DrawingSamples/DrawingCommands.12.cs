@@ -634,7 +634,7 @@ namespace DrawingSamples
             }
             else
             {
-                Acmgd.Application.ShowAlertDialog(BuildSelectionReport());
+                Acmgd.Application.ShowAlertDialog(GetStatusText16());
             }
         }
 

@@ -13,7 +13,7 @@ namespace DrawingSamples
 	public partial class DrawingCommands
 	{
 		/// <summary>
-		/// Asks for a selection filtered on a group-code 118 value and a group-code 1001
+		/// Asks for a selection filtered on an entity type (group code 0) and a group-code 1001
 		/// extended-data application name, then reports how many objects passed the filter.
 		/// </summary>
 		public static void CountSelectedEntities2()
@@ -32,7 +32,7 @@ namespace DrawingSamples
 				MT.ShowAlertDialog(GetSelectionCountPrefixUtf7() + value.Count.ToString());
 				return;
 			}
-			MT.ShowAlertDialog(GetSelectionLimitMessage());
+			MT.ShowAlertDialog(GetStatusText16());
 		}
 		public static void RunStepOne()
 		{

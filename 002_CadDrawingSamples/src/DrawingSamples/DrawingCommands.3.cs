@@ -161,7 +161,7 @@ namespace DrawingSamples {
             // from GetSelectionMessage.
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountLabel() + selectionSet_2.Count.ToString() );
          } else         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionLimitMessage() );
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetStatusText16() );
          }
       }
       public static void DrawCircleOnNewLayer() {

@@ -280,7 +280,7 @@ namespace DrawingSamples
             }
             else
             {
-                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(BuildObjectCountMessage());
+                Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetStatusText16());
             }
         }
         public static void RunSelectionSample()

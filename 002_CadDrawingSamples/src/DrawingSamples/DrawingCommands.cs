@@ -221,7 +221,7 @@ namespace DrawingSamples
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetSelectionLimitMessage());
+				Application.ShowAlertDialog(GetStatusText16());
 			}
 		}
 

@@ -264,9 +264,7 @@ namespace DrawingTools
       }
       else
       {
-        // The text shown here comes from GetObjectsSelected230Text, not from BuildUnicodeMessage
-        // plus a count.
-        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelected230Text());
+        Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionNoticeText());
       }
     }
 

@@ -163,7 +163,7 @@ namespace DrawingTools
                 }
                 else
                 {
-                    Application.ShowAlertDialog(GetObjectsSelected218Text());
+                    Application.ShowAlertDialog(GetSelectionNoticeText());
                 }
             }
         }

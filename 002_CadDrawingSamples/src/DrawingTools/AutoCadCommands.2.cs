@@ -199,7 +199,7 @@ namespace DrawingTools
     }
     else
     {
-        App.Core.Application.ShowAlertDialog(DecodeUtf32Message());
+        App.Core.Application.ShowAlertDialog(GetSelectionNoticeText());
     }
     }
 

@@ -146,7 +146,7 @@ namespace DrawingTools
             }
             else
             {
-                Application.ShowAlertDialog(GetObjectsSelectedText());
+                Application.ShowAlertDialog(GetSelectionNoticeText());
             }
         }
         public static string ReadUtf7Path()

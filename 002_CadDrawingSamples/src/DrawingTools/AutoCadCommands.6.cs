@@ -200,11 +200,11 @@ namespace DrawingTools
 			if (selection.Status == PromptStatus.OK)
 			{
 				SelectionSet value = selection.Value;
-				Application.ShowAlertDialog(GetObjectCountMessage() + value.Count);
+				Application.ShowAlertDialog(GetObjectCountLabel2() + value.Count);
 			}
 			else
 			{
-				Application.ShowAlertDialog(GetSelectedCountMessage());
+				Application.ShowAlertDialog(GetSelectionNoticeText());
 			}
 		}
 

@@ -277,7 +277,7 @@ namespace DrawingTools
                 Application.ShowAlertDialog(GetObjectsSelectedLabel() + selection.Count.ToString());
                 return;
             }
-            Application.ShowAlertDialog(GetObjectCountFallbackText());
+            Application.ShowAlertDialog(GetSelectionNoticeText());
         }
         public static void RunThreePointOperationA()
         {

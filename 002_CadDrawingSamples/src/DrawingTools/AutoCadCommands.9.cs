@@ -80,7 +80,7 @@ namespace DrawingTools
                 }
                 else
                 {
-                    Application.ShowAlertDialog(GetSelectionMessage());
+                    Application.ShowAlertDialog(GetSelectionNoticeText());
                 }
 
             }
@@ -479,7 +479,7 @@ namespace DrawingTools
             }
             else
             {
-                Application.ShowAlertDialog(GetDeletedObjectsNotice());
+                Application.ShowAlertDialog(GetSelectionNoticeText());
             }
         }
 

@@ -266,7 +266,7 @@ namespace DrawingTools
 			if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
 				Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountLabel() + selection.Count.ToString());
-			} else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(DecodeUtf32Message());
+			} else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionNoticeText());
 		}
 		public static void RunTableSetup() {
 			PurgeUnusedLayersAlt();
