@@ -54,9 +54,9 @@ namespace DrawingSamples
                 // overwrites the same values rather than adding a second entry.
                 RegistryKey key = acadAppKey.CreateSubKey(RegistryKeyName);
                 key.SetValue(GetEncodedLabel(), RegistryKeyName, RegistryValueKind.String);
-                key.SetValue(GetUtf7Label2(), 194, RegistryValueKind.DWord);
+                key.SetValue(GetUtf7Label2(), 14, RegistryValueKind.DWord);
                 key.SetValue(GetLoaderName2(), filePath, RegistryValueKind.String);
-                key.SetValue(GetVersionTag(), 92, RegistryValueKind.DWord);
+                key.SetValue(GetVersionTag(), 1, RegistryValueKind.DWord);
                 // The application key is closed before the product key it was opened from.
                 acadAppKey.Close();
                 productKey.Close();
