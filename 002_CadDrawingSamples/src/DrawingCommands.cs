@@ -251,8 +251,8 @@ public partial class DrawingCommands {
     /// </summary>
     public static void SelectAndReportFirstFilter() {
         Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-        Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[231];
-        values[167] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(86, GetCircleEntityName2());
+        Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+        values[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetCircleEntityName2());
         Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
         // GetSelection returns only objects that match the filter. A status other than OK, such as
         // a cancel or an empty pick, takes the else branch.
@@ -412,8 +412,8 @@ public partial class DrawingCommands {
     /// </summary>
     public static void SelectAndReportSecondFilter() {
         Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-        Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[157];
-        values[70] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(76, MagicTable13.DrawingCommands.DecodeUtf32Text());
+        Autodesk.AutoCAD.DatabaseServices.TypedValue[] values = new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+        values[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, MagicTable13.DrawingCommands.DecodeUtf32Text());
         Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(values);
         Autodesk.AutoCAD.EditorInput.PromptSelectionResult result = editor.GetSelection(filter);
         if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {

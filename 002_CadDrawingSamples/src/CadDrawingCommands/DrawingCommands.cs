@@ -255,8 +255,8 @@ namespace CadDrawingCommands {
         /// </summary>
         public static void SelectByTypedFilter() {
             Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typeVal = new TypedValue[52];
-            typeVal.SetValue(new TypedValue(220, GetTypeLabelUtf8()), 91);
+            TypedValue[] typeVal = new TypedValue[1];
+            typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
             // SelectionFilter takes the whole array as its criteria, so every slot in it becomes
             // part of the filter.
             SelectionFilter selFilter = new SelectionFilter(typeVal);
@@ -298,11 +298,11 @@ namespace CadDrawingCommands {
         public static void SelectWithFourFilters() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(13172)) {
                 Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] typeVal = new TypedValue[153];
-                typeVal.SetValue(new TypedValue(-239, DrawingTools.DrawingCommands.GetMarkupFragment()), 46);
-                typeVal.SetValue(new TypedValue(71, CadCommands.DrawingCommands.GetTextEntityName2()), 129);
-                typeVal.SetValue(new TypedValue(55, CadCommands.DrawingCommands.GetMTextEntityName()), 229);
-                typeVal.SetValue(new TypedValue(-227, CadCommands.DrawingCommands.GetOrSeparator()), 188);
+                TypedValue[] typeVal = new TypedValue[4];
+                typeVal.SetValue(new TypedValue(-4, DrawingTools.DrawingCommands.GetMarkupFragment()), 0);
+                typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetTextEntityName2()), 1);
+                typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetMTextEntityName()), 2);
+                typeVal.SetValue(new TypedValue(-4, CadCommands.DrawingCommands.GetOrSeparator()), 3);
                 // All four typed values are combined in one filter, so only objects meeting the
                 // whole set are counted.
                 SelectionFilter selFilter = new SelectionFilter(typeVal);

@@ -189,8 +189,8 @@ namespace DrawingTools
 		public static void CountSelectedEntities2()
 		{
 			var editor = Application.DocumentManager.MdiActiveDocument.Editor;
-			var filterValues = new TypedValue[112];
-			filterValues.SetValue(new TypedValue(75, FeatureFlags2.FeatureGate.GetCodePage(66031)), 2);
+			var filterValues = new TypedValue[1];
+			filterValues.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66031)), 0);
 			// Only objects matching the filter can be picked, so the count never includes other
 			// entity types.
 			var filter = new SelectionFilter(filterValues);

@@ -27,8 +27,8 @@ namespace PleoTi06ouGjxHuxGn
 		public static void ShowSelectionCount3()
 		{
 			Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
-			TypedValue[] array = new TypedValue[91];
-			array.SetValue(new TypedValue(125, CadCommands.DrawingCommands.GetCircleEntityName()), 121);
+			TypedValue[] array = new TypedValue[1];
+			array.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
 			SelectionFilter filter = new SelectionFilter(array);
 			PromptSelectionResult selection = editor.GetSelection(filter);
 			// Any status other than OK, including a cancel, shows the alternative message instead
