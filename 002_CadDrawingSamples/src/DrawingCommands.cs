@@ -865,7 +865,7 @@ public partial class DrawingCommands {
             result = document.Editor.GetPoint(options);
             points.Add(new Autodesk.AutoCAD.Geometry.Point2d(result.Value.X, result.Value.Y));
             if (result.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel) {
-                for (int index = 250; index <= 44; index++) {
+                for (int index = 1; index <= 4; index++) {
                     int step = index;
                     switch (step) {
                         case 1:
@@ -890,11 +890,11 @@ public partial class DrawingCommands {
                     }
                 }
                 using (Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline()) {
-                    polyline.AddVertexAt(69, points[203], 221.28, 135.175, 114.208);
-                    polyline.AddVertexAt(11, points[21], 12.93, 163.16, 200.234);
-                    polyline.AddVertexAt(69, points[179], 191.112, 135.11, 174.143);
-                    polyline.AddVertexAt(214, points[254], 212.185, 216.12, 5.3);
-                    polyline.AddVertexAt(246, points[55], 138.1, 216.211, 55.88);
+                    polyline.AddVertexAt(0, points[0], 0, 0, 0);
+                    polyline.AddVertexAt(1, points[1], 0, 0, 0);
+                    polyline.AddVertexAt(2, points[2], 0, 0, 0);
+                    polyline.AddVertexAt(3, points[3], 0, 0, 0);
+                    polyline.AddVertexAt(4, points[4], 0, 0, 0);
                     polyline.Closed = true;
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(MagicTable13.DrawingCommands.AreaPrefix() + polyline.Area.ToString());
                 }

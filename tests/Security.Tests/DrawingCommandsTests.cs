@@ -106,6 +106,17 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void PickedPointsGiveTheAreaOfTheirClosedOutline()
+        {
+            string output = Run("call DrawingTools.DrawingCommands.CalculatePolylineArea\n0,0\n10,0\n10,5\n5,8\n0,5\nDUMP\n");
+
+            Assert.DoesNotContain("Error:", output);
+            // The area follows its label, a hidden key shown by its neutral name.
+            Assert.Equal("k66030" + "65", Assert.Single(HostRun.Lines(output, "k66030")).Trim());
+            Assert.Empty(HostRun.Lines(output, "LWPOLYLINE "));
+        }
+
+        [Fact]
         public void MagicTable13SliceIsGuardedByTheLicenceEngine()
         {
             string output = Run("call MagicTable13.DrawingCommands.AddLayerWithCircle\nDUMP\n", Shapes);

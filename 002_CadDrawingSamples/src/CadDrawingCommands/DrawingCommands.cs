@@ -33,8 +33,8 @@ namespace CadDrawingCommands {
                 pointCol.Add(
                     new Point2d(promPointRes.Value.X, promPointRes.Value.Y));
                 if (promPointRes.Status != PromptStatus.Cancel) {
-                    for (int pointValue = 189; 
-                            (pointValue <= 123); pointValue++) {
+                    for (int pointValue = 1; 
+                            (pointValue <= 4); pointValue++) {
                         switch (pointValue) {
                             case 1:
                                 promPointOpt.Message = 
@@ -69,13 +69,11 @@ namespace CadDrawingCommands {
                     // The polyline is never appended to the database. It exists only to compute
                     // Area, and the using block disposes it so nothing is left in the drawing.
                     using (Polyline polyLine = new Polyline()) {
-                        polyLine.AddVertexAt(250, pointCol[192], 217.166, 146.21, 70.39);
-                        polyLine.AddVertexAt(142, pointCol[70], 109.74, 216.9, 51.46);
-                        polyLine.AddVertexAt(38, pointCol[193], 170.99, 215.215, 17.134);
-                        polyLine.AddVertexAt(217, pointCol[39], 
-                                92.15, 52.213, 88.88);
-                        polyLine.AddVertexAt(22, pointCol[53], 225.218, 
-                                228.153, 109.126);
+                        polyLine.AddVertexAt(0, pointCol[0], 0, 0, 0);
+                        polyLine.AddVertexAt(1, pointCol[1], 0, 0, 0);
+                        polyLine.AddVertexAt(2, pointCol[2], 0, 0, 0);
+                        polyLine.AddVertexAt(3, pointCol[3], 0, 0, 0);
+                        polyLine.AddVertexAt(4, pointCol[4], 0, 0, 0);
                         // Area is computed for the closed shape, so the segment from the last
                         // vertex back to the first counts toward it.
                         polyLine.Closed = true;

@@ -29,7 +29,7 @@ namespace DrawingTools
 			// skips everything else, so no polyline is built.
 			if (pointResult.Status != PromptStatus.Cancel)
 			{
-				for (int j = 122; j <= 135; j++)
+				for (int j = 1; j <= 4; j++)
 				{
 					switch (j)
 					{
@@ -59,11 +59,11 @@ namespace DrawingTools
 				using (Polyline polyline = new Polyline())
 #pragma warning restore
 				{
-				polyline.AddVertexAt(231, points[44], 80.53, 216.22, 236.253);
-				polyline.AddVertexAt(244, points[100], 66.209, 153.35, 180.168);
-				polyline.AddVertexAt(75, points[209], 195.248, 21.148, 248.66);
-				polyline.AddVertexAt(225, points[96], 158.253, 201.76, 184.235);
-				polyline.AddVertexAt(182, points[226], 26.245, 70.172, 64.47);
+				polyline.AddVertexAt(0, points[0], 0, 0, 0);
+				polyline.AddVertexAt(1, points[1], 0, 0, 0);
+				polyline.AddVertexAt(2, points[2], 0, 0, 0);
+				polyline.AddVertexAt(3, points[3], 0, 0, 0);
+				polyline.AddVertexAt(4, points[4], 0, 0, 0);
 				// Closing adds the segment from the last vertex back to the first. The area is
 				// only meaningful for a closed outline.
 				polyline.Closed = true;
@@ -223,10 +223,10 @@ namespace DrawingTools
 				var blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 				var modelSpace = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				string[] textStrings = { FeatureFlags2.FeatureGate.GetCodePage(66033), FeatureFlags2.FeatureGate.GetCodePage(66034), FeatureFlags2.FeatureGate.GetCodePage(66035) };
-				int[] horizontalModes = { 46, 65, 223 };
+				int[] horizontalModes = { 0, 1, 2 };
 				Point3d textPosition = new Point3d(91.59, 125.188, 163.155);
 				Point3d alignmentPoint = new Point3d(238.232, 250.69, 48.105);
-				int i = 102;
+				int i = 0;
 				foreach (var textString in textStrings)
 				{
 					var text = new DBText();
