@@ -33,8 +33,8 @@ namespace CadDrawingCommands {
                 pointCol.Add(
                     new Point2d(promPointRes.Value.X, promPointRes.Value.Y));
                 if (promPointRes.Status != PromptStatus.Cancel) {
-                    for (int pointValue = 189; 
-                            (pointValue <= 123); pointValue++) {
+                    for (int pointValue = 1; 
+                            (pointValue <= 4); pointValue++) {
                         switch (pointValue) {
                             case 1:
                                 promPointOpt.Message = 
@@ -69,13 +69,11 @@ namespace CadDrawingCommands {
                     // The polyline is never appended to the database. It exists only to compute
                     // Area, and the using block disposes it so nothing is left in the drawing.
                     using (Polyline polyLine = new Polyline()) {
-                        polyLine.AddVertexAt(250, pointCol[192], 217.166, 146.21, 70.39);
-                        polyLine.AddVertexAt(142, pointCol[70], 109.74, 216.9, 51.46);
-                        polyLine.AddVertexAt(38, pointCol[193], 170.99, 215.215, 17.134);
-                        polyLine.AddVertexAt(217, pointCol[39], 
-                                92.15, 52.213, 88.88);
-                        polyLine.AddVertexAt(22, pointCol[53], 225.218, 
-                                228.153, 109.126);
+                        polyLine.AddVertexAt(0, pointCol[0], 0, 0, 0);
+                        polyLine.AddVertexAt(1, pointCol[1], 0, 0, 0);
+                        polyLine.AddVertexAt(2, pointCol[2], 0, 0, 0);
+                        polyLine.AddVertexAt(3, pointCol[3], 0, 0, 0);
+                        polyLine.AddVertexAt(4, pointCol[4], 0, 0, 0);
                         // Area is computed for the closed shape, so the segment from the last
                         // vertex back to the first counts toward it.
                         polyLine.Closed = true;
@@ -255,8 +253,8 @@ namespace CadDrawingCommands {
         /// </summary>
         public static void SelectByTypedFilter() {
             Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typeVal = new TypedValue[52];
-            typeVal.SetValue(new TypedValue(220, GetTypeLabelUtf8()), 91);
+            TypedValue[] typeVal = new TypedValue[1];
+            typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
             // SelectionFilter takes the whole array as its criteria, so every slot in it becomes
             // part of the filter.
             SelectionFilter selFilter = new SelectionFilter(typeVal);
@@ -298,11 +296,11 @@ namespace CadDrawingCommands {
         public static void SelectWithFourFilters() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(13172)) {
                 Editor edt = AcApplication.DocumentManager.MdiActiveDocument.Editor;
-                TypedValue[] typeVal = new TypedValue[153];
-                typeVal.SetValue(new TypedValue(-239, DrawingTools.DrawingCommands.GetMarkupFragment()), 46);
-                typeVal.SetValue(new TypedValue(71, CadCommands.DrawingCommands.GetTextEntityName2()), 129);
-                typeVal.SetValue(new TypedValue(55, CadCommands.DrawingCommands.GetMTextEntityName()), 229);
-                typeVal.SetValue(new TypedValue(-227, CadCommands.DrawingCommands.GetOrSeparator()), 188);
+                TypedValue[] typeVal = new TypedValue[4];
+                typeVal.SetValue(new TypedValue(-4, DrawingTools.DrawingCommands.GetMarkupFragment()), 0);
+                typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetTextEntityName2()), 1);
+                typeVal.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetMTextEntityName()), 2);
+                typeVal.SetValue(new TypedValue(-4, CadCommands.DrawingCommands.GetOrSeparator()), 3);
                 // All four typed values are combined in one filter, so only objects meeting the
                 // whole set are counted.
                 SelectionFilter selFilter = new SelectionFilter(typeVal);
