@@ -277,7 +277,7 @@ namespace CadDrawingTools4
 
             }
 
-            ObjectId[] impliedIds = new ObjectId[135];
+            ObjectId[] impliedIds = new ObjectId[0];
 
             actEditor.SetImpliedSelection(impliedIds);
 
@@ -298,7 +298,7 @@ namespace CadDrawingTools4
 
             {
 
-                Application.ShowAlertDialog(GetSelectionMessage3());
+                Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
 
             }
 

@@ -414,12 +414,12 @@ namespace CadDrawingTools4
                     polyline.SetDatabaseDefaults();
                     // The first argument of AddVertexAt is the insertion index. The remaining
                     // three are bulge, start width and end width.
-                    polyline.AddVertexAt(21, new Point2d(219.175, 28.104), 201.123, 132.171, 192.239);
-                    polyline.AddVertexAt(195, new Point2d(73.1, 188.253), 25.16, 213.126, 165.75);
-                    polyline.AddVertexAt(223, new Point2d(252.5, 119.215), 234.8, 153.114, 13.14);
-                    polyline.AddVertexAt(167, new Point2d(36.235, 138.207), 176.48, 140.55, 229.71);
-                    polyline.AddVertexAt(211, new Point2d(79.182, 94.64), 188.84, 148.227, 213.56);
-                    polyline.AddVertexAt(202, new Point2d(251.179, 233.241), 241.144, 53.19, 78.227);
+                    polyline.AddVertexAt(0, new Point2d(219.175, 28.104), 201.123, 132.171, 192.239);
+                    polyline.AddVertexAt(1, new Point2d(73.1, 188.253), 25.16, 213.126, 165.75);
+                    polyline.AddVertexAt(2, new Point2d(252.5, 119.215), 234.8, 153.114, 13.14);
+                    polyline.AddVertexAt(3, new Point2d(36.235, 138.207), 176.48, 140.55, 229.71);
+                    polyline.AddVertexAt(4, new Point2d(79.182, 94.64), 188.84, 148.227, 213.56);
+                    polyline.AddVertexAt(5, new Point2d(251.179, 233.241), 241.144, 53.19, 78.227);
                     blockTableRecord.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
 

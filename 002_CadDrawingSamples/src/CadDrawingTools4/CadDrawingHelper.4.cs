@@ -185,12 +185,12 @@ namespace CadDrawingTools4
 					BlockTableRecord blockTableRecord = (BlockTableRecord) transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(121, new Point2d(1.16, 251.134), 73.11, 192.253, 43.174);
-					polyline.AddVertexAt(138, new Point2d(188.1, 232.181), 222.252, 197.226, 156.9);
-					polyline.AddVertexAt(205, new Point2d(223.224, 21.196), 24.21, 240.144, 178.157);
-					polyline.AddVertexAt(247, new Point2d(47.29, 22.223), 86.145, 216.81, 230.185);
-					polyline.AddVertexAt(237, new Point2d(179.74, 92.132), 158.93, 54.158, 21.42);
-					polyline.AddVertexAt(112, new Point2d(51.193, 27.114), 133.86, 172.14, 155.252);
+					polyline.AddVertexAt(0, new Point2d(1.16, 251.134), 73.11, 192.253, 43.174);
+					polyline.AddVertexAt(1, new Point2d(188.1, 232.181), 222.252, 197.226, 156.9);
+					polyline.AddVertexAt(2, new Point2d(223.224, 21.196), 24.21, 240.144, 178.157);
+					polyline.AddVertexAt(3, new Point2d(47.29, 22.223), 86.145, 216.81, 230.185);
+					polyline.AddVertexAt(4, new Point2d(179.74, 92.132), 158.93, 54.158, 21.42);
+					polyline.AddVertexAt(5, new Point2d(51.193, 27.114), 133.86, 172.14, 155.252);
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);
 					// The offset is computed after the polyline has been added, inside the same
@@ -239,7 +239,7 @@ namespace CadDrawingTools4
 				{
 					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessageLiteral());
 				}
-				ObjectId[] pickfirstSet = new ObjectId[229];
+				ObjectId[] pickfirstSet = new ObjectId[0];
 				// The implied selection is replaced before GetSelection, so the prompt does not
 				// reuse the earlier pickfirst set.
 				editor.SetImpliedSelection(pickfirstSet);
@@ -251,7 +251,7 @@ namespace CadDrawingTools4
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage3());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
 				}
 			}
 		}

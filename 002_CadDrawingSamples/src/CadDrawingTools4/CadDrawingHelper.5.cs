@@ -19,12 +19,12 @@ namespace CadDrawingTools4 {
                     // SetDatabaseDefaults gives the new entity the current database's layer, color
                     // and linetype before it is added.
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(13, new Autodesk.AutoCAD.Geometry.Point2d(7.226, 231.48), 223.203, 216.187, 41.13);
-                    polyline.AddVertexAt(106, new Autodesk.AutoCAD.Geometry.Point2d(113.155, 250.5), 9.148, 102.28, 127.12);
-                    polyline.AddVertexAt(159, new Autodesk.AutoCAD.Geometry.Point2d(62.232, 166.236), 205.14, 202.18, 25.1);
-                    polyline.AddVertexAt(177, new Autodesk.AutoCAD.Geometry.Point2d(130.34, 223.82), 147.128, 16.178, 86.211);
-                    polyline.AddVertexAt(223, new Autodesk.AutoCAD.Geometry.Point2d(22.246, 232.34), 160.18, 215.14, 219.68);
-                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(103.165, 255.138), 242.254, 76.241, 24.105);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(7.226, 231.48), 223.203, 216.187, 41.13);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(113.155, 250.5), 9.148, 102.28, 127.12);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(62.232, 166.236), 205.14, 202.18, 25.1);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(130.34, 223.82), 147.128, 16.178, 86.211);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(22.246, 232.34), 160.18, 215.14, 219.68);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(103.165, 255.138), 242.254, 76.241, 24.105);
                     blockTableRecord.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     // GetOffsetCurves returns new entities that belong to no database yet. Each
@@ -529,9 +529,9 @@ namespace CadDrawingTools4 {
                 var blockTableRecord = (Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
                 var polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(186, new Autodesk.AutoCAD.Geometry.Point2d(52.51, 149.179), 52.19, 144.189, 86.186);
-                polyline.AddVertexAt(87, new Autodesk.AutoCAD.Geometry.Point2d(210.155, 251.144), 152.21, 99.126, 56.185);
-                polyline.AddVertexAt(175, new Autodesk.AutoCAD.Geometry.Point2d(149.35, 179.41), 200.43, 219.79, 100.218);
+                polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(52.51, 149.179), 52.19, 144.189, 86.186);
+                polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(210.155, 251.144), 152.21, 99.126, 56.185);
+                polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(149.35, 179.41), 200.43, 219.79, 100.218);
                 blockTableRecord.AppendEntity(polyline);
                 transaction.AddNewlyCreatedDBObject(polyline, true);
                 mdiActiveDocument.Editor.Regen();
