@@ -32,7 +32,7 @@ namespace DrawingTools2 {
                     Autodesk.AutoCAD.EditorInput.SelectionSet selectionSet = promptSelectionResult.Value;
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadEncodedMessageC() + selectionSet.Count.ToString());
                 } else {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetErrorMessageBytes());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedErrorText());
                 }
             }
         }

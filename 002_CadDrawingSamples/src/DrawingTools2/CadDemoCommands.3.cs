@@ -422,7 +422,7 @@ namespace DrawingTools2
             }
 
             else
-              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadEncodedMessageB());
+              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedErrorText());
       }
     }
 
@@ -600,11 +600,11 @@ namespace DrawingTools2
             if (result.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
             {
               Autodesk.AutoCAD.EditorInput.SelectionSet selection = result.Value;
-              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedSummary() + selection.Count.ToString());
+              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetWideNoticeText() + selection.Count.ToString());
             }
 
             else
-              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(ReadEncodedMessageA());
+              Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedErrorText());
       }
     }
 

@@ -117,7 +117,7 @@ namespace DrawingTools2
                 }
                 else
                 {
-                    Application.ShowAlertDialog(BuildMessageText());
+                    Application.ShowAlertDialog(GetEncodedErrorText());
                 }
             }
 

@@ -387,7 +387,7 @@ public partial class CadDemoCommands
 		}
 		else
 		{
-			AcadApplication.ShowAlertDialog(ReadEncodedText());
+			AcadApplication.ShowAlertDialog(GetEncodedErrorText());
 		}
 	}// End Sub Metoda
 
@@ -448,7 +448,7 @@ public partial class CadDemoCommands
 		}
 		else
 		{
-			AcadApplication.ShowAlertDialog(GetSelectionMessage());
+			AcadApplication.ShowAlertDialog(GetEncodedErrorText());
 		}
 	}// End Sub Metoda
 

@@ -687,7 +687,7 @@ namespace DrawingTools2
                 PromptSelectionResult acSSPrompt = acEd.GetSelection(acSelFtr);
 
                 // Only OK carries a selection set. Any other result, such as a cancel, shows the
-                // summary text instead of a count.
+                // zero-count text instead of a count.
                 if (acSSPrompt.Status == PromptStatus.OK)
                 {
                     SelectionSet acSSet = acSSPrompt.Value;
@@ -697,7 +697,7 @@ namespace DrawingTools2
                 }
                 else
                 {
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionSummary());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedErrorText());
                 }
             }
         }
