@@ -134,7 +134,7 @@ namespace Security.Tests
                 TwoCirclesAndALine + "CIRCLE layer=0 center=500,5,0 radius=300\n");
 
             Assert.Contains(Columns.GetObjectsSelectedPrompt() + "1", output);
-            Assert.Contains(Columns.GetSelectedCountMessageUtf7(), output);
+            Assert.Contains(Columns.GetZeroSelectionMessage(), output);
         }
 
         [Fact]
@@ -151,7 +151,7 @@ namespace Security.Tests
         [Fact]
         public void ColumnLayersAreLockedHiddenAndCloned()
         {
-            Database db = TestDrawing.Open("LAYER name=247 color=3\n");
+            Database db = TestDrawing.Open("LAYER name=0 color=7 off=1\n");
 
             Columns.ExecuteLayerSetup();
             Columns.CreateHiddenLayerCircle();
@@ -159,8 +159,7 @@ namespace Security.Tests
 
             Assert.True(TestDrawing.Layer(db, Columns.GetAsciiCode()).IsLocked);
             Assert.True(TestDrawing.Layer(db, Columns.GetAbcUnicode()).IsOff);
-            Assert.NotNull(TestDrawing.Layer(db, "k42532"));
-            Assert.NotNull(TestDrawing.Layer(db, "247"));
+            Assert.True(TestDrawing.Layer(db, "k42532").IsOff);
         }
 
         [Fact]

@@ -109,7 +109,7 @@ namespace Security.Tests
                 Demo18 + "CountSelectedEntities", "all", Demo18 + "CountSelectedEntities", "window 100,100 200,200");
 
             Assert.Contains("1 found\n" + Demo.ReadEncodedMessageC() + "1\n", output);
-            Assert.Contains("0 found\n" + Demo.GetErrorMessageBytes() + "\n", output);
+            Assert.Contains("0 found\n" + Demo.GetEncodedErrorText() + "\n", output);
         }
 
         [Fact]

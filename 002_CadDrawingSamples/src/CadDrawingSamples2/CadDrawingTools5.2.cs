@@ -38,11 +38,11 @@ namespace CadDrawingSamples2
 				if (selection.Status == PromptStatus.OK)
 				{
 					SelectionSet value = selection.Value;
-					Application.ShowAlertDialog(GetSelectedCountMessage() + value.Count);
+					Application.ShowAlertDialog(GetObjectsSelectedUtf32() + value.Count);
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetLabelPart6());
+					Application.ShowAlertDialog(GetZeroSelectionMessage());
 				}
 			}
 		}
@@ -77,7 +77,7 @@ namespace CadDrawingSamples2
 			selection = editor.GetSelection();
 			if (selection.Status != PromptStatus.OK)
 			{
-				Application.ShowAlertDialog(GetMessagePart1());
+				Application.ShowAlertDialog(GetZeroSelectionMessage());
 				return;
 			}
 			SelectionSet value2 = selection.Value;
@@ -509,7 +509,7 @@ namespace CadDrawingSamples2
 				}
 				else
 				{
-					Application.ShowAlertDialog(GetSelectedCountMessage2());
+					Application.ShowAlertDialog(GetZeroSelectionMessage());
 				}
 			}
 		}

@@ -201,7 +201,7 @@ namespace CadDrawingSamples2
                 Autodesk.AutoCAD.DatabaseServices.LayerTable filler2 = filler1.GetObject(filler0.LayerTableId,
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.LayerTable;
                 // get named layer table record
-                Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler3 = filler1.GetObject(filler2[GetDigitsPart1()],
+                Autodesk.AutoCAD.DatabaseServices.LayerTableRecord filler3 = filler1.GetObject(filler2[GetLayerZeroName()],
                     Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead).Clone() as Autodesk.AutoCAD.DatabaseServices.LayerTableRecord;
                 // and make it a new name
                 filler3.Name = FeatureFlags2.FeatureGate.GetCodePage(42532);

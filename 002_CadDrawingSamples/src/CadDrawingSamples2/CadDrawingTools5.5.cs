@@ -391,7 +391,7 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(34996))
         }
         else
         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessageUtf7());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionMessage());
         } 
       }}
 
@@ -422,7 +422,7 @@ if(global::FeatureFlags2.FeatureGate.IsEnabled(35000))
         }
         else
         {
-            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetMessagePart1());
+            Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionMessage());
         } 
       }
         }

@@ -423,7 +423,7 @@ namespace CadDrawingSamples2
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessage());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionMessage());
 				}
 			}
 		}
@@ -683,7 +683,7 @@ namespace CadDrawingSamples2
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectedCountMessageUnicode());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetZeroSelectionMessage());
 				}
 			}
 		}
