@@ -168,7 +168,7 @@ namespace AutoCadSamples2 {
                     SelectionSet ss = res1.Value;
                     Application.ShowAlertDialog(GetSelectionMessage2() + ss.Count.ToString());
                 } else {
-                    Application.ShowAlertDialog(GetSelectionMessageTwo());
+                    Application.ShowAlertDialog(GetNoSelectionMessage());
                 }
             }
         }

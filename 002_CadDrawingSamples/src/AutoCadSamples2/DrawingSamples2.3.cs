@@ -36,7 +36,7 @@ namespace AutoCadSamples2
                 // The count is appended to a fixed label in the alert.
                 Application.ShowAlertDialog(GetUtf8Text() + objectcodeSelectionSet.Count.ToString());
             }
-            else Application.ShowAlertDialog(GetSolidStatusTextC());
+            else Application.ShowAlertDialog(GetNoSelectionMessage());
         }
         public static string GetUtf7ByteLabelModel()
         {
@@ -267,7 +267,7 @@ namespace AutoCadSamples2
                     // The alert shows the number of filtered entities after a fixed prefix.
                     Application.ShowAlertDialog(GetSelectionCountPrefix() + objectcodeSelectionSet.Count.ToString());
                 }
-                else Application.ShowAlertDialog(GetSelectionMessageOne());
+                else Application.ShowAlertDialog(GetNoSelectionMessage());
             }
         }
         public static string GetUnicodeByteLabel()

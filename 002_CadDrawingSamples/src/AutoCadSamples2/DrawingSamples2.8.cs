@@ -70,7 +70,7 @@ namespace AutoCadSamples2
                     ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountPrefix() + set.Count);
                 }else
             {
-                    ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessage());
+                    ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
                 }
             }
         }

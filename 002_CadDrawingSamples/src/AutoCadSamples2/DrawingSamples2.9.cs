@@ -224,7 +224,7 @@ namespace AutoCadSamples2
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectCountNotice());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
 				}
 			}
 		}
@@ -363,7 +363,7 @@ namespace AutoCadSamples2
 				}
 				else
 				{
-					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUnicodeSelectionText());
+					Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
 				}
 			}
 		}

@@ -30,7 +30,7 @@ namespace AutoCadSamples2
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountMessage() + selectionSet.Count.ToString());
                 }
                 else
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionMessageWide());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
             }
         }
         public static void RunCountFilteredEntities()
@@ -318,7 +318,7 @@ namespace AutoCadSamples2
                     Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetEncodedNotice() + selectionSet.Count.ToString());
                 }
                 else
-                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetUtf7Message());
+                    Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetNoSelectionMessage());
             }
         }
         public static void RunBlockSelectCommand()
