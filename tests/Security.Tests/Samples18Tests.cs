@@ -138,6 +138,18 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ColumnPickfirstReportCountsTheNewPickAndAnEmptyPickShowsZero()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.SelectImpliedAndReport\nall\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.SelectImpliedAndReport\nwindow 900,900 950,950\n",
+                TwoCirclesAndALine);
+
+            Assert.Contains("3 found\n" + Columns.GetSelectedCountUtf7Message() + "3\n", output);
+            Assert.Contains("0 found\n" + Columns.GetZeroSelectionMessage() + "\n", output);
+        }
+
+        [Fact]
         public void ColumnDistancePromptShowsTheDistanceOrZeroWhenCancelled()
         {
             string output = Run(
