@@ -134,7 +134,19 @@ namespace Security.Tests
                 TwoCirclesAndALine + "CIRCLE layer=0 center=500,5,0 radius=300\n");
 
             Assert.Contains(Columns.GetObjectsSelectedPrompt() + "1", output);
-            Assert.Contains(Columns.GetSelectedCountMessageUtf7(), output);
+            Assert.Contains(Columns.GetZeroSelectionMessage(), output);
+        }
+
+        [Fact]
+        public void ColumnPickfirstReportCountsTheNewPickAndAnEmptyPickShowsZero()
+        {
+            string output = Run(
+                "call CadDrawingSamples2.CadDrawingTools5.SelectImpliedAndReport\nall\n" +
+                "call CadDrawingSamples2.CadDrawingTools5.SelectImpliedAndReport\nwindow 900,900 950,950\n",
+                TwoCirclesAndALine);
+
+            Assert.Contains("3 found\n" + Columns.GetSelectedCountUtf7Message() + "3\n", output);
+            Assert.Contains("0 found\n" + Columns.GetZeroSelectionMessage() + "\n", output);
         }
 
         [Fact]
@@ -151,7 +163,7 @@ namespace Security.Tests
         [Fact]
         public void ColumnLayersAreLockedHiddenAndCloned()
         {
-            Database db = TestDrawing.Open("LAYER name=247 color=3\n");
+            Database db = TestDrawing.Open("LAYER name=0 color=7 off=1\n");
 
             Columns.ExecuteLayerSetup();
             Columns.CreateHiddenLayerCircle();
@@ -159,8 +171,7 @@ namespace Security.Tests
 
             Assert.True(TestDrawing.Layer(db, Columns.GetAsciiCode()).IsLocked);
             Assert.True(TestDrawing.Layer(db, Columns.GetAbcUnicode()).IsOff);
-            Assert.NotNull(TestDrawing.Layer(db, "k42532"));
-            Assert.NotNull(TestDrawing.Layer(db, "247"));
+            Assert.True(TestDrawing.Layer(db, "k42532").IsOff);
         }
 
         [Fact]
