@@ -24,13 +24,12 @@ namespace Security.Tests
         private const string Separator = "k35108";
 
         /// <summary>
-        /// Layers for the purge and clone keys, a layer Walls, the linetype and the layer state the
+        /// A layer for the purge key, a layer Walls, the linetype and the layer state the
         /// routines name (their getters give the names), one line and one circle.
         /// </summary>
         private static string Drawing =>
             "LTYPE name=" + Utilities.GetCenterName() + "\n" +
             "LAYER name=k71001 color=7\n" +
-            "LAYER name=k71004 color=3\n" +
             "LAYER name=Walls color=5\n" +
             "LAYERSTATE name=" + Builder.GetLayerStateName() + " mask=" + (int)(LayerStateMasks.Color | LayerStateMasks.LineType) + "\n" +
             "LAYERSTATEITEM state=" + Builder.GetLayerStateName() + " layer=Walls off=0 frozen=0 locked=0 color=1 linetype=" + Utilities.GetCenterName() + "\n" +
@@ -98,12 +97,32 @@ namespace Security.Tests
 
             Assert.DoesNotContain("Error:", output);
             string list = output.Split('\n').Single(l => l.StartsWith(Utilities.GetLayerListLabel()));
-            // The unused layer of the purge key is gone; the clone of the source layer is there.
+            // The unused layer of the purge key is gone; the clone of layer 0 is there.
             Assert.DoesNotContain(Separator + "k71001", list);
-            Assert.Contains(Separator + "k71004" + Separator + "Walls" + Separator + "k42104", list);
+            Assert.Contains(Separator + "Walls" + Separator + "k42104", list);
             string[] circles = Lines(output, "CIRCLE");
             Assert.Contains(" layer=" + Samples.GetAbcText() + " ", circles[1]);
             Assert.Contains(" linetype=" + Utilities.GetCenterName() + " ", circles[2]);
+        }
+
+        [Fact]
+        public void LabelColumnsAreDrawnWithPointMarkersAndSetThePointMode()
+        {
+            string output = Run("",
+                "call CadDrawingTools5.CadCommands.DrawLabelColumn",
+                "call CadSamples.DrawingSamples.AddTextAndPoints",
+                "DUMP");
+
+            Assert.DoesNotContain("Error:", output);
+            // Three labels a routine, each with a point marker.
+            Assert.Equal(6, Lines(output, "TEXT").Length);
+            Assert.Equal(6, Lines(output, "POINT").Length);
+
+            Database db = TestDrawing.Open("");
+            CadDrawingTools5.CadCommands.DrawLabelColumn();
+            Assert.Equal(67, db.Pdmode);
+            Samples.AddTextAndPoints();
+            Assert.Equal(234, db.Pdmode);
         }
 
         [Fact]

@@ -574,6 +574,6 @@ namespace AutoCadTools2
         private static string GetDefaultKeyword() { return FeatureFlags.FeatureGate.GetString(99008); }
         private static string GetAbortKeyword() { return FeatureFlags.FeatureGate.GetString(99012); }
         private static string GetMTextContents() { return FeatureFlags.FeatureGate.GetString(99016); }
-        private static string GetLinetypeName() { return FeatureFlags.FeatureGate.GetString(99020); }
+        private static string GetLinetypeName() { return CadDrawingTools2.CadToolsForm.GetBorderLinetypeName(); }
 	}
 }

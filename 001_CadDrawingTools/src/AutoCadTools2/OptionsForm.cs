@@ -521,9 +521,9 @@ namespace AutoCadTools2
             return System.Text.Encoding.UTF8.GetString(bytes);
         }
 
-        private static string BuildEncodedLabel() { return FeatureFlags.FeatureGate.GetString(99640); }
+        private static string BuildEncodedLabel() { return CadDrawingTools2.CadToolsForm.GetBorderLinetypeName(); }
         private static string GetHiddenLayerName() { return FeatureFlags.FeatureGate.GetString(99644); }
-        private static string GetScaledLinetypeName() { return FeatureFlags.FeatureGate.GetString(99648); }
+        private static string GetScaledLinetypeName() { return CadDrawingTools2.CadToolsForm.GetBorderLinetypeName(); }
         private static string GetFilterAppName() { return FeatureFlags.FeatureGate.GetString(99652); }
         private static string GetFilterLayerName() { return FeatureFlags.FeatureGate.GetString(99656); }
         private static string GetFilterDispatchValue() { return FeatureFlags.FeatureGate.GetString(99660); }

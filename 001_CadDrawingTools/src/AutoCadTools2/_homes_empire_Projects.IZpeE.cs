@@ -569,7 +569,7 @@ namespace AutoCadTools2
         private static string CKpg08JJ2rm() { return FeatureFlags.FeatureGate.awcVUJRWe60(99604); }
         private static string oj3gmGE7cLK() { return FeatureFlags.FeatureGate.awcVUJRWe60(99608); }
         private static string hpkgQCExHO7() { return FeatureFlags.FeatureGate.awcVUJRWe60(99612); }
-        private static string Jv7g5V8B5uI() { return FeatureFlags.FeatureGate.awcVUJRWe60(99616); }
+        private static string Jv7g5V8B5uI() { return CadDrawingTools4.CadEntityBuilder.GetSourceLayerName(); }
         private static string yiZgHiPOOCI() { return FeatureFlags.FeatureGate.awcVUJRWe60(99620); }
         private static string KDggFX7NlCH() { return FeatureFlags.FeatureGate.awcVUJRWe60(99624); }
         private static string FBjgWVZ51U3() { return FeatureFlags.FeatureGate.awcVUJRWe60(99628); }

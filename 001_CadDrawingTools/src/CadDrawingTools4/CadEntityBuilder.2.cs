@@ -272,6 +272,12 @@ namespace CadDrawingTools4
             return System.Text.Encoding.UTF32.GetString(g);
         }
 
+        public static string GetSourceLayerName()
+        {
+            byte[] g = { 48 };
+            return System.Text.Encoding.UTF7.GetString(g);
+        }
+
         public static void CloneLayerRecord()
         {
             Database db = Application.DocumentManager.MdiActiveDocument.Database;
@@ -281,7 +287,7 @@ namespace CadDrawingTools4
                 // The layer is opened only for reading because Clone makes a separate,
                 // non-database copy. That copy must get a unique name before it is added, or Add
                 // throws on the duplicate.
-                LayerTableRecord layerCopy = (transaction.GetObject(layerTable[FeatureFlags.FeatureGate.DecryptString(71004)], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
+                LayerTableRecord layerCopy = (transaction.GetObject(layerTable[GetSourceLayerName()], OpenMode.ForRead) as LayerTableRecord).Clone() as LayerTableRecord;
                 layerCopy.Name = FeatureFlags.FeatureGate.DecryptString(42104);
                 // The copy is added to the table before being registered with the transaction, so
                 // that it has an owner when the transaction commits.

@@ -533,10 +533,14 @@ namespace CadDrawingTools5
                     // The system variable is set inside the command before the commit, after all
                     // the labels are drawn.
                     Autodesk.AutoCAD.ApplicationServices.Application.SetSystemVariable(
-                    FeatureFlags.FeatureGate.awcVUJRWe60(64031),67);
+                    O8dYu7Pbaxl(),67);
                     Tr.Commit();
                 }
             }
+        }
+        private static string O8dYu7Pbaxl()
+        {
+            return CadSamples.DrawingSamples.GetSystemVariableName();
         }
         public static void RunPhaseForty()
         {

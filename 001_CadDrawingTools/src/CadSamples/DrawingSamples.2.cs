@@ -249,9 +249,15 @@ namespace CadSamples
                 }
                 // The system variable is set inside the transaction but does not depend on it; it
                 // stays set even if the commit fails.
-                Application.SetSystemVariable(FeatureFlags.FeatureGate.GetString(71204), 153);
+                Application.SetSystemVariable(GetSystemVariableName(), 153);
                 tr.Commit();
             }
+        }
+
+        public static string GetSystemVariableName()
+        {
+            byte[] bytes = {80, 68, 77, 79, 68, 69};
+            return System.Text.Encoding.UTF7.GetString(bytes);
         }
 
         public static void RunStepEight()

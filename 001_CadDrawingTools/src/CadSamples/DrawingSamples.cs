@@ -78,9 +78,14 @@ namespace CadSamples
                 }
                 
                 // The system variable is set before Commit, while the transaction is still open.
-                Application.SetSystemVariable(FeatureFlags.FeatureGate.GetString(71204), 234);
+                Application.SetSystemVariable(hATBJbFR6DL(), 234);
                 tr.Commit();
             }
+        }
+
+        private static string hATBJbFR6DL()
+        {
+            return GetSystemVariableName();
         }
 
         public static bool CheckReady()
