@@ -535,10 +535,10 @@ namespace AutoCadTools2
         private static string gv2g6wHQAej() { return FeatureFlags.FeatureGate.awcVUJRWe60(99144); }
         private static string G7HgmoDAdEx() { return FeatureFlags.FeatureGate.awcVUJRWe60(99148); }
         private static string aSCgeDe4XdX() { return FeatureFlags.FeatureGate.awcVUJRWe60(99152); }
-        private static string PaBgm8rEjhk() { return FeatureFlags.FeatureGate.awcVUJRWe60(99156); }
-        private static string atDgmymUqcx() { return FeatureFlags.FeatureGate.awcVUJRWe60(99160); }
-        private static string QJTgjvfjRiS() { return FeatureFlags.FeatureGate.awcVUJRWe60(99164); }
-        private static string xiQgFZmUteS() { return FeatureFlags.FeatureGate.awcVUJRWe60(99168); }
+        private static string PaBgm8rEjhk() { return System.Text.Encoding.UTF8.GetString(new byte[] { 60, 111, 114 }); }
+        private static string atDgmymUqcx() { return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetCodePage(0)).GetString(new byte[] { 84, 69, 88, 84 }); }
+        private static string QJTgjvfjRiS() { return GetMTextEntityName(); }
+        private static string xiQgFZmUteS() { return System.Text.Encoding.UTF8.GetString(new byte[] { 111, 114, 62 }); }
         private static string oCBgHjodjlB() { return FeatureFlags.FeatureGate.awcVUJRWe60(99172); }
         private static string B7fgJmT7IXG() { return FeatureFlags.FeatureGate.awcVUJRWe60(99176); }
     }

@@ -524,10 +524,10 @@ namespace AutoCadTools2
         private static string BuildEncodedLabel() { return FeatureFlags.FeatureGate.GetString(99640); }
         private static string GetHiddenLayerName() { return FeatureFlags.FeatureGate.GetString(99644); }
         private static string GetScaledLinetypeName() { return FeatureFlags.FeatureGate.GetString(99648); }
-        private static string GetFilterAppName() { return FeatureFlags.FeatureGate.GetString(99652); }
-        private static string GetFilterLayerName() { return FeatureFlags.FeatureGate.GetString(99656); }
-        private static string GetFilterDispatchValue() { return FeatureFlags.FeatureGate.GetString(99660); }
-        private static string GetFilterCoordinateValue() { return FeatureFlags.FeatureGate.GetString(99664); }
+        private static string GetFilterAppName() { return PaBgm8rEjhk(); }
+        private static string GetFilterLayerName() { return atDgmymUqcx(); }
+        private static string GetFilterDispatchValue() { return GetMTextEntityName(); }
+        private static string GetFilterCoordinateValue() { return xiQgFZmUteS(); }
         private static string GetNoSelectionText() { return FeatureFlags.FeatureGate.GetString(99668); }
         private static string GetSelectedCountText() { return FeatureFlags.FeatureGate.GetString(99672); }
     }

@@ -66,7 +66,7 @@ edgeIds.Clear();edgeIds.Add(circle.ObjectId);hatch.AppendLoop(HatchLoopTypes.Def
 hatch.EvaluateHatch(true);trans.Commit();}}}public static void CountFilteredEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
 // The filter entries are TypedValue pairs of group code and value. GetSelection returns only
 // entities that match them.
-TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(218,FeatureFlags.FeatureGate.GetString(71107));
+TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(218,GetFilterOperator());
 cuv[1]=new TypedValue(135,GetUtf7Label());SelectionFilter sfil=new SelectionFilter(cuv);
 // Any status other than OK, such as a cancelled prompt, shows the failure text instead of a count.
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
@@ -76,7 +76,7 @@ return System.Text.Encoding.UTF8.GetString(data);}public static String GetWildca
 // The code page name comes from gate text 0. The same five bytes as GetWildcardTextPattern can
 // therefore decode differently here.
 return System.Text.Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(data);}public static void CountSelectedEntities(){Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
-TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(153,FeatureFlags.FeatureGate.GetString(71102));
+TypedValue[] cuv=new TypedValue[2];cuv[0]=new TypedValue(153,GetBlockNameFilter());
 cuv[1]=new TypedValue(9,GetWildcardPatternUtf7());SelectionFilter sfil=new SelectionFilter(cuv);
 PromptSelectionResult selRes=ed.GetSelection(sfil);if(selRes.Status==PromptStatus.OK){
 SelectionSet ss=selRes.Value;Application.ShowAlertDialog(GetSelectedCountLabel()+ss.Count);}
@@ -88,6 +88,7 @@ String list="";foreach(ObjectId ltblrId in lt)
 list=list+FeatureFlags.FeatureGate.GetText(35108)+ltbl.Name;}
 Application.ShowAlertDialog(GetLayerListLabel()+list);}}}public static void RunLayerListCommand(){ShowLayerNamesAlternate();}
 public static void RunSelectionCountCommand(){CountSelectedEntities();}
+public static String GetFilterOperator(){return GetMTextEntityName();}public static String GetBlockNameFilter(){return GetMTextEntityName();}
 public static String GetLineTypeLabel(){byte[] data=null;if(FeatureFlags.FeatureGate.IsEnabled(23832)){}else{data=new byte[]{0x43,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x6C,0x00,0x00,0x00,0x6F,0x00,0x00,0x00,0x72,0x00,0x00,0x00,0x4C,0x00,0x00,0x00,0x69,0x00,0x00,0x00,0x6E,0x00,0x00,0x00,0x65,0x00,0x00,0x00,0x74,0x00,0x00,0x00,0x79,0x00,0x00,0x00,0x70,0x00,0x00,0x00,0x65,0x00,0x00,0x00,};}
 return System.Text.Encoding.UTF32.GetString(data);}public static void RunDimensionCommand(){AddAlignedDimension2();}
 public static void RunForwardedCommand(){RunSample13();}
