@@ -252,7 +252,7 @@ namespace CadDrawingTools2
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 // The two entity types sit between the opening and closing operators, so an
                 // object of either type is accepted into the selection.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-4, GetOrTagUtf8()), new TypedValue(0, GetTextKeywordText()), new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66012)), new TypedValue(-4, GetSeparatorText3()) };
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(-4, GetOrTagUtf8()), new TypedValue(0, GetTextKeywordText()), new TypedValue(0, GetFilterValue3()), new TypedValue(-4, GetSeparatorText3()) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 // GetSelection prompts the user interactively. Objects that fail the filter are
                 // left out rather than reported.
@@ -272,6 +272,11 @@ namespace CadDrawingTools2
         }
 
         public static void RunEntityCount() { ExecuteStepNine(); }
+
+        public static string GetFilterValue3()
+        {
+            return GetCodePageKeyword();
+        }
 
         public static string GetUnicodeLiteral()
         {
@@ -348,7 +353,7 @@ namespace CadDrawingTools2
                 Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
                 // This filter has a different set of pairs from the first selection helper. The
                 // last pair uses a literal integer value instead of a string.
-                TypedValue[] filterValues = new TypedValue[] { new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66013)), new TypedValue(-4, DecodeCodePageFive()), new TypedValue(40, 172) };
+                TypedValue[] filterValues = new TypedValue[] { new TypedValue(0, GetFilterValue4()), new TypedValue(-4, DecodeCodePageFive()), new TypedValue(40, 172) };
                 SelectionFilter filter = new SelectionFilter(filterValues);
                 PromptSelectionResult result = editor.GetSelection(filter);
                 if (result.Status == PromptStatus.OK)
@@ -364,6 +369,11 @@ namespace CadDrawingTools2
         }
 
         public static void RunAddStep() { AddCircle(); }
+
+        public static string GetFilterValue4()
+        {
+            return GetCircleTypeName();
+        }
 
         public static string GetUtf7ErrorMessage()
         {

@@ -130,7 +130,7 @@ namespace CadDrawingTools2
             var dxfs = new TypedValue[4];
             dxfs.SetValue(new TypedValue(-4, GetMarkupText()), 0);
             dxfs.SetValue(new TypedValue(0, DecodeCodePageSeven()), 1);
-            dxfs.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66018)), 2);
+            dxfs.SetValue(new TypedValue(0, LvsFLtylWW0()), 2);
             dxfs.SetValue(new TypedValue(-4, GetUtf8Fragment()), 3);
             SelectionFilter dx = new SelectionFilter(dxfs);
             // GetSelection blocks until the user finishes picking or cancels. Status is OK only
@@ -147,6 +147,11 @@ namespace CadDrawingTools2
             else
                 Autodesk.AutoCAD.ApplicationServices.Core.
                     Application.ShowAlertDialog(GetObjectsSelectedMessage());
+        }
+
+        public static string LvsFLtylWW0()
+        {
+            return GetCodePageKeyword();
         }
 
         /// <summary>

@@ -580,7 +580,7 @@ namespace CadDrawingTools2
         {if (FeatureFlags2.FeatureGate.IsEnabled(24200)) return;
             Autodesk.AutoCAD.EditorInput.Editor editor = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] typedValues = new Autodesk.AutoCAD.DatabaseServices.TypedValue[3];
-            typedValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002));
+            typedValues[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetFilterLayerName());
             typedValues[1] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(-4, DecodeCodePageFive());
             typedValues[2] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(40, 51);
             // The filter is built from the typed-value array: the entity type, then the operator
@@ -599,6 +599,11 @@ namespace CadDrawingTools2
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetSelectionCountPrefix() + selectionSet.Count.ToString());
             }
             else Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(GetObjectsSelectedMessage());
+        }
+
+        public static string GetFilterLayerName()
+        {
+            return GetCircleTypeName();
         }
 
         /// <summary>

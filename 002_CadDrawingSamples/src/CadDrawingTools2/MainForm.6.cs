@@ -506,7 +506,7 @@ namespace CadDrawingTools2
 				// operator that compares group code 40 with its value.
 				TypedValue[] filterlist = new TypedValue[3];
                 filterlist[0] = new TypedValue(
-                0, FeatureFlags2.FeatureGate.GetCodePage(66016));
+                0, GetSelectionFilterValueA());
                 filterlist[1] = new TypedValue(-4, DecodeCodePageFive());
                 filterlist[2] = new TypedValue(40, 42);
 				SelectionFilter filter = new SelectionFilter(filterlist);
@@ -528,6 +528,10 @@ namespace CadDrawingTools2
   						GetObjectsSelectedMessage());
 					}
 				}
+			}
+			public static string GetSelectionFilterValueA()
+			{
+				return GetCircleTypeName();
 			}
 			/// <summary>
 			/// Same as the three-vertex polyline above, but runs only when gate 24400 is on.

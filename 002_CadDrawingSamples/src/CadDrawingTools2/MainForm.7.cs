@@ -517,7 +517,7 @@ namespace CadDrawingTools2
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[4];
                 filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
-                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002)), 1);
+                filterlist.SetValue(new TypedValue(0, GetFilterLayerText()), 1);
                 filterlist.SetValue(new TypedValue(0, DecodeCodePageTen()), 2);
                 filterlist.SetValue(new TypedValue(-4, GetBinaryEndText()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
@@ -542,8 +542,8 @@ namespace CadDrawingTools2
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[4];
                 filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
-                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66023)), 1);
-                filterlist.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66003)), 2);
+                filterlist.SetValue(new TypedValue(0, BuildCodePageRaw()), 1);
+                filterlist.SetValue(new TypedValue(0, GetFilterColorText()), 2);
                 filterlist.SetValue(new TypedValue(-4, GetUtf32Suffix()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
                 PromptSelectionResult selSetPromptresult = docEditor.GetSelection(filter);
@@ -559,6 +559,18 @@ namespace CadDrawingTools2
         public static void ExecuteStepTwelve()
         {
             RunValidate();
+        }
+        public static string GetFilterLayerText()
+        {
+            return GetTextKeywordText();
+        }
+        public static string BuildCodePageRaw()
+        {
+            return GetTextKeywordText();
+        }
+        public static string GetFilterColorText()
+        {
+            return GetCodePageKeyword();
         }
         public static string ReadCodePageType()
         {

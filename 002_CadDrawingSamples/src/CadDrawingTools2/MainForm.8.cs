@@ -26,7 +26,7 @@ namespace CadDrawingTools2
 			Editor ceditor = Application.DocumentManager.MdiActiveDocument.Editor;
 			TypedValue[] tpval = new TypedValue[4];
 			tpval[0] = new TypedValue(-4, GetFilterOperatorText());
-			tpval[1] = new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66002));
+			tpval[1] = new TypedValue(0, GetLayerFilterText());
 			tpval[2] = new TypedValue(0, BuildUtf32Name());
 			tpval[3] = new TypedValue(-4, GetBinaryEndText());
 
@@ -624,6 +624,10 @@ namespace CadDrawingTools2
 			b[2] = 88;
 			b[3] = 84;
 			return System.Text.Encoding.GetEncoding(FeatureFlags2.FeatureGate.GetCodePage(170)).GetString(b);
+		}
+
+		public static string GetLayerFilterText() {
+			return GetTextKeywordText();
 		}
 	}
 }
