@@ -181,7 +181,7 @@ namespace CadDrawingTools2
                 Editor docEditor = Application.DocumentManager.MdiActiveDocument.Editor;
                 TypedValue[] filterlist = new TypedValue[4];
                 filterlist.SetValue(new TypedValue(-4, GetOrTagUtf8()), 0);
-                filterlist.SetValue(new TypedValue(0, GetEntityTypeName()), 1);
+                filterlist.SetValue(new TypedValue(0, GetFilterTypeText()), 1);
                 filterlist.SetValue(new TypedValue(0, GetCodePageKeyword()), 2);
                 filterlist.SetValue(new TypedValue(-4, GetBinaryEndText()), 3);
                 SelectionFilter filter = new SelectionFilter(filterlist);
@@ -559,6 +559,10 @@ namespace CadDrawingTools2
         public static void ExecuteStepTwelve()
         {
             RunValidate();
+        }
+        public static string GetFilterTypeText()
+        {
+            return GetTextKeywordText();
         }
         public static string GetFilterLayerText()
         {

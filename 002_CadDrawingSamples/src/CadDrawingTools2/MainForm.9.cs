@@ -118,7 +118,7 @@ namespace CadDrawingTools2
 				// entity type, -4 carries a filter operator, and 40 is compared against 5.
 				TypedValue[] value = new TypedValue[3]
 				{
-					new TypedValue(0, GetEntityTypeName()),
+					new TypedValue(0, GetFilterEntityType()),
 					new TypedValue(-4, DecodeCodePageFive()),
 					new TypedValue(40, 5)
 				};
