@@ -73,5 +73,21 @@ namespace Security.Tests
                 Assert.Equal(linetype, ((LinetypeTableRecord)tr.GetObject(added.LinetypeObjectId, OpenMode.ForRead)).Name);
             }
         }
+
+        [Fact]
+        public void TypeFiltersCountTheCirclesOnly()
+        {
+            string scale = " color=194 ltscale=" + Form.GetNumericCodeText() + "\n";
+            string output = Run("CIRCLE layer=0 center=5,5,0 radius=2\nCIRCLE layer=0 center=9,5,0 radius=1" + scale +
+                "LINE layer=0 start=0,0,0 end=5,5,0" + scale + "TEXT layer=0 position=1,1,0 height=2 text=C\n",
+                "call DrawingTools.DrawingCommands.CountSelectedEntities2", "all",
+                "call MagicTable.Properties.Resources.CountSelectedByFilter", "all",
+                "call MagicTable.Properties.Resources.ShowSelectionCount", "all",
+                "call CadSampleCommands.CadSampleCommands2.CountFilteredSelection", "all");
+
+            string[] lines = output.Split('\n');
+            Assert.Equal(3, lines.Count(l => l == "2 found"));
+            Assert.Single(lines, l => l == "1 found");
+        }
     }
 }

@@ -199,7 +199,7 @@ namespace AutoCadSamples
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
             TypedValue[] vs = new TypedValue[2];
-            vs.SetValue (new TypedValue(128, FeatureFlags2.FeatureGate.GetCodePage(80003)), 0);
+            vs.SetValue (new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
             vs.SetValue (new TypedValue(1001, GetAppNameText()), 1);
             SelectionFilter sf = new SelectionFilter(vs);
 

@@ -139,7 +139,7 @@ namespace CadSampleCommands
                           new TypedValue((int)DxfCode.Color, 194),
                           0);
             acTypValAr.SetValue(
-                          new TypedValue(84, FeatureFlags2.FeatureGate.GetCodePage(80111)),
+                          new TypedValue(0, GetFilterValue()),
                           1);
             acTypValAr.SetValue(
                           new TypedValue((int)DxfCode.LinetypeScale, CadDrawingTools2.MainForm.GetNumericCodeText()),
@@ -163,6 +163,11 @@ namespace CadSampleCommands
             {
                 Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
+        }
+
+        public static string GetFilterValue()
+        {
+            return CadCommands.DrawingCommands.GetCircleEntityName();
         }
 
         /// <summary>

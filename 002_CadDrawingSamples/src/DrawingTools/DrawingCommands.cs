@@ -190,7 +190,7 @@ namespace DrawingTools
 		{
 			var editor = Application.DocumentManager.MdiActiveDocument.Editor;
 			var filterValues = new TypedValue[1];
-			filterValues.SetValue(new TypedValue(0, FeatureFlags2.FeatureGate.GetCodePage(66031)), 0);
+			filterValues.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
 			// Only objects matching the filter can be picked, so the count never includes other
 			// entity types.
 			var filter = new SelectionFilter(filterValues);

@@ -355,7 +355,7 @@ namespace MagicTable.Properties {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[] {
-                new Autodesk.AutoCAD.DatabaseServices.TypedValue(1,FeatureFlags2.FeatureGate.GetCodePage(80201)),
+                new Autodesk.AutoCAD.DatabaseServices.TypedValue(0,GetFilterText()),
             };
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterList);
 
@@ -370,6 +370,10 @@ namespace MagicTable.Properties {
             {
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
+        }
+        
+        public static string GetFilterText() {
+            return GetEntityTypeNameA();
         }
         
         public static string GetEntityTypeNameA() {
@@ -583,7 +587,7 @@ namespace MagicTable.Properties {
             Autodesk.AutoCAD.EditorInput.Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] filterList = new Autodesk.AutoCAD.DatabaseServices.TypedValue[] {
-                new Autodesk.AutoCAD.DatabaseServices.TypedValue(217,FeatureFlags2.FeatureGate.GetCodePage(80202)),
+                new Autodesk.AutoCAD.DatabaseServices.TypedValue(0,GetXDataFilterValue()),
                 new Autodesk.AutoCAD.DatabaseServices.TypedValue((int)Autodesk.AutoCAD.DatabaseServices.DxfCode.ExtendedDataRegAppName,GetAppNameKey()),
             };
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(filterList);
@@ -599,6 +603,10 @@ namespace MagicTable.Properties {
             {
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
+        }
+
+        public static string GetXDataFilterValue() {
+            return GetEntityTypeNameA();
         }
 
         public static void RunTrigenaryAction() {

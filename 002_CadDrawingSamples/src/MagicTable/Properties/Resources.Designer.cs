@@ -507,7 +507,7 @@ namespace MagicTable.Properties {
         public static void ShowSelectionCount() {
             Autodesk.AutoCAD.EditorInput.Editor acDocEd = global::Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
             Autodesk.AutoCAD.DatabaseServices.TypedValue[] acTypValAr = new Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
-            acTypValAr[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(249, FeatureFlags2.FeatureGate.GetCodePage(80203));
+            acTypValAr[0] = new Autodesk.AutoCAD.DatabaseServices.TypedValue(0, GetLayoutFilterName());
             Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new Autodesk.AutoCAD.EditorInput.SelectionFilter(acTypValAr);
             Autodesk.AutoCAD.EditorInput.PromptSelectionResult selRes = acDocEd.GetSelection(filter);
             if ((selRes.Status == Autodesk.AutoCAD.EditorInput.PromptStatus.OK)) {
@@ -517,6 +517,10 @@ namespace MagicTable.Properties {
             else {
                 global::Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
+        }
+        
+        public static string GetLayoutFilterName() {
+            return GetEntityTypeNameA();
         }
         
         public static string GetNoLabel() {
