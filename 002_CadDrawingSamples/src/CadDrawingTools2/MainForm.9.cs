@@ -141,6 +141,11 @@ namespace CadDrawingTools2
 			}
 		}
 
+		public static string GetFilterEntityType()
+		{
+			return GetCircleTypeName();
+		}
+
 		public static void RunFirstAction()
 		{
 			RunEntityHelper();
