@@ -41,7 +41,7 @@ namespace Security.Tests
                 "TEXT layer=0 position=1,1,0 height=2 text=C\n" + OneLine,
                 Form24 + "CountSelectedEntities", "all", Form24 + "CountSelectedEntities", "window 100,100 200,200");
 
-            Assert.Contains("2 found\n" + Form.GetSelectionCountPrefix() + "2\n", output);
+            Assert.Contains("3 found\n" + Form.GetSelectionCountPrefix() + "3\n", output);
             Assert.Contains("0 found\n" + Form.GetObjectsSelectedMessage() + "\n", output);
         }
 
