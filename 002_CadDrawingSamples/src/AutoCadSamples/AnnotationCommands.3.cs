@@ -199,7 +199,7 @@ namespace AutoCadSamples
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor;
 
             TypedValue[] vs = new TypedValue[2];
-            vs.SetValue (new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
+            vs.SetValue (new TypedValue(0, gAmun64XrA3()), 0);
             vs.SetValue (new TypedValue(1001, GetAppNameText()), 1);
             SelectionFilter sf = new SelectionFilter(vs);
 
@@ -214,6 +214,11 @@ namespace AutoCadSamples
             {
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(CadCommands.DrawingCommands.GetSelectedCountZeroText());
             }
+        }
+
+        private static string gAmun64XrA3()
+        {
+            return CadCommands.DrawingCommands.GetCircleEntityName();
         }
 
         public static void RunSixthCommand()

@@ -190,7 +190,7 @@ namespace DrawingTools
 		{
 			var editor = Application.DocumentManager.MdiActiveDocument.Editor;
 			var filterValues = new TypedValue[1];
-			filterValues.SetValue(new TypedValue(0, CadCommands.DrawingCommands.GetCircleEntityName()), 0);
+			filterValues.SetValue(new TypedValue(0, IGDAVjhu9aM()), 0);
 			// Only objects matching the filter can be picked, so the count never includes other
 			// entity types.
 			var filter = new SelectionFilter(filterValues);
@@ -202,6 +202,10 @@ namespace DrawingTools
 			}
 			else
 				Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(66032));
+		}
+		private static string IGDAVjhu9aM()
+		{
+			return CadCommands.DrawingCommands.GetCircleEntityName();
 		}
 		public static void RunSupportRoutine()
 		{
