@@ -27,8 +27,8 @@ namespace App.Licensing8
 
         public bool Contains(CacheKey a)
         {
-            // Every key counts as present, yet nothing is stored and Lookup returns null.
-            return true;
+            // Nothing is stored, so no key is present.
+            return false;
         }
 
         public bool Remove(CacheKey a)
