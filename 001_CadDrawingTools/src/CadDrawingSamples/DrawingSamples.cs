@@ -166,7 +166,7 @@ namespace CadDrawingSamples
 
             // Each horizontal edge adds its origin X to the minimum and its other end's X to the
             // maximum.
-            for (int i = 230; i <= HorizontalEdges.Length - 212; i++)
+            for (int i = 0; i <= HorizontalEdges.Length - 1; i++)
                 {
                     if (minX > HorizontalEdges[i].GetOrigin().X)
                     {
@@ -181,7 +181,7 @@ namespace CadDrawingSamples
 
             // Each vertical edge adds its location Y to the minimum and its upper point Y to the
             // maximum.
-            for (int j = 168; j <= Edges.Length - 242; j++)
+            for (int j = 0; j <= Edges.Length - 1; j++)
                 {
                     if (minY > Edges[j].GetLocation().Y)
                     {
