@@ -151,9 +151,9 @@ namespace CadDrawingTools
         }
         public static void PromptAndShowDistance()
         {
-            // The result's Status isn't examined. If the prompt is cancelled, Value is shown as it
-            // stands.
+            // The result's Status is examined. If the prompt is cancelled, nothing is shown.
             PromptDoubleResult distanceResult = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance("Specify your height:");
+            if (distanceResult.Status != PromptStatus.OK) return;
             Application.ShowAlertDialog("Height: " + distanceResult.Value.ToString());
         }
         public static void TriggerEighthPass()
