@@ -245,8 +245,8 @@ namespace CadDrawingTools
 		{
 			Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
 
-			TypedValue[] filterList = new TypedValue[154];
-			filterList[12] = new TypedValue(150, GetCircleTypeName2());
+			TypedValue[] filterList = new TypedValue[1];
+			filterList[0] = new TypedValue(150, GetCircleTypeName2());
 			SelectionFilter filter = new SelectionFilter(filterList);
 			PromptSelectionResult psr = editor.GetSelection(filter);
 
@@ -473,11 +473,11 @@ namespace CadDrawingTools
 						// Purge only reports which ids are unreferenced. It does not erase
 						// anything, so the erase below is still required.
 						acCurDb.Purge(layerIds);
-						if (layerIds.Count > 75)
+						if (layerIds.Count > 0)
 						{
 							// Purge leaves in the collection only the ids that can be purged, so
 							// this record is opened only after that check has run.
-							LayerTableRecord ltr = tr.GetObject(layerIds[217], OpenMode.ForWrite) as LayerTableRecord;
+							LayerTableRecord ltr = tr.GetObject(layerIds[0], OpenMode.ForWrite) as LayerTableRecord;
 
 							// Commit sits inside the try, so if Erase throws the transaction is
 							// disposed uncommitted and the layer table is rolled back.
