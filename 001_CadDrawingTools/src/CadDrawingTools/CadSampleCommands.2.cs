@@ -134,13 +134,13 @@ namespace CadDrawingTools
                 BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(27, new Point2d(169.201, 114.176), 140.175, 159.130, 177.490);
-                polyline.AddVertexAt(21, new Point2d(153.239, 253.130), 155.115, 152.227, 184.430);
-                polyline.AddVertexAt(223, new Point2d(12.229, 41.650), 65.300, 59.150, 225.225);
-                polyline.AddVertexAt(129, new Point2d(42.400, 22.120), 153.207, 158.106, 233.700);
-                polyline.AddVertexAt(37, new Point2d(244.270, 64.153), 144.840, 116.490, 69.113);
-                polyline.AddVertexAt(240, new Point2d(202.189, 141.136), 76.111, 156.210, 162.800);
-                polyline.SetBulgeAt(51, -24.198);
+                polyline.AddVertexAt(0, new Point2d(169.201, 114.176), 140.175, 159.130, 177.490);
+                polyline.AddVertexAt(1, new Point2d(153.239, 253.130), 155.115, 152.227, 184.430);
+                polyline.AddVertexAt(2, new Point2d(12.229, 41.650), 65.300, 59.150, 225.225);
+                polyline.AddVertexAt(3, new Point2d(42.400, 22.120), 153.207, 158.106, 233.700);
+                polyline.AddVertexAt(4, new Point2d(244.270, 64.153), 144.840, 116.490, 69.113);
+                polyline.AddVertexAt(5, new Point2d(202.189, 141.136), 76.111, 156.210, 162.800);
+                polyline.SetBulgeAt(1, -24.198);
                 // The closing segment from the last vertex back to the first is drawn as part of
                 // the outline.
                 polyline.Closed = true;
@@ -238,9 +238,9 @@ namespace CadDrawingTools
                     // that is in use leaves the collection smaller, and the later branch is
                     // skipped.
                     database.Purge(layerIds);
-                    if (layerIds.Count > 105)
+                    if (layerIds.Count > 0)
                     {
-                        LayerTableRecord layerTableRecord = transaction.GetObject(layerIds[147], OpenMode.ForWrite) as LayerTableRecord;
+                        LayerTableRecord layerTableRecord = transaction.GetObject(layerIds[0], OpenMode.ForWrite) as LayerTableRecord;
                         // Commit is inside the try. If Erase throws, the transaction is disposed
                         // without a commit, so its changes are rolled back and only the alert
                         // shows.
@@ -387,8 +387,8 @@ namespace CadDrawingTools
         public static void CountSelectedEntities()
         {
             Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typedValue = new TypedValue[226];
-            typedValue[34] = new TypedValue((int)DxfCode.BlockName, GetCircleTypeName());
+            TypedValue[] typedValue = new TypedValue[1];
+            typedValue[0] = new TypedValue((int)DxfCode.Start, GetCircleTypeName());
             SelectionFilter selectionFilter = new SelectionFilter(typedValue);
 
             // A cancelled prompt, or one with nothing matching the filter, takes the else branch
@@ -609,8 +609,8 @@ namespace CadDrawingTools
         public static void CountFilteredSelection()
         {
             Editor editor = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] typedValue = new TypedValue[242];
-            typedValue[251] = new TypedValue(78, BuildUtf7Text());
+            TypedValue[] typedValue = new TypedValue[1];
+            typedValue[0] = new TypedValue(78, BuildUtf7Text());
             SelectionFilter selectionFilter = new SelectionFilter(typedValue);
 
             PromptSelectionResult selectionResult = editor.GetSelection(selectionFilter);
