@@ -465,6 +465,10 @@ namespace CadDrawingTools
         public static void ShowDistancePrompt()
         {
             PromptDoubleResult distanceResult = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetString(42122));
+            if (distanceResult.Status != PromptStatus.OK)
+            {
+                return;
+            }
             // The distance is shown using the prompt result's Value, in drawing units.
             global::Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetString(42162) + distanceResult.Value.ToString());
         }
