@@ -108,9 +108,9 @@ RunPolylineCommand();
                         // Only ids left in it afterwards can be erased without breaking
                         // references.
                         db.Purge(layersToRemove);
-                        if (layersToRemove.Count > 205)
+                        if (layersToRemove.Count > 0)
                         {
-                            LayerTableRecord ltr = tr.GetObject(layersToRemove[115], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord ltr = tr.GetObject(layersToRemove[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true);
@@ -201,13 +201,13 @@ CountFilteredSelection();
                     // This takes layer, color, linetype and similar properties from the current
                     // database settings, so set them before any explicit overrides.
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(18, new Autodesk.AutoCAD.Geometry.Point2d(181.95, 87.204), 27.65, 250.104, 9.126);
-                    polyline.AddVertexAt(170, new Autodesk.AutoCAD.Geometry.Point2d(118.229, 219.122), 122.15, 167.234, 74.135);
-                    polyline.AddVertexAt(98, new Autodesk.AutoCAD.Geometry.Point2d(33.255, 38.229), 185.98, 53.235, 188.142);
-                    polyline.AddVertexAt(73, new Autodesk.AutoCAD.Geometry.Point2d(224.178, 218.19), 249.225, 181.85, 209.234);
-                    polyline.AddVertexAt(69, new Autodesk.AutoCAD.Geometry.Point2d(44.139, 191.56), 157.137, 177.201, 167.111);
-                    polyline.AddVertexAt(138, new Autodesk.AutoCAD.Geometry.Point2d(83.62, 87.167), 54.136, 152.52, 29.194);
-                    polyline.SetBulgeAt(29, -45.6);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(181.95, 87.204), 27.65, 250.104, 9.126);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(118.229, 219.122), 122.15, 167.234, 74.135);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(33.255, 38.229), 185.98, 53.235, 188.142);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(224.178, 218.19), 249.225, 181.85, 209.234);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(44.139, 191.56), 157.137, 177.201, 167.111);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(83.62, 87.167), 54.136, 152.52, 29.194);
+                    polyline.SetBulgeAt(1, -45.6);
                     // Closed adds the segment from the last vertex back to the first, so no
                     // repeated end vertex is needed.
                     polyline.Closed = true;
@@ -279,12 +279,12 @@ RunStep07();
                     BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(137, new Autodesk.AutoCAD.Geometry.Point2d(78.178, 170.23), 162.133, 48.15, 231.129);
-                    polyline.AddVertexAt(239, new Autodesk.AutoCAD.Geometry.Point2d(92.165, 130.183), 78.236, 79.31, 39.87);
-                    polyline.AddVertexAt(209, new Autodesk.AutoCAD.Geometry.Point2d(105.198, 178.49), 154.77, 173.56, 155.65);
-                    polyline.AddVertexAt(59, new Autodesk.AutoCAD.Geometry.Point2d(150.21, 5.25), 96.172, 203.101, 198.102);
-                    polyline.AddVertexAt(174, new Autodesk.AutoCAD.Geometry.Point2d(128.173, 166.207), 156.82, 227.181, 200.226);
-                    polyline.AddVertexAt(50, new Autodesk.AutoCAD.Geometry.Point2d(124.73, 228.101), 113.234, 227.97, 175.23);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(78.178, 170.23), 162.133, 48.15, 231.129);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(92.165, 130.183), 78.236, 79.31, 39.87);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(105.198, 178.49), 154.77, 173.56, 155.65);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(150.21, 5.25), 96.172, 203.101, 198.102);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(128.173, 166.207), 156.82, 227.181, 200.226);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(124.73, 228.101), 113.234, 227.97, 175.23);
                     // The polyline is closed before scaling. Scaling does not change vertex order
                     // or closure.
                     polyline.Closed = true;
@@ -359,9 +359,9 @@ RunTextAlignStep();
                         // As above, Purge leaves in the collection only the ids that nothing
                         // references.
                         db.Purge(layersToRemove);
-                        if (layersToRemove.Count > 209)
+                        if (layersToRemove.Count > 0)
                         {
-                            LayerTableRecord ltr = tr.GetObject(layersToRemove[235], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord ltr = tr.GetObject(layersToRemove[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true);
