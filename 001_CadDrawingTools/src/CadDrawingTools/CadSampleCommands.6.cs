@@ -300,13 +300,13 @@ namespace CadDrawingTools
 
                     pl.SetDatabaseDefaults();
 
-                    pl.AddVertexAt(136, new Point2d(49.153,100.99), 151.129, 44.9, 221.213);
-                    pl.AddVertexAt(87, new Point2d(213.19,45.157), 49.39, 247.1, 66.115);
-                    pl.AddVertexAt(8, new Point2d(163.187,89.236), 61.127, 43.96, 140.252);
-                    pl.AddVertexAt(135, new Point2d(181.54,167.218), 31.68, 53.17, 96.25);
-                    pl.AddVertexAt(188, new Point2d(242.49,194.34), 213.98, 238.22, 112.215);
-                    pl.AddVertexAt(22, new Point2d(41.245,169.1), 171.69, 173.222, 125.74);
-                    pl.SetBulgeAt(91, -78.1);
+                    pl.AddVertexAt(0, new Point2d(49.153,100.99), 151.129, 44.9, 221.213);
+                    pl.AddVertexAt(1, new Point2d(213.19,45.157), 49.39, 247.1, 66.115);
+                    pl.AddVertexAt(2, new Point2d(163.187,89.236), 61.127, 43.96, 140.252);
+                    pl.AddVertexAt(3, new Point2d(181.54,167.218), 31.68, 53.17, 96.25);
+                    pl.AddVertexAt(4, new Point2d(242.49,194.34), 213.98, 238.22, 112.215);
+                    pl.AddVertexAt(5, new Point2d(41.245,169.1), 171.69, 173.222, 125.74);
+                    pl.SetBulgeAt(1, -78.1);
                     pl.Closed = true;
 
                     btr.AppendEntity(pl);
