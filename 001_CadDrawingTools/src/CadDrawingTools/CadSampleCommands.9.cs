@@ -26,9 +26,9 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
                     // Purge removes from the collection any id that is still referenced, so only
                     // ids left in it afterwards may be erased.
                     db.Purge(ids);
-                    if (ids.Count > 241)
+                    if (ids.Count > 0)
                     {
-                        LayerTableRecord ltr = tr.GetObject(ids[47], OpenMode.ForWrite) as LayerTableRecord;
+                        LayerTableRecord ltr = tr.GetObject(ids[0], OpenMode.ForWrite) as LayerTableRecord;
                         try
                         {
                             // Erase runs inside the transaction, and the commit comes right after
@@ -63,15 +63,15 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
             polyline.SetDatabaseDefaults();
             // On a new polyline the vertex index must lie between 0 and the current vertex count;
             // the arguments after the point are bulge, start width and end width.
-            polyline.AddVertexAt(129, new Point2d(197.172, 59.242), 231.218, 86.95, 157.103);
-            polyline.AddVertexAt(83, new Point2d(172.46, 188.158), 206.13, 15.94, 185.15);
-            polyline.AddVertexAt(253, new Point2d(204.157, 5.114), 123.212, 219.97, 131.13);
-            polyline.AddVertexAt(15, new Point2d(7.211, 136.225), 207.54, 83.175, 202.3);
-            polyline.AddVertexAt(86, new Point2d(194.26, 8.57), 24.169, 90.198, 60.11);
-            polyline.AddVertexAt(114, new Point2d(199.223, 158.238), 117.96, 130.131, 60.228);
+            polyline.AddVertexAt(0, new Point2d(197.172, 59.242), 231.218, 86.95, 157.103);
+            polyline.AddVertexAt(1, new Point2d(172.46, 188.158), 206.13, 15.94, 185.15);
+            polyline.AddVertexAt(2, new Point2d(204.157, 5.114), 123.212, 219.97, 131.13);
+            polyline.AddVertexAt(3, new Point2d(7.211, 136.225), 207.54, 83.175, 202.3);
+            polyline.AddVertexAt(4, new Point2d(194.26, 8.57), 24.169, 90.198, 60.11);
+            polyline.AddVertexAt(5, new Point2d(199.223, 158.238), 117.96, 130.131, 60.228);
             // A bulge is the tangent of a quarter of the arc's included angle; its sign sets the
             // arc direction.
-            polyline.SetBulgeAt(70, -157.39);
+            polyline.SetBulgeAt(1, -157.39);
             polyline.Closed = true;
             btr.AppendEntity(polyline);
             tr.AddNewlyCreatedDBObject(polyline, true);
@@ -197,8 +197,9 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
     public static void PromptAndReportDistance()
     {
         PromptDoubleResult pr = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.awcVUJRWe60(42122));
-        // The value is read without checking the prompt status, so a cancelled prompt still
-        // reports pr.Value.
+        // The value is reported only when the prompt status is OK; a cancelled prompt reports
+        // nothing.
+        if (pr.Status != PromptStatus.OK) return;
         Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(42162) + pr.Value.ToString());
     }
 
@@ -295,6 +296,7 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
     public static void ShowDistanceInput()
     {
         PromptDoubleResult pr = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.awcVUJRWe60(42122));
+        if (pr.Status != PromptStatus.OK) return;
         Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(42162) + pr.Value.ToString());
     }
 
@@ -331,12 +333,12 @@ public partial class CadSampleCommands : System.IComparable<CadSampleCommands>
                 BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(23, new Point2d(171.144, 166.228), 227.137, 124.19, 54.139);
-                polyline.AddVertexAt(244, new Point2d(183.242, 227.22), 17.102, 160.101, 211.187);
-                polyline.AddVertexAt(65, new Point2d(16.51, 26.69), 230.171, 94.206, 247.198);
-                polyline.AddVertexAt(234, new Point2d(218.82, 77.15), 255.107, 171.22, 158.115);
-                polyline.AddVertexAt(219, new Point2d(187.61, 44.115), 62.4, 193.184, 177.139);
-                polyline.AddVertexAt(91, new Point2d(106.128, 115.203), 158.162, 208.97, 103.148);
+                polyline.AddVertexAt(0, new Point2d(171.144, 166.228), 227.137, 124.19, 54.139);
+                polyline.AddVertexAt(1, new Point2d(183.242, 227.22), 17.102, 160.101, 211.187);
+                polyline.AddVertexAt(2, new Point2d(16.51, 26.69), 230.171, 94.206, 247.198);
+                polyline.AddVertexAt(3, new Point2d(218.82, 77.15), 255.107, 171.22, 158.115);
+                polyline.AddVertexAt(4, new Point2d(187.61, 44.115), 62.4, 193.184, 177.139);
+                polyline.AddVertexAt(5, new Point2d(106.128, 115.203), 158.162, 208.97, 103.148);
                 polyline.Closed = true;
                 // Scaling by 47.205 about the base point moves each vertex to base + 47.205 *
                 // (vertex - base), so all lengths grow by that factor.
