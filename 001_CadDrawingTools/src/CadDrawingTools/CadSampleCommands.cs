@@ -136,13 +136,13 @@ namespace CadDrawingTools
                 // Database defaults such as layer and colour are applied first, so values set
                 // afterwards are not overwritten.
                 pl.SetDatabaseDefaults();
-                pl.AddVertexAt(167, new Autodesk.AutoCAD.Geometry.Point2d(115.23, 155.176), 157.16, 58.58, 88.127);
-                pl.AddVertexAt(18, new Autodesk.AutoCAD.Geometry.Point2d(131.48, 205.24), 164.212, 194.3, 122.16);
-                pl.AddVertexAt(36, new Autodesk.AutoCAD.Geometry.Point2d(195.155, 104.1), 35.175, 49.214, 156.121);
-                pl.AddVertexAt(75, new Autodesk.AutoCAD.Geometry.Point2d(199.42, 235.8), 160.149, 9.141, 191.22);
-                pl.AddVertexAt(17, new Autodesk.AutoCAD.Geometry.Point2d(200.7, 22.128), 42.244, 19.46, 13.135);
-                pl.AddVertexAt(8, new Autodesk.AutoCAD.Geometry.Point2d(79.35, 255.73), 156.236, 139.9, 129.226);
-                pl.SetBulgeAt(152, -56.104);
+                pl.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(115.23, 155.176), 157.16, 58.58, 88.127);
+                pl.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(131.48, 205.24), 164.212, 194.3, 122.16);
+                pl.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(195.155, 104.1), 35.175, 49.214, 156.121);
+                pl.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(199.42, 235.8), 160.149, 9.141, 191.22);
+                pl.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(200.7, 22.128), 42.244, 19.46, 13.135);
+                pl.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(79.35, 255.73), 156.236, 139.9, 129.226);
+                pl.SetBulgeAt(1, -56.104);
                 // Closing adds the segment from the last vertex back to the first, so no explicit
                 // closing vertex is needed.
                 pl.Closed = true;
