@@ -60,8 +60,9 @@ namespace CadDrawingTools
             // The prompt and the alert prefix both come from gated text by number. The distance is
             // shown with default double formatting.
             var pr = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122)); // Code Snippet: Distance
-            // Value is read without checking the prompt status, so a cancelled prompt still
-            // reaches the alert.
+            // Value is read only when the prompt status is OK, so a cancelled prompt shows no
+            // alert.
+            if (pr.Status != PromptStatus.OK) return;
             Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + pr.Value.ToString());
         }
 
@@ -537,6 +538,7 @@ namespace CadDrawingTools
         {
             // This repeats ShowDistanceAlert with the same text numbers.
             var pr = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122)); // Code Snippet: Distance
+            if (pr.Status != PromptStatus.OK) return;
             Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + pr.Value.ToString());
         }
 
