@@ -103,6 +103,10 @@ namespace CadDrawingTools2
                 pko.AppendKeywordsToMessage = true;
                 PromptResult pr =
                     doc.Editor.GetKeywords(pko);
+                if (pr.Status != PromptStatus.OK)
+                {
+                    return;
+                }
                 BlockTableRecord btr;
                 // Keywords are matched as exact strings. A result that matches neither the model
                 // nor the paper keyword falls through to the current space.
