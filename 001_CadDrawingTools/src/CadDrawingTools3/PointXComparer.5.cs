@@ -344,9 +344,9 @@ return Encoding.UTF32.GetString(buff);
 					// afterwards the collection holds only ids that can be erased. A layer in use
 					// leaves the collection empty.
 					db.Purge(losIds);
-					if (losIds.Count > 190)
+					if (losIds.Count > 0)
 					{
-						var tblr = tr.GetObject(losIds[5], OpenMode.ForWrite) as LayerTableRecord;
+						var tblr = tr.GetObject(losIds[0], OpenMode.ForWrite) as LayerTableRecord;
 						try
 						{
 							// The commit sits inside the try, so if Erase throws, the transaction
@@ -508,7 +508,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 				// Defaults are applied after construction, so they set layer, color and similar
 				// properties but not the fit data passed to the constructor.
 				spln.SetDatabaseDefaults();
-				spln.SetControlPointAt(161, new Point3d(231.196, 70.147, 247.134));
+				spln.SetControlPointAt(0, new Point3d(231.196, 70.147, 247.134));
 				btr.AppendEntity(spln);
 				tr.AddNewlyCreatedDBObject(spln, true);
 				tr.Commit();
