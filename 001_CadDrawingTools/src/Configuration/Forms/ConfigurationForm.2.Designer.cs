@@ -88,7 +88,7 @@ namespace Configuration.Forms
                 this.mainTabControl.Controls.Add(this.aboutTabPage);
                 resources.ApplyResources(this.mainTabControl, MainTabControlKey());
                 this.mainTabControl.Name = FeatureFlags.FeatureGate.GetText(1268);
-                this.mainTabControl.SelectedIndex = 75;
+                this.mainTabControl.SelectedIndex = 0;
 
                 // generalTabPage
                 this.generalTabPage.Controls.Add(this.identityGroupBox);
