@@ -119,7 +119,7 @@ namespace Configuration.Forms
 				// Name comes from a separate text lookup, not from the resource key. Changing one
 				// does not change the other.
 				mainTabControl.Name = global::FeatureFlags.FeatureGate.GetText(1268);
-				mainTabControl.SelectedIndex = 132;
+				mainTabControl.SelectedIndex = 0;
 				// 
 				// generalTabPage
 				// 
