@@ -98,7 +98,7 @@ namespace Configuration.Forms
             this.mainTabControl.Controls.Add(this.aboutTabPage);
             resources.ApplyResources(this.mainTabControl, "PM03O7edpM");
             this.mainTabControl.Name = "PM03O7edpM";
-            this.mainTabControl.SelectedIndex = 215;
+            this.mainTabControl.SelectedIndex = 0;
             // 
             // generalTabPage
             // 
