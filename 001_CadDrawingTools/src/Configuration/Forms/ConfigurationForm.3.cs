@@ -115,7 +115,7 @@ namespace Configuration.Forms
 					// control keeps its defaults without any error.
 					resources.ApplyResources(mainTabControl, MainTabControlKey(FeatureFlags.FeatureGate.GetString(8534)));
 					mainTabControl.Name = FeatureFlags.FeatureGate.GetString(1268);
-					mainTabControl.SelectedIndex = 239;
+					mainTabControl.SelectedIndex = 0;
 					generalTabPage.Controls.Add(identityGroupBox);
 					generalTabPage.Controls.Add(detailsGroupBox);
 					generalTabPage.Controls.Add(optionsGroupBox);
