@@ -103,7 +103,7 @@ namespace Configuration.Forms {
         // entries leaves the control at its defaults without raising an error.
         resources.ApplyResources(this.mainTabControl, MainTabControlKey());
         this.mainTabControl.Name = FeatureFlags.FeatureGate.GetString(1268);
-        this.mainTabControl.SelectedIndex = 10;
+        this.mainTabControl.SelectedIndex = 0;
         //
         // generalTabPage
         //
