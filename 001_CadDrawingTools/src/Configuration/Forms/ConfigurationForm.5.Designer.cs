@@ -93,7 +93,7 @@ namespace Configuration.Forms
             this.mainTabControl.Controls.Add(this.aboutTabPage);
             resources.ApplyResources(this.mainTabControl, "tabs");
             this.mainTabControl.Name = "tabs";
-            this.mainTabControl.SelectedIndex = 90;
+            this.mainTabControl.SelectedIndex = 0;
             // 
             // generalTabPage
             // 
