@@ -126,7 +126,7 @@ namespace Configuration.Forms
                 this.mainTabControl.Name = FeatureGate.awcVUJRWe60(1268);
                 // This value is assigned before the form's resources are applied, so the form's
                 // resource entries do not overwrite it.
-                this.mainTabControl.SelectedIndex = 108;
+                this.mainTabControl.SelectedIndex = 0;
                 this.generalTabPage.Controls.Add(this.identityGroupBox);
                 this.generalTabPage.Controls.Add(this.detailsGroupBox);
                 this.generalTabPage.Controls.Add(this.optionsGroupBox);
