@@ -39,12 +39,14 @@ namespace HostUtilities
         {
             string path = string.Empty;
 
-            System.Windows.Forms.OpenFileDialog OpenDlg = new System.Windows.Forms.OpenFileDialog();
-            OpenDlg.InitialDirectory = StringConst.TemplateInitialDirectory;
-            OpenDlg.Filter = StringConst.TemplateFileFilter;
-            if (OpenDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (System.Windows.Forms.OpenFileDialog OpenDlg = new System.Windows.Forms.OpenFileDialog())
             {
-                path = OpenDlg.FileName;
+                OpenDlg.InitialDirectory = StringConst.TemplateInitialDirectory;
+                OpenDlg.Filter = StringConst.TemplateFileFilter;
+                if (OpenDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    path = OpenDlg.FileName;
+                }
             }
 
             return path;
