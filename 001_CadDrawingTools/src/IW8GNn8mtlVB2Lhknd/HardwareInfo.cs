@@ -15,13 +15,19 @@ namespace IW8GNn8mtlVB2Lhknd
         internal static string GetPrimaryMacAddress()
         {
             string str = string.Empty;
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(StringConst.NetworkAdapterQuery);
-            foreach (ManagementObject mo in searcher.Get())
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(StringConst.NetworkAdapterQuery))
+            using (ManagementObjectCollection results = searcher.Get())
             {
-                if (Convert.ToBoolean(mo[StringConst.IpEnabledProperty]))
+                foreach (ManagementObject mo in results)
                 {
-                    str = mo[StringConst.MacAddressProperty].ToString();
-                    break;
+                    using (mo)
+                    {
+                        if (Convert.ToBoolean(mo[StringConst.IpEnabledProperty]))
+                        {
+                            str = mo[StringConst.MacAddressProperty].ToString();
+                            break;
+                        }
+                    }
                 }
             }
             return str;
