@@ -22,7 +22,7 @@ namespace App.Collections
 
 		public bool Contains(Key entry)
 		{
-			return true;
+			return false;
 		}
 
 		public bool Remove(Key entry)
