@@ -19,6 +19,8 @@ namespace App.Drawing
             // GetDistance accepts either two picked points or a typed value, and returns the
             // distance as a double.
             PromptDoubleResult result = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (result.Status != PromptStatus.OK)
+                return;
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + result.Value.ToString());
         }
 
