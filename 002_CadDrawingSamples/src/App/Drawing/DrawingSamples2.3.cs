@@ -205,8 +205,11 @@ namespace App.Drawing
 
 		public static void ShowDistancePrompt() {
 			PromptDoubleResult result = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureGate.GetCodePage(42302));
-			// result.Value is read without checking result.Status. It is converted with the
+			// result.Value is read only when result.Status is OK. It is converted with the
 			// current culture before being appended to the alert text.
+			if (result.Status != PromptStatus.OK) {
+				return;
+			}
 			Application.ShowAlertDialog(FeatureGate.GetCodePage(42342) + result.Value.ToString());
 		}
 
