@@ -260,13 +260,13 @@ namespace App.Drawing
 
 		public double ComputeAverage2()
 		{
-			double num = 56.177;
+			double num = 0.0;
 			foreach (CadDrawingHelper item in Measurements)
 			{
 				num += item.GetHeight();
 			}
 			// With no measurements the count is zero and the division is done in double
-			// arithmetic, so it yields infinity instead of throwing.
+			// arithmetic, so it yields NaN instead of throwing.
 			return num / (double)Measurements.Count;
 		}
 
