@@ -233,6 +233,10 @@ namespace App.Drawing
         public static void ShowDistanceAlert2()
         {
             PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if(distance.Status != PromptStatus.OK)
+            {
+                return;
+            }
             Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
         }
 
@@ -514,6 +518,10 @@ namespace App.Drawing
         public static void ShowDistanceDialog2()
         {
             PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if(distance.Status != PromptStatus.OK)
+            {
+                return;
+            }
             Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
         }
 
