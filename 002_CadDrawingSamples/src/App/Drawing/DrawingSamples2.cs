@@ -25,17 +25,17 @@ namespace App.Drawing
 
         public double ComputeAverageMeasure()
         { 
-	        double d = 217.16;
+	        double d = 0.0;
 
-	        // Adds each measurement's value on top of the fixed starting value in d, so the result
-	        // is not a plain mean of the measurements.
+	        // Adds each measurement's value to d, so the result is the plain mean of the
+	        // measurements.
 	        foreach (CadDrawingHelper c in Measurements)
 	        {
 		        d += (double)c.GetHeight();
 	        }
 
 	        // With an empty Measurements list the count is 0; in double arithmetic this gives
-	        // infinity (no exception), since d starts at 217.16.
+	        // NaN (no exception), since d stays 0.
 	        return d / (double)Measurements.Count;
         }
 
@@ -288,9 +288,9 @@ namespace App.Drawing
 
         public static void ShowDistanceAlert()
         {
-            // The prompt result status is not checked, so on cancel or bad input rslt.Value is
-            // shown as it stands.
+            // On cancel or bad input nothing is shown.
             PromptDoubleResult rslt = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (rslt.Status != PromptStatus.OK) { return; }
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + rslt.Value.ToString());
         }
 
