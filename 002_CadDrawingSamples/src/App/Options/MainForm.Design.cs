@@ -198,7 +198,7 @@ namespace App.Options
 			// Name is assigned after ApplyResources, so a name in the resources is always
 			// overwritten here.
 			this.mainTabs.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
-			this.mainTabs.SelectedIndex = 158;
+			this.mainTabs.SelectedIndex = 0;
 			// 
 			// generalTab
 			// 
