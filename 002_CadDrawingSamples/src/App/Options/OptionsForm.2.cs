@@ -107,7 +107,7 @@ namespace App.Options
                 this.mainTabs.Controls.Add(this.aboutTab);
                 resources.ApplyResources(this.mainTabs, "Paxvpxk28u");
                 this.mainTabs.Name = "Paxvpxk28u";
-                this.mainTabs.SelectedIndex = 229;
+                this.mainTabs.SelectedIndex = 0;
                 // 
                 // generalTab
                 // 
