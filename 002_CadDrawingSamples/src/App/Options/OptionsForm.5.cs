@@ -114,7 +114,7 @@ namespace App.Options
                 // suspended, so the size and location read from resources take effect in one pass.
                 resources.ApplyResources(mainTabs, MainTabsKey());
                 mainTabs.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
-                mainTabs.SelectedIndex = 198;
+                mainTabs.SelectedIndex = 0;
                 // 
                 // generalTab
                 // 
