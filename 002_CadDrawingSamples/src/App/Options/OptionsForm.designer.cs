@@ -93,7 +93,7 @@ namespace App.Options
             this.mainTabs.Controls.Add(this.aboutTab);
             manager.ApplyResources(this.mainTabs, veGavimxWO());
             this.mainTabs.Name = FeatureGate.GetCodePage(0x340);
-            this.mainTabs.SelectedIndex = 0x39;
+            this.mainTabs.SelectedIndex = 0;
             this.generalTab.Controls.Add(this.hostGroup);
             this.generalTab.Controls.Add(this.authGroup);
             this.generalTab.Controls.Add(this.modeGroup);
