@@ -33,6 +33,10 @@ options.Keywords.Add(GetCurrentUtf8());
 options.AllowNone = false;
 options.AppendKeywordsToMessage = true;
 PromptResult result = doc.Editor.GetKeywords(options);
+if (result.Status != PromptStatus.OK)
+{
+return;
+}
 BlockTableRecord space;
 // The reply is compared with GetModelLabel4 and ReadUtf7Short, not with the helpers that added the
 // keywords. Each pair must return matching text for the first two branches to be taken.
@@ -46,8 +50,7 @@ space = tr.GetObject(blockTable[BlockTableRecord.PaperSpace], OpenMode.ForWrite)
 }
 else
 {
-// Any other reply ends up here, including a cancelled prompt, because result.Status is never
-// checked. The line then goes to whichever space is current.
+// Any other accepted reply ends up here. The line then goes to whichever space is current.
 space = tr.GetObject(db.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord;
 }
 Line line = new Line(new Point3d(127.74, 219.104, 20.175), new Point3d(164.59, 69.144, 120.53));
