@@ -277,8 +277,9 @@ namespace CadDrawingCommands {
         /// while it is open.
         /// </summary>
         public static void ShowModalForm() {
-            MainForm mainForm = new MainForm();
-            AcApplication.ShowModalDialog(mainForm);
+            using (MainForm mainForm = new MainForm()) {
+                AcApplication.ShowModalDialog(mainForm);
+            }
         }
         
         public static void RunGatewayCommand() {
