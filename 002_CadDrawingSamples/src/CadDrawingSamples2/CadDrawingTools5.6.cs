@@ -12,10 +12,14 @@ namespace CadDrawingSamples2
         {
 
 
-            // Reading Value assumes the prompt returned a distance. The result's Status is not
+            // Reading Value assumes the prompt returned a distance. The result's Status is
             // checked before use.
             Autodesk.AutoCAD.EditorInput.PromptDoubleResult res1 =
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (res1.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+            {
+                return;
+            }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + res1.Value.ToString());
 
         }
