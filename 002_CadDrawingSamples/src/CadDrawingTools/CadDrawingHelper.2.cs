@@ -164,6 +164,10 @@ namespace CadDrawingTools
                     // an empty string.
                     result += ((DBText)part).TextString;
                 }
+                if (part != null)
+                {
+                    part.Dispose();
+                }
             }
             return result;
         }
