@@ -250,7 +250,9 @@ namespace CadDrawingTools
                 {
                     ret += ((DBText)obj).TextString;
                 }
+                obj?.Dispose();
             }
+            entityList.Dispose();
             return ret;
         }
 
