@@ -317,9 +317,9 @@ namespace CadDrawingTools
 				using (var acPoly = new Polyline())
 				{
 				  acPoly.SetDatabaseDefaults();
-				  acPoly.AddVertexAt(16, new Point2d(190.229, 34.83), 249.204, 205.6, 56.17);
-				  acPoly.AddVertexAt(90, new Point2d(77.248, 141.181), 40.114, 20.161, 16.215);
-				  acPoly.AddVertexAt(127, new Point2d(120.159, 168.71), 137.6, 4.46, 65.51);
+				  acPoly.AddVertexAt(0, new Point2d(190.229, 34.83), 249.204, 205.6, 56.17);
+				  acPoly.AddVertexAt(1, new Point2d(77.248, 141.181), 40.114, 20.161, 16.215);
+				  acPoly.AddVertexAt(2, new Point2d(120.159, 168.71), 137.6, 4.46, 65.51);
 
 				  acBlkTblRec.AppendEntity(acPoly);
 				  tr.AddNewlyCreatedDBObject(acPoly, true);
