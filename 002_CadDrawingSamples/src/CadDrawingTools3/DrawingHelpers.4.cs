@@ -766,9 +766,9 @@ namespace CadDrawingTools3
             // SelectSingleNode returns null when nothing matches, and the next line then throws
             // before anything is saved.
             XmlNode node = ConfigDocument.DocumentElement.SelectSingleNode(settingPath);
-            // Value is set on the node that was selected, so the path decides whether an element,
-            // an attribute or a text node is written.
-            node.Value = settingValue;
+            // InnerText replaces the text of the selected node, so the path may select an
+            // element (each setting is an element under the root), an attribute or a text node.
+            node.InnerText = settingValue;
             // The whole document is written back to ConfigPath, not just the changed node.
             // SettingsMap is not refreshed here, so the change only shows up there after
             // LoadSettings4 runs again.
