@@ -201,6 +201,12 @@ namespace CadExcelTools
                     if (!(current == null))
                     {
                       ProcessEntity(current);
+                      // A text part is copied into the text table, so it is disposed here; every
+                      // other part stays in SelectedObjects for the line grid and is still read.
+                      if (current is DBText || current is MText)
+                      {
+                        current.Dispose();
+                      }
                     }
                   }
                 }
