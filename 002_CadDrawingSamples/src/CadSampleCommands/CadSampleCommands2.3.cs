@@ -46,6 +46,7 @@ public static partial class CadSampleCommands2
     {  
     // GetDistance takes either two picked points or a typed value; the dialog shows only p.Value.
     PromptDoubleResult p=AcApp.DocumentManager.MdiActiveDocument.Editor.GetDistance("Pick two points ");
+    if(p.Status==PromptStatus.OK)
     AcApp.ShowAlertDialog("Distance picked: "+p.Value.ToString());
     }  
     
@@ -160,6 +161,7 @@ public static partial class CadSampleCommands2
     public static void ShowDistanceReport()
     {
         PromptDoubleResult p=AcApp.DocumentManager.MdiActiveDocument.Editor.GetDistance("Pick two points ");
+        if(p.Status==PromptStatus.OK)
         AcApp.ShowAlertDialog("Distance picked: "+p.Value.ToString());
     
     }
