@@ -662,26 +662,34 @@ namespace DrawingSamples
 
             string registryPath = Acdbmgd.HostApplicationServices.Current.UserRegistryProductRootKey;
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(registryPath);
-            // This key is opened writable (true), which DeleteSubKeyTree requires. The parent key
-            // is opened read-only.
-            Microsoft.Win32.RegistryKey applicationName = key.OpenSubKey(GetApplicationsKeyName3(), true);
-            string[] keyNames = applicationName.GetSubKeyNames();
-
-            foreach (string keyName in keyNames)
+            Microsoft.Win32.RegistryKey applicationName = null;
+            try
             {
-                // The comparison ignores case. The loop stops after the first match, so at most
-                // one tree is deleted.
-                if (string.Compare(keyName, RegistryKeyName, true) == 0)
+                // This key is opened writable (true), which DeleteSubKeyTree requires. The parent key
+                // is opened read-only.
+                applicationName = key.OpenSubKey(GetApplicationsKeyName3(), true);
+                string[] keyNames = applicationName.GetSubKeyNames();
+
+                foreach (string keyName in keyNames)
                 {
-                    applicationName.DeleteSubKeyTree(RegistryKeyName);
-                    break;
+                    // The comparison ignores case. The loop stops after the first match, so at most
+                    // one tree is deleted.
+                    if (string.Compare(keyName, RegistryKeyName, true) == 0)
+                    {
+                        applicationName.DeleteSubKeyTree(RegistryKeyName);
+                        break;
+                    }
                 }
             }
-            
-            // The handles are closed and the message is written whether or not a matching key was
-            // found.
-            applicationName.Close();
-            key.Close();
+            finally
+            {
+                // The handles are closed and the message is written whether or not a matching key was
+                // found.
+                if (applicationName != null)
+                    applicationName.Close();
+                if (key != null)
+                    key.Close();
+            }
             Acmgd.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUnavailableMessage());
         }
 
