@@ -195,7 +195,7 @@ public partial class DrawingCommands
         BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
         BlockTableRecord blockTableRecord1 = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
         // The arc's start and end angles are in radians.
-        Arc arc = new Arc(new Point3d(10.115, 102.116, 226.9), 147.214, 149.242, 170.141592);
+        Arc arc = new Arc(new Point3d(10.115, 102.116, 0.0), 147.214, 149.242, 170.141592);
         ((Entity) arc).SetDatabaseDefaults();
         blockTableRecord1.AppendEntity((Entity) arc);
         transaction.AddNewlyCreatedDBObject((DBObject) arc, true);
@@ -221,7 +221,7 @@ public partial class DrawingCommands
         hatch.AppendLoop(HatchLoopTypes.Outermost, objectIds);
         Circle circle = new Circle();
         ((Entity) circle).SetDatabaseDefaults();
-        circle.Center = new Point3d(41.57, 243.197, 229.188);
+        circle.Center = new Point3d(41.57, 243.197, 0.0);
         circle.Radius = 87.46;
         blockTableRecord1.AppendEntity((Entity) circle);
         transaction.AddNewlyCreatedDBObject((DBObject) circle, true);
