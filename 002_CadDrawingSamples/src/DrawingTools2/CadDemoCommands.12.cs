@@ -11,6 +11,9 @@ namespace DrawingTools2 {
     public partial class CadDemoCommands {
         public static void ShowDistance() {
             Autodesk.AutoCAD.EditorInput.PromptDoubleResult promptDoubleResult = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (promptDoubleResult.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK) {
+                return;
+            }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + promptDoubleResult.Value.ToString());
         }
         /// <summary>
