@@ -113,12 +113,12 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void PromptedDistanceIsShownAndACancelShowsZero()
+        public void PromptedDistanceIsShownAndACancelShowsNothing()
         {
             string output = Run(OneLine, Demo18 + "PromptDistance", "7.5", Demo18 + "PromptDistance", "");
 
             Assert.Contains("\nk423427.5\n", output);
-            Assert.Contains("\nk423420\n", output);
+            Assert.Single(output.Split('\n'), line => line.StartsWith("k42342"));
         }
 
         [Fact]
