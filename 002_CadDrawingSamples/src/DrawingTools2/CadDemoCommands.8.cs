@@ -378,6 +378,11 @@ namespace DrawingTools2
             // culture.
             PromptDoubleResult distance = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
 
+            if (distance.Status != PromptStatus.OK)
+            {
+                return;
+            }
+
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
         }
 
@@ -577,6 +582,11 @@ namespace DrawingTools2
         public static void ShowDistancePrompt()
         {
             PromptDoubleResult distance = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+
+            if (distance.Status != PromptStatus.OK)
+            {
+                return;
+            }
 
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
         }
