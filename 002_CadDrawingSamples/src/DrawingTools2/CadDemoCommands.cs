@@ -72,6 +72,10 @@ namespace DrawingTools2
 		{
 			// The alert shows the distance value appended to a text prefix.
 			PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+			if (distance.Status != PromptStatus.OK)
+			{
+				return;
+			}
 			Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value);
 		}
 
