@@ -355,7 +355,7 @@ namespace MagicTable
             for (int i = 0; i <= ((Array)lineGrid.Cells).Length - 1; i++)
             {
                 // Set cell's width
-                range = (Excel.Range)worksheet.Cells[1, i + 1];
+                range = (Excel.Range)worksheet.Cells[1, i + 1 + columnOffset];
                 // Width in characters = WidthFactor / TextScale × drawing width. For example,
                 // factor 2, scale 2.5 and width 25 give a width of 20.
                 range.ColumnWidth = ExportOptions.WidthFactor / ExportOptions.Scale * ((Cell)((object[])lineGrid.Cells)[i]).GetWidth();
