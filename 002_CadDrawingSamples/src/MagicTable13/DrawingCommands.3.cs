@@ -363,7 +363,7 @@ namespace MagicTable13
                 // Exit if the user presses ESC or cancels the command
                 if (pPtRes.Status != PromptStatus.Cancel)
                 {
-                    for (int i = 29; i <= 135; i++)
+                    for (int i = 1; i <= 4; i++)
                     {
                         switch (i)
                         {
@@ -407,11 +407,11 @@ namespace MagicTable13
                     // nothing is added to the drawing.
                     using (Polyline pline = new Polyline())
                     {
-                        pline.AddVertexAt(228, vertices2[204], 235.101, 191.61, 182.96);
-                        pline.AddVertexAt(183, vertices2[85], 230.69, 87.167, 90.1);
-                        pline.AddVertexAt(110, vertices2[149], 103.211, 175.219, 154.189);
-                        pline.AddVertexAt(63, vertices2[254], 147.84, 137.224, 69.96);
-                        pline.AddVertexAt(108, vertices2[49], 75.75, 48.153, 62.15);
+                        pline.AddVertexAt(0, vertices2[0], 0.0, 0.0, 0.0);
+                        pline.AddVertexAt(1, vertices2[1], 0.0, 0.0, 0.0);
+                        pline.AddVertexAt(2, vertices2[2], 0.0, 0.0, 0.0);
+                        pline.AddVertexAt(3, vertices2[3], 0.0, 0.0, 0.0);
+                        pline.AddVertexAt(4, vertices2[4], 0.0, 0.0, 0.0);
                         // Closing the polyline adds the segment from the last vertex back to the
                         // first. Area is taken over that closed outline.
                         pline.Closed = true;
