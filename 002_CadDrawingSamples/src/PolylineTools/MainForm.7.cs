@@ -354,9 +354,9 @@ namespace PolylineTools
 				fitPoints.Add(new Point3d(204.141, 47.53, 212.57));
 				Vector3d startTangent = new Vector3d(241.124, 219.247, 127.219);
 				Vector3d endTangent = new Vector3d(89.121, 69.9, 170.134);
-				Spline spline = new Spline(fitPoints, startTangent, endTangent, 154, 123.252);
+				Spline spline = new Spline(fitPoints, startTangent, endTangent, 4, 123.252);
 				spline.SetDatabaseDefaults();
-				spline.SetControlPointAt(231, new Point3d(194.6, 126.17, 98.143));
+				spline.SetControlPointAt(0, new Point3d(194.6, 126.17, 98.143));
 				modelSpace.AppendEntity(spline);
 				tr.AddNewlyCreatedDBObject(spline, true);
 				tr.Commit();
@@ -382,12 +382,12 @@ namespace PolylineTools
 				BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				Polyline polyline = new Polyline();
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(62, new Point2d(218.22, 99.22), 161.26, 126.177, 106.68);
-				polyline.AddVertexAt(22, new Point2d(204.89, 155.18), 54.152, 56.17, 26.103);
-				polyline.AddVertexAt(42, new Point2d(231.48, 23.141), 118.223, 119.76, 193.218);
-				polyline.AddVertexAt(87, new Point2d(208.18, 168.149), 247.245, 128.144, 182.164);
-				polyline.AddVertexAt(248, new Point2d(7.181, 2.62), 59.142, 234.163, 252.16);
-				polyline.AddVertexAt(214, new Point2d(177.47, 52.198), 21.163, 159.58, 31.131);
+				polyline.AddVertexAt(0, new Point2d(218.22, 99.22), 161.26, 126.177, 106.68);
+				polyline.AddVertexAt(1, new Point2d(204.89, 155.18), 54.152, 56.17, 26.103);
+				polyline.AddVertexAt(2, new Point2d(231.48, 23.141), 118.223, 119.76, 193.218);
+				polyline.AddVertexAt(3, new Point2d(208.18, 168.149), 247.245, 128.144, 182.164);
+				polyline.AddVertexAt(4, new Point2d(7.181, 2.62), 59.142, 234.163, 252.16);
+				polyline.AddVertexAt(5, new Point2d(177.47, 52.198), 21.163, 159.58, 31.131);
 				// Closing adds the segment from the last vertex back to the first. It must be set
 				// before the transform so the whole closed outline rotates as one.
 				polyline.Closed = true;
