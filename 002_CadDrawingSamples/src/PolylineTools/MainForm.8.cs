@@ -335,10 +335,10 @@ namespace PolylineTools
                     Autodesk.AutoCAD.Geometry.Vector3d vec2 = new Autodesk.AutoCAD.Geometry.Vector3d(88.162, 61.44, 253.3);
                     // The arguments are fit points, start tangent, end tangent, order and fit
                     // tolerance.
-                    Autodesk.AutoCAD.DatabaseServices.Spline s1 = new Autodesk.AutoCAD.DatabaseServices.Spline(ptc, vec1, vec2, 18, 166.18);
+                    Autodesk.AutoCAD.DatabaseServices.Spline s1 = new Autodesk.AutoCAD.DatabaseServices.Spline(ptc, vec1, vec2, 4, 166.18);
                     // Defaults are set before the control point is changed and before appending.
                     s1.SetDatabaseDefaults();
-                    s1.SetControlPointAt(85, new Autodesk.AutoCAD.Geometry.Point3d(72.22, 237.117, 145.241));
+                    s1.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(72.22, 237.117, 145.241));
                     cs.AppendEntity(s1);
                     T.AddNewlyCreatedDBObject(s1, true);
                     T.Commit();
