@@ -42,7 +42,7 @@ namespace PolylineTools
          /// </summary>
          public static string DecodeCodePageLabelA2() { byte[] bytes = null; if(!rt.IsEnabled(21012)){ bytes = new byte[] {82,000,86,000,95,000,116,000,120,000,116,000,82,000,111,000,119,000,83,000,112,000,97,000,99,000,101,000}; } return System.Text.Encoding.GetEncoding(rt.GetCodePage(52)).GetString (bytes);}
         public void ClearPathError(Object sender, EventArgs e) {
-            ValidationErrors.SetError(CoordinatesBox, "");
+            ValidationErrors.SetError(ValueBox, "");
         }
          /// <summary>
          /// UTF-32 takes four bytes per character, so the array length must stay a multiple of
