@@ -414,12 +414,12 @@ namespace PolylineTools
                 // SetDatabaseDefaults runs before the vertices and transform are applied, taking
                 // layer, color and similar values from the database.
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(43, new Point2d(138.176, 134.238), 41.98, 139.57, 164.233);
-                polyline.AddVertexAt(98, new Point2d(30.222, 71.25), 4.122, 98.5, 225.22);
-                polyline.AddVertexAt(241, new Point2d(125.133, 118.203), 64.122, 87.47, 237.75);
-                polyline.AddVertexAt(97, new Point2d(209.134, 38.43), 64.12, 100.137, 106.25);
-                polyline.AddVertexAt(80, new Point2d(188.101, 94.47), 141.228, 146.63, 110.97);
-                polyline.AddVertexAt(79, new Point2d(153.52, 1.12), 93.35, 18.226, 118.252);
+                polyline.AddVertexAt(0, new Point2d(138.176, 134.238), 41.98, 139.57, 164.233);
+                polyline.AddVertexAt(1, new Point2d(30.222, 71.25), 4.122, 98.5, 225.22);
+                polyline.AddVertexAt(2, new Point2d(125.133, 118.203), 64.122, 87.47, 237.75);
+                polyline.AddVertexAt(3, new Point2d(209.134, 38.43), 64.12, 100.137, 106.25);
+                polyline.AddVertexAt(4, new Point2d(188.101, 94.47), 141.228, 146.63, 110.97);
+                polyline.AddVertexAt(5, new Point2d(153.52, 1.12), 93.35, 18.226, 118.252);
                 // Closing the polyline adds a segment from the last vertex back to the first.
                 polyline.Closed = true;
                 // The current UCS comes from the editor of the active document. The rotation axis
