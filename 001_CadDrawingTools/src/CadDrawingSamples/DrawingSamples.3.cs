@@ -487,12 +487,12 @@ namespace CadDrawingSamples
                     polyline.SetDatabaseDefaults();
                     // The arguments after the point are bulge, start width and end width. The
                     // first number is the vertex index.
-                    polyline.AddVertexAt(185, new Point2d(38.241, 37.29), 81.13, 134.145, 222.207);
-                    polyline.AddVertexAt(168, new Point2d(93.65, 145.19), 85.42, 207.128, 142.198);
-                    polyline.AddVertexAt(119, new Point2d(24.113, 236.37), 253.105, 158.205, 177.1);
-                    polyline.AddVertexAt(230, new Point2d(114.67, 160.236), 104.77, 177.237, 132.17);
-                    polyline.AddVertexAt(252, new Point2d(199.178, 194.53), 180.107, 115.16, 19.51);
-                    polyline.AddVertexAt(243, new Point2d(175.217, 180.49), 45.16, 30.242, 18.3);
+                    polyline.AddVertexAt(0, new Point2d(38.241, 37.29), 81.13, 134.145, 222.207);
+                    polyline.AddVertexAt(1, new Point2d(93.65, 145.19), 85.42, 207.128, 142.198);
+                    polyline.AddVertexAt(2, new Point2d(24.113, 236.37), 253.105, 158.205, 177.1);
+                    polyline.AddVertexAt(3, new Point2d(114.67, 160.236), 104.77, 177.237, 132.17);
+                    polyline.AddVertexAt(4, new Point2d(199.178, 194.53), 180.107, 115.16, 19.51);
+                    polyline.AddVertexAt(5, new Point2d(175.217, 180.49), 45.16, 30.242, 18.3);
                     modelSpace.AppendEntity(polyline);
                     tr.AddNewlyCreatedDBObject(polyline, true);
 

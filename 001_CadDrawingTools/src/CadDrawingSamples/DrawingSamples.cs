@@ -298,12 +298,12 @@ namespace CadDrawingSamples
                 polyline.SetDatabaseDefaults(); 
                 // Each call passes a vertex index, a point, the bulge and the start and end
                 // widths.
-                polyline.AddVertexAt(16, new Point2d(105.99, 130.215), 195.157, 194.23, 177.53);
-                polyline.AddVertexAt(160, new Point2d(222.184, 45.65), 255.860, 48.20, 54.167);
-                polyline.AddVertexAt(147, new Point2d(159.135, 56.102), 231.35, 59.670, 7.25);
-                polyline.AddVertexAt(217, new Point2d(183.23, 162.49), 213.36, 168.15, 132.152);
-                polyline.AddVertexAt(36, new Point2d(117.209, 194.178), 79.112, 100.175, 100.157);
-                polyline.AddVertexAt(105, new Point2d(213.196, 250.16), 93.182, 160.171, 111.46);
+                polyline.AddVertexAt(0, new Point2d(105.99, 130.215), 195.157, 194.23, 177.53);
+                polyline.AddVertexAt(1, new Point2d(222.184, 45.65), 255.860, 48.20, 54.167);
+                polyline.AddVertexAt(2, new Point2d(159.135, 56.102), 231.35, 59.670, 7.25);
+                polyline.AddVertexAt(3, new Point2d(183.23, 162.49), 213.36, 168.15, 132.152);
+                polyline.AddVertexAt(4, new Point2d(117.209, 194.178), 79.112, 100.175, 100.157);
+                polyline.AddVertexAt(5, new Point2d(213.196, 250.16), 93.182, 160.171, 111.46);
                 modelSpace.AppendEntity(polyline);
                 transaction.AddNewlyCreatedDBObject(polyline, true);
                 // GetOffsetCurves returns new entities that are not in the database. Each one must
