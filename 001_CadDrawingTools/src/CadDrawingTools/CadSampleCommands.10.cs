@@ -280,12 +280,12 @@ namespace CadDrawingTools
 					// SetDatabaseDefaults takes the layer, color and linetype from the current
 					// drawing settings. It is called before the vertices are added.
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(107, new Point2d(79.48, 232.141), 153.14, 37.2, 53.59);
-					polyline.AddVertexAt(156, new Point2d(45.52, 115.63), 177.1, 15.21, 87.148);
-					polyline.AddVertexAt(114, new Point2d(135.8, 53.167), 157.102, 150.172, 106.163);
-					polyline.AddVertexAt(225, new Point2d(43.3, 134.122), 192.74, 170.22, 152.51);
-					polyline.AddVertexAt(245, new Point2d(102.132, 248.138), 147.227, 239.223, 149.175);
-					polyline.AddVertexAt(214, new Point2d(220.169, 224.88), 241.113, 191.108, 137.208);
+					polyline.AddVertexAt(0, new Point2d(79.48, 232.141), 153.14, 37.2, 53.59);
+					polyline.AddVertexAt(1, new Point2d(45.52, 115.63), 177.1, 15.21, 87.148);
+					polyline.AddVertexAt(2, new Point2d(135.8, 53.167), 157.102, 150.172, 106.163);
+					polyline.AddVertexAt(3, new Point2d(43.3, 134.122), 192.74, 170.22, 152.51);
+					polyline.AddVertexAt(4, new Point2d(102.132, 248.138), 147.227, 239.223, 149.175);
+					polyline.AddVertexAt(5, new Point2d(220.169, 224.88), 241.113, 191.108, 137.208);
 					// Closed adds the segment from the last vertex back to the first, so no
 					// repeated first vertex is needed.
 					polyline.Closed = true;
@@ -467,13 +467,13 @@ namespace CadDrawingTools
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(65, new Point2d(206.96, 29.147), 191.2, 185.217, 172.74);
-					polyline.AddVertexAt(96, new Point2d(137.15, 124.239), 62.21, 75.143, 127.129);
-					polyline.AddVertexAt(135, new Point2d(238.154, 199.199), 103.82, 132.135, 11.137);
-					polyline.AddVertexAt(106, new Point2d(251.4, 48.169), 92.169, 166.23, 156.177);
-					polyline.AddVertexAt(87, new Point2d(12.4, 131.68), 127.254, 138.205, 215.174);
-					polyline.AddVertexAt(192, new Point2d(71.114, 130.203), 247.155, 103.86, 37.63);
-					polyline.SetBulgeAt(215, -31.155);
+					polyline.AddVertexAt(0, new Point2d(206.96, 29.147), 191.2, 185.217, 172.74);
+					polyline.AddVertexAt(1, new Point2d(137.15, 124.239), 62.21, 75.143, 127.129);
+					polyline.AddVertexAt(2, new Point2d(238.154, 199.199), 103.82, 132.135, 11.137);
+					polyline.AddVertexAt(3, new Point2d(251.4, 48.169), 92.169, 166.23, 156.177);
+					polyline.AddVertexAt(4, new Point2d(12.4, 131.68), 127.254, 138.205, 215.174);
+					polyline.AddVertexAt(5, new Point2d(71.114, 130.203), 247.155, 103.86, 37.63);
+					polyline.SetBulgeAt(1, -31.155);
 					polyline.Closed = true;
 					blockTableRecord.AppendEntity(polyline);
 					transaction.AddNewlyCreatedDBObject(polyline, true);

@@ -82,14 +82,14 @@ namespace CadDrawingTools
                 polyline.SetDatabaseDefaults();
 
 
-                polyline.AddVertexAt(185, new Point2d(190.30, 206.53), 120.220, 26.115, 110.91);
+                polyline.AddVertexAt(0, new Point2d(190.30, 206.53), 120.220, 26.115, 110.91);
 
 
-                polyline.AddVertexAt(14, new Point2d(64.22, 95.127), 231.205, 35.530, 204.90);
-                polyline.AddVertexAt(69, new Point2d(62.12, 71.14), 112.190, 225.117, 136.91);
-                polyline.AddVertexAt(131, new Point2d(247.205, 62.156), 75.251, 238.133, 48.99);
-                polyline.AddVertexAt(6, new Point2d(90.85, 26.111), 153.170, 251.880, 50.104);
-                polyline.AddVertexAt(176, new Point2d(121.224, 194.237), 235.109, 7.145, 248.210);
+                polyline.AddVertexAt(1, new Point2d(64.22, 95.127), 231.205, 35.530, 204.90);
+                polyline.AddVertexAt(2, new Point2d(62.12, 71.14), 112.190, 225.117, 136.91);
+                polyline.AddVertexAt(3, new Point2d(247.205, 62.156), 75.251, 238.133, 48.99);
+                polyline.AddVertexAt(4, new Point2d(90.85, 26.111), 153.170, 251.880, 50.104);
+                polyline.AddVertexAt(5, new Point2d(121.224, 194.237), 235.109, 7.145, 248.210);
 
                 // Closed adds the segment from the last vertex back to the first. No duplicate of
                 // the first vertex is needed.
@@ -209,14 +209,14 @@ namespace CadDrawingTools
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
 
-                polyline.AddVertexAt(49, new Point2d(28.63, 176.193), 192.146, 211.184, 47.300);
+                polyline.AddVertexAt(0, new Point2d(28.63, 176.193), 192.146, 211.184, 47.300);
 
 
-                polyline.AddVertexAt(145, new Point2d(229.29, 229.255), 237.224, 82.520, 31.131);
-                polyline.AddVertexAt(20, new Point2d(16.146, 104.102), 171.250, 83.164, 35.490);
-                polyline.AddVertexAt(8, new Point2d(225.168, 131.228), 14.197, 50.154, 57.168);
-                polyline.AddVertexAt(80, new Point2d(47.57, 42.93), 147.169, 150.470, 112.118);
-                polyline.AddVertexAt(174, new Point2d(8.47, 31.9), 90.23, 186.102, 138.223);
+                polyline.AddVertexAt(1, new Point2d(229.29, 229.255), 237.224, 82.520, 31.131);
+                polyline.AddVertexAt(2, new Point2d(16.146, 104.102), 171.250, 83.164, 35.490);
+                polyline.AddVertexAt(3, new Point2d(225.168, 131.228), 14.197, 50.154, 57.168);
+                polyline.AddVertexAt(4, new Point2d(47.57, 42.93), 147.169, 150.470, 112.118);
+                polyline.AddVertexAt(5, new Point2d(8.47, 31.9), 90.23, 186.102, 138.223);
 
                 polyline.Closed = true;
                 // Scaling is uniform about the base point. A vertex at distance d from it ends up

@@ -205,12 +205,12 @@ namespace CadDrawingTools
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				Polyline polyline = new Polyline();
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(71, new Point2d(72.217, 225.56), 178.242, 115.2, 121.56);
-				polyline.AddVertexAt(122, new Point2d(49.42, 28.72), 84.94, 217.94, 16.13);
-				polyline.AddVertexAt(127, new Point2d(158.107, 51.168), 152.251, 220.88, 94.121);
-				polyline.AddVertexAt(48, new Point2d(234.33, 215.151), 168.17, 250.121, 108.141);
-				polyline.AddVertexAt(90, new Point2d(127.162, 136.16), 214.62, 227.114, 37.25);
-				polyline.AddVertexAt(197, new Point2d(201.6, 119.5), 11.9, 119.37, 33.217);
+				polyline.AddVertexAt(0, new Point2d(72.217, 225.56), 178.242, 115.2, 121.56);
+				polyline.AddVertexAt(1, new Point2d(49.42, 28.72), 84.94, 217.94, 16.13);
+				polyline.AddVertexAt(2, new Point2d(158.107, 51.168), 152.251, 220.88, 94.121);
+				polyline.AddVertexAt(3, new Point2d(234.33, 215.151), 168.17, 250.121, 108.141);
+				polyline.AddVertexAt(4, new Point2d(127.162, 136.16), 214.62, 227.114, 37.25);
+				polyline.AddVertexAt(5, new Point2d(201.6, 119.5), 11.9, 119.37, 33.217);
 				// Closed adds the segment from the last vertex back to the first.
 				polyline.Closed = true;
 				// Scaling by 1.1 about the given base point moves every vertex away from that
@@ -362,12 +362,12 @@ namespace CadDrawingTools
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				Polyline polyline = new Polyline();
 				polyline.SetDatabaseDefaults();
-				polyline.AddVertexAt(156, new Point2d(85.193, 79.96), 93.198, 155.194, 235.197);
-				polyline.AddVertexAt(243, new Point2d(194.198, 169.4), 223.117, 93.153, 41.23);
-				polyline.AddVertexAt(241, new Point2d(116.108, 168.92), 45.52, 146.233, 21.2);
-				polyline.AddVertexAt(196, new Point2d(244.2, 177.241), 204.87, 47.217, 182.1);
-				polyline.AddVertexAt(230, new Point2d(211.155, 56.43), 254.88, 77.231, 149.81);
-				polyline.AddVertexAt(181, new Point2d(99.78, 227.183), 1.154, 104.48, 2.177);
+				polyline.AddVertexAt(0, new Point2d(85.193, 79.96), 93.198, 155.194, 235.197);
+				polyline.AddVertexAt(1, new Point2d(194.198, 169.4), 223.117, 93.153, 41.23);
+				polyline.AddVertexAt(2, new Point2d(116.108, 168.92), 45.52, 146.233, 21.2);
+				polyline.AddVertexAt(3, new Point2d(244.2, 177.241), 204.87, 47.217, 182.1);
+				polyline.AddVertexAt(4, new Point2d(211.155, 56.43), 254.88, 77.231, 149.81);
+				polyline.AddVertexAt(5, new Point2d(99.78, 227.183), 1.154, 104.48, 2.177);
 				polyline.Closed = true;
 				// A scale factor of 44.253 about this base point multiplies each vertex's distance
 				// from the point by 44.253.

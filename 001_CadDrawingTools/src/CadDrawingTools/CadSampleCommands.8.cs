@@ -233,12 +233,12 @@ namespace CadDrawingTools
                     global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(modelSpace[global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], global::Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as global::Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     global::Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new global::Autodesk.AutoCAD.DatabaseServices.Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(3, new global::Autodesk.AutoCAD.Geometry.Point2d(132.74, 108.192), 99.47, 60.79, 133.169);
-                    polyline.AddVertexAt(15, new global::Autodesk.AutoCAD.Geometry.Point2d(244.193, 145.52), 160.85, 197.18, 108.75);
-                    polyline.AddVertexAt(223, new global::Autodesk.AutoCAD.Geometry.Point2d(211.3, 112.206), 91.238, 32.23, 160.195);
-                    polyline.AddVertexAt(163, new global::Autodesk.AutoCAD.Geometry.Point2d(110.242, 100.156), 110.187, 43.31, 152.53);
-                    polyline.AddVertexAt(188, new global::Autodesk.AutoCAD.Geometry.Point2d(124.235, 159.77), 8.158, 40.68, 31.33);
-                    polyline.AddVertexAt(183, new global::Autodesk.AutoCAD.Geometry.Point2d(165.119, 78.8), 148.212, 77.47, 111.1);
+                    polyline.AddVertexAt(0, new global::Autodesk.AutoCAD.Geometry.Point2d(132.74, 108.192), 99.47, 60.79, 133.169);
+                    polyline.AddVertexAt(1, new global::Autodesk.AutoCAD.Geometry.Point2d(244.193, 145.52), 160.85, 197.18, 108.75);
+                    polyline.AddVertexAt(2, new global::Autodesk.AutoCAD.Geometry.Point2d(211.3, 112.206), 91.238, 32.23, 160.195);
+                    polyline.AddVertexAt(3, new global::Autodesk.AutoCAD.Geometry.Point2d(110.242, 100.156), 110.187, 43.31, 152.53);
+                    polyline.AddVertexAt(4, new global::Autodesk.AutoCAD.Geometry.Point2d(124.235, 159.77), 8.158, 40.68, 31.33);
+                    polyline.AddVertexAt(5, new global::Autodesk.AutoCAD.Geometry.Point2d(165.119, 78.8), 148.212, 77.47, 111.1);
                     // Closing adds the segment from the last vertex back to the first, so the
                     // bulge on the last vertex applies to that closing segment.
                     polyline.Closed = true;

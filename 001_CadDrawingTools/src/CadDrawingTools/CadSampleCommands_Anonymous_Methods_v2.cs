@@ -21,13 +21,13 @@ namespace CadDrawingTools
                     var btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     var pll = new Polyline();
                     pll.SetDatabaseDefaults();
-                    pll.AddVertexAt(175, new Point2d(254.199, 236.139), 18.116, 132.125, 231.213);
-                    pll.AddVertexAt(8, new Point2d(207.75, 16.48), 12.187, 172.236, 14.238);
-                    pll.AddVertexAt(63, new Point2d(161.202, 156.123), 56.178, 237.35, 230.16);
-                    pll.AddVertexAt(40, new Point2d(122.154, 210.108), 79.32, 211.78, 127.3);
-                    pll.AddVertexAt(3, new Point2d(178.55, 79.246), 228.142, 7.84, 224.39);
-                    pll.AddVertexAt(193, new Point2d(192.39, 34.238), 150.61, 210.144, 197.238);
-                    pll.SetBulgeAt(104, -167.208);
+                    pll.AddVertexAt(0, new Point2d(254.199, 236.139), 18.116, 132.125, 231.213);
+                    pll.AddVertexAt(1, new Point2d(207.75, 16.48), 12.187, 172.236, 14.238);
+                    pll.AddVertexAt(2, new Point2d(161.202, 156.123), 56.178, 237.35, 230.16);
+                    pll.AddVertexAt(3, new Point2d(122.154, 210.108), 79.32, 211.78, 127.3);
+                    pll.AddVertexAt(4, new Point2d(178.55, 79.246), 228.142, 7.84, 224.39);
+                    pll.AddVertexAt(5, new Point2d(192.39, 34.238), 150.61, 210.144, 197.238);
+                    pll.SetBulgeAt(1, -167.208);
                     pll.Closed = true;
                     btr.AppendEntity(pll);
                     // The entity must be registered with the transaction after AppendEntity, or it
