@@ -254,12 +254,12 @@ namespace CadDrawingTools3
             // Defaults must be applied before the vertices and layer are set, or the current
             // database settings would overwrite them.
             acPoly.SetDatabaseDefaults();
-            acPoly.AddVertexAt(182,new Point2d(158.164,135.36),114.480,65.104,20.169);
-            acPoly.AddVertexAt(20,new Point2d(155.102,167.235),37.178,62.800,149.680);
-            acPoly.AddVertexAt(111,new Point2d(213.129,124.800),222.172,80.43,22.178);
-            acPoly.AddVertexAt(44,new Point2d(70.209,24.238),190.128,13.850,2.350);
-            acPoly.AddVertexAt(138,new Point2d(49.230,136.222),44.236,47.16,66.235);
-            acPoly.AddVertexAt(115,new Point2d(48.207,6.168),34.810,148.24,233.148);
+            acPoly.AddVertexAt(0,new Point2d(158.164,135.36),114.480,65.104,20.169);
+            acPoly.AddVertexAt(1,new Point2d(155.102,167.235),37.178,62.800,149.680);
+            acPoly.AddVertexAt(2,new Point2d(213.129,124.800),222.172,80.43,22.178);
+            acPoly.AddVertexAt(3,new Point2d(70.209,24.238),190.128,13.850,2.350);
+            acPoly.AddVertexAt(4,new Point2d(49.230,136.222),44.236,47.16,66.235);
+            acPoly.AddVertexAt(5,new Point2d(48.207,6.168),34.810,148.24,233.148);
             // The entity is appended to the block record before AddNewlyCreatedDBObject, so the
             // transaction tracks an object that already has an owner and undo covers it.
             acBlkTblRec.AppendEntity(acPoly);
@@ -602,12 +602,12 @@ namespace CadDrawingTools3
             BlockTableRecord cSpace=myT.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
             Polyline pline=new Polyline();
             pline.SetDatabaseDefaults();
-            pline.AddVertexAt(10,new Point2d(16.194,48.310),75.240,220.111,94.800);
-            pline.AddVertexAt(84,new Point2d(82.400,52.880),186.900,177.144,63.182);
-            pline.AddVertexAt(57,new Point2d(144.197,200.126),166.480,229.137,48.210);
-            pline.AddVertexAt(189,new Point2d(83.196,17.240),169.510,139.107,213.196);
-            pline.AddVertexAt(84,new Point2d(238.180,230.237),20.130,229.229,114.150);
-            pline.AddVertexAt(83,new Point2d(215.500,107.860),204.113,172.138,213.215);
+            pline.AddVertexAt(0,new Point2d(16.194,48.310),75.240,220.111,94.800);
+            pline.AddVertexAt(1,new Point2d(82.400,52.880),186.900,177.144,63.182);
+            pline.AddVertexAt(2,new Point2d(144.197,200.126),166.480,229.137,48.210);
+            pline.AddVertexAt(3,new Point2d(83.196,17.240),169.510,139.107,213.196);
+            pline.AddVertexAt(4,new Point2d(238.180,230.237),20.130,229.229,114.150);
+            pline.AddVertexAt(5,new Point2d(215.500,107.860),204.113,172.138,213.215);
             cSpace.AppendEntity(pline);
             myT.AddNewlyCreatedDBObject(pline, true);
             // A nonzero distance is passed, so the curves returned lie on one side of the source

@@ -145,12 +145,12 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
             BlockTableRecord btr = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
             Polyline poly2024 = new Polyline();
             poly2024.SetDatabaseDefaults();
-            poly2024.AddVertexAt(5, new Point2d(83.67, 95.244), 220.24, 69.8, 255.81);
-            poly2024.AddVertexAt(148, new Point2d(236.224, 251.16), 186.177, 127.164, 128.62);
-            poly2024.AddVertexAt(254, new Point2d(97.128, 228.84), 117.124, 247.134, 234.17);
-            poly2024.AddVertexAt(109, new Point2d(45.103, 207.121), 165.112, 59.71, 29.167);
-            poly2024.AddVertexAt(73, new Point2d(105.78, 86.249), 242.167, 7.155, 57.15);
-            poly2024.AddVertexAt(198, new Point2d(85.226, 222.17), 137.123, 200.17, 122.103);
+            poly2024.AddVertexAt(0, new Point2d(83.67, 95.244), 220.24, 69.8, 255.81);
+            poly2024.AddVertexAt(1, new Point2d(236.224, 251.16), 186.177, 127.164, 128.62);
+            poly2024.AddVertexAt(2, new Point2d(97.128, 228.84), 117.124, 247.134, 234.17);
+            poly2024.AddVertexAt(3, new Point2d(45.103, 207.121), 165.112, 59.71, 29.167);
+            poly2024.AddVertexAt(4, new Point2d(105.78, 86.249), 242.167, 7.155, 57.15);
+            poly2024.AddVertexAt(5, new Point2d(85.226, 222.17), 137.123, 200.17, 122.103);
             btr.AppendEntity(poly2024);
             tr.AddNewlyCreatedDBObject(poly2024, true);
             // GetOffsetCurves returns new entities that are not yet in the database, so each one

@@ -328,12 +328,12 @@ namespace CadDrawingTools3
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = (Autodesk.AutoCAD.DatabaseServices.BlockTableRecord)tr.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
                     Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(51, new Autodesk.AutoCAD.Geometry.Point2d(84.208, 85.25), 81.158, 191.171, 116.14);
-                    polyline.AddVertexAt(142, new Autodesk.AutoCAD.Geometry.Point2d(172.1, 67.173), 77.82, 176.148, 5.201);
-                    polyline.AddVertexAt(31, new Autodesk.AutoCAD.Geometry.Point2d(157.17, 72.98), 24.167, 154.148, 48.68);
-                    polyline.AddVertexAt(43, new Autodesk.AutoCAD.Geometry.Point2d(173.164, 9.198), 46.62, 101.196, 98.11);
-                    polyline.AddVertexAt(243, new Autodesk.AutoCAD.Geometry.Point2d(252.173, 252.112), 188.117, 226.241, 60.149);
-                    polyline.AddVertexAt(106, new Autodesk.AutoCAD.Geometry.Point2d(54.52, 69.178), 238.134, 24.18, 224.221);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(84.208, 85.25), 81.158, 191.171, 116.14);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(172.1, 67.173), 77.82, 176.148, 5.201);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(157.17, 72.98), 24.167, 154.148, 48.68);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(173.164, 9.198), 46.62, 101.196, 98.11);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(252.173, 252.112), 188.117, 226.241, 60.149);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(54.52, 69.178), 238.134, 24.18, 224.221);
                     modelSpace.AppendEntity(polyline);
                     tr.AddNewlyCreatedDBObject(polyline, true);
                     // Offset curves come back as new in-memory entities that are not in the
