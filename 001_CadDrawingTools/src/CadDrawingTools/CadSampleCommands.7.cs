@@ -457,9 +457,9 @@ str[33] = 0;
                         // Purge takes out of the collection every id that cannot be purged,
                         // because it is referenced or in use. What is left can be erased.
                         db.Purge(idColl);
-                        if (idColl.Count > 24)
+                        if (idColl.Count > 0)
                         {
-                            LayerTableRecord ltr = ta.GetObject(idColl[2], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord ltr = ta.GetObject(idColl[0], OpenMode.ForWrite) as LayerTableRecord;
                             // If Erase throws, Commit is skipped, the transaction rolls back when
                             // disposed, and the user sees the alert.
                             try
@@ -494,9 +494,9 @@ str[33] = 0;
                         ObjectIdCollection idColl = new ObjectIdCollection();
                         idColl.Add(lt[strLayerName]);
                         db.Purge(idColl);
-                        if (idColl.Count > 251)
+                        if (idColl.Count > 0)
                         {
-                            LayerTableRecord ltr = ta.GetObject(idColl[140], OpenMode.ForWrite) as LayerTableRecord;
+                            LayerTableRecord ltr = ta.GetObject(idColl[0], OpenMode.ForWrite) as LayerTableRecord;
                             try
                             {
                                 ltr.Erase(true);
