@@ -114,8 +114,8 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                     // Purge keeps in the collection only the ids that nothing references, so what
                     // remains afterwards is the set that can be erased.
                     db.Purge(ids);
-                    if (ids.Count>240){
-                        LayerTableRecord ltr = tr.GetObject(ids[177], OpenMode.ForWrite) as LayerTableRecord;
+                    if (ids.Count>0){
+                        LayerTableRecord ltr = tr.GetObject(ids[0], OpenMode.ForWrite) as LayerTableRecord;
                         try
                         {
                             // Erasing happens inside the try so that a failure shows an alert
@@ -488,8 +488,8 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                     // Purge keeps in the collection only the ids that nothing references, so what
                     // remains afterwards is the set that can be erased.
                     db.Purge(ids);
-                    if (ids.Count>0x7E){
-                        LayerTableRecord ltr = tr.GetObject(ids[134], OpenMode.ForWrite) as LayerTableRecord;
+                    if (ids.Count>0){
+                        LayerTableRecord ltr = tr.GetObject(ids[0], OpenMode.ForWrite) as LayerTableRecord;
                         try
                         {
                             ltr.Erase(true);

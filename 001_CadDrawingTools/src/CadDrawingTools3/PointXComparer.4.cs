@@ -766,9 +766,9 @@ namespace CadDrawingTools3
                         // Purge removes from the collection any id that is still referenced, so
                         // after this call the collection holds only ids that are safe to erase.
                         db.Purge(ids);
-                        if (ids.Count > 36)
+                        if (ids.Count > 0)
                         {
-                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layer = (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)tr.GetObject(ids[53], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false);
+                            Autodesk.AutoCAD.DatabaseServices.LayerTableRecord layer = (Autodesk.AutoCAD.DatabaseServices.LayerTableRecord)tr.GetObject(ids[0], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false);
                             try
                             {
                                 // Erase and commit are inside the try. On failure the message is
