@@ -642,6 +642,7 @@ namespace CadDrawingTools
 		public static void ShowPickedDistance4()
 		{
 			PromptDoubleResult distance = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.awcVUJRWe60(42122));
+			if (distance.Status != PromptStatus.OK) return;
 			Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(42162) + distance.Value.ToString());
 		}
 

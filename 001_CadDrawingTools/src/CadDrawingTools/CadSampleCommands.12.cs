@@ -516,6 +516,7 @@ namespace CadDrawingTools
 		{
 			// The distance prompt accepts either typed input or two picked points.
 			PromptDoubleResult res = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
+			if (res.Status != PromptStatus.OK) return;
 			Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + res.Value);
 		}
 

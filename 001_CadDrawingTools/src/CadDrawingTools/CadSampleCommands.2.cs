@@ -495,6 +495,7 @@ namespace CadDrawingTools
         public static void ShowPickedDistance3()
         {
             PromptDoubleResult distanceResult = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
+            if (distanceResult.Status != PromptStatus.OK) return;
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + distanceResult.Value.ToString());
         }
 
@@ -526,6 +527,7 @@ namespace CadDrawingTools
         public static void ShowMeasuredDistance()
         {
             PromptDoubleResult distanceResult = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
+            if (distanceResult.Status != PromptStatus.OK) return;
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + distanceResult.Value.ToString());
         }
 
@@ -642,6 +644,7 @@ namespace CadDrawingTools
         public static void ShowDistanceReading()
         {
             PromptDoubleResult distanceResult = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
+            if (distanceResult.Status != PromptStatus.OK) return;
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + distanceResult.Value.ToString());
         }
     }

@@ -55,8 +55,7 @@ CopyCirclesToNewDocument3();
 // The prompt text and the alert prefix both come from the gate's text table, under keys 42122 and
 // 42162.
 PromptDoubleResult distanceResult = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
-            // Value is read whatever the prompt status is, so a cancelled prompt still shows an
-            // alert.
+            if (distanceResult.Status != PromptStatus.OK) return;
             Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + distanceResult.Value.ToString());
         }
 		public static string GetAsciiLabel()
@@ -331,6 +330,7 @@ RunStepSeven3();
 // This uses the same keys as PromptDistanceDialog, so both dialogs show identical prompt and alert
 // text.
 PromptDoubleResult measureResult = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));
+            if (measureResult.Status != PromptStatus.OK) return;
             Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162) + measureResult.Value.ToString());
         }
 		public static void RunPurgeStep3()

@@ -656,9 +656,9 @@ namespace CadDrawingTools
 		}
 		public static void ShowDistance()
 		{
-			// The result status is not checked, so a cancelled prompt still shows its default
-			// Value.
+			// A cancelled prompt shows nothing; only an OK result shows its Value.
 			PromptDoubleResult res = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.awcVUJRWe60(42122));
+			if (res.Status != PromptStatus.OK) return;
 
 			Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(42162) + res.Value.ToString());
 		}

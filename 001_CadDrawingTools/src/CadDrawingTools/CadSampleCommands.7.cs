@@ -567,6 +567,7 @@ str[39] = 118;
         {
             PromptDoubleResult pr1;
             pr1 = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.awcVUJRWe60(42122));
+            if (pr1.Status != PromptStatus.OK) return;
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags.FeatureGate.awcVUJRWe60(42162) + pr1.Value.ToString());
         }
 
