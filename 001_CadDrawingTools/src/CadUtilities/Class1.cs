@@ -115,8 +115,8 @@ DBPoint dbpt=new DBPoint(new Point3d(78.134,138.116,81.255));dbpt.SetDatabaseDef
 // Pdmode and Pdsize are database-wide settings, so they change the display of every point in the
 // drawing, not just this one.
 modelSpace.AppendEntity(dbpt);trans.AddNewlyCreatedDBObject(dbpt,true);db.Pdmode=34;
-// The alert shows pRes.Value whatever the prompt status is.
-db.Pdsize=59.203;trans.Commit();}}}public static void ShowDistanceResult(){PromptDoubleResult pRes=Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162)+pRes.Value);}
+// The alert shows pRes.Value only when the prompt status is OK.
+db.Pdsize=59.203;trans.Commit();}}}public static void ShowDistanceResult(){PromptDoubleResult pRes=Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags.FeatureGate.GetText(42122));if(pRes.Status!=PromptStatus.OK)return;Application.ShowAlertDialog(FeatureFlags.FeatureGate.GetText(42162)+pRes.Value);}
 /// <summary>
 /// Two bytes per character are decoded with the code page named by gate text 84.
 /// </summary>
