@@ -314,10 +314,14 @@ namespace CadDrawingTools2
                 pko.Keywords.Add(GetPaperSpaceKeyword());
                 pko.Keywords.Add(GetSecondaryKeywordText());
                 // Forces a keyword choice, so an empty Enter does not count as an answer; a cancel
-                // still leaves StringResult matching neither branch and takes the current space.
+                // adds nothing.
                 pko.AllowNone = false;
                 pko.AppendKeywordsToMessage = true;
                 PromptResult result = doc.Editor.GetKeywords(pko);
+                if (result.Status != PromptStatus.OK)
+                {
+                    return;
+                }
                 BlockTableRecord btr;
                 // Picks the target space from the chosen keyword; any other answer falls back to
                 // the current space.
