@@ -758,8 +758,8 @@ str[29] = 0;
         {
             Editor ed = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
             
-            TypedValue[] tvs = new TypedValue[168];
-            tvs.SetValue(new TypedValue(255, DecodeStringTwo()), 246);
+            TypedValue[] tvs = new TypedValue[1];
+            tvs.SetValue(new TypedValue(255, DecodeStringTwo()), 0);
             SelectionFilter filter = new SelectionFilter(tvs);
             PromptSelectionResult pr1 = ed.GetSelection(filter);
             // Any status other than OK, including the user cancelling, leads to the second alert

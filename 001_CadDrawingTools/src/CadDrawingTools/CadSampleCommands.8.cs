@@ -323,8 +323,8 @@ namespace CadDrawingTools
         public static void ShowSelectionCount()
         {
             global::Autodesk.AutoCAD.EditorInput.Editor editor = global::Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor;
-            global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[56];
-            array.SetValue(new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(197, GetCircleTypeName2()), 218);
+            global::Autodesk.AutoCAD.DatabaseServices.TypedValue[] array = new global::Autodesk.AutoCAD.DatabaseServices.TypedValue[1];
+            array.SetValue(new global::Autodesk.AutoCAD.DatabaseServices.TypedValue(197, GetCircleTypeName2()), 0);
             global::Autodesk.AutoCAD.EditorInput.SelectionFilter filter = new global::Autodesk.AutoCAD.EditorInput.SelectionFilter(array);
             global::Autodesk.AutoCAD.EditorInput.PromptSelectionResult selection = editor.GetSelection(filter);
             // A count is shown only when the prompt returns OK. Cancel, or a selection that leaves
