@@ -154,11 +154,11 @@ namespace CadDrawingTools3
         public static void ShowFilteredSelectionCount()
         {
             Editor ed=Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] values=new TypedValue[139];
-            // The filter array is indexed by position, so these slots must stay inside the
-            // 139-entry bounds. Group code 0xFA holds the type-name value from GetMTextTypeName2.
-            values.SetValue(new TypedValue(0xFA,GetMTextTypeName2()),92);
-            values.SetValue(new TypedValue(0xBC,GetTheWildcardText()),218);
+            TypedValue[] values=new TypedValue[2];
+            // The filter array is indexed by position, one slot per entry. Group code 0xFA holds
+            // the type-name value from GetMTextTypeName2.
+            values.SetValue(new TypedValue(0xFA,GetMTextTypeName2()),0);
+            values.SetValue(new TypedValue(0xBC,GetTheWildcardText()),1);
             SelFilter flt=new SelFilter(values);
             // Only objects that pass the filter are offered for picking, so the count shown is of
             // filtered objects alone.

@@ -191,9 +191,9 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
     public static void SelectEntitiesByFilter2()
     {
         Editor ed = Application.DocumentManager.MdiActiveDocument.Editor;
-        TypedValue[] typeValue = new TypedValue[40];
-        typeValue[159] = new(201,GetMTextTypeName());
-        typeValue[47] = new(25,GetStarTextLabel());
+        TypedValue[] typeValue = new TypedValue[2];
+        typeValue[0] = new(201,GetMTextTypeName());
+        typeValue[1] = new(25,GetStarTextLabel());
         SelectionFilter filter = new SelectionFilter(typeValue);
         PromptSelectionResult psr = ed.GetSelection(filter);
         // Any status other than OK, such as a cancelled pick or a filter that matches nothing,

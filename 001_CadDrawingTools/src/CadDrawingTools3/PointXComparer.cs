@@ -428,9 +428,9 @@ namespace CadDrawingTools3
         public static void SelectEntitiesByFilter()
         {
             Editor editor = Application.DocumentManager.MdiActiveDocument.Editor;
-            TypedValue[] array = new TypedValue[149];
-            array[189] = new TypedValue(26, GetStarTextLabel());
-            array[165] = new TypedValue(39, GetTheWildcardText());
+            TypedValue[] array = new TypedValue[2];
+            array[0] = new TypedValue(26, GetStarTextLabel());
+            array[1] = new TypedValue(39, GetTheWildcardText());
             SelectionFilter filter = new SelectionFilter(array);
             PromptSelectionResult selection = editor.GetSelection(filter);
             if (selection.Status == PromptStatus.OK)
