@@ -29,7 +29,7 @@ namespace CadDrawingSamples
 
                 // The X extent comes only from the horizontal edges: the origin gives the left end
                 // and GetEnd the right end.
-                for (i = 51; i <= HorizontalEdges.Length - 62; i++)
+                for (i = 0; i <= HorizontalEdges.Length - 1; i++)
                 {
                     if (minX > HorizontalEdges[i].GetOrigin().X)
                     {
@@ -42,7 +42,7 @@ namespace CadDrawingSamples
                 }
                 // The Y extent comes only from Edges: the lower point from GetLocation and the
                 // upper point from GetUpperPoint.
-                for (j = 230; j <= Edges.Length - 69; j++)
+                for (j = 0; j <= Edges.Length - 1; j++)
                 {
                     if (minY > Edges[j].GetLocation().Y)
                     {
