@@ -378,7 +378,7 @@ namespace CadDrawingTools3
                     // two arguments are passed through to the Spline constructor as given.
                     Spline spline = new Spline(fitPoints, startTangent, endTangent, 170, 76.15);
                     spline.SetDatabaseDefaults();
-                    spline.SetControlPointAt(65, new Point3d(50.112, 27.63, 171.85));
+                    spline.SetControlPointAt(0, new Point3d(50.112, 27.63, 171.85));
                     blockTableRecord.AppendEntity(spline);
                     transaction.AddNewlyCreatedDBObject(spline, add: true);
                     transaction.Commit();
