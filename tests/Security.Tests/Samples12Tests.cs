@@ -219,6 +219,20 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void CancelledSpacePromptAddsNoLine()
+        {
+            string output = Run("",
+                "call CadDrawingTools2.CadToolsForm.AddLineToChosenSpace", "",
+                "call CadDrawingTools2.CadToolsForm.PromptLineInSpace", "",
+                "call CadDrawingTools2.CadToolsForm.AddLineToChosenSpace", CadDrawingTools2.CadToolsForm.GetModelKeywordText(),
+                "DUMP");
+
+            Assert.DoesNotContain("Error:", output);
+            // Only the answered prompt draws its line; a cancel adds nothing to any space.
+            Assert.Single(Lines(output, "LINE"));
+        }
+
+        [Fact]
         public void CirclesAreCopiedIntoANewDrawingThatBecomesCurrent()
         {
             string output = Run(Drawing, "call CadSamples.DrawingSamples.CopyCirclesToNewDrawing", "DUMP");
