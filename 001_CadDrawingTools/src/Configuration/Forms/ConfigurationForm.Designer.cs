@@ -94,7 +94,7 @@ namespace Configuration.Forms
 			mainTabControl.Controls.Add(aboutTabPage);
 			resources.ApplyResources(mainTabControl, TabControlKey(global::FeatureFlags.FeatureGate.GetString(10996)));
 			mainTabControl.Name = global::FeatureFlags.FeatureGate.GetString(1268);
-			mainTabControl.SelectedIndex = 40;
+			mainTabControl.SelectedIndex = 0;
 			generalTabPage.Controls.Add(identityGroupBox);
 			generalTabPage.Controls.Add(detailsGroupBox);
 			generalTabPage.Controls.Add(optionsGroupBox);
