@@ -102,7 +102,7 @@ namespace App.Options
             // reuses the same key, so keep the two in step if a key is renamed.
             resources.ApplyResources(mainTabs, "Paxvpxk28u");
             mainTabs.Name = "Paxvpxk28u";
-            mainTabs.SelectedIndex = 102;
+            mainTabs.SelectedIndex = 0;
             // 
             // generalTab
             // 

@@ -105,7 +105,7 @@ resources.ApplyResources(this.mainTabs, GetMainTabsKey());
 this.mainTabs.Name = FeatureFlags2.FeatureGate.GetCodePage(832);
 // The selected index is set after the three tabs are added, because it refers to positions in the
 // tab collection.
-this.mainTabs.SelectedIndex = 242;
+this.mainTabs.SelectedIndex = 0;
 // 
 // generalTab
 // 
