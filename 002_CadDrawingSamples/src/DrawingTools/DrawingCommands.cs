@@ -138,7 +138,7 @@ namespace DrawingTools
 		}
 		public static void ShowSampleDialog()
 		{
-			var form = new CadDrawingTools2.MainForm();
+			using var form = new CadDrawingTools2.MainForm();
 			// The dialog is modal, so the command does not continue until the form closes.
 			Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(form);
 		}
