@@ -85,7 +85,7 @@ namespace MagicTable13
         /// <remarks>The user has to close the dialog before continuing.</remarks>
         public static void ShowSettingsDialog()
         {
-            var csloadForm =  new CadDrawingTools2.MainForm();
+            using var csloadForm =  new CadDrawingTools2.MainForm();
             // ShowModalDialog parents the form to the AutoCAD main window. This call returns only
             // after the form closes.
             Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(csloadForm);
