@@ -729,7 +729,8 @@ namespace MagicTable
             if (e.Input == "O")
             {
                 // Output Settings form
-                AcadApp.ShowModalDialog(new FrSettings());
+                using var settingsForm = new FrSettings();
+                AcadApp.ShowModalDialog(settingsForm);
             }
         }
 
