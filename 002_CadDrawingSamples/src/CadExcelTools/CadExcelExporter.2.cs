@@ -311,7 +311,8 @@ namespace CadExcelTools {
 			Editor editor = mdiActiveDocument.Editor;
 			// Typing the options keyword during selection opens the options dialog modally.
 			if (b.Input == GetOpenMarker()) {
-				Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog((System.Windows.Forms.Form)new App.Options.OptionsForm());
+				using var optionsForm = new App.Options.OptionsForm();
+				Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(optionsForm);
 			}
 		}
 
