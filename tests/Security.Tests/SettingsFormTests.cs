@@ -50,6 +50,39 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>
+        /// A modal dialog, closed once it waits for the user, is disposed by the routine that
+        /// showed it.
+        /// </summary>
+        [Fact]
+        public void ModalDialogIsDisposedOnceClosed()
+        {
+            Form shown = null;
+            EventHandler close = (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (shown == null && open.Modal)
+                    {
+                        shown = open;
+                        shown.Close();
+                        break;
+                    }
+                }
+            };
+            Application.Idle += close;
+            try
+            {
+                CadDrawingCommands.DrawingCommands.ShowModalForm();
+            }
+            finally
+            {
+                Application.Idle -= close;
+            }
+            Assert.IsType<CadDrawingTools2.MainForm>(shown);
+            Assert.True(shown.IsDisposed);
+        }
+
         private static object Setting(Assembly plugin, string typeName, string name)
         {
             return plugin.GetType(typeName, true).GetField(name, BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
