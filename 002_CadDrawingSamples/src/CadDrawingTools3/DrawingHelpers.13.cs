@@ -461,9 +461,9 @@ namespace CadDrawingTools3
             // SelectSingleNode returns null when nothing matches, so the path must exist in the
             // loaded file.
             XmlNode node = ConfigDocument.DocumentElement.SelectSingleNode(nodePath);
-            // XmlNode.Value only holds a value for text, attribute and similar nodes, so the path
-            // should select one of those rather than an element.
-            node.Value = nodeValue;
+            // InnerText replaces the text of the node, whether the path selects an element, an
+            // attribute or a text node.
+            node.InnerText = nodeValue;
             // Saves at once, so every call rewrites the whole file on disk.
             ConfigDocument.Save(ConfigPath);
         }

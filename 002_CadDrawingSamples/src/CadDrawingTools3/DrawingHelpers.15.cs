@@ -281,9 +281,9 @@ namespace CadDrawingTools3
             // The XPath is evaluated relative to the root element. If nothing matches, node2 is
             // null and the assignment throws before anything is saved.
             XmlNode node2 = ConfigDocument.DocumentElement.SelectSingleNode(node);
-            // XmlNode.Value only takes effect on node types that carry a value, such as attributes
-            // and text nodes. Pointing this at an element node does not change its text.
-            node2.Value = nodeValue;
+            // InnerText replaces the text of the node, so an element node works as well as an
+            // attribute or a text node.
+            node2.InnerText = nodeValue;
             // The whole configuration document is written to ConfigPath on every call, so setting
             // several values means one file write each.
             ConfigDocument.Save(ConfigPath);

@@ -306,7 +306,7 @@ namespace CadDrawingTools3
         public static void UpdateConfigNode(string a, string b)
         {
             XmlNode oXmlNode = ConfigDocument.DocumentElement.SelectSingleNode(a);
-            oXmlNode.Value = b;
+            oXmlNode.InnerText = b;
             // The whole file is written back on every call, so each update persists at once and
             // several updates mean several saves.
             ConfigDocument.Save(ConfigPath);

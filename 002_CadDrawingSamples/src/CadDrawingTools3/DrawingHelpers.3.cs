@@ -1099,7 +1099,7 @@ namespace CadDrawingTools3
         public static void UpdateSettingAndSave(string key, string value)
         {
             XmlNode p = ConfigDocument.DocumentElement.SelectSingleNode(key);
-            p.Value = value;
+            p.InnerText = value;
             // The whole document is written back to ConfigPath on every call. Updating several
             // keys therefore saves the file several times.
             ConfigDocument.Save(ConfigPath);

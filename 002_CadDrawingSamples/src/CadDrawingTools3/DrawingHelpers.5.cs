@@ -147,10 +147,10 @@ namespace CadDrawingTools3
         /// </summary>
         public static void SetConfigValue(string xpath, string value)
         {
-            // The path is evaluated relative to the root element. It must match an attribute or
-            // text node, because setting Value on an element node throws.
+            // The path is evaluated relative to the root element. It may match an element, an
+            // attribute or a text node: InnerText replaces the text of each.
             XmlNode xmlNode = ConfigDocument.DocumentElement.SelectSingleNode(xpath);
-            xmlNode.Value = value;
+            xmlNode.InnerText = value;
             // Only this node changes in memory. Saving writes out every pending change to
             // ConfigDocument as well.
             ConfigDocument.Save(ConfigPath);

@@ -835,9 +835,8 @@ namespace CadDrawingTools3
             // SelectSingleNode returns null when nothing matches, so an unmatched path throws on
             // the next line and the file is not saved.
             var node = ConfigDocument.DocumentElement.SelectSingleNode(a);
-            // Setting Value works on attribute and text nodes. On an element node XmlNode.Value
-            // throws, so a must select an attribute or text().
-            node.Value = b;
+            // InnerText works on the setting elements as well as on attribute and text nodes.
+            node.InnerText = b;
             // Every call rewrites the file, so several updates in a row mean several writes.
             ConfigDocument.Save(ConfigPath);
         }

@@ -573,9 +573,8 @@ namespace CadDrawingTools3
             // The XPath is evaluated relative to the document element, so it must not assume the
             // document node as its root.
             XmlNode node = ConfigDocument.DocumentElement.SelectSingleNode(a); 
-            // For an element node, Value does not hold its text; the path should select a text or
-            // attribute node for this assignment to take effect.
-            node.Value = b; 
+            // InnerText replaces the text of an element, an attribute or a text node alike.
+            node.InnerText = b; 
             // Save rewrites the entire file, so each call persists every pending change in
             // ConfigDocument, not just this one.
             ConfigDocument.Save(ConfigPath); 
