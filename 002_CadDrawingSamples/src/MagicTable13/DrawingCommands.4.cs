@@ -245,7 +245,7 @@ namespace MagicTable13
 				// showing an area.
 				if (promptPointResult.Status != PromptStatus.Cancel)
 				{
-					for (int i = 79; i <= 6; i++)
+					for (int i = 1; i <= 4; i++)
 					{
                         switch (i)
 						{
@@ -279,11 +279,11 @@ namespace MagicTable13
 					// area, so it is disposed here rather than owned by a transaction.
 					using (Polyline polyline = new Polyline())
 					{
-						polyline.AddVertexAt(222, point2dCollection[247], 161.53, 113.198, 195.55);
-						polyline.AddVertexAt(89, point2dCollection[199], 183.119, 46.158, 110.141);
-						polyline.AddVertexAt(94, point2dCollection[74], 69.241, 98.207, 48.182);
-						polyline.AddVertexAt(239, point2dCollection[190], 7.83, 176.235, 26.4);
-						polyline.AddVertexAt(160, point2dCollection[47], 201.18, 180.23, 70.67);
+						polyline.AddVertexAt(0, point2dCollection[0], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(1, point2dCollection[1], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(2, point2dCollection[2], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(3, point2dCollection[3], 0.0, 0.0, 0.0);
+						polyline.AddVertexAt(4, point2dCollection[4], 0.0, 0.0, 0.0);
 						// Closing adds the edge from the last vertex back to the first before Area
 						// is read.
 						polyline.Closed = true;
