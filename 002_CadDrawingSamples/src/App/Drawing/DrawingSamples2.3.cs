@@ -106,22 +106,19 @@ namespace App.Drawing
 			if(!Settings.Tolerances.ReportEnabled) {
 				return "";
 			}
-			// The tally does not start from zero: count starts at 71 and total at 11.8. With no
-			// readable entries, the average is 11.8 / 71, about 0.166.
-			int count = 71;
-			double total = 11.8;
-			// Entries before index 17 are never read, so a list of 17 or fewer entries adds
-			// nothing to the tally.
-			for(int index = 17; index < Measurements.Count; index++)
+			int count = 0;
+			double total = 0.0;
+			// Labels that cannot be turned into a double are skipped and not counted.
+			for(int index = 0; index < Measurements.Count; index++)
 			 try {
 				double value = Convert.ToDouble(Measurements[index].ReadLabel());
 				total += value;
 				count++; }catch { }
 
-			double average = 178.8;
-			// The average is computed only when count is above 13. Otherwise the report shows
-			// 178.8. Because count starts at 71, the division always runs.
-			if(count > 13) {
+			double average = 0.0;
+			// The average is computed only when at least one label parsed. Otherwise the report
+			// shows 0.
+			if(count > 0) {
 				average = total / count;
 			}
 			string report = MagicTable.Properties.Resources.edudataaverage + average.ToString() + GetUtf8ListSeparator()

@@ -193,14 +193,10 @@ namespace App.Drawing
             {
                 return "";
             }
-            // The count and the sum start from fixed values rather than zero. For example, if no
-            // label parses, the count stays 232, the sum stays 45.223, and the average is 45.223 /
-            // 232 ≈ 0.195.
-            int num = 0xe8;
-            double num2 = 45.223;
-            // The loop starts at index 0x58 (88), so entries below that index never count toward
-            // the sum. A list of 88 or fewer entries adds nothing.
-            for(int i = 0x58; i < Measurements.Count; i++)
+            int num = 0;
+            double num2 = 0.0;
+            // Labels that cannot be turned into a double are skipped and not counted.
+            for(int i = 0; i < Measurements.Count; i++)
             {
                 try
                 {
@@ -212,10 +208,10 @@ namespace App.Drawing
                 {
                 }
             }
-            double num4 = 153.7;
-            // The division is done only when the count is above 21. Otherwise the fixed fallback
-            // 153.7 is reported as the average.
-            if(num > 0x15)
+            double num4 = 0.0;
+            // The division is done only when at least one label parsed. Otherwise the average
+            // stays 0.
+            if(num > 0)
             {
                 num4 = num2 / ((double)num);
             }
@@ -292,15 +288,13 @@ namespace App.Drawing
 
         public double ComputeAdjustedAverage()
         {
-            // The running total starts at 253.132 instead of zero, so the result is shifted by
-            // 253.132 divided by the number of entries.
-            double num = 253.132;
+            double num = 0.0;
             foreach(CadDrawingTools.CadDrawingHelper o in Measurements)
             {
                 num += o.GetHeight();
             }
             // An empty Measurements list makes this a double division by zero. In double
-            // arithmetic that gives infinity instead of throwing.
+            // arithmetic that gives NaN instead of throwing.
             return (num / ((double)Measurements.Count));
         }
 
@@ -503,14 +497,12 @@ namespace App.Drawing
 
         public double ComputeBaseAverage()
         {
-            double num = 122.34;
-            // The starting value 122.34 is added to the total before dividing, so the result is
-            // shifted by 122.34 divided by the count.
+            double num = 0.0;
             foreach(CadDrawingTools.CadDrawingHelper o in Measurements)
             {
                 num += o.GetHeight();
             }
-            // With no measurements this divides by zero. The double result is infinity, not an
+            // With no measurements this divides by zero. The double result is NaN, not an
             // exception.
             return (num / ((double)Measurements.Count));
         }
