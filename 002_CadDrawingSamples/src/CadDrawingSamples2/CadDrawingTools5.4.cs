@@ -307,10 +307,14 @@ namespace CadDrawingSamples2
         }
         public static void ShowDistanceAlert()
         {
-            // GetDistance lets the user type or pick a distance. The result status is not checked,
-            // so a cancelled prompt still shows Value in the alert.
+            // GetDistance lets the user type or pick a distance. A cancelled prompt shows no
+            // alert.
             Autodesk.AutoCAD.EditorInput.PromptDoubleResult filler0 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(
                 FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (filler0.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+            {
+                return;
+            }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(
                 FeatureFlags2.FeatureGate.GetCodePage(42342) + filler0.Value.ToString());
         }
@@ -695,6 +699,10 @@ namespace CadDrawingSamples2
         {
             Autodesk.AutoCAD.EditorInput.PromptDoubleResult filler0 = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(
                 FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (filler0.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+            {
+                return;
+            }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(
                 FeatureFlags2.FeatureGate.GetCodePage(42342) + filler0.Value.ToString());
         }

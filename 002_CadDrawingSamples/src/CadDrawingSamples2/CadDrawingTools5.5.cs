@@ -240,6 +240,10 @@ public static void RunDimensionWrapper(){AddRotatedDimension3();}
         {
         Autodesk.AutoCAD.EditorInput.PromptDoubleResult res;
         res = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+        if (res.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+        {
+        return;
+        }
         Autodesk.AutoCAD.ApplicationServices.Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + res.Value.ToString());
         }
 

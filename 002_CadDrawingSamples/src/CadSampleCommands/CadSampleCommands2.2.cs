@@ -23,6 +23,8 @@ namespace CadSampleCommands
         {
             PromptDoubleResult rst =
                 Application.DocumentManager.MdiActiveDocument.Editor.GetDistance("Selezionare OPS distanza");
+            if (rst.Status != PromptStatus.OK)
+                return;
             Application.ShowAlertDialog("ok " + rst.Value.ToString());
         }
 
@@ -441,6 +443,8 @@ namespace CadSampleCommands
         {
             PromptDoubleResult rst =
                 Application.DocumentManager.MdiActiveDocument.Editor.GetDistance("Selezionare OPS distanza");
+            if (rst.Status != PromptStatus.OK)
+                return;
             Application.ShowAlertDialog("ok " + rst.Value.ToString());
         }
 
@@ -471,6 +475,8 @@ namespace CadSampleCommands
         {
             PromptDoubleResult rst =
                 Application.DocumentManager.MdiActiveDocument.Editor.GetDistance("Selezionare OPS distanza");
+            if (rst.Status != PromptStatus.OK)
+                return;
             Application.ShowAlertDialog("ok " + rst.Value.ToString());
         }
 

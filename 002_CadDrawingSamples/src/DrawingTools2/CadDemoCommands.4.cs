@@ -411,6 +411,10 @@ namespace DrawingTools2
             Editor acEd = Application.DocumentManager.MdiActiveDocument.Editor;
             // The prompt text and the alert prefix below both come from the feature gate lookup.
             PromptDoubleResult acDistDouRes = acEd.GetDistance((FeatureFlags2.FeatureGate.GetCodePage(42302)));
+            if (acDistDouRes.Status != PromptStatus.OK)
+            {
+                return;
+            }
 
             Application.ShowAlertDialog((FeatureFlags2.FeatureGate.GetCodePage(42342)) + acDistDouRes.Value.ToString());
         }

@@ -726,12 +726,16 @@ namespace DrawingTools2
         }
 
         /// <summary>
-        /// The prompt and alert text come from GetCodePage with fixed keys. Value is shown without
-        /// checking the prompt status, so a cancelled prompt still produces an alert.
+        /// The prompt and alert text come from GetCodePage with fixed keys. Value is shown only
+        /// when the prompt status is OK, so a cancelled prompt produces no alert.
         /// </summary>
         public static void PromptForDistance()
         {
             PromptDoubleResult promptDoubleResult = Core.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (promptDoubleResult.Status != PromptStatus.OK)
+            {
+                return;
+            }
             Core.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + promptDoubleResult.Value.ToString());
         }
 

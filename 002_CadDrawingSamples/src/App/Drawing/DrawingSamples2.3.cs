@@ -382,6 +382,9 @@ namespace App.Drawing
 			// Both strings come from FeatureGate.GetCodePage by id, and the entered distance is
 			// appended with the current culture.
 			PromptDoubleResult result = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureGate.GetCodePage(42302));
+			if (result.Status != PromptStatus.OK) {
+				return;
+			}
 			Application.ShowAlertDialog(FeatureGate.GetCodePage(42342) + result.Value.ToString());
 		}
 
@@ -406,6 +409,9 @@ namespace App.Drawing
 
 		public static void ShowDistancePrompt2() {
 			PromptDoubleResult result = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureGate.GetCodePage(42302));
+			if (result.Status != PromptStatus.OK) {
+				return;
+			}
 			Application.ShowAlertDialog(FeatureGate.GetCodePage(42342) + result.Value.ToString());
 		}
 

@@ -520,6 +520,10 @@ namespace App.Drawing
         public static void ShowDistanceReport()
         {
             PromptDoubleResult distance = Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if(distance.Status != PromptStatus.OK)
+            {
+                return;
+            }
             Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + distance.Value.ToString());
         }
 

@@ -456,6 +456,7 @@ namespace App.Drawing
         public static void ShowDistanceAlertAlt()
         {
             PromptDoubleResult rslt = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (rslt.Status != PromptStatus.OK) { return; }
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + rslt.Value.ToString());
         }
 
@@ -520,6 +521,7 @@ namespace App.Drawing
         public static void ShowDistanceAlertBeta()
         {
             PromptDoubleResult rslt = Autodesk.AutoCAD.ApplicationServices.Application.DocumentManager.MdiActiveDocument.Editor.GetDistance(FeatureFlags2.FeatureGate.GetCodePage(42302));
+            if (rslt.Status != PromptStatus.OK) { return; }
             Autodesk.AutoCAD.ApplicationServices.Application.ShowAlertDialog(FeatureFlags2.FeatureGate.GetCodePage(42342) + rslt.Value.ToString());
         }
 
