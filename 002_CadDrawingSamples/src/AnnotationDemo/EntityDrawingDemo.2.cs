@@ -160,6 +160,10 @@ namespace AnnotationDemo
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     BlockTableRecord space;
                     // The reply is compared by exact string. A keyword that does not match either
                     // comparison falls through to the current space.
@@ -270,6 +274,10 @@ namespace AnnotationDemo
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     BlockTableRecord space;
                     if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
@@ -317,6 +325,10 @@ namespace AnnotationDemo
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     BlockTableRecord space;
                     if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {
@@ -381,6 +393,10 @@ namespace AnnotationDemo
                     options.AllowNone = false;
                     options.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(options);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     BlockTableRecord space;
                     if (keywords.StringResult == CadDrawingTools4.CadDrawingHelper.GetModelKeyword())
                     {

@@ -214,11 +214,13 @@ namespace AutoCadSamples2 {
 				promptKeywordOptions.AllowNone = false;
 				promptKeywordOptions.AppendKeywordsToMessage = true;
 				PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions);
+				if (keywords.Status != PromptStatus.OK) {
+					return;
+				}
 				BlockTableRecord blockTableRecord;
 				// Only these two comparisons pick a space, and they match against other methods
-				// than the ones that built the keyword list. Any result that matches neither, a
-				// cancelled prompt included, falls through to the current space, and the line is
-				// still drawn.
+				// than the ones that built the keyword list. Any accepted keyword that matches
+				// neither falls through to the current space.
 				if (keywords.StringResult == GetModelName2()) {
 					blockTableRecord = (transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord);
 				} else if (keywords.StringResult == GetPaperName2()) {
@@ -445,6 +447,9 @@ namespace AutoCadSamples2 {
 				promptKeywordOptions.AllowNone = false;
 				promptKeywordOptions.AppendKeywordsToMessage = true;
 				PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions);
+				if (keywords.Status != PromptStatus.OK) {
+					return;
+				}
 				BlockTableRecord blockTableRecord;
 				// This matches only if GetModelKeyword and GetPaperLabel3 return the same text as
 				// the keywords added above; otherwise every answer goes to the current space.

@@ -194,6 +194,10 @@ namespace AutoCadSamples2
                     // The keyword list is appended to the prompt message for display.
                     pkoSpace.AppendKeywordsToMessage = true;
                     PromptResult pr = doc.Editor.GetKeywords(pkoSpace);
+                    if (pr.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     // The keyword is compared as an exact string. Any result that matches neither
                     // label falls through to the current space.
                     if (pr.StringResult == GetModelLabel())

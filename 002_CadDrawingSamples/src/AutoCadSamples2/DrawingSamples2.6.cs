@@ -389,12 +389,16 @@ namespace AutoCadSamples2
                 pKeyOpts.AppendKeywordsToMessage = true;
                 PromptResult pKeyRes;
                 pKeyRes = _doc.Editor.GetKeywords(pKeyOpts);
+                if (pKeyRes.Status != PromptStatus.OK)
+                {
+                    return;
+                }
 
                 BlockTableRecord acBlkTblRec;
                 // The result is compared with GetModelNameUtf16() and GetPaperAsciiText(), not with the
                 // keyword getters above. The strings must match exactly, case included, to reach
-                // the model or paper branch. A cancelled prompt matches neither and falls to the
-                // current space.
+                // the model or paper branch. Any other accepted keyword falls to the current
+                // space.
                 if (pKeyRes.StringResult == GetModelNameUtf16())
                 {
                     acBlkTblRec = acTrans.GetObject(acBlkTbl[BlockTableRecord.ModelSpace],

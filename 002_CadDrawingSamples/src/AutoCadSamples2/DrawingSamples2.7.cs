@@ -739,6 +739,10 @@ namespace AutoCadSamples2
                     pko.AppendKeywordsToMessage = true;
 
                     PromptResult pr = doc.Editor.GetKeywords(pko);
+                    if (pr.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
 
                     // The answer is compared as an exact, case-sensitive string against each
                     // expected keyword.
@@ -753,8 +757,8 @@ namespace AutoCadSamples2
                     }
                     else
                     {
-                        // Any answer that matches neither keyword, including a cancelled prompt,
-                        // falls through to the current space.
+                        // Any accepted answer that matches neither keyword falls through to the
+                        // current space.
                         btr = tr.GetObject(db.CurrentSpaceId, OpenMode.ForWrite) as BlockTableRecord;
                     }
 

@@ -107,6 +107,10 @@ namespace AutoCadSamples2
                     // message, so the message itself does not need to name them.
                     promptOptions.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptOptions);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     // The result is compared with plain string equality, so it is case-sensitive
                     // against the match text.
                     if (keywords.StringResult == GetModelKeyword())
@@ -328,6 +332,10 @@ namespace AutoCadSamples2
                     promptOptions.AllowNone = false;
                     promptOptions.AppendKeywordsToMessage = true;
                     PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptOptions);
+                    if (keywords.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
                     // The model-space match is checked first, so a result equal to both match
                     // texts goes to model space.
                     if (keywords.StringResult == GetModelLabel())

@@ -60,6 +60,10 @@ namespace AutoCadSamples2
 					promptKeywordOptions2.AllowNone = false;
 					promptKeywordOptions2.AppendKeywordsToMessage = true;
 					PromptResult keywords = mdiActiveDocument.Editor.GetKeywords(promptKeywordOptions2);
+					if (keywords.Status != PromptStatus.OK)
+					{
+						return;
+					}
 					BlockTableRecord blockTableRecord;
 					if (keywords.StringResult == GetUtf7TextA())
 					{

@@ -531,10 +531,14 @@ namespace AutoCadSamples2
                 // The keyword list is shown after the message text in the prompt.
                 keywordOptions.AppendKeywordsToMessage = true;
                 Autodesk.AutoCAD.EditorInput.PromptResult keywordResult = document.Editor.GetKeywords(keywordOptions);
+                if (keywordResult.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.OK)
+                {
+                    return;
+                }
                 
                 // Only StringResult is compared. GetModelKeyword and GetPaperKeyword must return
                 // the same text as the keywords added above for these branches to be taken. Any
-                // other result, whatever its status, falls through to the current space.
+                // other accepted keyword falls through to the current space.
                 if (keywordResult.StringResult == GetModelKeyword())
                 {
                     targetSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;

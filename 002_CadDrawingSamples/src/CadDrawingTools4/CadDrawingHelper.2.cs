@@ -51,11 +51,15 @@ namespace CadDrawingTools4
                     keywordOptions.AppendKeywordsToMessage = true;
 
                     PromptResult keywordResult = actDoc.Editor.GetKeywords(keywordOptions);
+                    if (keywordResult.Status != PromptStatus.OK)
+                    {
+                        return;
+                    }
 
                     BlockTableRecord targetSpace = null;
 
-                    // Any result that matches neither the model nor the paper name falls through
-                    // to the current space. That includes a cancelled prompt.
+                    // Any accepted keyword that matches neither the model nor the paper name falls
+                    // through to the current space.
                     if (keywordResult.StringResult == GetModelSpaceName())
 
                     {

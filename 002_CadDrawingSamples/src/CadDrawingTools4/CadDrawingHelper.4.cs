@@ -326,6 +326,10 @@ namespace CadDrawingTools4
 					pko.AllowNone = false;
 					pko.AppendKeywordsToMessage = true;
 					PromptResult result = document.Editor.GetKeywords(pko);
+					if (result.Status != PromptStatus.OK)
+					{
+						return;
+					}
 					BlockTableRecord blockTableRecord;
 					if (result.StringResult == GetModelSpaceName())
 					{
@@ -460,6 +464,10 @@ namespace CadDrawingTools4
 					pko.AllowNone = false;
 					pko.AppendKeywordsToMessage = true;
 					PromptResult result = document.Editor.GetKeywords(pko);
+					if (result.Status != PromptStatus.OK)
+					{
+						return;
+					}
 					BlockTableRecord blockTableRecord;
 					if (result.StringResult == GetModelKeyword())
 					{
