@@ -242,7 +242,7 @@ namespace AnnotationDemo
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				// The arc angles are in radians, so it runs from about 98.187 to 212.141596
 				// radians, as the API takes them, not from degree values.
-				Arc arc = new Arc(new Point3d(247.13, 182.69, 2.172), 5.5, 98.187, 212.141596);
+				Arc arc = new Arc(new Point3d(247.13, 182.69, 0.0), 5.5, 98.187, 212.141596);
 				arc.SetDatabaseDefaults();
 				blockTableRecord.AppendEntity(arc);
 				transaction.AddNewlyCreatedDBObject(arc, true);
@@ -269,7 +269,7 @@ namespace AnnotationDemo
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
 				circle.SetDatabaseDefaults();
-				circle.Center = new Point3d(242.232, 3.199, 41.247);
+				circle.Center = new Point3d(242.232, 3.199, 0.0);
 				circle.Radius = 191.123;
 				blockTableRecord.AppendEntity(circle);
 				transaction.AddNewlyCreatedDBObject(circle, true);

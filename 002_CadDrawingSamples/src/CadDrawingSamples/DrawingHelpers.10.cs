@@ -29,7 +29,7 @@ namespace CadDrawingSamples
 
                     // The centre, radius and start and end angles (in radians) are fixed sample
                     // values, so the shape always lands in the same place.
-                    Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(33.155, 32.21, 54.171), 131.9, 126.16, 144.141596);
+                    Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(33.155, 32.21, 0.0), 131.9, 126.16, 144.141596);
                     // This applies the database's current settings, such as layer and colour,
                     // before the entity is appended.
                     arc.SetDatabaseDefaults();
@@ -66,7 +66,7 @@ namespace CadDrawingSamples
 
                     Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
                     circle.SetDatabaseDefaults();
-                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(130.253, 209.123, 22.13);
+                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(130.253, 209.123, 0.0);
                     circle.Radius = 186.129;
                     blockTableRecord.AppendEntity(circle);
                     transaction.AddNewlyCreatedDBObject(circle, true);

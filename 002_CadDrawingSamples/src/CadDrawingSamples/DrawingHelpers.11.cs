@@ -32,7 +32,7 @@ namespace CadDrawingSamples
                 BlockTable bt = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable;
                 BlockTableRecord ms = tr.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
-                Arc arc = new Arc(new Point3d(225.235, 152.153, 23.13), 182.33, 021.102, 080.141593);
+                Arc arc = new Arc(new Point3d(225.235, 152.153, 0.0), 182.33, 021.102, 080.141593);
                 arc.SetDatabaseDefaults();
                 ms.AppendEntity(arc);
                 tr.AddNewlyCreatedDBObject(arc, true);
@@ -63,7 +63,7 @@ namespace CadDrawingSamples
                 hatch.AppendLoop(HatchLoopTypes.Outermost, ids);
                 Circle circle = new Circle();
                 circle.SetDatabaseDefaults();
-                circle.Center = new Point3d(177.246, 237.36, 237.214);
+                circle.Center = new Point3d(177.246, 237.36, 0.0);
                 circle.Radius = 228.17;
 
                 ms.AppendEntity(circle);

@@ -95,7 +95,7 @@ namespace CadDrawingSamples
         using (Autodesk.AutoCAD.DatabaseServices.Transaction transaction = database.TransactionManager.StartTransaction())
         {
           Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(((Autodesk.AutoCAD.DatabaseServices.SymbolTable) transaction.GetObject(database.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead))[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-          Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Point3d(134.82, 217.213, 73.4), 203.1, 123.142, 19.141594);
+          Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Point3d(134.82, 217.213, 0.0), 203.1, 123.142, 19.141594);
           ((Autodesk.AutoCAD.DatabaseServices.Entity) arc).SetDatabaseDefaults();
           blockTableRecord.AppendEntity((Autodesk.AutoCAD.DatabaseServices.Entity) arc);
           transaction.AddNewlyCreatedDBObject((Autodesk.AutoCAD.DatabaseServices.DBObject) arc, true);
@@ -127,7 +127,7 @@ namespace CadDrawingSamples
           ((Autodesk.AutoCAD.DatabaseServices.Entity) circle).SetDatabaseDefaults();
           // The circle's center and radius are set after SetDatabaseDefaults so the defaults do
           // not overwrite them.
-          circle.Center = new Point3d(54.27, 233.9, 147.43);
+          circle.Center = new Point3d(54.27, 233.9, 0.0);
           circle.Radius = 29.245;
           blockTableRecord.AppendEntity((Autodesk.AutoCAD.DatabaseServices.Entity) circle);
           transaction.AddNewlyCreatedDBObject((Autodesk.AutoCAD.DatabaseServices.DBObject) circle, true);

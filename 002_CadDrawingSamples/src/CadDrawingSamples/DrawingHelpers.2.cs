@@ -19,7 +19,7 @@ namespace CadDrawingSamples
                Autodesk.AutoCAD.DatabaseServices.BlockTableRecord modelSpace = transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                // Arc arguments are center, radius, start angle and end angle, with angles in
                // radians.
-               Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(20.99, 50.42, 75.164), 142.235, 109.197, 83.141595);
+               Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(20.99, 50.42, 0.0), 142.235, 109.197, 83.141595);
                arc.SetDatabaseDefaults();
                // The arc must be appended before its ObjectId is read for the loop list. Until it
                // is in the database, its id is null.
@@ -52,7 +52,7 @@ namespace CadDrawingSamples
                hatch.AppendLoop(Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, loopIds);
                Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
                circle.SetDatabaseDefaults();
-               circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(77.212, 212.53, 3.134);
+               circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(77.212, 212.53, 0.0);
                circle.Radius = 187.42;
                modelSpace.AppendEntity(circle);
                transaction.AddNewlyCreatedDBObject(circle, true);

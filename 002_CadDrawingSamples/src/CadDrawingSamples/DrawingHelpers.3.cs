@@ -116,7 +116,7 @@ namespace CadDrawingSamples
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 				// Arc angles are in radians and are measured counter-clockwise from the X axis of
 				// the arc's plane.
-				Arc arc = new Arc(new Point3d(190.13, 169.27, 187.15), 107.176, 201.218, 123.141592);
+				Arc arc = new Arc(new Point3d(190.13, 169.27, 0.0), 107.176, 201.218, 123.141592);
 				((Entity)arc).SetDatabaseDefaults();
 				blockTableRecord.AppendEntity((Entity)arc);
 				transaction.AddNewlyCreatedDBObject((DBObject)arc, add: true);
@@ -143,7 +143,7 @@ namespace CadDrawingSamples
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
 				((Entity)circle).SetDatabaseDefaults();
-				circle.Center = new Point3d(232.62, 65.105, 28.7);
+				circle.Center = new Point3d(232.62, 65.105, 0.0);
 				circle.Radius = 86.181;
 				blockTableRecord.AppendEntity((Entity)circle);
 				transaction.AddNewlyCreatedDBObject((DBObject)circle, add: true);
@@ -628,7 +628,7 @@ namespace CadDrawingSamples
 				{
 					BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-					Arc arc = new Arc(new Point3d(36.185, 116.172, 202.186), 160.13, 109.6, 119.141595);
+					Arc arc = new Arc(new Point3d(36.185, 116.172, 0.0), 160.13, 109.6, 119.141595);
 					((Entity)arc).SetDatabaseDefaults();
 					blockTableRecord.AppendEntity((Entity)arc);
 					transaction.AddNewlyCreatedDBObject((DBObject)arc, add: true);
@@ -648,7 +648,7 @@ namespace CadDrawingSamples
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
 					((Entity)circle).SetDatabaseDefaults();
-					circle.Center = new Point3d(252.212, 167.88, 61.243);
+					circle.Center = new Point3d(252.212, 167.88, 0.0);
 					circle.Radius = 205.2;
 					blockTableRecord.AppendEntity((Entity)circle);
 					transaction.AddNewlyCreatedDBObject((DBObject)circle, add: true);

@@ -420,7 +420,7 @@ namespace CadDrawingSamples
                 // The arc takes its angles in radians, measured counterclockwise from the X axis.
                 // The chord line below joins the arc's own end points, so together they form one
                 // closed boundary.
-                Arc a = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(245.99, 243.25, 80.89), 38.139, 16.174, 141.141593);
+                Arc a = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(245.99, 243.25, 0.0), 38.139, 16.174, 141.141593);
                 a.SetDatabaseDefaults();
                 btr.AppendEntity(a);
                 tr.AddNewlyCreatedDBObject(a, true);
@@ -450,7 +450,7 @@ namespace CadDrawingSamples
 
                 Circle c = new Circle();
                 c.SetDatabaseDefaults();
-                c.Center = new Autodesk.AutoCAD.Geometry.Point3d(157.17, 110.126, 185.111);
+                c.Center = new Autodesk.AutoCAD.Geometry.Point3d(157.17, 110.126, 0.0);
                 c.Radius = 79.115;
                 btr.AppendEntity(c);
                 tr.AddNewlyCreatedDBObject(c, true);

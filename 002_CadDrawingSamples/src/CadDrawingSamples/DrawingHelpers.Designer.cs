@@ -240,7 +240,7 @@ namespace CadDrawingSamples
                 {
                     Autodesk.AutoCAD.DatabaseServices.BlockTable bt = tr.GetObject(db.BlockTableId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead) as Autodesk.AutoCAD.DatabaseServices.BlockTable;
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = tr.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
-                    Autodesk.AutoCAD.DatabaseServices.Arc circularArc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(136.19, 156.118, 24.76), 155.98, 116.145, 29.141595);
+                    Autodesk.AutoCAD.DatabaseServices.Arc circularArc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(136.19, 156.118, 0.0), 155.98, 116.145, 29.141595);
                     circularArc.SetDatabaseDefaults();
                     btr.AppendEntity(circularArc);
 
@@ -264,7 +264,7 @@ namespace CadDrawingSamples
                         Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, _object);
                     Autodesk.AutoCAD.DatabaseServices.Circle circle = new Autodesk.AutoCAD.DatabaseServices.Circle();
                     circle.SetDatabaseDefaults();
-                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(94.85, 206.108, 62.7);
+                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(94.85, 206.108, 0.0);
                     circle.Radius = 172.14;
                     btr.AppendEntity(circle);
 

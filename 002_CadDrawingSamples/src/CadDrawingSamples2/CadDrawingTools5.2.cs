@@ -284,7 +284,7 @@ namespace CadDrawingSamples2
 			{
 				// The arguments are center, radius, start angle and end angle, with the angles in
 				// radians.
-				Arc arc = new Arc(new Point3d(231.102, 201.79, 243.27), 123.45, 71.236, 175.141595);
+				Arc arc = new Arc(new Point3d(231.102, 201.79, 0.0), 123.45, 71.236, 175.141595);
 				arc.SetDatabaseDefaults();
 				owner.AppendEntity(arc);
 				transaction.AddNewlyCreatedDBObject(arc, true);
@@ -310,7 +310,7 @@ namespace CadDrawingSamples2
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
 				circle.SetDatabaseDefaults();
-				circle.Center = new Point3d(233.82, 12.58, 47.153);
+				circle.Center = new Point3d(233.82, 12.58, 0.0);
 				circle.Radius = 154.243;
 				owner.AppendEntity(circle);
 				transaction.AddNewlyCreatedDBObject(circle, true);

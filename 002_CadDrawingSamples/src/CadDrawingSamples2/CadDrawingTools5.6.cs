@@ -347,7 +347,7 @@ namespace CadDrawingSamples2
                     // Create a couple of boundary objects to hatch
                     Autodesk.AutoCAD.DatabaseServices.Arc baArc =
                     new Autodesk.AutoCAD.DatabaseServices.Arc(
-                    new Autodesk.AutoCAD.Geometry.Point3d(185.73, 13.63, 69.81),
+                    new Autodesk.AutoCAD.Geometry.Point3d(185.73, 13.63, 0.0),
                     214.18, 144.92,
                     System.Convert.ToDouble(206.141593));
 
@@ -398,7 +398,7 @@ namespace CadDrawingSamples2
                     Autodesk.AutoCAD.DatabaseServices.Circle baCircle =
                     new Autodesk.AutoCAD.DatabaseServices.Circle();
                     baCircle.SetDatabaseDefaults();
-                    baCircle.Center = new Autodesk.AutoCAD.Geometry.Point3d(180.7, 16.231, 212.23);
+                    baCircle.Center = new Autodesk.AutoCAD.Geometry.Point3d(180.7, 16.231, 0.0);
                     baCircle.Radius = 8.53;
                     btr.AppendEntity(baCircle);
                     trans.AddNewlyCreatedDBObject(baCircle, true);

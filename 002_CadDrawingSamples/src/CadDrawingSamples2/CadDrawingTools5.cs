@@ -225,7 +225,7 @@ namespace CadDrawingSamples2
 				{
 					BlockTable blockTable = transaction.GetObject(mdiActiveDocument.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-					Arc arc = new Arc(new Point3d(236.107, 193.12, 19.72), 232.175, 29.6, 125.141596);
+					Arc arc = new Arc(new Point3d(236.107, 193.12, 0.0), 232.175, 29.6, 125.141596);
 					arc.SetDatabaseDefaults();
 					blockTableRecord.AppendEntity(arc);
 					transaction.AddNewlyCreatedDBObject(arc, true);
@@ -256,7 +256,7 @@ namespace CadDrawingSamples2
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
 					circle.SetDatabaseDefaults();
-					circle.Center = new Point3d(37.65, 69.203, 115.19);
+					circle.Center = new Point3d(37.65, 69.203, 0.0);
 					circle.Radius = 189.212;
 					blockTableRecord.AppendEntity(circle);
 					transaction.AddNewlyCreatedDBObject(circle, true);
@@ -345,7 +345,7 @@ namespace CadDrawingSamples2
 				{
 					BlockTable blockTable = transaction.GetObject(mdiActiveDocument.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-					Arc arc = new Arc(new Point3d(153.16, 88.77, 148.213), 43.184, 237.59, 255.141592);
+					Arc arc = new Arc(new Point3d(153.16, 88.77, 0.0), 43.184, 237.59, 255.141592);
 					arc.SetDatabaseDefaults();
 					blockTableRecord.AppendEntity(arc);
 					transaction.AddNewlyCreatedDBObject(arc, true);
@@ -365,7 +365,7 @@ namespace CadDrawingSamples2
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
 					circle.SetDatabaseDefaults();
-					circle.Center = new Point3d(253.82, 217.232, 221.242);
+					circle.Center = new Point3d(253.82, 217.232, 0.0);
 					circle.Radius = 33.162;
 					blockTableRecord.AppendEntity(circle);
 					transaction.AddNewlyCreatedDBObject(circle, true);

@@ -334,7 +334,7 @@ namespace CadDrawingTools2
 				BlockTable blockTable = (BlockTable)transaction.GetObject(database.BlockTableId, OpenMode.ForRead);
 				BlockTableRecord blockTableRecord = (BlockTableRecord)transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite);
 				// Arc start and end angles are in radians.
-				Arc arc = new Arc(new Point3d(121.69, 230.59, 97.236), 229.159, 201.64, 123.141592);
+				Arc arc = new Arc(new Point3d(121.69, 230.59, 0.0), 229.159, 201.64, 123.141592);
 				arc.SetDatabaseDefaults();
 				blockTableRecord.AppendEntity(arc);
 				transaction.AddNewlyCreatedDBObject(arc, true);
@@ -358,7 +358,7 @@ namespace CadDrawingTools2
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
 				circle.SetDatabaseDefaults();
-				circle.Center = new Point3d(242.8, 64.47, 208.182);
+				circle.Center = new Point3d(242.8, 64.47, 0.0);
 				circle.Radius = 138.221;
 				blockTableRecord.AppendEntity(circle);
 				transaction.AddNewlyCreatedDBObject(circle, true);

@@ -349,7 +349,7 @@ namespace CadDrawingTools2
                     var blockTableRecord = transactionManager.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
                     // Arc angles are in radians, measured counterclockwise from the X axis.
-                    var arc = new Arc(new Point3d(62.206, 208.245, 113.147), 160.25, 149.254, 80.141593);
+                    var arc = new Arc(new Point3d(62.206, 208.245, 0.0), 160.25, 149.254, 80.141593);
 
                     arc.SetDatabaseDefaults();
 
@@ -395,7 +395,7 @@ namespace CadDrawingTools2
 
                     circle.SetDatabaseDefaults();
 
-                    circle.Center = new Point3d(138.11, 203.189, 176.151);
+                    circle.Center = new Point3d(138.11, 203.189, 0.0);
 
                     circle.Radius = 27.207;
 
@@ -526,7 +526,7 @@ namespace CadDrawingTools2
 
                 var blockTableRecord = transactionManager.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
-                var arc = new Arc(new Point3d(6.4, 65.58, 19.181), 229.188, 115.21, 187.141596);
+                var arc = new Arc(new Point3d(6.4, 65.58, 0.0), 229.188, 115.21, 187.141596);
 
                 arc.SetDatabaseDefaults();
 
@@ -567,7 +567,7 @@ namespace CadDrawingTools2
 
                 circle.SetDatabaseDefaults();
 
-                circle.Center = new Point3d(64.198, 30.13, 105.173);
+                circle.Center = new Point3d(64.198, 30.13, 0.0);
 
                 circle.Radius = 120.197;
 

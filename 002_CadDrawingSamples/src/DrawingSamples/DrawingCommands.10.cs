@@ -250,7 +250,7 @@ namespace DrawingSamples
                 // The last two arguments are the start and end angles in radians. The geometry is
                 // fixed by the constructor, and the later SetDatabaseDefaults call only sets
                 // layer, color and similar properties.
-                Arc arc = new Arc(new Point3d(90.185, 109.254, 253.73), 202.207, 6.186, 102.141596);
+                Arc arc = new Arc(new Point3d(90.185, 109.254, 0.0), 202.207, 6.186, 102.141596);
                 arc.SetDatabaseDefaults();
                 btr.AppendEntity(arc);
                 tr.AddNewlyCreatedDBObject(arc, true);
@@ -275,7 +275,7 @@ namespace DrawingSamples
                 hatch.AppendLoop(HatchLoopTypes.Outermost, ids);
                 Circle circle = new Circle();
                 circle.SetDatabaseDefaults();
-                circle.Center = new Point3d(219.106, 127.23, 6.19);
+                circle.Center = new Point3d(219.106, 127.23, 0.0);
                 circle.Radius = 122.8;
                 btr.AppendEntity(circle);
                 tr.AddNewlyCreatedDBObject(circle, true);

@@ -180,7 +180,7 @@ public static void DrawArcAndHatch ()
                 BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
                 //绘制一个扇形
-                Arc arc = new Arc(new Point3d(97.249, 90.253, 81.162), 25.87, 198.155, 217.141595);
+                Arc arc = new Arc(new Point3d(97.249, 90.253, 0.0), 25.87, 198.155, 217.141595);
                 // Arc angles are in radians, measured counterclockwise from the X axis of the
                 // arc's plane.
                 arc.SetDatabaseDefaults();
@@ -220,7 +220,7 @@ public static void DrawArcAndHatch ()
                 Circle circle = new Circle();
                 circle.SetDatabaseDefaults();
 
-                circle.Center = new Point3d(183.197, 6.205, 100.19);
+                circle.Center = new Point3d(183.197, 6.205, 0.0);
                 circle.Radius = 42.128;
 
                 btr.AppendEntity(circle);
@@ -564,7 +564,7 @@ public static void DrawArcHatchSample ()
                 BlockTableRecord btr = trans.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
                 //绘制一个扇形
-                Arc arc = new Arc(new Point3d(84.232, 237.25, 224.34), 201.45, 15.187, 13.141593);
+                Arc arc = new Arc(new Point3d(84.232, 237.25, 0.0), 201.45, 15.187, 13.141593);
                 // Arc angles are in radians.
                 arc.SetDatabaseDefaults();
                 btr.AppendEntity(arc);
@@ -599,7 +599,7 @@ public static void DrawArcHatchSample ()
                 Circle circle = new Circle();
                 circle.SetDatabaseDefaults();
 
-                circle.Center = new Point3d(156.154, 192.15, 37.82);
+                circle.Center = new Point3d(156.154, 192.15, 0.0);
                 circle.Radius = 184.116;
 
                 btr.AppendEntity(circle);

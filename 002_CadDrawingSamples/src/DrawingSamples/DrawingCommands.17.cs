@@ -24,7 +24,7 @@ namespace DrawingSamples
 			{
 				BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead, false) as BlockTable;
 				BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite, false) as BlockTableRecord;
-				Arc arc = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(128.155, 20.157, 167.36), 124.194, 7.77, 77.141594000000005);
+				Arc arc = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(128.155, 20.157, 0.0), 124.194, 7.77, 77.141594000000005);
 				((Entity)arc).SetDatabaseDefaults();
 				blockTableRecord.AppendEntity(arc);
 				transaction.AddNewlyCreatedDBObject(arc, true);
@@ -48,7 +48,7 @@ namespace DrawingSamples
 				hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 				Circle circle = new Circle();
 				((Entity)circle).SetDatabaseDefaults();
-				circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(160.208, 120.91, 142.239);
+				circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(160.208, 120.91, 0.0);
 				circle.Radius = 169.63;
 				blockTableRecord.AppendEntity(circle);
 				transaction.AddNewlyCreatedDBObject(circle, true);

@@ -22,7 +22,7 @@ namespace DrawingSamples {
                Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr_0 = trans_0.GetObject(bt_0[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                // The Arc constructor takes center, radius, start angle and end angle, with both
                // angles in radians.
-               Autodesk.AutoCAD.DatabaseServices.Arc arc_0 = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(72.172, 137.233, 180.54), 167.62, 194.23, 145.141593);
+               Autodesk.AutoCAD.DatabaseServices.Arc arc_0 = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(72.172, 137.233, 0.0), 167.62, 194.23, 145.141593);
                arc_0.SetDatabaseDefaults();
                btr_0.AppendEntity(arc_0);
                trans_0.AddNewlyCreatedDBObject(arc_0, true);
@@ -50,7 +50,7 @@ namespace DrawingSamples {
                hatch_0.AppendLoop(Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, objectIdCollection_5);
                Autodesk.AutoCAD.DatabaseServices.Circle circle_3 = new Autodesk.AutoCAD.DatabaseServices.Circle();
                circle_3.SetDatabaseDefaults();
-               circle_3.Center = new Autodesk.AutoCAD.Geometry.Point3d(2.11, 157.129, 41.6);
+               circle_3.Center = new Autodesk.AutoCAD.Geometry.Point3d(2.11, 157.129, 0.0);
                circle_3.Radius = 214.19;
                btr_0.AppendEntity(circle_3);
                trans_0.AddNewlyCreatedDBObject(circle_3, true);

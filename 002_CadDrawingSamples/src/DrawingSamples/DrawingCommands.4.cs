@@ -14,7 +14,7 @@ namespace DrawingSamples
 			    // Arc angles are in radians. The arc and line must be appended before their ids go
 			    // into the boundary list, because an entity has no usable ObjectId until it is in
 			    // the database.
-			    Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(39.86, 80.121, 78.89), 19.23, 78.171, 63.141594);
+			    Autodesk.AutoCAD.DatabaseServices.Arc arc = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(39.86, 80.121, 0.0), 19.23, 78.171, 63.141594);
 				arc.SetDatabaseDefaults();
 				modelSpace.AppendEntity(arc);
 				transaction.AddNewlyCreatedDBObject(arc, true);
@@ -51,7 +51,7 @@ namespace DrawingSamples
 				circle.SetDatabaseDefaults();
 				
 				// Set the properties of the new circle
-				circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(106.234, 119.13, 53.16);
+				circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(106.234, 119.13, 0.0);
 				circle.Radius = 187.77;
 				modelSpace.AppendEntity(circle);
 				transaction.AddNewlyCreatedDBObject(circle, true);

@@ -21,7 +21,7 @@ namespace DrawingSamples
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord  = (transaction.GetObject(blockTable[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord);
                     // The Arc constructor takes the center, then the radius, then the start and
                     // end angles in radians.
-                    Autodesk.AutoCAD.DatabaseServices.Arc arc  = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(148.26,165.246,34.48), 208.142, 222.151, 138.141596);
+                    Autodesk.AutoCAD.DatabaseServices.Arc arc  = new Autodesk.AutoCAD.DatabaseServices.Arc(new Autodesk.AutoCAD.Geometry.Point3d(148.26,165.246,0.0), 208.142, 222.151, 138.141596);
                     arc.SetDatabaseDefaults();
                     blockTableRecord.AppendEntity(arc);
                     transaction.AddNewlyCreatedDBObject(arc, true);
@@ -53,7 +53,7 @@ namespace DrawingSamples
                     hatch.AppendLoop(Autodesk.AutoCAD.DatabaseServices.HatchLoopTypes.Outermost, objectIdCollection);
                     Autodesk.AutoCAD.DatabaseServices.Circle circle  = new Autodesk.AutoCAD.DatabaseServices.Circle();
                     circle.SetDatabaseDefaults();
-                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(23.19,137.157,163.237);
+                    circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(23.19,137.157,0.0);
                     circle.Radius = 179.71;
                     blockTableRecord.AppendEntity(circle);
                     transaction.AddNewlyCreatedDBObject(circle, true);

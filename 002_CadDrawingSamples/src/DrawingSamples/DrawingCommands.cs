@@ -19,7 +19,7 @@ namespace DrawingSamples
 				{
 					BlockTable blockTable = transaction.GetObject(database.BlockTableId, OpenMode.ForRead) as BlockTable;
 					BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
-					Arc arc = new Arc(new Point3d(1.171, 10.155, 55.109), 220.238, 209.195, 233.141593);
+					Arc arc = new Arc(new Point3d(1.171, 10.155, 0.0), 220.238, 209.195, 233.141593);
 					arc.SetDatabaseDefaults();
 					blockTableRecord.AppendEntity(arc);
 					transaction.AddNewlyCreatedDBObject(arc, addToTransaction: true);
@@ -46,7 +46,7 @@ namespace DrawingSamples
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
 					circle.SetDatabaseDefaults();
-					circle.Center = new Point3d(123.5, 5.227, 28.68);
+					circle.Center = new Point3d(123.5, 5.227, 0.0);
 					circle.Radius = 96.109;
 					blockTableRecord.AppendEntity(circle);
 					transaction.AddNewlyCreatedDBObject(circle, addToTransaction: true);

@@ -305,7 +305,7 @@ namespace App.Drawing
 
                     // Arc angles are in radians, measured counterclockwise from the X axis of the
                     // arc's plane.
-                    Arc arc = new Arc(new Point3d(145.115, 159.162, 20.187), 132.111, 53.29, 223.141592);
+                    Arc arc = new Arc(new Point3d(145.115, 159.162, 0.0), 132.111, 53.29, 223.141592);
                     arc.SetDatabaseDefaults();
                     btr.AppendEntity(arc);
                     tr.AddNewlyCreatedDBObject(arc, true);
@@ -340,7 +340,7 @@ namespace App.Drawing
             
                     Circle pCircle = new Circle();
                     pCircle.SetDatabaseDefaults();
-                    pCircle.Center = new Point3d(138.136, 29.252, 48.24);
+                    pCircle.Center = new Point3d(138.136, 29.252, 0.0);
                     pCircle.Radius = 42.14;
                     btr.AppendEntity(pCircle);
                     tr.AddNewlyCreatedDBObject(pCircle, true);

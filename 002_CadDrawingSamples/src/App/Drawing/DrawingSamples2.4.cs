@@ -422,7 +422,7 @@ namespace App.Drawing
 					BlockTableRecord blockTableRecord = transaction.GetObject(((BlockTable)transaction.GetObject(database.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					// The arc and the chord from its start point to its end point together form a
 					// closed outer boundary; neither one alone encloses a region.
-					Arc arc = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(50.205, 53.249, 236.139), 60.21, 77.174, 51.141593);
+					Arc arc = new Arc(new Autodesk.AutoCAD.Geometry.Point3d(50.205, 53.249, 0.0), 60.21, 77.174, 51.141593);
 					arc.SetDatabaseDefaults();
 					blockTableRecord.AppendEntity(arc);
 					transaction.AddNewlyCreatedDBObject(arc, true);
@@ -449,7 +449,7 @@ namespace App.Drawing
 					hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
 					Circle circle = new Circle();
 					circle.SetDatabaseDefaults();
-					circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(27.85, 18.116, 216.18);
+					circle.Center = new Autodesk.AutoCAD.Geometry.Point3d(27.85, 18.116, 0.0);
 					circle.Radius = 116.152;
 					blockTableRecord.AppendEntity(circle);
 					transaction.AddNewlyCreatedDBObject(circle, true);

@@ -181,7 +181,7 @@ namespace App.Drawing
                     BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     // Arc angles are in radians. 80.71 and 249.141595 are both well above 2π, so
                     // the effective start and end angles are these values reduced modulo 2π.
-                    Arc arc = new Arc(new Point3d(236.47, 159.154, 206.205), 70.235, 80.71, 249.141595);
+                    Arc arc = new Arc(new Point3d(236.47, 159.154, 0.0), 70.235, 80.71, 249.141595);
                     arc.SetDatabaseDefaults();
                     blockTableRecord.AppendEntity(arc);
                     transaction.AddNewlyCreatedDBObject(arc, true);
@@ -208,7 +208,7 @@ namespace App.Drawing
                     hatch.AppendLoop(HatchLoopTypes.Outermost, objectIdCollection);
                     Circle circle = new Circle();
                     circle.SetDatabaseDefaults();
-                    circle.Center = new Point3d(195.7, 145.184, 182.254);
+                    circle.Center = new Point3d(195.7, 145.184, 0.0);
                     circle.Radius = 33.242;
                     blockTableRecord.AppendEntity(circle);
                     transaction.AddNewlyCreatedDBObject(circle, true);

@@ -172,7 +172,7 @@ namespace App.Drawing
                 // Arc angles are in radians. The end angle 239.141592 wraps past 2π many times, so
                 // the arc's span is set by the angles reduced modulo 2π, not by their raw
                 // difference.
-                Arc arc = new Arc(new Point3d(91.760, 35.240, 197.187), 70.700, 173.118, 239.141592);
+                Arc arc = new Arc(new Point3d(91.760, 35.240, 0.0), 70.700, 173.118, 239.141592);
                 arc.SetDatabaseDefaults();
                 btr.AppendEntity(arc);
                 tr.AddNewlyCreatedDBObject(arc, true);
@@ -204,7 +204,7 @@ namespace App.Drawing
 
                 Circle cci = new Circle();
                 cci.SetDatabaseDefaults();
-                cci.Center = new Point3d(124.161, 115.172, 213.246);
+                cci.Center = new Point3d(124.161, 115.172, 0.0);
                 cci.Radius = 176.176;
                 btr.AppendEntity(cci);
                 tr.AddNewlyCreatedDBObject(cci, true);
