@@ -150,14 +150,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void ColumnDistancePromptShowsTheDistanceOrZeroWhenCancelled()
+        public void ColumnDistancePromptShowsTheDistanceAndNothingWhenCancelled()
         {
             string output = Run(
                 "call CadDrawingSamples2.CadDrawingTools5.RunAuxiliaryCommand\n12.5\n" +
                 "call CadDrawingSamples2.CadDrawingTools5.RunAuxiliaryCommand\n\n");
 
             Assert.Contains("k42342" + "12.5", output);
-            Assert.Contains("k42342" + "0", output);
+            Assert.Single(output.Split('\n').Where(line => line.StartsWith("k42342")));
         }
 
         [Fact]
