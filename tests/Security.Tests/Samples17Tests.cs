@@ -99,6 +99,15 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void CancelledDistancePromptShowsNoDistance()
+        {
+            string output = Run(OneLine, Samples2 + "ShowPromptedDistance2", "");
+
+            Assert.Contains("Pick two points", output);
+            Assert.DoesNotContain("Distance picked:", output);
+        }
+
+        [Fact]
         public void AngleBetweenTheTwoPointsIsReported()
         {
             string output = Run(OneLine, Samples2 + "ShowAngleBetweenPoints2");
