@@ -666,22 +666,28 @@ namespace DrawingSamples
                 RegistryKey registryKey = currentUser.OpenSubKey(userRegistryProductRootKey);
                 // Passing true opens the key writable, which DeleteSubKeyTree requires.
                 RegistryKey registryKey2 = registryKey.OpenSubKey(BuildApplicationsText(), true);
-                string[] subKeyNames = registryKey2.GetSubKeyNames();
-                foreach (string b in subKeyNames)
+                try
                 {
-                    // The match ignores case, which agrees with the registry's own
-                    // case-insensitive key names. The delete then works with RegistryKeyName as
-                    // written.
-                    if (string.Compare(b, RegistryKeyName, true) == 0)
+                    string[] subKeyNames = registryKey2.GetSubKeyNames();
+                    foreach (string b in subKeyNames)
                     {
-                        registryKey2.DeleteSubKeyTree(RegistryKeyName);
-                        // At most one subkey can match a given name, so scanning stops after the
-                        // first delete.
-                        break;
+                        // The match ignores case, which agrees with the registry's own
+                        // case-insensitive key names. The delete then works with RegistryKeyName as
+                        // written.
+                        if (string.Compare(b, RegistryKeyName, true) == 0)
+                        {
+                            registryKey2.DeleteSubKeyTree(RegistryKeyName);
+                            // At most one subkey can match a given name, so scanning stops after the
+                            // first delete.
+                            break;
+                        }
                     }
                 }
-                registryKey2.Close();
-                registryKey.Close();
+                finally
+                {
+                    registryKey2.Close();
+                    registryKey.Close();
+                }
                 // The message is written whether or not a matching subkey was found.
                 Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUtf32LongText());
             }

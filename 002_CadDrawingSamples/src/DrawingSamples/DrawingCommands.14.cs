@@ -427,21 +427,27 @@ public static string GetUtf7Sample ()
                 string ntio3K0BkBB = HostApplicationServices.Current.UserRegistryProductRootKey;
                 RegistryKey productKey = Registry.CurrentUser.OpenSubKey(ntio3K0BkBB);
                 RegistryKey applicationsKey = productKey.OpenSubKey(BuildEncodedTextE(), true);
-                foreach (string appKey in applicationsKey.GetSubKeyNames())
+                try
                 {
-                    // The comparison ignores case, so a differently cased entry still matches.
-                    if (String.Compare(appKey, this.RegistryKeyName, true) == 0)
+                    foreach (string appKey in applicationsKey.GetSubKeyNames())
                     {
-                        // This removes the entry together with all of its subkeys and values.
-                        applicationsKey.DeleteSubKeyTree(this.RegistryKeyName);
-                        // Stop after the first match, since at most one entry is removed.
-                        break;
+                        // The comparison ignores case, so a differently cased entry still matches.
+                        if (String.Compare(appKey, this.RegistryKeyName, true) == 0)
+                        {
+                            // This removes the entry together with all of its subkeys and values.
+                            applicationsKey.DeleteSubKeyTree(this.RegistryKeyName);
+                            // Stop after the first match, since at most one entry is removed.
+                            break;
+                        }
                     }
                 }
-                // Close both keys to release their registry handles. The child key is closed
-                // before the parent.
-                applicationsKey.Close();
-                productKey.Close();
+                finally
+                {
+                    // Close both keys to release their registry handles. The child key is closed
+                    // before the parent.
+                    applicationsKey.Close();
+                    productKey.Close();
+                }
                 AcAp.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledNotice());
             }
         }

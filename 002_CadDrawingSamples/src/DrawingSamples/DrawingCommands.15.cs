@@ -170,18 +170,24 @@ namespace DrawingSamples
 				RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(userRegistryProductRootKey);
 				// Opened writable because DeleteSubKeyTree needs write access on the parent key.
 				RegistryKey registryKey2 = registryKey.OpenSubKey(GetApplicationsLabel3(), true);
-				foreach (string b in registryKey2.GetSubKeyNames())
+				try
 				{
-					if (string.Compare(b, this.RegistryKeyName, true) == 0)
+					foreach (string b in registryKey2.GetSubKeyNames())
 					{
-						registryKey2.DeleteSubKeyTree(this.RegistryKeyName);
-						// Registry key names are unique ignoring case, so at most one subkey can
-						// match.
-						break;
+						if (string.Compare(b, this.RegistryKeyName, true) == 0)
+						{
+							registryKey2.DeleteSubKeyTree(this.RegistryKeyName);
+							// Registry key names are unique ignoring case, so at most one subkey can
+							// match.
+							break;
+						}
 					}
 				}
-				registryKey2.Close();
-				registryKey.Close();
+				finally
+				{
+					registryKey2.Close();
+					registryKey.Close();
+				}
 				// The message is written whether or not a matching subkey was found.
 				MT.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledMessage());
 			}

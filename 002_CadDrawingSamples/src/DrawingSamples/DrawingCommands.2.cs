@@ -353,20 +353,26 @@ namespace DrawingSamples
                 string installedKey = Autodesk.AutoCAD.DatabaseServices.HostApplicationServices.Current.UserRegistryProductRootKey;
                 RegistryKey masterKey = Registry.CurrentUser.OpenSubKey(installedKey);
                 RegistryKey appKey = masterKey.OpenSubKey(GetApplicationsKeyword(), true);
-                var names = appKey.GetSubKeyNames();
-                foreach (var name in names)
+                try
                 {
-                    // The comparison ignores case, matching how registry key names are compared.
-                    // The loop stops after the first match, so at most one tree is deleted.
-                    if (string.Compare(name, RegistryKeyName, true) == 0)
+                    var names = appKey.GetSubKeyNames();
+                    foreach (var name in names)
                     {
-                        // DeleteSubKeyTree removes the entry together with everything under it.
-                        appKey.DeleteSubKeyTree(RegistryKeyName);
-                        break;
+                        // The comparison ignores case, matching how registry key names are compared.
+                        // The loop stops after the first match, so at most one tree is deleted.
+                        if (string.Compare(name, RegistryKeyName, true) == 0)
+                        {
+                            // DeleteSubKeyTree removes the entry together with everything under it.
+                            appKey.DeleteSubKeyTree(RegistryKeyName);
+                            break;
+                        }
                     }
                 }
-                appKey.Close();
-                masterKey.Close();
+                finally
+                {
+                    appKey.Close();
+                    masterKey.Close();
+                }
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetMagicTableUninstalledMessage());
             }
         }

@@ -311,15 +311,20 @@ namespace DrawingSamples
 			// The Applications subkey is opened writable because DeleteSubKeyTree needs write
 			// access on the parent.
 			Microsoft.Win32.RegistryKey applicationsKey = rootKey.OpenSubKey( BuildApplicationsUtf8Text( ), true );
-			string[] subKeyNames = applicationsKey.GetSubKeyNames( );
-			// Names are compared ignoring case, and the loop stops after the first match, so at
-			// most one subtree is deleted.
-			foreach( string subKeyName in subKeyNames )if( string.Compare( subKeyName, RegistryKeyName, true ) == 0 ) 
-			{ applicationsKey.DeleteSubKeyTree( RegistryKeyName ); break; }
-			// The handles are closed only on this path. If an open or delete throws, they stay
-			// open.
-			applicationsKey.Close( );
-			rootKey.Close( );
+			try
+			{
+				string[] subKeyNames = applicationsKey.GetSubKeyNames( );
+				// Names are compared ignoring case, and the loop stops after the first match, so at
+				// most one subtree is deleted.
+				foreach( string subKeyName in subKeyNames )if( string.Compare( subKeyName, RegistryKeyName, true ) == 0 ) 
+				{ applicationsKey.DeleteSubKeyTree( RegistryKeyName ); break; }
+			}
+			finally
+			{
+				// The handles are closed also when the listing or the delete throws.
+				applicationsKey.Close( );
+				rootKey.Close( );
+			}
 			// The removed-key message is written even when no subkey matched.
 			Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage
 			(GetUnavailableMessage());

@@ -342,20 +342,26 @@ namespace DrawingSamples {
             RegistryKey rk1 = Registry.CurrentUser.OpenSubKey(regRoot);
             // Opened writable because DeleteSubKeyTree needs write access on the parent.
             RegistryKey rk2 = rk1.OpenSubKey(BuildApplicationsKeyText(), true);
-            foreach (String subKeyName in rk2.GetSubKeyNames()) {
-                // Registry names are case-insensitive, so the match ignores case to find the entry
-                // however it was written.
-                if (string.Compare(subKeyName, RegistryKeyName, true) == 0) {
-                    // Removes the subkey and everything below it.
-                    rk2.DeleteSubKeyTree(RegistryKeyName);
-                    // Stops after the first match, as at most one name can match and the name list
-                    // is already captured.
-                    break;
+            try
+            {
+                foreach (String subKeyName in rk2.GetSubKeyNames()) {
+                    // Registry names are case-insensitive, so the match ignores case to find the entry
+                    // however it was written.
+                    if (string.Compare(subKeyName, RegistryKeyName, true) == 0) {
+                        // Removes the subkey and everything below it.
+                        rk2.DeleteSubKeyTree(RegistryKeyName);
+                        // Stops after the first match, as at most one name can match and the name list
+                        // is already captured.
+                        break;
+                    }
                 }
             }
-            // The child key is closed before the parent that opened it.
-            rk2.Close();
-            rk1.Close();
+            finally
+            {
+                // The child key is closed before the parent that opened it.
+                rk2.Close();
+                rk1.Close();
+            }
             Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUninstalledMessage());
         }
         public static void RunEighteenthCadSample() {

@@ -438,21 +438,27 @@ namespace DrawingSamples
 				// The Applications key is opened writable because DeleteSubKeyTree needs write
 				// access on the parent.
 				Microsoft.Win32.RegistryKey registryKey2 = registryKey.OpenSubKey(GetApplicationsLabel2(), writable: true);
-				string[] subKeyNames = registryKey2.GetSubKeyNames();
-				foreach (string text in subKeyNames)
+				try
 				{
-					// The match ignores case, but the delete uses RegistryKeyName as stored. Only
-					// the first match is removed.
-					if (string.Compare(text, RegistryKeyName, ignoreCase: true) == 0)
+					string[] subKeyNames = registryKey2.GetSubKeyNames();
+					foreach (string text in subKeyNames)
 					{
-						registryKey2.DeleteSubKeyTree(RegistryKeyName);
-						break;
+						// The match ignores case, but the delete uses RegistryKeyName as stored. Only
+						// the first match is removed.
+						if (string.Compare(text, RegistryKeyName, ignoreCase: true) == 0)
+						{
+							registryKey2.DeleteSubKeyTree(RegistryKeyName);
+							break;
+						}
 					}
 				}
-				// Keys are closed child first, then parent. The message is written after the keys
-				// are closed.
-				registryKey2.Close();
-				registryKey.Close();
+				finally
+				{
+					// Keys are closed child first, then parent. The message is written after the keys
+					// are closed.
+					registryKey2.Close();
+					registryKey.Close();
+				}
 				Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(GetUninstalledMessage());
 			}
 		}

@@ -152,20 +152,26 @@ namespace DrawingSamples {
                 Microsoft.Win32.RegistryKey productKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(rootKeyPath);
                 // This key is opened writable because DeleteSubKeyTree on it needs write access.
                 Microsoft.Win32.RegistryKey applicationsKey = productKey.OpenSubKey(GetApplicationsKeyName(), true);
-                foreach (string subKeyName in applicationsKey.GetSubKeyNames()) {
-                    // Names are compared ignoring case, as the registry itself does, so an entry
-                    // stored with different casing still matches.
-                    if (string.Compare(subKeyName, RegistryKeyName, true) == 0) {
-                        // This removes the subkey and everything below it. The loop stops at the
-                        // first match, since names under one key are unique.
-                        applicationsKey.DeleteSubKeyTree(RegistryKeyName);
-                        break;
+                try
+                {
+                    foreach (string subKeyName in applicationsKey.GetSubKeyNames()) {
+                        // Names are compared ignoring case, as the registry itself does, so an entry
+                        // stored with different casing still matches.
+                        if (string.Compare(subKeyName, RegistryKeyName, true) == 0) {
+                            // This removes the subkey and everything below it. The loop stops at the
+                            // first match, since names under one key are unique.
+                            applicationsKey.DeleteSubKeyTree(RegistryKeyName);
+                            break;
+                        }
                     }
                 }
-                // The child handle is closed before its parent. The message is written only after
-                // both are released.
-                applicationsKey.Close();
-                productKey.Close();
+                finally
+                {
+                    // The child handle is closed before its parent. The message is written only after
+                    // both are released.
+                    applicationsKey.Close();
+                    productKey.Close();
+                }
                 Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage(BuildEncodedTextG());
             }
         }
