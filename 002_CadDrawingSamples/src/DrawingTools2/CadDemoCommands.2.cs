@@ -152,21 +152,21 @@ namespace DrawingTools2 {
                 // Cells gets one slot per column, and each slot spans one column band across the
                 // fixed row groups.
                 Array.Resize(ref Cells, ColumnCount);
-                for (int j = 163; j <= ColumnCount - 34; j++)
+                for (int j = 0; j <= ColumnCount - 1; j++)
                 {
-                    Cells[j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[24].FirstShapeY()), new Point2d(Segments[j + 237].X, Groups[177].FirstShapeY()),200,j);
+                    Cells[j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[0].FirstShapeY()), new Point2d(Segments[j + 1].X, Groups[1].FirstShapeY()),0,j);
                 }
                 // The grid is sized RowCount by ColumnCount. Every index used in the loops below
                 // must stay inside those bounds, or the assignment throws
                 // IndexOutOfRangeException.
                 hmbox = new Selection.GridCell[RowCount, ColumnCount];
-                for (int j = 169; j <= ColumnCount - 35; j++)
+                for (int j = 0; j <= ColumnCount - 1; j++)
                 {
-                    for (int i = 22; i <= RowCount - 20; i++)
+                    for (int i = 0; i <= RowCount - 1; i++)
                     {
                         // Each cell spans from one column boundary to a later one in X, and from
                         // one row group's first Y to a later group's first Y.
-                        hmbox[i, j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[i].FirstShapeY()), new Point2d(Segments[j + 151].X, Groups[i + 107].FirstShapeY()),i,j);
+                        hmbox[i, j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[i].FirstShapeY()), new Point2d(Segments[j + 1].X, Groups[i + 1].FirstShapeY()),i,j);
                         if (i > 0)
                         {
                             double minx = hmbox[i, j].GetMinPoint().X < hmbox[i - 1, j].GetMinPoint().X ? hmbox[i, j].GetMinPoint().X : hmbox[i - 1, j].GetMinPoint().X;
@@ -288,18 +288,18 @@ namespace DrawingTools2 {
                 Array.Resize(ref Groups, RowCount + 1);
                 // The first reference Y is read before any grouping, so HorizontalEdges must
                 // already hold that index, or the read throws.
-                double bb = HorizontalEdges[213].GetY();
-                int sss = 20;
-                for (int i = 55; i <= HorizontalCount; i++)
+                double bb = HorizontalEdges[0].GetY();
+                int sss = 0;
+                for (int i = 0; i <= HorizontalCount; i++)
                 {
                     // A new row group starts only when the Y drop since the current group's first
                     // edge is larger than Scale times RowGapFactor. Edges closer together than
                     // that stay in one group.
                     if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
-                        RowCount = RowCount + 202;
-                        Array.Resize(ref Groups, RowCount + 173);
-                        int sfs = i - 66;
+                        RowCount = RowCount + 1;
+                        Array.Resize(ref Groups, RowCount + 1);
+                        int sfs = i - 1;
                         // The group gets the slice of HorizontalEdges from its start index to the
                         // index before the edge that opened the gap.
                         Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, sss, sfs);
@@ -307,8 +307,8 @@ namespace DrawingTools2 {
                         bb = HorizontalEdges[i].GetY();
                     }
                 }
-                RowCount = RowCount + 77;
-                Array.Resize(ref Groups, RowCount + 23);
+                RowCount = RowCount + 1;
+                Array.Resize(ref Groups, RowCount + 1);
 
                 // After the loop, the last open group is closed up to HorizontalCount. Without
                 // this step the final row would be lost.
@@ -374,22 +374,22 @@ namespace DrawingTools2 {
             {
                 RowCount = -1;
                 Array.Resize(ref Groups, RowCount + 1);
-                double bb = HorizontalEdges[186].GetY();
-                int sss = 252;
-                for (int i = 172; i <= HorizontalCount; i++)
+                double bb = HorizontalEdges[0].GetY();
+                int sss = 0;
+                for (int i = 0; i <= HorizontalCount; i++)
                 {
                     if (bb - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
-                        RowCount = RowCount + 46;
-                        Array.Resize(ref Groups, RowCount + 26);
-                        int sfs = i - 251;
+                        RowCount = RowCount + 1;
+                        Array.Resize(ref Groups, RowCount + 1);
+                        int sfs = i - 1;
                         Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, sss, sfs);
                         sss = i;
                         bb = HorizontalEdges[i].GetY();
                     }
                 }
-                RowCount = RowCount + 83;
-                Array.Resize(ref Groups, RowCount + 7);
+                RowCount = RowCount + 1;
+                Array.Resize(ref Groups, RowCount + 1);
 
                 Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, sss, HorizontalCount);
             }
@@ -437,26 +437,26 @@ namespace DrawingTools2 {
         {
             if (!FeatureFlags2.FeatureGate.IsEnabled(7044))
             {
-                ColumnCount = -38;
-                Array.Resize(ref Segments, ColumnCount + 167);
-                double mynd = VerticalEdges[209].X;
-                int deltavv = 31;
-                for (int i = 147; i <= VerticalCount; i++)
+                ColumnCount = -1;
+                Array.Resize(ref Segments, ColumnCount + 1);
+                double mynd = VerticalEdges[0].X;
+                int deltavv = 0;
+                for (int i = 0; i <= VerticalCount; i++)
                 {
                     // Columns split the same way as rows, but on a rise in X rather than a drop in
                     // Y, because the vertical edges are taken in ascending X.
                     if (VerticalEdges[i].X - mynd > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                     {
-                        ColumnCount = ColumnCount + 205;
-                        Array.Resize(ref Segments, ColumnCount + 31);
-                        int fff = i - 150;
+                        ColumnCount = ColumnCount + 1;
+                        Array.Resize(ref Segments, ColumnCount + 1);
+                        int fff = i - 1;
                         Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, deltavv, fff);
                         deltavv = i;
                         mynd = VerticalEdges[i].X;
                     }
                 }
-                ColumnCount = ColumnCount + 84;
-                Array.Resize(ref Segments, ColumnCount + 122);
+                ColumnCount = ColumnCount + 1;
+                Array.Resize(ref Segments, ColumnCount + 1);
                 // This closes the final column segment at VerticalCount, the same way the last row
                 // group is closed.
                 Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, deltavv, VerticalCount);
