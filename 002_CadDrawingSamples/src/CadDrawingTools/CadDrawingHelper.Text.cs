@@ -50,7 +50,9 @@ namespace CadDrawingTools
                     // together.
                     text += ((DBText)item).TextString;
                 }
+                item?.Dispose();
             }
+            dBObjectCollection.Dispose();
             return text;
         }
 
