@@ -265,6 +265,13 @@ namespace CadExcelExport
                                             if(dBObject != null)
                                             {
                                                 AddEntity(dBObject);
+                                                // A text part is copied into ValueSource, so it is
+                                                // disposed here; every other part stays in Entities
+                                                // for the line grid and is still read.
+                                                if(dBObject is DBText || dBObject is MText)
+                                                {
+                                                    dBObject.Dispose();
+                                                }
                                             }
                                         }
                                     }
