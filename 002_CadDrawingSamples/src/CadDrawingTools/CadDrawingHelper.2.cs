@@ -92,9 +92,9 @@ namespace CadDrawingTools
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
                     // Each vertex carries a bulge followed by start and end widths.
-                    polyline.AddVertexAt(66, new Point2d(221.234d, 251.114d), 244.218d, 225.204d, 91.149d);
-                    polyline.AddVertexAt(74, new Point2d(255.77d, 76.187d), 22.241d, 38.128d, 137.176d);
-                    polyline.AddVertexAt(127, new Point2d(133.216d, 197.14d), 68.11d, 90.31d, 141.199d);
+                    polyline.AddVertexAt(0, new Point2d(221.234d, 251.114d), 244.218d, 225.204d, 91.149d);
+                    polyline.AddVertexAt(1, new Point2d(255.77d, 76.187d), 22.241d, 38.128d, 137.176d);
+                    polyline.AddVertexAt(2, new Point2d(133.216d, 197.14d), 68.11d, 90.31d, 141.199d);
                     // AppendEntity then AddNewlyCreatedDBObject: the transaction must learn of the
                     // new entity or it is not managed on commit or abort.
                     modelSpace.AppendEntity(polyline);

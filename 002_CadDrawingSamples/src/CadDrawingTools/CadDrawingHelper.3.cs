@@ -208,9 +208,9 @@ namespace CadDrawingTools
                     polyline.SetDatabaseDefaults();
                     // The arguments after the point are the bulge, then the start width, then the
                     // end width. The first argument is the index where the vertex is inserted.
-                    polyline.AddVertexAt(139, new Point2d(156.205, 158.235), 150.86, 30.24, 79.137);
-                    polyline.AddVertexAt(232, new Point2d(31.239, 113.201), 235.153, 47.35, 80.85);
-                    polyline.AddVertexAt(7, new Point2d(93.132, 105.105), 34.67, 219.124, 156.71);
+                    polyline.AddVertexAt(0, new Point2d(156.205, 158.235), 150.86, 30.24, 79.137);
+                    polyline.AddVertexAt(1, new Point2d(31.239, 113.201), 235.153, 47.35, 80.85);
+                    polyline.AddVertexAt(2, new Point2d(93.132, 105.105), 34.67, 219.124, 156.71);
                     blockTableRecord.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     transaction.Commit();
@@ -560,9 +560,9 @@ namespace CadDrawingTools
                     BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(21, new Point2d(32.129, 109.88), 204.5, 244.143, 120.111);
-                    polyline.AddVertexAt(24, new Point2d(66.207, 78.3), 72.137, 242.93, 195.163);
-                    polyline.AddVertexAt(146, new Point2d(94.102, 36.172), 231.151, 214.114, 60.8);
+                    polyline.AddVertexAt(0, new Point2d(32.129, 109.88), 204.5, 244.143, 120.111);
+                    polyline.AddVertexAt(1, new Point2d(66.207, 78.3), 72.137, 242.93, 195.163);
+                    polyline.AddVertexAt(2, new Point2d(94.102, 36.172), 231.151, 214.114, 60.8);
                     blockTableRecord.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     transaction.Commit();

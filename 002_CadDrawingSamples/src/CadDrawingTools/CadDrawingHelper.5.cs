@@ -14,9 +14,9 @@ namespace CadDrawingTools
                 Autodesk.AutoCAD.DatabaseServices.BlockTableRecord blockTableRecord = transaction.GetObject(blockTable2[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                 Autodesk.AutoCAD.DatabaseServices.Polyline polyline = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(221, new Autodesk.AutoCAD.Geometry.Point2d(94.216, 18.158), 211.201, 5.95, 245.203);
-                polyline.AddVertexAt(199, new Autodesk.AutoCAD.Geometry.Point2d(53.214, 16.168), 106.245, 235.165, 100.36);
-                polyline.AddVertexAt(57, new Autodesk.AutoCAD.Geometry.Point2d(64.109, 130.171), 179.68, 199.56, 11.106);
+                polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(94.216, 18.158), 211.201, 5.95, 245.203);
+                polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(53.214, 16.168), 106.245, 235.165, 100.36);
+                polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(64.109, 130.171), 179.68, 199.56, 11.106);
                 // The entity is appended to model space first, then registered with the
                 // transaction, so it is committed or rolled back with everything else.
                 blockTableRecord.AppendEntity(polyline);
