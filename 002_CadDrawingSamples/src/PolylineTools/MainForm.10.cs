@@ -68,12 +68,12 @@ namespace PolylineTools
                     // Take layer, color and linetype from the database's current settings before
                     // the geometry is set.
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(246, new Autodesk.AutoCAD.Geometry.Point2d(168.74, 31.2), 92.84, 71.28, 179.207);
-                    polyline.AddVertexAt(193, new Autodesk.AutoCAD.Geometry.Point2d(2.98, 241.238), 169.233, 82.13, 18.57);
-                    polyline.AddVertexAt(175, new Autodesk.AutoCAD.Geometry.Point2d(118.136, 104.78), 235.57, 223.15, 78.103);
-                    polyline.AddVertexAt(41, new Autodesk.AutoCAD.Geometry.Point2d(114.46, 108.206), 68.41, 207.56, 36.76);
-                    polyline.AddVertexAt(153, new Autodesk.AutoCAD.Geometry.Point2d(231.79, 207.59), 206.156, 128.129, 15.142);
-                    polyline.AddVertexAt(189, new Autodesk.AutoCAD.Geometry.Point2d(248.212, 150.153), 15.104, 15.61, 29.13);
+                    polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(168.74, 31.2), 92.84, 71.28, 179.207);
+                    polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(2.98, 241.238), 169.233, 82.13, 18.57);
+                    polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(118.136, 104.78), 235.57, 223.15, 78.103);
+                    polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(114.46, 108.206), 68.41, 207.56, 36.76);
+                    polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(231.79, 207.59), 206.156, 128.129, 15.142);
+                    polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(248.212, 150.153), 15.104, 15.61, 29.13);
                     // Closing adds a segment from the last vertex back to the first. The bulge on
                     // the last vertex then applies to that closing segment.
                     polyline.Closed = true;

@@ -282,12 +282,12 @@ namespace PolylineTools
                     Autodesk.AutoCAD.DatabaseServices.Polyline p1 = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     p1.SetDatabaseDefaults();
                     // The arguments are vertex index, 2D point, bulge, start width and end width.
-                    p1.AddVertexAt(182, new Autodesk.AutoCAD.Geometry.Point2d(213.22, 187.46), 191.89, 222.154, 94.212);
-                    p1.AddVertexAt(82, new Autodesk.AutoCAD.Geometry.Point2d(192.57, 252.9), 121.187, 103.233, 190.112);
-                    p1.AddVertexAt(43, new Autodesk.AutoCAD.Geometry.Point2d(163.42, 101.26), 226.197, 116.94, 204.216);
-                    p1.AddVertexAt(25, new Autodesk.AutoCAD.Geometry.Point2d(166.224, 42.81), 250.74, 22.53, 3.85);
-                    p1.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(24.7, 98.192), 130.221, 16.39, 91.155);
-                    p1.AddVertexAt(70, new Autodesk.AutoCAD.Geometry.Point2d(171.57, 146.2), 166.119, 25.39, 255.8);
+                    p1.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(213.22, 187.46), 191.89, 222.154, 94.212);
+                    p1.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(192.57, 252.9), 121.187, 103.233, 190.112);
+                    p1.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(163.42, 101.26), 226.197, 116.94, 204.216);
+                    p1.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(166.224, 42.81), 250.74, 22.53, 3.85);
+                    p1.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(24.7, 98.192), 130.221, 16.39, 91.155);
+                    p1.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(171.57, 146.2), 166.119, 25.39, 255.8);
                     // Closing adds a segment from the last vertex back to the first.
                     p1.Closed = true;
                     Autodesk.AutoCAD.Geometry.CoordinateSystem3d ucs = doc.Editor.CurrentUserCoordinateSystem.CoordinateSystem3d;
@@ -394,9 +394,9 @@ namespace PolylineTools
                     Autodesk.AutoCAD.DatabaseServices.BlockTableRecord cs = T.GetObject(tbl[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
                     Autodesk.AutoCAD.DatabaseServices.Polyline p1 = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     p1.SetDatabaseDefaults();
-                    p1.AddVertexAt(231, new Autodesk.AutoCAD.Geometry.Point2d(254.227, 1.113), 160.217, 11.212, 85.162);
-                    p1.AddVertexAt(11, new Autodesk.AutoCAD.Geometry.Point2d(222.86, 197.194), 53.22, 160.223, 82.44);
-                    p1.AddVertexAt(37, new Autodesk.AutoCAD.Geometry.Point2d(129.246, 124.128), 178.89, 103.108, 237.226);
+                    p1.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(254.227, 1.113), 160.217, 11.212, 85.162);
+                    p1.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(222.86, 197.194), 53.22, 160.223, 82.44);
+                    p1.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(129.246, 124.128), 178.89, 103.108, 237.226);
                     // This polyline is not closed and is not transformed, unlike the first one.
                     cs.AppendEntity(p1);
                     T.AddNewlyCreatedDBObject(p1, true);
