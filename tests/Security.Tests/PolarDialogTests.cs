@@ -64,6 +64,27 @@ namespace Security.Tests
             Assert.Contains("color=18 ", lines[17]);
         }
 
+        /// <summary>
+        /// MainForm's radial twin draws the rings its dialog's pattern draws: six-sided rings of
+        /// radius 10 about 5,5, each line from one corner to the next, flat, one colour a line.
+        /// </summary>
+        [Fact]
+        public void RadialLinesMatchTheDialogsPattern()
+        {
+            var center = new Autodesk.AutoCAD.Geometry.Point2d(5, 5);
+            StandInHost.Reset();
+            CadDrawingTools2.MainForm.DrawSpiralLines(center, 6, 10, 15, 3, 1);
+            string[] expected = ModelSpaceLines().Select(l => l.Substring(l.IndexOf(" layer="))).ToArray();
+            StandInHost.Reset();
+
+            CadDrawingTools2.MainForm.DrawRadialLines(center, 6, 10, 15, 3, 1);
+
+            string[] lines = ModelSpaceLines();
+            Assert.Equal(18, lines.Length);
+            Assert.Contains("start=15,5,0", lines[0]);
+            Assert.Equal(expected, lines.Select(l => l.Substring(l.IndexOf(" layer="))));
+        }
+
         [Fact]
         public void CountBelowThreeIsRefusedInBothDialogs()
         {
