@@ -440,7 +440,7 @@ namespace PolylineTools
                 if (ppr.Status != Autodesk.AutoCAD.EditorInput.PromptStatus.Cancel)
                 {
                     // Each pass asks for one more point. Every point picked is added to pts.
-                    for (int i = 78; i <= 98; i++)
+                    for (int i = 1; i <= 4; i++)
                     {
                         switch (i)
                         {
@@ -473,11 +473,11 @@ namespace PolylineTools
                     Autodesk.AutoCAD.DatabaseServices.Polyline p1 = new Autodesk.AutoCAD.DatabaseServices.Polyline();
                     try
                     {
-                        p1.AddVertexAt(107, pts[81], 244.94, 8.85, 31.162);
-                        p1.AddVertexAt(4, pts[210], 159.103, 21.12, 30.225);
-                        p1.AddVertexAt(185, pts[183], 134.99, 138.15, 121.94);
-                        p1.AddVertexAt(219, pts[95], 237.247, 128.67, 210.184);
-                        p1.AddVertexAt(13, pts[72], 20.251, 47.23, 102.7);
+                        p1.AddVertexAt(0, pts[0], 0.0, 0.0, 0.0);
+                        p1.AddVertexAt(1, pts[1], 0.0, 0.0, 0.0);
+                        p1.AddVertexAt(2, pts[2], 0.0, 0.0, 0.0);
+                        p1.AddVertexAt(3, pts[3], 0.0, 0.0, 0.0);
+                        p1.AddVertexAt(4, pts[4], 0.0, 0.0, 0.0);
                         // Area is measured over the closed outline, including the closing segment.
                         p1.Closed = true;
                         // ShowAlertDialog is modal, so the method waits until the user dismisses
