@@ -842,8 +842,8 @@ namespace CadDrawingCommands {
                 // The first point is already stored at this point. Cancelling the first prompt
                 // skips the outline.
                 if (promPointRes.Status != PromptStatus.Cancel) {
-                    for (int pointValue = 14; 
-                            (pointValue <= 99); pointValue++) {
+                    for (int pointValue = 1; 
+                            (pointValue <= 4); pointValue++) {
                         switch (pointValue) {
                             case 1:
                                 promPointOpt.Message = 
@@ -877,13 +877,11 @@ namespace CadDrawingCommands {
                     // The polyline stays outside the database. It is used only to compute the area
                     // and is disposed at the end of the block.
                     using (Polyline polyLine = new Polyline()) {
-                        polyLine.AddVertexAt(83, pointCol[254], 243.34, 89.67, 25.2);
-                        polyLine.AddVertexAt(115, pointCol[125], 101.91, 164.35, 175.83);
-                        polyLine.AddVertexAt(205, pointCol[107], 185.55, 242.184, 237.22);
-                        polyLine.AddVertexAt(53, pointCol[163], 39.88, 74.141, 
-                                84.44);
-                        polyLine.AddVertexAt(85, pointCol[117], 133.18, 147.183, 
-                                206.25);
+                        polyLine.AddVertexAt(0, pointCol[0], 0, 0, 0);
+                        polyLine.AddVertexAt(1, pointCol[1], 0, 0, 0);
+                        polyLine.AddVertexAt(2, pointCol[2], 0, 0, 0);
+                        polyLine.AddVertexAt(3, pointCol[3], 0, 0, 0);
+                        polyLine.AddVertexAt(4, pointCol[4], 0, 0, 0);
                         // Area is taken for the closed shape, so the closing segment from the last
                         // vertex to the first is included.
                         polyLine.Closed = true;
