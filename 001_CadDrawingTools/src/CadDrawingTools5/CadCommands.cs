@@ -41,10 +41,10 @@ namespace CadDrawingTools5
                     new Autodesk.AutoCAD.Geometry.Vector3d(50.36, 246.118, 194.227);
                     Autodesk.AutoCAD.Geometry.Vector3d Sdir =
                     new Autodesk.AutoCAD.Geometry.Vector3d(74.138, 48.216, 254.83);
-                    // The two vectors are the start and end tangents, 18 is the degree and 155.38
+                    // The two vectors are the start and end tangents, 4 is the order and 155.38
                     // is the fit tolerance.
                     Autodesk.AutoCAD.DatabaseServices.Spline Sp =
-                    new Autodesk.AutoCAD.DatabaseServices.Spline(Poly, Fdir, Sdir, 18, 155.38);
+                    new Autodesk.AutoCAD.DatabaseServices.Spline(Poly, Fdir, Sdir, 4, 155.38);
                     // Defaults are applied before the control point edit and before the spline is
                     // added to the database.
                     Sp.SetDatabaseDefaults();
