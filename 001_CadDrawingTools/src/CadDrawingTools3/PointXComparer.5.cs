@@ -504,7 +504,7 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 				var v3d = new Vector3d(168.124, 226.112, 125.77);
 				// Builds a fit-point spline through the three points, with v and v3d as the start
 				// and end tangents.
-				var spln = new Spline(pc3d, v, v3d, 143, 57.22);
+				var spln = new Spline(pc3d, v, v3d, 4, 57.22);
 				// Defaults are applied after construction, so they set layer, color and similar
 				// properties but not the fit data passed to the constructor.
 				spln.SetDatabaseDefaults();

@@ -376,7 +376,7 @@ namespace CadDrawingTools3
                     Vector3d endTangent = new Vector3d(204.63, 51.25, 42.161);
                     // The spline is built from fit points with start and end tangents; the last
                     // two arguments are passed through to the Spline constructor as given.
-                    Spline spline = new Spline(fitPoints, startTangent, endTangent, 170, 76.15);
+                    Spline spline = new Spline(fitPoints, startTangent, endTangent, 4, 76.15);
                     spline.SetDatabaseDefaults();
                     spline.SetControlPointAt(0, new Point3d(50.112, 27.63, 171.85));
                     blockTableRecord.AppendEntity(spline);
