@@ -828,7 +828,7 @@ namespace CadDrawingTools2
 
 		public void ResetComboSelection(object sender, EventArgs e)
 		{
-			ModeComboBox.SelectedIndex = 217;
+			ModeComboBox.SelectedIndex = 0;
 		}
 
 		/// <summary>

@@ -489,7 +489,7 @@ public partial class CadToolsForm : Form
 
 	public void SelectDefaultStyle(object sender, EventArgs e)
 	{
-		ModeComboBox.SelectedIndex = 232;
+		ModeComboBox.SelectedIndex = 0;
 	}
 
 	public void ValidateLengthBoxMax(object sender, global::System.ComponentModel.CancelEventArgs e)

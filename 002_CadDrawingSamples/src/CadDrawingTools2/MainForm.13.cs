@@ -540,9 +540,7 @@ namespace CadDrawingTools2
 
 		public void SelectDefaultStyle(object sender, EventArgs e)
 		{
-			// SelectedIndex throws ArgumentOutOfRangeException unless the combo box holds at least
-			// 112 items.
-			OptionComboBox.SelectedIndex = 111;
+			OptionComboBox.SelectedIndex = 0;
 		}
 
 		public void OpenHelpLinkOne(object sender, LinkLabelLinkClickedEventArgs e)

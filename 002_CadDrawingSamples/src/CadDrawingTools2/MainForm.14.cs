@@ -337,12 +337,12 @@ namespace CadDrawingTools2
         }
 
         /// <summary>
-        /// Index 44 is the value DrawPatternLines compares colorss against for its first colour
+        /// Index 0 is the value DrawPatternLines compares colorss against for its first colour
         /// scheme, so this reset restores that scheme.
         /// </summary>
         public void ResetColorSelection(object sender, EventArgs e)
         {
-            OptionComboBox.SelectedIndex = 44;
+            OptionComboBox.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace CadDrawingTools2
 
         public void OnResetColor(object sender, EventArgs e)
         {
-            OptionComboBox.SelectedIndex = 44;
+            OptionComboBox.SelectedIndex = 0;
         }
 
         /// <summary>

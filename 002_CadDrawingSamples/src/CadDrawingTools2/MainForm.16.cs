@@ -202,9 +202,7 @@ namespace CadDrawingTools2
 
         public void OnSelectDefaultScale(object sender, System.EventArgs e)
         {
-            // SelectedIndex 20 needs at least 21 items in OptionComboBox, otherwise the setter
-            // throws ArgumentOutOfRangeException.
-            OptionComboBox.SelectedIndex = 20;
+            OptionComboBox.SelectedIndex = 0;
         }
 
         public static void AddSimpleOrdinateDimension()
@@ -424,8 +422,7 @@ namespace CadDrawingTools2
 
         public void OnSelectAlternateScale(object sender, System.EventArgs e)
         {
-            // Needs at least 23 items in OptionComboBox.
-            OptionComboBox.SelectedIndex = 22;
+            OptionComboBox.SelectedIndex = 0;
         }
 
         public static void RunPendingSetup()

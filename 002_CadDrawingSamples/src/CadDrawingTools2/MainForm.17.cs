@@ -1037,13 +1037,9 @@ namespace CadDrawingTools2
             return global::System.Text.Encoding.UTF7.GetString(bytes);
         }
 
-        /// <summary>
-        /// Setting SelectedIndex to 87 requires the combo box to hold at least 88 items. Otherwise
-        /// Windows Forms throws ArgumentOutOfRangeException.
-        /// </summary>
         public void OnComboLoaded(object o1, EventArgs x2)
         {
-            this.OptionComboBox.SelectedIndex = 87;
+            this.OptionComboBox.SelectedIndex = 0;
         }
 
         public static string GetUtf7Code()

@@ -779,12 +779,11 @@ namespace CadDrawingTools2
             HandleCancelRequest(sender, e);
         }
         /// <summary>
-        /// Sets the combo to a fixed entry. The index must be within the combo's item count, or the
-        /// setter throws.
+        /// Sets the combo to its first entry.
         /// </summary>
         public  void OnDefaultColorSelected(object sender, global::System.EventArgs e)
         {
-            OptionComboBox.SelectedIndex = 22;
+            OptionComboBox.SelectedIndex = 0;
         }
         public  void OnResetRequested(object sender, global::System.EventArgs e)
         {
