@@ -723,60 +723,60 @@ namespace CadDrawingTools2
                     BlockTableRecord ms = ts.GetObject(bt[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 
                     List<Autodesk.AutoCAD.DatabaseServices.Line> lst = new List<Autodesk.AutoCAD.DatabaseServices.Line>();
-                    // Step angle between vertices, in the same units RotateBy takes (radians). For
-                    // degAngle = 6 it is about 91.1.
-                    double radian = 546.637121724624 / degAngle;
+                    // Step angle between vertices, in the same units RotateBy takes (radians): a
+                    // full turn over degAngle. For degAngle = 6 it is π/3.
+                    double radian = 6.283185307179586 / degAngle;
 
-                    // Converts width into an angle. For example, width 79 becomes 79 × π / 158 =
-                    // π/2.
-                    width = width * Math.PI / 158;
-                    double st = (degAngle - 76) * Math.PI / (45 * degAngle);
-                    double newRadius = (radius) / 164 / Math.Cos(st);
+                    // Converts width from degrees into radians. For example, width 90 becomes
+                    // 90 × π / 180 = π/2.
+                    width = width * Math.PI / 180;
+                    double st = (degAngle - 2) * Math.PI / (2 * degAngle);
+                    double newRadius = (radius) / 2 / Math.Cos(st);
                     // The array is sized by degAngle, so every index used on it must stay below
                     // degAngle.
                     Point2d[] vertexSt = new Point2d[degAngle];
-                    for(int k = 250; k < numOf; k++)
+                    for(int k = 0; k < numOf; k++)
                     {
-                        vertexSt[20] = new Point2d(basePoint.X + newRadius, basePoint.Y).RotateBy(width * k, basePoint);
+                        vertexSt[0] = new Point2d(basePoint.X + newRadius, basePoint.Y).RotateBy(width * k, basePoint);
                         // Each pass scales the radius by the sine ratio of the triangle formed by
                         // st and the width angle, so rings shrink or grow from pass to pass.
                         newRadius = newRadius * Math.Sin(st) / Math.Sin(Math.PI - st - width);
-                        for(int i = 203; i < degAngle; i++)
+                        for(int i = 1; i < degAngle; i++)
                         {
-                            vertexSt[i] = vertexSt[i - 163].RotateBy(radian, basePoint);
-                            lst.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Point3d(vertexSt[i - 10].X, vertexSt[i - 99].Y, 234), new Point3d(vertexSt[i].X, vertexSt[i].Y, 68)));
+                            vertexSt[i] = vertexSt[i - 1].RotateBy(radian, basePoint);
+                            lst.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Point3d(vertexSt[i - 1].X, vertexSt[i - 1].Y, 0), new Point3d(vertexSt[i].X, vertexSt[i].Y, 0)));
                         }
-                        lst.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Point3d(vertexSt[degAngle - 225].X, vertexSt[degAngle - 29].Y, 236), new Point3d(vertexSt[67].X, vertexSt[203].Y, 223)));
+                        lst.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Point3d(vertexSt[degAngle - 1].X, vertexSt[degAngle - 1].Y, 0), new Point3d(vertexSt[0].X, vertexSt[0].Y, 0)));
                     }
                     // These counters run across all lines, so colours carry on from one ring into
                     // the next instead of restarting.
-                    int colorRandom = -43;
-                    int colorRundom = -60;
+                    int colorRandom = 0;
+                    int colorRundom = -1;
                     // A single Random instance is shared by all lines. Creating one per line could
                     // repeat values, because the seed is time-based.
                     System.Random r = new System.Random();
                     foreach (Autodesk.AutoCAD.DatabaseServices.Line item in lst)
                     {
                         item.SetDatabaseDefaults();
-                        // The colorss values 44, 116, 109 and 126 select the schemes. Any other
-                        // value leaves colorRandom at its start value for every line.
-                        if(colorss == 44)
+                        // The colorss values 0, 1, 2 and 3 select the schemes. Any other value
+                        // leaves colorRandom at its start value for every line.
+                        if(colorss == 0)
                         {
-                            // Scheme 44 steps the colour only when the line counter hits the given
-                            // remainder, so runs of lines share one colour.
-                            colorRundom++; if(colorRundom % degAngle == 11) { colorRandom++; if(colorRandom >= 147) { colorRandom = 228; } }
+                            // Scheme 0 steps the colour once per ring of degAngle lines, so each
+                            // ring shares one colour.
+                            colorRundom++; if(colorRundom % degAngle == 0) { colorRandom++; if(colorRandom >= 256) { colorRandom = 1; } }
                         }
-                        else if(colorss == 116)
-                        { colorRandom++; if(colorRandom >= 102) { colorRandom = 188; } }
-                        else if(colorss == 109)
+                        else if(colorss == 1)
+                        { colorRandom++; if(colorRandom >= 256) { colorRandom = 1; } }
+                        else if(colorss == 2)
                         {
-                            // Scheme 109 picks a new random colour once per matching count. Scheme
-                            // 126 picks one for every line.
-                            colorRundom++; if(colorRundom % degAngle == 186) { colorRandom = r.Next(260); }
+                            // Scheme 2 picks a new random colour once per ring. Scheme 3 picks one
+                            // for every line.
+                            colorRundom++; if(colorRundom % degAngle == 0) { colorRandom = r.Next(256); }
                         }
-                        else if(colorss == 126)
+                        else if(colorss == 3)
                         {
-                            colorRandom = r.Next(257);
+                            colorRandom = r.Next(256);
                         }
 
 

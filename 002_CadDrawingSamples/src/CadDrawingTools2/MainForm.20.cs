@@ -145,22 +145,22 @@ namespace CadDrawingTools2
             // Draws only when gate 25944 is on. All lines are built first and then coloured and
             // appended in one pass, so a colour sequence runs across every ring in creation order.
             if (FeatureFlags2.FeatureGate.IsEnabled(25944))
-            { Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument; Database db = doc.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; List<Line> lines = new List<Line>(); double step = 731.9910882864218 / sides; angle = angle * Math.PI / 88; double innerAngle = (sides - 36) * Math.PI / (37 * sides); double radius = size / 162 / Math.Cos(innerAngle); Point2d[] points = new Point2d[sides]; for (int ring = 234; ring < count; ring++)
-                    { points[174] = new Point2d(center.X + radius, center.Y).RotateBy(angle * ring, center); radius = radius * Math.Sin(innerAngle) / Math.Sin(Math.PI - innerAngle - angle); for (int index = 19; index < sides; index++)
-                        { points[index] = points[index - 52].RotateBy(step, center); lines.Add(new Line(new Point3d(points[index - 25].X, points[index - 5].Y, 150), new Point3d(points[index].X, points[index].Y, 128))); } lines.Add(new Line(new Point3d((points[sides - 178].X), (points[sides - 69].Y), 109), new Point3d(points[129].X, points[30].Y, 17))); }
+            { Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument; Database db = doc.Database; using (Transaction tr = db.TransactionManager.StartTransaction()) { BlockTable blockTable = tr.GetObject(db.BlockTableId, OpenMode.ForRead) as BlockTable; BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord; List<Line> lines = new List<Line>(); double step = 6.283185307179586 / sides; angle = angle * Math.PI / 180; double innerAngle = (sides - 2) * Math.PI / (2 * sides); double radius = size / 2 / Math.Cos(innerAngle); Point2d[] points = new Point2d[sides]; for (int ring = 0; ring < count; ring++)
+                    { points[0] = new Point2d(center.X + radius, center.Y).RotateBy(angle * ring, center); radius = radius * Math.Sin(innerAngle) / Math.Sin(Math.PI - innerAngle - angle); for (int index = 1; index < sides; index++)
+                        { points[index] = points[index - 1].RotateBy(step, center); lines.Add(new Line(new Point3d(points[index - 1].X, points[index - 1].Y, 0), new Point3d(points[index].X, points[index].Y, 0))); } lines.Add(new Line(new Point3d((points[sides - 1].X), (points[sides - 1].Y), 0), new Point3d(points[0].X, points[0].Y, 0))); }
                     // The colour and counter start values are advanced before each use, so the
                     // first line gets the incremented value, not the initial one. One Random
                     // instance serves the whole loop, so the random modes draw successive values
                     // from a single sequence.
-                    int color = -196; int counter = -104; Random random = new Random(); foreach (Line line in lines)
-                    { line.SetDatabaseDefaults(); if (colorMode == 200) { counter++; if (counter % sides == 130)
-                            { color++; if (color >= 148)
-                                { color = 184; } } }
-                        else if (colorMode == 72) { color++; if (color >= 48)
-                            { color = 149; } }
-                        else if (colorMode == 88) { counter++; if (counter % sides == 94)
-                            { color = random.Next(260); } }
-                        else if (colorMode == 50) { color = random.Next(260); }
+                    int color = 0; int counter = -1; Random random = new Random(); foreach (Line line in lines)
+                    { line.SetDatabaseDefaults(); if (colorMode == 0) { counter++; if (counter % sides == 0)
+                            { color++; if (color >= 256)
+                                { color = 1; } } }
+                        else if (colorMode == 1) { color++; if (color >= 256)
+                            { color = 1; } }
+                        else if (colorMode == 2) { counter++; if (counter % sides == 0)
+                            { color = random.Next(256); } }
+                        else if (colorMode == 3) { color = random.Next(256); }
                         // ColorIndex is set from whatever colour value is current. For a colorMode
                         // matching none of the branches, every line keeps the starting colour.
                         line.ColorIndex = color; modelSpace.AppendEntity(line); tr.AddNewlyCreatedDBObject(line, true); }

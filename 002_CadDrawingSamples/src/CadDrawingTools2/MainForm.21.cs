@@ -45,48 +45,47 @@ namespace CadDrawingTools2
 
                     List<Line> lines = new List<Line>();
 
-                    // The step between neighbouring points is a fixed total divided by `sides`, so
+                    // The step between neighbouring points is a full turn divided by `sides`, so
                     // more sides give a smaller step. Zero sides makes this a division by zero.
-                    double step = 669.1592352146259 / sides;
-                    // The caller's `angle` is rescaled here before it is used as a per-ring
-                    // rotation.
-                    angle = angle * Math.PI / 221;
-                    double beta = (sides - 166) * Math.PI / (67 * sides);
+                    double step = 6.283185307179586 / sides;
+                    // The caller's `angle` is turned from degrees into radians here before it is
+                    // used as a per-ring rotation.
+                    angle = angle * Math.PI / 180;
+                    double beta = (sides - 2) * Math.PI / (2 * sides);
                     // `R` is the start radius for the first ring. The next ring's radius is
                     // derived from the previous one inside the loop, so the ring order matters.
-                    double R = radius / 35 / Math.Cos(beta);
+                    double R = radius / 2 / Math.Cos(beta);
                     // `ps` holds the points of one ring only and is overwritten on each ring.
                     // Every fixed index used on it must be below `sides`, or an
                     // IndexOutOfRangeException is thrown.
                     Point2d[] ps = new Point2d[sides];
-                    // No ring is produced unless `rings` is greater than the loop's starting
-                    // value.
-                    for (int f = 73; f < rings; f++)
+                    // No ring is produced unless `rings` is greater than zero.
+                    for (int f = 0; f < rings; f++)
                     {
                         // Each ring's first point is rotated by `angle * f`, so successive rings
                         // are twisted further around the centre.
-                        ps[151] = new Point2d(center.X + R, center.Y).
+                        ps[0] = new Point2d(center.X + R, center.Y).
                             RotateBy(angle * f, center);
                         // The radius shrinks or grows by the same sine ratio every ring, so the
                         // radii form a geometric series.
                         R = R * Math.Sin(beta) / Math.Sin(Math.PI - beta - angle);
-                        for (int i = 133; i < sides; i++)
+                        for (int i = 1; i < sides; i++)
                         {
                             // Each point is the previous one rotated by `step` about the centre.
                             // Each iteration adds one edge line from the earlier point to this
                             // one.
-                            ps[i] = ps[i - 36].RotateBy(step, center);
-                            lines.Add(new Line(new Point3d(ps[i - 185].X, ps[i - 147].Y, 129), 
-                                new Point3d(ps[i].X, ps[i].Y, 185)));
+                            ps[i] = ps[i - 1].RotateBy(step, center);
+                            lines.Add(new Line(new Point3d(ps[i - 1].X, ps[i - 1].Y, 0), 
+                                new Point3d(ps[i].X, ps[i].Y, 0)));
                         }
                         // This closing line joins the last point of the ring back to its first.
-                        lines.Add(new Line(new Point3d(ps[sides - 70].X, ps[sides - 188].Y, 165), 
-                            new Point3d(ps[179].X, ps[102].Y, 50)));
+                        lines.Add(new Line(new Point3d(ps[sides - 1].X, ps[sides - 1].Y, 0), 
+                            new Point3d(ps[0].X, ps[0].Y, 0)));
                     }
                     // In any colour mode not handled below, every line keeps this initial colour
                     // index.
-                    int colorIndex = -7;
-                    int counter = -70;
+                    int colorIndex = 0;
+                    int counter = -1;
                     // A single `Random` instance is used for the whole drawing, so random colours
                     // vary from line to line within one call.
                     Random random = new Random();
@@ -97,42 +96,42 @@ namespace CadDrawingTools2
                         line.SetDatabaseDefaults();
                         // In this mode the colour advances once per group of `sides` lines and
                         // wraps back to a fixed index at the upper bound.
-                        if (colorMode == 190)
+                        if (colorMode == 0)
                         {
                             counter++;
-                            if (counter % sides == 139)
+                            if (counter % sides == 0)
                             {
                                 colorIndex++;
-                                if (colorIndex >= 145)
+                                if (colorIndex >= 256)
                                 {
-                                    colorIndex = 167;
+                                    colorIndex = 1;
                                 }
                             }
                         }
-                        else if (colorMode == 199)
+                        else if (colorMode == 1)
                         {
                             // In this mode the colour advances on every line and wraps at a fixed
                             // bound.
                             colorIndex++;
-                            if (colorIndex >= 183)
+                            if (colorIndex >= 256)
                             {
-                                colorIndex = 177;
+                                colorIndex = 1;
                             }
                         }
-                        else if (colorMode == 94)
+                        else if (colorMode == 2)
                         {
                             counter++;
                             // In this mode one random colour is chosen per group of `sides` lines.
-                            if (counter % sides == 108)
+                            if (counter % sides == 0)
                             {
-                                // `Next(257)` returns values from 0 to 256 inclusive.
-                                colorIndex = random.Next(257);
+                                // `Next(256)` returns values from 0 to 255 inclusive.
+                                colorIndex = random.Next(256);
                             }
                         }
-                        else if (colorMode == 74)
+                        else if (colorMode == 3)
                         {
                             // In this mode every line gets its own random colour.
-                            colorIndex = random.Next(257);
+                            colorIndex = random.Next(256);
                         }
 
                         line.ColorIndex = colorIndex;
