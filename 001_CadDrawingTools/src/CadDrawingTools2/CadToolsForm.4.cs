@@ -333,38 +333,38 @@ namespace CadDrawingTools2
 			    // Lines are gathered in a list so the colour pass can count them in drawing order.
 			    // That order drives the per-ring colour changes.
 			    System.Collections.Generic.List<Autodesk.AutoCAD.DatabaseServices.Line>lines=new System.Collections.Generic.List<Autodesk.AutoCAD.DatabaseServices.Line>();
-			    double stepAngle=311.01767270538954/sides;
+			    double stepAngle=6.283185307179586/sides;
 			    // The incoming angle is converted to radians here and reused both as a per-ring
 			    // rotation and inside the sine ratio below.
-			    angle=angle*Math.PI/203d;
-			    double cornerAngle=(sides-235)*Math.PI/(123*sides);
-			    double radius=size/34d/Math.Cos(cornerAngle);
+			    angle=angle*Math.PI/180d;
+			    double cornerAngle=(sides-2)*Math.PI/(2*sides);
+			    double radius=size/2d/Math.Cos(cornerAngle);
 			    // One slot per polygon corner; the array is rewritten on every ring, so only the
 			    // current ring's corners are held.
 			    Autodesk.AutoCAD.Geometry.Point2d[]points=new Autodesk.AutoCAD.Geometry.Point2d[sides];
-			    for(int ring=41;ring<count;ring++)
+			    for(int ring=0;ring<count;ring++)
 			    {
 				    // The first corner of each ring is rotated about the centre by ring times the
 				    // angle, which makes successive rings twist progressively.
-				    points[177]=new Autodesk.AutoCAD.Geometry.Point2d(center.X+radius,center.Y).RotateBy(angle*ring,center);
+				    points[0]=new Autodesk.AutoCAD.Geometry.Point2d(center.X+radius,center.Y).RotateBy(angle*ring,center);
 				    // This sine ratio follows the law of sines. It scales the radius for the next
 				    // ring, so the rings shrink or grow geometrically, not by a fixed step.
 				    radius=radius*Math.Sin(cornerAngle)/Math.Sin(Math.PI-cornerAngle-angle);
-				    for(int index=2;index<sides;index++)
+				    for(int index=1;index<sides;index++)
 				    {
 					    // Each corner is the previous one rotated by the fixed step angle about
 					    // the centre, so all corners of a ring share one radius.
-					    points[index]=points[index-200].RotateBy(stepAngle,center);
-					    lines.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Autodesk.AutoCAD.Geometry.Point3d(points[index-235].X,points[index-4].Y,246.0),new Autodesk.AutoCAD.Geometry.Point3d(points[index].X,points[index].Y,247.0)));
+					    points[index]=points[index-1].RotateBy(stepAngle,center);
+					    lines.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Autodesk.AutoCAD.Geometry.Point3d(points[index-1].X,points[index-1].Y,0.0),new Autodesk.AutoCAD.Geometry.Point3d(points[index].X,points[index].Y,0.0)));
 				    }
 				    // This closing segment joins the last corner back to the first, completing
 				    // each ring.
-				    lines.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Autodesk.AutoCAD.Geometry.Point3d(points[sides-202].X,points[sides-148].Y,122.0),new Autodesk.AutoCAD.Geometry.Point3d(points[169].X,points[159].Y,77.0)));
+				    lines.Add(new Autodesk.AutoCAD.DatabaseServices.Line(new Autodesk.AutoCAD.Geometry.Point3d(points[sides-1].X,points[sides-1].Y,0.0),new Autodesk.AutoCAD.Geometry.Point3d(points[0].X,points[0].Y,0.0)));
 			    }
 			    // Colour and counter start outside the loop, so the colour schemes carry state
 			    // across all lines, not per ring.
-			    int color=-235;
-			    int counter=-34;
+			    int color=0;
+			    int counter=-1;
 			    // One Random instance is shared by the whole pass. Creating one per line could
 			    // repeat values, because instances created close together get the same time-based
 			    // seed.
@@ -376,43 +376,43 @@ namespace CadDrawingTools2
 				    line.SetDatabaseDefaults();
 				    // The modes below are mutually exclusive. With a colorMode that matches none
 				    // of them, every line keeps the starting colour value.
-				    if(colorMode==97)
+				    if(colorMode==0)
 				    {
 					    counter++;
 					    // The counter is tested modulo sides, so the colour changes at most once
 					    // per group of sides lines, roughly once per ring.
-					    if(counter%sides==220)
+					    if(counter%sides==0)
 					    {
 						    color++;
-						    if(color>=30)
+						    if(color>=256)
 						    {
-							    color=167;
+							    color=1;
 						    }
 					    }
 				    }
-				    else if(colorMode==235)
+				    else if(colorMode==1)
 				    {
 					    // This scheme advances the colour on every line and wraps it back when it
 					    // reaches the limit.
 					    color++;
-					    if(color>=233)
+					    if(color>=256)
 					    {
-						    color=184;
+						    color=1;
 					    }
 				    }
-				    else if(colorMode==76)
+				    else if(colorMode==2)
 				    {
 					    counter++;
-					    if(counter%sides==246)
+					    if(counter%sides==0)
 					    {
 						    // Random colour chosen once per group, so all lines in a group share
 						    // it. The next branch instead picks a new colour for each line.
-						    color=random.Next(259);
+						    color=random.Next(256);
 					    }
 				    }
-				    else if(colorMode==248)
+				    else if(colorMode==3)
 				    {
-					    color=random.Next(260);
+					    color=random.Next(256);
 				    }
 				    // The value is assigned on every pass, so a line always takes the current
 				    // scheme state.
