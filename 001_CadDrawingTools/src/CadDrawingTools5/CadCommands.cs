@@ -215,7 +215,7 @@ namespace CadDrawingTools5
         /// </summary>
         public static void ShowSettingsDialog()
         {
-            CadDrawingTools2.CadToolsForm settingsForm = new CadDrawingTools2.CadToolsForm();
+            using CadDrawingTools2.CadToolsForm settingsForm = new CadDrawingTools2.CadToolsForm();
             Autodesk.AutoCAD.ApplicationServices.Application.ShowModalDialog(settingsForm);
         }
         public static void RunPhaseTwentyFour()

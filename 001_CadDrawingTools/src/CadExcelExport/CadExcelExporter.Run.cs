@@ -76,7 +76,8 @@ namespace CadExcelExport
         {
             if (e.Input == LetterO())
             {
-                Application.ShowModalDialog(new Configuration.Forms.ConfigurationForm());
+                using var settingsForm = new Configuration.Forms.ConfigurationForm();
+                Application.ShowModalDialog(settingsForm);
             }
         }
 
