@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -83,6 +84,31 @@ namespace Security.Tests
             Assert.Equal(18, lines.Length);
             Assert.Contains("start=15,5,0", lines[0]);
             Assert.Equal(expected, lines.Select(l => l.Substring(l.IndexOf(" layer="))));
+        }
+
+        /// <summary>
+        /// The other polar twins of both dialogs draw the rings their dialog's pattern draws, line
+        /// for line, with the same colours.
+        /// </summary>
+        [Fact]
+        public void PolarTwinsMatchTheirDialogsPattern()
+        {
+            var center = new Autodesk.AutoCAD.Geometry.Point2d(5, 5);
+            Func<Action, string[]> draw = routine =>
+            {
+                StandInHost.Reset();
+                routine();
+                return ModelSpaceLines().Select(l => l.Substring(l.IndexOf(" layer="))).ToArray();
+            };
+            string[] expected = draw(() => CadDrawingTools2.MainForm.DrawSpiralLines(center, 6, 10, 15, 3, 1));
+            Assert.Equal(18, expected.Length);
+            Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawPatternLines(center, 6, 10, 15, 3, 1)));
+            Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawRotatedLineFan(center, 6, 10, 15, 3, 1)));
+            Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawPolarLatticeLines(center, 6, 10, 15, 3, 1)));
+
+            expected = draw(() => CadDrawingTools2.CadToolsForm.DrawPattern(center, 6, 10, 15, 3, 1));
+            Assert.Equal(18, expected.Length);
+            Assert.Equal(expected, draw(() => CadDrawingTools2.CadToolsForm.DrawRotatedLineArray(center, 6, 10, 15, 3, 1)));
         }
 
         [Fact]
