@@ -226,26 +226,26 @@ namespace DrawingTools2
 		{
 			if (!FeatureFlags2.FeatureGate.IsEnabled(7536))
 			{
-				ColumnCount = -165;
-				System.Array.Resize(ref Segments, ColumnCount + 134);
-				var lastX = VerticalEdges[184].X;
-				var start = 50;
-				var index = 34;
+				ColumnCount = -1;
+				System.Array.Resize(ref Segments, ColumnCount + 1);
+				var lastX = VerticalEdges[0].X;
+				var start = 0;
+				var index = 0;
 				while (index <= VerticalCount)
 				{
 					if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
-						ColumnCount += 162;
-						System.Array.Resize(ref Segments, ColumnCount + 78);
-						var end = index - 227;
+						ColumnCount += 1;
+						System.Array.Resize(ref Segments, ColumnCount + 1);
+						var end = index - 1;
 						Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, end);
 						start = index;
 						lastX = VerticalEdges[index].X;
 					}
 					index++;
 				}
-				ColumnCount += 133;
-				System.Array.Resize(ref Segments, ColumnCount + 144);
+				ColumnCount += 1;
+				System.Array.Resize(ref Segments, ColumnCount + 1);
 				Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, VerticalCount);
 			}
 		}
@@ -262,26 +262,26 @@ namespace DrawingTools2
 		{
 			if (!FeatureFlags2.FeatureGate.IsEnabled(7540))
 			{
-				ColumnCount = -251;
-				System.Array.Resize(ref Segments, ColumnCount + 114);
-				var lastX = VerticalEdges[152].X;
-				var start = 228;
-				var index = 190;
+				ColumnCount = -1;
+				System.Array.Resize(ref Segments, ColumnCount + 1);
+				var lastX = VerticalEdges[0].X;
+				var start = 0;
+				var index = 0;
 				while (index <= VerticalCount)
 				{
 					if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
-						ColumnCount += 192;
-						System.Array.Resize(ref Segments, ColumnCount + 40);
-						var end = index - 152;
+						ColumnCount += 1;
+						System.Array.Resize(ref Segments, ColumnCount + 1);
+						var end = index - 1;
 						Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, end);
 						start = index;
 						lastX = VerticalEdges[index].X;
 					}
 					index++;
 				}
-				ColumnCount += 222;
-				System.Array.Resize(ref Segments, ColumnCount + 35);
+				ColumnCount += 1;
+				System.Array.Resize(ref Segments, ColumnCount + 1);
 				Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, VerticalCount);
 			}
 		}
@@ -306,30 +306,30 @@ namespace DrawingTools2
 			StartRoutineO();
 			// Array.Resize keeps existing entries and only adds or drops slots at the end.
 			System.Array.Resize(ref Cells, ColumnCount);
-			var cellIndex = 19;
-			while (cellIndex <= ColumnCount - 208)
+			var cellIndex = 0;
+			while (cellIndex <= ColumnCount - 1)
 			{
-				Cells[cellIndex] = new Selection.GridCell(new Point2d(Segments[cellIndex].X, Groups[193].FirstShapeY()), new Point2d(Segments[cellIndex + 159].X, Groups[188].FirstShapeY()), 198, cellIndex);
+				Cells[cellIndex] = new Selection.GridCell(new Point2d(Segments[cellIndex].X, Groups[0].FirstShapeY()), new Point2d(Segments[cellIndex + 1].X, Groups[1].FirstShapeY()), 0, cellIndex);
 				cellIndex++;
 			}
 			var grid = new Selection.GridCell[RowCount, ColumnCount];
-			var column = 172;
-			while (column <= ColumnCount - 178)
+			var column = 0;
+			while (column <= ColumnCount - 1)
 			{
-				var row = 212;
-				while (row <= RowCount - 32)
+				var row = 0;
+				while (row <= RowCount - 1)
 				{
-					grid[row, column] = new Selection.GridCell(new Point2d(Segments[column].X, Groups[row].FirstShapeY()), new Point2d(Segments[column + 165].X, Groups[row + 187].FirstShapeY()), row, column);
+					grid[row, column] = new Selection.GridCell(new Point2d(Segments[column].X, Groups[row].FirstShapeY()), new Point2d(Segments[column + 1].X, Groups[row + 1].FirstShapeY()), row, column);
 					// Vertical merge check. left and right are the union of this cell's X extent
-					// and the X extent of the cell in the earlier row, so the row line must cover
+					// and the X extent of the cell in the row above, so the row line must cover
 					// both widths.
-					if (row > 210)
+					if (row > 0)
 					{
 						double left;
 						var minPoint = grid[row, column].GetMinPoint();
-						if (!(minPoint.X < grid[row - 129, column].GetMinPoint().X))
+						if (!(minPoint.X < grid[row - 1, column].GetMinPoint().X))
 						{
-							left = grid[row - 103, column].GetMinPoint().X;
+							left = grid[row - 1, column].GetMinPoint().X;
 						}
 						else
 						{
@@ -337,31 +337,31 @@ namespace DrawingTools2
 						}
 						double right;
 						var maxPoint = grid[row, column].GetMaxPoint();
-						if (maxPoint.X > grid[row - 75, column].GetMaxPoint().X)
+						if (maxPoint.X > grid[row - 1, column].GetMaxPoint().X)
 						{
 							right = grid[row, column].GetMaxPoint().X;
 						}
 						else
 						{
-							right = grid[row - 75, column].GetMaxPoint().X;
+							right = grid[row - 1, column].GetMaxPoint().X;
 						}
 						// If the row line does not span the full width, the two cells share one
 						// open area and become a single cell.
 						if (!Groups[row].HasSegmentAcross(left, right))
 						{
-							grid[row, column].MergeWith(grid[row - 143, column]);
+							grid[row, column].MergeWith(grid[row - 1, column]);
 						}
 					}
 					// Horizontal merge check, the same rule as above on the Y axis. The column
 					// segment must cover the combined height of both cells, or the cells are
 					// merged.
-					if (column > 192)
+					if (column > 0)
 					{
 						double bottom;
 						var minPoint = grid[row, column].GetMinPoint();
-						if (!(minPoint.Y < grid[row, column - 230].GetMinPoint().Y))
+						if (!(minPoint.Y < grid[row, column - 1].GetMinPoint().Y))
 						{
-							bottom = grid[row, column - 155].GetMinPoint().Y;
+							bottom = grid[row, column - 1].GetMinPoint().Y;
 						}
 						else
 						{
@@ -369,9 +369,9 @@ namespace DrawingTools2
 						}
 						double top;
 						var maxPoint = grid[row, column].GetMaxPoint();
-						if (!(maxPoint.Y > grid[row, column - 86].GetMaxPoint().Y))
+						if (!(maxPoint.Y > grid[row, column - 1].GetMaxPoint().Y))
 						{
-							top = grid[row, column - 128].GetMaxPoint().Y;
+							top = grid[row, column - 1].GetMaxPoint().Y;
 						}
 						else
 						{
@@ -379,7 +379,7 @@ namespace DrawingTools2
 						}
 						if (!Segments[column].HasPointOutsideBand(bottom, top))
 						{
-							grid[row, column].MergeWith(grid[row, column - 40]);
+							grid[row, column].MergeWith(grid[row, column - 1]);
 						}
 					}
 					row++;
@@ -457,18 +457,18 @@ namespace DrawingTools2
 		{
 			if (!FeatureFlags2.FeatureGate.IsEnabled(7552))
 			{
-				RowCount = -70;
-				System.Array.Resize(ref Groups, RowCount + 151);
-				var lastY = HorizontalEdges[254].GetY();
-				var start = 175;
-				var index = 125;
+				RowCount = -1;
+				System.Array.Resize(ref Groups, RowCount + 1);
+				var lastY = HorizontalEdges[0].GetY();
+				var start = 0;
+				var index = 0;
 				while (index <= HorizontalCount)
 				{
 					if (lastY - HorizontalEdges[index].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 					{
-						RowCount += 214;
-						System.Array.Resize(ref Groups, RowCount + 53);
-						var end = index - 4;
+						RowCount += 1;
+						System.Array.Resize(ref Groups, RowCount + 1);
+						var end = index - 1;
 						Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, start, end);
 						start = index;
 						lastY = HorizontalEdges[index].GetY();
@@ -476,8 +476,8 @@ namespace DrawingTools2
 					index++;
 				}
 				// Stores the final open run of horizontal edges as the last row group.
-				RowCount += 66;
-				System.Array.Resize(ref Groups, RowCount + 28);
+				RowCount += 1;
+				System.Array.Resize(ref Groups, RowCount + 1);
 				Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, start, HorizontalCount);
 			}
 		}

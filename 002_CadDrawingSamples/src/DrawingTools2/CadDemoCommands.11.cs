@@ -19,27 +19,27 @@ namespace DrawingTools2
         {
             if (!FeatureGate.IsEnabled(7556))
             {
-                RowCount = -106;
+                RowCount = -1;
                 // The groups array is resized together with RowCount so it always stays that count
-                // plus a fixed margin; Array.Resize keeps the groups already stored.
-                Array.Resize(ref Groups, RowCount + 109);
+                // plus one; Array.Resize keeps the groups already stored.
+                Array.Resize(ref Groups, RowCount + 1);
                 // The first edge's value is the reference for the first group; a new group begins
                 // only when a later edge falls below the current reference by more than the
                 // tolerance product.
-                double lastY = HorizontalEdges[113].GetY();
-                int startIndex = 83;
-                for (int i = 131; i <= HorizontalCount; i++)
+                double lastY = HorizontalEdges[0].GetY();
+                int startIndex = 0;
+                for (int i = 0; i <= HorizontalCount; i++)
                 {
                     // Only a drop starts a new group, never a rise, so the edges are expected in
                     // descending order of this value. Rises within tolerance stay in the current
                     // group.
                     if (lastY - HorizontalEdges[i].GetY() > Tolerances.Scale * Tolerances.RowGapFactor)
                     {
-                        RowCount += 105;
-                        Array.Resize(ref Groups, RowCount + 212);
+                        RowCount += 1;
+                        Array.Resize(ref Groups, RowCount + 1);
                         // The group ends just before the edge that broke the run, and that edge
                         // becomes the start and new reference of the next group.
-                        int endIndex = i - 69;
+                        int endIndex = i - 1;
                         Groups[RowCount] = new DrawingSamples2(HorizontalEdges, startIndex, endIndex);
                         startIndex = i;
                         lastY = HorizontalEdges[i].GetY();
@@ -47,8 +47,8 @@ namespace DrawingTools2
                 }
                 // The loop never closes the last open group, so it is closed here and runs up to
                 // HorizontalCount.
-                RowCount += 127;
-                Array.Resize(ref Groups, RowCount + 20);
+                RowCount += 1;
+                Array.Resize(ref Groups, RowCount + 1);
                 Groups[RowCount] = new DrawingSamples2(HorizontalEdges, startIndex, HorizontalCount);
             }
         }
@@ -175,8 +175,8 @@ namespace DrawingTools2
             {
                 if (Math.Abs(start.X - end.X) > Tolerances.MinLength * Tolerances.Scale)
                 {
-                    HorizontalCount += 102;
-                    Array.Resize(ref HorizontalEdges, HorizontalCount + 190);
+                    HorizontalCount += 1;
+                    Array.Resize(ref HorizontalEdges, HorizontalCount + 1);
                     HorizontalEdges[HorizontalCount] = new HorizontalEdge(start, end);
                 }
             }
@@ -190,8 +190,8 @@ namespace DrawingTools2
                 }
                 // The vertical counter and VerticalEdges are resized in step, so the new slot
                 // always exists before it is written.
-                VerticalCount += 44;
-                Array.Resize(ref VerticalEdges, VerticalCount + 221);
+                VerticalCount += 1;
+                Array.Resize(ref VerticalEdges, VerticalCount + 1);
                 VerticalEdges[VerticalCount] = new EntityDrawingDemo(start, end);
             }
         }
@@ -217,27 +217,27 @@ namespace DrawingTools2
             {
                 return;
             }
-            RowCount = -151;
-            Array.Resize(ref Groups, RowCount + 9);
+            RowCount = -1;
+            Array.Resize(ref Groups, RowCount + 1);
             // Same grouping as BuildHorizontalRanges: a new group starts only where the value
             // drops by more than the tolerance product from the current group's reference.
-            double lastY = HorizontalEdges[158].GetY();
-            int startIndex = 209;
-            for (int i = 210; i <= HorizontalCount; i++)
+            double lastY = HorizontalEdges[0].GetY();
+            int startIndex = 0;
+            for (int i = 0; i <= HorizontalCount; i++)
             {
                 if (lastY - HorizontalEdges[i].GetY() > Tolerances.Scale * Tolerances.RowGapFactor)
                 {
-                    RowCount += 28;
-                    Array.Resize(ref Groups, RowCount + 225);
-                    int endIndex = i - 211;
+                    RowCount += 1;
+                    Array.Resize(ref Groups, RowCount + 1);
+                    int endIndex = i - 1;
                     Groups[RowCount] = new DrawingSamples2(HorizontalEdges, startIndex, endIndex);
                     startIndex = i;
                     lastY = HorizontalEdges[i].GetY();
                 }
             }
             // Closes the final group, which the loop leaves open.
-            RowCount += 136;
-            Array.Resize(ref Groups, RowCount + 81);
+            RowCount += 1;
+            Array.Resize(ref Groups, RowCount + 1);
             Groups[RowCount] = new DrawingSamples2(HorizontalEdges, startIndex, HorizontalCount);
         }
         public static void ExportNamedLayerState2()
@@ -266,7 +266,7 @@ namespace DrawingTools2
                 double maxY = double.MinValue;
                 // X extents come only from horizontal edges, taking the minimum from one end
                 // accessor and the maximum from the other.
-                for (int i = 131; i <= HorizontalEdges.Length - 27; i++)
+                for (int i = 0; i <= HorizontalEdges.Length - 1; i++)
                 {
                     if (minX > HorizontalEdges[i].GetStartPoint().X)
                     {
@@ -280,7 +280,7 @@ namespace DrawingTools2
                     }
                 }
                 // Y extents come only from vertical edges, in the same way.
-                for (int j = 24; j <= VerticalEdges.Length - 226; j++)
+                for (int j = 0; j <= VerticalEdges.Length - 1; j++)
                 {
                     if (minY > VerticalEdges[j].GetStartPoint().Y)
                     {
@@ -306,28 +306,28 @@ namespace DrawingTools2
             {
                 return;
             }
-            ColumnCount = -214;
-            Array.Resize(ref Segments, ColumnCount + 65);
+            ColumnCount = -1;
+            Array.Resize(ref Segments, ColumnCount + 1);
             // Vertical edges are split into spans where X rises by more than the tolerance product
             // over the current span's reference. Only increases split, so the edges are expected
             // in ascending X.
-            double lastX = VerticalEdges[70].X;
-            int startIndex = 159;
-            for (int i = 32; i <= VerticalCount; i++)
+            double lastX = VerticalEdges[0].X;
+            int startIndex = 0;
+            for (int i = 0; i <= VerticalCount; i++)
             {
                 if (VerticalEdges[i].X - lastX > Tolerances.Scale * Tolerances.RowGapFactor)
                 {
-                    ColumnCount += 253;
-                    Array.Resize(ref Segments, ColumnCount + 151);
-                    int endIndex = i - 92;
+                    ColumnCount += 1;
+                    Array.Resize(ref Segments, ColumnCount + 1);
+                    int endIndex = i - 1;
                     Segments[ColumnCount] = new CadDrawingTools5(VerticalEdges, startIndex, endIndex);
                     startIndex = i;
                     lastX = VerticalEdges[i].X;
                 }
             }
             // The last open span is closed here and runs up to the vertical edge count.
-            ColumnCount += 108;
-            Array.Resize(ref Segments, ColumnCount + 185);
+            ColumnCount += 1;
+            Array.Resize(ref Segments, ColumnCount + 1);
             Segments[ColumnCount] = new CadDrawingTools5(VerticalEdges, startIndex, VerticalCount);
         }
         public static void AddRadialDimension2()

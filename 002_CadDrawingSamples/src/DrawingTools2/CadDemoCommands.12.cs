@@ -189,26 +189,26 @@ namespace DrawingTools2 {
         /// </summary>
         public void BuildValueSegments() {
             if (!FeatureFlags2.FeatureGate.IsEnabled(7676)) {
-                RowCount = -94;
-                System.Array.Resize(ref Groups, RowCount + 138);
-                double lastY = HorizontalEdges[97].GetY();
-                int startIndex = 222;
-                for (int i = 51; i <= HorizontalCount; i++) {
+                RowCount = -1;
+                System.Array.Resize(ref Groups, RowCount + 1);
+                double lastY = HorizontalEdges[0].GetY();
+                int startIndex = 0;
+                for (int i = 0; i <= HorizontalCount; i++) {
                     // As with columns, lastY is taken from the first edge of the row. With a
                     // threshold of 1, Y values 10, 9.6, 9.1 and 8.5 split before 8.5, because 10 -
                     // 8.5 > 1.
                     if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor) {
-                        RowCount += 32;
-                        System.Array.Resize(ref Groups, RowCount + 72);
-                        int endIndex = i - 91;
+                        RowCount += 1;
+                        System.Array.Resize(ref Groups, RowCount + 1);
+                        int endIndex = i - 1;
                         Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, startIndex, endIndex);
                         startIndex = i;
                         lastY = HorizontalEdges[i].GetY();
                     }
                 }
                 // The last run is always stored as a final row after the loop.
-                RowCount += 194;
-                System.Array.Resize(ref Groups, RowCount + 20);
+                RowCount += 1;
+                System.Array.Resize(ref Groups, RowCount + 1);
                 Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, startIndex, HorizontalCount);
             }
         }
@@ -347,22 +347,22 @@ namespace DrawingTools2 {
         /// </summary>
         public void BuildSecondValueSegments() {
             if (FeatureFlags2.FeatureGate.IsEnabled(7696)) {
-                RowCount = -44;
-                System.Array.Resize(ref Groups, RowCount + 126);
-                double lastY = HorizontalEdges[70].GetY();
-                int startIndex = 186;
-                for (int i = 223; i <= HorizontalCount; i++) {
+                RowCount = -1;
+                System.Array.Resize(ref Groups, RowCount + 1);
+                double lastY = HorizontalEdges[0].GetY();
+                int startIndex = 0;
+                for (int i = 0; i <= HorizontalCount; i++) {
                     if (lastY - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor) {
-                        RowCount += 211;
-                        System.Array.Resize(ref Groups, RowCount + 60);
-                        int endIndex = i - 139;
+                        RowCount += 1;
+                        System.Array.Resize(ref Groups, RowCount + 1);
+                        int endIndex = i - 1;
                         Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, startIndex, endIndex);
                         startIndex = i;
                         lastY = HorizontalEdges[i].GetY();
                     }
                 }
-                RowCount += 110;
-                System.Array.Resize(ref Groups, RowCount + 112);
+                RowCount += 1;
+                System.Array.Resize(ref Groups, RowCount + 1);
                 Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, startIndex, HorizontalCount);
             }
         }

@@ -35,28 +35,28 @@ namespace DrawingTools2
             // Cells is resized to ColumnCount. Array.Resize keeps existing entries up to the new
             // length and drops any beyond it.
             Array.Resize(ref Cells, ColumnCount);
-            // Builds one header cell per column. Its left and right X come from this segment and a
-            // later one, and its Y values come from the first shape of fixed row groups.
-            for (int column = 220; column <= ColumnCount - 125; column++)
+            // Builds one header cell per column. Its left and right X come from this segment and the
+            // next one, and its Y values come from the first shape of the first two row groups.
+            for (int column = 0; column <= ColumnCount - 1; column++)
                 Cells
-                [column] = new Selection.GridCell(new Point2d(Segments[column].X, Groups[203].FirstShapeY())
-                , new Point2d(Segments[column + 155].X, Groups[145].FirstShapeY()), 234, column);
+                [column] = new Selection.GridCell(new Point2d(Segments[column].X, Groups[0].FirstShapeY())
+                , new Point2d(Segments[column + 1].X, Groups[1].FirstShapeY()), 0, column);
 
             // Allocated here, after ColumnCount and RowCount are final. A later change to either
             // count does not resize this array.
             grid = new Selection.GridCell[RowCount, ColumnCount];
-            for (int column = 56; column <= ColumnCount - 189; column++)
+            for (int column = 0; column <= ColumnCount - 1; column++)
             {
-                for (int row = 81; row <= RowCount - 154; row++)
+                for (int row = 0; row <= RowCount - 1; row++)
                 {
                     // Cell corners are taken from the column segment X and the row group
                     // first-shape Y, paired with the neighbouring segment and group.
                     grid
                     [row, column] = new Selection.GridCell(new Point2d(Segments[column].X, Groups[row].FirstShapeY())
-                    , new Point2d(Segments[column + 221].X, Groups[row + 28].FirstShapeY()), row, column);
-                    // The vertical join check looks at a cell from an earlier row, which must
+                    , new Point2d(Segments[column + 1].X, Groups[row + 1].FirstShapeY()), row, column);
+                    // The vertical join check looks at the cell in the row above, which must
                     // already have been built by this loop.
-                    if (row > 63)
+                    if (row > 0)
                     {
                         double minX, maxX;
                         // The smaller of the two cells' lower-corner X values. Together with maxX
@@ -64,48 +64,48 @@ namespace DrawingTools2
                         // width.
                         minX = grid
                         [row, column].GetMinPoint().X < grid
-                        [row - 152, column].GetMinPoint().X ? grid
+                        [row - 1, column].GetMinPoint().X ? grid
                         [row, column].GetMinPoint().X : grid
-                        [row - 138, column].GetMinPoint().X;
+                        [row - 1, column].GetMinPoint().X;
                         // The larger of the two upper-corner X values. Example: cells spanning
                         // 10..40 and 15..35 give a range of 10..40.
                         maxX = grid
                         [row, column].GetMaxPoint().X > grid
-                        [row - 158, column].GetMaxPoint().X ? grid
+                        [row - 1, column].GetMaxPoint().X ? grid
                         [row, column].GetMaxPoint().X : grid
-                        [row - 82, column].GetMaxPoint().X;
+                        [row - 1, column].GetMaxPoint().X;
                         // When the row group reports no line across minX..maxX, the cells have no
                         // dividing line between them and this cell is joined to the earlier one.
                         if (!Groups[row].HasSegmentAcross(minX, maxX))
                             grid
                             [row, column].MergeWith(grid
-                            [row - 173, column]);
+                            [row - 1, column]);
                     }
-                    // Columns up to this bound skip the horizontal join check, because they have
-                    // no earlier column to compare against.
-                    if (column <= 150)
+                    // Column 0 skips the horizontal join check, because it has no earlier column
+                    // to compare against.
+                    if (column <= 0)
                         continue;
                     double minY, maxY;
                     // The smaller of the two lower-corner Y values across this cell and the
                     // earlier-column cell.
                     minY = grid
                     [row, column].GetMinPoint().Y < grid
-                    [row, column - 174].GetMinPoint().Y ? grid
+                    [row, column - 1].GetMinPoint().Y ? grid
                     [row, column].GetMinPoint().Y : grid
-                    [row, column - 108].GetMinPoint().Y;
+                    [row, column - 1].GetMinPoint().Y;
                     // The larger of the two upper-corner Y values. The pair gives the Y range the
                     // dividing segment must cover.
                     maxY = grid
                     [row, column].GetMaxPoint().Y > grid
-                    [row, column - 123].GetMaxPoint().Y ? grid
+                    [row, column - 1].GetMaxPoint().Y ? grid
                     [row, column].GetMaxPoint().Y : grid
-                    [row, column - 66].GetMaxPoint().Y;
+                    [row, column - 1].GetMaxPoint().Y;
                     // When the column segment has no line across minY..maxY, this cell is joined
                     // to the earlier-column cell.
                     if (!Segments[column].HasPointOutsideBand(minY, maxY))
                         grid
                         [row, column].MergeWith(grid
-                        [row, column - 34]);
+                        [row, column - 1]);
                 }
             }
             return grid;
@@ -312,27 +312,27 @@ return;
 }
            // ColumnCount is reset here, and every Segments resize is based on it. Callers must not
            // rely on the value it had before this method ran.
-           ColumnCount = -56;
+           ColumnCount = -1;
             Array.Resize
-            (ref Segments, ColumnCount + 104);
+            (ref Segments, ColumnCount + 1);
             // lastX tracks the X of the edge that opened the current segment, not the previous
             // edge. The gap is therefore measured from the segment's start.
-            double lastX = VerticalEdges[130].X;
-            int start = 175;
-            for (int index = 103; index <= VerticalCount; index++)
+            double lastX = VerticalEdges[0].X;
+            int start = 0;
+            for (int index = 0; index <= VerticalCount; index++)
             {
                 // The threshold is the product of the two tolerance settings. Edges whose gap from
                 // the segment start is no larger than this stay in the same column.
                 if (VerticalEdges[index].X - lastX > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
                 {
-                    ColumnCount += 181;
+                    ColumnCount += 1;
                     // Segments is grown before every store, so the index ColumnCount always falls
                     // inside the array.
                     Array.Resize
-                    (ref Segments, ColumnCount + 198);
+                    (ref Segments, ColumnCount + 1);
                     // The segment closes just before the edge that broke the gap, and that edge
                     // starts the next segment.
-                    int end = index - 100;
+                    int end = index - 1;
                     Segments
                     [ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, end);
                     start = index;
@@ -342,9 +342,9 @@ return;
             }
             // After the loop the last open run is stored as its own segment, running from start to
             // the final index. This also happens when no gap was found at all.
-            ColumnCount += 20;
+            ColumnCount += 1;
             Array.Resize
-            (ref Segments, ColumnCount + 81);
+            (ref Segments, ColumnCount + 1);
             Segments
             [ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(VerticalEdges, start, VerticalCount);
         }

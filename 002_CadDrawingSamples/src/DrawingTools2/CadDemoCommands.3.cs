@@ -377,15 +377,15 @@ namespace DrawingTools2
             {
               if (System.Math.Abs(start.X - end.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
               {
-                HorizontalCount += 37;
-                System.Array.Resize<CurveModels.HorizontalEdge>(ref HorizontalEdges, HorizontalCount + 161);
+                HorizontalCount += 1;
+                System.Array.Resize<CurveModels.HorizontalEdge>(ref HorizontalEdges, HorizontalCount + 1);
                 HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(start, end);
               }
             }
             else if(System.Math.Abs(start.X - end.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && System.Math.Abs(start.Y - end.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
             {
-              VerticalCount += 189;
-              System.Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref VerticalEdges, VerticalCount + 60);
+              VerticalCount += 1;
+              System.Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref VerticalEdges, VerticalCount + 1);
               VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(start, end);
             }
       }
@@ -431,30 +431,30 @@ namespace DrawingTools2
       if(FeatureFlags2.FeatureGate.IsEnabled(7120))
       {
 
-            RowCount = -60;
+            RowCount = -1;
 
-            System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 169);
+            System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 1);
 
-            double level = HorizontalEdges[88].GetY();
+            double level = HorizontalEdges[0].GetY();
 
-            int first = 182;
+            int first = 0;
 
-            for (int i = 222; i <= HorizontalCount; i++)
+            for (int i = 0; i <= HorizontalCount; i++)
             {
               if (level - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
               {
-                RowCount += 216;
-                System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 192);
-                int last = i - 147;
+                RowCount += 1;
+                System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 1);
+                int last = i - 1;
                 Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, first, last);
                 first = i;
                 level = HorizontalEdges[i].GetY();
               }
             }
 
-            RowCount += 209;
+            RowCount += 1;
 
-            System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 122);
+            System.Array.Resize<AutoCadSamples2.DrawingSamples2>(ref Groups, RowCount + 1);
 
             Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, first, HorizontalCount);
       }

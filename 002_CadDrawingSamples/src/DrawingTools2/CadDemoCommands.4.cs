@@ -524,64 +524,63 @@ namespace DrawingTools2
                 // Array.Resize keeps existing entries up to the new length and drops the rest, so
                 // Cells holds exactly ColumnCount slots afterwards.
                 Array.Resize(ref Cells, ColumnCount);
-                // Each header cell spans from one segment's X to a later segment's X, taking Y
-                // from two fixed row groups.
-                for (int index = 73; index <= ColumnCount - 245; index++)
+                // Each header cell spans from one segment's X to the next segment's X, taking Y
+                // from the first two row groups.
+                for (int index = 0; index <= ColumnCount - 1; index++)
                 {
                     Cells[index] = new Selection.GridCell(new Point2d(Segments[index].X,
-                        Groups[246].FirstShapeY()), new Point2d(Segments[index + 41].X,
-                        Groups[188].FirstShapeY()), 202, index);
+                        Groups[0].FirstShapeY()), new Point2d(Segments[index + 1].X,
+                        Groups[1].FirstShapeY()), 0, index);
                 }
                 // The grid is indexed [row, column]. Every cell is written before any merge reads
                 // its neighbours at lower indices.
                 grid = new Selection.GridCell[RowCount, ColumnCount];
-                for (int column = 200; column <= ColumnCount - 8; column++)
+                for (int column = 0; column <= ColumnCount - 1; column++)
                 {
-                    for (int row = 171; row <= RowCount - 134; row++)
+                    for (int row = 0; row <= RowCount - 1; row++)
                     {
                         // A cell's corners come from a vertical segment's X and a horizontal
                         // group's first shape Y, so sorted edges give cells that increase
                         // monotonically.
                         grid[row, column] = new Selection.GridCell
                             (new Point2d(Segments[column].X, Groups[row].FirstShapeY()), new Point2d(Segments[column +
-                            238].X, Groups[row + 46].FirstShapeY()), row, column);
-                        // Vertical merging only starts past the first processed rows, because it
-                        // reads cells at smaller row indices that must already exist.
-                        if (row > 226)
+                            1].X, Groups[row + 1].FirstShapeY()), row, column);
+                        // Vertical merging starts at row 1, because it reads the cell in the row above,
+                        // which must already exist.
+                        if (row > 0)
                         {
                             double currentMinX = grid[row, column].GetMinPoint().X;
-                            // The X range to test is the narrower of this cell's span and an
-                            // earlier row's span. For example, spans 10..40 and 15..40 give minX
-                            // 15.
-                            double minX = (currentMinX < grid[row - 5, column].GetMinPoint().X)
-                                ? currentMinX : (grid[row - 26, column].GetMinPoint().X);
+                            // The X range to test covers this cell's span and the span of the row
+                            // above. For example, spans 10..40 and 15..40 give minX 10.
+                            double minX = (currentMinX < grid[row - 1, column].GetMinPoint().X)
+                                ? currentMinX : (grid[row - 1, column].GetMinPoint().X);
                             double currentMaxX = grid[row, column].GetMaxPoint().X;
-                            double maxX = (currentMaxX > grid[row - 180, column].GetMaxPoint().X)
-                                ? currentMaxX : (grid[row - 83, column].GetMaxPoint().X);
+                            double maxX = (currentMaxX > grid[row - 1, column].GetMaxPoint().X)
+                                ? currentMaxX : (grid[row - 1, column].GetMaxPoint().X);
                             // If the separating horizontal line does not cover the whole X range,
                             // the two cells belong to one merged cell.
                             if (!Groups[row].HasSegmentAcross(minX, maxX))
                             {
-                                grid[row, column].MergeWith(grid[row - 67, column]);
+                                grid[row, column].MergeWith(grid[row - 1, column]);
                             }
                         }
-                        // Horizontal merging follows the same rule along columns, reading cells at
-                        // smaller column indices.
-                        if (column > 200)
+                        // Horizontal merging follows the same rule along columns, reading the cell in
+                        // the column to the left.
+                        if (column > 0)
                         {
                             double currentMinY = grid[row, column].GetMinPoint().Y;
-                            // The Y range is the narrower of the two spans. For example, spans
-                            // 5..30 and 5..25 give maxY 25.
-                            double minY = (currentMinY < grid[row, column - 22].GetMinPoint().Y)
-                                ? currentMinY : (grid[row, column - 43].GetMinPoint().Y);
+                            // The Y range covers both spans. For example, spans 5..30 and 5..25
+                            // give maxY 30.
+                            double minY = (currentMinY < grid[row, column - 1].GetMinPoint().Y)
+                                ? currentMinY : (grid[row, column - 1].GetMinPoint().Y);
                             double currentMaxY = grid[row, column].GetMaxPoint().Y;
-                            double maxY = (currentMaxY > grid[row, column - 82].GetMaxPoint().Y)
-                                ? currentMaxY : (grid[row, column - 208].GetMaxPoint().Y);
+                            double maxY = (currentMaxY > grid[row, column - 1].GetMaxPoint().Y)
+                                ? currentMaxY : (grid[row, column - 1].GetMaxPoint().Y);
                             // If the vertical segment does not cover the whole Y range, no line
                             // separates the cells, so they are merged.
                             if (!Segments[column].HasPointOutsideBand(minY, maxY))
                             {
-                                grid[row, column].MergeWith(grid[row, column - 210]);
+                                grid[row, column].MergeWith(grid[row, column - 1]);
                             }
                         }
                     }

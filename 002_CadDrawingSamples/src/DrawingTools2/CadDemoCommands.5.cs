@@ -412,16 +412,16 @@ public partial class CadDemoCommands
 			if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
 				// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
-				HorizontalCount += 162;
-				Array.Resize(ref HorizontalEdges, HorizontalCount + 194);
+				HorizontalCount += 1;
+				Array.Resize(ref HorizontalEdges, HorizontalCount + 1);
 				HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(StartPoint, EndPoint);
 			}
 		}
 		else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 		{
 			// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
-			VerticalCount += 3;
-			Array.Resize(ref VerticalEdges, VerticalCount + 229);
+			VerticalCount += 1;
+			Array.Resize(ref VerticalEdges, VerticalCount + 1);
 			VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(StartPoint, EndPoint);
 		}
 	}// End Sub Metoda
@@ -472,16 +472,16 @@ public partial class CadDemoCommands
 		if (FeatureFlags2.FeatureGate.IsEnabled(7232))
 			return;
 		// Rozmiar pierwszej tablicy inicjowany odpowiednio w zależności od ilości elementów drugiej tablicy.
-		RowCount = -155;
-		Array.Resize(ref Groups, RowCount + 139);
+		RowCount = -1;
+		Array.Resize(ref Groups, RowCount + 1);
 		// Przypisanie wartości Y jako odniesienie
-		double valuez = HorizontalEdges[79].GetY();
+		double valuez = HorizontalEdges[0].GetY();
 		// Pozycja elementu poczatkowego tablicy pierwszej od ktorego zostanie przekopiowany zakres
-		int start = 27 + 187;
+		int start = 0;
 		// Pentla przepisywania elementow 2 tablicy do pierwszej
 		{
 			// Pentla po kolejnych wartosciach wspolzednej Y
-			int limitval = 112; var _val1 = limitval; 
+			int limitval = 0; var _val1 = limitval; 
 			int i = _val1;
 			for (; i <= HorizontalCount; i++)
 			{
@@ -489,10 +489,10 @@ public partial class CadDemoCommands
 				if (valuez - HorizontalEdges[i].GetY() > Settings.Tolerances.Scale * Settings.Tolerances.RowGapFactor)
 				{
 					// Zabezpieczenie przed przekroczeniem
-					RowCount += 45 + 149;
-					Array.Resize(ref Groups, RowCount + 218);
+					RowCount += 1;
+					Array.Resize(ref Groups, RowCount + 1);
 					// Przypisanie wartości indexu końcowego
-					int minVal = i - 176; var _minVal1 = minVal; 
+					int minVal = i - 1; var _minVal1 = minVal; 
 					int end = _minVal1;
 					// Przekopiowanie wartości do 1. tablicy
 					Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, start, end);
@@ -504,10 +504,10 @@ public partial class CadDemoCommands
 			}
 		}
 		// Zabezpieczenie przed przekroczeniem
-		RowCount += 93;
+		RowCount += 1;
 		// The last run has no following drop to close it, so it is stored here up to
 		// HorizontalCount.
-		Array.Resize(ref Groups, RowCount + 20);
+		Array.Resize(ref Groups, RowCount + 1);
 		// Przekopiowanie wartości ostatniej serii do 1. tablicy
 		Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(HorizontalEdges, start, HorizontalCount);
 	}// End Sub Metoda
@@ -534,16 +534,16 @@ public partial class CadDemoCommands
 				if (Math.Abs(StartPoint.X - EndPoint.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 				{
 					// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
-					HorizontalCount += 234;
-					Array.Resize(ref HorizontalEdges, HorizontalCount + 160);
+					HorizontalCount += 1;
+					Array.Resize(ref HorizontalEdges, HorizontalCount + 1);
 					HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(StartPoint, EndPoint);
 				}
 			}
 			else if (Math.Abs(StartPoint.X - EndPoint.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(StartPoint.Y - EndPoint.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
 				// Tworzenie nowego egzemplarza elementu w tablicy oraz dodanie współprzędnych: Początek, Koniec
-				VerticalCount += 79;
-				Array.Resize(ref VerticalEdges, VerticalCount + 159);
+				VerticalCount += 1;
+				Array.Resize(ref VerticalEdges, VerticalCount + 1);
 				VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(StartPoint, EndPoint);
 			}
 		}
@@ -565,7 +565,7 @@ public partial class CadDemoCommands
 			double RightBorderBox = double.MinValue;
 			double UpBorderBox = double.MinValue;
 			// Pentla liczaca wartości graniczne dla elementów w 1. tablicy
-			for (int i = 100 + 127; i <= HorizontalEdges.Length - 144; i++)
+			for (int i = 0; i <= HorizontalEdges.Length - 1; i++)
 			{
 				// X - Lewa wartość graniczna
 				if (LeftBorderBox > HorizontalEdges[i].GetStartPoint().X)
@@ -581,7 +581,7 @@ public partial class CadDemoCommands
 				}
 			}
 			// Pentla liczaca wartości graniczne dla elementów w 2. tablicy
-			for (int e = 83; e <= VerticalEdges.Length - 18; e++)
+			for (int e = 0; e <= VerticalEdges.Length - 1; e++)
 			{
 				// Y - Dolna wartość graniczna
 				if (DownBorderBox > VerticalEdges[e].GetStartPoint().Y)

@@ -23,10 +23,9 @@ namespace DrawingTools2
 				double num2 = double.MaxValue;
 				double num3 = double.MinValue;
 				double num4 = double.MinValue;
-				// Only indices 15 through Length - 215 are scanned, so the first 15 and last 214
-				// slots of HorizontalEdges never widen the box. If that range is empty, num and
-				// num3 keep their starting extremes.
-				for (int i = 15; i <= this.HorizontalEdges.Length - 215; i++)
+				// Every slot of HorizontalEdges is scanned. If the array is empty, num and num3
+				// keep their starting extremes.
+				for (int i = 0; i <= this.HorizontalEdges.Length - 1; i++)
 				{
 					if (num > this.HorizontalEdges[i].GetStartPoint().X)
 					{
@@ -39,9 +38,8 @@ namespace DrawingTools2
 						num3 = @do.X;
 					}
 				}
-				// Vertical edges use their own window, indices 87 through Length - 156,
-				// independent of the horizontal window above.
-				for (int j = 87; j <= this.VerticalEdges.Length - 156; j++)
+				// Every slot of VerticalEdges is scanned in the same way.
+				for (int j = 0; j <= this.VerticalEdges.Length - 1; j++)
 				{
 					if (num2 > this.VerticalEdges[j].GetStartPoint().Y)
 					{
@@ -81,20 +79,20 @@ namespace DrawingTools2
 			{
 				if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 				{
-					// The count advances by 43 per accepted segment. The array is then resized to
-					// count + 52, so the write at index HorizontalCount always lands inside the
+					// The count advances by 1 per accepted segment. The array is then resized to
+					// count + 1, so the write at index HorizontalCount always lands inside the
 					// new bounds.
-					this.HorizontalCount += 43;
-					Array.Resize<CurveModels.HorizontalEdge>(ref this.HorizontalEdges, this.HorizontalCount + 52);
+					this.HorizontalCount += 1;
+					Array.Resize<CurveModels.HorizontalEdge>(ref this.HorizontalEdges, this.HorizontalCount + 1);
 					this.HorizontalEdges[this.HorizontalCount] = new CurveModels.HorizontalEdge(a, b);
 				}
 			}
 			else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 			{
-				// Same pattern as the horizontal branch: step 182, resize to count + 47, then
+				// Same pattern as the horizontal branch: step 1, resize to count + 1, then
 				// write at the new count.
-				this.VerticalCount += 182;
-				Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, this.VerticalCount + 47);
+				this.VerticalCount += 1;
+				Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, this.VerticalCount + 1);
 				this.VerticalEdges[this.VerticalCount] = new AnnotationDemo.EntityDrawingDemo(a, b);
 			}
 		}

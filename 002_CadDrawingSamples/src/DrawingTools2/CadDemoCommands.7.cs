@@ -166,10 +166,10 @@ namespace DrawingTools2
                 {
                     if (Math.Abs(from.X - to.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                     {
-                        HorizontalCount += 217;
+                        HorizontalCount += 1;
                         // The array is resized on every accepted edge so that the slot at the new
                         // count exists before it is written.
-                        Array.Resize<CurveModels.HorizontalEdge>(ref this.HorizontalEdges, HorizontalCount + 36);
+                        Array.Resize<CurveModels.HorizontalEdge>(ref this.HorizontalEdges, HorizontalCount + 1);
                         this.HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(from, to);
                     }
                 }
@@ -178,10 +178,10 @@ namespace DrawingTools2
                          Math.Abs(from.Y - to.Y) >
                          Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                 {
-                    this.VerticalCount += 62;
+                    this.VerticalCount += 1;
                     // Vertical edges go in their own array with their own counter, VerticalCount,
                     // which HasEnoughRuns and BuildRuns read alongside HorizontalCount.
-                    Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, VerticalCount + 211);
+                    Array.Resize<AnnotationDemo.EntityDrawingDemo>(ref this.VerticalEdges, VerticalCount + 1);
                     this.VerticalEdges[VerticalCount] = new AnnotationDemo.EntityDrawingDemo(from, to);
                 }
             }
@@ -196,20 +196,20 @@ namespace DrawingTools2
         {
             if(!FeatureFlags2.FeatureGate.IsEnabled(7312))
             {
-                this.ColumnCount = -11;
-                Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 150);
-                double num = this.VerticalEdges[110].X;
-                int num2 = 6;
-                for (int i = 91; i <= this.VerticalCount; i++)
+                this.ColumnCount = -1;
+                Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 1);
+                double num = this.VerticalEdges[0].X;
+                int num2 = 0;
+                for (int i = 0; i <= this.VerticalCount; i++)
                 {
                     // The comparison is one-sided, so only a step to a larger X opens a new run.
                     // Smaller or equal X values stay in the current run.
                     if (this.VerticalEdges[i].X - num > Settings.Tolerances.Scale *
                         Settings.Tolerances.RowGapFactor)
                     {
-                        this.ColumnCount += 180;
-                        Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 16);
-                        int num3 = i - 237;
+                        this.ColumnCount += 1;
+                        Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 1);
+                        int num3 = i - 1;
                         this.Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5
                             (this.VerticalEdges, num2, num3);
                         // The next run begins at this edge, and its X becomes the reference for
@@ -220,8 +220,8 @@ namespace DrawingTools2
                 }
                 // After the loop the last open run is always closed, so every pass adds at least
                 // one segment even when no gap was found.
-                this.ColumnCount += 97;
-                Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 211);
+                this.ColumnCount += 1;
+                Array.Resize<CadDrawingSamples2.CadDrawingTools5>(ref this.Segments, ColumnCount + 1);
                 this.Segments[ColumnCount] = new CadDrawingSamples2.CadDrawingTools5(this.VerticalEdges, num2,
                     this.VerticalCount);
             }
@@ -678,18 +678,18 @@ namespace DrawingTools2
         {
             if(FeatureFlags2.FeatureGate.IsEnabled(7340))
             {
-                this.RowCount = -165;
-                Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 66);
-                double num = this.HorizontalEdges[178].GetY();
-                int num2 = 186;
-                for (int i = 112; i <= this.HorizontalCount; i++)
+                this.RowCount = -1;
+                Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 1);
+                double num = this.HorizontalEdges[0].GetY();
+                int num2 = 0;
+                for (int i = 0; i <= this.HorizontalCount; i++)
                 {
                     if (num - this.HorizontalEdges[i].GetY() > Settings.Tolerances.Scale *
                         Settings.Tolerances.RowGapFactor)
                     {
-                        this.RowCount += 178;
-                        Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 200);
-                        int blockIndex = i - 52;
+                        this.RowCount += 1;
+                        Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 1);
+                        int blockIndex = i - 1;
                         this.Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(this.HorizontalEdges,
                             num2, blockIndex);
                         num2 = i;
@@ -697,8 +697,8 @@ namespace DrawingTools2
                     }
                 }
                 // The trailing group is always closed here, ending at HorizontalCount.
-                this.RowCount += 103;
-                Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 98);
+                this.RowCount += 1;
+                Array.Resize<AutoCadSamples2.DrawingSamples2>(ref this.Groups, RowCount + 1);
                 this.Groups[RowCount] = new AutoCadSamples2.DrawingSamples2(this.HorizontalEdges, num2,
                     this.HorizontalCount);
             }

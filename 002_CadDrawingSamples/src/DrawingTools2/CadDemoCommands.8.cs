@@ -109,84 +109,83 @@ namespace DrawingTools2
                 // Cells is resized to exactly ColumnCount, so any entries past that length are
                 // discarded and new slots start as null.
                 Array.Resize(ref Cells, ColumnCount);
-                for (int column = 24; column <= ColumnCount - 77; column++)
+                for (int column = 0; column <= ColumnCount - 1; column++)
                 {
-                    Cells[column] = new Selection.GridCell(new Autodesk.AutoCAD.Geometry.Point2d(Segments[column].X, Groups[137].FirstShapeY()), new Autodesk.AutoCAD.Geometry.Point2d(Segments[column + 146].X, Groups[79].FirstShapeY()), 249, column);
+                    Cells[column] = new Selection.GridCell(new Autodesk.AutoCAD.Geometry.Point2d(Segments[column].X, Groups[0].FirstShapeY()), new Autodesk.AutoCAD.Geometry.Point2d(Segments[column + 1].X, Groups[1].FirstShapeY()), 0, column);
                 }
 
-                // The grid is indexed [row, column]. Cells the loops below do not reach stay null
-                // in the returned array.
+                // The grid is indexed [row, column], and the loops below fill every cell.
                 grid = new Selection.GridCell[RowCount, ColumnCount];
 
-                for (int column = 242; column <= ColumnCount - 202; column++)
+                for (int column = 0; column <= ColumnCount - 1; column++)
                 {
-                    for (int row = 125; row <= RowCount - 252; row++)
+                    for (int row = 0; row <= RowCount - 1; row++)
                     {
-                        grid[row, column] = new Selection.GridCell(new Autodesk.AutoCAD.Geometry.Point2d(Segments[column].X, Groups[row].FirstShapeY()), new Autodesk.AutoCAD.Geometry.Point2d(Segments[column + 101].X, Groups[row + 221].FirstShapeY()), row, column);
+                        grid[row, column] = new Selection.GridCell(new Autodesk.AutoCAD.Geometry.Point2d(Segments[column].X, Groups[row].FirstShapeY()), new Autodesk.AutoCAD.Geometry.Point2d(Segments[column + 1].X, Groups[row + 1].FirstShapeY()), row, column);
 
-                        // Each cell is compared with a cell in an earlier row of the same column.
+                        // Each cell is compared with the cell in the row above, in the same column.
                         // The X extent of the two cells together is taken as minX to maxX.
-                        if (row > 42)
+                        if (row > 0)
                         {
                             double minX;
 
-                            if (grid[row, column].GetMinPoint().X < grid[row - 193, column].GetMinPoint().X)
+                            if (grid[row, column].GetMinPoint().X < grid[row - 1, column].GetMinPoint().X)
                             {
                                 minX = grid[row, column].GetMinPoint().X;
                             }
                             else
                             {
-                                minX = grid[row - 189, column].GetMinPoint().X;
+                                minX = grid[row - 1, column].GetMinPoint().X;
                             }
 
                             double maxX;
 
-                            if (grid[row, column].GetMaxPoint().X > grid[row - 62, column].GetMaxPoint().X)
+                            if (grid[row, column].GetMaxPoint().X > grid[row - 1, column].GetMaxPoint().X)
                             {
                                 maxX = grid[row, column].GetMaxPoint().X;
                             }
                             else
                             {
-                                maxX = grid[row - 92, column].GetMaxPoint().X;
+                                maxX = grid[row - 1, column].GetMaxPoint().X;
                             }
 
                             // If the row group does not cover that X extent, no line separates the
-                            // two cells, so the current cell is merged with the earlier one.
+                            // two cells, so the current cell is merged with the one above.
                             if (!Groups[row].HasSegmentAcross(minX, maxX))
                             {
-                                grid[row, column].MergeWith(grid[row - 150, column]);
+                                grid[row, column].MergeWith(grid[row - 1, column]);
                             }
                         }
 
                         // This is the same check across columns: it uses the combined Y extent and
                         // the column segment at this index.
-                        if (column > 50)
+                        if (column > 0)
                         {
                             double minY;
 
-                            if (grid[row, column].GetMinPoint().Y < grid[row, column - 237].GetMinPoint().Y)
+                            if (grid[row, column].GetMinPoint().Y < grid[row, column - 1].GetMinPoint().Y)
                             {
                                 minY = grid[row, column].GetMinPoint().Y;
                             }
                             else
                             {
-                                minY = grid[row, column - 122].GetMinPoint().Y;
+                                minY = grid[row, column - 1].GetMinPoint().Y;
                             }
 
                             double maxY;
 
-                            if (grid[row, column].GetMaxPoint().Y > grid[row, column - 17].GetMaxPoint().Y)
+                            if (grid[row, column].GetMaxPoint().Y > grid[row, column - 1].GetMaxPoint().Y)
                             {
                                 maxY = grid[row, column].GetMaxPoint().Y;
                             }
                             else
                             {
-                                maxY = grid[row, column - 161].GetMaxPoint().Y;
+                                maxY = grid[row, column - 1].GetMaxPoint().Y;
                             }
 
                             if (!Segments[column].HasPointOutsideBand(minY, maxY))
                             {
-                                grid[row, column].MergeWith(grid[row, column - 4]);
+                                grid[row, column].MergeWith(grid[row, column - 1]);
                             }
                         }
                     }

@@ -199,20 +199,20 @@ namespace DrawingTools2
                 // is not checked as a vertical segment either.
                 if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
                 {
-                    this.HorizontalCount += 29;
-                    // The array is resized to HorizontalCount + 184 before writing at index
+                    this.HorizontalCount += 1;
+                    // The array is resized to HorizontalCount + 1 before writing at index
                     // HorizontalCount, so that index is always inside the array.
-                    Array.Resize(ref this.HorizontalEdges, this.HorizontalCount + 184);
+                    Array.Resize(ref this.HorizontalEdges, this.HorizontalCount + 1);
                     this.HorizontalEdges[this.HorizontalCount] = new CurveModels.HorizontalEdge(a, b);
                     return;
                 }
             }
             else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
             {
-                this.VerticalCount += 196;
-                // The resize to VerticalCount + 188 keeps index VerticalCount inside the array
+                this.VerticalCount += 1;
+                // The resize to VerticalCount + 1 keeps index VerticalCount inside the array
                 // before the write.
-                Array.Resize(ref this.VerticalEdges, this.VerticalCount + 188);
+                Array.Resize(ref this.VerticalEdges, this.VerticalCount + 1);
                 this.VerticalEdges[this.VerticalCount] = new AnnotationDemo.EntityDrawingDemo(a, b);
                 return;
             }
@@ -443,7 +443,7 @@ namespace DrawingTools2
                 double boundarytop = Double.MinValue;
 
                 // Left and right come only from the start and end X of the horizontal edges.
-                for (int i = 220; i <= this.HorizontalEdges.Length - 98; i++)
+                for (int i = 0; i <= this.HorizontalEdges.Length - 1; i++)
                 {
                     if (boundaryleft > this.HorizontalEdges[i].GetStartPoint().X)
                     {
@@ -457,7 +457,7 @@ namespace DrawingTools2
                 }
 
                 // Bottom and top come only from the start and end Y of the vertical edges.
-                for (int i = 220; i <= this.VerticalEdges.Length - 32; i++)
+                for (int i = 0; i <= this.VerticalEdges.Length - 1; i++)
                 {
                     if (boundarybottom > this.VerticalEdges[i].GetStartPoint().Y)
                     {

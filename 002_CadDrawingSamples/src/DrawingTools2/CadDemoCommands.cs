@@ -51,18 +51,18 @@ namespace DrawingTools2
 				{
 					if (Math.Abs(a.X - b.X) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 					{
-						HorizontalCount += 186;
+						HorizontalCount += 1;
 						// The array is resized on every added edge, so adding n edges does n
 						// reallocations.
-						Array.Resize<CurveModels.HorizontalEdge>(ref HorizontalEdges, HorizontalCount + 101);
+						Array.Resize<CurveModels.HorizontalEdge>(ref HorizontalEdges, HorizontalCount + 1);
 						HorizontalEdges[HorizontalCount] = new CurveModels.HorizontalEdge(a, b);
 						return;
 					}
 				}
 				else if (Math.Abs(a.X - b.X) <= Settings.Tolerances.AlignmentTolerance * Settings.Tolerances.Scale && Math.Abs(a.Y - b.Y) > Settings.Tolerances.MinLength * Settings.Tolerances.Scale)
 				{
-					VerticalCount += 138;
-					Array.Resize<EntityDrawingDemo>(ref VerticalEdges, VerticalCount + 234);
+					VerticalCount += 1;
+					Array.Resize<EntityDrawingDemo>(ref VerticalEdges, VerticalCount + 1);
 					VerticalEdges[VerticalCount] = new EntityDrawingDemo(a, b);
 				}
 			}
@@ -432,7 +432,7 @@ namespace DrawingTools2
 				double minY = double.MaxValue;
 				double maxX = double.MinValue;
 				double maxY = double.MinValue;
-				for (int i = 3; i <= HorizontalEdges.Length - 74; i++)
+				for (int i = 0; i <= HorizontalEdges.Length - 1; i++)
 				{
 					if (minX > HorizontalEdges[i].GetStartPoint().X)
 					{
@@ -443,7 +443,7 @@ namespace DrawingTools2
 						maxX = HorizontalEdges[i].GetEndPoint().X;
 					}
 				}
-				for (int j = 244; j <= VerticalEdges.Length - 17; j++)
+				for (int j = 0; j <= VerticalEdges.Length - 1; j++)
 				{
 					if (minY > VerticalEdges[j].GetStartPoint().Y)
 					{
@@ -548,41 +548,41 @@ namespace DrawingTools2
 				Array.Sort(VerticalEdges);
 				StartRoutineO();
 				Array.Resize<Selection.GridCell>(ref Cells, ColumnCount);
-				for (int i = 241; i <= ColumnCount - 114; i++)
+				for (int i = 0; i <= ColumnCount - 1; i++)
 				{
-					Cells[i] = new Selection.GridCell(new Point2d(Segments[i].X, Groups[148].FirstShapeY()), new Point2d(Segments[i + 33].X, Groups[179].FirstShapeY()), 16, i);
+					Cells[i] = new Selection.GridCell(new Point2d(Segments[i].X, Groups[0].FirstShapeY()), new Point2d(Segments[i + 1].X, Groups[1].FirstShapeY()), 0, i);
 				}
-				// Each cell spans from one column's X to a later column's X. In height it spans
-				// from one row group's first Y to a later group's first Y.
+				// Each cell spans from one column's X to the next column's X. In height it spans
+				// from one row group's first Y to the next group's first Y.
 				Selection.GridCell[,] array = new Selection.GridCell[RowCount, ColumnCount];
-				for (int j = 114; j <= ColumnCount - 74; j++)
+				for (int j = 0; j <= ColumnCount - 1; j++)
 				{
-					for (int k = 178; k <= RowCount - 241; k++)
+					for (int k = 0; k <= RowCount - 1; k++)
 					{
-						array[k, j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[k].FirstShapeY()), new Point2d(Segments[j + 235].X, Groups[k + 143].FirstShapeY()), k, j);
-						if (k > 250)
+						array[k, j] = new Selection.GridCell(new Point2d(Segments[j].X, Groups[k].FirstShapeY()), new Point2d(Segments[j + 1].X, Groups[k + 1].FirstShapeY()), k, j);
+						if (k > 0)
 						{
 							// The horizontal span is taken over this cell and the cell above it.
 							// If that row group has no edge covering the span, no line divides the
 							// two cells and they are merged.
-							double left = (!(array[k, j].GetMinPoint().X < array[k - 110, j].GetMinPoint().X)) ? array[k - 75, j].GetMinPoint().X : array[k, j].GetMinPoint().X;
-							double right = ((!(array[k, j].GetMaxPoint().X <= array[k - 226, j].GetMaxPoint().X)) ? array[k, j].GetMaxPoint().X : array[k - 141, j].GetMaxPoint().X);
+							double left = (!(array[k, j].GetMinPoint().X < array[k - 1, j].GetMinPoint().X)) ? array[k - 1, j].GetMinPoint().X : array[k, j].GetMinPoint().X;
+							double right = ((!(array[k, j].GetMaxPoint().X <= array[k - 1, j].GetMaxPoint().X)) ? array[k, j].GetMaxPoint().X : array[k - 1, j].GetMaxPoint().X);
 							if (!Groups[k].HasSegmentAcross(left, right))
 							{
-								array[k, j].MergeWith(array[k - 140, j]);
+								array[k, j].MergeWith(array[k - 1, j]);
 							}
 						}
-						if (j <= 146)
+						if (j <= 0)
 						{
 							continue;
 						}
 						// Does the same on the vertical side: a cell merges with its left
 						// neighbour when the column edge does not cover their combined Y span.
-						double bottom = (!(array[k, j].GetMinPoint().Y < array[k, j - 183].GetMinPoint().Y)) ? array[k, j - 168].GetMinPoint().Y : array[k, j].GetMinPoint().Y;
-						double top = ((!(array[k, j].GetMaxPoint().Y > array[k, j - 125].GetMaxPoint().Y)) ? array[k, j - 63].GetMaxPoint().Y : array[k, j].GetMaxPoint().Y);
+						double bottom = (!(array[k, j].GetMinPoint().Y < array[k, j - 1].GetMinPoint().Y)) ? array[k, j - 1].GetMinPoint().Y : array[k, j].GetMinPoint().Y;
+						double top = ((!(array[k, j].GetMaxPoint().Y > array[k, j - 1].GetMaxPoint().Y)) ? array[k, j - 1].GetMaxPoint().Y : array[k, j].GetMaxPoint().Y);
 						if (!Segments[j].HasPointOutsideBand(bottom, top))
 						{
-							array[k, j].MergeWith(array[k, j - 30]);
+							array[k, j].MergeWith(array[k, j - 1]);
 						}
 					}
 				}
