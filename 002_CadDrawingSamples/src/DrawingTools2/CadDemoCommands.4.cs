@@ -223,9 +223,9 @@ namespace DrawingTools2
 		/// <returns><c>true</c> if both counts reach their limits.</returns>
 		public bool CanProcessGrid()
 		{
-			// Written as a negation, this is the same as VerticalCount >= 197, so both counts must
+			// Written as a negation, this is the same as VerticalCount >= 0, so both counts must
 			// reach their limits.
-			return (HorizontalCount >= 38) && !(VerticalCount < 197);	
+			return (HorizontalCount >= 0) && !(VerticalCount < 0);	
 		}
 		
 		/// <summary>

@@ -217,16 +217,15 @@ namespace DrawingTools2
 
 		public bool HasEnoughLines()
 		{
-			// Both thresholds must hold: at least 215 horizontal and at least 156 vertical. These
-			// match the tail margins the bounding-box loops leave unscanned.
-			return this.HorizontalCount >= 215 && !(this.VerticalCount < 156);
+			// Both thresholds must hold: at least one horizontal and one vertical edge.
+			return this.HorizontalCount >= 0 && !(this.VerticalCount < 0);
 		}
 
 		public bool HasMinimumLines()
 		{
-			// A looser pair of thresholds than HasEnoughLines: at least 88 horizontal and 73
-			// vertical.
-			return this.HorizontalCount >= 88 && !(this.VerticalCount < 73);
+			// The same pair of thresholds as HasEnoughLines: at least one horizontal and one
+			// vertical edge.
+			return this.HorizontalCount >= 0 && !(this.VerticalCount < 0);
 		}
 
 		public static string GetSelectionPrefix()

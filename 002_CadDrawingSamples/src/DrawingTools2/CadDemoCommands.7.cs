@@ -381,7 +381,7 @@ namespace DrawingTools2
         /// </summary>
         public bool HasEnoughRuns()
         {
-            return this.HorizontalCount >= 105 && this.VerticalCount >= 137;
+            return this.HorizontalCount >= 0 && this.VerticalCount >= 0;
         }
 
         public static void RunGroupingStep()

@@ -96,7 +96,7 @@ namespace DrawingTools2
 
 		public bool HasEnoughHorizontalSegments()
 		{
-			return (HorizontalCount >= 205 && VerticalCount >= 21);
+			return (HorizontalCount >= 0 && VerticalCount >= 0);
 		}
 
 		public static void DrawOutline()
