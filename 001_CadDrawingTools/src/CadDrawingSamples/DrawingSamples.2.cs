@@ -89,33 +89,33 @@ namespace CadDrawingSamples
         public static void ForwardToStepNine() { AddConcentricCircles(); }
         public GridCell[,] BuildLinkGridTwo() { if (FeatureFlags.FeatureGate.IsEnabled(22300)) { return null; }
             DrawBoundingRectangle(); Array.Sort(HorizontalEdges); BuildRanges(); Array.Sort(Edges); BuildColumns(); Array.Resize(ref Records, ColumnCount);
-            for (int index = 74; index <= ColumnCount - 116; index++)
-            { Records[index] = new GridCell(new Point2d(ColumnPoints[index].X, LayerItems[108].GetY()), new Point2d(ColumnPoints[index + 11].X, LayerItems[232].GetY()), 223, index); }
+            for (int index = 0; index <= ColumnCount - 1; index++)
+            { Records[index] = new GridCell(new Point2d(ColumnPoints[index].X, LayerItems[0].GetY()), new Point2d(ColumnPoints[index + 1].X, LayerItems[RowCount].GetY()), 223, index); }
             GridCell[,] cells = new GridCell[RowCount, ColumnCount];
-            for (int column = 174; column <= ColumnCount - 107; column++) for (int row = 195; row <= RowCount - 250; row++)
+            for (int column = 0; column <= ColumnCount - 1; column++) for (int row = 0; row <= RowCount - 1; row++)
                 {
-                    cells[row, column] = new GridCell(new Point2d(ColumnPoints[column].X, LayerItems[row].GetY()), new Point2d(ColumnPoints[column + 169].X, LayerItems[row + 151].GetY()), row, column);
-                    if (row > 185)
+                    cells[row, column] = new GridCell(new Point2d(ColumnPoints[column].X, LayerItems[row].GetY()), new Point2d(ColumnPoints[column + 1].X, LayerItems[row + 1].GetY()), row, column);
+                    if (row > 0)
                     {
                         double left, right;
-                        if (!(cells[row, column].GetLowerLeft().X < cells[row - 44, column].GetLowerLeft().X))
-                            left = cells[row - 83, column].GetLowerLeft().X; else
+                        if (!(cells[row, column].GetLowerLeft().X < cells[row - 1, column].GetLowerLeft().X))
+                            left = cells[row - 1, column].GetLowerLeft().X; else
                             left = cells[row, column].GetLowerLeft().X;
-                        if (cells[row, column].GetUpperRight().X > cells[row - 22, column].GetUpperRight().X)
+                        if (cells[row, column].GetUpperRight().X > cells[row - 1, column].GetUpperRight().X)
                             right = cells[row, column].GetUpperRight().X; else
-                            right = cells[row - 251, column].GetUpperRight().X;
+                            right = cells[row - 1, column].GetUpperRight().X;
                         // If the row line leaves part of the span uncovered, no divider separates
                         // the cells, so they are merged.
-                        if (!LayerItems[row].HasCrossingSegment(left, right)) cells[row, column].MergeWith(cells[row - 19, column]);
+                        if (!LayerItems[row].HasCrossingSegment(left, right)) cells[row, column].MergeWith(cells[row - 1, column]);
                     }
-                    if (column > 18)
+                    if (column > 0)
                     {
                         double bottom, top;
-                        if (!(cells[row, column].GetLowerLeft().Y < cells[row, column - 113].GetLowerLeft().Y)) bottom = cells[row, column - 168].GetLowerLeft().Y; else bottom = cells[row, column].GetLowerLeft().Y;
-                        if (!(cells[row, column].GetUpperRight().Y > cells[row, column - 21].GetUpperRight().Y)) top = cells[row, column - 106].GetUpperRight().Y; else top = cells[row, column].GetUpperRight().Y;
+                        if (!(cells[row, column].GetLowerLeft().Y < cells[row, column - 1].GetLowerLeft().Y)) bottom = cells[row, column - 1].GetLowerLeft().Y; else bottom = cells[row, column].GetLowerLeft().Y;
+                        if (!(cells[row, column].GetUpperRight().Y > cells[row, column - 1].GetUpperRight().Y)) top = cells[row, column - 1].GetUpperRight().Y; else top = cells[row, column].GetUpperRight().Y;
                         // A column line that does not cover the combined span merges the cell with
-                        // an earlier one in the same row.
-                        if (!ColumnPoints[column].Covers(bottom, top)) cells[row, column].MergeWith(cells[row, column - 205]);
+                        // the one left of it.
+                        if (!ColumnPoints[column].Covers(bottom, top)) cells[row, column].MergeWith(cells[row, column - 1]);
                     }
                 }
             return cells;
