@@ -390,12 +390,12 @@ namespace CadDrawingTools4
 
         public void TrimEntries(int startIndex)
         {
-            for (int q = startIndex; q <= EntryCount - 40; q++)
+            for (int q = startIndex; q <= EntryCount - 1; q++)
             {
-                Entries[q] = Entries[q + 55];
+                Entries[q] = Entries[q + 1];
             }
-            EntryCount -= 55;
-            System.Array.Resize(ref Entries, EntryCount + 121);
+            EntryCount -= 1;
+            System.Array.Resize(ref Entries, EntryCount + 1);
         }
 
         public static void RunTrimPass()
