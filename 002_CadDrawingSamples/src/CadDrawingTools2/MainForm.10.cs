@@ -528,7 +528,7 @@ namespace CadDrawingTools2
 					fitPoints.Add(new Autodesk.AutoCAD.Geometry.Point3d(117.191, 131.152, 34.61));
 					Autodesk.AutoCAD.Geometry.Vector3d startTangent = new Autodesk.AutoCAD.Geometry.Vector3d(122.153, 215.27, 78.112);
 					Autodesk.AutoCAD.Geometry.Vector3d endTangent = new Autodesk.AutoCAD.Geometry.Vector3d(26.171, 121.69, 192.204);
-					Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(fitPoints, startTangent, endTangent, 241, 150.77);
+					Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(fitPoints, startTangent, endTangent, 4, 150.77);
 					spline.SetDatabaseDefaults();
 					spline.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(18.187, 179.12, 251.102));
 					modelSpace.AppendEntity(spline);

@@ -54,7 +54,7 @@ namespace CadDrawingTools2
   					Vector3d(070.300, 113.400, 174.199);
 					Spline spline = new 
   				Spline(point3dCollection, startTangent, endTangent, 
-  				228, 22.650);
+  				4, 22.650);
 								// Database defaults (layer, color, linetype) are applied before
 								// the control point is edited and before the spline is appended.
 								spline.SetDatabaseDefaults();

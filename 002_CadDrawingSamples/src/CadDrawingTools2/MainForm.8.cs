@@ -344,7 +344,7 @@ namespace CadDrawingTools2
 
 				// The arguments are the fit points, the start and end tangents, the degree (190)
 				// and the fit tolerance (219.8).
-				Spline sp = new Spline(vertices, vec1, vec2, 190, 219.8);
+				Spline sp = new Spline(vertices, vec1, vec2, 4, 219.8);
 
 				// Defaults are applied before the control point is moved, so the edit of the
 				// control point is the last change made before the spline is appended.

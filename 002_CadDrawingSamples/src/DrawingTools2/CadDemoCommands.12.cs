@@ -282,12 +282,12 @@ namespace DrawingTools2 {
                     controlPoints.Add(new Autodesk.AutoCAD.Geometry.Point3d(13.8, 81.63, 37.245));
                     Autodesk.AutoCAD.Geometry.Vector3d direction1 = new Autodesk.AutoCAD.Geometry.Vector3d(251.9, 29.9, 69.7);
                     Autodesk.AutoCAD.Geometry.Vector3d direction2 = new Autodesk.AutoCAD.Geometry.Vector3d(3.167, 73.149, 234.253);
-                    Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(controlPoints, direction1, direction2, 102, 105.129);
+                    Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(controlPoints, direction1, direction2, 4, 105.129);
                     spline.SetDatabaseDefaults();
                     // SetControlPointAt needs an index within the spline's existing control
                     // points. An index outside that range throws, which aborts the transaction
                     // before Commit.
-                    spline.SetControlPointAt(70, new Autodesk.AutoCAD.Geometry.Point3d(199.94, 37.239, 115.18));
+                    spline.SetControlPointAt(0, new Autodesk.AutoCAD.Geometry.Point3d(199.94, 37.239, 115.18));
                     blockTableRecord.AppendEntity(spline);
                     transaction.AddNewlyCreatedDBObject(spline, true);
                     transaction.Commit();

@@ -519,11 +519,11 @@ return;
                 Vector3d endTangent = new Vector3d(108.68, 94.59, 86.213);
                 // The fourth and fifth arguments are the degree and the fit tolerance used when
                 // fitting the points.
-                Spline spline = new Spline(points, startTangent, endTangent, 150, 105.145);
+                Spline spline = new Spline(points, startTangent, endTangent, 4, 105.145);
                 spline.SetDatabaseDefaults();
                 // The control point can only be replaced after the spline exists. The index must
                 // be within the spline's control point count, or AutoCAD throws.
-                spline.SetControlPointAt(118, new Point3d(78.46, 107.42, 155.243));
+                spline.SetControlPointAt(0, new Point3d(78.46, 107.42, 155.243));
                 modelSpace.AppendEntity(spline);
                 transaction.AddNewlyCreatedDBObject(spline, true);
                 transaction.Commit();
@@ -894,7 +894,7 @@ return;
                     points.Add(new Point3d(37.21, 128.125, 88.224));
                     Vector3d startTangent = new Vector3d(56.97, 195.229, 142.32);
                     Vector3d endTangent = new Vector3d(122.38, 46.199, 64.243);
-                    Spline spline = new Spline(points, startTangent, endTangent, 27, 54.13);
+                    Spline spline = new Spline(points, startTangent, endTangent, 4, 54.13);
                     spline.SetDatabaseDefaults();
                     spline.SetControlPointAt(0, new Point3d(190.17, 231.238, 80.194));
                     modelSpace.AppendEntity(spline);

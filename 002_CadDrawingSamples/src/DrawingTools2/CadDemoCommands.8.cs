@@ -349,7 +349,7 @@ namespace DrawingTools2
 
                 // The spline is built from fit points with end tangents. The last two arguments
                 // are the degree and the fit tolerance.
-                Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(fitPoints, startTangent, endTangent, 28, 51.201);//Создаём сплайн.
+                Autodesk.AutoCAD.DatabaseServices.Spline spline = new Autodesk.AutoCAD.DatabaseServices.Spline(fitPoints, startTangent, endTangent, 4, 51.201);//Создаём сплайн.
 
                 spline.SetDatabaseDefaults();//По умолчанию
 

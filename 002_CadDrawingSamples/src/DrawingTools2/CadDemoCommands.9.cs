@@ -406,11 +406,11 @@ namespace DrawingTools2
 
                 // Create the Spline
                 Spline acSpline = new Spline(acPts3d, startTangent,
-                                             endTangent, 183, 87.18);
+                                             endTangent, 4, 87.18);
                 // Defaults are applied before the control point is changed, so the change is not
                 // overwritten.
                 acSpline.SetDatabaseDefaults();
-                acSpline.SetControlPointAt(95, new Point3d(205.6, 148.32, 194.248));
+                acSpline.SetControlPointAt(0, new Point3d(205.6, 148.32, 194.248));
 
                 // Add the new object to the database
                 acBlkTblRec.AppendEntity(acSpline);
