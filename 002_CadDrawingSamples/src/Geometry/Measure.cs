@@ -1,4 +1,4 @@
-namespace ogVFbas7foxLxA9Zecu
+namespace Geometry
 {
     /// <summary>
     /// One value of a Geometry.ValuePair.

@@ -5,13 +5,13 @@ namespace Geometry
     /// </summary>
     public struct ValuePair
     {
-        public ogVFbas7foxLxA9Zecu.Measure First;
-        public ogVFbas7foxLxA9Zecu.Measure Second;
+        public Measure First;
+        public Measure Second;
 
         /// <summary>
         /// Both fields must be set by a struct constructor before it returns.
         /// </summary>
-        public ValuePair(ogVFbas7foxLxA9Zecu.Measure first, ogVFbas7foxLxA9Zecu.Measure second)
+        public ValuePair(Measure first, Measure second)
         {
             First = first;
             Second = second;
