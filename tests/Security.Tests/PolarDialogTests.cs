@@ -66,29 +66,8 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// MainForm's radial twin draws the rings its dialog's pattern draws: six-sided rings of
-        /// radius 10 about 5,5, each line from one corner to the next, flat, one colour a line.
-        /// </summary>
-        [Fact]
-        public void RadialLinesMatchTheDialogsPattern()
-        {
-            var center = new Autodesk.AutoCAD.Geometry.Point2d(5, 5);
-            StandInHost.Reset();
-            CadDrawingTools2.MainForm.DrawSpiralLines(center, 6, 10, 15, 3, 1);
-            string[] expected = ModelSpaceLines().Select(l => l.Substring(l.IndexOf(" layer="))).ToArray();
-            StandInHost.Reset();
-
-            CadDrawingTools2.MainForm.DrawRadialLines(center, 6, 10, 15, 3, 1);
-
-            string[] lines = ModelSpaceLines();
-            Assert.Equal(18, lines.Length);
-            Assert.Contains("start=15,5,0", lines[0]);
-            Assert.Equal(expected, lines.Select(l => l.Substring(l.IndexOf(" layer="))));
-        }
-
-        /// <summary>
-        /// The other polar twins of both dialogs draw the rings their dialog's pattern draws, line
-        /// for line, with the same colours.
+        /// The polar twins of both dialogs draw the rings their dialog's pattern draws, line for
+        /// line, with the same colours: six-sided rings of radius 10 about 5,5, flat.
         /// </summary>
         [Fact]
         public void PolarTwinsMatchTheirDialogsPattern()
@@ -102,6 +81,8 @@ namespace Security.Tests
             };
             string[] expected = draw(() => CadDrawingTools2.MainForm.DrawSpiralLines(center, 6, 10, 15, 3, 1));
             Assert.Equal(18, expected.Length);
+            Assert.Contains("start=15,5,0", expected[0]);
+            Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawRadialLines(center, 6, 10, 15, 3, 1)));
             Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawPatternLines(center, 6, 10, 15, 3, 1)));
             Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawRotatedLineFan(center, 6, 10, 15, 3, 1)));
             Assert.Equal(expected, draw(() => CadDrawingTools2.MainForm.DrawPolarLatticeLines(center, 6, 10, 15, 3, 1)));

@@ -157,7 +157,7 @@ namespace Security.Tests
                 "call CadDrawingSamples2.CadDrawingTools5.RunAuxiliaryCommand\n\n");
 
             Assert.Contains("k42342" + "12.5", output);
-            Assert.Single(output.Split('\n').Where(line => line.StartsWith("k42342")));
+            Assert.Single(output.Split('\n'), line => line.StartsWith("k42342"));
         }
 
         [Fact]
