@@ -79,6 +79,13 @@ namespace Security.Tests
             Assert.Equal(new Point2d(20, 0), cells[2, 1].GetMinPoint());
             Assert.Equal(new Point2d(40, 10), cells[2, 1].GetMaxPoint());
             Assert.Equal(new double[] { 20, 20 }, Array.ConvertAll(grid.Cells, c => c.GetWidth()));
+
+            // The twin builder gives the same cells.
+            GridCell[,] twin = Grid(
+                new double[] { 0, 0, 40, 0 }, new double[] { 40, 10, 0, 10 }, new double[] { 0, 20, 40, 20 }, new double[] { 0, 30, 40, 30 },
+                new double[] { 0, 0, 0, 30 }, new double[] { 20, 30, 20, 0 }, new double[] { 40, 0, 40, 30 }).BuildGrid2();
+            Assert.Equal(new Point2d(20, 0), twin[2, 1].GetMinPoint());
+            Assert.Equal(new Point2d(40, 10), twin[2, 1].GetMaxPoint());
         }
 
         [Fact]
