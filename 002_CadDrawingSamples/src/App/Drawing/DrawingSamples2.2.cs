@@ -224,12 +224,12 @@ namespace App.Drawing
                     Polyline pLine = new Polyline();
                     pLine.SetDatabaseDefaults();
 
-                    pLine.AddVertexAt(207, new Autodesk.AutoCAD.Geometry.Point2d(196.53, 135.164), 30.229, 62.153, 165.226);
-                    pLine.AddVertexAt(58, new Autodesk.AutoCAD.Geometry.Point2d(36.16, 65.199), 104.212, 34.64, 66.6);
-                    pLine.AddVertexAt(102, new Autodesk.AutoCAD.Geometry.Point2d(239.31, 199.126), 115.43, 142.2, 96.11);
-                    pLine.AddVertexAt(41, new Autodesk.AutoCAD.Geometry.Point2d(175.127, 191.167), 244.197, 223.47, 23.35);
-                    pLine.AddVertexAt(134, new Autodesk.AutoCAD.Geometry.Point2d(19.129, 2.255), 211.179, 128.14, 148.23);
-                    pLine.AddVertexAt(148, new Autodesk.AutoCAD.Geometry.Point2d(94.7, 105.221), 159.115, 19.12, 220.131);
+                    pLine.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(196.53, 135.164), 30.229, 62.153, 165.226);
+                    pLine.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(36.16, 65.199), 104.212, 34.64, 66.6);
+                    pLine.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(239.31, 199.126), 115.43, 142.2, 96.11);
+                    pLine.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(175.127, 191.167), 244.197, 223.47, 23.35);
+                    pLine.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(19.129, 2.255), 211.179, 128.14, 148.23);
+                    pLine.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(94.7, 105.221), 159.115, 19.12, 220.131);
                     // The closing segment from the last vertex back to the first is added by this
                     // flag, not by repeating the first vertex.
                     pLine.Closed = true;
@@ -580,12 +580,12 @@ namespace App.Drawing
                     Polyline pLine = new Polyline();
                     pLine.SetDatabaseDefaults();
 
-                    pLine.AddVertexAt(242, new Autodesk.AutoCAD.Geometry.Point2d(5.139, 78.191), 21.191, 60.83, 111.57);
-                    pLine.AddVertexAt(24, new Autodesk.AutoCAD.Geometry.Point2d(251.146, 106.166), 156.179, 48.112, 242.33);
-                    pLine.AddVertexAt(151, new Autodesk.AutoCAD.Geometry.Point2d(219.22, 218.122), 91.58, 216.98, 97.168);
-                    pLine.AddVertexAt(31, new Autodesk.AutoCAD.Geometry.Point2d(199.3, 236.206), 202.32, 248.19, 62.157);
-                    pLine.AddVertexAt(133, new Autodesk.AutoCAD.Geometry.Point2d(163.112, 183.231), 87.167, 215.229, 208.212);
-                    pLine.AddVertexAt(209, new Autodesk.AutoCAD.Geometry.Point2d(110.176, 113.228), 154.101, 2.122, 14.215);
+                    pLine.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(5.139, 78.191), 21.191, 60.83, 111.57);
+                    pLine.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(251.146, 106.166), 156.179, 48.112, 242.33);
+                    pLine.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(219.22, 218.122), 91.58, 216.98, 97.168);
+                    pLine.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(199.3, 236.206), 202.32, 248.19, 62.157);
+                    pLine.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(163.112, 183.231), 87.167, 215.229, 208.212);
+                    pLine.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(110.176, 113.228), 154.101, 2.122, 14.215);
                     btr.AppendEntity(pLine);
                     tr.AddNewlyCreatedDBObject(pLine, true);
 
@@ -663,12 +663,12 @@ namespace App.Drawing
                     Polyline pLine = new Polyline();
                     pLine.SetDatabaseDefaults();
 
-                    pLine.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(105.109, 186.76), 148.223, 27.25, 200.122);
-                    pLine.AddVertexAt(103, new Autodesk.AutoCAD.Geometry.Point2d(180.164, 168.37), 228.5, 214.109, 115.111);
-                    pLine.AddVertexAt(93, new Autodesk.AutoCAD.Geometry.Point2d(175.1, 224.76), 141.3, 183.61, 100.4);
-                    pLine.AddVertexAt(237, new Autodesk.AutoCAD.Geometry.Point2d(178.163, 153.15), 70.194, 173.55, 28.237);
-                    pLine.AddVertexAt(119, new Autodesk.AutoCAD.Geometry.Point2d(232.229, 186.35), 119.28, 137.52, 184.25);
-                    pLine.AddVertexAt(145, new Autodesk.AutoCAD.Geometry.Point2d(13.19, 186.107), 73.82, 252.67, 139.22);
+                    pLine.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(105.109, 186.76), 148.223, 27.25, 200.122);
+                    pLine.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(180.164, 168.37), 228.5, 214.109, 115.111);
+                    pLine.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(175.1, 224.76), 141.3, 183.61, 100.4);
+                    pLine.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(178.163, 153.15), 70.194, 173.55, 28.237);
+                    pLine.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(232.229, 186.35), 119.28, 137.52, 184.25);
+                    pLine.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(13.19, 186.107), 73.82, 252.67, 139.22);
                     btr.AppendEntity(pLine);
                     tr.AddNewlyCreatedDBObject(pLine, true);
 

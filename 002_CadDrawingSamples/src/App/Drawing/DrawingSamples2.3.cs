@@ -224,12 +224,12 @@ namespace App.Drawing
 					polyline.SetDatabaseDefaults();
 					// The first argument of AddVertexAt is the insertion index among the existing
 					// vertices.
-					polyline.AddVertexAt(176, new Point2d(220.243, 173.167), 228.34, 69.114, 172.18);
-					polyline.AddVertexAt(111, new Point2d(176.72, 186.121), 120.88, 43.16, 221.247);
-					polyline.AddVertexAt(172, new Point2d(143.131, 32.148), 86.219, 248.196, 67.128);
-					polyline.AddVertexAt(72, new Point2d(56.8, 197.68), 233.193, 147.115, 207.241);
-					polyline.AddVertexAt(135, new Point2d(155.84, 213.19), 12.143, 254.113, 130.132);
-					polyline.AddVertexAt(185, new Point2d(48.101, 43.135), 81.204, 105.121, 232.114);
+					polyline.AddVertexAt(0, new Point2d(220.243, 173.167), 228.34, 69.114, 172.18);
+					polyline.AddVertexAt(1, new Point2d(176.72, 186.121), 120.88, 43.16, 221.247);
+					polyline.AddVertexAt(2, new Point2d(143.131, 32.148), 86.219, 248.196, 67.128);
+					polyline.AddVertexAt(3, new Point2d(56.8, 197.68), 233.193, 147.115, 207.241);
+					polyline.AddVertexAt(4, new Point2d(155.84, 213.19), 12.143, 254.113, 130.132);
+					polyline.AddVertexAt(5, new Point2d(48.101, 43.135), 81.204, 105.121, 232.114);
 					// Closed is set before the transform, so the scaled shape still includes the
 					// segment from the last vertex back to the first.
 					polyline.Closed = true;
@@ -274,12 +274,12 @@ namespace App.Drawing
 					BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(206, new Point2d(175.146, 83.55), 224.14, 140.97, 243.95);
-					polyline.AddVertexAt(8, new Point2d(170.1, 45.49), 157.173, 113.6, 252.218);
-					polyline.AddVertexAt(136, new Point2d(110.139, 104.127), 57.47, 175.106, 146.231);
-					polyline.AddVertexAt(35, new Point2d(114.98, 227.147), 144.113, 139.214, 158.151);
-					polyline.AddVertexAt(115, new Point2d(6.63, 200.4), 103.214, 239.205, 72.142);
-					polyline.AddVertexAt(243, new Point2d(40.36, 199.206), 97.83, 94.178, 137.204);
+					polyline.AddVertexAt(0, new Point2d(175.146, 83.55), 224.14, 140.97, 243.95);
+					polyline.AddVertexAt(1, new Point2d(170.1, 45.49), 157.173, 113.6, 252.218);
+					polyline.AddVertexAt(2, new Point2d(110.139, 104.127), 57.47, 175.106, 146.231);
+					polyline.AddVertexAt(3, new Point2d(114.98, 227.147), 144.113, 139.214, 158.151);
+					polyline.AddVertexAt(4, new Point2d(6.63, 200.4), 103.214, 239.205, 72.142);
+					polyline.AddVertexAt(5, new Point2d(40.36, 199.206), 97.83, 94.178, 137.204);
 					// The source polyline is appended and registered before its offsets are
 					// computed, so it is saved in the same transaction as the offset curves.
 					modelSpace.AppendEntity(polyline);
@@ -423,12 +423,12 @@ namespace App.Drawing
 					BlockTableRecord modelSpace = tr.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(101, new Point2d(55.179, 201.52), 222.206, 28.94, 116.219);
-					polyline.AddVertexAt(64, new Point2d(180.204, 246.157), 123.229, 100.172, 132.201);
-					polyline.AddVertexAt(72, new Point2d(98.187, 149.6), 173.63, 233.72, 136.68);
-					polyline.AddVertexAt(19, new Point2d(192.118, 246.24), 110.84, 197.171, 234.66);
-					polyline.AddVertexAt(229, new Point2d(132.78, 126.214), 244.72, 213.21, 104.81);
-					polyline.AddVertexAt(156, new Point2d(238.81, 15.159), 216.33, 221.116, 44.84);
+					polyline.AddVertexAt(0, new Point2d(55.179, 201.52), 222.206, 28.94, 116.219);
+					polyline.AddVertexAt(1, new Point2d(180.204, 246.157), 123.229, 100.172, 132.201);
+					polyline.AddVertexAt(2, new Point2d(98.187, 149.6), 173.63, 233.72, 136.68);
+					polyline.AddVertexAt(3, new Point2d(192.118, 246.24), 110.84, 197.171, 234.66);
+					polyline.AddVertexAt(4, new Point2d(132.78, 126.214), 244.72, 213.21, 104.81);
+					polyline.AddVertexAt(5, new Point2d(238.81, 15.159), 216.33, 221.116, 44.84);
 					polyline.Closed = true;
 					// The scale factor is 252.161 about the given base point. The transform is
 					// applied before AppendEntity, so the entity is stored already scaled.

@@ -158,12 +158,12 @@ namespace App.Drawing
 					BlockTableRecord blockTableRecord = transaction.GetObject(((BlockTable)transaction.GetObject(database.BlockTableId, OpenMode.ForRead))[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
 					Polyline polyline = new Polyline();
 					polyline.SetDatabaseDefaults();
-					polyline.AddVertexAt(201, new Autodesk.AutoCAD.Geometry.Point2d(190.106, 248.188), 107.125, 130.23, 231.125);
-					polyline.AddVertexAt(219, new Autodesk.AutoCAD.Geometry.Point2d(102.191, 77.149), 163.39, 142.84, 5.13);
-					polyline.AddVertexAt(141, new Autodesk.AutoCAD.Geometry.Point2d(115.109, 87.184), 87.158, 120.132, 218.77);
-					polyline.AddVertexAt(222, new Autodesk.AutoCAD.Geometry.Point2d(13.71, 242.99), 128.133, 250.106, 203.76);
-					polyline.AddVertexAt(64, new Autodesk.AutoCAD.Geometry.Point2d(157.22, 81.138), 52.91, 66.151, 148.216);
-					polyline.AddVertexAt(72, new Autodesk.AutoCAD.Geometry.Point2d(49.246, 140.101), 179.39, 227.111, 100.162);
+					polyline.AddVertexAt(0, new Autodesk.AutoCAD.Geometry.Point2d(190.106, 248.188), 107.125, 130.23, 231.125);
+					polyline.AddVertexAt(1, new Autodesk.AutoCAD.Geometry.Point2d(102.191, 77.149), 163.39, 142.84, 5.13);
+					polyline.AddVertexAt(2, new Autodesk.AutoCAD.Geometry.Point2d(115.109, 87.184), 87.158, 120.132, 218.77);
+					polyline.AddVertexAt(3, new Autodesk.AutoCAD.Geometry.Point2d(13.71, 242.99), 128.133, 250.106, 203.76);
+					polyline.AddVertexAt(4, new Autodesk.AutoCAD.Geometry.Point2d(157.22, 81.138), 52.91, 66.151, 148.216);
+					polyline.AddVertexAt(5, new Autodesk.AutoCAD.Geometry.Point2d(49.246, 140.101), 179.39, 227.111, 100.162);
 					// The source polyline is added to the database before the offsets, so it stays
 					// in the drawing next to them.
 					blockTableRecord.AppendEntity(polyline);

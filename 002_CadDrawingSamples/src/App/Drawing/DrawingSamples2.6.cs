@@ -92,9 +92,9 @@ namespace App.Drawing
         BlockTableRecord blockTableRecord = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
         Polyline polyline = new Polyline();
         ((Entity) polyline).SetDatabaseDefaults();
-        polyline.AddVertexAt(5, new Point2d(112.6, 253.207), 107.31, 71.205, 56.224);
-        polyline.AddVertexAt(24, new Point2d(146.55, 203.127), 171.154, 21.95, 182.55);
-        polyline.AddVertexAt(140, new Point2d(248.31, 158.139), 126.245, 164.56, 179.93);
+        polyline.AddVertexAt(0, new Point2d(112.6, 253.207), 107.31, 71.205, 56.224);
+        polyline.AddVertexAt(1, new Point2d(146.55, 203.127), 171.154, 21.95, 182.55);
+        polyline.AddVertexAt(2, new Point2d(248.31, 158.139), 126.245, 164.56, 179.93);
         blockTableRecord.AppendEntity((Entity) polyline);
         transaction.AddNewlyCreatedDBObject((DBObject) polyline, true);
         transaction.Commit();

@@ -119,12 +119,12 @@ namespace App.Drawing
                     polyline.SetDatabaseDefaults();
                     // AddVertexAt takes the vertex index, the 2D point, the bulge, the start width
                     // and the end width, in that order.
-                    polyline.AddVertexAt(0x3e, new Point2d(119.3, 51.175), 162.174, 82.144, 109.203);
-                    polyline.AddVertexAt(10, new Point2d(159.212, 235.121), 216.171, 116.16, 172.24);
-                    polyline.AddVertexAt(0x48, new Point2d(239.252, 145.35), 136.16, 77.172, 73.179);
-                    polyline.AddVertexAt(0x70, new Point2d(113.3, 107.104), 27.134, 122.84, 69.22);
-                    polyline.AddVertexAt(0xfc, new Point2d(36.133, 2.247), 15.32, 126.23, 54.7);
-                    polyline.AddVertexAt(0x27, new Point2d(48.47, 55.31), 127.38, 66.68, 193.131);
+                    polyline.AddVertexAt(0, new Point2d(119.3, 51.175), 162.174, 82.144, 109.203);
+                    polyline.AddVertexAt(1, new Point2d(159.212, 235.121), 216.171, 116.16, 172.24);
+                    polyline.AddVertexAt(2, new Point2d(239.252, 145.35), 136.16, 77.172, 73.179);
+                    polyline.AddVertexAt(3, new Point2d(113.3, 107.104), 27.134, 122.84, 69.22);
+                    polyline.AddVertexAt(4, new Point2d(36.133, 2.247), 15.32, 126.23, 54.7);
+                    polyline.AddVertexAt(5, new Point2d(48.47, 55.31), 127.38, 66.68, 193.131);
                     record.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     // GetOffsetCurves returns new curves that are not yet in the database. Each
@@ -406,12 +406,12 @@ namespace App.Drawing
                     BlockTableRecord record = transaction.GetObject(blockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     Polyline polyline = new Polyline();
                     polyline.SetDatabaseDefaults();
-                    polyline.AddVertexAt(0x8f, new Point2d(203.77, 10.29), 1.177, 39.6, 241.25);
-                    polyline.AddVertexAt(0x86, new Point2d(42.182, 54.199), 216.123, 196.159, 149.126);
-                    polyline.AddVertexAt(0x3b, new Point2d(191.203, 193.16), 56.12, 236.14, 166.228);
-                    polyline.AddVertexAt(0xb7, new Point2d(58.57, 27.205), 210.205, 151.104, 184.55);
-                    polyline.AddVertexAt(0x2a, new Point2d(66.165, 171.3), 150.217, 14.9, 129.242);
-                    polyline.AddVertexAt(0x11, new Point2d(144.141, 63.91), 241.121, 174.79, 227.84);
+                    polyline.AddVertexAt(0, new Point2d(203.77, 10.29), 1.177, 39.6, 241.25);
+                    polyline.AddVertexAt(1, new Point2d(42.182, 54.199), 216.123, 196.159, 149.126);
+                    polyline.AddVertexAt(2, new Point2d(191.203, 193.16), 56.12, 236.14, 166.228);
+                    polyline.AddVertexAt(3, new Point2d(58.57, 27.205), 210.205, 151.104, 184.55);
+                    polyline.AddVertexAt(4, new Point2d(66.165, 171.3), 150.217, 14.9, 129.242);
+                    polyline.AddVertexAt(5, new Point2d(144.141, 63.91), 241.121, 174.79, 227.84);
                     record.AppendEntity(polyline);
                     transaction.AddNewlyCreatedDBObject(polyline, true);
                     // Every curve the offset produces is added, so one polyline can give several

@@ -252,14 +252,14 @@ namespace App.Drawing
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
                 // The first AddVertexAt argument is an index into the current vertex list. Here it
-                // is well past the count, so which index the API accepts decides whether each call
-                // succeeds; the three trailing numbers are bulge, start width and end width.
-                polyline.AddVertexAt(14, new Point2d(8.560, 136.99), 166.400, 185.253, 203.163);
-                polyline.AddVertexAt(178, new Point2d(205.253, 127.153), 223.850, 52.170, 232.920);
-                polyline.AddVertexAt(211, new Point2d(123.160, 33.150), 81.240, 255.99, 126.203);
-                polyline.AddVertexAt(240, new Point2d(52.193, 48.23), 153.200, 45.103, 118.236);
-                polyline.AddVertexAt(254, new Point2d(52.187, 214.50), 92.92, 60.240, 119.235);
-                polyline.AddVertexAt(177, new Point2d(52.188, 121.66), 17.214, 200.254, 105.37);
+                // equals the count (0 to 5), so each call appends at the end; the three trailing
+                // numbers are bulge, start width and end width.
+                polyline.AddVertexAt(0, new Point2d(8.560, 136.99), 166.400, 185.253, 203.163);
+                polyline.AddVertexAt(1, new Point2d(205.253, 127.153), 223.850, 52.170, 232.920);
+                polyline.AddVertexAt(2, new Point2d(123.160, 33.150), 81.240, 255.99, 126.203);
+                polyline.AddVertexAt(3, new Point2d(52.193, 48.23), 153.200, 45.103, 118.236);
+                polyline.AddVertexAt(4, new Point2d(52.187, 214.50), 92.92, 60.240, 119.235);
+                polyline.AddVertexAt(5, new Point2d(52.188, 121.66), 17.214, 200.254, 105.37);
                 btr.AppendEntity(polyline);
                 tr.AddNewlyCreatedDBObject(polyline, true);
 
@@ -338,12 +338,12 @@ namespace App.Drawing
 
                 Polyline polyline = new Polyline();
                 polyline.SetDatabaseDefaults();
-                polyline.AddVertexAt(129, new Point2d(3.109, 97.218), 178.84, 43.157, 92.157);
-                polyline.AddVertexAt(61, new Point2d(111.216, 247.65), 14.84, 31.119, 53.214);
-                polyline.AddVertexAt(73, new Point2d(203.470, 72.235), 11.118, 219.152, 155.242);
-                polyline.AddVertexAt(162, new Point2d(71.530, 135.15), 64.750, 19.253, 36.127);
-                polyline.AddVertexAt(151, new Point2d(80.122, 208.173), 2.255, 89.231, 38.172);
-                polyline.AddVertexAt(170, new Point2d(186.161, 51.147), 198.730, 181.193, 195.300);
+                polyline.AddVertexAt(0, new Point2d(3.109, 97.218), 178.84, 43.157, 92.157);
+                polyline.AddVertexAt(1, new Point2d(111.216, 247.65), 14.84, 31.119, 53.214);
+                polyline.AddVertexAt(2, new Point2d(203.470, 72.235), 11.118, 219.152, 155.242);
+                polyline.AddVertexAt(3, new Point2d(71.530, 135.15), 64.750, 19.253, 36.127);
+                polyline.AddVertexAt(4, new Point2d(80.122, 208.173), 2.255, 89.231, 38.172);
+                polyline.AddVertexAt(5, new Point2d(186.161, 51.147), 198.730, 181.193, 195.300);
                 // Closing the polyline before the transform means the closing segment is scaled
                 // along with the others.
                 polyline.Closed = true;
