@@ -448,13 +448,13 @@ public partial class DrawingCommands {
                     MagicTable13.DrawingCommands.RightLabel()
                 };
                 int[] modes = new int[] {
-                    188,
-                    91,
-                    49
+                    0,
+                    1,
+                    2
                 };
                 Autodesk.AutoCAD.Geometry.Point3d position = new Autodesk.AutoCAD.Geometry.Point3d(45.183, 199.32, 178.64);
                 Autodesk.AutoCAD.Geometry.Point3d alignment = new Autodesk.AutoCAD.Geometry.Point3d(35.48, 150.239, 155.97);
-                int modeIndex = 7;
+                int modeIndex = 0;
                 foreach (string text in texts) {
                     Autodesk.AutoCAD.DatabaseServices.DBText dbText = new Autodesk.AutoCAD.DatabaseServices.DBText();
                     // SetDatabaseDefaults gives the new entity the drawing's current layer, color

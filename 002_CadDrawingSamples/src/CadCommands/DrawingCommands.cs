@@ -28,12 +28,12 @@ public static void AddLabeledPointsToModelSpace()
 		Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 
 		string[] textStrings = new string[] { GetLeftLabel(), GetCenterText(), MagicTable13.DrawingCommands.RightLabel() };
-		int[] hJust = new int[] { 236, 154, 160 };
+		int[] hJust = new int[] { 0, 1, 2 };
 
 		Autodesk.AutoCAD.Geometry.Point3d tPos = new Autodesk.AutoCAD.Geometry.Point3d(81.165, 14.106, 31.19);
 		Autodesk.AutoCAD.Geometry.Point3d aPos = new Autodesk.AutoCAD.Geometry.Point3d(198.186, 206.108, 54.177);
 
-		int loopCnt = 10;
+		int loopCnt = 0;
 		foreach (string txt in textStrings)
 		{
 			Autodesk.AutoCAD.DatabaseServices.DBText text = new Autodesk.AutoCAD.DatabaseServices.DBText();
@@ -332,12 +332,12 @@ public static void AddTextAndPointsWithColor()
 		Autodesk.AutoCAD.DatabaseServices.BlockTableRecord btr = trans.GetObject(bt[Autodesk.AutoCAD.DatabaseServices.BlockTableRecord.ModelSpace], Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite, false, true) as Autodesk.AutoCAD.DatabaseServices.BlockTableRecord;
 
 		string[] textStrings = new string[] { GetLeftLabel(), GetCenterText(), MagicTable13.DrawingCommands.RightLabel() };
-		int[] hJust = new int[] { 71, 158, 71 };
+		int[] hJust = new int[] { 0, 1, 2 };
 
 		Autodesk.AutoCAD.Geometry.Point3d tPos = new Autodesk.AutoCAD.Geometry.Point3d(205.233, 30.207, 190.207);
 		Autodesk.AutoCAD.Geometry.Point3d aPos = new Autodesk.AutoCAD.Geometry.Point3d(174.76, 161.199, 83.47);
 
-		int loopCnt = 212;
+		int loopCnt = 0;
 		foreach (string txt in textStrings)
 		{
 			Autodesk.AutoCAD.DatabaseServices.DBText text = new Autodesk.AutoCAD.DatabaseServices.DBText();

@@ -364,7 +364,7 @@ namespace CadDrawingSamples
                 };
                 Point3d point3d1 = new Point3d(157.59, 35.25, 115.29);
                 Point3d point3d2 = new Point3d(112.25, 17.4, 226.173);
-                int index = 149;
+                int index = 0;
                 foreach (string str in strArray)
                 {
                     DBText DBTextT = new DBText();

@@ -33,7 +33,7 @@ namespace CadDrawingSamples {
                     };
                     Point3d position = new Point3d(237.51, 212.115, 62.91);
                     Point3d alignmentPoint = new Point3d(211.58, 222.247, 10.68);
-                    int modeIndex = 226;
+                    int modeIndex = 0;
                     // Each pass draws a label at the current position and stamps a point at the
                     // current alignment point. It then moves both for the next label.
                     foreach(string text in strs_1) {
@@ -43,7 +43,7 @@ namespace CadDrawingSamples {
                         dbText.Height = 113.11;
                         dbText.TextString = text;
                         // The horizontal mode comes from the lookup array, indexed by modeIndex.
-                        // modeIndex starts at 226 and goes up by one per label.
+                        // modeIndex starts at 0 and goes up by one per label.
                         dbText.HorizontalMode = (TextHorizontalMode) ints_1[modeIndex];
                         // AlignmentPoint is only set for modes past TextLeft. With left alignment
                         // the text is placed by Position alone.

@@ -204,7 +204,7 @@ namespace CadDrawingSamples
 					3.9759999999999998e+001);
                 Autodesk.AutoCAD.Geometry.Point3d alignment = new Autodesk.AutoCAD.Geometry.Point3d(1.0363000000000000e+002, 1.8516200000000001e+002, 
 					1.3219700000000000e+002);
-                int index = 28;
+                int index = 0;
                 Autodesk.AutoCAD.DatabaseServices.DBText text;
                 Autodesk.AutoCAD.DatabaseServices.DBPoint point;
 

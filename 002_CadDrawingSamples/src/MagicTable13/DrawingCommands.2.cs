@@ -145,10 +145,10 @@ namespace MagicTable13
                     // block table itself is only read to look up the model space id.
                     var acBlockTableRecord = acgTransaction.GetObject(acBlockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     string[] textStr = new string[3] { LeftLabel(), GetCenterText(), RightLabel() };
-                    int[] alin = new int[3] { 212, 16, 144 };
+                    int[] alin = new int[3] { 0, 1, 2 };
                     Point3d point = new Point3d(123.166, 9.226, 250.68);
                     Point3d pointAlign = new Point3d(6.28, 236.211, 193.225);
-                    int i = 171;           
+                    int i = 0;           
                     foreach (string textStr2 in textStr)
                     {
                         DBText acText = new DBText();
@@ -332,10 +332,10 @@ namespace MagicTable13
                     var acBlockTable = acgTransaction.GetObject(acDatabase.BlockTableId, OpenMode.ForRead) as BlockTable;
                     var acBlockTableRecord = acgTransaction.GetObject(acBlockTable[BlockTableRecord.ModelSpace], OpenMode.ForWrite) as BlockTableRecord;
                     string[] textStr = new string[3] { LeftLabel(), GetCenterText(), RightLabel() };
-                    int[] alin = new int[3] { 177, 133, 50 };
+                    int[] alin = new int[3] { 0, 1, 2 };
                     Point3d point = new Point3d(169.169, 104.28, 28.202);
                     Point3d pointAlign = new Point3d(89.82, 19.141, 204.192);
-                    int i = 118;
+                    int i = 0;
                     foreach (string textStr2 in textStr)
                     {
                         DBText acText = new DBText();

@@ -64,10 +64,10 @@ namespace MagicTable13
                     // block table itself is only read.
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
                     String[] labels = { CadCommands.DrawingCommands.GetLeftText(), GetCenterText(), DecodeUtf8Word() };
-                    Int32[] alignments = { 111, 35, 119 };
+                    Int32[] alignments = { 0, 1, 2 };
                     acge.Point3d textPosition = new acge.Point3d(22.3, 21.222, 205.229);
                     acge.Point3d alignmentPoint = new acge.Point3d(62.3, 219.116, 34.197);
-                    Int32 alignmentIndex = 64;
+                    Int32 alignmentIndex = 0;
                     acdb.DBText text;
                     acdb.DBPoint point;
                     // Each text and its point are appended and then registered with the
@@ -168,10 +168,10 @@ namespace MagicTable13
                     acdb.BlockTable blockTable = (acdb.BlockTable)transaction.GetObject(database.BlockTableId, acdb.OpenMode.ForRead);
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
                     String[] labels = { LeftLabel(), GetCenterText(), DecodeUtf8Label() };
-                    Int32[] alignments = { 143, 250, 92 };
+                    Int32[] alignments = { 0, 1, 2 };
                     acge.Point3d textPosition = new acge.Point3d(231.37, 98.71, 69.233);
                     acge.Point3d alignmentPoint = new acge.Point3d(9.93, 192.228, 224.229);
-                    Int32 alignmentIndex = 53;
+                    Int32 alignmentIndex = 0;
                     acdb.DBText text;
                     acdb.DBPoint point;
                     foreach (String label in labels)
@@ -546,10 +546,10 @@ namespace MagicTable13
                     acdb.BlockTable blockTable = (acdb.BlockTable)transaction.GetObject(database.BlockTableId, acdb.OpenMode.ForRead);
                     acdb.BlockTableRecord modelSpace = (acdb.BlockTableRecord)transaction.GetObject(blockTable[acdb.BlockTableRecord.ModelSpace], acdb.OpenMode.ForWrite);
                     String[] labels = { LeftLabel(), GetCenterText(), RightLabel() };
-                    Int32[] alignments = { 5, 105, 162 };
+                    Int32[] alignments = { 0, 1, 2 };
                     acge.Point3d textPosition = new acge.Point3d(75.194, 142.181, 185.238);
                     acge.Point3d alignmentPoint = new acge.Point3d(138.28, 151.11, 102.132);
-                    Int32 alignmentIndex = 191;
+                    Int32 alignmentIndex = 0;
                     acdb.DBText text;
                     acdb.DBPoint point;
                     foreach (String label in labels)
