@@ -155,9 +155,9 @@ namespace AutoCadTools
                 Document targetDocument = DrawingHelper.CreateDocumentFromTemplate();
 
                 double maxY;
-                // MinValue makes the first real extent always win. If a file yields no measurable
-                // entity, the values stay at their extremes and the offset arithmetic below
-                // produces extreme numbers.
+                // MinValue makes the first real extent always win. If a file's selection holds no
+                // measurable entity, the values stay at their extremes and the offset arithmetic
+                // below produces extreme numbers.
                 double maxX = maxY = double.MinValue;
                 double offsetX = 0.0;
                 double offsetY = 0.0;
@@ -223,69 +223,72 @@ namespace AutoCadTools
                                 maxY = double.MinValue;
                             }
 
-                            foreach (SelectedObject selectedObject in promptSelectionResult.Value)
+                            if (promptSelectionResult.Status == PromptStatus.OK)
                             {
-                                // Null entries in the selection are skipped, so they are neither
-                                // moved nor copied.
-                                if (selectedObject == null)
+                                foreach (SelectedObject selectedObject in promptSelectionResult.Value)
                                 {
-                                    continue;
+                                    // Null entries in the selection are skipped, so they are neither
+                                    // moved nor copied.
+                                    if (selectedObject == null)
+                                    {
+                                        continue;
+                                    }
+                                    // Opened ForWrite because TransformBy below changes the entity.
+                                    DBObject dbobject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
+                                    if (dbobject is Entity)
+                                    {
+                                        Entity entity = dbobject as Entity;
+                                        // An entity whose GeometricExtents throws does not count
+                                        // toward the bounds. It is still moved and still collected for
+                                        // copying.
+                                        try
+                                        {
+                                            // Extents are read before the displacement below, so the
+                                            // bounds are in the source drawing's own coordinates, not
+                                            // the shifted ones.
+                                            Extents3d geometricExtents = entity.GeometricExtents;
+                                            if (minX > geometricExtents.MinPoint.X)
+                                            {
+                                                minX = geometricExtents.MinPoint.X;
+                                            }
+                                            if (minY > geometricExtents.MinPoint.Y)
+                                            {
+                                                minY = geometricExtents.MinPoint.Y;
+                                            }
+                                            if (maxX < geometricExtents.MaxPoint.X)
+                                            {
+                                                maxX = geometricExtents.MaxPoint.X;
+                                            }
+                                            if (maxY < geometricExtents.MaxPoint.Y)
+                                            {
+                                                maxY = geometricExtents.MaxPoint.Y;
+                                            }
+                                        }
+                                        catch
+                                        {
+                                        }
+                                        // The move is from the origin to (offsetX, offsetY). Each file
+                                        // is shifted by the grid offset as a whole; its lower-left
+                                        // corner is not snapped to the grid cell.
+                                        Point3d point3d = new Point3d(0.0, 0.0, 0.0);
+                                        Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
+                                        entity.TransformBy(Matrix3d.Displacement(vectorTo));
+                                        objectIdCollection.Add(selectedObject.ObjectId);
+                                    }
                                 }
-                                // Opened ForWrite because TransformBy below changes the entity.
-                                DBObject dbobject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
-                                if (dbobject is Entity)
+                                // Advance the column by this file's width plus ColumnGap. minX is
+                                // reset for every file, but maxX carries across the whole row, so the
+                                // width is the row's largest right edge minus this file's left edge.
+                                // Example: minX 0, maxX 100, ColumnGap 10 gives offsetX += 110.
+                                offsetX += maxX - minX + DrawingHelper.ColumnGap;
+                                if (fileIndex % DrawingHelper.BatchInterval == 0)
                                 {
-                                    Entity entity = dbobject as Entity;
-                                    // An entity whose GeometricExtents throws does not count
-                                    // toward the bounds. It is still moved and still collected for
-                                    // copying.
-                                    try
-                                    {
-                                        // Extents are read before the displacement below, so the
-                                        // bounds are in the source drawing's own coordinates, not
-                                        // the shifted ones.
-                                        Extents3d geometricExtents = entity.GeometricExtents;
-                                        if (minX > geometricExtents.MinPoint.X)
-                                        {
-                                            minX = geometricExtents.MinPoint.X;
-                                        }
-                                        if (minY > geometricExtents.MinPoint.Y)
-                                        {
-                                            minY = geometricExtents.MinPoint.Y;
-                                        }
-                                        if (maxX < geometricExtents.MaxPoint.X)
-                                        {
-                                            maxX = geometricExtents.MaxPoint.X;
-                                        }
-                                        if (maxY < geometricExtents.MaxPoint.Y)
-                                        {
-                                            maxY = geometricExtents.MaxPoint.Y;
-                                        }
-                                    }
-                                    catch
-                                    {
-                                    }
-                                    // The move is from the origin to (offsetX, offsetY). Each file
-                                    // is shifted by the grid offset as a whole; its lower-left
-                                    // corner is not snapped to the grid cell.
-                                    Point3d point3d = new Point3d(0.0, 0.0, 0.0);
-                                    Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
-                                    entity.TransformBy(Matrix3d.Displacement(vectorTo));
-                                    objectIdCollection.Add(selectedObject.ObjectId);
+                                    // After the last file of a row, move down by the row height plus
+                                    // SpacingAdjust, so rows grow toward negative Y. Example: minY 0,
+                                    // maxY 50, SpacingAdjust 5 gives offsetY -= 55. maxY spans the
+                                    // row, while minY comes only from the row's last file.
+                                    offsetY -= maxY - minY + DrawingHelper.SpacingAdjust;
                                 }
-                            }
-                            // Advance the column by this file's width plus ColumnGap. minX is
-                            // reset for every file, but maxX carries across the whole row, so the
-                            // width is the row's largest right edge minus this file's left edge.
-                            // Example: minX 0, maxX 100, ColumnGap 10 gives offsetX += 110.
-                            offsetX += maxX - minX + DrawingHelper.ColumnGap;
-                            if (fileIndex % DrawingHelper.BatchInterval == 0)
-                            {
-                                // After the last file of a row, move down by the row height plus
-                                // SpacingAdjust, so rows grow toward negative Y. Example: minY 0,
-                                // maxY 50, SpacingAdjust 5 gives offsetY -= 55. maxY spans the
-                                // row, while minY comes only from the row's last file.
-                                offsetY -= maxY - minY + DrawingHelper.SpacingAdjust;
                             }
 
                             // The moved positions must be committed before the copy into the

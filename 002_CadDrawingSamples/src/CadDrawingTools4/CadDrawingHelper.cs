@@ -124,62 +124,65 @@ namespace CadDrawingTools4
 								maxY = double.MinValue;
 							}
 							SelectionSet value = promptSelectionResult.Value;
-							foreach (SelectedObject selectedObject in value)
+							if (promptSelectionResult.Status == PromptStatus.OK)
 							{
-								if (selectedObject == null)
+								foreach (SelectedObject selectedObject in value)
 								{
-									continue;
+									if (selectedObject == null)
+									{
+										continue;
+									}
+									DBObject dBObject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
+									if (dBObject is Entity)
+									{
+										Entity entity = dBObject as Entity;
+										// Some entities have no valid extents and throw here; they are
+										// still moved and copied, they just do not widen the bounding
+										// box.
+										try
+										{
+											Extents3d geometricExtents = entity.GeometricExtents;
+											if (minX > geometricExtents.MinPoint.X)
+											{
+												minX = geometricExtents.MinPoint.X;
+											}
+											if (minY > geometricExtents.MinPoint.Y)
+											{
+												minY = geometricExtents.MinPoint.Y;
+											}
+											if (maxX < geometricExtents.MaxPoint.X)
+											{
+												maxX = geometricExtents.MaxPoint.X;
+											}
+											if (maxY < geometricExtents.MaxPoint.Y)
+											{
+												maxY = geometricExtents.MaxPoint.Y;
+											}
+										}
+										catch
+										{
+										}
+										// The displacement is the vector from this fixed base point to
+										// the current offset, so every entity in one drawing moves by
+										// the same amount and keeps its relative layout.
+										Point3d point3d = new Point3d(0.0, 0.0, 0.0);
+										Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
+										entity.TransformBy(Matrix3d.Displacement(vectorTo));
+										// Only entities are collected; non-entity objects in the
+										// selection are skipped and never copied.
+										objectIdCollection.Add(selectedObject.ObjectId);
+									}
 								}
-								DBObject dBObject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
-								if (dBObject is Entity)
+								// Advances the cursor by the drawing's width plus GapX. If no entity
+								// reported extents, minX stays at double.MaxValue and this sum is not
+								// a usable width.
+								offsetX += maxX - minX + GapX;
+								// Y moves down by the row height only when the row condition holds, so
+								// drawings in the same row share one baseline.
+								if (counter % StepModulus == 0)
 								{
-									Entity entity = dBObject as Entity;
-									// Some entities have no valid extents and throw here; they are
-									// still moved and copied, they just do not widen the bounding
-									// box.
-									try
-									{
-										Extents3d geometricExtents = entity.GeometricExtents;
-										if (minX > geometricExtents.MinPoint.X)
-										{
-											minX = geometricExtents.MinPoint.X;
-										}
-										if (minY > geometricExtents.MinPoint.Y)
-										{
-											minY = geometricExtents.MinPoint.Y;
-										}
-										if (maxX < geometricExtents.MaxPoint.X)
-										{
-											maxX = geometricExtents.MaxPoint.X;
-										}
-										if (maxY < geometricExtents.MaxPoint.Y)
-										{
-											maxY = geometricExtents.MaxPoint.Y;
-										}
-									}
-									catch
-									{
-									}
-									// The displacement is the vector from this fixed base point to
-									// the current offset, so every entity in one drawing moves by
-									// the same amount and keeps its relative layout.
-									Point3d point3d = new Point3d(0.0, 0.0, 0.0);
-									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
-									entity.TransformBy(Matrix3d.Displacement(vectorTo));
-									// Only entities are collected; non-entity objects in the
-									// selection are skipped and never copied.
-									objectIdCollection.Add(selectedObject.ObjectId);
+									offsetY -= maxY - minY + GapY;
 								}
-							}
-							// Advances the cursor by the drawing's width plus GapX. If no entity
-							// reported extents, minX stays at double.MaxValue and this sum is not
-							// a usable width.
-							offsetX += maxX - minX + GapX;
-							// Y moves down by the row height only when the row condition holds, so
-							// drawings in the same row share one baseline.
-							if (counter % StepModulus == 0)
-							{
-								offsetY -= maxY - minY + GapY;
 							}
 							// Commit must precede the copy below, otherwise the cloned entities
 							// would carry their pre-displacement positions.
@@ -482,53 +485,56 @@ namespace CadDrawingTools4
 								maxY = double.MinValue;
 							}
 							SelectionSet value = promptSelectionResult.Value;
-							foreach (SelectedObject selectedObject in value)
+							if (promptSelectionResult.Status == PromptStatus.OK)
 							{
-								if (selectedObject == null)
+								foreach (SelectedObject selectedObject in value)
 								{
-									continue;
+									if (selectedObject == null)
+									{
+										continue;
+									}
+									DBObject dBObject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
+									if (dBObject is Entity)
+									{
+										Entity entity = dBObject as Entity;
+										try
+										{
+											Extents3d geometricExtents = entity.GeometricExtents;
+											if (minX > geometricExtents.MinPoint.X)
+											{
+												minX = geometricExtents.MinPoint.X;
+											}
+											if (minY > geometricExtents.MinPoint.Y)
+											{
+												minY = geometricExtents.MinPoint.Y;
+											}
+											if (maxX < geometricExtents.MaxPoint.X)
+											{
+												maxX = geometricExtents.MaxPoint.X;
+											}
+											if (maxY < geometricExtents.MaxPoint.Y)
+											{
+												maxY = geometricExtents.MaxPoint.Y;
+											}
+										}
+										catch
+										{
+										}
+										// Base point for the per-drawing displacement; all entities of
+										// one drawing share the same shift toward the current offset.
+										Point3d point3d = new Point3d(0.0, 0.0, 0.0);
+										Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
+										entity.TransformBy(Matrix3d.Displacement(vectorTo));
+										objectIdCollection.Add(selectedObject.ObjectId);
+									}
 								}
-								DBObject dBObject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
-								if (dBObject is Entity)
+								// Advances by width plus GapX; the same empty-extents caveat as
+								// ExportBatch applies.
+								offsetX += maxX - minX + GapX;
+								if (counter % StepModulus == 0)
 								{
-									Entity entity = dBObject as Entity;
-									try
-									{
-										Extents3d geometricExtents = entity.GeometricExtents;
-										if (minX > geometricExtents.MinPoint.X)
-										{
-											minX = geometricExtents.MinPoint.X;
-										}
-										if (minY > geometricExtents.MinPoint.Y)
-										{
-											minY = geometricExtents.MinPoint.Y;
-										}
-										if (maxX < geometricExtents.MaxPoint.X)
-										{
-											maxX = geometricExtents.MaxPoint.X;
-										}
-										if (maxY < geometricExtents.MaxPoint.Y)
-										{
-											maxY = geometricExtents.MaxPoint.Y;
-										}
-									}
-									catch
-									{
-									}
-									// Base point for the per-drawing displacement; all entities of
-									// one drawing share the same shift toward the current offset.
-									Point3d point3d = new Point3d(0.0, 0.0, 0.0);
-									Vector3d vectorTo = point3d.GetVectorTo(new Point3d(offsetX, offsetY, 0.0));
-									entity.TransformBy(Matrix3d.Displacement(vectorTo));
-									objectIdCollection.Add(selectedObject.ObjectId);
+									offsetY -= maxY - minY + GapY;
 								}
-							}
-							// Advances by width plus GapX; the same empty-extents caveat as
-							// ExportBatch applies.
-							offsetX += maxX - minX + GapX;
-							if (counter % StepModulus == 0)
-							{
-								offsetY -= maxY - minY + GapY;
 							}
 							// Commit precedes the cross-document copy so the copied entities carry
 							// their new positions.
