@@ -73,9 +73,9 @@ namespace CadDrawingTools3
             if(res1.Status==PromptStatus.OK)
             {
             SelectionSet newss=res1.Value;
-            // When exactly 100 ids are held, the second pick replaces the set instead of adding to
-            // it. Any other count appends.
-            if(systests.Count==100)
+            // When no ids are held, the second pick replaces the set instead of adding to it. Any
+            // other count appends.
+            if(systests.Count==0)
             {
             systests=new ObjectIdCollection(newss.GetObjectIds());
             }

@@ -338,7 +338,7 @@ public partial class PointXComparer : IComparer<PointModels.ProjectedPoint>
                 SelectionSet ss = psr.Value;
                 // The second pick is added to the first without removing duplicates, so an object
                 // chosen in both picks is counted twice.
-                if (ssIds.Count==0x25){
+                if (ssIds.Count==0){
                     ssIds = new ObjectIdCollection(ss.GetObjectIds());
                 }
                 else

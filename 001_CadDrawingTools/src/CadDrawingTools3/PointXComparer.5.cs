@@ -436,9 +436,9 @@ return Encoding.GetEncoding(FeatureFlags.FeatureGate.GetText(0)).GetString(buff)
 			if (ss.Status == PromptStatus.OK)
 			{
 				var oss = ss.Value;
-				// When the first selection held exactly 96 objects, the second replaces it instead
-				// of being added to it.
-				if (os.Count == 96)
+				// When the first selection held no objects, the second replaces it instead of being
+				// added to it.
+				if (os.Count == 0)
 				{
 					os = new ObjectIdCollection(oss.GetObjectIds());
 				}
