@@ -104,20 +104,14 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void BatchOf001GoesPastAnEmptyDrawing()
+        public void EmptyDrawingTakesNoPlaceInTheRows()
         {
-            // One row of three; the empty middle drawing selects nothing and adds nothing.
-            object[] settings =
-            {
-                "FilePaths", new[] { drawings[0], Drawing("empty.dwg", ""), drawings[2] }.ToList(), "OutputFolder", folder,
-                "CoordinateText", "(0,0),(1,1)", "SelectAllEntities", true, "BatchInterval", 3, "ColumnGap", 10.0,
-                "SpacingAdjust", 5.0, "SaveFormat", 1,
-            };
-            string output = RunBatch(HostRun.Plugin001, "AutoCadTools.DrawingHelper", settings, "call AutoCadTools.DrawingHelper.ArrangeDrawingsBatch");
+            // Two drawings a row: the empty middle one selects nothing, so c sits beside a.
+            string output = RunWithServer("0.0.0.1", Settings002(drawings[0], Drawing("empty.dwg", ""), drawings[2]),
+                "call " + Helper002 + ".CheckForUpdate", "call " + Helper002 + ".RunLayout");
 
             Assert.DoesNotContain("Error:", output);
-            string merged = Assert.Single(Directory.GetFiles(folder).Except(drawings), f => !f.EndsWith("empty.dwg"));
-            string text = File.ReadAllText(merged);
+            string text = File.ReadAllText(Assert.Single(Directory.GetFiles(folder).Except(drawings), f => !f.EndsWith("empty.dwg")));
             Assert.Contains("layer=0 start=0,0,0 end=10,0,0", text);
             Assert.Contains("layer=0 start=20,0,0 end=20,10,0", text);
             Assert.Equal(2, text.Split('\n').Count(l => l.StartsWith("LINE") || l.StartsWith("CIRCLE")));

@@ -290,6 +290,11 @@ namespace AutoCadTools
                                     offsetY -= maxY - minY + DrawingHelper.SpacingAdjust;
                                 }
                             }
+                            else
+                            {
+                                // A drawing that selects nothing takes no place in the rows.
+                                fileIndex--;
+                            }
 
                             // The moved positions must be committed before the copy into the
                             // target drawing. The copy reads the source database, so it only sees

@@ -125,72 +125,80 @@ namespace CadDrawingTools4
                             }
 
                             var value = promptSelectionResult.Value;
-                            foreach (SelectedObject selectedObject in value)
+                            if (promptSelectionResult.Status == PromptStatus.OK)
                             {
-                                // The selection can hold null entries, and only entities carry
-                                // extents and can be moved.
-                                if (selectedObject == null)
+                                foreach (SelectedObject selectedObject in value)
                                 {
-                                    continue;
-                                }
-
-                                var dbobject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
-                                if (!(dbobject is Entity))
-                                {
-                                    continue;
-                                }
-
-                                var entity = dbobject as Entity;
-
-                                // GeometricExtents throws for some entities, such as ones without
-                                // geometry. They are left out of the bounds but are still moved
-                                // and collected.
-                                try
-                                {
-                                    var geometricExtents = entity.GeometricExtents;
-                                    if (val > geometricExtents.MinPoint.X)
+                                    // The selection can hold null entries, and only entities carry
+                                    // extents and can be moved.
+                                    if (selectedObject == null)
                                     {
-                                        val = geometricExtents.MinPoint.X;
+                                        continue;
                                     }
 
-                                    if (val2 > geometricExtents.MinPoint.Y)
+                                    var dbobject = transaction.GetObject(selectedObject.ObjectId, OpenMode.ForWrite);
+                                    if (!(dbobject is Entity))
                                     {
-                                        val2 = geometricExtents.MinPoint.Y;
+                                        continue;
                                     }
 
-                                    if (num2 < geometricExtents.MaxPoint.X)
+                                    var entity = dbobject as Entity;
+
+                                    // GeometricExtents throws for some entities, such as ones without
+                                    // geometry. They are left out of the bounds but are still moved
+                                    // and collected.
+                                    try
                                     {
-                                        num2 = geometricExtents.MaxPoint.X;
+                                        var geometricExtents = entity.GeometricExtents;
+                                        if (val > geometricExtents.MinPoint.X)
+                                        {
+                                            val = geometricExtents.MinPoint.X;
+                                        }
+
+                                        if (val2 > geometricExtents.MinPoint.Y)
+                                        {
+                                            val2 = geometricExtents.MinPoint.Y;
+                                        }
+
+                                        if (num2 < geometricExtents.MaxPoint.X)
+                                        {
+                                            num2 = geometricExtents.MaxPoint.X;
+                                        }
+
+                                        if (num3 < geometricExtents.MaxPoint.Y)
+                                        {
+                                            num3 = geometricExtents.MaxPoint.Y;
+                                        }
+                                    }
+                                    catch
+                                    {
                                     }
 
-                                    if (num3 < geometricExtents.MaxPoint.Y)
-                                    {
-                                        num3 = geometricExtents.MaxPoint.Y;
-                                    }
+                                    // Each entity is moved by (num4, num5) from the origin. The bounds
+                                    // above are read before the move, so they describe the file's own
+                                    // coordinates.
+                                    var point3d = new Point3d(0.0, 0.0, 0.0);
+                                    var vectorTo = point3d.GetVectorTo(new Point3d(num4, num5, 0.0));
+                                    entity.TransformBy(Matrix3d.Displacement(vectorTo));
+                                    objectIdCollection.Add(selectedObject.ObjectId);
                                 }
-                                catch
+
+                                // The X step is the width of the bounds plus GapX truncated to an
+                                // integer. For example, bounds from 10 to 110 with GapX 20.7 give a
+                                // step of 100 + 20 = 120.
+                                num4 += num2 - val + (int) GapX;
+                                // After the last file of a row, Y moves down by the height of the
+                                // bounds plus the truncated Y gap. The X offset is reset when the next
+                                // row starts.
+                                if (num6 % (int) StepModulus == 0)
                                 {
+                                    num5 -= num3 - val2 + (int) GapY;
                                 }
-
-                                // Each entity is moved by (num4, num5) from the origin. The bounds
-                                // above are read before the move, so they describe the file's own
-                                // coordinates.
-                                var point3d = new Point3d(0.0, 0.0, 0.0);
-                                var vectorTo = point3d.GetVectorTo(new Point3d(num4, num5, 0.0));
-                                entity.TransformBy(Matrix3d.Displacement(vectorTo));
-                                objectIdCollection.Add(selectedObject.ObjectId);
                             }
-
-                            // The X step is the width of the bounds plus GapX truncated to an
-                            // integer. For example, bounds from 10 to 110 with GapX 20.7 give a
-                            // step of 100 + 20 = 120.
-                            num4 += num2 - val + (int) GapX;
-                            // After the last file of a row, Y moves down by the height of the
-                            // bounds plus the truncated Y gap. The X offset is reset when the next
-                            // row starts.
-                            if (num6 % (int) StepModulus == 0)
+                            else
                             {
-                                num5 -= num3 - val2 + (int) GapY;
+                                // A drawing that selects nothing takes no place in the rows.
+                                num6--;
                             }
 
                             // The commit keeps the moved positions for the copy and merge steps

@@ -625,59 +625,67 @@ namespace CadDrawingTools4
 								num5 = double.MinValue;
 							}
 							SelectionSet value = selectionResult.Value;
-							foreach (SelectedObject item2 in value)
+							if (selectionResult.Status == PromptStatus.OK)
 							{
-								// Null entries in the selection set are skipped.
-								if (item2 == null)
+								foreach (SelectedObject item2 in value)
 								{
-									continue;
+									// Null entries in the selection set are skipped.
+									if (item2 == null)
+									{
+										continue;
+									}
+									DBObject dBObject = transaction.GetObject(item2.ObjectId, OpenMode.ForWrite);
+									if (!(dBObject is Entity))
+									{
+										continue;
+									}
+									Entity entity = dBObject as Entity;
+									// GeometricExtents throws for entities that have no extents. Such
+									// entities are still moved and copied, but they do not widen the
+									// bounds.
+									try
+									{
+										Extents3d geometricExtents = entity.GeometricExtents;
+										if (num9 > geometricExtents.MinPoint.X)
+										{
+											num9 = geometricExtents.MinPoint.X;
+										}
+										if (num10 > geometricExtents.MinPoint.Y)
+										{
+											num10 = geometricExtents.MinPoint.Y;
+										}
+										if (num4 < geometricExtents.MaxPoint.X)
+										{
+											num4 = geometricExtents.MaxPoint.X;
+										}
+										if (num5 < geometricExtents.MaxPoint.Y)
+										{
+											num5 = geometricExtents.MaxPoint.Y;
+										}
+									}
+									catch
+									{
+									}
+									// Moves every entity by the vector from the origin to the cursor.
+									Vector3d vector3d = new Point3d(0.0, 0.0, 0.0).GetVectorTo(new Point3d(num6, num7, 0.0));
+									entity.TransformBy(Matrix3d.Displacement(vector3d));
+									objectIdCollection.Add(item2.ObjectId);
 								}
-								DBObject dBObject = transaction.GetObject(item2.ObjectId, OpenMode.ForWrite);
-								if (!(dBObject is Entity))
+								// Advances the X cursor by this drawing's width plus GapX. For
+								// example, with bounds from 0 to 50 and GapX = 10, the cursor moves
+								// right by 60.
+								num6 += num4 - num9 + GapX;
+								// Starts a new row below by subtracting this drawing's height plus the
+								// row spacing from the Y cursor.
+								if (num8 % StepModulus == 0)
 								{
-									continue;
+									num7 -= num5 - num10 + GapY;
 								}
-								Entity entity = dBObject as Entity;
-								// GeometricExtents throws for entities that have no extents. Such
-								// entities are still moved and copied, but they do not widen the
-								// bounds.
-								try
-								{
-									Extents3d geometricExtents = entity.GeometricExtents;
-									if (num9 > geometricExtents.MinPoint.X)
-									{
-										num9 = geometricExtents.MinPoint.X;
-									}
-									if (num10 > geometricExtents.MinPoint.Y)
-									{
-										num10 = geometricExtents.MinPoint.Y;
-									}
-									if (num4 < geometricExtents.MaxPoint.X)
-									{
-										num4 = geometricExtents.MaxPoint.X;
-									}
-									if (num5 < geometricExtents.MaxPoint.Y)
-									{
-										num5 = geometricExtents.MaxPoint.Y;
-									}
-								}
-								catch
-								{
-								}
-								// Moves every entity by the vector from the origin to the cursor.
-								Vector3d vector3d = new Point3d(0.0, 0.0, 0.0).GetVectorTo(new Point3d(num6, num7, 0.0));
-								entity.TransformBy(Matrix3d.Displacement(vector3d));
-								objectIdCollection.Add(item2.ObjectId);
 							}
-							// Advances the X cursor by this drawing's width plus GapX. For
-							// example, with bounds from 0 to 50 and GapX = 10, the cursor moves
-							// right by 60.
-							num6 += num4 - num9 + GapX;
-							// Starts a new row below by subtracting this drawing's height plus the
-							// row spacing from the Y cursor.
-							if (num8 % StepModulus == 0)
+							else
 							{
-								num7 -= num5 - num10 + GapY;
+								// A drawing that selects nothing takes no place in the rows.
+								num8--;
 							}
 							transaction.Commit();
 						}

@@ -619,65 +619,73 @@ namespace CadDrawingTools4
                                 maxY = double.MinValue;
                             }
 
-                            // s_entities.Value is read without checking the prompt status, so this
-                            // loop depends on the selection returning a set.
-                            foreach (Autodesk.AutoCAD.EditorInput.SelectedObject sEntity in s_entities.Value)
+                            // s_entities.Value is read only when the prompt status is OK: a
+                            // selection that finds nothing returns no set.
+                            if (s_entities.Status == PromptStatus.OK)
                             {
-                                if (sEntity != null)
+                                foreach (Autodesk.AutoCAD.EditorInput.SelectedObject sEntity in s_entities.Value)
                                 {
-                                    var ssdbo = tS.GetObject(sEntity.ObjectId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
-                                    if (ssdbo is Autodesk.AutoCAD.DatabaseServices.Entity)
+                                    if (sEntity != null)
                                     {
-                                        var en = ssdbo as Autodesk.AutoCAD.DatabaseServices.Entity;
-                                        // Some entities have no geometric extents and throw here;
-                                        // they are still moved and added to the clone set, but
-                                        // they do not widen the bounding box.
-                                        try
+                                        var ssdbo = tS.GetObject(sEntity.ObjectId, Autodesk.AutoCAD.DatabaseServices.OpenMode.ForWrite);
+                                        if (ssdbo is Autodesk.AutoCAD.DatabaseServices.Entity)
                                         {
-                                            Autodesk.AutoCAD.DatabaseServices.Extents3d extents = en.GeometricExtents;
-                                            if (x > extents.MinPoint.X)
+                                            var en = ssdbo as Autodesk.AutoCAD.DatabaseServices.Entity;
+                                            // Some entities have no geometric extents and throw here;
+                                            // they are still moved and added to the clone set, but
+                                            // they do not widen the bounding box.
+                                            try
                                             {
-                                                x = extents.MinPoint.X;
-                                            }
+                                                Autodesk.AutoCAD.DatabaseServices.Extents3d extents = en.GeometricExtents;
+                                                if (x > extents.MinPoint.X)
+                                                {
+                                                    x = extents.MinPoint.X;
+                                                }
 
-                                            if (y > extents.MinPoint.Y)
-                                            {
-                                                y = extents.MinPoint.Y;
-                                            }
+                                                if (y > extents.MinPoint.Y)
+                                                {
+                                                    y = extents.MinPoint.Y;
+                                                }
 
-                                            if (maxX < extents.MaxPoint.X)
-                                            {
-                                                maxX = extents.MaxPoint.X;
-                                            }
+                                                if (maxX < extents.MaxPoint.X)
+                                                {
+                                                    maxX = extents.MaxPoint.X;
+                                                }
 
-                                            if (maxY < extents.MaxPoint.Y)
-                                            {
-                                                maxY = extents.MaxPoint.Y;
+                                                if (maxY < extents.MaxPoint.Y)
+                                                {
+                                                    maxY = extents.MaxPoint.Y;
+                                                }
                                             }
+                                            catch { }
+
+                                            // Every entity in this drawing gets the same displacement,
+                                            // taken from a fixed reference point to the current base
+                                            // point, so the relative layout inside the drawing is
+                                            // kept.
+                                            Autodesk.AutoCAD.Geometry.Vector3d v = (new Autodesk.AutoCAD.Geometry.Point3d(0, 0, 0)).GetVectorTo(new Autodesk.AutoCAD.Geometry.Point3d(base_x, base_y, 0));
+                                            en.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Displacement(v));
+                                            selectedS.Add(sEntity.ObjectId);
                                         }
-                                        catch { }
-
-                                        // Every entity in this drawing gets the same displacement,
-                                        // taken from a fixed reference point to the current base
-                                        // point, so the relative layout inside the drawing is
-                                        // kept.
-                                        Autodesk.AutoCAD.Geometry.Vector3d v = (new Autodesk.AutoCAD.Geometry.Point3d(0, 0, 0)).GetVectorTo(new Autodesk.AutoCAD.Geometry.Point3d(base_x, base_y, 0));
-                                        en.TransformBy(Autodesk.AutoCAD.Geometry.Matrix3d.Displacement(v));
-                                        selectedS.Add(sEntity.ObjectId);
                                     }
                                 }
-                            }
 
-                            // The next drawing starts one drawing width plus GapX to the right.
-                            // For example, with x = 0, maxX = 100 and GapX = 10, base_x grows by
-                            // 110.
-                            base_x = base_x + maxX - x + GapX;
-                            // base_y steps down by the row height plus GapY only when this test
-                            // holds. Because maxY is not reset for every drawing, the row height
-                            // is the tallest extent seen since the last reset.
-                            if (time_i % StepModulus == 0)
+                                // The next drawing starts one drawing width plus GapX to the right.
+                                // For example, with x = 0, maxX = 100 and GapX = 10, base_x grows by
+                                // 110.
+                                base_x = base_x + maxX - x + GapX;
+                                // base_y steps down by the row height plus GapY only when this test
+                                // holds. Because maxY is not reset for every drawing, the row height
+                                // is the tallest extent seen since the last reset.
+                                if (time_i % StepModulus == 0)
+                                {
+                                    base_y = base_y - maxY + y - GapY;
+                                }
+                            }
+                            else
                             {
-                                base_y = base_y - maxY + y - GapY;
+                                // A drawing that selects nothing takes no place in the rows.
+                                time_i--;
                             }
 
                             // The move is committed before cloning so that the clones pick up the

@@ -184,6 +184,11 @@ namespace CadDrawingTools4
 									offsetY -= maxY - minY + GapY;
 								}
 							}
+							else
+							{
+								// A drawing that selects nothing takes no place in the rows.
+								counter--;
+							}
 							// Commit must precede the copy below, otherwise the cloned entities
 							// would carry their pre-displacement positions.
 							transaction.Commit();
@@ -535,6 +540,11 @@ namespace CadDrawingTools4
 								{
 									offsetY -= maxY - minY + GapY;
 								}
+							}
+							else
+							{
+								// A drawing that selects nothing takes no place in the rows.
+								counter--;
 							}
 							// Commit precedes the cross-document copy so the copied entities carry
 							// their new positions.
