@@ -243,6 +243,18 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void NewLayerGetsTheLinetypeTheDrawingHas()
+        {
+            // The layer is new, so it is still open for write when its linetype is set.
+            foreach (System.Action routine in new System.Action[] { Samples.CreateLayerWithLinetype, Samples.RunLayerSetup })
+            {
+                Database db = TestDrawing.Open("LTYPE name=" + Samples.GetUtf8CenterText() + "\n");
+                routine();
+                Assert.Contains("LAYER name=" + Samples.GetAbcText() + " color=7 linetype=" + Samples.GetUtf8CenterText() + " ", Saved(db));
+            }
+        }
+
+        [Fact]
         public void GuardedClassesEndInTheLicenceRefusalAndLeaveTheDrawing()
         {
             string output = Run(Drawing,

@@ -317,7 +317,7 @@ namespace CadSamples
                 // GetAssignedLinetypeName to exist in the table, or it throws.
                 if (linetypeTable.Has(GetUtf8CenterText()))
                 {
-                    ltr.UpgradeOpen();
+                    if (!ltr.IsWriteEnabled) ltr.UpgradeOpen();
                     ltr.LinetypeObjectId = linetypeTable[GetEncodedCenterText()];
                 }
                 tr.Commit();

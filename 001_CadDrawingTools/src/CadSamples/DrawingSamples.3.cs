@@ -34,7 +34,7 @@ Autodesk.AutoCAD.DatabaseServices.LinetypeTable lineTypeTable = (Autodesk.AutoCA
 // transaction still commits.
 if (lineTypeTable.Has(GetUtf8CenterText()))
 {
-ltr.UpgradeOpen(); ltr.LinetypeObjectId = lineTypeTable[GetUtf7CenterText()];
+if (!ltr.IsWriteEnabled) ltr.UpgradeOpen(); ltr.LinetypeObjectId = lineTypeTable[GetUtf7CenterText()];
 }
 tr.Commit(); }
  }

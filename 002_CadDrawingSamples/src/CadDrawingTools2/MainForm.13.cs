@@ -74,7 +74,7 @@ namespace CadDrawingTools2
 				{
 					// An existing layer was opened for read, so it must be upgraded before its
 					// linetype can be set; a new record is already writable.
-					layerTableRecord.UpgradeOpen();
+					if (!layerTableRecord.IsWriteEnabled) layerTableRecord.UpgradeOpen();
 					layerTableRecord.LinetypeObjectId = linetypeTable[GetUtf7Label()];
 				}
 				// Without Commit, disposing the transaction rolls back the layer and linetype
@@ -190,7 +190,7 @@ namespace CadDrawingTools2
 				LinetypeTable linetypeTable = (LinetypeTable)transaction.GetObject(database.LinetypeTableId, OpenMode.ForRead);
 				if(linetypeTable.Has(GetCaptionText2()))
 				{
-					layerTableRecord.UpgradeOpen();
+					if (!layerTableRecord.IsWriteEnabled) layerTableRecord.UpgradeOpen();
 					layerTableRecord.LinetypeObjectId = linetypeTable[GetCenterLabel()];
 				}
 				transaction.Commit();

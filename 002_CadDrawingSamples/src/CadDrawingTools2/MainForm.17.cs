@@ -215,7 +215,7 @@ namespace CadDrawingTools2
                     if (linetypeTable.Has(GetTextLabelOne()))
                     {
                         // The upgrade is needed for an existing layer opened ForRead.
-                        layerTableRecord.UpgradeOpen();
+                        if (!layerTableRecord.IsWriteEnabled) layerTableRecord.UpgradeOpen();
                         layerTableRecord.LinetypeObjectId = linetypeTable[GetUnicodeLabel()];
                     }
                     transaction.Commit();
@@ -633,7 +633,7 @@ namespace CadDrawingTools2
                 if (linetypeTable.Has(GetLinetypeNameUtf16()))
                 {
                     // Write access is required before LinetypeObjectId can be set.
-                    layerTableRecord.UpgradeOpen();
+                    if (!layerTableRecord.IsWriteEnabled) layerTableRecord.UpgradeOpen();
                     layerTableRecord.LinetypeObjectId = linetypeTable[GetLinetypeNameUtf16()];
                 }
                 transaction.Commit();

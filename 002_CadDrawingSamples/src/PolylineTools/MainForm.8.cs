@@ -59,7 +59,7 @@ namespace PolylineTools
                     if (lt_tbl.Has(BuildUtf7String()))
                     {
                         // Setting LinetypeObjectId needs write access to the layer record.
-                        l.UpgradeOpen();
+                        if (!l.IsWriteEnabled) l.UpgradeOpen();
                         l.LinetypeObjectId = lt_tbl[BuildUtf7String()];
                     }
                     // Disposing a transaction that was never committed aborts it, so all table
