@@ -65,9 +65,12 @@ namespace Security.Tests
         [Fact]
         public void GridCellsSpanTheRuledTable()
         {
-            CadDemoCommands grid = Grid(
+            double[][] lines =
+            {
                 new double[] { 0, 0, 40, 0 }, new double[] { 40, 10, 0, 10 }, new double[] { 0, 20, 40, 20 }, new double[] { 0, 30, 40, 30 },
-                new double[] { 0, 0, 0, 30 }, new double[] { 20, 30, 20, 0 }, new double[] { 40, 0, 40, 30 });
+                new double[] { 0, 0, 0, 30 }, new double[] { 20, 30, 20, 0 }, new double[] { 40, 0, 40, 30 },
+            };
+            CadDemoCommands grid = Grid(lines);
 
             Assert.True(grid.HasSegments());
             GridCell[,] cells = grid.GetGridCells();
@@ -81,9 +84,7 @@ namespace Security.Tests
             Assert.Equal(new double[] { 20, 20 }, Array.ConvertAll(grid.Cells, c => c.GetWidth()));
 
             // The twin builder gives the same cells.
-            GridCell[,] twin = Grid(
-                new double[] { 0, 0, 40, 0 }, new double[] { 40, 10, 0, 10 }, new double[] { 0, 20, 40, 20 }, new double[] { 0, 30, 40, 30 },
-                new double[] { 0, 0, 0, 30 }, new double[] { 20, 30, 20, 0 }, new double[] { 40, 0, 40, 30 }).BuildGrid2();
+            GridCell[,] twin = Grid(lines).BuildGrid2();
             Assert.Equal(new Point2d(20, 0), twin[2, 1].GetMinPoint());
             Assert.Equal(new Point2d(40, 10), twin[2, 1].GetMaxPoint());
         }
